@@ -1,0 +1,6 @@
+namespace AutoLine
+{
+    public partial class AutoLine
+    {
+    }
+}

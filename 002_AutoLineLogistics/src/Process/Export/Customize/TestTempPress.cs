@@ -1,0 +1,26 @@
+using AutoLineLogistics.Offer;
+using AutoLineLogistics.Offer.GetDevFixID;
+using Common;
+using Common.AutoLinePlusConfig;
+using Common.AutoLinePlusConfig.ExportData;
+using Common.Net.Protocol.BTS;
+using Common.Nda.Curve;
+using Common.Ndc;
+using Network.Accurate;
+
+namespace AutoLineLogistics.Process.Export.Customize
+{
+    /// <summary>
+    /// Extra per-channel values for custom exports. The EnumField text is used as the column label,
+    /// so Volt shows as "UOCV".
+    /// </summary>
+    public enum TestTempPress
+    {
+        [EnumField("Temp℃")]
+        Temp,
+        [EnumField("Press")]
+        Press,
+        [EnumField("UOCV")]
+        Volt,
+    }
+}

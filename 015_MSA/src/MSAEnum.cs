@@ -1,0 +1,14 @@
+namespace MSA
+{
+    public class MSAEnum
+    {
+        /// <summary>
+        /// Selects how ShuntUncer derives its power-coefficient component.
+        /// </summary>
+        public enum ePowerFactor
+        {
+            directMethod,              //直接方法
+            FactorCoefficientMethod,   //功率系数方法
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using Bramedor.BTS.Service;
+
+namespace WCFManager
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+
+        }
+    }
+}

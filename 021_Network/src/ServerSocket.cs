@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Net.Sockets;
+using Common;
+
+namespace Network
+{
+    public class ServerSocket : SocketBase
+    {
+        public static readonly byte[] hear = { 239, 239, 239, 239, 239, 239, 239, 239 };
+        public Action<List<byte>, Socket> DealRevData;
+
+        private byte _CurIndex;
+
+        // 每个连接各自的分包拼接缓存及已收到的分包个数
+        private Dictionary<Socket, List<byte>> _PassBufDic = new Dictionary<Socket, List<byte>>();
+        private Dictionary<Socket, int> _PassPcsDic = new Dictionary<Socket, int>();
+        public ServerSocket(string port)
+        {
+            this._port = port;
+        }
+
+
+        protected override void OnRevData(byte[] dataBuffer, Socket so, int nLen)
+        {
+            byte[] newDataBuffer = new byte[nLen];
+
+            Array.Copy(dataBuffer, newDataBuffer, nLen);
+            List<byte> listBuf = new List<byte>();
+            listBuf.AddRange(newDataBuffer);
+            List<byte> passBufList = GetPassBufList(so);
+            ushort curLen = 0;
+            while (true)
+            {
+                if (listBuf.Count < 16)
+                {
+                    return;
+                }
+                int nresult = CheckMesFormat(listBuf, out curLen);
+                if (nresult == -1)
+                {
+                    passBufList.Clear();
+                    SetPassPcs(so, 0);
+                    return;
+                }
+                else if (nresult == 0)
+                {
+                    passBufList.Clear();
+                    SetPassPcs(so, 0);
+                    List<byte> packetBuf = listBuf.GetRange(14, curLen - 8);
+
+                    DealRevData?.Invoke(packetBuf, so);
+                    packetBuf.Clear();
+
+                }
+                else if (nresult == 1)
+                {
+                    int nPcs = GetPassPcs(so);
+                    if (nPcs >= listBuf[12] - 1)
+                    {
+                        passBufList.Clear();
+                        nPcs = 0;
+                    }
+                    passBufList.AddRange(listBuf.GetRange(14, curLen - 8));
+                    SetPassPcs(so, nPcs + 1);
+                }
+                else if (nresult == 2)
+                {
+                    passBufList.AddRange(listBuf.GetRange(14, curLen - 8));
+                    DealRevData?.Invoke(passBufList, so);
+                    passBufList.Clear();
+                    SetPassPcs(so, 0);
+
+                }
+
+                if (listBuf.Count <= curLen + 8)
+                {
+                    break;
+                }
+                else
+                {
+                    listBuf.RemoveRange(0, curLen + 8);
+                }
+
+
+            }
+
+        }
+
+
+        private int CheckMesFormat(List<byte> dataBuffer, out ushort len)
+        {
+            len = 0;
+            if (!CheckMesHeadTag(dataBuffer))
+            {
+                return -1;
+            }
+            if (dataBuffer[8] != 0x00)
+            {
+                return -1;
+            }
+            _CurIndex = dataBuffer[9];
+            len = BitConverter.ToUInt16(dataBuffer.ToArray(), 10);
+            if (len < 8 || dataBuffer.Count < len + 8)
+            {
+                return -1;
+            }
+            if (dataBuffer[len + 6] != 0xEE || dataBuffer[len + 7] != 0xEE)
+            {
+                return -1;
+            }
+            if (dataBuffer[12] > 1)
+            {
+                if (dataBuffer[12] - 1 == dataBuffer[13])
+                {
+                    return 2;  // 最后一个包
+                }
+                return 1;
+            }
+
+            return 0;
+        }
+
+        private List<byte> GetPassBufList(Socket so)
+        {
+            lock (_PassBufDic)
+            {
+                List<byte> passBufList;
+                if (!_PassBufDic.TryGetValue(so, out passBufList))
+                {
+                    foreach (Socket closed in _PassBufDic.Keys.Where(s => s != so && !s.Connected).ToList())
+                    {
+                        _PassBufDic.Remove(closed);
+                        _PassPcsDic.Remove(closed);
+                    }
+                    passBufList = new List<byte>();
+                    _PassBufDic[so] = passBufList;
+                    _PassPcsDic[so] = 0;
+                }
+                return passBufList;
+            }
+        }
+
+        private int GetPassPcs(Socket so)
+        {
+            lock (_PassBufDic)
+            {
+                int nPcs;
+                _PassPcsDic.TryGetValue(so, out nPcs);
+                return nPcs;
+            }
+        }
+
+        private void SetPassPcs(Socket so, int nPcs)
+        {
+            lock (_PassBufDic)
+            {
+                _PassPcsDic[so] = nPcs;
+            }
+        }
+
+        //校验帧头
+        private bool CheckMesHeadTag(List<byte> data)
+        {
+            for (int i = 0; i < hear.Length; i++)
+            {
+                if (data[i] != 0xEF)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public override void SendCmd(List<byte> data, Socket so)
+        {
+            #region 设置最大包个数，只需要修改一处
+            int nPackPcs = data.Count / 1400 + 1;
+            ushort tempLen = 0;
+            for (int i = 0; i < nPackPcs; i++)
+            {
+                List<byte> temp = new List<byte>();
+                temp.AddRange(hear);
+                temp.Add(0x00);
+                temp.Add(_CurIndex);
+                if (i != nPackPcs - 1)
+                {
+                    tempLen = 1408;
+                }
+                else
+                {
+                    tempLen = (ushort)(data.Count - 1400 * i + 8);
+                }
+                byte[] tempLenGet = BitConverter.GetBytes(tempLen);
+                temp.Add(tempLenGet[0]);
+                temp.Add(tempLenGet[1]);
+
+                temp.Add((byte)nPackPcs);
+                temp.Add((byte)(i + 1));
+                if (i != nPackPcs - 1)
+                {
+                    temp.AddRange(data.GetRange(i * 1400, 1400));
+                }
+                else
+                {
+                    temp.AddRange(data.GetRange(i * 1400, data.Count - 1400 * i));
+                }
+                temp.Add(0xEE);
+                temp.Add(0xEE);
+                base.SendCmd(temp, so);
+            }
+            #endregion
+        }
+    }
+}

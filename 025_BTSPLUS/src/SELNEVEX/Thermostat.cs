@@ -1,0 +1,80 @@
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace SELNEVEX {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static class Thermostat {
+    #region Extension registration
+    /// <summary>
+    /// This file declares no extensions, so the registry is left unchanged.
+    /// </summary>
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    #endregion
+    #region Static variables
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TPacketThermostat__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketThermostat, global::SELNEVEX.TPacketThermostat.Builder> internal__static_SELNEVEX_TPacketThermostat__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_SELNEVEX_TRespThermostat__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespThermostat, global::SELNEVEX.TRespThermostat.Builder> internal__static_SELNEVEX_TRespThermostat__FieldAccessorTable;
+    #endregion
+    #region Descriptor
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+    private static pbd::FileDescriptor descriptor;
+    
+    /// <summary>
+    /// Runs once, before the first use of Descriptor or the static tables. Until it finishes, those
+    /// fields are null.
+    /// </summary>
+    static Thermostat() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat(
+            "ChBUaGVybW9zdGF0LnByb3RvEgdCVFNQTFVTGhNUaGVybW9zdGF0TWFwLnBy",
+            "b3RvIsECChFUUGFja2V0VGhlcm1vc3RhdBIcCglPcGVyYXRpb24YASABKA1S",
+            "CU9wZXJhdGlvbhI3CgpUaGVybW9zdGF0GAIgASgLMhcuQlRTUExVUy5UVGhl",
+            "cm1vc3RhdE1hcFIKVGhlcm1vc3RhdBIrCgREZXZzGAMgAygLMhcuQlRTUExV",
+            "Uy5UVGhlcm1vc3RhdE1hcFIERGV2cxIYCgdEZXZUeXBlGAQgASgNUgdEZXZU",
+            "eXBlEkwKEkV4dGVybmFsRGV2TWFwSW5mbxgFIAMoCzIcLkJUU1BMVVMuVEV4",
+            "dGVybmFsRGV2TWFwSW5mb1ISRXh0ZXJuYWxEZXZNYXBJbmZvEkAKDkF1dG9Q",
+            "bGNNYXBJbmZvGAYgAygLMhguQlRTUExVUy5UQXV0b1BsY01hcEluZm9SDkF1",
+            "dG9QbGNNYXBJbmZvIr8CCg9UUmVzcFRoZXJtb3N0YXQSHAoJT3BlcmF0aW9u",
+            "GAEgASgNUglPcGVyYXRpb24SNwoKVGhlcm1vc3RhdBgCIAEoCzIXLkJUU1BM",
+            "VVMuVFRoZXJtb3N0YXRNYXBSClRoZXJtb3N0YXQSKwoERGV2cxgDIAMoCzIX",
+            "LkJUU1BMVVMuVFRoZXJtb3N0YXRNYXBSBERldnMSGAoHRGV2VHlwZRgEIAEo",
+            "DVIHRGV2VHlwZRJMChJFeHRlcm5hbERldk1hcEluZm8YBSADKAsyHC5CVFNQ",
+            "TFVTLlRFeHRlcm5hbERldk1hcEluZm9SEkV4dGVybmFsRGV2TWFwSW5mbxJA",
+            "Cg5BdXRvUGxjTWFwSW5mbxgGIAMoCzIYLkJUU1BMVVMuVEF1dG9QbGNNYXBJ",
+            "bmZvUg5BdXRvUGxjTWFwSW5mb2IGcHJvdG8z"));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        // MessageTypes is indexed in the order the messages are declared in the descriptor data.
+        // Index 0 must stay TPacketThermostat and index 1 TRespThermostat, or each class gets the
+        // other's descriptor.
+        internal__static_SELNEVEX_TPacketThermostat__Descriptor = Descriptor.MessageTypes[0];
+        // Names are paired with descriptor fields by position, so this list must follow the field
+        // order. A missing or extra name shifts every accessor after it.
+        internal__static_SELNEVEX_TPacketThermostat__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TPacketThermostat, global::SELNEVEX.TPacketThermostat.Builder>(internal__static_SELNEVEX_TPacketThermostat__Descriptor,
+                new string[] { "Operation", "Thermostat", "Devs", "DevType", "ExternalDevMapInfo", "AutoPlcMapInfo", });
+        internal__static_SELNEVEX_TRespThermostat__Descriptor = Descriptor.MessageTypes[1];
+        internal__static_SELNEVEX_TRespThermostat__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::SELNEVEX.TRespThermostat, global::SELNEVEX.TRespThermostat.Builder>(internal__static_SELNEVEX_TRespThermostat__Descriptor,
+                new string[] { "Operation", "Thermostat", "Devs", "DevType", "ExternalDevMapInfo", "AutoPlcMapInfo", });
+        pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
+        RegisterAllExtensions(registry);
+        // Extensions of the dependency are added too, so one registry covers both files.
+        global::SELNEVEX.ThermostatMap.RegisterAllExtensions(registry);
+        return registry;
+      };
+      // ThermostatMap's descriptor is passed as a dependency. Reading it here runs that class's
+      // static initialization before this file is built.
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          global::SELNEVEX.ThermostatMap.Descriptor, 
+          }, assigner);
+    }
+    #endregion
+  }
+}

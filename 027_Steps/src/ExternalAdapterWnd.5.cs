@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+using CommonCtrl;
+using Common;
+namespace Steps
+{
+    public partial class ExternalAdapterWnd :FormEx
+    {
+        
+
+    }
+}

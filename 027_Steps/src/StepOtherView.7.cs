@@ -1,0 +1,16 @@
+using Common;
+using Common.Resource;
+using DevComponents.DotNetBar;
+using Secs4Net;
+using System.Windows.Forms;
+
+namespace Steps
+{
+    public partial class StepOtherView : Form
+    {
+        /// <summary>
+        /// Handler shape for menu messages carrying a MenuEvent argument.
+        /// </summary>
+        public delegate void MenuMsg(object sender, MenuEvent e);
+    }
+}

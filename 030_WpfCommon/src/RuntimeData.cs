@@ -1,0 +1,31 @@
+using Common;
+using Common.Command;
+using Infrastructure.Core;
+using Infrastructure.Utility;
+using Regedit;
+using System.Windows.Controls;
+using WpfCommon.Models.Config;
+using System.Windows;
+using Infrastructure.Utility.DataAccess;
+
+namespace WpfCommon
+{
+    /// <summary>
+    /// Holds the loaded settings as static fields, shared by every caller in the process; both are
+    /// null until something assigns them.
+    /// </summary>
+    public class RuntimeData
+    {
+        #region 注册表相关
+        /// <summary>
+        /// 注册表属性
+        /// </summary>
+        public static SysConfigParam SysConfig;
+        /// <summary>
+        /// 注册表属性
+        /// </summary>
+        public static BTSRegedit BTSRegedit;
+        #endregion
+        
+    }
+}
