@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
-using Log;
 
 namespace Common
 {

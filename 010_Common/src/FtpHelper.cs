@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using Common.Resource;
-using Log;
 
 namespace Common
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using Oracle.ManagedDataAccess.Client;
 
 namespace Common
 {
