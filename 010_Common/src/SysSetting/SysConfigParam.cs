@@ -75,6 +75,7 @@ namespace Common
 
         private Language_Tpye _language = Language_Tpye.Chinese_Pingti;
         private SystemSet _sysSet = new SystemSet();
+        private SystemUnit _sysUnit = new SystemUnit();
 
         /// <summary>
         /// The language the program shows.
@@ -97,6 +98,16 @@ namespace Common
         }
 
         /// <summary>
+        /// The units and decimal places values are shown in.
+        /// </summary>
+        [IniSpecialAttributes]
+        public SystemUnit SysUnit
+        {
+            get { return _sysUnit; }
+            set { _sysUnit = value; }
+        }
+
+        /// <summary>
         /// Gives every setting that is missing its default.
         /// </summary>
         public void Init()
@@ -104,6 +115,10 @@ namespace Common
             if (null == _sysSet)
             {
                 _sysSet = new SystemSet();
+            }
+            if (null == _sysUnit)
+            {
+                _sysUnit = new SystemUnit();
             }
         }
 
