@@ -71,12 +71,16 @@ namespace Common.Tests
             SysConfigParam config = new SysConfigParam();
             config.Language = SysConfigParam.Language_Tpye.Korean;
             config.sysSet.StartModee = SystemSet.StartMode.MM352_CAPI;
+            config.sysSet.ListViewType.Remove(SysConfigParam.View_Type.Grad);
+            config.SysUnit.Curr = 4;
 
             SysConfigParam.SaveSysConfig(config, file);
             SysConfigParam loaded = SysConfigParam.LoadConfigByIni(null, file);
 
             Assert.Equal(SysConfigParam.Language_Tpye.Korean, loaded.Language);
             Assert.Equal(SystemSet.StartMode.MM352_CAPI, loaded.sysSet.StartModee);
+            Assert.DoesNotContain(SysConfigParam.View_Type.Grad, loaded.sysSet.ListViewType);
+            Assert.Equal(4, loaded.SysUnit.Curr);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace Common
     /// under [SysConfigParam], each nested settings object in a section named after its property.
     /// </summary>
     [Serializable]
-    public class SysConfigParam
+    public partial class SysConfigParam
     {
         /// <summary>
         /// The section of the plain settings.
