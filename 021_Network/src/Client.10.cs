@@ -8,7 +8,6 @@ using Common.User;
 using Common.Var.Pressure;
 using Common.Dl;
 using SP = BTSPLUS;
-using Common.ChlType;
 using Common.ChlExInfo.ManulRecord;
 using Google.ProtocolBuffers;
 using Newtonsoft.Json.Linq;

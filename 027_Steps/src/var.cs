@@ -1,6 +1,6 @@
 using System;
 
-using Common.Unit;
+using static Common.Unit;
 using Common;
 using Common.Resource;
 

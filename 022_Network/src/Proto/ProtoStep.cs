@@ -1,7 +1,6 @@
 using Proto_Client.Communication;
 using Common;
 using GARRAVEX;
-using Common.Unit;
 using Log;
 using Google.ProtocolBuffers;
 using google.protobuf;

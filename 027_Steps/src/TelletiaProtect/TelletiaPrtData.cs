@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Common;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using CommonCtrl;
 using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Resource;
 using DevComponents.DotNetBar;
-using Common.Unit;
+using static Common.Unit;
 
 namespace Steps.TelletiaProtect
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 
 namespace Steps.TelletiaProtect
 {

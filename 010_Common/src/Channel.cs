@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// A main channel as the client knows it: where it sits, its ranges, the live values and
+    /// test state the server reports, its aux channels and the channels running in parallel
+    /// with it.
+    /// </summary>
+    public class Channel : ChlBase
+    {
+        public enum type
+        {
+            online = 0,
+            moduleSimple = 1,
+        }
+
+        /// <summary>
+        /// The device the channel belongs to.
+        /// </summary>
+        public Device Dev { get; set; }
+
+        /// <summary>
+        /// Position of the channel in the client's list.
+        /// </summary>
+        public int Index { get; set; }
+
+        public bool IsOnline { get; set; }
+
+        public bool IsAuxOnline { get; set; }
+
+        public uint Cycle { get; set; }
+
+        public uint SeqID { get; set; }
+
+        public uint CurrSeqID { get; set; }
+
+        public uint TestID { get; set; }
+
+        /// <summary>
+        /// Test number of the last live report.
+        /// </summary>
+        public uint RtTestID { get; set; }
+
+        /// <summary>
+        /// Step numbers of the sub steps the channel runs.
+        /// </summary>
+        public uint[] SubStepID { get; set; } = new uint[0];
+
+        /// <summary>
+        /// Values that came with the last protection.
+        /// </summary>
+        public float[] PrtValue { get; set; } = new float[0];
+
+        public float ChgCurrRange { get; set; }
+
+        public float DchgCurrRange { get; set; }
+
+        /// <summary>
+        /// The current ranges of the step ranges the channel can switch between.
+        /// </summary>
+        public List<float> ListStepRange { get; set; } = new List<float>();
+
+        public uint VoiceLightState { get; set; }
+
+        public bool ForbidResume { get; set; }
+
+        public bool Locked { get; set; }
+
+        public string ChlLockReason { get; set; } = "";
+
+        public string Barcode { get; set; } = "";
+
+        public string BdmsBarcode { get; set; } = "";
+
+        public string StartRemark { get; set; } = "";
+
+        /// <summary>
+        /// Reserved pause set on the channel: its kind, and the time, cycle and step it waits for.
+        /// </summary>
+        public uint ReservePauseType { get; set; }
+
+        public uint ReservePauseTime { get; set; }
+
+        public uint ReservePauseTimeOut { get; set; }
+
+        public uint ReservePauseCycle { get; set; }
+
+        public uint ReservePauseStep { get; set; }
+
+        /// <summary>
+        /// The channel's place in a combined (mapped) layout.
+        /// </summary>
+        public int CombUnitID { get; set; }
+
+        public int CombChlID { get; set; }
+
+        /// <summary>
+        /// The step file the channel runs.
+        /// </summary>
+        public Step Step { get; set; }
+
+        public SMBUS Smbus { get; set; }
+
+        public List<AuxChl> ListAuxChl { get; set; } = new List<AuxChl>();
+
+        /// <summary>
+        /// Aux channels by aux number, and Plus aux channels by their key.
+        /// </summary>
+        public Dictionary<int, AuxChl> DicAuxChl { get; set; } = new Dictionary<int, AuxChl>();
+
+        public Dictionary<string, AuxChl> DicAuxChlPlus { get; set; } = new Dictionary<string, AuxChl>();
+
+        public List<VirtualAuxChl> ListVirtualAuxChl { get; set; } = new List<VirtualAuxChl>();
+
+        public List<RtCurveItem> ListRtCurveData { get; set; } = new List<RtCurveItem>();
+
+        /// <summary>
+        /// The channels running in parallel with this one (on the main channel), and the main
+        /// channel (on a parallel one).
+        /// </summary>
+        public List<Channel> ParallChls { get; set; } = new List<Channel>();
+
+        public Channel ParallMainChl { get; set; }
+
+        /// <summary>
+        /// Current values are given to 1/10000 of the range.
+        /// </summary>
+        public bool Is10000Accuracy { get; set; }
+
+        public bool IsRunning { get; set; }
+
+        public bool IsLighted { get; set; }
+
+        public bool IsMouseIn { get; set; }
+
+        public bool IsSelect { get; set; }
+
+        /// <summary>
+        /// The channel's data has to be fetched again.
+        /// </summary>
+        public bool bRequery { get; set; }
+
+        public override string ToString()
+        {
+            return string.Format("{0}-{1}-{2}-{3}", DevType, DevID, UnitID, ChlID);
+        }
+    }
+}

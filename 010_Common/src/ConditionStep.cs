@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// A condition of a step: what it compares and where it jumps (jump lines as the protocol numbers them: a line number, or from 65521 up a special target).
+    /// </summary>
+    public class ConditionStep
+    {
+        public enum type
+        {
+            AstChgStartEvent = 0,
+            AstDisEnEvent = 1,
+            AstIndirectEvent = 2,
+            AstOutputEnableEvent = 3,
+            AuxEvent = 4,
+            Break = 5,
+            ChAuxCondition = 6,
+            Condition_Chl_AuxLimit = 7,
+            Condition_Chl_DigitLimit = 8,
+            CurrentFlagCondition = 9,
+            CycleSurcCondition = 10,
+            Depend = 11,
+            ExpressCondition = 12,
+            Expression = 13,
+            GARRAVEXDataCondition = 14,
+            GROUPN2 = 15,
+            Garravex = 16,
+            GlobleSet = 17,
+            IfCheckDB = 18,
+            IfCheckKeepFindDB = 19,
+            IfDcStandby = 20,
+            IfDuration = 21,
+            IfExpGlobalSet = 22,
+            IfExpression = 23,
+            IfGarravexAuxCompareInt32s = 24,
+            IfIORead = 25,
+            IfIOWithDriveR = 26,
+            IfIOWrite = 27,
+            IfPowerCurrentCap = 28,
+            IfStepCurrCap = 29,
+            NoOperateCondition = 30,
+            PositiveCycleIndex = 31,
+            SetValue = 32,
+            SmbAuxCmd = 33,
+            SmbCtrlAux = 34,
+            SmbusRead = 35,
+            Special_Condition_LimitPow = 36,
+            ThreadCheck = 37,
+            ThreadCnd = 38,
+            UserCmd = 39,
+            VARIABLE = 40,
+            VarExpvalue = 41,
+            WaveFallValCondition = 42,
+            choiceAUX = 43,
+            expression = 44,
+            fixedAUX = 45,
+            gobleSet = 46,
+            ifgoto = 47,
+            typeExpression = 48,
+            typeLocalVariable = 49,
+        }
+
+        public enum jumpType
+        {
+            no = 0,
+            None = 0,
+            stepEnd = 65535,
+            Type_End = 65535,
+            nextStep = 65526,
+            NEXT_STEP = 65526,
+            GoToNextStep = 65526,
+            Next = 65526,
+            Type_Next = 65526,
+            DefaultN2Group = 65525,
+            Default10PPMGroup = 65524,
+            Continue = 65501,
+            CycleJump = 65502,
+            SpecDelim = 65503,
+            garravex0 = 65504,
+            nextLoop = 65505,
+            smbus0 = 65506,
+            stepBase = 65507,
+        }
+
+        public enum LimitConditionType
+        {
+            CndElectrode = 0,
+            CurrLim = 1,
+            DeltaLimit = 2,
+            PreElectrode = 3,
+            RestLimit = 4,
+            VolLim = 5,
+        }
+
+        public enum SetType
+        {
+            EXPRESSION = 0,
+            Expression = 1,
+            ExpressionEvaluation = 2,
+            Groble = 3,
+            Manual = 4,
+            TYPE_SET = 5,
+            Variable = 6,
+            _Logic = 7,
+            ate = 8,
+            gobaleVar = 9,
+            process = 10,
+        }
+
+        public enum FuncType
+        {
+            None = 0,
+        }
+
+        public enum CndType
+        {
+            GARRAVEX = 0,
+            Smbus = 1,
+        }
+    }
+}

@@ -1,0 +1,548 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// A device (cabinet) on a server: its type and number, what it reports about itself, its
+    /// lower machines (Xwj), and the status of the PLC that serves it.
+    /// </summary>
+    public class Device
+    {
+        /// <summary>
+        /// The PLC models a device can be served by.
+        /// </summary>
+        public enum PlcType
+        {
+            CHLCHECK_FINISH = 0,
+            CHLCHECK_INIT = 1,
+            COOL_PIEF_91_25 = 2,
+            G0all = 3,
+            HR_TL = 4,
+            LY200C = 5,
+            LY3PT = 6,
+            LY_3PT = 7,
+            M2AU = 8,
+            MTW_5 = 9,
+            Merry_FixCurve_9 = 10,
+            Merry_PIEF112_Cool = 11,
+            Merry_PIEF112_Cool_3_10 = 12,
+            Merry_PIEF112_Cool_6_2 = 13,
+            MiniCell = 14,
+            MitsubiShi = 15,
+            Mitsubil_FX = 16,
+            PICF8 = 17,
+            PICF8F = 18,
+            PLC_3PT_EX = 19,
+            PLC_AutoLine_M2 = 20,
+            PLC_Auto_3PT = 21,
+            PLC_SM_HC = 22,
+            PLC_SOC = 23,
+            PLC_Shorting_Mini = 24,
+            PLC_TSC750_10PPM = 25,
+            PLC_TSC750_CHOU = 26,
+            PLC_TSC750_CHOUEX = 27,
+            PLC_TSC750_N2 = 28,
+            PLC_TSC_100A_New_EX_4CH = 29,
+            PLC_TSC_EX4 = 30,
+            PLC_TSC_EX8 = 31,
+            PLC_TSC_Standard4 = 32,
+            PLC_TSC_Standard8 = 33,
+            Plc10PPM = 34,
+            Plc3PT = 35,
+            PlcJNDCR = 36,
+            PlcMTW = 37,
+            PlcN1 = 38,
+            PlcN2 = 39,
+            PlcShortingM = 40,
+            PlcTFE = 41,
+            PlcTsc432 = 42,
+            Plc_CTW = 43,
+            Plc_FTW = 44,
+            Plc_GZGyy = 45,
+            Plc_LyJg = 46,
+            Plc_M2AU = 47,
+            Plc_NTW1 = 48,
+            Plc_NTW2 = 49,
+            Plc_PTW = 50,
+            Plc_STW = 51,
+            Quadrant = 52,
+            QuadrantEnv = 53,
+            Second_ForceBat_Sec_1 = 54,
+            T8T8_8_8_8_8_8_Pack = 55,
+            TYPE3 = 56,
+            TYPE5 = 57,
+            TYPE7 = 58,
+            TYPE8 = 59,
+            XMEG0F64 = 60,
+            Zj01 = 61,
+            _24CHADP = 62,
+            _24CHADPWithCur = 63,
+            buildRoad = 64,
+            iPlcLYJG = 65,
+            plc112 = 66,
+            plc3PT = 67,
+            plcDravaDex = 68,
+            plcGZgyy = 69,
+            plcM2AU = 70,
+            plcMiniCell = 71,
+            plcMiniCellPlus = 72,
+            plcNormeLio = 73,
+            plcPIEF_112 = 74,
+            zhishuo3PTSdl = 75,
+        }
+
+        /// <summary>
+        /// What every PLC status has: whether the PLC is connected.
+        /// </summary>
+        public class PlcBase
+        {
+            public enum ConnectType
+            {
+                OK = 0,
+                Connect = 1,
+            }
+
+            public ConnectType ConnectStatus { get; set; }
+        }
+
+        /// <summary>
+        /// Plain PLC status words, and the named words of the line PLC.
+        /// </summary>
+        public class PlcStatus : PlcBase
+        {
+            public ushort[] PlcStatuss { get; set; } = new ushort[0];
+
+            public ushort[] BarcodeIndex { get; set; } = new ushort[64];
+
+            public ushort Auto { get; set; }
+
+            public ushort CheckStart { get; set; }
+
+            public ushort CheckResult { get; set; }
+
+            public ushort CheckRuning { get; set; }
+
+            public ushort AllNg { get; set; }
+
+            public ushort BarcodeInvalid { get; set; }
+
+            public ushort FixtureShield { get; set; }
+
+            public ushort FixtureTemp { get; set; }
+
+            public ushort IcOrAg { get; set; }
+
+            public ushort Material2 { get; set; }
+
+            public ushort Move1_2 { get; set; }
+
+            public ushort Move2_2 { get; set; }
+
+            public ushort Polarity { get; set; }
+
+            public ushort PreChl5VErr { get; set; }
+
+            public ushort PreFinish { get; set; }
+
+            public ushort PrePressErr { get; set; }
+
+            public ushort PreTempHeatingSwitch { get; set; }
+
+            public ushort PressureChange { get; set; }
+
+            public ushort StepFinish { get; set; }
+        }
+
+        /// <summary>
+        /// Status words of the MTW PLC, by lower machine.
+        /// </summary>
+        public class PlcStatusMTW : PlcBase
+        {
+            public Dictionary<int, List<uint>> PlcStatuss { get; set; } = new Dictionary<int, List<uint>>();
+        }
+
+        /// <summary>
+        /// Status of the TSC432 PLC.
+        /// </summary>
+        public class PlcTSC42Status : PlcBase
+        {
+            public uint[] PlcStatuss { get; set; } = new uint[0];
+        }
+
+        /// <summary>
+        /// Status of the shorting machine PLC (64 status bits).
+        /// </summary>
+        public class PlcStatusshortingM : PlcBase
+        {
+            public ulong Status { get; set; }
+        }
+
+        /// <summary>
+        /// Status of the N2 (nitrogen) PLC: per chamber negative pressure, positive pressure
+        /// control and fire alarm temperature.
+        /// </summary>
+        public class PlcN2Status : PlcBase
+        {
+            public uint Status { get; set; }
+
+            public short[] Press { get; set; } = new short[4];
+
+            public uint[] CtrlType { get; set; } = new uint[4];
+
+            public uint[] FireTemp { get; set; } = new uint[4];
+
+            public uint[] Param { get; set; } = new uint[0];
+        }
+
+        /// <summary>
+        /// Fan and blower status of the whole machine.
+        /// </summary>
+        public class PLCWholeStatus
+        {
+            public uint[] PanStatuss { get; set; }
+
+            public uint[] PlcBlowerStatus { get; set; }
+        }
+
+        public class PlcM2AUCool
+        {
+            public uint Status { get; set; }
+
+            public uint PressSet { get; set; }
+
+            public uint Press { get; set; }
+
+            public uint ComeFrom { get; set; }
+
+            public List<uint> ListTemp { get; set; } = new List<uint>();
+        }
+
+        /// <summary>
+        /// Status of the M2AU (hot and cold press) PLC.
+        /// </summary>
+        public class PlcM2AU : PlcBase
+        {
+            public List<PlcM2AUCool> ListCoolStatus { get; set; } = new List<PlcM2AUCool>();
+
+            public List<uint> ListHotStatus { get; set; } = new List<uint>();
+
+            public List<uint> listBatteryLoc { get; set; } = new List<uint>();
+
+            public List<List<string>> ListBarcode { get; set; } = new List<List<string>>();
+        }
+
+        public class PlcM2AUCool_Plus : PlcM2AUCool
+        {
+            public uint BatterySerialNumber { get; set; }
+        }
+
+        public class PlcM2AUHeat_Plus
+        {
+            public uint Status { get; set; }
+
+            public uint LocationAddress { get; set; }
+
+            public uint BatterySerialNumber { get; set; }
+
+            public List<uint> listStatus { get; set; } = new List<uint>();
+
+            public List<string> listBarcode { get; set; } = new List<string>();
+        }
+
+        /// <summary>
+        /// Status of the M2AU PLC as the Plus protocol reports it (with battery numbers).
+        /// </summary>
+        public class PlcM2AU_Plus : PlcBase
+        {
+            public bool IsBatterySerialNumber { get; set; }
+
+            public List<PlcM2AUCool_Plus> ListCoolStatus { get; set; } = new List<PlcM2AUCool_Plus>();
+
+            public List<PlcM2AUHeat_Plus> ListHotStatus { get; set; } = new List<PlcM2AUHeat_Plus>();
+        }
+
+        public class Plc10PPMCool
+        {
+            public uint Status { get; set; }
+
+            public uint PressSet { get; set; }
+
+            public uint Press { get; set; }
+
+            public uint ComeFrom { get; set; }
+
+            public uint TempIn { get; set; }
+
+            public uint TempOut1 { get; set; }
+
+            public uint TempOut2 { get; set; }
+        }
+
+        /// <summary>
+        /// Status of the 10PPM PLC.
+        /// </summary>
+        public class Plc10PPM : PlcBase
+        {
+            public List<Plc10PPMCool> ListCoolStatus { get; set; } = new List<Plc10PPMCool>();
+
+            public List<uint> ListHotStatus { get; set; } = new List<uint>();
+        }
+
+        /// <summary>
+        /// Status of the MiniCell PLC.
+        /// </summary>
+        public class PlcMiniCell : PlcBase
+        {
+            public short[] ListStatus { get; set; } = new short[128];
+
+            public short[] ListPressure { get; set; } = new short[64];
+
+            public short[] ListPressSetting1 { get; set; } = new short[16];
+
+            public short[] ListPressSetting2 { get; set; } = new short[16];
+
+            public short[] ListPressSetting3 { get; set; } = new short[16];
+
+            public short[] ListPressSetting4 { get; set; } = new short[16];
+
+            public short[] ListPressSetting5 { get; set; } = new short[16];
+
+            public short[] ListPressSetting6 { get; set; } = new short[16];
+        }
+
+        public class PlcLY3PTItem
+        {
+            public uint Status { get; set; }
+
+            public uint CtrlType { get; set; }
+
+            public uint ErrCode { get; set; }
+
+            public short AirPressure { get; set; }
+
+            public short EvnTempLeft { get; set; }
+
+            public short EvnTempRight { get; set; }
+
+            public short EvnTemp3 { get; set; }
+
+            public short EvnTemp4 { get; set; }
+
+            public short EvnTemp5 { get; set; }
+
+            public short EvnTemp6 { get; set; }
+
+            public short EvnTemp7 { get; set; }
+
+            public short EvnTemp8 { get; set; }
+        }
+
+        /// <summary>
+        /// Status of the 3PT PLC, per chamber.
+        /// </summary>
+        public class PlcLY3PT : PlcBase
+        {
+            public uint WholeStatus { get; set; }
+
+            public uint GeneralStatus { get; set; }
+
+            public List<PlcLY3PTItem> ListStatus { get; set; } = new List<PlcLY3PTItem>();
+        }
+
+        public class JNDcrItem
+        {
+            public uint Status { get; set; }
+
+            public uint nTrayStatuType { get; set; }
+
+            public uint nRollerLineStatus { get; set; }
+
+            public uint nProcessStatus { get; set; }
+
+            public uint nAutoType { get; set; }
+
+            public uint CurrTestChlPosition { get; set; }
+        }
+
+        /// <summary>
+        /// Status of the JN DCR line PLC, per position.
+        /// </summary>
+        public class PlcJNDcr : PlcBase
+        {
+            public List<JNDcrItem> ListStatus { get; set; } = new List<JNDcrItem>();
+        }
+
+        /// <summary>
+        /// Status of the TFE PLC: three beds (upper, middle, lower) of four trays each.
+        /// </summary>
+        public class PlcTFE : PlcBase
+        {
+            public enum TrayStatusType
+            {
+                None = 0,
+                Lack = 1,
+            }
+
+            public enum SmokeType
+            {
+                None = 0,
+                Alarm = 1,
+            }
+
+            public enum BedStatusType
+            {
+                None = 0,
+                Up = 1,
+                Down = 2,
+            }
+
+            public enum SafeDoorType
+            {
+                Close = 0,
+                Open = 1,
+            }
+
+            public enum AutoType
+            {
+                Manual = 0,
+                Automatic = 1,
+            }
+
+            public BedStatusType[] BedSttus { get; set; } = new BedStatusType[3];
+
+            public AutoType Auto { get; set; }
+
+            public SafeDoorType SafeDoor { get; set; }
+
+            public SmokeType SmokeAny { get; set; }
+
+            public SmokeType[] Smoke { get; set; } = new SmokeType[3];
+
+            public TrayStatusType[,] TrayStatus { get; set; } = new TrayStatusType[3, 4];
+
+            public float[,] Pressure { get; set; } = new float[3, 4];
+
+            public uint TempAlarm { get; set; }
+
+            public float[] HighVacuum { get; set; } = new float[3];
+
+            public float[] LowVacuum { get; set; } = new float[3];
+        }
+
+        /// <summary>
+        /// A lower machine (Xwj) of the device.
+        /// </summary>
+        public class XwjInfo
+        {
+            public int XwjID { get; set; }
+
+            public string Guid { get; set; } = "";
+
+            public string Ver { get; set; } = "";
+
+            public uint XwjFunction { get; set; }
+        }
+
+        public DevType.type DevType { get; set; }
+
+        public ushort DevID { get; set; }
+
+        public string SvrIP { get; set; } = "";
+
+        public string IP { get; set; } = "";
+
+        public bool IsOnline { get; set; }
+
+        public byte DevStatus { get; set; }
+
+        public ushort Version { get; set; }
+
+        public string ZwjGuid { get; set; } = "";
+
+        public string ZwjVer { get; set; } = "";
+
+        /// <summary>
+        /// The device info reply of a Plus device, as received.
+        /// </summary>
+        public object DevInfoPlus { get; set; }
+
+        public List<uint> ListZwjFunc { get; set; } = new List<uint>();
+
+        public PlcType PlcTypee { get; set; }
+
+        public PlcStatus PlcStatuss { get; set; } = new PlcStatus();
+
+        public PlcStatusMTW PlcStatusMTWs { get; set; } = new PlcStatusMTW();
+
+        public PlcTSC42Status PlcTSC432 { get; set; } = new PlcTSC42Status();
+
+        public PlcStatusshortingM PlcStatus_shortingM { get; set; } = new PlcStatusshortingM();
+
+        public PlcN2Status PlcStatusN2 { get; set; } = new PlcN2Status();
+
+        public PLCWholeStatus PlcWholeStatus { get; set; } = new PLCWholeStatus();
+
+        public PlcM2AU PlcM2AUStatus { get; set; } = new PlcM2AU();
+
+        public PlcM2AU_Plus PlcM2AUStatus_Plus { get; set; } = new PlcM2AU_Plus();
+
+        public Plc10PPM Plc10PPMStatus { get; set; } = new Plc10PPM();
+
+        public PlcMiniCell PlcMiniCellStatus { get; set; } = new PlcMiniCell();
+
+        public PlcLY3PT Plc3PT { get; set; } = new PlcLY3PT();
+
+        public PlcJNDcr PlcJN { get; set; } = new PlcJNDcr();
+
+        public PlcTFE PlcStatusTFE { get; set; } = new PlcTFE();
+
+        /// <summary>
+        /// The device's lower machines, by number.
+        /// </summary>
+        public Dictionary<int, XwjInfo> DicXwjInfo { get; set; } = new Dictionary<int, XwjInfo>();
+
+        /// <summary>
+        /// The lower machine with this number, added when it is not known yet.
+        /// </summary>
+        public XwjInfo AddXwjInfo(int xwjID)
+        {
+            XwjInfo info;
+            if (!DicXwjInfo.TryGetValue(xwjID, out info))
+            {
+                info = new XwjInfo();
+                info.XwjID = xwjID;
+                DicXwjInfo[xwjID] = info;
+            }
+            return info;
+        }
+
+        /// <summary>
+        /// Keeps the status of the 200Ah N2 PLC: the status word, the six chamber pressures and
+        /// the parameter words.
+        /// </summary>
+        public void SetPlcStatus200Ah(uint status, int press1, int press2, int press3, int press4, int press5, int press6, IList<uint> param)
+        {
+            PlcStatusN2.Status = status;
+            PlcStatusN2.Press = new short[] { (short)press1, (short)press2, (short)press3, (short)press4, (short)press5, (short)press6 };
+            List<uint> list = new List<uint>();
+            if (param != null)
+                list.AddRange(param);
+            PlcStatusN2.Param = list.ToArray();
+        }
+
+        /// <summary>
+        /// Device type and number in one key: the type in the bits above the low 16, the number
+        /// in the low 16.
+        /// </summary>
+        public static uint MakeDevUid(DevType.type devType, ushort devID)
+        {
+            return ((uint)(byte)devType << 16) | devID;
+        }
+
+        public uint DevUid
+        {
+            get { return MakeDevUid(DevType, DevID); }
+        }
+    }
+}

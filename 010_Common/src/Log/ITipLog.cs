@@ -1,0 +1,10 @@
+namespace Common.Log
+{
+    /// <summary>
+    /// Receives the tips a long-running job (calibration, auto line) shows the user.
+    /// </summary>
+    public interface ITipLog
+    {
+        void SendTip(Leaver leaver, string strMsg);
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Common
+{
+    /// <summary>
+    /// One sample of a channel's live curve.
+    /// </summary>
+    public class RtCurveItem
+    {
+        public double Volt { get; set; }
+
+        public double Curr { get; set; }
+
+        public int Range { get; set; }
+
+        public DateTime AbsTime { get; set; }
+    }
+}
