@@ -1000,7 +1000,7 @@ namespace ValmeDex
                         using (Graphics g = this.CreateGraphics())
                         {
                             primary.AxisChange(g);
-                            primary.Resize(g);
+                            primary.AxisChange(g);
                         }
                         ZoomStatePush(primary);
 
@@ -1035,8 +1035,8 @@ namespace ValmeDex
             if (axis != null && 
                 zoomFraction > 0.0001 && zoomFraction < 1000)
             {
-                double min = axis._scale._minLinearized;
-                double max = axis._scale._maxLinearized;
+                double min = axis.Scale._minLinearized;
+                double max = axis.Scale._maxLinearized;
                 // Works on the linearized range. The result is written back to the linearized
                 // fields, not to Min and Max.
                 double diff = (max - min) * zoomFraction;//一大一小为0.1-->0.9,不以分割线长度为准
@@ -1047,23 +1047,23 @@ namespace ValmeDex
                     // Zooms about the range midpoint; the passed centerVal is discarded. For
                     // example, 0..100 with fraction 0.9 becomes 5..95.
                     centerVal = (max + min) / 2;
-                    axis._scale._minLinearized = centerVal - diff / 2;
-                    axis._scale._maxLinearized = centerVal + diff / 2;
+                    axis.Scale._minLinearized = centerVal - diff / 2;
+                    axis.Scale._maxLinearized = centerVal + diff / 2;
                 }
                 else//消除数据扰动
                 {
                     //其时centerVal就是鼠标点击处的图表值
-                    double zoomScale = diff / (axis._scale._maxLinearized - axis._scale._minLinearized);
+                    double zoomScale = diff / (axis.Scale._maxLinearized - axis.Scale._minLinearized);
                     // zoomScale equals zoomFraction here, and the value under the mouse keeps its
                     // screen position. For example, 0..100, mouse at 20 and fraction 0.9 gives
                     // 20-20*0.9 = 2 to 20+80*0.9 = 92.
-                    axis._scale._minLinearized = centerVal - (centerVal - axis._scale._minLinearized) * zoomScale;
-                    axis._scale._maxLinearized = centerVal + (axis._scale._maxLinearized - centerVal) * zoomScale;
+                    axis.Scale._minLinearized = centerVal - (centerVal - axis.Scale._minLinearized) * zoomScale;
+                    axis.Scale._maxLinearized = centerVal + (axis.Scale._maxLinearized - centerVal) * zoomScale;
                 }
                 // Turning off auto-scaling keeps the next AxisChange from overwriting the zoomed
                 // range.
-                axis._scale._minAuto = false;
-                axis._scale._maxAuto = false;
+                axis.Scale.MinAuto = false;
+                axis.Scale.MaxAuto = false;
             }
         }
         #endregion
@@ -1392,7 +1392,7 @@ namespace ValmeDex
             foreach (Y2Axis axis in pane.Y2AxisList)
                 axis.ResetAutoScale(pane, g);
 
-            pane.Resize(g);
+            pane.AxisChange(g);
 
             
         }
@@ -1952,7 +1952,7 @@ namespace ValmeDex
         /// </summary>
         private void ZoomStatePurge()
         {
-            foreach (var pane in _masterPane._paneList)
+            foreach (var pane in _masterPane.PaneList)
                 pane.ZoomStack.Clear();
         }
         #endregion
@@ -1988,15 +1988,15 @@ namespace ValmeDex
         {
             if (axis != null)
             {
-                Scale scale = axis._scale;
+                Scale scale = axis.Scale;
                 // offset = start - end moves the range opposite to the mouse, so the content
                 // follows the pointer. Dragging from value 30 to value 40 gives -10, and a 0..100
                 // range becomes -10..90, which puts 30 under the pointer again.
                 double offset = startVal - endVal;
                 scale._minLinearized += offset;
                 scale._maxLinearized += offset;
-                scale._minAuto = false;
-                scale._maxAuto = false;
+                scale.MinAuto = false;
+                scale.MaxAuto = false;
             }
         }
         private Point HandlePanDrag(Point mousePt)
@@ -2035,7 +2035,7 @@ namespace ValmeDex
         {
             if (_dragPane != null && _isZooming)//判断Pane，防止出现新的图表
             {
-                _dragEndPt = Point.Round(BoundPointToRect(mousePt, _dragPane.Chart._rect));
+                _dragEndPt = Point.Round(BoundPointToRect(mousePt, _dragPane.Chart.Rect));
 
                 // Min and Abs normalise the rectangle, so dragging up or left still gives a
                 // positive size.
@@ -2057,7 +2057,7 @@ namespace ValmeDex
             {
                 if (dragPane != null)
                 {
-                    dragPane.Resize(g);
+                    dragPane.AxisChange(g);
                 }
             }
         }
@@ -2308,7 +2308,7 @@ namespace ValmeDex
         private Point HandleCursorValues(Point mousePt)
         {
             GraphPane pane = _masterPane.FindPane(mousePt);
-            if (pane != null && pane.Chart._rect.Contains(mousePt))
+            if (pane != null && pane.Chart.Rect.Contains(mousePt))
             {
                 PointF mousePt2 = new PointF(mousePt.X, mousePt.Y);
                 if (CursorValueEvent != null)
@@ -2395,7 +2395,7 @@ namespace ValmeDex
         private void HandleZoomFinish(object sender,
             System.Windows.Forms.MouseEventArgs e)
         {
-            PointF dpt = BoundPointToRect(new Point(e.X, e.Y), _dragPane.Chart._rect);
+            PointF dpt = BoundPointToRect(new Point(e.X, e.Y), _dragPane.Chart.Rect);
             // The rectangle must span more than 4 px in both directions after clamping to the
             // chart, or no zoom is applied. The Refresh below still runs and clears the dotted
             // rectangle.
@@ -2445,30 +2445,30 @@ namespace ValmeDex
 
                     // Sets _min and _max directly, unlike wheel zoom and pan, which set the
                     // linearized fields.
-                    _dragPane.XAxis._scale._min = Math.Min(x1, x2);
-                    _dragPane.XAxis._scale._minAuto = false;
-                    _dragPane.XAxis._scale._max = Math.Max(x1, x2);
-                    _dragPane.XAxis._scale._maxAuto = false;
+                    _dragPane.XAxis.Scale.Min = Math.Min(x1, x2);
+                    _dragPane.XAxis.Scale.MinAuto = false;
+                    _dragPane.XAxis.Scale.Max = Math.Max(x1, x2);
+                    _dragPane.XAxis.Scale.MaxAuto = false;
 
                     // The X2 axis takes the second ReverseTransform output of each point.
-                    _dragPane.X2Axis._scale._min = Math.Min(yL1, yL2);
-                    _dragPane.X2Axis._scale._minAuto = false;
-                    _dragPane.X2Axis._scale._max = Math.Max(yL1, yL2);
-                    _dragPane.X2Axis._scale._maxAuto = false;
+                    _dragPane.X2Axis.Scale.Min = Math.Min(yL1, yL2);
+                    _dragPane.X2Axis.Scale.MinAuto = false;
+                    _dragPane.X2Axis.Scale.Max = Math.Max(yL1, yL2);
+                    _dragPane.X2Axis.Scale.MaxAuto = false;
 
                     for (int i = 0; i < yL1List.Length; i++)
                     {
-                        _dragPane.YAxisList[i]._scale._min = Math.Min(yL1List[i], yL2List[i]);
-                        _dragPane.YAxisList[i]._scale._max = Math.Max(yL1List[i], yL2List[i]);
-                        _dragPane.YAxisList[i]._scale._minAuto = false;
-                        _dragPane.YAxisList[i]._scale._maxAuto = false;
+                        _dragPane.YAxisList[i].Scale.Min = Math.Min(yL1List[i], yL2List[i]);
+                        _dragPane.YAxisList[i].Scale.Max = Math.Max(yL1List[i], yL2List[i]);
+                        _dragPane.YAxisList[i].Scale.MinAuto = false;
+                        _dragPane.YAxisList[i].Scale.MaxAuto = false;
                     }
                     for (int i = 0; i < yR1List.Length; i++)
                     {
-                        _dragPane.Y2AxisList[i]._scale._min = Math.Min(yR1List[i], yR2List[i]);
-                        _dragPane.Y2AxisList[i]._scale._max = Math.Max(yR1List[i], yR2List[i]);
-                        _dragPane.Y2AxisList[i]._scale._minAuto = false;
-                        _dragPane.Y2AxisList[i]._scale._maxAuto = false;
+                        _dragPane.Y2AxisList[i].Scale.Min = Math.Min(yR1List[i], yR2List[i]);
+                        _dragPane.Y2AxisList[i].Scale.Max = Math.Max(yR1List[i], yR2List[i]);
+                        _dragPane.Y2AxisList[i].Scale.MinAuto = false;
+                        _dragPane.Y2AxisList[i].Scale.MaxAuto = false;
                     }
                     if (ZoomEvent != null)
                         ZoomEvent(this, _zoomState, new ZoomState(_dragPane, ZoomState.StateType.Zoom));

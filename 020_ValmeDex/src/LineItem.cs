@@ -611,8 +611,8 @@ namespace ValmeDex
         /// </summary>
         private void AddPoint(List<Point> listDisplayPoint, double x, double y, Scale xScale, Scale yScale)
         {
-            int nTransformX = (int)xScale.GetTransform(x);
-            int nTransformY = (int)yScale.GetTransform(y);
+            int nTransformX = (int)xScale.Transform(x);
+            int nTransformY = (int)yScale.Transform(y);
             int nCount = listDisplayPoint.Count;
             if (!_line.IsDrawPoint && nCount > 1)
             {

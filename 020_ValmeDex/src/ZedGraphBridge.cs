@@ -1,0 +1,226 @@
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace ValmeDex
+{
+    /// <summary>
+    /// The members the graph control and LineItem read from the modified ZedGraph they were written
+    /// for, on the served ZedGraph 5.2.1: computed from its public members where it keeps them
+    /// internal, and kept here per object where 5.2.1 has no such state.
+    /// </summary>
+    public static class ZedGraphBridge
+    {
+        private static readonly FieldInfo _axisTmpSpace =
+            typeof(ZedGraph.Axis).GetField("_tmpSpace", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        private static readonly ConditionalWeakTable<Scale, ScaleState> _scaleStates =
+            new ConditionalWeakTable<Scale, ScaleState>();
+        private static readonly ConditionalWeakTable<AxisLabel, StrongBox<string>> _customTexts =
+            new ConditionalWeakTable<AxisLabel, StrongBox<string>>();
+        private static readonly ConditionalWeakTable<GraphPane, ZoomStateStack> _zoomUndoStacks =
+            new ConditionalWeakTable<GraphPane, ZoomStateStack>();
+        private static readonly ConditionalWeakTable<GraphPane, StrongBox<bool>> _titleInScale =
+            new ConditionalWeakTable<GraphPane, StrongBox<bool>>();
+
+        /// <summary>
+        /// What the control marks on a scale while the mouse is over its axis or stretches it.
+        /// </summary>
+        private class ScaleState
+        {
+            public bool ShowDragBackground;
+            public bool ShowFlexBackground;
+            public bool IsFlexDragReverse;
+            public bool IsDrawFlexLine;
+            public Point FlexPoint;
+        }
+
+        extension(Scale scale)
+        {
+            /// <summary>
+            /// Pixel bounds of the scale after SetupScaleData: left/right for X, top/bottom for Y.
+            /// </summary>
+            public float _minPix
+            {
+                get { return Math.Min(scale.Transform(scale.Min), scale.Transform(scale.Max)); }
+            }
+
+            public float _maxPix
+            {
+                get { return Math.Max(scale.Transform(scale.Min), scale.Transform(scale.Max)); }
+            }
+
+            public double _minLinTemp
+            {
+                get { return scale.Linearize(scale.Min); }
+            }
+
+            public double _maxLinTemp
+            {
+                get { return scale.Linearize(scale.Max); }
+            }
+
+            /// <summary>
+            /// Pixels per linear unit of the scale.
+            /// </summary>
+            public double _transfomRange
+            {
+                get { return (scale._maxPix - scale._minPix) / (scale._maxLinTemp - scale._minLinTemp); }
+            }
+
+            public double _minLinearized
+            {
+                get { return scale.Linearize(scale.Min); }
+                set { scale.Min = scale.DeLinearize(value); }
+            }
+
+            public double _maxLinearized
+            {
+                get { return scale.Linearize(scale.Max); }
+                set { scale.Max = scale.DeLinearize(value); }
+            }
+
+            public bool _showDragBackground
+            {
+                get { return _scaleStates.GetOrCreateValue(scale).ShowDragBackground; }
+                set { _scaleStates.GetOrCreateValue(scale).ShowDragBackground = value; }
+            }
+
+            public bool _showFlexBackground
+            {
+                get { return _scaleStates.GetOrCreateValue(scale).ShowFlexBackground; }
+                set { _scaleStates.GetOrCreateValue(scale).ShowFlexBackground = value; }
+            }
+
+            public bool _isFlexDragReverse
+            {
+                get { return _scaleStates.GetOrCreateValue(scale).IsFlexDragReverse; }
+                set { _scaleStates.GetOrCreateValue(scale).IsFlexDragReverse = value; }
+            }
+
+            public bool _isDrawFlexLine
+            {
+                get { return _scaleStates.GetOrCreateValue(scale).IsDrawFlexLine; }
+                set { _scaleStates.GetOrCreateValue(scale).IsDrawFlexLine = value; }
+            }
+
+            public Point _flexPoint
+            {
+                get { return _scaleStates.GetOrCreateValue(scale).FlexPoint; }
+                set { _scaleStates.GetOrCreateValue(scale).FlexPoint = value; }
+            }
+
+            /// <summary>
+            /// ZedGraph 5.2.1 prepares the transform in SetupScaleData, which the callers run next.
+            /// </summary>
+            public void BeginTransform()
+            {
+            }
+        }
+
+        extension(Axis axis)
+        {
+            /// <summary>
+            /// The space the axis took in the last layout (ZedGraph's own value).
+            /// </summary>
+            public float _tmpSpace
+            {
+                get { return (float)_axisTmpSpace.GetValue(axis); }
+            }
+
+            /// <summary>
+            /// The axis title as ZedGraph draws it: the custom text if set, else the title text
+            /// with the scale's magnitude unless that is omitted.
+            /// </summary>
+            public string MakeTitle()
+            {
+                if (!string.IsNullOrWhiteSpace(axis.Title.TextCustom))
+                {
+                    return axis.Title.TextCustom;
+                }
+                string title = axis.Title.Text;
+                if (axis.Scale.Mag != 0 && !axis.Title.IsOmitMag)
+                {
+                    title += string.Format(" (10^{0})", axis.Scale.Mag);
+                }
+                return title;
+            }
+        }
+
+        extension(AxisLabel label)
+        {
+            public string TextCustom
+            {
+                get { return _customTexts.GetOrCreateValue(label).Value; }
+                set { _customTexts.GetOrCreateValue(label).Value = value; }
+            }
+        }
+
+        extension(GraphPane pane)
+        {
+            /// <summary>
+            /// Zoom states undone, for redo.
+            /// </summary>
+            public ZoomStateStack ZoomUndoStack
+            {
+                get { return _zoomUndoStacks.GetValue(pane, p => new ZoomStateStack()); }
+            }
+
+            public bool IsZoomedUndo
+            {
+                get { return !pane.ZoomUndoStack.IsEmpty; }
+            }
+
+            /// <summary>
+            /// True: the Y axis titles are drawn beside their scales; false: they are hidden there
+            /// (the graph control lists them above the chart).
+            /// </summary>
+            public bool IsDrawYTitleInScale
+            {
+                get { return _titleInScale.GetOrCreateValue(pane).Value; }
+                set
+                {
+                    _titleInScale.GetOrCreateValue(pane).Value = value;
+                    foreach (YAxis axis in pane.YAxisList)
+                    {
+                        axis.Title.IsVisible = value;
+                    }
+                    foreach (Y2Axis axis in pane.Y2AxisList)
+                    {
+                        axis.Title.IsVisible = value;
+                    }
+                }
+            }
+        }
+
+        extension(MasterPane master)
+        {
+            public bool IsDrawBorder
+            {
+                get { return master.Border.IsVisible; }
+                set { master.Border.IsVisible = value; }
+            }
+
+            /// <summary>
+            /// Releases the curves of every pane and empties the pane list.
+            /// </summary>
+            public void Dispose(bool disposing)
+            {
+                foreach (GraphPane pane in master.PaneList)
+                {
+                    foreach (ZedGraph.CurveItem curve in pane.CurveList)
+                    {
+                        CurveItem item = curve as CurveItem;
+                        if (item != null)
+                        {
+                            item.Dispose(disposing);
+                        }
+                    }
+                    pane.CurveList.Clear();
+                }
+                master.PaneList.Clear();
+            }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using ValmeDex;
+using Xunit;
+
+namespace ValmeDex.Tests
+{
+    public class BTSGraphControlTests
+    {
+        /// <summary>
+        /// The control draws a curve given as X/Y lists: LineItem decimates the points to pixels
+        /// for the current scales and the line is painted in its colour across the chart.
+        /// </summary>
+        [Fact]
+        public void DrawsCurveFromPoints()
+        {
+            using (BTSGraphControl control = new BTSGraphControl())
+            {
+                control.Size = new Size(400, 300);
+                ZedGraph.GraphPane pane = control.GraphPane;
+                List<double> x = new List<double>();
+                List<double> y = new List<double>();
+                for (int i = 0; i <= 5000; i++)
+                {
+                    x.Add(i);
+                    y.Add(Math.Sin(i / 500.0));
+                }
+                Color curveColor = Color.FromArgb(255, 0, 0);
+                LineItem line = new LineItem("Y1", "volt", x, y, curveColor, false, true);
+                pane.CurveList.Add(line);
+                pane.XAxis.Scale.Min = 0;
+                pane.XAxis.Scale.Max = 5000;
+                pane.YAxis.Scale.Min = -1.5;
+                pane.YAxis.Scale.Max = 1.5;
+                control.AxisChange();
+
+                using (Bitmap bmp = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+
+                    // Far fewer pixel points than samples, and the curve's colour spans the chart.
+                    Assert.InRange(line.DisplayPoints.Length, 2, 2000);
+                    RectangleF chart = pane.Chart.Rect;
+                    int minX = int.MaxValue, maxX = int.MinValue, count = 0;
+                    for (int px = 0; px < bmp.Width; px++)
+                    {
+                        for (int py = 0; py < bmp.Height; py++)
+                        {
+                            if (bmp.GetPixel(px, py).ToArgb() == curveColor.ToArgb())
+                            {
+                                count++;
+                                minX = Math.Min(minX, px);
+                                maxX = Math.Max(maxX, px);
+                            }
+                        }
+                    }
+                    Assert.True(count > chart.Width, "curve pixels: " + count);
+                    Assert.True(maxX - minX > chart.Width * 0.9, "curve spans " + minX + ".." + maxX);
+                }
+            }
+        }
+    }
+}
