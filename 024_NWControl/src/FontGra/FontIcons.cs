@@ -1,0 +1,12 @@
+namespace NWControl.FontGra
+{
+    /// <summary>
+    /// Icons FontImages draws.
+    /// </summary>
+    public enum FontIcons
+    {
+        Minimize,
+        Enlarge,
+        ShutDown
+    }
+}
