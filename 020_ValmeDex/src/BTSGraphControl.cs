@@ -394,6 +394,7 @@ namespace ValmeDex
         {
             if (_ShowVerticalMark)
                 DrawVMark(g, _VerticalMark, Color.Gold);
+            DrawMarks(g);
         }
 
         private void GetMaxMinX(IPointList points, ref double dMin, ref double dMax)
@@ -1356,6 +1357,8 @@ namespace ValmeDex
                         HandleFlex(mouseMovePt);
                     else if (_isShowCursorValues)
                         HandleCursorValues(mouseMovePt);
+                    else
+                        HandlePointValues(mouseMovePt);
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -191,6 +192,88 @@ namespace ValmeDex
                         axis.Title.IsVisible = value;
                     }
                 }
+            }
+        }
+
+        extension(GraphPane pane)
+        {
+            /// <summary>
+            /// Adds a LineItem on the named Y axis ("Y1", "Y2", ...). With bDrawAllPoint every point
+            /// is kept, else LineItem draws the lists decimated to pixels; isXOrderly says X ascends.
+            /// </summary>
+            public LineItem AddCurve(string yAxisType, string label, List<double> x, List<double> y, Color color,
+                SymbolType symbolType, bool bDrawAllPoint, bool isXOrderly)
+            {
+                LineItem curve = new LineItem(yAxisType, label, x, y, color, bDrawAllPoint, isXOrderly);
+                curve.Symbol.Type = symbolType;
+                pane.CurveList.Add(curve);
+                return curve;
+            }
+
+            /// <summary>
+            /// The same for a curve given as several runs of points.
+            /// </summary>
+            public LineItem AddCurve(string yAxisType, string label, List<List<double>> x, List<List<double>> y, Color color,
+                SymbolType symbolType, bool bDrawAllPoint, bool isXOrderly)
+            {
+                LineItem curve = new LineItem(yAxisType, label, x, y, color, bDrawAllPoint, isXOrderly);
+                curve.Symbol.Type = symbolType;
+                pane.CurveList.Add(curve);
+                return curve;
+            }
+
+            /// <summary>
+            /// Finds, on each visible LineItem, the point whose X is nearest the mouse's X, and
+            /// returns the curve whose point lies nearest the mouse vertically. The index is into
+            /// Points when the curve draws all points, else into AllPointX/AllPointY.
+            /// </summary>
+            public bool FindNearestX(PointF mousePt, out CurveItem nearestCurve, out int iNearest)
+            {
+                nearestCurve = null;
+                iNearest = -1;
+                double minDist = double.MaxValue;
+                foreach (ZedGraph.CurveItem item in pane.CurveList)
+                {
+                    LineItem line = item as LineItem;
+                    if (line == null || !line.IsVisible)
+                    {
+                        continue;
+                    }
+                    int count = line.IsDrawAllPoints ? line.Points.Count : Math.Min(line.AllPointX.Count, line.AllPointY.Count);
+                    double mouseX = line.GetXAxis(pane).Scale.ReverseTransform(mousePt.X);
+                    int best = -1;
+                    double bestDx = double.MaxValue;
+                    for (int i = 0; i < count; i++)
+                    {
+                        double dx = Math.Abs((line.IsDrawAllPoints ? line.Points[i].X : line.AllPointX[i]) - mouseX);
+                        if (dx < bestDx)
+                        {
+                            bestDx = dx;
+                            best = i;
+                        }
+                    }
+                    if (best < 0)
+                    {
+                        continue;
+                    }
+                    double y = line.IsDrawAllPoints ? line.Points[best].Y : line.AllPointY[best];
+                    double dist = Math.Abs(line.GetYAxis(pane).Scale.Transform(y) - mousePt.Y);
+                    if (dist < minDist)
+                    {
+                        minDist = dist;
+                        nearestCurve = line;
+                        iNearest = best;
+                    }
+                }
+                return nearestCurve != null;
+            }
+
+            /// <summary>
+            /// ZedGraph's FindNearestObject for callers that pass the results by ref.
+            /// </summary>
+            public bool FindNearestObject(PointF mousePt, Graphics g, ref object nearestObj, ref int index)
+            {
+                return pane.FindNearestObject(mousePt, g, out nearestObj, out index);
             }
         }
 
