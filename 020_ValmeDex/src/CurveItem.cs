@@ -27,6 +27,16 @@ namespace ValmeDex
         private string _yAxisType;
 
         /// <summary>
+        /// The curve's line, held as ZedGraph.LineItem's Line so that ZedGraph's Color, legend and
+        /// copies use the same line the curve draws with.
+        /// </summary>
+        protected new Line _line
+        {
+            get { return base.Line as Line; }
+            set { base.Line = value; }
+        }
+
+        /// <summary>
         /// The Y axis by name: "Y1", "Y3", ... are the left axes in list order, "Y2", "Y4", ... the
         /// right axes.
         /// </summary>

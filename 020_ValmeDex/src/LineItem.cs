@@ -22,7 +22,6 @@ namespace ValmeDex
         protected float _lastXMaxPix = 0;
         protected double _lastXMin = 0;
         protected double _lastXMax = 0;
-        protected Line _line;
         #endregion
         #region public members
 
