@@ -112,6 +112,32 @@ namespace Common
         }
 
         /// <summary>
+        /// Writes a line at the given level (0 debug, 1 information, 2 warning, 3 error); debug
+        /// lines only when the log was opened with isDebug.
+        /// </summary>
+        public void WriteLine(Log.Leaver leaver, string strMsg)
+        {
+            switch ((int)leaver)
+            {
+                case 0:
+                    if (_isDebug)
+                    {
+                        Write("DBG", strMsg);
+                    }
+                    break;
+                case 2:
+                    Write("WRN", strMsg);
+                    break;
+                case 3:
+                    Write("ERR", strMsg);
+                    break;
+                default:
+                    Write("HIT", strMsg);
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Writes the buffered lines to the file.
         /// </summary>
         public void Flush()
