@@ -76,6 +76,7 @@ namespace Common
         private Language_Tpye _language = Language_Tpye.Chinese_Pingti;
         private SystemSet _sysSet = new SystemSet();
         private SystemUnit _sysUnit = new SystemUnit();
+        private SystemDA _sysDA = new SystemDA();
 
         /// <summary>
         /// The language the program shows.
@@ -108,6 +109,16 @@ namespace Common
         }
 
         /// <summary>
+        /// The settings of data analysis and export.
+        /// </summary>
+        [IniSpecialAttributes]
+        public SystemDA SysDA
+        {
+            get { return _sysDA; }
+            set { _sysDA = value; }
+        }
+
+        /// <summary>
         /// Gives every setting that is missing its default.
         /// </summary>
         public void Init()
@@ -119,6 +130,10 @@ namespace Common
             if (null == _sysUnit)
             {
                 _sysUnit = new SystemUnit();
+            }
+            if (null == _sysDA)
+            {
+                _sysDA = new SystemDA();
             }
         }
 
