@@ -2,7 +2,6 @@ using Common.Ndc;
 using CommonCtrl;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro.Rendering;
 using DevComponents.DotNetBar.Rendering;
 using System.ComponentModel;
 using System.Drawing;

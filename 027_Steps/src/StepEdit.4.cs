@@ -7,8 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using CommonCtrl;
 using Common;
 using System.Drawing;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace Steps
 {

@@ -25,7 +25,6 @@ using Version = System.Version;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 
-using DevComponents.DotNetBar.ScrollBar;
 
 using BTS.ZwjSelectPanel;
 using Common.ConfigInterface;

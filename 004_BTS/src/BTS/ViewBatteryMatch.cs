@@ -10,8 +10,6 @@ using CommonCtrl;
 using CommonCtrl.NwCtrlEx;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using Network;
 using NPOI.HSSF.UserModel;
 using Common;

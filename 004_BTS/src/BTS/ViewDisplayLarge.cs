@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using DevComponents.Tree;
 using CommonCtrl;
 using Step;
 

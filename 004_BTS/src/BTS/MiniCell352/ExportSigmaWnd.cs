@@ -9,7 +9,6 @@ using System.IO;
 using System.Text;
 using System.Data;
 using System.Runtime.InteropServices;
-using DevComponents.DotNetBar.SuperGrid;
 using CommonCtrl;
 using Network;
 using Common;

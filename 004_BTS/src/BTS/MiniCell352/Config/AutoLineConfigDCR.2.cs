@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CommonCtrl;
 using Config;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
 using Common.Resource;
 using System.IO;
 

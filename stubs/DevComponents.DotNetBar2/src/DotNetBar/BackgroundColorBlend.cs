@@ -1,0 +1,22 @@
+// Stand-in for the DevComponents DotNetBar control suite (written from the callers).
+using System.Drawing;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>A colour at a position of a gradient.</summary>
+    public class BackgroundColorBlend
+    {
+        public Color Color { get; set; }
+        public float Position { get; set; }
+
+        public BackgroundColorBlend()
+        {
+        }
+
+        public BackgroundColorBlend(Color color, float position)
+        {
+            Color = color;
+            Position = position;
+        }
+    }
+}

@@ -1,0 +1,73 @@
+// Stand-in for the DevComponents DotNetBar control suite (written from the callers).
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>A button; its sub items open as a menu below it when its expand part (the right edge) is clicked.</summary>
+    [ToolboxItem(true)]
+    public class ButtonX : Button
+    {
+        private readonly ToolTip _toolTip = new ToolTip();
+        private string _tooltip = "";
+        private int _lastMouseX = -1;
+
+        public ButtonX()
+        {
+            SubItems = new SubItemsCollection(() => { });
+        }
+
+        public SubItemsCollection SubItems { get; }
+
+        public int SubItemsExpandWidth { get; set; } = 12;
+
+        public bool AutoExpandOnClick { get; set; }
+
+        public eButtonColor ColorTable { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public ImageList Images { get; set; }
+
+        public string Tooltip
+        {
+            get { return _tooltip; }
+            set
+            {
+                _tooltip = value ?? "";
+                _toolTip.SetToolTip(this, _tooltip);
+            }
+        }
+
+        protected override void OnMouseUp(MouseEventArgs mevent)
+        {
+            _lastMouseX = mevent.X;
+            base.OnMouseUp(mevent);
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            bool expand = SubItems.Count > 0 && (AutoExpandOnClick || _lastMouseX >= Width - SubItemsExpandWidth);
+            _lastMouseX = -1;
+            if (expand)
+            {
+                ContextMenuStrip menu = new ContextMenuStrip();
+                ItemView.FillMenu(menu.Items, SubItems, this);
+                menu.Show(this, new Point(0, Height));
+                return;
+            }
+            base.OnClick(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _toolTip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

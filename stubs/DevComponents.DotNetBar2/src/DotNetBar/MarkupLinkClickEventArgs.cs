@@ -1,0 +1,21 @@
+// Stand-in for the DevComponents DotNetBar control suite (written from the callers).
+using System;
+
+namespace DevComponents.DotNetBar
+{
+    public delegate void MarkupLinkClickEventHandler(object sender, MarkupLinkClickEventArgs e);
+
+    /// <summary>Data of a click on a link of an item's text markup.</summary>
+    public class MarkupLinkClickEventArgs : EventArgs
+    {
+        public MarkupLinkClickEventArgs(string text, string href)
+        {
+            Text = text;
+            HRef = href;
+        }
+
+        public string Text { get; }
+
+        public string HRef { get; }
+    }
+}

@@ -1,0 +1,191 @@
+// Stand-in for the DevComponents DotNetBar control suite (written from the callers).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>
+    /// A tab control: the visible tabs of Tabs as headers along the top (or left), the selected tab's panel beside them.
+    /// Selecting a tab by a click or in code raises SelectedTabChanging (which may cancel it) and SelectedTabChanged.
+    /// </summary>
+    [ToolboxItem(true)]
+    public class TabControl : Control
+    {
+        private TabItem _selectedTab;
+        private eTabStripAlignment _tabAlignment = eTabStripAlignment.Top;
+        private Font _tabFont;
+
+        public TabControl()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            Tabs = new SubItemsCollection(TabsChanged);
+        }
+
+        public event TabStrip.SelectedTabChangingEventHandler SelectedTabChanging;
+
+        public event TabStrip.SelectedTabChangedEventHandler SelectedTabChanged;
+
+        public SubItemsCollection Tabs { get; }
+
+        public ColorScheme ColorScheme { get; } = new ColorScheme();
+
+        public ImageList ImageList { get; set; }
+
+        public bool CanReorderTabs { get; set; }
+
+        public eTabStripStyle Style { get; set; }
+
+        public eTabLayoutType TabLayoutType { get; set; }
+
+        public Font SelectedTabFont { get; set; }
+
+        public Font TabFont
+        {
+            get { return _tabFont ?? Font; }
+            set { _tabFont = value; Invalidate(); }
+        }
+
+        public eTabStripAlignment TabAlignment
+        {
+            get { return _tabAlignment; }
+            set { _tabAlignment = value; PerformLayout(); Invalidate(); }
+        }
+
+        private List<TabItem> VisibleTabs
+        {
+            get
+            {
+                List<TabItem> list = new List<TabItem>();
+                foreach (BaseItem item in Tabs)
+                {
+                    TabItem tab = item as TabItem;
+                    if (tab != null && tab.Visible)
+                    {
+                        list.Add(tab);
+                    }
+                }
+                return list;
+            }
+        }
+
+        public TabItem SelectedTab
+        {
+            get { return _selectedTab; }
+            set { Select(value, eEventSource.Code); }
+        }
+
+        public int SelectedTabIndex
+        {
+            get { return _selectedTab == null ? -1 : Tabs.IndexOf(_selectedTab); }
+            set { Select(value >= 0 && value < Tabs.Count ? Tabs[value] as TabItem : null, eEventSource.Code); }
+        }
+
+        public TabControlPanel SelectedPanel
+        {
+            get { return _selectedTab?.AttachedControl as TabControlPanel; }
+            set { Select(value?.TabItem, eEventSource.Code); }
+        }
+
+        public override Rectangle DisplayRectangle
+        {
+            get { return TabHeaders.ContentArea(this, ClientRectangle, Texts(VisibleTabs), _tabAlignment, TabFont, 6); }
+        }
+
+        private static List<string> Texts(List<TabItem> tabs)
+        {
+            return tabs.ConvertAll(t => Markup.StripTags(t.Text));
+        }
+
+        private void Select(TabItem tab, eEventSource source)
+        {
+            if (tab == _selectedTab || (tab != null && !Tabs.Contains(tab)))
+            {
+                return;
+            }
+            TabItem old = _selectedTab;
+            TabStripTabChangingEventArgs changing = new TabStripTabChangingEventArgs(old, tab, source);
+            SelectedTabChanging?.Invoke(this, changing);
+            if (changing.Cancel)
+            {
+                return;
+            }
+            _selectedTab = tab;
+            ShowSelectedPanel();
+            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
+        }
+
+        private void TabsChanged()
+        {
+            foreach (BaseItem item in Tabs)
+            {
+                item.ContainerControl = this;
+                item.ViewSync = it => { EnsureSelection(); ShowSelectedPanel(); };
+            }
+            EnsureSelection();
+            ShowSelectedPanel();
+        }
+
+        private void EnsureSelection()
+        {
+            if (_selectedTab == null || !Tabs.Contains(_selectedTab) || !_selectedTab.Visible)
+            {
+                List<TabItem> visible = VisibleTabs;
+                Select(visible.Count > 0 ? visible[0] : null, eEventSource.Code);
+                if (visible.Count == 0)
+                {
+                    _selectedTab = null;
+                }
+            }
+        }
+
+        private void ShowSelectedPanel()
+        {
+            foreach (Control control in Controls)
+            {
+                TabControlPanel panel = control as TabControlPanel;
+                if (panel != null)
+                {
+                    bool shown = panel.TabItem != null && panel.TabItem == _selectedTab && Tabs.Contains(panel.TabItem);
+                    panel.Visible = shown;
+                    if (shown)
+                    {
+                        panel.BringToFront();
+                    }
+                }
+            }
+            PerformLayout();
+            Invalidate();
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            TabControlPanel panel = e.Control as TabControlPanel;
+            if (panel != null)
+            {
+                panel.Visible = panel.TabItem != null && panel.TabItem == _selectedTab;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            List<TabItem> visible = VisibleTabs;
+            TabHeaders.Paint(e.Graphics, this, Texts(visible), visible.IndexOf(_selectedTab), _tabAlignment, TabFont, SelectedTabFont, 6, 0);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            List<TabItem> visible = VisibleTabs;
+            int index = TabHeaders.HitTest(this, Texts(visible), _tabAlignment, TabFont, 6, 0, e.Location);
+            if (index >= 0)
+            {
+                Select(visible[index], eEventSource.Mouse);
+            }
+        }
+    }
+}

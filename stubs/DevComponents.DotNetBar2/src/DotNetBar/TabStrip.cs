@@ -1,0 +1,15 @@
+// Stand-in for the DevComponents DotNetBar control suite (written from the callers).
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    /// <summary>The tab strip of a TabControl (here only the holder of its event handler type).</summary>
+    [ToolboxItem(false)]
+    public class TabStrip : Control
+    {
+        public delegate void SelectedTabChangedEventHandler(object sender, TabStripTabChangedEventArgs e);
+
+        public delegate void SelectedTabChangingEventHandler(object sender, TabStripTabChangingEventArgs e);
+    }
+}

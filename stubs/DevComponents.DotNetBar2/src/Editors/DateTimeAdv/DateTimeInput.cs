@@ -1,0 +1,23 @@
+// Stand-in for the DevComponents DotNetBar control suite (written from the callers).
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace DevComponents.Editors.DateTimeAdv
+{
+    /// <summary>A date and time input with a drop-down calendar, built on the date time picker.</summary>
+    [ToolboxItem(true)]
+    public class DateTimeInput : DateTimePicker
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
+
+        public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
+
+        public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>Whether the calendar is dropped down (setting it in code changes nothing here).</summary>
+        public bool IsPopupCalendarOpen { get; set; }
+    }
+}
