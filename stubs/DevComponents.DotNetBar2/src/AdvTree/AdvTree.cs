@@ -13,7 +13,7 @@ namespace DevComponents.AdvTree
     /// With columns, each node's cells are drawn under them.
     /// </summary>
     [ToolboxItem(true)]
-    public class AdvTree : TreeView
+    public class AdvTree : TreeView, ISupportInitialize
     {
         private Node _selected;
         private int _internalCheck;
@@ -174,6 +174,17 @@ namespace DevComponents.AdvTree
             {
                 node.Attached();
             }
+        }
+
+        /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Ends the designer's initialization: shows what was set.</summary>
+        public void EndInit()
+        {
+            RefreshItems();
         }
 
         internal void ColumnsChanged()

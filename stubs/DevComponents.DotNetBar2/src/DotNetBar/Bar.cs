@@ -12,7 +12,7 @@ namespace DevComponents.DotNetBar
     /// show their panels one at a time, with a caption above and tabs below when it has more than one.
     /// </summary>
     [ToolboxItem(true)]
-    public class Bar : Control, IItemHost
+    public class Bar : Control, IItemHost, ISupportInitialize
     {
         private const int CaptionHeight = 22;
         private const int TabHeight = 22;
@@ -189,6 +189,17 @@ namespace DevComponents.DotNetBar
         {
             BarClosing?.Invoke(this, EventArgs.Empty);
             Visible = false;
+        }
+
+        /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Ends the designer's initialization: shows what was set.</summary>
+        public void EndInit()
+        {
+            RefreshItems();
         }
 
         private void ItemsChanged()

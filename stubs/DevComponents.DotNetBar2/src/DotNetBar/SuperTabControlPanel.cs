@@ -20,6 +20,7 @@ namespace DevComponents.DotNetBar
                 {
                     value.AttachedControl = this;
                 }
+                (Parent as SuperTabControl)?.PanelsChanged();
             }
         }
     }

@@ -19,6 +19,7 @@ namespace DevComponents.DotNetBar
                 {
                     panel.TabItem = this;
                 }
+                (ContainerControl as SuperTabControl)?.PanelsChanged();
             }
         }
 

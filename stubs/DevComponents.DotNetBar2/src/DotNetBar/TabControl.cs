@@ -12,7 +12,7 @@ namespace DevComponents.DotNetBar
     /// Selecting a tab by a click or in code raises SelectedTabChanging (which may cancel it) and SelectedTabChanged.
     /// </summary>
     [ToolboxItem(true)]
-    public class TabControl : Control
+    public class TabControl : Control, ISupportInitialize
     {
         private TabItem _selectedTab;
         private eTabStripAlignment _tabAlignment = eTabStripAlignment.Top;
@@ -74,13 +74,34 @@ namespace DevComponents.DotNetBar
         public TabItem SelectedTab
         {
             get { return _selectedTab; }
-            set { Select(value, eEventSource.Code); }
+            set
+            {
+                _pendingTab = value != null && !Tabs.Contains(value) ? value : null;
+                _pendingIndex = -1;
+                Select(value, eEventSource.Code);
+            }
         }
 
+        /// <summary>The index in Tabs of the selected tab; set before the tabs are added, it is applied once they are.</summary>
         public int SelectedTabIndex
         {
             get { return _selectedTab == null ? -1 : Tabs.IndexOf(_selectedTab); }
-            set { Select(value >= 0 && value < Tabs.Count ? Tabs[value] as TabItem : null, eEventSource.Code); }
+            set
+            {
+                _pendingIndex = value >= Tabs.Count ? value : -1;
+                _pendingTab = null;
+                Select(value >= 0 && value < Tabs.Count ? Tabs[value] as TabItem : null, eEventSource.Code);
+            }
+        }
+
+        /// <summary>A selection asked for before its tab was added.</summary>
+        private TabItem _pendingTab;
+        private int _pendingIndex = -1;
+
+        /// <summary>A panel or a tab was linked to the other: show the selected tab's panel.</summary>
+        internal void PanelsChanged()
+        {
+            ShowSelectedPanel();
         }
 
         public TabControlPanel SelectedPanel
@@ -117,12 +138,35 @@ namespace DevComponents.DotNetBar
             SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
         }
 
+        /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Ends the designer's initialization: shows what was set.</summary>
+        public void EndInit()
+        {
+            TabsChanged();
+        }
+
         private void TabsChanged()
         {
             foreach (BaseItem item in Tabs)
             {
                 item.ContainerControl = this;
                 item.ViewSync = it => { EnsureSelection(); ShowSelectedPanel(); };
+            }
+            if (_pendingTab != null && Tabs.Contains(_pendingTab))
+            {
+                TabItem tab = _pendingTab;
+                _pendingTab = null;
+                Select(tab, eEventSource.Code);
+            }
+            else if (_pendingIndex >= 0 && _pendingIndex < Tabs.Count)
+            {
+                int index = _pendingIndex;
+                _pendingIndex = -1;
+                Select(Tabs[index] as TabItem, eEventSource.Code);
             }
             EnsureSelection();
             ShowSelectedPanel();

@@ -19,6 +19,7 @@ namespace DevComponents.DotNetBar
                 {
                     value.AttachedControl = this;
                 }
+                (Parent as TabControl)?.PanelsChanged();
             }
         }
     }

@@ -30,6 +30,7 @@ namespace DevComponents.DotNetBar
                 {
                     panel.TabItem = this;
                 }
+                (ContainerControl as TabControl)?.PanelsChanged();
             }
         }
 

@@ -7,7 +7,7 @@ namespace DevComponents.Editors.DateTimeAdv
 {
     /// <summary>A date and time input with a drop-down calendar, built on the date time picker.</summary>
     [ToolboxItem(true)]
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, ISupportInitialize
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
@@ -19,5 +19,15 @@ namespace DevComponents.Editors.DateTimeAdv
 
         /// <summary>Whether the calendar is dropped down (setting it in code changes nothing here).</summary>
         public bool IsPopupCalendarOpen { get; set; }
+
+        /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
+        public void BeginInit()
+        {
+        }
+
+        /// <summary>Ends the designer's initialization.</summary>
+        public void EndInit()
+        {
+        }
     }
 }
