@@ -8,7 +8,6 @@ using scg = global::System.Collections.Generic;
 namespace BTSPLUS {
   
   #region Messages
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TProtoMTWStatus : pb::GeneratedMessage<TProtoMTWStatus, TProtoMTWStatus.Builder>, ProtoInterface {
     #region Builder
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

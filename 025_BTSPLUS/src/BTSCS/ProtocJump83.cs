@@ -1,0 +1,539 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  #region Messages
+  /// <summary>
+  /// Message ProtocJump83 of ProtocJump83.proto (BTSCS.Proto.ProtocJump83), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ProtocJump83 : pb::GeneratedMessage<ProtocJump83, ProtocJump83.Builder>, ProtoInterface {
+    private static readonly ProtocJump83 defaultInstance;
+
+    private static readonly string[] _protocJump83FieldNames;
+
+    private static readonly uint[] _protocJump83FieldTags;
+
+    static ProtocJump83() {
+      defaultInstance = new ProtocJump83().MakeReadOnly();
+      _protocJump83FieldNames = new string[] { "Channel", "DevID", "DevType", "StepID", "UnitID",  };
+      _protocJump83FieldTags = new uint[] { 32, 16, 8, 40, 24,  };
+      object.ReferenceEquals(global::BTSCS.Proto.ProtocJump83.Descriptor, null);
+    }
+
+    private ProtocJump83() { }
+
+    public static ProtocJump83 DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override ProtocJump83 DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override ProtocJump83 ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Proto.ProtocJump83.internal__static_BTSCS_ProtocJump83__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocJump83, ProtocJump83.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Proto.ProtocJump83.internal__static_BTSCS_ProtocJump83__FieldAccessorTable; }
+    }
+
+    #region Nested types
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public static partial class Types {
+      public enum ClsCmd {
+        CLS_CMD = 236,
+      }
+
+    }
+    #endregion
+
+    public const int DevTypeFieldNumber = 1;
+
+    private bool hasDevType;
+
+    private int devType_ = 0;
+
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+
+    public int DevType {
+      get { return devType_; }
+    }
+
+    public const int DevIDFieldNumber = 2;
+
+    private bool hasDevID;
+
+    private int devID_ = 0;
+
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+
+    public int DevID {
+      get { return devID_; }
+    }
+
+    public const int UnitIDFieldNumber = 3;
+
+    private bool hasUnitID;
+
+    private int unitID_ = 0;
+
+    public bool HasUnitID {
+      get { return hasUnitID; }
+    }
+
+    public int UnitID {
+      get { return unitID_; }
+    }
+
+    public const int ChannelFieldNumber = 4;
+
+    private bool hasChannel;
+
+    private long channel_ = 0L;
+
+    public bool HasChannel {
+      get { return hasChannel; }
+    }
+
+    public long Channel {
+      get { return channel_; }
+    }
+
+    public const int StepIDFieldNumber = 5;
+
+    private bool hasStepID;
+
+    private int stepID_ = 0;
+
+    public bool HasStepID {
+      get { return hasStepID; }
+    }
+
+    public int StepID {
+      get { return stepID_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        if (!hasDevType) return false;
+        if (!hasDevID) return false;
+        if (!hasChannel) return false;
+        if (!hasStepID) return false;
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocJump83FieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[2], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[1], DevID);
+      }
+      if (hasUnitID) {
+        output.WriteInt32(3, field_names[4], UnitID);
+      }
+      if (hasChannel) {
+        output.WriteInt64(4, field_names[0], Channel);
+      }
+      if (hasStepID) {
+        output.WriteInt32(5, field_names[3], StepID);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      if (hasUnitID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(3, UnitID);
+      }
+      if (hasChannel) {
+        size += pb::CodedOutputStream.ComputeInt64Size(4, Channel);
+      }
+      if (hasStepID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(5, StepID);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static ProtocJump83 ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static ProtocJump83 ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private ProtocJump83 MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(ProtocJump83 prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ProtocJump83, ProtocJump83.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(ProtocJump83 cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private ProtocJump83 result;
+
+      private ProtocJump83 PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocJump83 original = result;
+          result = new ProtocJump83();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override ProtocJump83 MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocJump83.Descriptor; }
+      }
+
+      public override ProtocJump83 DefaultInstanceForType {
+        get { return ProtocJump83.DefaultInstance; }
+      }
+
+      public override ProtocJump83 BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocJump83) {
+          return MergeFrom((ProtocJump83) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(ProtocJump83 other) {
+        if (other == ProtocJump83.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        if (other.HasUnitID) {
+          UnitID = other.UnitID;
+        }
+        if (other.HasChannel) {
+          Channel = other.Channel;
+        }
+        if (other.HasStepID) {
+          StepID = other.StepID;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocJump83FieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocJump83FieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+            case 24: {
+              result.hasUnitID = input.ReadInt32(ref result.unitID_);
+              break;
+            }
+            case 32: {
+              result.hasChannel = input.ReadInt64(ref result.channel_);
+              break;
+            }
+            case 40: {
+              result.hasStepID = input.ReadInt32(ref result.stepID_);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+
+      public bool HasUnitID {
+        get { return result.hasUnitID; }
+      }
+
+      public int UnitID {
+        get { return result.UnitID; }
+        set { SetUnitID(value); }
+      }
+
+      public Builder SetUnitID(int value) {
+        PrepareBuilder();
+        result.hasUnitID = true;
+        result.unitID_ = value;
+        return this;
+      }
+
+      public Builder ClearUnitID() {
+        PrepareBuilder();
+        result.hasUnitID = false;
+        result.unitID_ = 0;
+        return this;
+      }
+
+      public bool HasChannel {
+        get { return result.hasChannel; }
+      }
+
+      public long Channel {
+        get { return result.Channel; }
+        set { SetChannel(value); }
+      }
+
+      public Builder SetChannel(long value) {
+        PrepareBuilder();
+        result.hasChannel = true;
+        result.channel_ = value;
+        return this;
+      }
+
+      public Builder ClearChannel() {
+        PrepareBuilder();
+        result.hasChannel = false;
+        result.channel_ = 0L;
+        return this;
+      }
+
+      public bool HasStepID {
+        get { return result.hasStepID; }
+      }
+
+      public int StepID {
+        get { return result.StepID; }
+        set { SetStepID(value); }
+      }
+
+      public Builder SetStepID(int value) {
+        PrepareBuilder();
+        result.hasStepID = true;
+        result.stepID_ = value;
+        return this;
+      }
+
+      public Builder ClearStepID() {
+        PrepareBuilder();
+        result.hasStepID = false;
+        result.stepID_ = 0;
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code

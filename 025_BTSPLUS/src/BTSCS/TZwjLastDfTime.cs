@@ -1,0 +1,428 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  #region Messages
+  /// <summary>
+  /// Message TZwjLastDfTime of ProtocLastRecDf.proto (BTSCS.Proto.ProtocLastRecDf), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TZwjLastDfTime : pb::GeneratedMessage<TZwjLastDfTime, TZwjLastDfTime.Builder> {
+    private static readonly TZwjLastDfTime defaultInstance;
+
+    private static readonly string[] _tZwjLastDfTimeFieldNames;
+
+    private static readonly uint[] _tZwjLastDfTimeFieldTags;
+
+    static TZwjLastDfTime() {
+      defaultInstance = new TZwjLastDfTime().MakeReadOnly();
+      _tZwjLastDfTimeFieldNames = new string[] { "DevID", "DevType", "Time",  };
+      _tZwjLastDfTimeFieldTags = new uint[] { 16, 8, 24,  };
+      object.ReferenceEquals(global::BTSCS.Proto.ProtocLastRecDf.Descriptor, null);
+    }
+
+    private TZwjLastDfTime() { }
+
+    public static TZwjLastDfTime DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override TZwjLastDfTime DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override TZwjLastDfTime ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Proto.ProtocLastRecDf.internal__static_BTSCS_TZwjLastDfTime__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<TZwjLastDfTime, TZwjLastDfTime.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Proto.ProtocLastRecDf.internal__static_BTSCS_TZwjLastDfTime__FieldAccessorTable; }
+    }
+
+    public const int DevTypeFieldNumber = 1;
+
+    private bool hasDevType;
+
+    private int devType_ = 0;
+
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+
+    public int DevType {
+      get { return devType_; }
+    }
+
+    public const int DevIDFieldNumber = 2;
+
+    private bool hasDevID;
+
+    private int devID_ = 0;
+
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+
+    public int DevID {
+      get { return devID_; }
+    }
+
+    public const int TimeFieldNumber = 3;
+
+    private bool hasTime;
+
+    private int time_ = 0;
+
+    public bool HasTime {
+      get { return hasTime; }
+    }
+
+    public int Time {
+      get { return time_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        if (!hasDevType) return false;
+        if (!hasDevID) return false;
+        if (!hasTime) return false;
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tZwjLastDfTimeFieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[1], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[0], DevID);
+      }
+      if (hasTime) {
+        output.WriteInt32(3, field_names[2], Time);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      if (hasTime) {
+        size += pb::CodedOutputStream.ComputeInt32Size(3, Time);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static TZwjLastDfTime ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static TZwjLastDfTime ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private TZwjLastDfTime MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(TZwjLastDfTime prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TZwjLastDfTime, TZwjLastDfTime.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(TZwjLastDfTime cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private TZwjLastDfTime result;
+
+      private TZwjLastDfTime PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TZwjLastDfTime original = result;
+          result = new TZwjLastDfTime();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override TZwjLastDfTime MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.TZwjLastDfTime.Descriptor; }
+      }
+
+      public override TZwjLastDfTime DefaultInstanceForType {
+        get { return TZwjLastDfTime.DefaultInstance; }
+      }
+
+      public override TZwjLastDfTime BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TZwjLastDfTime) {
+          return MergeFrom((TZwjLastDfTime) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(TZwjLastDfTime other) {
+        if (other == TZwjLastDfTime.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        if (other.HasTime) {
+          Time = other.Time;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tZwjLastDfTimeFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tZwjLastDfTimeFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+            case 24: {
+              result.hasTime = input.ReadInt32(ref result.time_);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+
+      public bool HasTime {
+        get { return result.hasTime; }
+      }
+
+      public int Time {
+        get { return result.Time; }
+        set { SetTime(value); }
+      }
+
+      public Builder SetTime(int value) {
+        PrepareBuilder();
+        result.hasTime = true;
+        result.time_ = value;
+        return this;
+      }
+
+      public Builder ClearTime() {
+        PrepareBuilder();
+        result.hasTime = false;
+        result.time_ = 0;
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code

@@ -1,0 +1,357 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  #region Messages
+  /// <summary>
+  /// Message TProtoPlcStatus_MTW of PlcStatusInfo.proto (BTSPLUS.PlcStatusInfo), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoPlcStatus_MTW : pb::GeneratedMessage<TProtoPlcStatus_MTW, TProtoPlcStatus_MTW.Builder>, ProtoInterface {
+    private static readonly TProtoPlcStatus_MTW defaultInstance;
+
+    private static readonly string[] _tProtoPlcStatus_MTWFieldNames;
+
+    private static readonly uint[] _tProtoPlcStatus_MTWFieldTags;
+
+    static TProtoPlcStatus_MTW() {
+      defaultInstance = new TProtoPlcStatus_MTW().MakeReadOnly();
+      _tProtoPlcStatus_MTWFieldNames = new string[] { "Fix",  };
+      _tProtoPlcStatus_MTWFieldTags = new uint[] { 10,  };
+      object.ReferenceEquals(global::BTSPLUS.PlcStatusInfo.Descriptor, null);
+    }
+
+    private TProtoPlcStatus_MTW() { }
+
+    public static TProtoPlcStatus_MTW DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override TProtoPlcStatus_MTW DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override TProtoPlcStatus_MTW ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.PlcStatusInfo.internal__static_BTSPLUS_TProtoPlcStatus_MTW__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoPlcStatus_MTW, TProtoPlcStatus_MTW.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.PlcStatusInfo.internal__static_BTSPLUS_TProtoPlcStatus_MTW__FieldAccessorTable; }
+    }
+
+    public const int FixFieldNumber = 1;
+
+    private pbc::PopsicleList<global::BTSPLUS.TProtoMTWStatus> fix_ = new pbc::PopsicleList<global::BTSPLUS.TProtoMTWStatus>();
+
+    public scg::IList<global::BTSPLUS.TProtoMTWStatus> FixList {
+      get { return pbc::Lists.AsReadOnly(fix_); }
+    }
+
+    public int FixCount {
+      get { return fix_.Count; }
+    }
+
+    public global::BTSPLUS.TProtoMTWStatus GetFix(int index) {
+      return fix_[index];
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoPlcStatus_MTWFieldNames;
+      if (fix_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], fix_);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      foreach (global::BTSPLUS.TProtoMTWStatus element in FixList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static TProtoPlcStatus_MTW ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private TProtoPlcStatus_MTW MakeReadOnly() {
+      fix_.MakeReadOnly();
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(TProtoPlcStatus_MTW prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoPlcStatus_MTW, TProtoPlcStatus_MTW.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(TProtoPlcStatus_MTW cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private TProtoPlcStatus_MTW result;
+
+      private TProtoPlcStatus_MTW PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoPlcStatus_MTW original = result;
+          result = new TProtoPlcStatus_MTW();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override TProtoPlcStatus_MTW MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TProtoPlcStatus_MTW.Descriptor; }
+      }
+
+      public override TProtoPlcStatus_MTW DefaultInstanceForType {
+        get { return TProtoPlcStatus_MTW.DefaultInstance; }
+      }
+
+      public override TProtoPlcStatus_MTW BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoPlcStatus_MTW) {
+          return MergeFrom((TProtoPlcStatus_MTW) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(TProtoPlcStatus_MTW other) {
+        if (other == TProtoPlcStatus_MTW.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.fix_.Count != 0) {
+          result.fix_.Add(other.fix_);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoPlcStatus_MTWFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoPlcStatus_MTWFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.fix_, global::BTSPLUS.TProtoMTWStatus.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoMTWStatus> FixList {
+        get { return PrepareBuilder().fix_; }
+      }
+
+      public int FixCount {
+        get { return result.FixCount; }
+      }
+
+      public global::BTSPLUS.TProtoMTWStatus GetFix(int index) {
+        return result.GetFix(index);
+      }
+
+      public Builder SetFix(int index, global::BTSPLUS.TProtoMTWStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_[index] = value;
+        return this;
+      }
+
+      public Builder SetFix(int index, global::BTSPLUS.TProtoMTWStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_[index] = builderForValue.Build();
+        return this;
+      }
+
+      public Builder AddFix(global::BTSPLUS.TProtoMTWStatus value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.fix_.Add(value);
+        return this;
+      }
+
+      public Builder AddFix(global::BTSPLUS.TProtoMTWStatus.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.fix_.Add(builderForValue.Build());
+        return this;
+      }
+
+      public Builder AddRangeFix(scg::IEnumerable<global::BTSPLUS.TProtoMTWStatus> values) {
+        PrepareBuilder();
+        result.fix_.Add(values);
+        return this;
+      }
+
+      public Builder ClearFix() {
+        PrepareBuilder();
+        result.fix_.Clear();
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code

@@ -1,0 +1,381 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  #region Messages
+  /// <summary>
+  /// Message TProtoStepMinDuration of StepInfo.proto (BTSPLUS.StepInfo), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TProtoStepMinDuration : pb::GeneratedMessage<TProtoStepMinDuration, TProtoStepMinDuration.Builder>, ProtoInterface {
+    private static readonly TProtoStepMinDuration defaultInstance;
+
+    private static readonly string[] _tProtoStepMinDurationFieldNames;
+
+    private static readonly uint[] _tProtoStepMinDurationFieldTags;
+
+    static TProtoStepMinDuration() {
+      defaultInstance = new TProtoStepMinDuration().MakeReadOnly();
+      _tProtoStepMinDurationFieldNames = new string[] { "Time", "Type",  };
+      _tProtoStepMinDurationFieldTags = new uint[] { 16, 8,  };
+      object.ReferenceEquals(global::BTSPLUS.StepInfo.Descriptor, null);
+    }
+
+    private TProtoStepMinDuration() { }
+
+    public static TProtoStepMinDuration DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override TProtoStepMinDuration DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override TProtoStepMinDuration ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoStepMinDuration__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<TProtoStepMinDuration, TProtoStepMinDuration.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoStepMinDuration__FieldAccessorTable; }
+    }
+
+    public const int TypeFieldNumber = 1;
+
+    private bool hasType;
+
+    private uint type_ = 0;
+
+    public bool HasType {
+      get { return hasType; }
+    }
+
+    [global::System.CLSCompliant(false)]
+    public uint Type {
+      get { return type_; }
+    }
+
+    public const int TimeFieldNumber = 2;
+
+    private bool hasTime;
+
+    private uint time_ = 0;
+
+    public bool HasTime {
+      get { return hasTime; }
+    }
+
+    [global::System.CLSCompliant(false)]
+    public uint Time {
+      get { return time_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tProtoStepMinDurationFieldNames;
+      if (hasType) {
+        output.WriteUInt32(1, field_names[1], Type);
+      }
+      if (hasTime) {
+        output.WriteUInt32(2, field_names[0], Time);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasType) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Type);
+      }
+      if (hasTime) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, Time);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static TProtoStepMinDuration ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static TProtoStepMinDuration ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private TProtoStepMinDuration MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(TProtoStepMinDuration prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TProtoStepMinDuration, TProtoStepMinDuration.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(TProtoStepMinDuration cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private TProtoStepMinDuration result;
+
+      private TProtoStepMinDuration PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TProtoStepMinDuration original = result;
+          result = new TProtoStepMinDuration();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override TProtoStepMinDuration MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TProtoStepMinDuration.Descriptor; }
+      }
+
+      public override TProtoStepMinDuration DefaultInstanceForType {
+        get { return TProtoStepMinDuration.DefaultInstance; }
+      }
+
+      public override TProtoStepMinDuration BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TProtoStepMinDuration) {
+          return MergeFrom((TProtoStepMinDuration) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(TProtoStepMinDuration other) {
+        if (other == TProtoStepMinDuration.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasType) {
+          Type = other.Type;
+        }
+        if (other.HasTime) {
+          Time = other.Time;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tProtoStepMinDurationFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tProtoStepMinDurationFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasType = input.ReadUInt32(ref result.type_);
+              break;
+            }
+            case 16: {
+              result.hasTime = input.ReadUInt32(ref result.time_);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public bool HasType {
+        get { return result.hasType; }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public uint Type {
+        get { return result.Type; }
+        set { SetType(value); }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public Builder SetType(uint value) {
+        PrepareBuilder();
+        result.hasType = true;
+        result.type_ = value;
+        return this;
+      }
+
+      public Builder ClearType() {
+        PrepareBuilder();
+        result.hasType = false;
+        result.type_ = 0;
+        return this;
+      }
+
+      public bool HasTime {
+        get { return result.hasTime; }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public uint Time {
+        get { return result.Time; }
+        set { SetTime(value); }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public Builder SetTime(uint value) {
+        PrepareBuilder();
+        result.hasTime = true;
+        result.time_ = value;
+        return this;
+      }
+
+      public Builder ClearTime() {
+        PrepareBuilder();
+        result.hasTime = false;
+        result.time_ = 0;
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code
