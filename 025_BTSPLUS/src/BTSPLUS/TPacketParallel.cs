@@ -1,0 +1,405 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  #region Messages
+  /// <summary>
+  /// Message TPacketParallel of PlusCmd.proto (BTSPLUS.PlusCmd), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TPacketParallel : pb::GeneratedMessage<TPacketParallel, TPacketParallel.Builder>, ProtoInterface {
+    private static readonly TPacketParallel defaultInstance;
+
+    private static readonly string[] _tPacketParallelFieldNames;
+
+    private static readonly uint[] _tPacketParallelFieldTags;
+
+    static TPacketParallel() {
+      defaultInstance = new TPacketParallel().MakeReadOnly();
+      _tPacketParallelFieldNames = new string[] { "Operation", "Parallel",  };
+      _tPacketParallelFieldTags = new uint[] { 8, 18,  };
+      object.ReferenceEquals(global::BTSPLUS.PlusCmd.Descriptor, null);
+    }
+
+    private TPacketParallel() { }
+
+    public static TPacketParallel DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override TPacketParallel DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override TPacketParallel ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TPacketParallel__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<TPacketParallel, TPacketParallel.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TPacketParallel__FieldAccessorTable; }
+    }
+
+    public const int OperationFieldNumber = 1;
+
+    private bool hasOperation;
+
+    private uint operation_ = 0;
+
+    public bool HasOperation {
+      get { return hasOperation; }
+    }
+
+    [global::System.CLSCompliant(false)]
+    public uint Operation {
+      get { return operation_; }
+    }
+
+    public const int ParallelFieldNumber = 2;
+
+    private bool hasParallel;
+
+    private global::BTSPLUS.TParallelMap parallel_;
+
+    public bool HasParallel {
+      get { return hasParallel; }
+    }
+
+    public global::BTSPLUS.TParallelMap Parallel {
+      get { return parallel_ ?? global::BTSPLUS.TParallelMap.DefaultInstance; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tPacketParallelFieldNames;
+      if (hasOperation) {
+        output.WriteUInt32(1, field_names[0], Operation);
+      }
+      if (hasParallel) {
+        output.WriteMessage(2, field_names[1], Parallel);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasOperation) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Operation);
+      }
+      if (hasParallel) {
+        size += pb::CodedOutputStream.ComputeMessageSize(2, Parallel);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static TPacketParallel ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TPacketParallel ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static TPacketParallel ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private TPacketParallel MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(TPacketParallel prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TPacketParallel, TPacketParallel.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(TPacketParallel cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private TPacketParallel result;
+
+      private TPacketParallel PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TPacketParallel original = result;
+          result = new TPacketParallel();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override TPacketParallel MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TPacketParallel.Descriptor; }
+      }
+
+      public override TPacketParallel DefaultInstanceForType {
+        get { return TPacketParallel.DefaultInstance; }
+      }
+
+      public override TPacketParallel BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TPacketParallel) {
+          return MergeFrom((TPacketParallel) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(TPacketParallel other) {
+        if (other == TPacketParallel.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasOperation) {
+          Operation = other.Operation;
+        }
+        if (other.HasParallel) {
+          MergeParallel(other.Parallel);
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tPacketParallelFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tPacketParallelFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasOperation = input.ReadUInt32(ref result.operation_);
+              break;
+            }
+            case 18: {
+              global::BTSPLUS.TParallelMap.Builder subBuilder = global::BTSPLUS.TParallelMap.CreateBuilder();
+              if (result.hasParallel) {
+                subBuilder.MergeFrom(Parallel);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Parallel = subBuilder.BuildPartial();
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public bool HasOperation {
+        get { return result.hasOperation; }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public uint Operation {
+        get { return result.Operation; }
+        set { SetOperation(value); }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public Builder SetOperation(uint value) {
+        PrepareBuilder();
+        result.hasOperation = true;
+        result.operation_ = value;
+        return this;
+      }
+
+      public Builder ClearOperation() {
+        PrepareBuilder();
+        result.hasOperation = false;
+        result.operation_ = 0;
+        return this;
+      }
+
+      public bool HasParallel {
+        get { return result.hasParallel; }
+      }
+
+      public global::BTSPLUS.TParallelMap Parallel {
+        get { return result.Parallel; }
+        set { SetParallel(value); }
+      }
+
+      public Builder SetParallel(global::BTSPLUS.TParallelMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasParallel = true;
+        result.parallel_ = value;
+        return this;
+      }
+
+      public Builder SetParallel(global::BTSPLUS.TParallelMap.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasParallel = true;
+        result.parallel_ = builderForValue.Build();
+        return this;
+      }
+
+      public Builder MergeParallel(global::BTSPLUS.TParallelMap value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasParallel &&
+            result.parallel_ != global::BTSPLUS.TParallelMap.DefaultInstance) {
+            result.parallel_ = global::BTSPLUS.TParallelMap.CreateBuilder(result.parallel_).MergeFrom(value).BuildPartial();
+        } else {
+          result.parallel_ = value;
+        }
+        result.hasParallel = true;
+        return this;
+      }
+
+      public Builder ClearParallel() {
+        PrepareBuilder();
+        result.hasParallel = false;
+        result.parallel_ = null;
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code

@@ -1,0 +1,275 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  #region Messages
+  /// <summary>
+  /// Message TRespRestart of PlusCmd.proto (BTSPLUS.PlusCmd), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TRespRestart : pb::GeneratedMessage<TRespRestart, TRespRestart.Builder>, ProtoInterface {
+    private static readonly TRespRestart defaultInstance;
+
+    private static readonly string[] _tRespRestartFieldNames;
+
+    private static readonly uint[] _tRespRestartFieldTags;
+
+    static TRespRestart() {
+      defaultInstance = new TRespRestart().MakeReadOnly();
+      _tRespRestartFieldNames = new string[] {  };
+      _tRespRestartFieldTags = new uint[] {  };
+      object.ReferenceEquals(global::BTSPLUS.PlusCmd.Descriptor, null);
+    }
+
+    private TRespRestart() { }
+
+    public static TRespRestart DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override TRespRestart DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override TRespRestart ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TRespRestart__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<TRespRestart, TRespRestart.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TRespRestart__FieldAccessorTable; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tRespRestartFieldNames;
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static TRespRestart ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TRespRestart ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TRespRestart ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static TRespRestart ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private TRespRestart MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(TRespRestart prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TRespRestart, TRespRestart.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(TRespRestart cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private TRespRestart result;
+
+      private TRespRestart PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TRespRestart original = result;
+          result = new TRespRestart();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override TRespRestart MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TRespRestart.Descriptor; }
+      }
+
+      public override TRespRestart DefaultInstanceForType {
+        get { return TRespRestart.DefaultInstance; }
+      }
+
+      public override TRespRestart BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TRespRestart) {
+          return MergeFrom((TRespRestart) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(TRespRestart other) {
+        if (other == TRespRestart.DefaultInstance) return this;
+        PrepareBuilder();
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tRespRestartFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tRespRestartFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code

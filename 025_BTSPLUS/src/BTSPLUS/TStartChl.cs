@@ -1,0 +1,379 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSPLUS {
+  #region Messages
+  /// <summary>
+  /// Message TStartChl of PlusCmd.proto (BTSPLUS.PlusCmd), fields and numbers as its embedded descriptor gives them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class TStartChl : pb::GeneratedMessage<TStartChl, TStartChl.Builder>, ProtoInterface {
+    private static readonly TStartChl defaultInstance;
+
+    private static readonly string[] _tStartChlFieldNames;
+
+    private static readonly uint[] _tStartChlFieldTags;
+
+    static TStartChl() {
+      defaultInstance = new TStartChl().MakeReadOnly();
+      _tStartChlFieldNames = new string[] { "Barcode", "ChNo",  };
+      _tStartChlFieldTags = new uint[] { 18, 8,  };
+      object.ReferenceEquals(global::BTSPLUS.PlusCmd.Descriptor, null);
+    }
+
+    private TStartChl() { }
+
+    public static TStartChl DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override TStartChl DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override TStartChl ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TStartChl__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<TStartChl, TStartChl.Builder> InternalFieldAccessors {
+      get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TStartChl__FieldAccessorTable; }
+    }
+
+    public const int ChNoFieldNumber = 1;
+
+    private bool hasChNo;
+
+    private uint chNo_ = 0;
+
+    public bool HasChNo {
+      get { return hasChNo; }
+    }
+
+    [global::System.CLSCompliant(false)]
+    public uint ChNo {
+      get { return chNo_; }
+    }
+
+    public const int BarcodeFieldNumber = 2;
+
+    private bool hasBarcode;
+
+    private pb::ByteString barcode_ = pb::ByteString.Empty;
+
+    public bool HasBarcode {
+      get { return hasBarcode; }
+    }
+
+    public pb::ByteString Barcode {
+      get { return barcode_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _tStartChlFieldNames;
+      if (hasChNo) {
+        output.WriteUInt32(1, field_names[1], ChNo);
+      }
+      if (hasBarcode) {
+        output.WriteBytes(2, field_names[0], Barcode);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasChNo) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, ChNo);
+      }
+      if (hasBarcode) {
+        size += pb::CodedOutputStream.ComputeBytesSize(2, Barcode);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static TStartChl ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static TStartChl ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static TStartChl ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static TStartChl ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private TStartChl MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(TStartChl prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<TStartChl, TStartChl.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(TStartChl cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private TStartChl result;
+
+      private TStartChl PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TStartChl original = result;
+          result = new TStartChl();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override TStartChl MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSPLUS.TStartChl.Descriptor; }
+      }
+
+      public override TStartChl DefaultInstanceForType {
+        get { return TStartChl.DefaultInstance; }
+      }
+
+      public override TStartChl BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is TStartChl) {
+          return MergeFrom((TStartChl) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(TStartChl other) {
+        if (other == TStartChl.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasChNo) {
+          ChNo = other.ChNo;
+        }
+        if (other.HasBarcode) {
+          Barcode = other.Barcode;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tStartChlFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tStartChlFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasChNo = input.ReadUInt32(ref result.chNo_);
+              break;
+            }
+            case 18: {
+              result.hasBarcode = input.ReadBytes(ref result.barcode_);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public bool HasChNo {
+        get { return result.hasChNo; }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public uint ChNo {
+        get { return result.ChNo; }
+        set { SetChNo(value); }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public Builder SetChNo(uint value) {
+        PrepareBuilder();
+        result.hasChNo = true;
+        result.chNo_ = value;
+        return this;
+      }
+
+      public Builder ClearChNo() {
+        PrepareBuilder();
+        result.hasChNo = false;
+        result.chNo_ = 0;
+        return this;
+      }
+
+      public bool HasBarcode {
+        get { return result.hasBarcode; }
+      }
+
+      public pb::ByteString Barcode {
+        get { return result.Barcode; }
+        set { SetBarcode(value); }
+      }
+
+      public Builder SetBarcode(pb::ByteString value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasBarcode = true;
+        result.barcode_ = value;
+        return this;
+      }
+
+      public Builder ClearBarcode() {
+        PrepareBuilder();
+        result.hasBarcode = false;
+        result.barcode_ = pb::ByteString.Empty;
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code
