@@ -8,7 +8,8 @@ using scg = global::System.Collections.Generic;
 namespace BTSPLUS {
   #region Messages
   /// <summary>
-  /// Message TPacketSetDevID of PlusCmd.proto (BTSPLUS.PlusCmd), fields and numbers as its embedded descriptor gives them.
+  /// Message TPacketSetDevID of PlusCmd.proto (BTSPLUS.PlusCmd). The project does not carry that .proto file: its fields are the ones
+  /// the callers use, with their types, numbered as the descriptor in that holder records them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class TPacketSetDevID : pb::GeneratedMessage<TPacketSetDevID, TPacketSetDevID.Builder>, ProtoInterface {

@@ -1,0 +1,475 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS.Proto {
+
+  #region Descriptor holder
+  /// <summary>
+  /// Static holder for the schema of the BTSCS command messages whose .proto files the project does not carry: each starts, as the ones it does carry, with DevType, DevID and UnitID (and a reply with Result); the other fields are the ones their callers in 021/022 (and 004/012) set or read, with the types they use, numbered in the order of the message; ProXwjInfo is the list element the callers only pass on.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public static partial class ProtocCmd {
+
+    #region Extension registration
+    public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
+    }
+    #endregion
+    #region Static variables
+    internal static pbd::MessageDescriptor internal__static_BTSCS_StartChlInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.StartChlInfo, global::BTSCS.StartChlInfo.Builder> internal__static_BTSCS_StartChlInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocBarcode__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBarcode, global::BTSCS.ProtocBarcode.Builder> internal__static_BTSCS_ProtocBarcode__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocBonCtrl81__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81, global::BTSCS.ProtocBonCtrl81.Builder> internal__static_BTSCS_ProtocBonCtrl81__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocBonCtrl81Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81Resp, global::BTSCS.ProtocBonCtrl81Resp.Builder> internal__static_BTSCS_ProtocBonCtrl81Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocCaliResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocCaliResp, global::BTSCS.ProtocCaliResp.Builder> internal__static_BTSCS_ProtocCaliResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevID, global::BTSCS.ProtocDeleteSelectVirtualDevID.Builder> internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevIDResp, global::BTSCS.ProtocDeleteSelectVirtualDevIDResp.Builder> internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocFlushDf__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocFlushDf, global::BTSCS.ProtocFlushDf.Builder> internal__static_BTSCS_ProtocFlushDf__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocFlushDfResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocFlushDfResp, global::BTSCS.ProtocFlushDfResp.Builder> internal__static_BTSCS_ProtocFlushDfResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetDevInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetDevInfo, global::BTSCS.ProtocGetDevInfo.Builder> internal__static_BTSCS_ProtocGetDevInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetDevInfoResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetDevInfoResp, global::BTSCS.ProtocGetDevInfoResp.Builder> internal__static_BTSCS_ProtocGetDevInfoResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetDevInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDevInfo, global::BTSCS.ProtocSetDevInfo.Builder> internal__static_BTSCS_ProtocSetDevInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetDevInfoResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDevInfoResp, global::BTSCS.ProtocSetDevInfoResp.Builder> internal__static_BTSCS_ProtocSetDevInfoResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetNdcInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcInfo, global::BTSCS.ProtocGetNdcInfo.Builder> internal__static_BTSCS_ProtocGetNdcInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcInfoResp, global::BTSCS.ProtocGetNdcInfoResp.Builder> internal__static_BTSCS_ProtocGetNdcInfoResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetNdcData__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcData, global::BTSCS.ProtocGetNdcData.Builder> internal__static_BTSCS_ProtocGetNdcData__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetNdcDataResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcDataResp, global::BTSCS.ProtocGetNdcDataResp.Builder> internal__static_BTSCS_ProtocGetNdcDataResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetReserveStop82__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetReserveStop82, global::BTSCS.ProtocGetReserveStop82.Builder> internal__static_BTSCS_ProtocGetReserveStop82__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocGetReserveStop82Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetReserveStop82Resp, global::BTSCS.ProtocGetReserveStop82Resp.Builder> internal__static_BTSCS_ProtocGetReserveStop82Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocReserveStop82Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocReserveStop82Resp, global::BTSCS.ProtocReserveStop82Resp.Builder> internal__static_BTSCS_ProtocReserveStop82Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendChlCtrl__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendChlCtrl, global::BTSCS.ProtocSendChlCtrl.Builder> internal__static_BTSCS_ProtocSendChlCtrl__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendChlCtrlResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendChlCtrlResp, global::BTSCS.ProtocSendChlCtrlResp.Builder> internal__static_BTSCS_ProtocSendChlCtrlResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetGrobalProtect82__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGrobalProtect82, global::BTSCS.ProtocSetGrobalProtect82.Builder> internal__static_BTSCS_ProtocSetGrobalProtect82__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetGrobalProtect82Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGrobalProtect82Resp, global::BTSCS.ProtocSetGrobalProtect82Resp.Builder> internal__static_BTSCS_ProtocSetGrobalProtect82Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBEx, global::BTSCS.ProtocSetMapToDBEx.Builder> internal__static_BTSCS_ProtocSetMapToDBEx__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBEx.Types.ChlMap, global::BTSCS.ProtocSetMapToDBEx.Types.ChlMap.Builder> internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetMapToDBExResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBExResp, global::BTSCS.ProtocSetMapToDBExResp.Builder> internal__static_BTSCS_ProtocSetMapToDBExResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetStep81__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep81, global::BTSCS.ProtocSetStep81.Builder> internal__static_BTSCS_ProtocSetStep81__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetStep81Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep81Resp, global::BTSCS.ProtocSetStep81Resp.Builder> internal__static_BTSCS_ProtocSetStep81Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetStep82Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep82Resp, global::BTSCS.ProtocSetStep82Resp.Builder> internal__static_BTSCS_ProtocSetStep82Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetTempMap__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetTempMap, global::BTSCS.ProtocSetTempMap.Builder> internal__static_BTSCS_ProtocSetTempMap__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetTempMapResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetTempMapResp, global::BTSCS.ProtocSetTempMapResp.Builder> internal__static_BTSCS_ProtocSetTempMapResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocStartConfirmResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocStartConfirmResp, global::BTSCS.ProtocStartConfirmResp.Builder> internal__static_BTSCS_ProtocStartConfirmResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocTFTPFile__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocTFTPFile, global::BTSCS.ProtocTFTPFile.Builder> internal__static_BTSCS_ProtocTFTPFile__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocTFTPFileResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocTFTPFileResp, global::BTSCS.ProtocTFTPFileResp.Builder> internal__static_BTSCS_ProtocTFTPFileResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProXwjInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProXwjInfo, global::BTSCS.ProXwjInfo.Builder> internal__static_BTSCS_ProXwjInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocXwjVerEx__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocXwjVerEx, global::BTSCS.ProtocXwjVerEx.Builder> internal__static_BTSCS_ProtocXwjVerEx__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocXwjVerExResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocXwjVerExResp, global::BTSCS.ProtocXwjVerExResp.Builder> internal__static_BTSCS_ProtocXwjVerExResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocPLCFormationResult__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResult, global::BTSCS.ProtocPLCFormationResult.Builder> internal__static_BTSCS_ProtocPLCFormationResult__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResultResp, global::BTSCS.ProtocPLCFormationResultResp.Builder> internal__static_BTSCS_ProtocPLCFormationResultResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEX, global::BTSCS.ProtocSetGARRAVEX.Builder> internal__static_BTSCS_ProtocSetGARRAVEX__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEXResp, global::BTSCS.ProtocSetGARRAVEXResp.Builder> internal__static_BTSCS_ProtocSetGARRAVEXResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEX, global::BTSCS.ProtocSendGARRAVEX.Builder> internal__static_BTSCS_ProtocSendGARRAVEX__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder> internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable;
+    #endregion
+    #region Descriptor
+    public static pbd::FileDescriptor Descriptor {
+      get { return descriptor; }
+    }
+    private static pbd::FileDescriptor descriptor;
+
+    static ProtocCmd() {
+      byte[] descriptorData = global::System.Convert.FromBase64String(
+          string.Concat("Cg9Qcm90b2NDbWQucHJvdG8SBUJUU0NTGhNQcm90b2NEYmNCYXNlLnByb3Rv", 
+            "Gg1CYXJjb2RlLnByb3RvIjwKDFN0YXJ0Q2hsSW5mbxIWCgZVbml0SUQYASAB", 
+            "KAVSBlVuaXRJRBIUCgVDaGxJRBgCIAEoBVIFQ2hsSUQiqwIKDVByb3RvY0Jh", 
+            "cmNvZGUSGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEo", 
+            "BVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSEgoER3VpZBgEIAEo", 
+            "DFIER3VpZBIaCghTdGVwTmFtZRgFIAEoDFIIU3RlcE5hbWUSGgoIVGVzdE5h", 
+            "bWUYBiABKAxSCFRlc3ROYW1lEhgKB0JhdGNoTm8YByABKAxSB0JhdGNoTm8S", 
+            "GgoIQmFja3VwTm8YCCABKAVSCEJhY2t1cE5vEiwKDFN0YXJ0QmFyY29kZRgJ", 
+            "IAMoCzIILkJhcmNvZGVSDFN0YXJ0QmFyY29kZRIiCgxJc0N5Y2xlU3RhcnQY", 
+            "CiABKAVSDElzQ3ljbGVTdGFydCLlAQoPUHJvdG9jQm9uQ3RybDgxEhgKB0Rl", 
+            "dlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYK", 
+            "BlVuaXRJRBgDIAEoBVIGVW5pdElEEiYKDkhpZ2hWYWN1dW1DdHJsGAQgASgF", 
+            "Ug5IaWdoVmFjdXVtQ3RybBIkCg1Mb3dWYWN1dW1DdHJsGAUgASgFUg1Mb3dW", 
+            "YWN1dW1DdHJsEjwKGU1vY29yUG9zaXRpdmVQcmVzc3VyZUN0cmwYBiABKAVS", 
+            "GU1vY29yUG9zaXRpdmVQcmVzc3VyZUN0cmwidQoTUHJvdG9jQm9uQ3RybDgx", 
+            "UmVzcBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgF", 
+            "UgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCAB", 
+            "KAVSBlJlc3VsdCKOAQoOUHJvdG9jQ2FsaVJlc3ASGAoHRGV2VHlwZRgBIAEo", 
+            "BVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMg", 
+            "ASgFUgZVbml0SUQSFgoGUmVzdWx0GAQgASgFUgZSZXN1bHQSHAoJQ2FsaVZh", 
+            "bHVlGAUgASgMUglDYWxpVmFsdWUihAEKHlByb3RvY0RlbGV0ZVNlbGVjdFZp", 
+            "cnR1YWxEZXZJRBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklE", 
+            "GAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIaCghEZXZD", 
+            "b3VudBgEIAEoBVIIRGV2Q291bnQihAEKIlByb3RvY0RlbGV0ZVNlbGVjdFZp", 
+            "cnR1YWxEZXZJRFJlc3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVE", 
+            "ZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoG", 
+            "UmVzdWx0GAQgASgFUgZSZXN1bHQiVwoNUHJvdG9jRmx1c2hEZhIYCgdEZXZU", 
+            "eXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZV", 
+            "bml0SUQYAyABKAVSBlVuaXRJRCJzChFQcm90b2NGbHVzaERmUmVzcBIYCgdE", 
+            "ZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIW", 
+            "CgZVbml0SUQYAyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3Vs", 
+            "dCJaChBQcm90b2NHZXREZXZJbmZvEhgKB0RldlR5cGUYASABKAVSB0RldlR5", 
+            "cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5p", 
+            "dElEIo4BChRQcm90b2NHZXREZXZJbmZvUmVzcBIYCgdEZXZUeXBlGAEgASgF", 
+            "UgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyAB", 
+            "KAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdBIWCgZSZW1hcmsY", 
+            "BSABKAlSBlJlbWFyayJyChBQcm90b2NTZXREZXZJbmZvEhgKB0RldlR5cGUY", 
+            "ASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJ", 
+            "RBgDIAEoBVIGVW5pdElEEhYKBlJlbWFyaxgEIAEoCVIGUmVtYXJrInYKFFBy", 
+            "b3RvY1NldERldkluZm9SZXNwEhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUS", 
+            "FAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElE", 
+            "EhYKBlJlc3VsdBgEIAEoBVIGUmVzdWx0IogBChBQcm90b2NHZXROZGNJbmZv", 
+            "EhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURl", 
+            "dklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElEEhQKBUNobElEGAQgASgFUgVD", 
+            "aGxJRBIWCgZUZXN0SUQYBSABKA1SBlRlc3RJRCKkAQoUUHJvdG9jR2V0TmRj", 
+            "SW5mb1Jlc3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgC", 
+            "IAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoGUmVzdWx0", 
+            "GAQgASgFUgZSZXN1bHQSFAoFQ2hsSUQYBSABKAVSBUNobElEEhYKBlRlc3RJ", 
+            "RBgGIAEoDVIGVGVzdElEIpgBChBQcm90b2NHZXROZGNEYXRhEhgKB0RldlR5", 
+            "cGUYASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVu", 
+            "aXRJRBgDIAEoBVIGVW5pdElEEiAKC05kY0ZpbGVOYW1lGAQgASgJUgtOZGNG", 
+            "aWxlTmFtZRIaCghTdGFydFBvcxgFIAEoBFIIU3RhcnRQb3MidgoUUHJvdG9j", 
+            "R2V0TmRjRGF0YVJlc3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVE", 
+            "ZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoG", 
+            "UmVzdWx0GAQgASgFUgZSZXN1bHQikgEKFlByb3RvY0dldFJlc2VydmVTdG9w", 
+            "ODISGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIF", 
+            "RGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSHAoJQ2hhbm5lbElEGAQg", 
+            "ASgFUglDaGFubmVsSUQSEgoER3VpZBgFIAEoDFIER3VpZCLCAQoaUHJvdG9j", 
+            "R2V0UmVzZXJ2ZVN0b3A4MlJlc3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlw", 
+            "ZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0", 
+            "SUQSFgoGUmVzdWx0GAQgASgFUgZSZXN1bHQSHAoJQ2hhbm5lbElEGAUgASgF", 
+            "UglDaGFubmVsSUQSJgoOUmVzZXJ2ZVN0b3BCdWYYBiABKAxSDlJlc2VydmVT", 
+            "dG9wQnVmInkKF1Byb3RvY1Jlc2VydmVTdG9wODJSZXNwEhgKB0RldlR5cGUY", 
+            "ASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJ", 
+            "RBgDIAEoBVIGVW5pdElEEhYKBlJlc3VsdBgEIAEoBVIGUmVzdWx0Io0BChFQ", 
+            "cm90b2NTZW5kQ2hsQ3RybBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQK", 
+            "BURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIU", 
+            "CgVDaGxJRBgEIAEoBVIFQ2hsSUQSGgoIQ3RybFR5cGUYBSABKAVSCEN0cmxU", 
+            "eXBlIncKFVByb3RvY1NlbmRDaGxDdHJsUmVzcBIYCgdEZXZUeXBlGAEgASgF", 
+            "UgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyAB", 
+            "KAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdCJ8ChhQcm90b2NT", 
+            "ZXRHcm9iYWxQcm90ZWN0ODISGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIU", 
+            "CgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQS", 
+            "GAoHRGF0YUJ1ZhgEIAEoDFIHRGF0YUJ1ZiJ+ChxQcm90b2NTZXRHcm9iYWxQ", 
+            "cm90ZWN0ODJSZXNwEhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2", 
+            "SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElEEhYKBlJl", 
+            "c3VsdBgEIAEoBVIGUmVzdWx0IqsCChJQcm90b2NTZXRNYXBUb0RCRXgSGAoH", 
+            "RGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQS", 
+            "FgoGVW5pdElEGAMgASgFUgZVbml0SUQSQAoKQ2hsTWFwSW5mbxgEIAMoCzIg", 
+            "LkJUU0NTLlByb3RvY1NldE1hcFRvREJFeC5DaGxNYXBSCkNobE1hcEluZm8a", 
+            "igEKBkNobE1hcBIWCgZVbml0SUQYASABKAVSBlVuaXRJRBIUCgVDaGxJRBgC", 
+            "IAEoBVIFQ2hsSUQSGgoIQXV4Q2hsSUQYAyABKAVSCEF1eENobElEEhwKCVJl", 
+            "YWxDaGxJRBgEIAEoBVIJUmVhbENobElEEhgKB0NobFR5cGUYBSABKAVSB0No", 
+            "bFR5cGUieAoWUHJvdG9jU2V0TWFwVG9EQkV4UmVzcBIYCgdEZXZUeXBlGAEg", 
+            "ASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQY", 
+            "AyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdCK4AgoPUHJv", 
+            "dG9jU2V0U3RlcDgxEhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2", 
+            "SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElEEhIKBEd1", 
+            "aWQYBCABKAxSBEd1aWQSNwoMU3RhcnRDaGxJbmZvGAUgAygLMhMuQlRTQ1Mu", 
+            "U3RhcnRDaGxJbmZvUgxTdGFydENobEluZm8SHAoJU3RlcENvdW50GAYgASgF", 
+            "UglTdGVwQ291bnQSGAoHU3RlcEJ1ZhgHIAEoDFIHU3RlcEJ1ZhIYCgdFbmRG", 
+            "bGFnGAggASgFUgdFbmRGbGFnEhwKCVBhY2tJbmRleBgJIAEoBVIJUGFja0lu", 
+            "ZGV4EiAKC1N0ZXBGaWxlTGVuGAogASgFUgtTdGVwRmlsZUxlbiLMAQoTUHJv", 
+            "dG9jU2V0U3RlcDgxUmVzcBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQK", 
+            "BURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIW", 
+            "CgZSZXN1bHQYBCABKAVSBlJlc3VsdBI3CgxTdGFydENobEluZm8YBSADKAsy", 
+            "Ey5CVFNDUy5TdGFydENobEluZm9SDFN0YXJ0Q2hsSW5mbxIcCglQYWNrSW5k", 
+            "ZXgYBiABKAVSCVBhY2tJbmRleCLMAQoTUHJvdG9jU2V0U3RlcDgyUmVzcBIY", 
+            "CgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJ", 
+            "RBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJl", 
+            "c3VsdBI3CgxTdGFydENobEluZm8YBSADKAsyEy5CVFNDUy5TdGFydENobElu", 
+            "Zm9SDFN0YXJ0Q2hsSW5mbxIcCglQYWNrSW5kZXgYBiABKAVSCVBhY2tJbmRl", 
+            "eCLbAQoQUHJvdG9jU2V0VGVtcE1hcBIYCgdEZXZUeXBlGAEgASgFUgdEZXZU", 
+            "eXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVu", 
+            "aXRJRBISCgRUeXBlGAQgASgFUgRUeXBlEiIKDFRoZXJtb3N0YXRJRBgFIAEo", 
+            "BVIMVGhlcm1vc3RhdElEEhgKB0Zsb29ySUQYBiABKAVSB0Zsb29ySUQSLQoH", 
+            "Q2hsTWFwcxgHIAMoCzITLkJUU0NTLlN0YXJ0Q2hsSW5mb1IHQ2hsTWFwcyKK", 
+            "AQoUUHJvdG9jU2V0VGVtcE1hcFJlc3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2", 
+            "VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZV", 
+            "bml0SUQSFgoGUmVzdWx0GAQgASgFUgZSZXN1bHQSEgoEVHlwZRgFIAEoBVIE", 
+            "VHlwZSKhAQoWUHJvdG9jU3RhcnRDb25maXJtUmVzcBIYCgdEZXZUeXBlGAEg", 
+            "ASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQY", 
+            "AyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdBInCgRDaGxz", 
+            "GAUgAygLMhMuQlRTQ1MuU3RhcnRDaGxJbmZvUgRDaGxzIpwBCg5Qcm90b2NU", 
+            "RlRQRmlsZRIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIg", 
+            "ASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBISCgRUeXBlGAQg", 
+            "ASgFUgRUeXBlEhoKCEZpbGVOYW1lGAUgASgMUghGaWxlTmFtZRISCgRQb3J0", 
+            "GAYgASgFUgRQb3J0IogBChJQcm90b2NURlRQRmlsZVJlc3ASGAoHRGV2VHlw", 
+            "ZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5p", 
+            "dElEGAMgASgFUgZVbml0SUQSFgoGUmVzdWx0GAQgASgFUgZSZXN1bHQSEgoE", 
+            "VHlwZRgFIAEoBVIEVHlwZSIMCgpQcm9Yd2pJbmZvIlgKDlByb3RvY1h3alZl", 
+            "ckV4EhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVS", 
+            "BURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElEIp8BChJQcm90b2NYd2pW", 
+            "ZXJFeFJlc3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgC", 
+            "IAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoGUmVzdWx0", 
+            "GAQgASgFUgZSZXN1bHQSKQoGWHdqVmVyGAUgAygLMhEuQlRTQ1MuUHJvWHdq", 
+            "SW5mb1IGWHdqVmVyIvIBChhQcm90b2NQTENGb3JtYXRpb25SZXN1bHQSGAoH", 
+            "RGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQS", 
+            "FgoGVW5pdElEGAMgASgFUgZVbml0SUQSJAoNUExDRGV2aWNlVHlwZRgEIAEo", 
+            "BVINUExDRGV2aWNlVHlwZRIoCg9aV0pJbnRlcmFsSmlnSUQYBSABKAVSD1pX", 
+            "SkludGVyYWxKaWdJRBIUCgVBbGxOZxgGIAEoBVIFQWxsTmcSKAoPRm9ybWF0", 
+            "aW9uUmVzdWx0GAcgAygFUg9Gb3JtYXRpb25SZXN1bHQifgocUHJvdG9jUExD", 
+            "Rm9ybWF0aW9uUmVzdWx0UmVzcBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBl", 
+            "EhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJ", 
+            "RBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdCKrAwoRUHJvdG9jU2V0R0FSUkFW", 
+            "RVgSGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIF", 
+            "RGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSMgoMR0FSUkFWRVhEYXRh", 
+            "GAQgAygLMg4uQlRTQ1MuREJDSXRlbVIMR0FSUkFWRVhEYXRhEioKEENhbkdh", 
+            "cnJhdmV4Q291bnQYBSABKA1SEENhbkdhcnJhdmV4Q291bnQSOAoPR0FSUkFW", 
+            "RVg0ODVEYXRhGAYgAygLMg4uQlRTQ1MuREJDSXRlbVIPR0FSUkFWRVg0ODVE", 
+            "YXRhEi4KElJzNDg1R2FycmF2ZXhDb3VudBgHIAEoDVISUnM0ODVHYXJyYXZl", 
+            "eENvdW50Ei4KCVNtYnVzRGF0YRgIIAMoCzIQLkJUU0NTLlNtYnVzSXRlbVIJ", 
+            "U21idXNEYXRhEhwKCVNtYnVzUGF0aBgJIAEoCVIJU21idXNQYXRoEjYKDkN1", 
+            "c3RvbVZhckdyb3VwGAogAygLMg4uQlRTQ1MuREJDSXRlbVIOQ3VzdG9tVmFy", 
+            "R3JvdXAidwoVUHJvdG9jU2V0R0FSUkFWRVhSZXNwEhgKB0RldlR5cGUYASAB", 
+            "KAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgD", 
+            "IAEoBVIGVW5pdElEEhYKBlJlc3VsdBgEIAEoBVIGUmVzdWx0IoADChJQcm90", 
+            "b2NTZW5kR0FSUkFWRVgSGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVE", 
+            "ZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSMgoM", 
+            "R0FSUkFWRVhEYXRhGAQgAygLMg4uQlRTQ1MuREJDSXRlbVIMR0FSUkFWRVhE", 
+            "YXRhEioKEENhbkdhcnJhdmV4Q291bnQYBSABKA1SEENhbkdhcnJhdmV4Q291", 
+            "bnQSGgoIU25lZFR5cGUYBiABKA1SCFNuZWRUeXBlEhQKBUNhbklEGAcgASgN", 
+            "UgVDYW5JRBIyCgxSczQ4NUJpbkRhdGEYCCADKAsyDi5CVFNDUy5EQkNJdGVt", 
+            "UgxSczQ4NUJpbkRhdGESLgoSUnM0ODVHYXJyYXZleENvdW50GAkgASgNUhJS", 
+            "czQ4NUdhcnJhdmV4Q291bnQSLAoIU21idXNCaW4YCiADKAsyEC5CVFNDUy5T", 
+            "bWJ1c0l0ZW1SCFNtYnVzQmluIngKFlByb3RvY1NlbmRHQVJSQVZFWFJlc3AS", 
+            "GAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2", 
+            "SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoGUmVzdWx0GAQgASgFUgZS", 
+            "ZXN1bHQ="));
+      pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
+        descriptor = root;
+        internal__static_BTSCS_StartChlInfo__Descriptor = Descriptor.MessageTypes[0];
+        internal__static_BTSCS_StartChlInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.StartChlInfo, global::BTSCS.StartChlInfo.Builder>(internal__static_BTSCS_StartChlInfo__Descriptor,
+                new string[] { "UnitID", "ChlID",  });
+        internal__static_BTSCS_ProtocBarcode__Descriptor = Descriptor.MessageTypes[1];
+        internal__static_BTSCS_ProtocBarcode__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBarcode, global::BTSCS.ProtocBarcode.Builder>(internal__static_BTSCS_ProtocBarcode__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Guid", "StepName", "TestName", "BatchNo", "BackupNo", "StartBarcode", "IsCycleStart",  });
+        internal__static_BTSCS_ProtocBonCtrl81__Descriptor = Descriptor.MessageTypes[2];
+        internal__static_BTSCS_ProtocBonCtrl81__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81, global::BTSCS.ProtocBonCtrl81.Builder>(internal__static_BTSCS_ProtocBonCtrl81__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "HighVacuumCtrl", "LowVacuumCtrl", "MocorPositivePressureCtrl",  });
+        internal__static_BTSCS_ProtocBonCtrl81Resp__Descriptor = Descriptor.MessageTypes[3];
+        internal__static_BTSCS_ProtocBonCtrl81Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81Resp, global::BTSCS.ProtocBonCtrl81Resp.Builder>(internal__static_BTSCS_ProtocBonCtrl81Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocCaliResp__Descriptor = Descriptor.MessageTypes[4];
+        internal__static_BTSCS_ProtocCaliResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocCaliResp, global::BTSCS.ProtocCaliResp.Builder>(internal__static_BTSCS_ProtocCaliResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "CaliValue",  });
+        internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor = Descriptor.MessageTypes[5];
+        internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevID, global::BTSCS.ProtocDeleteSelectVirtualDevID.Builder>(internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "DevCount",  });
+        internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor = Descriptor.MessageTypes[6];
+        internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevIDResp, global::BTSCS.ProtocDeleteSelectVirtualDevIDResp.Builder>(internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocFlushDf__Descriptor = Descriptor.MessageTypes[7];
+        internal__static_BTSCS_ProtocFlushDf__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocFlushDf, global::BTSCS.ProtocFlushDf.Builder>(internal__static_BTSCS_ProtocFlushDf__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID",  });
+        internal__static_BTSCS_ProtocFlushDfResp__Descriptor = Descriptor.MessageTypes[8];
+        internal__static_BTSCS_ProtocFlushDfResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocFlushDfResp, global::BTSCS.ProtocFlushDfResp.Builder>(internal__static_BTSCS_ProtocFlushDfResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocGetDevInfo__Descriptor = Descriptor.MessageTypes[9];
+        internal__static_BTSCS_ProtocGetDevInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetDevInfo, global::BTSCS.ProtocGetDevInfo.Builder>(internal__static_BTSCS_ProtocGetDevInfo__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID",  });
+        internal__static_BTSCS_ProtocGetDevInfoResp__Descriptor = Descriptor.MessageTypes[10];
+        internal__static_BTSCS_ProtocGetDevInfoResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetDevInfoResp, global::BTSCS.ProtocGetDevInfoResp.Builder>(internal__static_BTSCS_ProtocGetDevInfoResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "Remark",  });
+        internal__static_BTSCS_ProtocSetDevInfo__Descriptor = Descriptor.MessageTypes[11];
+        internal__static_BTSCS_ProtocSetDevInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDevInfo, global::BTSCS.ProtocSetDevInfo.Builder>(internal__static_BTSCS_ProtocSetDevInfo__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Remark",  });
+        internal__static_BTSCS_ProtocSetDevInfoResp__Descriptor = Descriptor.MessageTypes[12];
+        internal__static_BTSCS_ProtocSetDevInfoResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDevInfoResp, global::BTSCS.ProtocSetDevInfoResp.Builder>(internal__static_BTSCS_ProtocSetDevInfoResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocGetNdcInfo__Descriptor = Descriptor.MessageTypes[13];
+        internal__static_BTSCS_ProtocGetNdcInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcInfo, global::BTSCS.ProtocGetNdcInfo.Builder>(internal__static_BTSCS_ProtocGetNdcInfo__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "ChlID", "TestID",  });
+        internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor = Descriptor.MessageTypes[14];
+        internal__static_BTSCS_ProtocGetNdcInfoResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcInfoResp, global::BTSCS.ProtocGetNdcInfoResp.Builder>(internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "ChlID", "TestID",  });
+        internal__static_BTSCS_ProtocGetNdcData__Descriptor = Descriptor.MessageTypes[15];
+        internal__static_BTSCS_ProtocGetNdcData__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcData, global::BTSCS.ProtocGetNdcData.Builder>(internal__static_BTSCS_ProtocGetNdcData__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "NdcFileName", "StartPos",  });
+        internal__static_BTSCS_ProtocGetNdcDataResp__Descriptor = Descriptor.MessageTypes[16];
+        internal__static_BTSCS_ProtocGetNdcDataResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcDataResp, global::BTSCS.ProtocGetNdcDataResp.Builder>(internal__static_BTSCS_ProtocGetNdcDataResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocGetReserveStop82__Descriptor = Descriptor.MessageTypes[17];
+        internal__static_BTSCS_ProtocGetReserveStop82__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetReserveStop82, global::BTSCS.ProtocGetReserveStop82.Builder>(internal__static_BTSCS_ProtocGetReserveStop82__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "ChannelID", "Guid",  });
+        internal__static_BTSCS_ProtocGetReserveStop82Resp__Descriptor = Descriptor.MessageTypes[18];
+        internal__static_BTSCS_ProtocGetReserveStop82Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetReserveStop82Resp, global::BTSCS.ProtocGetReserveStop82Resp.Builder>(internal__static_BTSCS_ProtocGetReserveStop82Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "ChannelID", "ReserveStopBuf",  });
+        internal__static_BTSCS_ProtocReserveStop82Resp__Descriptor = Descriptor.MessageTypes[19];
+        internal__static_BTSCS_ProtocReserveStop82Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocReserveStop82Resp, global::BTSCS.ProtocReserveStop82Resp.Builder>(internal__static_BTSCS_ProtocReserveStop82Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocSendChlCtrl__Descriptor = Descriptor.MessageTypes[20];
+        internal__static_BTSCS_ProtocSendChlCtrl__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendChlCtrl, global::BTSCS.ProtocSendChlCtrl.Builder>(internal__static_BTSCS_ProtocSendChlCtrl__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "ChlID", "CtrlType",  });
+        internal__static_BTSCS_ProtocSendChlCtrlResp__Descriptor = Descriptor.MessageTypes[21];
+        internal__static_BTSCS_ProtocSendChlCtrlResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendChlCtrlResp, global::BTSCS.ProtocSendChlCtrlResp.Builder>(internal__static_BTSCS_ProtocSendChlCtrlResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocSetGrobalProtect82__Descriptor = Descriptor.MessageTypes[22];
+        internal__static_BTSCS_ProtocSetGrobalProtect82__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGrobalProtect82, global::BTSCS.ProtocSetGrobalProtect82.Builder>(internal__static_BTSCS_ProtocSetGrobalProtect82__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "DataBuf",  });
+        internal__static_BTSCS_ProtocSetGrobalProtect82Resp__Descriptor = Descriptor.MessageTypes[23];
+        internal__static_BTSCS_ProtocSetGrobalProtect82Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGrobalProtect82Resp, global::BTSCS.ProtocSetGrobalProtect82Resp.Builder>(internal__static_BTSCS_ProtocSetGrobalProtect82Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor = Descriptor.MessageTypes[24];
+        internal__static_BTSCS_ProtocSetMapToDBEx__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBEx, global::BTSCS.ProtocSetMapToDBEx.Builder>(internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "ChlMapInfo",  });
+        internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__Descriptor = internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor.NestedTypes[0];
+        internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBEx.Types.ChlMap, global::BTSCS.ProtocSetMapToDBEx.Types.ChlMap.Builder>(internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__Descriptor,
+                new string[] { "UnitID", "ChlID", "AuxChlID", "RealChlID", "ChlType",  });
+        internal__static_BTSCS_ProtocSetMapToDBExResp__Descriptor = Descriptor.MessageTypes[25];
+        internal__static_BTSCS_ProtocSetMapToDBExResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBExResp, global::BTSCS.ProtocSetMapToDBExResp.Builder>(internal__static_BTSCS_ProtocSetMapToDBExResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocSetStep81__Descriptor = Descriptor.MessageTypes[26];
+        internal__static_BTSCS_ProtocSetStep81__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep81, global::BTSCS.ProtocSetStep81.Builder>(internal__static_BTSCS_ProtocSetStep81__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Guid", "StartChlInfo", "StepCount", "StepBuf", "EndFlag", "PackIndex", "StepFileLen",  });
+        internal__static_BTSCS_ProtocSetStep81Resp__Descriptor = Descriptor.MessageTypes[27];
+        internal__static_BTSCS_ProtocSetStep81Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep81Resp, global::BTSCS.ProtocSetStep81Resp.Builder>(internal__static_BTSCS_ProtocSetStep81Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "StartChlInfo", "PackIndex",  });
+        internal__static_BTSCS_ProtocSetStep82Resp__Descriptor = Descriptor.MessageTypes[28];
+        internal__static_BTSCS_ProtocSetStep82Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep82Resp, global::BTSCS.ProtocSetStep82Resp.Builder>(internal__static_BTSCS_ProtocSetStep82Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "StartChlInfo", "PackIndex",  });
+        internal__static_BTSCS_ProtocSetTempMap__Descriptor = Descriptor.MessageTypes[29];
+        internal__static_BTSCS_ProtocSetTempMap__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetTempMap, global::BTSCS.ProtocSetTempMap.Builder>(internal__static_BTSCS_ProtocSetTempMap__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Type", "ThermostatID", "FloorID", "ChlMaps",  });
+        internal__static_BTSCS_ProtocSetTempMapResp__Descriptor = Descriptor.MessageTypes[30];
+        internal__static_BTSCS_ProtocSetTempMapResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetTempMapResp, global::BTSCS.ProtocSetTempMapResp.Builder>(internal__static_BTSCS_ProtocSetTempMapResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "Type",  });
+        internal__static_BTSCS_ProtocStartConfirmResp__Descriptor = Descriptor.MessageTypes[31];
+        internal__static_BTSCS_ProtocStartConfirmResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocStartConfirmResp, global::BTSCS.ProtocStartConfirmResp.Builder>(internal__static_BTSCS_ProtocStartConfirmResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "Chls",  });
+        internal__static_BTSCS_ProtocTFTPFile__Descriptor = Descriptor.MessageTypes[32];
+        internal__static_BTSCS_ProtocTFTPFile__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocTFTPFile, global::BTSCS.ProtocTFTPFile.Builder>(internal__static_BTSCS_ProtocTFTPFile__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Type", "FileName", "Port",  });
+        internal__static_BTSCS_ProtocTFTPFileResp__Descriptor = Descriptor.MessageTypes[33];
+        internal__static_BTSCS_ProtocTFTPFileResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocTFTPFileResp, global::BTSCS.ProtocTFTPFileResp.Builder>(internal__static_BTSCS_ProtocTFTPFileResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "Type",  });
+        internal__static_BTSCS_ProXwjInfo__Descriptor = Descriptor.MessageTypes[34];
+        internal__static_BTSCS_ProXwjInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProXwjInfo, global::BTSCS.ProXwjInfo.Builder>(internal__static_BTSCS_ProXwjInfo__Descriptor,
+                new string[] {  });
+        internal__static_BTSCS_ProtocXwjVerEx__Descriptor = Descriptor.MessageTypes[35];
+        internal__static_BTSCS_ProtocXwjVerEx__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocXwjVerEx, global::BTSCS.ProtocXwjVerEx.Builder>(internal__static_BTSCS_ProtocXwjVerEx__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID",  });
+        internal__static_BTSCS_ProtocXwjVerExResp__Descriptor = Descriptor.MessageTypes[36];
+        internal__static_BTSCS_ProtocXwjVerExResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocXwjVerExResp, global::BTSCS.ProtocXwjVerExResp.Builder>(internal__static_BTSCS_ProtocXwjVerExResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "XwjVer",  });
+        internal__static_BTSCS_ProtocPLCFormationResult__Descriptor = Descriptor.MessageTypes[37];
+        internal__static_BTSCS_ProtocPLCFormationResult__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResult, global::BTSCS.ProtocPLCFormationResult.Builder>(internal__static_BTSCS_ProtocPLCFormationResult__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "PLCDeviceType", "ZWJInteralJigID", "AllNg", "FormationResult",  });
+        internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor = Descriptor.MessageTypes[38];
+        internal__static_BTSCS_ProtocPLCFormationResultResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResultResp, global::BTSCS.ProtocPLCFormationResultResp.Builder>(internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor = Descriptor.MessageTypes[39];
+        internal__static_BTSCS_ProtocSetGARRAVEX__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEX, global::BTSCS.ProtocSetGARRAVEX.Builder>(internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "GARRAVEXData", "CanGarravexCount", "GARRAVEX485Data", "Rs485GarravexCount", "SmbusData", "SmbusPath", "CustomVarGroup",  });
+        internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor = Descriptor.MessageTypes[40];
+        internal__static_BTSCS_ProtocSetGARRAVEXResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEXResp, global::BTSCS.ProtocSetGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor = Descriptor.MessageTypes[41];
+        internal__static_BTSCS_ProtocSendGARRAVEX__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEX, global::BTSCS.ProtocSendGARRAVEX.Builder>(internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "GARRAVEXData", "CanGarravexCount", "SnedType", "CanID", "Rs485BinData", "Rs485GarravexCount", "SmbusBin",  });
+        internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor = Descriptor.MessageTypes[42];
+        internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
+        RegisterAllExtensions(registry);
+        global::BTSCS.ProtocGarravexBase.RegisterAllExtensions(registry);
+        global::Proto.Barcode.RegisterAllExtensions(registry);
+        return registry;
+      };
+      pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
+          new pbd::FileDescriptor[] {
+          global::BTSCS.ProtocGarravexBase.Descriptor, 
+          global::Proto.Barcode.Descriptor, 
+          }, assigner);
+    }
+    #endregion
+
+  }
+  #endregion
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,579 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using pbd = global::Google.ProtocolBuffers.Descriptors;
+using scg = global::System.Collections.Generic;
+namespace BTSCS {
+  #region Messages
+  /// <summary>
+  /// Message ProtocGetNdcInfoResp of ProtocCmd.proto (BTSCS.Proto.ProtocCmd). The project does not carry that .proto file: its fields are the ones
+  /// the callers use, with their types, numbered as the descriptor in that holder records them.
+  /// </summary>
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed partial class ProtocGetNdcInfoResp : pb::GeneratedMessage<ProtocGetNdcInfoResp, ProtocGetNdcInfoResp.Builder>, ProtoRespInterface {
+    private static readonly ProtocGetNdcInfoResp defaultInstance;
+
+    private static readonly string[] _protocGetNdcInfoRespFieldNames;
+
+    private static readonly uint[] _protocGetNdcInfoRespFieldTags;
+
+    static ProtocGetNdcInfoResp() {
+      defaultInstance = new ProtocGetNdcInfoResp().MakeReadOnly();
+      _protocGetNdcInfoRespFieldNames = new string[] { "ChlID", "DevID", "DevType", "Result", "TestID", "UnitID",  };
+      _protocGetNdcInfoRespFieldTags = new uint[] { 40, 16, 8, 32, 48, 24,  };
+      object.ReferenceEquals(global::BTSCS.Proto.ProtocCmd.Descriptor, null);
+    }
+
+    private ProtocGetNdcInfoResp() { }
+
+    public static ProtocGetNdcInfoResp DefaultInstance {
+      get { return defaultInstance; }
+    }
+
+    public override ProtocGetNdcInfoResp DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+
+    protected override ProtocGetNdcInfoResp ThisMessage {
+      get { return this; }
+    }
+
+    public static pbd::MessageDescriptor Descriptor {
+      get { return global::BTSCS.Proto.ProtocCmd.internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor; }
+    }
+
+    protected override pb::FieldAccess.FieldAccessorTable<ProtocGetNdcInfoResp, ProtocGetNdcInfoResp.Builder> InternalFieldAccessors {
+      get { return global::BTSCS.Proto.ProtocCmd.internal__static_BTSCS_ProtocGetNdcInfoResp__FieldAccessorTable; }
+    }
+
+    public const int DevTypeFieldNumber = 1;
+
+    private bool hasDevType;
+
+    private int devType_ = 0;
+
+    public bool HasDevType {
+      get { return hasDevType; }
+    }
+
+    public int DevType {
+      get { return devType_; }
+    }
+
+    public const int DevIDFieldNumber = 2;
+
+    private bool hasDevID;
+
+    private int devID_ = 0;
+
+    public bool HasDevID {
+      get { return hasDevID; }
+    }
+
+    public int DevID {
+      get { return devID_; }
+    }
+
+    public const int UnitIDFieldNumber = 3;
+
+    private bool hasUnitID;
+
+    private int unitID_ = 0;
+
+    public bool HasUnitID {
+      get { return hasUnitID; }
+    }
+
+    public int UnitID {
+      get { return unitID_; }
+    }
+
+    public const int ResultFieldNumber = 4;
+
+    private bool hasResult;
+
+    private int result_ = 0;
+
+    public bool HasResult {
+      get { return hasResult; }
+    }
+
+    public int Result {
+      get { return result_; }
+    }
+
+    public const int ChlIDFieldNumber = 5;
+
+    private bool hasChlID;
+
+    private int chlID_ = 0;
+
+    public bool HasChlID {
+      get { return hasChlID; }
+    }
+
+    public int ChlID {
+      get { return chlID_; }
+    }
+
+    public const int TestIDFieldNumber = 6;
+
+    private bool hasTestID;
+
+    private uint testID_ = 0;
+
+    public bool HasTestID {
+      get { return hasTestID; }
+    }
+
+    [global::System.CLSCompliant(false)]
+    public uint TestID {
+      get { return testID_; }
+    }
+
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      CalcSerializedSize();
+      string[] field_names = _protocGetNdcInfoRespFieldNames;
+      if (hasDevType) {
+        output.WriteInt32(1, field_names[2], DevType);
+      }
+      if (hasDevID) {
+        output.WriteInt32(2, field_names[1], DevID);
+      }
+      if (hasUnitID) {
+        output.WriteInt32(3, field_names[5], UnitID);
+      }
+      if (hasResult) {
+        output.WriteInt32(4, field_names[3], Result);
+      }
+      if (hasChlID) {
+        output.WriteInt32(5, field_names[0], ChlID);
+      }
+      if (hasTestID) {
+        output.WriteUInt32(6, field_names[4], TestID);
+      }
+      UnknownFields.WriteTo(output);
+    }
+
+    private int memoizedSerializedSize = -1;
+
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        return CalcSerializedSize();
+      }
+    }
+
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+
+      size = 0;
+      if (hasDevType) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, DevType);
+      }
+      if (hasDevID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, DevID);
+      }
+      if (hasUnitID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(3, UnitID);
+      }
+      if (hasResult) {
+        size += pb::CodedOutputStream.ComputeInt32Size(4, Result);
+      }
+      if (hasChlID) {
+        size += pb::CodedOutputStream.ComputeInt32Size(5, ChlID);
+      }
+      if (hasTestID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(6, TestID);
+      }
+      size += UnknownFields.SerializedSize;
+      memoizedSerializedSize = size;
+      return size;
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(data, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(pb::ICodedInputStream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return ((Builder) CreateBuilder().MergeFrom(input, extensionRegistry)).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseDelimitedFrom(global::System.IO.Stream input) {
+      return CreateBuilder().MergeDelimitedFrom(input).BuildParsed();
+    }
+
+    public static ProtocGetNdcInfoResp ParseDelimitedFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeDelimitedFrom(input, extensionRegistry).BuildParsed();
+    }
+
+    private ProtocGetNdcInfoResp MakeReadOnly() {
+      return this;
+    }
+
+    public static Builder CreateBuilder() { return new Builder(); }
+
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+
+    public override Builder CreateBuilderForType() { return new Builder(); }
+
+    public static Builder CreateBuilder(ProtocGetNdcInfoResp prototype) {
+      return new Builder(prototype);
+    }
+
+    #region Builder
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed partial class Builder : pb::GeneratedBuilder<ProtocGetNdcInfoResp, ProtocGetNdcInfoResp.Builder> {
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+
+      internal Builder(ProtocGetNdcInfoResp cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+
+      private bool resultIsReadOnly;
+
+      private ProtocGetNdcInfoResp result;
+
+      private ProtocGetNdcInfoResp PrepareBuilder() {
+        if (resultIsReadOnly) {
+          ProtocGetNdcInfoResp original = result;
+          result = new ProtocGetNdcInfoResp();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+
+      protected override ProtocGetNdcInfoResp MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+
+      public override pbd::MessageDescriptor DescriptorForType {
+        get { return global::BTSCS.ProtocGetNdcInfoResp.Descriptor; }
+      }
+
+      public override ProtocGetNdcInfoResp DefaultInstanceForType {
+        get { return ProtocGetNdcInfoResp.DefaultInstance; }
+      }
+
+      public override ProtocGetNdcInfoResp BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+
+      public override Builder MergeFrom(pb::IMessage other) {
+        if (other is ProtocGetNdcInfoResp) {
+          return MergeFrom((ProtocGetNdcInfoResp) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+
+      public override Builder MergeFrom(ProtocGetNdcInfoResp other) {
+        if (other == ProtocGetNdcInfoResp.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDevType) {
+          DevType = other.DevType;
+        }
+        if (other.HasDevID) {
+          DevID = other.DevID;
+        }
+        if (other.HasUnitID) {
+          UnitID = other.UnitID;
+        }
+        if (other.HasResult) {
+          Result = other.Result;
+        }
+        if (other.HasChlID) {
+          ChlID = other.ChlID;
+        }
+        if (other.HasTestID) {
+          TestID = other.TestID;
+        }
+        this.MergeUnknownFields(other.UnknownFields);
+        return this;
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        pb::UnknownFieldSet.Builder unknownFields = null;
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_protocGetNdcInfoRespFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _protocGetNdcInfoRespFieldTags[field_ordinal];
+            else {
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                if (unknownFields != null) {
+                  this.UnknownFields = unknownFields.Build();
+                }
+                return this;
+              }
+              if (unknownFields == null) {
+                unknownFields = pb::UnknownFieldSet.CreateBuilder(this.UnknownFields);
+              }
+              ParseUnknownField(input, unknownFields, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasDevType = input.ReadInt32(ref result.devType_);
+              break;
+            }
+            case 16: {
+              result.hasDevID = input.ReadInt32(ref result.devID_);
+              break;
+            }
+            case 24: {
+              result.hasUnitID = input.ReadInt32(ref result.unitID_);
+              break;
+            }
+            case 32: {
+              result.hasResult = input.ReadInt32(ref result.result_);
+              break;
+            }
+            case 40: {
+              result.hasChlID = input.ReadInt32(ref result.chlID_);
+              break;
+            }
+            case 48: {
+              result.hasTestID = input.ReadUInt32(ref result.testID_);
+              break;
+            }
+          }
+        }
+
+        if (unknownFields != null) {
+          this.UnknownFields = unknownFields.Build();
+        }
+        return this;
+      }
+
+      public bool HasDevType {
+        get { return result.hasDevType; }
+      }
+
+      public int DevType {
+        get { return result.DevType; }
+        set { SetDevType(value); }
+      }
+
+      public Builder SetDevType(int value) {
+        PrepareBuilder();
+        result.hasDevType = true;
+        result.devType_ = value;
+        return this;
+      }
+
+      public Builder ClearDevType() {
+        PrepareBuilder();
+        result.hasDevType = false;
+        result.devType_ = 0;
+        return this;
+      }
+
+      public bool HasDevID {
+        get { return result.hasDevID; }
+      }
+
+      public int DevID {
+        get { return result.DevID; }
+        set { SetDevID(value); }
+      }
+
+      public Builder SetDevID(int value) {
+        PrepareBuilder();
+        result.hasDevID = true;
+        result.devID_ = value;
+        return this;
+      }
+
+      public Builder ClearDevID() {
+        PrepareBuilder();
+        result.hasDevID = false;
+        result.devID_ = 0;
+        return this;
+      }
+
+      public bool HasUnitID {
+        get { return result.hasUnitID; }
+      }
+
+      public int UnitID {
+        get { return result.UnitID; }
+        set { SetUnitID(value); }
+      }
+
+      public Builder SetUnitID(int value) {
+        PrepareBuilder();
+        result.hasUnitID = true;
+        result.unitID_ = value;
+        return this;
+      }
+
+      public Builder ClearUnitID() {
+        PrepareBuilder();
+        result.hasUnitID = false;
+        result.unitID_ = 0;
+        return this;
+      }
+
+      public bool HasResult {
+        get { return result.hasResult; }
+      }
+
+      public int Result {
+        get { return result.Result; }
+        set { SetResult(value); }
+      }
+
+      public Builder SetResult(int value) {
+        PrepareBuilder();
+        result.hasResult = true;
+        result.result_ = value;
+        return this;
+      }
+
+      public Builder ClearResult() {
+        PrepareBuilder();
+        result.hasResult = false;
+        result.result_ = 0;
+        return this;
+      }
+
+      public bool HasChlID {
+        get { return result.hasChlID; }
+      }
+
+      public int ChlID {
+        get { return result.ChlID; }
+        set { SetChlID(value); }
+      }
+
+      public Builder SetChlID(int value) {
+        PrepareBuilder();
+        result.hasChlID = true;
+        result.chlID_ = value;
+        return this;
+      }
+
+      public Builder ClearChlID() {
+        PrepareBuilder();
+        result.hasChlID = false;
+        result.chlID_ = 0;
+        return this;
+      }
+
+      public bool HasTestID {
+        get { return result.hasTestID; }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public uint TestID {
+        get { return result.TestID; }
+        set { SetTestID(value); }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public Builder SetTestID(uint value) {
+        PrepareBuilder();
+        result.hasTestID = true;
+        result.testID_ = value;
+        return this;
+      }
+
+      public Builder ClearTestID() {
+        PrepareBuilder();
+        result.hasTestID = false;
+        result.testID_ = 0;
+        return this;
+      }
+    }
+    #endregion
+  }
+
+  #endregion
+}
+
+#endregion Designer generated code
