@@ -21,8 +21,8 @@ namespace BTSCS {
 
     static StartChlInfo() {
       defaultInstance = new StartChlInfo().MakeReadOnly();
-      _startChlInfoFieldNames = new string[] { "ChlID", "UnitID",  };
-      _startChlInfoFieldTags = new uint[] { 16, 8,  };
+      _startChlInfoFieldNames = new string[] { "ChlID", "TestID", "UnitID",  };
+      _startChlInfoFieldTags = new uint[] { 16, 24, 8,  };
       object.ReferenceEquals(global::BTSCS.Proto.ProtocCmd.Descriptor, null);
     }
 
@@ -76,6 +76,21 @@ namespace BTSCS {
       get { return chlID_; }
     }
 
+    public const int TestIDFieldNumber = 3;
+
+    private bool hasTestID;
+
+    private uint testID_ = 0;
+
+    public bool HasTestID {
+      get { return hasTestID; }
+    }
+
+    [global::System.CLSCompliant(false)]
+    public uint TestID {
+      get { return testID_; }
+    }
+
     public override bool IsInitialized {
       get {
         return true;
@@ -86,10 +101,13 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _startChlInfoFieldNames;
       if (hasUnitID) {
-        output.WriteInt32(1, field_names[1], UnitID);
+        output.WriteInt32(1, field_names[2], UnitID);
       }
       if (hasChlID) {
         output.WriteInt32(2, field_names[0], ChlID);
+      }
+      if (hasTestID) {
+        output.WriteUInt32(3, field_names[1], TestID);
       }
       UnknownFields.WriteTo(output);
     }
@@ -114,6 +132,9 @@ namespace BTSCS {
       }
       if (hasChlID) {
         size += pb::CodedOutputStream.ComputeInt32Size(2, ChlID);
+      }
+      if (hasTestID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, TestID);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -261,6 +282,9 @@ namespace BTSCS {
         if (other.HasChlID) {
           ChlID = other.ChlID;
         }
+        if (other.HasTestID) {
+          TestID = other.TestID;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -310,6 +334,10 @@ namespace BTSCS {
             }
             case 16: {
               result.hasChlID = input.ReadInt32(ref result.chlID_);
+              break;
+            }
+            case 24: {
+              result.hasTestID = input.ReadUInt32(ref result.testID_);
               break;
             }
           }
@@ -364,6 +392,31 @@ namespace BTSCS {
         PrepareBuilder();
         result.hasChlID = false;
         result.chlID_ = 0;
+        return this;
+      }
+
+      public bool HasTestID {
+        get { return result.hasTestID; }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public uint TestID {
+        get { return result.TestID; }
+        set { SetTestID(value); }
+      }
+
+      [global::System.CLSCompliant(false)]
+      public Builder SetTestID(uint value) {
+        PrepareBuilder();
+        result.hasTestID = true;
+        result.testID_ = value;
+        return this;
+      }
+
+      public Builder ClearTestID() {
+        PrepareBuilder();
+        result.hasTestID = false;
+        result.testID_ = 0;
         return this;
       }
     }

@@ -145,6 +145,8 @@ namespace BTSPLUS {
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TPacketRtc, global::BTSPLUS.TPacketRtc.Builder> internal__static_BTSPLUS_TPacketRtc__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TRespRtc__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TRespRtc, global::BTSPLUS.TRespRtc.Builder> internal__static_BTSPLUS_TRespRtc__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSPLUS_TPacketCali__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TPacketCali, global::BTSPLUS.TPacketCali.Builder> internal__static_BTSPLUS_TPacketCali__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TRespCali__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TRespCali, global::BTSPLUS.TRespCali.Builder> internal__static_BTSPLUS_TRespCali__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoMainData__Descriptor;
@@ -282,28 +284,28 @@ namespace BTSPLUS {
             "ASgNUg5Qcm9jZXNzUGVyY2VudCKCAQoKVFBhY2tldFJ0YxIgCgtQcm9jZXNz", 
             "VHlwZRgBIAEoDVILUHJvY2Vzc1R5cGUSHAoJVGltZVN0YW1wGAIgASgNUglU", 
             "aW1lU3RhbXASGAoHUnRjVHlwZRgDIAEoDVIHUnRjVHlwZRIaCghUaW1lWm9u", 
-            "ZRgEIAEoDVIIVGltZVpvbmUiCgoIVFJlc3BSdGMiHQoJVFJlc3BDYWxpEhAK", 
-            "A0J1ZhgBIAEoDFIDQnVmIrQBCg5UUHJvdG9NYWluRGF0YRIYCgdWb2x0YWdl", 
-            "GAEgASgCUgdWb2x0YWdlEhgKB0N1cnJlbnQYAiABKAJSB0N1cnJlbnQSFgoG", 
-            "Q2hnQ2FwGAMgASgBUgZDaGdDYXASGAoHRGNoZ0NhcBgEIAEoAVIHRGNoZ0Nh", 
-            "cBIcCglDaGdFbmVyZ3kYBSABKAFSCUNoZ0VuZXJneRIeCgpEY2hnRW5lcmd5", 
-            "GAYgASgBUgpEY2hnRW5lcmd5IpUCCg1UUHJvdG9SdW5JbmZvEiQKDVN0ZXBT", 
-            "d2l0Y2hOdW0YASABKA1SDVN0ZXBTd2l0Y2hOdW0SHgoKQWxsUnVuVGltZRgC", 
-            "IAEoBFIKQWxsUnVuVGltZRIaCghSZWFsVGltZRgDIAEoDVIIUmVhbFRpbWUS", 
-            "GAoHQ3ljbGVObxgEIAEoDVIHQ3ljbGVObxIeCgpSdW5TdGVwQ250GAUgASgN", 
-            "UgpSdW5TdGVwQ250EhYKBlN0ZXBObxgGIAMoDVIGU3RlcE5vEi4KCFN0ZXBU", 
-            "eXBlGAcgASgOMhIuQlRTUExVUy5UU3RlcFR5cGVSCFN0ZXBUeXBlEiAKC1N0", 
-            "ZXBSdW5UaW1lGAggASgEUgtTdGVwUnVuVGltZSIwCg5UUHJvdG9UZXN0SW5m", 
-            "bxIeCgpEYXRhU2VyaWFsGAEgASgNUgpEYXRhU2VyaWFsIqkBCgtUUHJvdG9P", 
-            "bmVEZhIzCghNYWluRGF0YRgBIAEoCzIXLkJUU1BMVVMuVFByb3RvTWFpbkRh", 
-            "dGFSCE1haW5EYXRhEjAKB1J1bkluZm8YAiABKAsyFi5CVFNQTFVTLlRQcm90", 
-            "b1J1bkluZm9SB1J1bkluZm8SMwoIVGVzdEluZm8YAyABKAsyFy5CVFNQTFVT", 
-            "LlRQcm90b1Rlc3RJbmZvUghUZXN0SW5mbyKxAQoRVFBhY2tldEVTRmlsZUlu", 
-            "Zm8SHAoJU3RhcnRHdWlkGAEgASgMUglTdGFydEd1aWQSFgoGRVNGaWxlGAIg", 
-            "ASgMUgZFU0ZpbGUSFAoFQ3JjMzIYAyABKA1SBUNyYzMyEiQKAkRGGAQgASgL", 
-            "MhQuQlRTUExVUy5UUHJvdG9PbmVEZlICREYSEgoEQ2hObxgFIAEoDVIEQ2hO", 
-            "bxIWCgZUZXN0SUQYBiABKA1SBlRlc3RJRCIRCg9UUmVzcEVTRmlsZUluZm9i", 
-            "BnByb3RvMw=="));
+            "ZRgEIAEoDVIIVGltZVpvbmUiCgoIVFJlc3BSdGMiHwoLVFBhY2tldENhbGkS", 
+            "EAoDQnVmGAEgASgMUgNCdWYiHQoJVFJlc3BDYWxpEhAKA0J1ZhgBIAEoDFID", 
+            "QnVmIrQBCg5UUHJvdG9NYWluRGF0YRIYCgdWb2x0YWdlGAEgASgCUgdWb2x0", 
+            "YWdlEhgKB0N1cnJlbnQYAiABKAJSB0N1cnJlbnQSFgoGQ2hnQ2FwGAMgASgB", 
+            "UgZDaGdDYXASGAoHRGNoZ0NhcBgEIAEoAVIHRGNoZ0NhcBIcCglDaGdFbmVy", 
+            "Z3kYBSABKAFSCUNoZ0VuZXJneRIeCgpEY2hnRW5lcmd5GAYgASgBUgpEY2hn", 
+            "RW5lcmd5IpUCCg1UUHJvdG9SdW5JbmZvEiQKDVN0ZXBTd2l0Y2hOdW0YASAB", 
+            "KA1SDVN0ZXBTd2l0Y2hOdW0SHgoKQWxsUnVuVGltZRgCIAEoBFIKQWxsUnVu", 
+            "VGltZRIaCghSZWFsVGltZRgDIAEoDVIIUmVhbFRpbWUSGAoHQ3ljbGVObxgE", 
+            "IAEoDVIHQ3ljbGVObxIeCgpSdW5TdGVwQ250GAUgASgNUgpSdW5TdGVwQ250", 
+            "EhYKBlN0ZXBObxgGIAMoDVIGU3RlcE5vEi4KCFN0ZXBUeXBlGAcgASgOMhIu", 
+            "QlRTUExVUy5UU3RlcFR5cGVSCFN0ZXBUeXBlEiAKC1N0ZXBSdW5UaW1lGAgg", 
+            "ASgEUgtTdGVwUnVuVGltZSIwCg5UUHJvdG9UZXN0SW5mbxIeCgpEYXRhU2Vy", 
+            "aWFsGAEgASgNUgpEYXRhU2VyaWFsIqkBCgtUUHJvdG9PbmVEZhIzCghNYWlu", 
+            "RGF0YRgBIAEoCzIXLkJUU1BMVVMuVFByb3RvTWFpbkRhdGFSCE1haW5EYXRh", 
+            "EjAKB1J1bkluZm8YAiABKAsyFi5CVFNQTFVTLlRQcm90b1J1bkluZm9SB1J1", 
+            "bkluZm8SMwoIVGVzdEluZm8YAyABKAsyFy5CVFNQTFVTLlRQcm90b1Rlc3RJ", 
+            "bmZvUghUZXN0SW5mbyKxAQoRVFBhY2tldEVTRmlsZUluZm8SHAoJU3RhcnRH", 
+            "dWlkGAEgASgMUglTdGFydEd1aWQSFgoGRVNGaWxlGAIgASgMUgZFU0ZpbGUS", 
+            "FAoFQ3JjMzIYAyABKA1SBUNyYzMyEiQKAkRGGAQgASgLMhQuQlRTUExVUy5U", 
+            "UHJvdG9PbmVEZlICREYSEgoEQ2hObxgFIAEoDVIEQ2hObxIWCgZUZXN0SUQY", 
+            "BiABKA1SBlRlc3RJRCIRCg9UUmVzcEVTRmlsZUluZm9iBnByb3RvMw=="));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_BTSPLUS_TPacketGetDeviceList__Descriptor = Descriptor.MessageTypes[0];
@@ -558,31 +560,35 @@ namespace BTSPLUS {
         internal__static_BTSPLUS_TRespRtc__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TRespRtc, global::BTSPLUS.TRespRtc.Builder>(internal__static_BTSPLUS_TRespRtc__Descriptor,
                 new string[] {  });
-        internal__static_BTSPLUS_TRespCali__Descriptor = Descriptor.MessageTypes[63];
+        internal__static_BTSPLUS_TPacketCali__Descriptor = Descriptor.MessageTypes[63];
+        internal__static_BTSPLUS_TPacketCali__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TPacketCali, global::BTSPLUS.TPacketCali.Builder>(internal__static_BTSPLUS_TPacketCali__Descriptor,
+                new string[] { "Buf",  });
+        internal__static_BTSPLUS_TRespCali__Descriptor = Descriptor.MessageTypes[64];
         internal__static_BTSPLUS_TRespCali__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TRespCali, global::BTSPLUS.TRespCali.Builder>(internal__static_BTSPLUS_TRespCali__Descriptor,
                 new string[] { "Buf",  });
-        internal__static_BTSPLUS_TProtoMainData__Descriptor = Descriptor.MessageTypes[64];
+        internal__static_BTSPLUS_TProtoMainData__Descriptor = Descriptor.MessageTypes[65];
         internal__static_BTSPLUS_TProtoMainData__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoMainData, global::BTSPLUS.TProtoMainData.Builder>(internal__static_BTSPLUS_TProtoMainData__Descriptor,
                 new string[] { "Voltage", "Current", "ChgCap", "DchgCap", "ChgEnergy", "DchgEnergy",  });
-        internal__static_BTSPLUS_TProtoRunInfo__Descriptor = Descriptor.MessageTypes[65];
+        internal__static_BTSPLUS_TProtoRunInfo__Descriptor = Descriptor.MessageTypes[66];
         internal__static_BTSPLUS_TProtoRunInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoRunInfo, global::BTSPLUS.TProtoRunInfo.Builder>(internal__static_BTSPLUS_TProtoRunInfo__Descriptor,
                 new string[] { "StepSwitchNum", "AllRunTime", "RealTime", "CycleNo", "RunStepCnt", "StepNo", "StepType", "StepRunTime",  });
-        internal__static_BTSPLUS_TProtoTestInfo__Descriptor = Descriptor.MessageTypes[66];
+        internal__static_BTSPLUS_TProtoTestInfo__Descriptor = Descriptor.MessageTypes[67];
         internal__static_BTSPLUS_TProtoTestInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoTestInfo, global::BTSPLUS.TProtoTestInfo.Builder>(internal__static_BTSPLUS_TProtoTestInfo__Descriptor,
                 new string[] { "DataSerial",  });
-        internal__static_BTSPLUS_TProtoOneDf__Descriptor = Descriptor.MessageTypes[67];
+        internal__static_BTSPLUS_TProtoOneDf__Descriptor = Descriptor.MessageTypes[68];
         internal__static_BTSPLUS_TProtoOneDf__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoOneDf, global::BTSPLUS.TProtoOneDf.Builder>(internal__static_BTSPLUS_TProtoOneDf__Descriptor,
                 new string[] { "MainData", "RunInfo", "TestInfo",  });
-        internal__static_BTSPLUS_TPacketESFileInfo__Descriptor = Descriptor.MessageTypes[68];
+        internal__static_BTSPLUS_TPacketESFileInfo__Descriptor = Descriptor.MessageTypes[69];
         internal__static_BTSPLUS_TPacketESFileInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TPacketESFileInfo, global::BTSPLUS.TPacketESFileInfo.Builder>(internal__static_BTSPLUS_TPacketESFileInfo__Descriptor,
                 new string[] { "StartGuid", "ESFile", "Crc32", "DF", "ChNo", "TestID",  });
-        internal__static_BTSPLUS_TRespESFileInfo__Descriptor = Descriptor.MessageTypes[69];
+        internal__static_BTSPLUS_TRespESFileInfo__Descriptor = Descriptor.MessageTypes[70];
         internal__static_BTSPLUS_TRespESFileInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TRespESFileInfo, global::BTSPLUS.TRespESFileInfo.Builder>(internal__static_BTSPLUS_TRespESFileInfo__Descriptor,
                 new string[] {  });

@@ -27,8 +27,12 @@ namespace BTSCS.Proto {
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81, global::BTSCS.ProtocBonCtrl81.Builder> internal__static_BTSCS_ProtocBonCtrl81__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocBonCtrl81Resp__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81Resp, global::BTSCS.ProtocBonCtrl81Resp.Builder> internal__static_BTSCS_ProtocBonCtrl81Resp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocCali__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocCali, global::BTSCS.ProtocCali.Builder> internal__static_BTSCS_ProtocCali__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocCaliResp__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocCaliResp, global::BTSCS.ProtocCaliResp.Builder> internal__static_BTSCS_ProtocCaliResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocStart83Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocStart83Resp, global::BTSCS.ProtocStart83Resp.Builder> internal__static_BTSCS_ProtocStart83Resp__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevID, global::BTSCS.ProtocDeleteSelectVirtualDevID.Builder> internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor;
@@ -117,26 +121,33 @@ namespace BTSCS.Proto {
     static ProtocCmd() {
       byte[] descriptorData = global::System.Convert.FromBase64String(
           string.Concat("Cg9Qcm90b2NDbWQucHJvdG8SBUJUU0NTGhNQcm90b2NEYmNCYXNlLnByb3Rv", 
-            "Gg1CYXJjb2RlLnByb3RvIjwKDFN0YXJ0Q2hsSW5mbxIWCgZVbml0SUQYASAB", 
-            "KAVSBlVuaXRJRBIUCgVDaGxJRBgCIAEoBVIFQ2hsSUQiqwIKDVByb3RvY0Jh", 
-            "cmNvZGUSGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEo", 
-            "BVIFRGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSEgoER3VpZBgEIAEo", 
-            "DFIER3VpZBIaCghTdGVwTmFtZRgFIAEoDFIIU3RlcE5hbWUSGgoIVGVzdE5h", 
-            "bWUYBiABKAxSCFRlc3ROYW1lEhgKB0JhdGNoTm8YByABKAxSB0JhdGNoTm8S", 
-            "GgoIQmFja3VwTm8YCCABKAVSCEJhY2t1cE5vEiwKDFN0YXJ0QmFyY29kZRgJ", 
-            "IAMoCzIILkJhcmNvZGVSDFN0YXJ0QmFyY29kZRIiCgxJc0N5Y2xlU3RhcnQY", 
-            "CiABKAVSDElzQ3ljbGVTdGFydCLlAQoPUHJvdG9jQm9uQ3RybDgxEhgKB0Rl", 
-            "dlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYK", 
-            "BlVuaXRJRBgDIAEoBVIGVW5pdElEEiYKDkhpZ2hWYWN1dW1DdHJsGAQgASgF", 
-            "Ug5IaWdoVmFjdXVtQ3RybBIkCg1Mb3dWYWN1dW1DdHJsGAUgASgFUg1Mb3dW", 
-            "YWN1dW1DdHJsEjwKGU1vY29yUG9zaXRpdmVQcmVzc3VyZUN0cmwYBiABKAVS", 
-            "GU1vY29yUG9zaXRpdmVQcmVzc3VyZUN0cmwidQoTUHJvdG9jQm9uQ3RybDgx", 
-            "UmVzcBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgF", 
-            "UgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCAB", 
-            "KAVSBlJlc3VsdCKOAQoOUHJvdG9jQ2FsaVJlc3ASGAoHRGV2VHlwZRgBIAEo", 
+            "Gg1CYXJjb2RlLnByb3RvIlQKDFN0YXJ0Q2hsSW5mbxIWCgZVbml0SUQYASAB", 
+            "KAVSBlVuaXRJRBIUCgVDaGxJRBgCIAEoBVIFQ2hsSUQSFgoGVGVzdElEGAMg", 
+            "ASgNUgZUZXN0SUQiqwIKDVByb3RvY0JhcmNvZGUSGAoHRGV2VHlwZRgBIAEo", 
             "BVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMg", 
-            "ASgFUgZVbml0SUQSFgoGUmVzdWx0GAQgASgFUgZSZXN1bHQSHAoJQ2FsaVZh", 
-            "bHVlGAUgASgMUglDYWxpVmFsdWUihAEKHlByb3RvY0RlbGV0ZVNlbGVjdFZp", 
+            "ASgFUgZVbml0SUQSEgoER3VpZBgEIAEoDFIER3VpZBIaCghTdGVwTmFtZRgF", 
+            "IAEoDFIIU3RlcE5hbWUSGgoIVGVzdE5hbWUYBiABKAxSCFRlc3ROYW1lEhgK", 
+            "B0JhdGNoTm8YByABKAxSB0JhdGNoTm8SGgoIQmFja3VwTm8YCCABKAVSCEJh", 
+            "Y2t1cE5vEiwKDFN0YXJ0QmFyY29kZRgJIAMoCzIILkJhcmNvZGVSDFN0YXJ0", 
+            "QmFyY29kZRIiCgxJc0N5Y2xlU3RhcnQYCiABKAVSDElzQ3ljbGVTdGFydCLl", 
+            "AQoPUHJvdG9jQm9uQ3RybDgxEhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUS", 
+            "FAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElE", 
+            "EiYKDkhpZ2hWYWN1dW1DdHJsGAQgASgFUg5IaWdoVmFjdXVtQ3RybBIkCg1M", 
+            "b3dWYWN1dW1DdHJsGAUgASgFUg1Mb3dWYWN1dW1DdHJsEjwKGU1vY29yUG9z", 
+            "aXRpdmVQcmVzc3VyZUN0cmwYBiABKAVSGU1vY29yUG9zaXRpdmVQcmVzc3Vy", 
+            "ZUN0cmwidQoTUHJvdG9jQm9uQ3RybDgxUmVzcBIYCgdEZXZUeXBlGAEgASgF", 
+            "UgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyAB", 
+            "KAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdCJyCgpQcm90b2ND", 
+            "YWxpEhgKB0RldlR5cGUYASABKAVSB0RldlR5cGUSFAoFRGV2SUQYAiABKAVS", 
+            "BURldklEEhYKBlVuaXRJRBgDIAEoBVIGVW5pdElEEhwKCUNhbGlWYWx1ZRgE", 
+            "IAEoDFIJQ2FsaVZhbHVlIo4BCg5Qcm90b2NDYWxpUmVzcBIYCgdEZXZUeXBl", 
+            "GAEgASgFUgdEZXZUeXBlEhQKBURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0", 
+            "SUQYAyABKAVSBlVuaXRJRBIWCgZSZXN1bHQYBCABKAVSBlJlc3VsdBIcCglD", 
+            "YWxpVmFsdWUYBSABKAxSCUNhbGlWYWx1ZSKsAQoRUHJvdG9jU3RhcnQ4M1Jl", 
+            "c3ASGAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIF", 
+            "RGV2SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoGUmVzdWx0GAQgASgF", 
+            "UgZSZXN1bHQSNwoMU3RhcnRDaGxJbmZvGAUgAygLMhMuQlRTQ1MuU3RhcnRD", 
+            "aGxJbmZvUgxTdGFydENobEluZm8ihAEKHlByb3RvY0RlbGV0ZVNlbGVjdFZp", 
             "cnR1YWxEZXZJRBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQKBURldklE", 
             "GAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIaCghEZXZD", 
             "b3VudBgEIAEoBVIIRGV2Q291bnQihAEKIlByb3RvY0RlbGV0ZVNlbGVjdFZp", 
@@ -280,7 +291,7 @@ namespace BTSCS.Proto {
         internal__static_BTSCS_StartChlInfo__Descriptor = Descriptor.MessageTypes[0];
         internal__static_BTSCS_StartChlInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.StartChlInfo, global::BTSCS.StartChlInfo.Builder>(internal__static_BTSCS_StartChlInfo__Descriptor,
-                new string[] { "UnitID", "ChlID",  });
+                new string[] { "UnitID", "ChlID", "TestID",  });
         internal__static_BTSCS_ProtocBarcode__Descriptor = Descriptor.MessageTypes[1];
         internal__static_BTSCS_ProtocBarcode__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBarcode, global::BTSCS.ProtocBarcode.Builder>(internal__static_BTSCS_ProtocBarcode__Descriptor,
@@ -293,87 +304,95 @@ namespace BTSCS.Proto {
         internal__static_BTSCS_ProtocBonCtrl81Resp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonCtrl81Resp, global::BTSCS.ProtocBonCtrl81Resp.Builder>(internal__static_BTSCS_ProtocBonCtrl81Resp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocCaliResp__Descriptor = Descriptor.MessageTypes[4];
+        internal__static_BTSCS_ProtocCali__Descriptor = Descriptor.MessageTypes[4];
+        internal__static_BTSCS_ProtocCali__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocCali, global::BTSCS.ProtocCali.Builder>(internal__static_BTSCS_ProtocCali__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "CaliValue",  });
+        internal__static_BTSCS_ProtocCaliResp__Descriptor = Descriptor.MessageTypes[5];
         internal__static_BTSCS_ProtocCaliResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocCaliResp, global::BTSCS.ProtocCaliResp.Builder>(internal__static_BTSCS_ProtocCaliResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "CaliValue",  });
-        internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor = Descriptor.MessageTypes[5];
+        internal__static_BTSCS_ProtocStart83Resp__Descriptor = Descriptor.MessageTypes[6];
+        internal__static_BTSCS_ProtocStart83Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocStart83Resp, global::BTSCS.ProtocStart83Resp.Builder>(internal__static_BTSCS_ProtocStart83Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "StartChlInfo",  });
+        internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor = Descriptor.MessageTypes[7];
         internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevID, global::BTSCS.ProtocDeleteSelectVirtualDevID.Builder>(internal__static_BTSCS_ProtocDeleteSelectVirtualDevID__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "DevCount",  });
-        internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor = Descriptor.MessageTypes[6];
+        internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor = Descriptor.MessageTypes[8];
         internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocDeleteSelectVirtualDevIDResp, global::BTSCS.ProtocDeleteSelectVirtualDevIDResp.Builder>(internal__static_BTSCS_ProtocDeleteSelectVirtualDevIDResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocFlushDf__Descriptor = Descriptor.MessageTypes[7];
+        internal__static_BTSCS_ProtocFlushDf__Descriptor = Descriptor.MessageTypes[9];
         internal__static_BTSCS_ProtocFlushDf__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocFlushDf, global::BTSCS.ProtocFlushDf.Builder>(internal__static_BTSCS_ProtocFlushDf__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID",  });
-        internal__static_BTSCS_ProtocFlushDfResp__Descriptor = Descriptor.MessageTypes[8];
+        internal__static_BTSCS_ProtocFlushDfResp__Descriptor = Descriptor.MessageTypes[10];
         internal__static_BTSCS_ProtocFlushDfResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocFlushDfResp, global::BTSCS.ProtocFlushDfResp.Builder>(internal__static_BTSCS_ProtocFlushDfResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocGetDevInfo__Descriptor = Descriptor.MessageTypes[9];
+        internal__static_BTSCS_ProtocGetDevInfo__Descriptor = Descriptor.MessageTypes[11];
         internal__static_BTSCS_ProtocGetDevInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetDevInfo, global::BTSCS.ProtocGetDevInfo.Builder>(internal__static_BTSCS_ProtocGetDevInfo__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID",  });
-        internal__static_BTSCS_ProtocGetDevInfoResp__Descriptor = Descriptor.MessageTypes[10];
+        internal__static_BTSCS_ProtocGetDevInfoResp__Descriptor = Descriptor.MessageTypes[12];
         internal__static_BTSCS_ProtocGetDevInfoResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetDevInfoResp, global::BTSCS.ProtocGetDevInfoResp.Builder>(internal__static_BTSCS_ProtocGetDevInfoResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "Remark",  });
-        internal__static_BTSCS_ProtocSetDevInfo__Descriptor = Descriptor.MessageTypes[11];
+        internal__static_BTSCS_ProtocSetDevInfo__Descriptor = Descriptor.MessageTypes[13];
         internal__static_BTSCS_ProtocSetDevInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDevInfo, global::BTSCS.ProtocSetDevInfo.Builder>(internal__static_BTSCS_ProtocSetDevInfo__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Remark",  });
-        internal__static_BTSCS_ProtocSetDevInfoResp__Descriptor = Descriptor.MessageTypes[12];
+        internal__static_BTSCS_ProtocSetDevInfoResp__Descriptor = Descriptor.MessageTypes[14];
         internal__static_BTSCS_ProtocSetDevInfoResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDevInfoResp, global::BTSCS.ProtocSetDevInfoResp.Builder>(internal__static_BTSCS_ProtocSetDevInfoResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocGetNdcInfo__Descriptor = Descriptor.MessageTypes[13];
+        internal__static_BTSCS_ProtocGetNdcInfo__Descriptor = Descriptor.MessageTypes[15];
         internal__static_BTSCS_ProtocGetNdcInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcInfo, global::BTSCS.ProtocGetNdcInfo.Builder>(internal__static_BTSCS_ProtocGetNdcInfo__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "ChlID", "TestID",  });
-        internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor = Descriptor.MessageTypes[14];
+        internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor = Descriptor.MessageTypes[16];
         internal__static_BTSCS_ProtocGetNdcInfoResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcInfoResp, global::BTSCS.ProtocGetNdcInfoResp.Builder>(internal__static_BTSCS_ProtocGetNdcInfoResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "ChlID", "TestID",  });
-        internal__static_BTSCS_ProtocGetNdcData__Descriptor = Descriptor.MessageTypes[15];
+        internal__static_BTSCS_ProtocGetNdcData__Descriptor = Descriptor.MessageTypes[17];
         internal__static_BTSCS_ProtocGetNdcData__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcData, global::BTSCS.ProtocGetNdcData.Builder>(internal__static_BTSCS_ProtocGetNdcData__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "NdcFileName", "StartPos",  });
-        internal__static_BTSCS_ProtocGetNdcDataResp__Descriptor = Descriptor.MessageTypes[16];
+        internal__static_BTSCS_ProtocGetNdcDataResp__Descriptor = Descriptor.MessageTypes[18];
         internal__static_BTSCS_ProtocGetNdcDataResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetNdcDataResp, global::BTSCS.ProtocGetNdcDataResp.Builder>(internal__static_BTSCS_ProtocGetNdcDataResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocGetReserveStop82__Descriptor = Descriptor.MessageTypes[17];
+        internal__static_BTSCS_ProtocGetReserveStop82__Descriptor = Descriptor.MessageTypes[19];
         internal__static_BTSCS_ProtocGetReserveStop82__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetReserveStop82, global::BTSCS.ProtocGetReserveStop82.Builder>(internal__static_BTSCS_ProtocGetReserveStop82__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "ChannelID", "Guid",  });
-        internal__static_BTSCS_ProtocGetReserveStop82Resp__Descriptor = Descriptor.MessageTypes[18];
+        internal__static_BTSCS_ProtocGetReserveStop82Resp__Descriptor = Descriptor.MessageTypes[20];
         internal__static_BTSCS_ProtocGetReserveStop82Resp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocGetReserveStop82Resp, global::BTSCS.ProtocGetReserveStop82Resp.Builder>(internal__static_BTSCS_ProtocGetReserveStop82Resp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "ChannelID", "ReserveStopBuf",  });
-        internal__static_BTSCS_ProtocReserveStop82Resp__Descriptor = Descriptor.MessageTypes[19];
+        internal__static_BTSCS_ProtocReserveStop82Resp__Descriptor = Descriptor.MessageTypes[21];
         internal__static_BTSCS_ProtocReserveStop82Resp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocReserveStop82Resp, global::BTSCS.ProtocReserveStop82Resp.Builder>(internal__static_BTSCS_ProtocReserveStop82Resp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSendChlCtrl__Descriptor = Descriptor.MessageTypes[20];
+        internal__static_BTSCS_ProtocSendChlCtrl__Descriptor = Descriptor.MessageTypes[22];
         internal__static_BTSCS_ProtocSendChlCtrl__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendChlCtrl, global::BTSCS.ProtocSendChlCtrl.Builder>(internal__static_BTSCS_ProtocSendChlCtrl__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "ChlID", "CtrlType",  });
-        internal__static_BTSCS_ProtocSendChlCtrlResp__Descriptor = Descriptor.MessageTypes[21];
+        internal__static_BTSCS_ProtocSendChlCtrlResp__Descriptor = Descriptor.MessageTypes[23];
         internal__static_BTSCS_ProtocSendChlCtrlResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendChlCtrlResp, global::BTSCS.ProtocSendChlCtrlResp.Builder>(internal__static_BTSCS_ProtocSendChlCtrlResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSetGrobalProtect82__Descriptor = Descriptor.MessageTypes[22];
+        internal__static_BTSCS_ProtocSetGrobalProtect82__Descriptor = Descriptor.MessageTypes[24];
         internal__static_BTSCS_ProtocSetGrobalProtect82__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGrobalProtect82, global::BTSCS.ProtocSetGrobalProtect82.Builder>(internal__static_BTSCS_ProtocSetGrobalProtect82__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "DataBuf",  });
-        internal__static_BTSCS_ProtocSetGrobalProtect82Resp__Descriptor = Descriptor.MessageTypes[23];
+        internal__static_BTSCS_ProtocSetGrobalProtect82Resp__Descriptor = Descriptor.MessageTypes[25];
         internal__static_BTSCS_ProtocSetGrobalProtect82Resp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGrobalProtect82Resp, global::BTSCS.ProtocSetGrobalProtect82Resp.Builder>(internal__static_BTSCS_ProtocSetGrobalProtect82Resp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor = Descriptor.MessageTypes[24];
+        internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor = Descriptor.MessageTypes[26];
         internal__static_BTSCS_ProtocSetMapToDBEx__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBEx, global::BTSCS.ProtocSetMapToDBEx.Builder>(internal__static_BTSCS_ProtocSetMapToDBEx__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "ChlMapInfo",  });
@@ -381,75 +400,75 @@ namespace BTSCS.Proto {
         internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBEx.Types.ChlMap, global::BTSCS.ProtocSetMapToDBEx.Types.ChlMap.Builder>(internal__static_BTSCS_ProtocSetMapToDBEx_ChlMap__Descriptor,
                 new string[] { "UnitID", "ChlID", "AuxChlID", "RealChlID", "ChlType",  });
-        internal__static_BTSCS_ProtocSetMapToDBExResp__Descriptor = Descriptor.MessageTypes[25];
+        internal__static_BTSCS_ProtocSetMapToDBExResp__Descriptor = Descriptor.MessageTypes[27];
         internal__static_BTSCS_ProtocSetMapToDBExResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetMapToDBExResp, global::BTSCS.ProtocSetMapToDBExResp.Builder>(internal__static_BTSCS_ProtocSetMapToDBExResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSetStep81__Descriptor = Descriptor.MessageTypes[26];
+        internal__static_BTSCS_ProtocSetStep81__Descriptor = Descriptor.MessageTypes[28];
         internal__static_BTSCS_ProtocSetStep81__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep81, global::BTSCS.ProtocSetStep81.Builder>(internal__static_BTSCS_ProtocSetStep81__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Guid", "StartChlInfo", "StepCount", "StepBuf", "EndFlag", "PackIndex", "StepFileLen",  });
-        internal__static_BTSCS_ProtocSetStep81Resp__Descriptor = Descriptor.MessageTypes[27];
+        internal__static_BTSCS_ProtocSetStep81Resp__Descriptor = Descriptor.MessageTypes[29];
         internal__static_BTSCS_ProtocSetStep81Resp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep81Resp, global::BTSCS.ProtocSetStep81Resp.Builder>(internal__static_BTSCS_ProtocSetStep81Resp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "StartChlInfo", "PackIndex",  });
-        internal__static_BTSCS_ProtocSetStep82Resp__Descriptor = Descriptor.MessageTypes[28];
+        internal__static_BTSCS_ProtocSetStep82Resp__Descriptor = Descriptor.MessageTypes[30];
         internal__static_BTSCS_ProtocSetStep82Resp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetStep82Resp, global::BTSCS.ProtocSetStep82Resp.Builder>(internal__static_BTSCS_ProtocSetStep82Resp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "StartChlInfo", "PackIndex",  });
-        internal__static_BTSCS_ProtocSetTempMap__Descriptor = Descriptor.MessageTypes[29];
+        internal__static_BTSCS_ProtocSetTempMap__Descriptor = Descriptor.MessageTypes[31];
         internal__static_BTSCS_ProtocSetTempMap__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetTempMap, global::BTSCS.ProtocSetTempMap.Builder>(internal__static_BTSCS_ProtocSetTempMap__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Type", "ThermostatID", "FloorID", "ChlMaps",  });
-        internal__static_BTSCS_ProtocSetTempMapResp__Descriptor = Descriptor.MessageTypes[30];
+        internal__static_BTSCS_ProtocSetTempMapResp__Descriptor = Descriptor.MessageTypes[32];
         internal__static_BTSCS_ProtocSetTempMapResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetTempMapResp, global::BTSCS.ProtocSetTempMapResp.Builder>(internal__static_BTSCS_ProtocSetTempMapResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "Type",  });
-        internal__static_BTSCS_ProtocStartConfirmResp__Descriptor = Descriptor.MessageTypes[31];
+        internal__static_BTSCS_ProtocStartConfirmResp__Descriptor = Descriptor.MessageTypes[33];
         internal__static_BTSCS_ProtocStartConfirmResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocStartConfirmResp, global::BTSCS.ProtocStartConfirmResp.Builder>(internal__static_BTSCS_ProtocStartConfirmResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "Chls",  });
-        internal__static_BTSCS_ProtocTFTPFile__Descriptor = Descriptor.MessageTypes[32];
+        internal__static_BTSCS_ProtocTFTPFile__Descriptor = Descriptor.MessageTypes[34];
         internal__static_BTSCS_ProtocTFTPFile__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocTFTPFile, global::BTSCS.ProtocTFTPFile.Builder>(internal__static_BTSCS_ProtocTFTPFile__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Type", "FileName", "Port",  });
-        internal__static_BTSCS_ProtocTFTPFileResp__Descriptor = Descriptor.MessageTypes[33];
+        internal__static_BTSCS_ProtocTFTPFileResp__Descriptor = Descriptor.MessageTypes[35];
         internal__static_BTSCS_ProtocTFTPFileResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocTFTPFileResp, global::BTSCS.ProtocTFTPFileResp.Builder>(internal__static_BTSCS_ProtocTFTPFileResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "Type",  });
-        internal__static_BTSCS_ProXwjInfo__Descriptor = Descriptor.MessageTypes[34];
+        internal__static_BTSCS_ProXwjInfo__Descriptor = Descriptor.MessageTypes[36];
         internal__static_BTSCS_ProXwjInfo__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProXwjInfo, global::BTSCS.ProXwjInfo.Builder>(internal__static_BTSCS_ProXwjInfo__Descriptor,
                 new string[] {  });
-        internal__static_BTSCS_ProtocXwjVerEx__Descriptor = Descriptor.MessageTypes[35];
+        internal__static_BTSCS_ProtocXwjVerEx__Descriptor = Descriptor.MessageTypes[37];
         internal__static_BTSCS_ProtocXwjVerEx__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocXwjVerEx, global::BTSCS.ProtocXwjVerEx.Builder>(internal__static_BTSCS_ProtocXwjVerEx__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID",  });
-        internal__static_BTSCS_ProtocXwjVerExResp__Descriptor = Descriptor.MessageTypes[36];
+        internal__static_BTSCS_ProtocXwjVerExResp__Descriptor = Descriptor.MessageTypes[38];
         internal__static_BTSCS_ProtocXwjVerExResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocXwjVerExResp, global::BTSCS.ProtocXwjVerExResp.Builder>(internal__static_BTSCS_ProtocXwjVerExResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result", "XwjVer",  });
-        internal__static_BTSCS_ProtocPLCFormationResult__Descriptor = Descriptor.MessageTypes[37];
+        internal__static_BTSCS_ProtocPLCFormationResult__Descriptor = Descriptor.MessageTypes[39];
         internal__static_BTSCS_ProtocPLCFormationResult__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResult, global::BTSCS.ProtocPLCFormationResult.Builder>(internal__static_BTSCS_ProtocPLCFormationResult__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "PLCDeviceType", "ZWJInteralJigID", "AllNg", "FormationResult",  });
-        internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor = Descriptor.MessageTypes[38];
+        internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor = Descriptor.MessageTypes[40];
         internal__static_BTSCS_ProtocPLCFormationResultResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResultResp, global::BTSCS.ProtocPLCFormationResultResp.Builder>(internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor = Descriptor.MessageTypes[39];
+        internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor = Descriptor.MessageTypes[41];
         internal__static_BTSCS_ProtocSetGARRAVEX__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEX, global::BTSCS.ProtocSetGARRAVEX.Builder>(internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "GARRAVEXData", "CanGarravexCount", "GARRAVEX485Data", "Rs485GarravexCount", "SmbusData", "SmbusPath", "CustomVarGroup",  });
-        internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor = Descriptor.MessageTypes[40];
+        internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor = Descriptor.MessageTypes[42];
         internal__static_BTSCS_ProtocSetGARRAVEXResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEXResp, global::BTSCS.ProtocSetGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor = Descriptor.MessageTypes[41];
+        internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor = Descriptor.MessageTypes[43];
         internal__static_BTSCS_ProtocSendGARRAVEX__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEX, global::BTSCS.ProtocSendGARRAVEX.Builder>(internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "GARRAVEXData", "CanGarravexCount", "SnedType", "CanID", "Rs485BinData", "Rs485GarravexCount", "SmbusBin",  });
-        internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor = Descriptor.MessageTypes[42];
+        internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor = Descriptor.MessageTypes[44];
         internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
