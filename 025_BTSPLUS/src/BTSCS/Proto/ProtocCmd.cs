@@ -9,7 +9,7 @@ namespace BTSCS.Proto {
 
   #region Descriptor holder
   /// <summary>
-  /// Static holder for the schema of the BTSCS command messages whose .proto files the project does not carry: each starts, as the ones it does carry, with DevType, DevID and UnitID (and a reply with Result); the other fields are the ones their callers in 021/022 (and 004/012) set or read, with the types they use, numbered in the order of the message; ProXwjInfo is the list element the callers only pass on.
+  /// Static holder for the schema of the BTSCS command messages whose .proto files the project does not carry: each starts, as the ones it does carry, with DevType, DevID and UnitID (and a reply with Result); the other fields are the ones their callers in 021/022 (and 004/012) set or read, with the types they use, numbered in the order of the message; ProXwjInfo is the list element the callers only pass on. The PLC, press bed, whole machine and 82 real-time messages feed the device and channel models of the core library: their fields are int32 as in the rest of this family, but for barcodes (string) and measured values (float), and their sub-messages are named after PLCStatusTFEInfo, the one name the callers give.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class ProtocCmd {
@@ -111,6 +111,38 @@ namespace BTSCS.Proto {
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEX, global::BTSCS.ProtocSendGARRAVEX.Builder> internal__static_BTSCS_ProtocSendGARRAVEX__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder> internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatusMiniCellInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusMiniCellInfo, global::BTSCS.PLCStatusMiniCellInfo.Builder> internal__static_BTSCS_PLCStatusMiniCellInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLC10PPMCoolInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLC10PPMCoolInfo, global::BTSCS.PLC10PPMCoolInfo.Builder> internal__static_BTSCS_PLC10PPMCoolInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatus10PPMInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatus10PPMInfo, global::BTSCS.PLCStatus10PPMInfo.Builder> internal__static_BTSCS_PLCStatus10PPMInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCBarcodeInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCBarcodeInfo, global::BTSCS.PLCBarcodeInfo.Builder> internal__static_BTSCS_PLCBarcodeInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCM2AUCoolInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCM2AUCoolInfo, global::BTSCS.PLCM2AUCoolInfo.Builder> internal__static_BTSCS_PLCM2AUCoolInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatusM2AUInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusM2AUInfo, global::BTSCS.PLCStatusM2AUInfo.Builder> internal__static_BTSCS_PLCStatusM2AUInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLC3PTItemInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLC3PTItemInfo, global::BTSCS.PLC3PTItemInfo.Builder> internal__static_BTSCS_PLC3PTItemInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatus3PTInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatus3PTInfo, global::BTSCS.PLCStatus3PTInfo.Builder> internal__static_BTSCS_PLCStatus3PTInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatusTFEInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusTFEInfo, global::BTSCS.PLCStatusTFEInfo.Builder> internal__static_BTSCS_PLCStatusTFEInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatusJNInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusJNInfo, global::BTSCS.PLCStatusJNInfo.Builder> internal__static_BTSCS_PLCStatusJNInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatusMTWInfo__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusMTWInfo, global::BTSCS.PLCStatusMTWInfo.Builder> internal__static_BTSCS_PLCStatusMTWInfo__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocPLCStatus__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCStatus, global::BTSCS.ProtocPLCStatus.Builder> internal__static_BTSCS_ProtocPLCStatus__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocBonStatus81__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonStatus81, global::BTSCS.ProtocBonStatus81.Builder> internal__static_BTSCS_ProtocBonStatus81__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocZwjTotalRT__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocZwjTotalRT, global::BTSCS.ProtocZwjTotalRT.Builder> internal__static_BTSCS_ProtocZwjTotalRT__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_RTData82__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.RTData82, global::BTSCS.RTData82.Builder> internal__static_BTSCS_RTData82__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendRTData82Resp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendRTData82Resp, global::BTSCS.ProtocSendRTData82Resp.Builder> internal__static_BTSCS_ProtocSendRTData82Resp__FieldAccessorTable;
     #endregion
     #region Descriptor
     public static pbd::FileDescriptor Descriptor {
@@ -285,7 +317,150 @@ namespace BTSCS.Proto {
             "bWJ1c0l0ZW1SCFNtYnVzQmluIngKFlByb3RvY1NlbmRHQVJSQVZFWFJlc3AS", 
             "GAoHRGV2VHlwZRgBIAEoBVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2", 
             "SUQSFgoGVW5pdElEGAMgASgFUgZVbml0SUQSFgoGUmVzdWx0GAQgASgFUgZS", 
-            "ZXN1bHQ="));
+            "ZXN1bHQi4wEKFVBMQ1N0YXR1c01pbmlDZWxsSW5mbxIkCg1Db25uZWN0U3Rh", 
+            "dHVzGAEgASgFUg1Db25uZWN0U3RhdHVzEhoKCFByZXNzdXJlGAIgAygFUghQ", 
+            "cmVzc3VyZRIkCg1QcmVzc1NldHRpbmcxGAMgAygFUg1QcmVzc1NldHRpbmcx", 
+            "EiQKDVByZXNzU2V0dGluZzIYBCADKAVSDVByZXNzU2V0dGluZzISJAoNUHJl", 
+            "c3NTZXR0aW5nMxgFIAMoBVINUHJlc3NTZXR0aW5nMxIWCgZTdGF0dXMYBiAD", 
+            "KAVSBlN0YXR1cyLIAQoQUExDMTBQUE1Db29sSW5mbxIWCgZTdGF0dXMYASAB", 
+            "KAVSBlN0YXR1cxIWCgZUZW1wSW4YAiABKAVSBlRlbXBJbhIaCghUZW1wT3V0", 
+            "MRgDIAEoBVIIVGVtcE91dDESGgoIVGVtcE91dDIYBCABKAVSCFRlbXBPdXQy", 
+            "EhQKBVByZXNzGAUgASgFUgVQcmVzcxIaCghQcmVzc1NldBgGIAEoBVIIUHJl", 
+            "c3NTZXQSGgoIQ29tZUZyb20YByABKAVSCENvbWVGcm9tIpEBChJQTENTdGF0", 
+            "dXMxMFBQTUluZm8SJAoNQ29ubmVjdFN0YXR1cxgBIAEoBVINQ29ubmVjdFN0", 
+            "YXR1cxIcCglIb3RTdGF0dXMYAiADKAVSCUhvdFN0YXR1cxI3CgpDb29sU3Rh", 
+            "dHVzGAMgAygLMhcuQlRTQ1MuUExDMTBQUE1Db29sSW5mb1IKQ29vbFN0YXR1", 
+            "cyIqCg5QTENCYXJjb2RlSW5mbxIYCgdCYXJjb2RlGAEgAygJUgdCYXJjb2Rl", 
+            "IosBCg9QTENNMkFVQ29vbEluZm8SFgoGU3RhdHVzGAEgASgFUgZTdGF0dXMS", 
+            "FAoFUHJlc3MYAiABKAVSBVByZXNzEhoKCFByZXNzU2V0GAMgASgFUghQcmVz", 
+            "c1NldBIaCghDb21lRnJvbRgEIAEoBVIIQ29tZUZyb20SEgoEVGVtcBgFIAMo", 
+            "BVIEVGVtcCKsAwoRUExDU3RhdHVzTTJBVUluZm8SJAoNQ29ubmVjdFN0YXR1", 
+            "cxgBIAEoBVINQ29ubmVjdFN0YXR1cxIcCglIb3RTdGF0dXMYAiADKAVSCUhv", 
+            "dFN0YXR1cxI3CgtCYXJjb2RlSW5mbxgDIAMoCzIVLkJUU0NTLlBMQ0JhcmNv", 
+            "ZGVJbmZvUgtCYXJjb2RlSW5mbxI2CgpDb29sU3RhdHVzGAQgAygLMhYuQlRT", 
+            "Q1MuUExDTTJBVUNvb2xJbmZvUgpDb29sU3RhdHVzEh4KCkJhdHRlcnlMb2MY", 
+            "BSADKAVSCkJhdHRlcnlMb2MSIgoMQmFyY29kZUluZGV4GAYgASgFUgxCYXJj", 
+            "b2RlSW5kZXgSKAoPSG90QmFyY29kZUluZGV4GAcgAygFUg9Ib3RCYXJjb2Rl", 
+            "SW5kZXgSGgoIT3RoZXJad2oYCCABKAVSCE90aGVyWndqEiwKEU90aGVyWndq", 
+            "SG90U3RhdHVzGAkgAygFUhFPdGhlclp3akhvdFN0YXR1cxIqChBDb29sQmFy", 
+            "Y29kZUluZGV4GAogAygFUhBDb29sQmFyY29kZUluZGV4ItoCCg5QTEMzUFRJ", 
+            "dGVtSW5mbxIWCgZTdGF0dXMYASABKAVSBlN0YXR1cxIUCgVQcmVzcxgCIAEo", 
+            "BVIFUHJlc3MSGAoHRXZuVGVtcBgDIAEoBVIHRXZuVGVtcBIaCghDdHJsVHlw", 
+            "ZRgEIAEoBVIIQ3RybFR5cGUSGAoHRXJyQ29kZRgFIAEoBVIHRXJyQ29kZRIi", 
+            "CgxFdm5UZW1wUmlnaHQYBiABKAVSDEV2blRlbXBSaWdodBIaCghFdm5UZW1w", 
+            "MxgHIAEoBVIIRXZuVGVtcDMSGgoIRXZuVGVtcDQYCCABKAVSCEV2blRlbXA0", 
+            "EhoKCEV2blRlbXA1GAkgASgFUghFdm5UZW1wNRIaCghFdm5UZW1wNhgKIAEo", 
+            "BVIIRXZuVGVtcDYSGgoIRXZuVGVtcDcYCyABKAVSCEV2blRlbXA3EhoKCEV2", 
+            "blRlbXA4GAwgASgFUghFdm5UZW1wOCKvAQoQUExDU3RhdHVzM1BUSW5mbxIk", 
+            "Cg1Db25uZWN0U3RhdHVzGAEgASgFUg1Db25uZWN0U3RhdHVzEiQKDUdlbmVy", 
+            "YWxTdGF0dXMYAiABKAVSDUdlbmVyYWxTdGF0dXMSIAoLV2hvbGVTdGF0dXMY", 
+            "AyABKAVSC1dob2xlU3RhdHVzEi0KBlN0YXR1cxgEIAMoCzIVLkJUU0NTLlBM", 
+            "QzNQVEl0ZW1JbmZvUgZTdGF0dXMizgsKEFBMQ1N0YXR1c1RGRUluZm8SJAoN", 
+            "Q29ubmVjdFN0YXR1cxgBIAEoBVINQ29ubmVjdFN0YXR1cxIgCgtTdGF0dXNV", 
+            "cHBlchgCIAEoBVILU3RhdHVzVXBwZXISIgoMU3RhdHVzTWlkZGxlGAMgASgF", 
+            "UgxTdGF0dXNNaWRkbGUSIAoLU3RhdHVzTG93ZXIYBCABKAVSC1N0YXR1c0xv", 
+            "d2VyEhIKBEF1dG8YBSABKAVSBEF1dG8SEgoERG9vchgGIAEoBVIERG9vchIU", 
+            "CgVTbW9rZRgHIAEoBVIFU21va2USHgoKU21va2VVcHBlchgIIAEoBVIKU21v", 
+            "a2VVcHBlchIgCgtTbW9rZU1pZGRsZRgJIAEoBVILU21va2VNaWRkbGUSHgoK", 
+            "U21va2VMb3dlchgKIAEoBVIKU21va2VMb3dlchIeCgpUcmF5MVVwcGVyGAsg", 
+            "ASgFUgpUcmF5MVVwcGVyEh4KClRyYXkyVXBwZXIYDCABKAVSClRyYXkyVXBw", 
+            "ZXISHgoKVHJheTNVcHBlchgNIAEoBVIKVHJheTNVcHBlchIeCgpUcmF5NFVw", 
+            "cGVyGA4gASgFUgpUcmF5NFVwcGVyEiAKC1RyYXkxTWlkZGxlGA8gASgFUgtU", 
+            "cmF5MU1pZGRsZRIgCgtUcmF5Mk1pZGRsZRgQIAEoBVILVHJheTJNaWRkbGUS", 
+            "IAoLVHJheTNNaWRkbGUYESABKAVSC1RyYXkzTWlkZGxlEiAKC1RyYXk0TWlk", 
+            "ZGxlGBIgASgFUgtUcmF5NE1pZGRsZRIeCgpUcmF5MUxvd2VyGBMgASgFUgpU", 
+            "cmF5MUxvd2VyEh4KClRyYXkyTG93ZXIYFCABKAVSClRyYXkyTG93ZXISHgoK", 
+            "VHJheTNMb3dlchgVIAEoBVIKVHJheTNMb3dlchIeCgpUcmF5NExvd2VyGBYg", 
+            "ASgFUgpUcmF5NExvd2VyEiYKDlByZXNzdXJlMVVwcGVyGBcgASgFUg5QcmVz", 
+            "c3VyZTFVcHBlchImCg5QcmVzc3VyZTJVcHBlchgYIAEoBVIOUHJlc3N1cmUy", 
+            "VXBwZXISJgoOUHJlc3N1cmUzVXBwZXIYGSABKAVSDlByZXNzdXJlM1VwcGVy", 
+            "EiYKDlByZXNzdXJlNFVwcGVyGBogASgFUg5QcmVzc3VyZTRVcHBlchIoCg9Q", 
+            "cmVzc3VyZTFNaWRkbGUYGyABKAVSD1ByZXNzdXJlMU1pZGRsZRIoCg9QcmVz", 
+            "c3VyZTJNaWRkbGUYHCABKAVSD1ByZXNzdXJlMk1pZGRsZRIoCg9QcmVzc3Vy", 
+            "ZTNNaWRkbGUYHSABKAVSD1ByZXNzdXJlM01pZGRsZRIoCg9QcmVzc3VyZTRN", 
+            "aWRkbGUYHiABKAVSD1ByZXNzdXJlNE1pZGRsZRImCg5QcmVzc3VyZTFMb3dl", 
+            "chgfIAEoBVIOUHJlc3N1cmUxTG93ZXISJgoOUHJlc3N1cmUyTG93ZXIYICAB", 
+            "KAVSDlByZXNzdXJlMkxvd2VyEiYKDlByZXNzdXJlM0xvd2VyGCEgASgFUg5Q", 
+            "cmVzc3VyZTNMb3dlchImCg5QcmVzc3VyZTRMb3dlchgiIAEoBVIOUHJlc3N1", 
+            "cmU0TG93ZXISHAoJVGVtcEFsYXJtGCMgASgFUglUZW1wQWxhcm0SKgoQSGln", 
+            "aFZhY2N1bW1VcHBlchgkIAEoBVIQSGlnaFZhY2N1bW1VcHBlchIsChFIaWdo", 
+            "VmFjY3VtbU1pZGRsZRglIAEoBVIRSGlnaFZhY2N1bW1NaWRkbGUSKgoQSGln", 
+            "aFZhY2N1bW1Mb3dlchgmIAEoBVIQSGlnaFZhY2N1bW1Mb3dlchImCg5Mb3dW", 
+            "YWN1dW1VcHBlchgnIAEoBVIOTG93VmFjdXVtVXBwZXISKAoPTG93VmFjdXVt", 
+            "TWlkZGxlGCggASgFUg9Mb3dWYWN1dW1NaWRkbGUSJgoOTG93VmFjdXVtTG93", 
+            "ZXIYKSABKAVSDkxvd1ZhY3V1bUxvd2VyIsMBCg9QTENTdGF0dXNKTkluZm8S", 
+            "FgoGU3RhdHVzGAEgAygFUgZTdGF0dXMSGgoITG9jYXRpb24YAiADKAVSCExv", 
+            "Y2F0aW9uEhIKBEF1dG8YAyADKAVSBEF1dG8SHgoKVHJheVN0YXR1cxgEIAMo", 
+            "BVIKVHJheVN0YXR1cxIiCgxSb3RhdGVTdGF0dXMYBSADKAVSDFJvdGF0ZVN0", 
+            "YXR1cxIkCg1Qcm9jZXNzU3RhdHVzGAYgAygFUg1Qcm9jZXNzU3RhdHVzIioK", 
+            "EFBMQ1N0YXR1c01UV0luZm8SFgoGU3RhdHVzGAEgAygFUgZTdGF0dXMinwoK", 
+            "D1Byb3RvY1BMQ1N0YXR1cxIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQK", 
+            "BURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIk", 
+            "Cg1QTENEZXZpY2VUeXBlGAQgASgFUg1QTENEZXZpY2VUeXBlEiQKDUNvbm5l", 
+            "Y3RTdGF0dXMYBSABKAVSDUNvbm5lY3RTdGF0dXMSHAoJUExDU3RhdHVzGAYg", 
+            "AygFUglQTENTdGF0dXMSKAoPQmFyY29kZUNvbWVGcm9tGAcgAygFUg9CYXJj", 
+            "b2RlQ29tZUZyb20SJAoNRml4dHVyZVNjcmVlbhgIIAEoBVINRml4dHVyZVNj", 
+            "cmVlbhIgCgtGaXh0dXJlVGVtcBgJIAEoBVILRml4dHVyZVRlbXASJgoOUHJl", 
+            "c3N1cmVDaGFuZ2UYCiABKAVSDlByZXNzdXJlQ2hhbmdlEh4KClN0ZXBGaW5p", 
+            "c2gYCyABKAVSClN0ZXBGaW5pc2gSNAoVV2l0aE9yV2l0aG91dEJhdHRlcnky", 
+            "GAwgASgFUhVXaXRoT3JXaXRob3V0QmF0dGVyeTISFgoGTW92ZTEyGA0gASgF", 
+            "UgZNb3ZlMTISFgoGSWNPckFnGA4gASgFUgZJY09yQWcSFgoGTW92ZTIyGA8g", 
+            "ASgFUgZNb3ZlMjISFAoFQWxsTkcYECABKAVSBUFsbE5HEiIKDEJhcmNvZGVW", 
+            "YWxpZBgRIAEoBVIMQmFyY29kZVZhbGlkEhwKCUNhcEZpbmlzaBgSIAEoBVIJ", 
+            "Q2FwRmluaXNoEhoKCENobDVWRXJyGBMgASgFUghDaGw1VkVychIgCgtQcmVz", 
+            "c3VyZUVychgUIAEoBVILUHJlc3N1cmVFcnISLAoRVGVtcEhlYXRpbmdTd2l0", 
+            "Y2gYFSABKAVSEVRlbXBIZWF0aW5nU3dpdGNoEhoKCFBvbGFyaXR5GBYgASgF", 
+            "UghQb2xhcml0eRIWCgZQYXJhbTEYFyABKAVSBlBhcmFtMRIWCgZQYXJhbTIY", 
+            "GCABKAVSBlBhcmFtMhIWCgZQYXJhbTMYGSABKAVSBlBhcmFtMxIWCgZQYXJh", 
+            "bTQYGiABKAVSBlBhcmFtNBJKChFQTENTdGF0dXNNaW5pQ2VsbBgbIAEoCzIc", 
+            "LkJUU0NTLlBMQ1N0YXR1c01pbmlDZWxsSW5mb1IRUExDU3RhdHVzTWluaUNl", 
+            "bGwSQQoOUExDU3RhdHVzMTBQUE0YHCABKAsyGS5CVFNDUy5QTENTdGF0dXMx", 
+            "MFBQTUluZm9SDlBMQ1N0YXR1czEwUFBNEj4KDVBMQ1N0YXR1c00yQVUYHSAB", 
+            "KAsyGC5CVFNDUy5QTENTdGF0dXNNMkFVSW5mb1INUExDU3RhdHVzTTJBVRI7", 
+            "CgxQbGNTdGF0dXMzUFQYHiABKAsyFy5CVFNDUy5QTENTdGF0dXMzUFRJbmZv", 
+            "UgxQbGNTdGF0dXMzUFQSOwoMUExDU3RhdHVzVEZFGB8gASgLMhcuQlRTQ1Mu", 
+            "UExDU3RhdHVzVEZFSW5mb1IMUExDU3RhdHVzVEZFEjgKC1BsY1N0YXR1c0pO", 
+            "GCAgASgLMhYuQlRTQ1MuUExDU3RhdHVzSk5JbmZvUgtQbGNTdGF0dXNKThIi", 
+            "CgxQTENTdGF0dXM0MzIYISADKAVSDFBMQ1N0YXR1czQzMhI7CgxQbGNTdGF0", 
+            "dXNNVFcYIiADKAsyFy5CVFNDUy5QTENTdGF0dXNNVFdJbmZvUgxQbGNTdGF0", 
+            "dXNNVFciowUKEVByb3RvY0JvblN0YXR1czgxEhgKB0RldlR5cGUYASABKAVS", 
+            "B0RldlR5cGUSFAoFRGV2SUQYAiABKAVSBURldklEEhYKBlVuaXRJRBgDIAEo", 
+            "BVIGVW5pdElEEhgKB0JvblR5cGUYBCABKAVSB0JvblR5cGUSHAoJQm9uU3Rh", 
+            "dHVzGAUgASgFUglCb25TdGF0dXMSLAoRUG9zaXRpdmVQcmVzc3VyZTEYBiAB", 
+            "KAVSEVBvc2l0aXZlUHJlc3N1cmUxEiwKEVBvc2l0aXZlUHJlc3N1cmUyGAcg", 
+            "ASgFUhFQb3NpdGl2ZVByZXNzdXJlMhIsChFQb3NpdGl2ZVByZXNzdXJlMxgI", 
+            "IAEoBVIRUG9zaXRpdmVQcmVzc3VyZTMSLAoRUG9zaXRpdmVQcmVzc3VyZTQY", 
+            "CSABKAVSEVBvc2l0aXZlUHJlc3N1cmU0EiwKEU5lZ2F0aXZlUHJlc3N1cmUx", 
+            "GAogASgFUhFOZWdhdGl2ZVByZXNzdXJlMRIsChFOZWdhdGl2ZVByZXNzdXJl", 
+            "MhgLIAEoBVIRTmVnYXRpdmVQcmVzc3VyZTISLAoRTmVnYXRpdmVQcmVzc3Vy", 
+            "ZTMYDCABKAVSEU5lZ2F0aXZlUHJlc3N1cmUzEiwKEU5lZ2F0aXZlUHJlc3N1", 
+            "cmU0GA0gASgFUhFOZWdhdGl2ZVByZXNzdXJlNBImCg5GaXJlQWxhcm1UZW1w", 
+            "MRgOIAEoBVIORmlyZUFsYXJtVGVtcDESJgoORmlyZUFsYXJtVGVtcDIYDyAB", 
+            "KAVSDkZpcmVBbGFybVRlbXAyEiYKDkZpcmVBbGFybVRlbXAzGBAgASgFUg5G", 
+            "aXJlQWxhcm1UZW1wMxImCg5GaXJlQWxhcm1UZW1wNBgRIAEoBVIORmlyZUFs", 
+            "YXJtVGVtcDQimAEKEFByb3RvY1p3alRvdGFsUlQSGAoHRGV2VHlwZRgBIAEo", 
+            "BVIHRGV2VHlwZRIUCgVEZXZJRBgCIAEoBVIFRGV2SUQSFgoGVW5pdElEGAMg", 
+            "ASgFUgZVbml0SUQSHAoJUGFuU3RhdHVzGAQgAygFUglQYW5TdGF0dXMSHgoK", 
+            "RHJhdWdodEZhbhgFIAMoBVIKRHJhdWdodEZhbiKmBQoIUlREYXRhODISFAoF", 
+            "Q2hsSUQYASABKAVSBUNobElEEhoKCEF1eENobElEGAIgASgFUghBdXhDaGxJ", 
+            "RBIaCghEYXRhRmxhZxgDIAEoBVIIRGF0YUZsYWcSFgoGVGVzdElEGAQgASgF", 
+            "UgZUZXN0SUQSFAoFU2VxSUQYBSABKAVSBVNlcUlEEiAKC0RmU2VxSURDdXJy", 
+            "GAYgASgFUgtEZlNlcUlEQ3VychIUCgVDeWNsZRgHIAEoBVIFQ3ljbGUSFgoG", 
+            "U3RlcElEGAggASgFUgZTdGVwSUQSGgoIU3RlcFR5cGUYCSABKAVSCFN0ZXBU", 
+            "eXBlEhoKCFdvcmtUeXBlGAogASgFUghXb3JrVHlwZRIYCgdQcnRDb2RlGAsg", 
+            "ASgFUgdQcnRDb2RlEhoKCFRlc3RUaW1lGAwgASgFUghUZXN0VGltZRIcCglU", 
+            "b3RhbFRpbWUYDSABKAVSCVRvdGFsVGltZRISCgRWb2x0GA4gASgCUgRWb2x0", 
+            "EhIKBEN1cnIYDyABKAJSBEN1cnISDgoCSVIYECABKAVSAklSEhIKBFRlbXAY", 
+            "ESABKAVSBFRlbXASEgoEQ0NhcBgSIAEoAlIEQ0NhcBIUCgVEQ0NhcBgTIAEo", 
+            "AlIFRENDYXASEgoEQ0VuZxgUIAEoAlIEQ0VuZxIUCgVEQ0VuZxgVIAEoAlIF", 
+            "RENFbmcSIgoMQ3VyU3RlcFJhbmdlGBYgASgFUgxDdXJTdGVwUmFuZ2USKAoP", 
+            "UmVzZXJ2ZVN0b3BTdGVwGBcgASgFUg9SZXNlcnZlU3RvcFN0ZXASKgoQUmVz", 
+            "ZXJ2ZVN0b3BDeWNsZRgYIAEoBVIQUmVzZXJ2ZVN0b3BDeWNsZRIoCg9SZXNl", 
+            "cnZlU3RvcFR5cGUYGSABKAVSD1Jlc2VydmVTdG9wVHlwZSKhAQoWUHJvdG9j", 
+            "U2VuZFJURGF0YTgyUmVzcBIYCgdEZXZUeXBlGAEgASgFUgdEZXZUeXBlEhQK", 
+            "BURldklEGAIgASgFUgVEZXZJRBIWCgZVbml0SUQYAyABKAVSBlVuaXRJRBIW", 
+            "CgZSZXN1bHQYBCABKAVSBlJlc3VsdBInCgZSVERhdGEYBSADKAsyDy5CVFND", 
+            "Uy5SVERhdGE4MlIGUlREYXRh"));
       pbd::FileDescriptor.InternalDescriptorAssigner assigner = delegate(pbd::FileDescriptor root) {
         descriptor = root;
         internal__static_BTSCS_StartChlInfo__Descriptor = Descriptor.MessageTypes[0];
@@ -472,6 +647,70 @@ namespace BTSCS.Proto {
         internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
+        internal__static_BTSCS_PLCStatusMiniCellInfo__Descriptor = Descriptor.MessageTypes[45];
+        internal__static_BTSCS_PLCStatusMiniCellInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusMiniCellInfo, global::BTSCS.PLCStatusMiniCellInfo.Builder>(internal__static_BTSCS_PLCStatusMiniCellInfo__Descriptor,
+                new string[] { "ConnectStatus", "Pressure", "PressSetting1", "PressSetting2", "PressSetting3", "Status",  });
+        internal__static_BTSCS_PLC10PPMCoolInfo__Descriptor = Descriptor.MessageTypes[46];
+        internal__static_BTSCS_PLC10PPMCoolInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLC10PPMCoolInfo, global::BTSCS.PLC10PPMCoolInfo.Builder>(internal__static_BTSCS_PLC10PPMCoolInfo__Descriptor,
+                new string[] { "Status", "TempIn", "TempOut1", "TempOut2", "Press", "PressSet", "ComeFrom",  });
+        internal__static_BTSCS_PLCStatus10PPMInfo__Descriptor = Descriptor.MessageTypes[47];
+        internal__static_BTSCS_PLCStatus10PPMInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatus10PPMInfo, global::BTSCS.PLCStatus10PPMInfo.Builder>(internal__static_BTSCS_PLCStatus10PPMInfo__Descriptor,
+                new string[] { "ConnectStatus", "HotStatus", "CoolStatus",  });
+        internal__static_BTSCS_PLCBarcodeInfo__Descriptor = Descriptor.MessageTypes[48];
+        internal__static_BTSCS_PLCBarcodeInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCBarcodeInfo, global::BTSCS.PLCBarcodeInfo.Builder>(internal__static_BTSCS_PLCBarcodeInfo__Descriptor,
+                new string[] { "Barcode",  });
+        internal__static_BTSCS_PLCM2AUCoolInfo__Descriptor = Descriptor.MessageTypes[49];
+        internal__static_BTSCS_PLCM2AUCoolInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCM2AUCoolInfo, global::BTSCS.PLCM2AUCoolInfo.Builder>(internal__static_BTSCS_PLCM2AUCoolInfo__Descriptor,
+                new string[] { "Status", "Press", "PressSet", "ComeFrom", "Temp",  });
+        internal__static_BTSCS_PLCStatusM2AUInfo__Descriptor = Descriptor.MessageTypes[50];
+        internal__static_BTSCS_PLCStatusM2AUInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusM2AUInfo, global::BTSCS.PLCStatusM2AUInfo.Builder>(internal__static_BTSCS_PLCStatusM2AUInfo__Descriptor,
+                new string[] { "ConnectStatus", "HotStatus", "BarcodeInfo", "CoolStatus", "BatteryLoc", "BarcodeIndex", "HotBarcodeIndex", "OtherZwj", "OtherZwjHotStatus", "CoolBarcodeIndex",  });
+        internal__static_BTSCS_PLC3PTItemInfo__Descriptor = Descriptor.MessageTypes[51];
+        internal__static_BTSCS_PLC3PTItemInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLC3PTItemInfo, global::BTSCS.PLC3PTItemInfo.Builder>(internal__static_BTSCS_PLC3PTItemInfo__Descriptor,
+                new string[] { "Status", "Press", "EvnTemp", "CtrlType", "ErrCode", "EvnTempRight", "EvnTemp3", "EvnTemp4", "EvnTemp5", "EvnTemp6", "EvnTemp7", "EvnTemp8",  });
+        internal__static_BTSCS_PLCStatus3PTInfo__Descriptor = Descriptor.MessageTypes[52];
+        internal__static_BTSCS_PLCStatus3PTInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatus3PTInfo, global::BTSCS.PLCStatus3PTInfo.Builder>(internal__static_BTSCS_PLCStatus3PTInfo__Descriptor,
+                new string[] { "ConnectStatus", "GeneralStatus", "WholeStatus", "Status",  });
+        internal__static_BTSCS_PLCStatusTFEInfo__Descriptor = Descriptor.MessageTypes[53];
+        internal__static_BTSCS_PLCStatusTFEInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusTFEInfo, global::BTSCS.PLCStatusTFEInfo.Builder>(internal__static_BTSCS_PLCStatusTFEInfo__Descriptor,
+                new string[] { "ConnectStatus", "StatusUpper", "StatusMiddle", "StatusLower", "Auto", "Door", "Smoke", "SmokeUpper", "SmokeMiddle", "SmokeLower", "Tray1Upper", "Tray2Upper", "Tray3Upper", "Tray4Upper", "Tray1Middle", "Tray2Middle", "Tray3Middle", "Tray4Middle", "Tray1Lower", "Tray2Lower", "Tray3Lower", "Tray4Lower", "Pressure1Upper", "Pressure2Upper", "Pressure3Upper", "Pressure4Upper", "Pressure1Middle", "Pressure2Middle", "Pressure3Middle", "Pressure4Middle", "Pressure1Lower", "Pressure2Lower", "Pressure3Lower", "Pressure4Lower", "TempAlarm", "HighVaccummUpper", "HighVaccummMiddle", "HighVaccummLower", "LowVacuumUpper", "LowVacuumMiddle", "LowVacuumLower",  });
+        internal__static_BTSCS_PLCStatusJNInfo__Descriptor = Descriptor.MessageTypes[54];
+        internal__static_BTSCS_PLCStatusJNInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusJNInfo, global::BTSCS.PLCStatusJNInfo.Builder>(internal__static_BTSCS_PLCStatusJNInfo__Descriptor,
+                new string[] { "Status", "Location", "Auto", "TrayStatus", "RotateStatus", "ProcessStatus",  });
+        internal__static_BTSCS_PLCStatusMTWInfo__Descriptor = Descriptor.MessageTypes[55];
+        internal__static_BTSCS_PLCStatusMTWInfo__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusMTWInfo, global::BTSCS.PLCStatusMTWInfo.Builder>(internal__static_BTSCS_PLCStatusMTWInfo__Descriptor,
+                new string[] { "Status",  });
+        internal__static_BTSCS_ProtocPLCStatus__Descriptor = Descriptor.MessageTypes[56];
+        internal__static_BTSCS_ProtocPLCStatus__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCStatus, global::BTSCS.ProtocPLCStatus.Builder>(internal__static_BTSCS_ProtocPLCStatus__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "PLCDeviceType", "ConnectStatus", "PLCStatus", "BarcodeComeFrom", "FixtureScreen", "FixtureTemp", "PressureChange", "StepFinish", "WithOrWithoutBattery2", "Move12", "IcOrAg", "Move22", "AllNG", "BarcodeValid", "CapFinish", "Chl5VErr", "PressureErr", "TempHeatingSwitch", "Polarity", "Param1", "Param2", "Param3", "Param4", "PLCStatusMiniCell", "PLCStatus10PPM", "PLCStatusM2AU", "PlcStatus3PT", "PLCStatusTFE", "PlcStatusJN", "PLCStatus432", "PlcStatusMTW",  });
+        internal__static_BTSCS_ProtocBonStatus81__Descriptor = Descriptor.MessageTypes[57];
+        internal__static_BTSCS_ProtocBonStatus81__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocBonStatus81, global::BTSCS.ProtocBonStatus81.Builder>(internal__static_BTSCS_ProtocBonStatus81__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "BonType", "BonStatus", "PositivePressure1", "PositivePressure2", "PositivePressure3", "PositivePressure4", "NegativePressure1", "NegativePressure2", "NegativePressure3", "NegativePressure4", "FireAlarmTemp1", "FireAlarmTemp2", "FireAlarmTemp3", "FireAlarmTemp4",  });
+        internal__static_BTSCS_ProtocZwjTotalRT__Descriptor = Descriptor.MessageTypes[58];
+        internal__static_BTSCS_ProtocZwjTotalRT__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocZwjTotalRT, global::BTSCS.ProtocZwjTotalRT.Builder>(internal__static_BTSCS_ProtocZwjTotalRT__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "PanStatus", "DraughtFan",  });
+        internal__static_BTSCS_RTData82__Descriptor = Descriptor.MessageTypes[59];
+        internal__static_BTSCS_RTData82__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.RTData82, global::BTSCS.RTData82.Builder>(internal__static_BTSCS_RTData82__Descriptor,
+                new string[] { "ChlID", "AuxChlID", "DataFlag", "TestID", "SeqID", "DfSeqIDCurr", "Cycle", "StepID", "StepType", "WorkType", "PrtCode", "TestTime", "TotalTime", "Volt", "Curr", "IR", "Temp", "CCap", "DCCap", "CEng", "DCEng", "CurStepRange", "ReserveStopStep", "ReserveStopCycle", "ReserveStopType",  });
+        internal__static_BTSCS_ProtocSendRTData82Resp__Descriptor = Descriptor.MessageTypes[60];
+        internal__static_BTSCS_ProtocSendRTData82Resp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendRTData82Resp, global::BTSCS.ProtocSendRTData82Resp.Builder>(internal__static_BTSCS_ProtocSendRTData82Resp__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "Result", "RTData",  });
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
         global::BTSCS.ProtocGarravexBase.RegisterAllExtensions(registry);
