@@ -685,6 +685,24 @@ namespace Common
         public List<float> ListCurrRange { get; set; } = new List<float>();
 
         /// <summary>
+        /// The step types the step editor offers.
+        /// </summary>
+        [IniConventionalAttributes]
+        public List<StepType.type> ListStepType { get; set; } = new List<StepType.type>(StepType.DisplayStepType);
+
+        /// <summary>
+        /// The names users gave step types.
+        /// </summary>
+        [IniConventionalAttributes]
+        public Dictionary<StepType.type, string> DicStepStepTypeCustom { get; set; } = new Dictionary<StepType.type, string>();
+
+        /// <summary>
+        /// The items the user hid.
+        /// </summary>
+        [IniConventionalAttributes]
+        public List<SysHideItem.HideType> ListSysHideItem { get; set; } = new List<SysHideItem.HideType>();
+
+        /// <summary>
         /// The text a start mode is shown (and its settings file named) by.
         /// </summary>
         public static string Text(StartMode mode)
