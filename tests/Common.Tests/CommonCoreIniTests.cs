@@ -73,6 +73,7 @@ namespace Common.Tests
             config.sysSet.StartModee = SystemSet.StartMode.MM352_CAPI;
             config.sysSet.ListViewType.Remove(SysConfigParam.View_Type.Grad);
             config.SysUnit.Curr = 4;
+            config.sysSet.DicStepColor[StepType.type.CC] = System.Drawing.Color.FromArgb(10, 20, 30);
 
             SysConfigParam.SaveSysConfig(config, file);
             SysConfigParam loaded = SysConfigParam.LoadConfigByIni(null, file);
@@ -81,6 +82,7 @@ namespace Common.Tests
             Assert.Equal(SystemSet.StartMode.MM352_CAPI, loaded.sysSet.StartModee);
             Assert.DoesNotContain(SysConfigParam.View_Type.Grad, loaded.sysSet.ListViewType);
             Assert.Equal(4, loaded.SysUnit.Curr);
+            Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), loaded.sysSet.DicStepColor[StepType.type.CC].ToArgb());
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 
 namespace Common
 {
@@ -701,6 +702,52 @@ namespace Common
         /// </summary>
         [IniConventionalAttributes]
         public List<SysHideItem.HideType> ListSysHideItem { get; set; } = new List<SysHideItem.HideType>();
+
+        /// <summary>
+        /// The text colour users chose per step type (GetDefaultColor for the others).
+        /// </summary>
+        [IniConventionalAttributes]
+        public Dictionary<StepType.type, Color> DicStepColor { get; set; } = new Dictionary<StepType.type, Color>();
+
+        /// <summary>
+        /// The back colour users chose per step type.
+        /// </summary>
+        [IniConventionalAttributes]
+        public Dictionary<StepType.type, Color> DicStepBlackColor { get; set; } = new Dictionary<StepType.type, Color>();
+
+        /// <summary>
+        /// Remark items and the separator each is joined with.
+        /// </summary>
+        [IniConventionalAttributes]
+        public Dictionary<string, string> DicRemarkInfo { get; set; } = new Dictionary<string, string>();
+
+        /// <summary>
+        /// The battery types offered for a test.
+        /// </summary>
+        [IniConventionalAttributes]
+        public List<string> listBatteryType { get; set; } = new List<string>();
+
+        /// <summary>
+        /// The back colour of disabled steps; users may not pick it for a step type.
+        /// </summary>
+        public static readonly Color StepDisableBackColor = Color.LightGray;
+
+        /// <summary>
+        /// The text colour of a step type nobody chose one for: charging steps red, discharging
+        /// steps green, the others black.
+        /// </summary>
+        public static Color GetDefaultColor(StepType.type t)
+        {
+            if (StepType.IsCharge(t))
+            {
+                return Color.Red;
+            }
+            if (StepType.IsDisCharge(t))
+            {
+                return Color.Green;
+            }
+            return Color.Black;
+        }
 
         /// <summary>
         /// The text a start mode is shown (and its settings file named) by.
