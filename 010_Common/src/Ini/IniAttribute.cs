@@ -236,7 +236,14 @@ namespace Common
             {
                 return value.ToString();
             }
-            return JsonConvert.SerializeObject(value);
+            string json = JsonConvert.SerializeObject(value);
+            if (json.StartsWith("\""))
+            {
+                // A value kept as JSON text (a font, a colour ...) is stored without the quotes,
+                // which an .ini read takes off anyway.
+                return JsonConvert.DeserializeObject<string>(json);
+            }
+            return json;
         }
 
         /// <summary>
@@ -294,11 +301,16 @@ namespace Common
                 }
                 return Convert.ChangeType(str.Trim(), type, CultureInfo.InvariantCulture);
             }
-            if (str.Trim().Length == 0)
+            string text = str.Trim();
+            if (text.Length == 0)
             {
                 return null;
             }
-            return JsonConvert.DeserializeObject(str, type);
+            if (!text.StartsWith("{") && !text.StartsWith("[") && !text.StartsWith("\"") && text != "null")
+            {
+                text = JsonConvert.ToString(text);
+            }
+            return JsonConvert.DeserializeObject(text, type);
         }
 
         private static void EnsureLoaded(string strPath)
