@@ -169,9 +169,17 @@ namespace Common
             }
         }
 
+        /// <summary>
+        /// The name of a log nobody opened with InitLog.
+        /// </summary>
+        protected virtual string DefaultName
+        {
+            get { return AppDomain.CurrentDomain.FriendlyName; }
+        }
+
         private string GetFilePath(DateTime date)
         {
-            string name = string.IsNullOrEmpty(_logFileName) ? AppDomain.CurrentDomain.FriendlyName : _logFileName;
+            string name = string.IsNullOrEmpty(_logFileName) ? DefaultName : _logFileName;
             return Path.Combine(LogDir, string.Format("{0}_{1}.log", name, date.ToString("yyyyMMdd")));
         }
 
