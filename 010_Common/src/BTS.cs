@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Microsoft.Win32;
@@ -143,6 +144,54 @@ namespace Common
             {
                 LogFile.LogErr("GetWindowsServiceInstallPath " + serviceName + " " + ex.Message);
                 return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Packs a folder with the 7-Zip command line (7z.exe beside the program, else 7z on the
+        /// path) into strDestFile, or into the folder's name + ".7z" when that is empty. Returns
+        /// whether 7-Zip ended without error.
+        /// </summary>
+        public static bool UseCmdCompressDir(string strDir, string strDestFile)
+        {
+            string dest = string.IsNullOrEmpty(strDestFile) ? strDir.TrimEnd('\\', '/') + ".7z" : strDestFile;
+            return Run7z(string.Format("a -y \"{0}\" \"{1}\"", dest, strDir));
+        }
+
+        /// <summary>
+        /// Unpacks an archive with the 7-Zip command line into a folder.
+        /// </summary>
+        public static bool UseCmdUnpack(string strFile, string strDestDir)
+        {
+            return Run7z(string.Format("x -y \"{0}\" -o\"{1}\"", strFile, strDestDir));
+        }
+
+        private static bool Run7z(string strArgs)
+        {
+            string exe = Path.Combine(ExePath(), "7z.exe");
+            if (!File.Exists(exe))
+            {
+                exe = "7z";
+            }
+            try
+            {
+                ProcessStartInfo info = new ProcessStartInfo(exe, strArgs);
+                info.UseShellExecute = false;
+                info.CreateNoWindow = true;
+                using (Process process = Process.Start(info))
+                {
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                    {
+                        LogFile.LogErr(string.Format("7z {0} ended with {1}", strArgs, process.ExitCode));
+                    }
+                    return process.ExitCode == 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(string.Format("7z {0} {1}", strArgs, ex.Message));
+                return false;
             }
         }
 

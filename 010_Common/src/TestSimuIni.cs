@@ -121,6 +121,15 @@ namespace Common
         }
 
         /// <summary>
+        /// The device type a middle-controller program of an unlisted version is for, as the ini
+        /// maps it (key "ZwjBinVer_" + the version); 0 when it maps none.
+        /// </summary>
+        public static DevType.type ZwjBinVerDevType(int zwjBinVer)
+        {
+            return (DevType.type)IniFile.ReadInt(IniPath(), Section, "ZwjBinVer_" + zwjBinVer, "0");
+        }
+
+        /// <summary>
         /// In developer mode, the protocol place (group, index) of a protection value, shown beside
         /// its label; else an empty string.
         /// </summary>
