@@ -8,6 +8,34 @@ namespace Common
     /// </summary>
     public class ConditionStep
     {
+        public byte ArrayCount { get; set; }
+
+        public ushort ArrayType { get; set; }
+
+        public int AuxID { get; set; }
+
+        public int CompareType { get; set; }
+
+        public ConditionStep.type ConditionType { get; set; }
+
+        public string Expression { get; set; } = "";
+
+        public string ExpressionName { get; set; } = "";
+
+        public ConditionStep.SetType GlobleType { get; set; }
+
+        public string GlobleVarUserID { get; set; } = "";
+
+        public Guid GUID { get; set; }
+
+        public string ISGlobleVarID { get; set; } = "";
+
+        public ConditionStep.jumpType JumpLine { get; set; }
+
+        public ConditionStep.LimitConditionType LimitExpressionType { get; set; }
+
+        public double Value { get; set; }
+
         public enum type
         {
             AstChgStartEvent = 0,

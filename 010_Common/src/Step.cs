@@ -4,31 +4,45 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// A step file: its header and global protection, and its list of steps.
+    /// A step file: its header (test name, creator, battery data), its global protection and record, and its list of steps.
     /// </summary>
     public class Step
     {
-        public enum RateType
-        {
-            CRate = 0,
-            Crate = 1,
-            Current = 2,
-            MAh = 3,
-            Rate = 4,
-            RateType_P = 5,
-            SelfDeveloped1 = 6,
-            SelfDeveloped2 = 7,
-            SpecificCap_A = 8,
-            SpecificCap_g = 9,
-            Theory1 = 10,
-            Theory2 = 11,
-            Theory3 = 12,
-            Theory4 = 13,
-            Theory5 = 14,
-            Theory6 = 15,
-            Theory7 = 16,
-            Theory8 = 17,
-            g = 18,
-        }
+        public string BatteryMass { get; set; } = "";
+
+        public string Creator { get; set; } = "";
+
+        public string GlobalPrt { get; set; } = "";
+
+        public Guid GUID { get; set; }
+
+        public bool IsCycleStart { get; set; }
+
+        public string ListStep { get; set; } = "";
+
+        public string MultCap { get; set; } = "";
+
+        public bool RateMode { get; set; }
+
+        public string Remark { get; set; } = "";
+
+        public TelletiaPrtRest Rest { get; set; }
+
+        public string SN { get; set; } = "";
+
+        public string SpecificCap { get; set; } = "";
+
+        public string StandardCap { get; set; } = "";
+
+        public string StartStepID { get; set; } = "";
+
+        public string StepFileName { get; set; } = "";
+
+        public string StepType { get; set; } = "";
+
+        public string TestName { get; set; } = "";
+
+        public string WholePrt { get; set; } = "";
+
     }
 }

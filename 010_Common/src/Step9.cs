@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// A 9S step file (.xmlx): header, global protection and record, and its steps.
+    /// A 9S step file (.xmlx): header, global protection and record, variables, and its steps.
     /// </summary>
     public class Step9
     {

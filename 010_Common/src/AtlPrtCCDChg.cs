@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: AtlPrtCCDChg.
+    /// </summary>
+    public class AtlPrtCCDChg
+    {
+        public string P2Press { get; set; } = "";
+
+        public string PrtCurrSafe { get; set; } = "";
+
+        public string T4Temp { get; set; } = "";
+
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: AtlPrtCVChg.
+    /// </summary>
+    public class AtlPrtCVChg
+    {
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
+
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; }
+
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
+
+        public List<string> ListCurrRiseSpeed { get; set; } = new List<string>();
+
+        public string P2Press { get; set; } = "";
+
+        public string PrtCurrSafe { get; set; } = "";
+
+        public string T4Temp { get; set; } = "";
+    }
+}

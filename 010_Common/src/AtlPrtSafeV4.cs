@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: AtlPrtSafeV4.
+    /// </summary>
+    public class AtlPrtSafeV4
+    {
+        public string Time { get; set; } = "";
+
+        public string VoltDrop { get; set; } = "";
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// A control step: what it controls (pressure, temperature, vacuum ...) and where it jumps.
+    /// </summary>
+    public class ControlStep
+    {
+        public uint CloseTime { get; set; }
+
+        public ControlStep.CtrlType ControlType { get; set; }
+
+        public float Flow { get; set; }
+
+        public float HumidityValue { get; set; }
+
+        public ControlStep.ModeOpenCloseType ModeOpenClose { get; set; }
+
+        public ushort OcvMaxTestCount { get; set; }
+
+        public ushort OcvTestMode { get; set; }
+
+        public uint OpenTime { get; set; }
+
+        public ControlStep.PolarStatusType PolarStatusTypee { get; set; }
+
+        public float PressChange { get; set; }
+
+        public int TempCtrl { get; set; }
+
+        public ControlStep.ThicknessAction ThickAction { get; set; }
+
+        public ControlStep.VacuumStyle VacuumStylee { get; set; }
+
+        public ControlStep.VacuumType VacuumTypee { get; set; }
+
+        public uint VacuumValue { get; set; }
+
+        public float Voc { get; set; }
+
+        public uint WaitTime { get; set; }
+
+        public enum CtrlJumpType
+        {
+            notJump = 0,
+        }
+
+        public enum CtrlType
+        {
+            AIM = 0,
+            AddPressTempCtrl = 1,
+            AddPressureCtrl = 2,
+            AirPressureCtrl = 3,
+            BMS = 4,
+            CNR = 5,
+            CanOpearteCtrl = 6,
+            ChlOpenCloseCtrl = 7,
+            Com = 8,
+            ConditionDirect = 9,
+            EvacuateChamber = 10,
+            FlowCtrl = 11,
+            Humidity = 12,
+            HumidityCtrl = 13,
+            IRCT = 14,
+            JumpLine = 15,
+            LeakCtrl = 16,
+            MainBoardSwitchPolar = 17,
+            N_Relay = 18,
+            OCVTest = 19,
+            OcvTest = 20,
+            Polar = 21,
+            PolarCtrl = 22,
+            Press = 23,
+            PressAdjust = 24,
+            PressChange = 25,
+            PressCtrl = 26,
+            PressTemInTank = 27,
+            PressTempInChamber = 28,
+            PressureMaintain = 29,
+            Purification = 30,
+            SendWaterFlow = 31,
+            SetValue = 32,
+            SoftCutVoc = 33,
+            TempCtrl = 34,
+            TempPre = 35,
+            TemperatureControl = 36,
+            ThickDetec = 37,
+            ThicknessSurvey = 38,
+            TimeCtrl = 39,
+            Vacuum = 40,
+            VacuumCtrl = 41,
+            VacuumValue = 42,
+            VexTubeSwith = 43,
+            VfComp = 44,
+            VocCtrl = 45,
+            WaitTime = 46,
+            Water = 47,
+        }
+
+        public enum ModeOpenCloseType
+        {
+            ChlOpen = 0,
+        }
+
+        public enum OcvModeType
+        {
+            OCV1 = 0,
+            OCV2 = 1,
+        }
+
+        public enum VacuumStyle
+        {
+            HighVacuumCtrl = 0,
+            PulseMode = 1,
+        }
+
+        public enum VacuumType
+        {
+            NoVacuumCtr = 0,
+            VacuumPump1 = 1,
+        }
+
+        public enum PolarStatusType
+        {
+            None = 0,
+        }
+
+        public enum ThicknessAction
+        {
+            None = 0,
+        }
+
+        public enum ChlStatusType
+        {
+            None = 0,
+        }
+    }
+}

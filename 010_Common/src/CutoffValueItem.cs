@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// A cut-off value of a step: what it compares, the value, and what the step does when it is reached.
+    /// </summary>
+    public class CutoffValueItem
+    {
+
+        public enum Action
+        {
+            NULL = 0,
+            BREAK_GO_NEXT = 1,
+            Next = 2,
+            StopRecorderAndNextStep = 3,
+        }
+
+        public enum Type
+        {
+            CAP = 0,
+            CURR = 1,
+            TIME = 2,
+            VOLT = 3,
+            XXXXX = 4,
+            time = 5,
+            volt = 6,
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: ErrorCount.
+    /// </summary>
+    public class ErrorCount
+    {
+        public List<string> Count { get; set; } = new List<string>();
+    }
+}

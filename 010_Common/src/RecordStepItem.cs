@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: RecordStepItem.
+    /// </summary>
+    public class RecordStepItem
+    {
+        public string Value { get; set; } = "";
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: SecondGroupFP4.
+    /// </summary>
+    public class SecondGroupFP4
+    {
+        public string Press { get; set; } = "";
+
+        public string Time { get; set; } = "";
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: SecondGroupFT3.
+    /// </summary>
+    public class SecondGroupFT3
+    {
+        public string DT { get; set; } = "";
+
+        public int ErrCount { get; set; }
+
+        public string Time { get; set; } = "";
+    }
+}

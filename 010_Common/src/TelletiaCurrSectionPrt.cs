@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: TelletiaCurrSectionPrt.
+    /// </summary>
+    public class TelletiaCurrSectionPrt
+    {
+        public TelletiaCurrSectionPrt.CompareType Compare { get; set; }
+
+        public string Interval { get; set; } = "";
+
+        public string Low { get; set; } = "";
+
+        public string Upper { get; set; } = "";
+
+        public string Value { get; set; } = "";
+
+        public enum CompareType
+        {
+            LessAndEq = 0,
+            ccEqualGreatThan = 1,
+            ccLessThanEqual = 2,
+        }
+    }
+}

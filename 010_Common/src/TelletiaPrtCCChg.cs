@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: TelletiaPrtCCChg.
+    /// </summary>
+    public class TelletiaPrtCCChg
+    {
+        public string chg_time { get; set; } = "";
+
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; }
+
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; }
+
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; }
+
+        public List<string> ListAdjacentVoltDrop { get; set; } = new List<string>();
+
+        public byte OpenNeedleBedWhenVoltChange { get; set; }
+
+        public string P2Press { get; set; } = "";
+
+        public string prtCurrAbs { get; set; } = "";
+
+        public string prtCurrPercent { get; set; } = "";
+
+        public string PrtCurrSafe { get; set; } = "";
+
+        public string prtTelletiaVoltH { get; set; } = "";
+
+        public string prtTelletiaVoltL { get; set; } = "";
+
+        public string prtVoltDrop { get; set; } = "";
+
+        public string T4Temp { get; set; } = "";
+
+        public string VoltChange { get; set; } = "";
+
+        public ErrorCount VoltDropErrCount { get; set; }
+
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+    }
+}
