@@ -18,9 +18,6 @@ namespace CommonCtrl.IPAddressCtrl
 
         public IPAddressControl()
         {
-            BackColor = SystemColors.Window;
-            BorderStyle = BorderStyle.Fixed3D;
-            MinimumSize = new Size(116, 21);
             for (int i = 0; i < FieldCount; i++)
             {
                 LimitTextBox box = new LimitTextBox();
@@ -47,6 +44,9 @@ namespace CommonCtrl.IPAddressCtrl
                     Controls.Add(dot);
                 }
             }
+            BackColor = SystemColors.Window;
+            BorderStyle = BorderStyle.Fixed3D;
+            MinimumSize = new Size(116, 21);
             LayoutFields();
         }
 
