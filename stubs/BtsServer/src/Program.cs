@@ -1,0 +1,53 @@
+// Stands in for the BtsServer service (not in this repository): the server the client reaches on
+// TCP 8001. Start: mono BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--speed 1]
+using System;
+using System.Threading;
+
+namespace BtsServer
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            ServerOptions options;
+            try
+            {
+                options = ServerOptions.Parse(args);
+            }
+            catch (ArgumentException ex)
+            {
+                Console.Error.WriteLine(ex.Message);
+                Console.Error.WriteLine("usage: BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--speed 1]");
+                return 2;
+            }
+
+            using (BtsServer server = new BtsServer(options))
+            {
+                server.Start();
+                Console.WriteLine("BtsServer stand-in listening on {0}:{1}, device {2}-{3} with {4} channels",
+                    options.IP, options.Port, server.Device.DevType, server.Device.DevID, server.Device.Channels.Count);
+
+                ManualResetEvent quit = new ManualResetEvent(false);
+                Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
+                // Reading stdin ends the program on "q" or at end of input when run interactively;
+                // when stdin is not a terminal the program runs until it is stopped.
+                Thread input = new Thread(() =>
+                {
+                    string line;
+                    while ((line = Console.ReadLine()) != null)
+                    {
+                        if (line.Trim() == "q")
+                        {
+                            quit.Set();
+                            return;
+                        }
+                    }
+                });
+                input.IsBackground = true;
+                input.Start();
+                quit.WaitOne();
+            }
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+// Stands in for the BtsServer service: its settings (BtsServer.ini TCPPORT=8001 and the one
+// device it serves), taken from the command line.
+using System;
+using System.Globalization;
+using System.Net;
+
+namespace BtsServer
+{
+    public class ServerOptions
+    {
+        public string IP = "127.0.0.1";
+        public int Port = 8001;
+        public ushort DevID = 1;
+        /// <summary>
+        /// Lower machines (units) of 8 channels each.
+        /// </summary>
+        public int Units = 2;
+        /// <summary>
+        /// Simulated seconds per real second.
+        /// </summary>
+        public double Speed = 1;
+        /// <summary>
+        /// Period of the real-time data push.
+        /// </summary>
+        public int RtPeriodMs = 1000;
+
+        public static ServerOptions Parse(string[] args)
+        {
+            ServerOptions o = new ServerOptions();
+            for (int i = 0; i < args.Length; i++)
+            {
+                string name = args[i];
+                if (i + 1 >= args.Length)
+                {
+                    throw new ArgumentException("missing value for " + name);
+                }
+                string value = args[++i];
+                switch (name)
+                {
+                    case "--ip":
+                        IPAddress.Parse(value);
+                        o.IP = value;
+                        break;
+                    case "--port": o.Port = int.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--devid": o.DevID = ushort.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--units": o.Units = int.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--speed": o.Speed = double.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--rt": o.RtPeriodMs = int.Parse(value, CultureInfo.InvariantCulture); break;
+                    default: throw new ArgumentException("unknown option " + name);
+                }
+            }
+            if (o.Units < 1 || o.Units > 32)
+            {
+                throw new ArgumentException("--units must be 1..32");
+            }
+            return o;
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Stands in for the BtsServer service: the one cabinet (device) it serves, with its lower machines
+// (units) of 8 channels each, the channel map the client builds its channels from, and the start
+// sessions in progress.
+using System;
+using System.Collections.Generic;
+using BTSPLUS;
+using Google.ProtocolBuffers;
+
+namespace BtsServer
+{
+    public class SimDevice
+    {
+        public const int ChannelsPerUnit = 8;
+
+        public byte DevType;
+        public ushort DevID;
+        public ushort Version = 1;
+        public List<SimChannel> Channels = new List<SimChannel>();
+        public int Units;
+
+        /// <summary>
+        /// Starts in progress, by their GUID: what the client has sent of them so far.
+        /// </summary>
+        public Dictionary<string, StartSession> Starts = new Dictionary<string, StartSession>();
+
+        private uint _nextTestID = 1;
+
+        public SimDevice(byte devType, ushort devID, int units)
+        {
+            DevType = devType;
+            DevID = devID;
+            Units = units;
+            uint chlID = 1;
+            for (uint xwj = 1; xwj <= units; xwj++)
+            {
+                for (uint bit = 0; bit < ChannelsPerUnit; bit++)
+                {
+                    Channels.Add(new SimChannel(chlID++, (xwj - 1) * ChannelsPerUnit + bit, xwj));
+                }
+            }
+        }
+
+        public SimChannel FindChannel(uint chlID)
+        {
+            return Channels.Find(c => c.ChlID == chlID);
+        }
+
+        public uint NewTestID()
+        {
+            return _nextTestID++;
+        }
+
+        /// <summary>
+        /// The device information the client builds its channels from: one lower machine per unit,
+        /// all 8 of its channels main channels (Q_MASTER), and the map of channel ID to real channel.
+        /// </summary>
+        public DevInfo83 BuildDevInfo83()
+        {
+            DevInfo83.Builder info = DevInfo83.CreateBuilder();
+            info.SoftVersion = ByteString.CopyFromUtf8("BtsServer stand-in");
+            info.SN = ByteString.CopyFromUtf8(string.Format("SIM{0:D3}-{1:D3}", DevType, DevID));
+            for (int xwj = 1; xwj <= Units; xwj++)
+            {
+                TProtoXwjInfo83.Builder x = TProtoXwjInfo83.CreateBuilder();
+                x.XwjNo = (uint)xwj;
+                x.XwjChannel = (1u << ChannelsPerUnit) - 1;
+                x.ChlType = (uint)Common.ChlType.type.Q_MASTER;
+                x.VolRange = 5;
+                x.ChgRange = 10;
+                x.DChgRange = 10;
+                x.SoftVersion = ByteString.CopyFromUtf8("1.0");
+                info.AddXwjInfo(x.Build());
+            }
+            foreach (SimChannel c in Channels)
+            {
+                TProtoChlMap83.Builder m = TProtoChlMap83.CreateBuilder();
+                m.UnitID = 0;
+                m.ChlID = c.ChlID;
+                m.RealChlID = c.RealChlID;
+                m.AuxID = 0;
+                m.ChlType = (uint)Common.ChlType.type.Q_MASTER;
+                info.AddChlMap(m.Build());
+            }
+            return info.Build();
+        }
+
+        /// <summary>
+        /// The real-time data of every channel, as the device pushes it.
+        /// </summary>
+        public TPacketRtData BuildRtData()
+        {
+            TPacketRtData.Builder rt = TPacketRtData.CreateBuilder();
+            foreach (SimChannel c in Channels)
+            {
+                TProtoMainRt.Builder main = TProtoMainRt.CreateBuilder();
+                main.ChStatus = c.Status;
+                main.CycleNo = c.CycleNo;
+                SimStep step = c.CurrentStep;
+                main.AddStepNo(step != null ? step.StepID : 0);
+                main.StepType = step != null ? step.Type : TStepType.stNoneStep;
+                main.StepRunTime = (ulong)c.StepTime;
+                main.TotolRunTime = (ulong)c.TotalTime;
+                main.Voltage = (float)c.Voltage;
+                main.Current = (float)c.Current;
+                main.ChgCap = c.ChgCap;
+                main.DchgCap = c.DchgCap;
+                main.ChgEnergy = c.ChgEnergy;
+                main.DchgEEnergy = c.DchgEnergy;
+                main.TestID = c.TestID;
+
+                TProtoOneRt.Builder one = TProtoOneRt.CreateBuilder();
+                one.ChNo = c.ChlID;
+                one.SetMainRt(main.Build());
+                rt.AddRtData(one.Build());
+            }
+            return rt.Build();
+        }
+    }
+
+    /// <summary>
+    /// One start as the client sends it in stages (CmdStart85): the channels (TPacketStartInfo), the
+    /// steps (TPacketStepData), then Start and StartConfirm.
+    /// </summary>
+    public class StartSession
+    {
+        public TPacketStartInfo StartInfo;
+        public TPacketStepData StepData;
+        public uint TestID;
+    }
+}
