@@ -13,57 +13,6 @@ namespace Steps
 {
     public partial class AdapterPlcWnd : Form
     {
-        public Action ValueChangedEvent;
-
-        public Action DeleteElementEvent;
-
-        private AdapterPlc _currPlc { get; }
-
-        private bool _isLoading = false;
-
-        private ToolStripMenuItem MenuItemDelete;
-        private ToolStripMenuItem MenuItemClear;
-        private ToolStripMenuItem MenuItemPaste;
-        private ToolStripMenuItem MenuItemNextLine;
-        private DataGridViewNF dataGridViewMsg;
-        private DataGridViewNF dataGridViewSignal;
-        private ToolStripMenuItem SignalMenuItemDelete;
-        private ToolStripMenuItem SignalMenuItemClear;
-        private ToolStripMenuItem SignalMenuItemPaste;
-        private ToolStripMenuItem SignalMenuItemNextLine;
-        private ToolStripMenuItem SignalMenuItemOrder;
-        private ToolStripMenuItem SignalMenuItemSigned;
-        private DataGridViewTextBoxColumn colMsgIndex;
-        private DataGridViewLimitTextBoxColumn colMsgName;
-        private DataGridViewTextBoxColumn colMsgFill;
-        private ToolStripMenuItem SignalMenuItemColPaste;
-        private ToolStripMenuItem SignalMenuItemHidden;
-
-        private ReadCustomMsg _currCustomMsg = null;
-
-        private ReadSpecifyMsg _currSpecifyMsg = null;
-
-        private bool _enableEdit = true;
-
-        /// <summary>
-        /// 自订指令通讯复制队列
-        /// </summary>
-        private List<ReadCustomMsg> _listCopyCustomMsg = null;
-
-        /// <summary>
-        /// 特殊指令通讯复制队列
-        /// </summary>
-        private List<ReadSpecifyMsg> _listCopyReadSpecifyMsg = null;
-
-        /// <summary>
-        /// 设备信号数据复制队列
-        /// </summary>
-        private List<AdapterSignal> _listCopyAdapterSingle = null;
-
-        /// <summary>
-        /// 子菜单参数Dictionary 方便点击事件指定事件处理
-        /// </summary>
-        private Dictionary<string, Tuple<DataGridView, int>> _dicSubMenu;
 
         private void ColCopyPasteMenuItemAddSub_Click(object sender, EventArgs e)
         {

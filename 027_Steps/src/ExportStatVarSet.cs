@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using Common;
 using Common.Resource;
-using Common.Step;
 using Common.Nda;
 
 namespace Steps

@@ -9,7 +9,6 @@ using System.IO;
 using CommonCtrl;
 using Common;
 using Regedit;
-using Common.Step;
 
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;

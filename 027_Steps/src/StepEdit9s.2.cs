@@ -23,7 +23,6 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using Common.SocketAux.BarcodeTestDisp;
 using ExSteps;
 using Table = Common.Table;
-using Barcode;
 
 namespace Steps
 {

@@ -6,7 +6,6 @@ using CommonCtrl;
 using Common;
 using CommonCtrlEx;
 using Log;
-using Step;
 using GARRAVEX.Net;
 using Common.Resource;
 using GARRAVEX.Net.Network;
