@@ -4,9 +4,28 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// An adapter (external device) bound to a device.
+    /// An adapter (external device) bound to a device: its kind, address and settings.
     /// </summary>
     public class AdapterInfo
     {
+        public bool ExportParam { get; set; }
+
+        public string GUID { get; set; } = "";
+
+        public string LevSyncTimeout { get; set; } = "";
+
+        public List<string> ListPlc { get; set; } = new List<string>();
+
+        public string ListProtectItem { get; set; } = "";
+
+        public string ListReadElement { get; set; } = "";
+
+        public string ListUploadInfo { get; set; } = "";
+
+        public string ListWriteElement { get; set; } = "";
+
+        public AdapterInfoReadFuns ReadFuns { get; set; }
+
+        public AdapterInfoWriteFuns WriteFuns { get; set; }
     }
 }

@@ -4,9 +4,38 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// An external PLC adapter.
+    /// An external PLC adapter: its connection and the elements it reads and writes.
     /// </summary>
     public class AdapterPlc
     {
+        public string CommTimeout { get; set; } = "";
+
+        public string CommType { get; set; } = "";
+
+        public string DevAddr { get; set; } = "";
+
+        public string ErrJudgeLogic { get; set; } = "";
+
+        public string FrameCommInterval { get; set; } = "";
+
+        public string Ip { get; set; } = "";
+
+        public string Led { get; set; } = "";
+
+        public AdapterPlcPlcRead PlcRead { get; set; }
+
+        public string PlcWrite { get; set; } = "";
+
+        public string Port { get; set; } = "";
+
+        public string ProtoType { get; set; } = "";
+
+        public string Remark { get; set; } = "";
+
+        public string RepeatReadNum { get; set; } = "";
+
+        public string TempFollow { get; set; } = "";
+
+        public string Type { get; set; } = "";
     }
 }

@@ -14,13 +14,29 @@ namespace Common
 
         public int AuxID { get; set; }
 
+        public bool BmsSendSignal { get; set; }
+
         public int CompareType { get; set; }
 
         public ConditionStep.type ConditionType { get; set; }
 
+        public string DefaultFuncType { get; set; } = "";
+
+        public string DefaultJumpType { get; set; } = "";
+
+        public string DefaultType { get; set; } = "";
+
+        public bool Environment { get; set; }
+
         public string Expression { get; set; } = "";
 
         public string ExpressionName { get; set; } = "";
+
+        public string FuncParam { get; set; } = "";
+
+        public string Function { get; set; } = "";
+
+        public ConditionStepFunctionID FunctionID { get; set; }
 
         public ConditionStep.SetType GlobleType { get; set; }
 
@@ -32,9 +48,29 @@ namespace Common
 
         public ConditionStep.jumpType JumpLine { get; set; }
 
+        public string JumpLineName { get; set; } = "";
+
         public ConditionStep.LimitConditionType LimitExpressionType { get; set; }
 
-        public double Value { get; set; }
+        public string ListN2Goto { get; set; } = "";
+
+        public string N2GotoStr { get; set; } = "";
+
+        public string N2GotoStrTip { get; set; } = "";
+
+        public bool PlcCnd { get; set; }
+
+        public bool PressRate { get; set; }
+
+        public bool TempRate { get; set; }
+
+        public bool TimeGoTo { get; set; }
+
+        public string Value { get; set; } = "";
+
+        public bool VoltRate { get; set; }
+
+        public bool WaterParamm { get; set; }
 
         public enum type
         {

@@ -8,13 +8,37 @@ namespace Common
     /// </summary>
     public class ControlStep
     {
+        public SMBUS BinSmbus { get; set; }
+
         public uint CloseTime { get; set; }
 
         public ControlStep.CtrlType ControlType { get; set; }
 
+        public string CtrlJump { get; set; } = "";
+
+        public string DefaultChlStatusType { get; set; } = "";
+
+        public string DefaultCtlType { get; set; } = "";
+
+        public string DefaultCtrlJumpType { get; set; } = "";
+
+        public string DefaultPolarStatusType { get; set; } = "";
+
+        public string DefaultThicknessAction { get; set; } = "";
+
+        public string DefaultVacuumStype { get; set; } = "";
+
+        public string DefaultVacuumType { get; set; } = "";
+
+        public ControlStepEnvironment Environment { get; set; }
+
         public float Flow { get; set; }
 
         public float HumidityValue { get; set; }
+
+        public string HumidityValueF { get; set; } = "";
+
+        public string ListBinGarravex { get; set; } = "";
 
         public ControlStep.ModeOpenCloseType ModeOpenClose { get; set; }
 
@@ -28,15 +52,25 @@ namespace Common
 
         public float PressChange { get; set; }
 
+        public string PressChangeF { get; set; } = "";
+
+        public string PressureSensorCtrlTypee { get; set; } = "";
+
         public int TempCtrl { get; set; }
 
+        public string TempCtrlF { get; set; } = "";
+
         public ControlStep.ThicknessAction ThickAction { get; set; }
+
+        public string VacuumN2TriggerValue { get; set; } = "";
 
         public ControlStep.VacuumStyle VacuumStylee { get; set; }
 
         public ControlStep.VacuumType VacuumTypee { get; set; }
 
         public uint VacuumValue { get; set; }
+
+        public string VacuumValueF { get; set; } = "";
 
         public float Voc { get; set; }
 

@@ -8,6 +8,23 @@ namespace Common
     /// </summary>
     public class CutoffValueItem
     {
+        public string Actionn { get; set; } = "";
+
+        public string Delay { get; set; } = "";
+
+        public string ExtraAction { get; set; } = "";
+
+        public string Operator { get; set; } = "";
+
+        public string OtherVar { get; set; } = "";
+
+        public string SysUnit { get; set; } = "";
+
+        public string T { get; set; } = "";
+
+        public string Value { get; set; } = "";
+
+        public string ValueStr { get; set; } = "";
 
         public enum Action
         {

@@ -10,13 +10,15 @@ namespace Common
     {
         public RecordStepItem CurrRecord { get; set; }
 
-        public string Low { get; set; } = "";
+        public double Low { get; set; }
 
         public RecordStep.type RecordType { get; set; }
 
+        public RecordStepRecordType recordType { get; set; }
+
         public RecordStepItem TimeRecord { get; set; }
 
-        public string Upper { get; set; } = "";
+        public double Upper { get; set; }
 
         public RecordStepItem VoltRecord { get; set; }
 

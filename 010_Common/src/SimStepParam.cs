@@ -20,17 +20,27 @@ namespace Common
 
         public SimStepParam.ResourceType ResourceTypee { get; set; }
 
+        public string SimData { get; set; } = "";
+
         public SimStepParam.type SimMode { get; set; }
+
+        public string SimModeStr { get; set; } = "";
 
         public uint SimMult { get; set; }
 
         public string SimPath { get; set; } = "";
 
+        public string SimSheet { get; set; } = "";
+
         public int StartRow { get; set; }
+
+        public int TimeCol { get; set; }
 
         public int TimeLenth { get; set; }
 
         public Unit.UnitIndex TimeUnit { get; set; }
+
+        public int ValueCol { get; set; }
 
         public int ValueLenth { get; set; }
 

@@ -18,6 +18,8 @@ namespace Common
 
         public bool IsCycleStart { get; set; }
 
+        public string ListGarravex { get; set; } = "";
+
         public string ListStep { get; set; } = "";
 
         public string MultCap { get; set; } = "";
@@ -38,11 +40,33 @@ namespace Common
 
         public string StepFileName { get; set; } = "";
 
-        public string StepType { get; set; } = "";
+        public StepType.type StepType { get; set; }
 
         public string TestName { get; set; } = "";
 
         public string WholePrt { get; set; } = "";
 
+        public enum RateType
+        {
+            CRate = 0,
+            Crate = 1,
+            Current = 2,
+            MAh = 3,
+            Rate = 4,
+            RateType_P = 5,
+            SelfDeveloped1 = 6,
+            SelfDeveloped2 = 7,
+            SpecificCap_A = 8,
+            SpecificCap_g = 9,
+            Theory1 = 10,
+            Theory2 = 11,
+            Theory3 = 12,
+            Theory4 = 13,
+            Theory5 = 14,
+            Theory6 = 15,
+            Theory7 = 16,
+            Theory8 = 17,
+            g = 18,
+        }
     }
 }

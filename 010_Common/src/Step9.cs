@@ -8,5 +8,40 @@ namespace Common
     /// </summary>
     public class Step9
     {
+        public string BackupParam { get; set; } = "";
+
+        public string BatteryMass { get; set; } = "";
+
+        public string BatteryStyle { get; set; } = "";
+
+        public string Creator { get; set; } = "";
+
+        public string Df { get; set; } = "";
+
+        public string DicVarTypeItem { get; set; } = "";
+
+        public StepPrtAndRecord GlobalPrt { get; set; }
+
+        public List<string> ListCheckErr { get; set; } = new List<string>();
+
+        public List<string> ListCheckWarning { get; set; } = new List<string>();
+
+        public List<VarItem> ListCutom { get; set; } = new List<VarItem>();
+
+        public List<string> ListStep { get; set; } = new List<string>();
+
+        public string NominalCapacity { get; set; } = "";
+
+        public string Rt { get; set; } = "";
+
+        public string SN { get; set; } = "";
+
+        public int StartStepID { get; set; }
+
+        public string StepName { get; set; } = "";
+
+        public string TestName { get; set; } = "";
+
+        public string VoltLimit { get; set; } = "";
     }
 }

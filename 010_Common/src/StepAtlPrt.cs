@@ -8,6 +8,8 @@ namespace Common
     /// </summary>
     public class StepAtlPrt
     {
+        public AtlPrtAtl Atl { get; set; }
+
         public AtlPrtCCChg CCChg { get; set; }
 
         public AtlPrtCCCVChg CCCVChg { get; set; }

@@ -18,11 +18,11 @@ namespace Common
 
         public StepPrtItem Prt { get; set; }
 
-        public string StepID { get; set; } = "";
+        public int StepID { get; set; }
 
-        public string StepTypee { get; set; } = "";
+        public StepType.type StepTypee { get; set; }
 
-        public string SubStep { get; set; } = "";
+        public Step SubStep { get; set; }
 
         public TelletiaPrt Telletia { get; set; }
     }

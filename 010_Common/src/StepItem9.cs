@@ -8,5 +8,16 @@ namespace Common
     /// </summary>
     public class StepItem9
     {
+        public StepItem9Cutoff Cutoff { get; set; }
+
+        public uint CycleLayer { get; set; }
+
+        public List<string> CycleStackID { get; set; } = new List<string>();
+
+        public StepItem9Prt Prt { get; set; }
+
+        public int StepID { get; set; }
+
+        public StepItem9StepValuee StepValuee { get; set; }
     }
 }

@@ -8,9 +8,17 @@ namespace Common
     /// </summary>
     public class StepLimitItem
     {
+        public string auxCycleCount { get; set; } = "";
+
+        public string auxLimitCurrH { get; set; } = "";
+
+        public string auxLimitCurrL { get; set; } = "";
+
         public string auxLimitTempH { get; set; } = "";
 
         public string auxLimitTempL { get; set; } = "";
+
+        public string auxLimitTime { get; set; } = "";
 
         public string auxLimitVolt { get; set; } = "";
 
@@ -18,21 +26,33 @@ namespace Common
 
         public string auxLimitVoltL { get; set; } = "";
 
+        public string auxStartStepID { get; set; } = "";
+
+        public bool BmsCommTime { get; set; }
+
         public BmsLimitParam BmsLimit { get; set; }
 
         public string BmsPrtValue { get; set; } = "";
 
         public ControlStep ctrlValue { get; set; }
 
+        public bool CutoffAbsTime { get; set; }
+
         public string cutoffCurr { get; set; } = "";
 
         public string cutoffDV { get; set; } = "";
+
+        public string cutoffRate { get; set; } = "";
 
         public string cutoffSOC { get; set; } = "";
 
         public string cutoffVolt { get; set; } = "";
 
         public string cycleCount { get; set; } = "";
+
+        public bool dVdtValue { get; set; }
+
+        public bool Environment { get; set; }
 
         public FollowStep followValue { get; set; }
 
@@ -55,6 +75,10 @@ namespace Common
         public string limitIr { get; set; } = "";
 
         public string limitPow { get; set; } = "";
+
+        public string limitRate { get; set; } = "";
+
+        public string limitTemp { get; set; } = "";
 
         public string limitTime { get; set; } = "";
 
@@ -79,6 +103,8 @@ namespace Common
         public SlopeStep SlopeValue { get; set; }
 
         public string startStepID { get; set; } = "";
+
+        public string StepMinDuration { get; set; } = "";
 
         public WaterCoolerParam WaterCooler { get; set; }
     }

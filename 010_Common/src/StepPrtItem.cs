@@ -8,6 +8,12 @@ namespace Common
     /// </summary>
     public class StepPrtItem
     {
+        public string auxDelayTime { get; set; } = "";
+
+        public string auxPrtCurrH { get; set; } = "";
+
+        public string auxPrtCurrL { get; set; } = "";
+
         public string auxPrtDiffVolt { get; set; } = "";
 
         public string auxPrtTempH { get; set; } = "";
@@ -18,7 +24,11 @@ namespace Common
 
         public string auxPrtVoltL { get; set; } = "";
 
+        public string auxRecordCurr { get; set; } = "";
+
         public string auxRecordTemp { get; set; } = "";
+
+        public string auxRecordTime { get; set; } = "";
 
         public string auxRecordVolt { get; set; } = "";
 
@@ -45,6 +55,12 @@ namespace Common
         public string CycleEndCCap { get; set; } = "";
 
         public string CycleIR { get; set; } = "";
+
+        public bool CycleIrCurrSectionn { get; set; }
+
+        public string CycleIRDelay { get; set; } = "";
+
+        public string CycleIrDiffCurr { get; set; } = "";
 
         public string CycleIRDiffVolt { get; set; } = "";
 
@@ -78,6 +94,8 @@ namespace Common
 
         public string PresetReserveTimePause { get; set; } = "";
 
+        public bool PressRate { get; set; }
+
         public string prtBfgsTime { get; set; } = "";
 
         public string prtBfgsVolt { get; set; } = "";
@@ -96,6 +114,14 @@ namespace Common
 
         public string prtEndVoltL { get; set; } = "";
 
+        public string prtPowerH { get; set; } = "";
+
+        public string prtPowerL { get; set; } = "";
+
+        public string prtTempH { get; set; } = "";
+
+        public string prtTempL { get; set; } = "";
+
         public string prtVoltH { get; set; } = "";
 
         public string prtVoltL { get; set; } = "";
@@ -104,6 +130,8 @@ namespace Common
 
         public string recordCurr { get; set; } = "";
 
+        public string recordTemp { get; set; } = "";
+
         public string recordTime { get; set; } = "";
 
         public string recordVolt { get; set; } = "";
@@ -111,6 +139,8 @@ namespace Common
         public string Remark { get; set; } = "";
 
         public string StepStartCurrDelay { get; set; } = "";
+
+        public string StepStartCurrLowerDelay { get; set; } = "";
 
         public string StepStartVoltDelay { get; set; } = "";
 
@@ -124,12 +154,18 @@ namespace Common
 
         public string TempBoxTempL { get; set; } = "";
 
+        public bool TempFloww { get; set; }
+
         public string voltInspect { get; set; } = "";
 
         public string voltInspectCnd { get; set; } = "";
 
         public VoltIntervalDiffParam VoltIntervalDiff { get; set; }
 
+        public string VoltJumpDiff { get; set; } = "";
+
         public string voltJumpValue { get; set; } = "";
+
+        public string VoltWiringPrt { get; set; } = "";
     }
 }

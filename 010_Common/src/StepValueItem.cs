@@ -8,6 +8,15 @@ namespace Common
     /// </summary>
     public class StepValueItem
     {
+        public string CurrRange { get; set; } = "";
+
+        public string SysUnit { get; set; } = "";
+
+        public string T { get; set; } = "";
+
+        public string Value { get; set; } = "";
+
+        public string ValueStr { get; set; } = "";
 
         public enum Type
         {

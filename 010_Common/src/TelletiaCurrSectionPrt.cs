@@ -12,9 +12,9 @@ namespace Common
 
         public string Interval { get; set; } = "";
 
-        public string Low { get; set; } = "";
+        public double Low { get; set; }
 
-        public string Upper { get; set; } = "";
+        public double Upper { get; set; }
 
         public string Value { get; set; } = "";
 

@@ -8,6 +8,8 @@ namespace Common
     /// </summary>
     public class TelletiaPrtCCChg
     {
+        public string auxDiffVolt { get; set; } = "";
+
         public string chg_time { get; set; } = "";
 
         public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; }
@@ -16,7 +18,17 @@ namespace Common
 
         public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; }
 
+        public string cycleIR { get; set; } = "";
+
+        public string delayMainAux { get; set; } = "";
+
+        public string delayStep { get; set; } = "";
+
+        public string fristDelayEnable { get; set; } = "";
+
         public List<string> ListAdjacentVoltDrop { get; set; } = new List<string>();
+
+        public string mainAuxDiffVolt { get; set; } = "";
 
         public byte OpenNeedleBedWhenVoltChange { get; set; }
 

@@ -8,11 +8,23 @@ namespace Common
     /// </summary>
     public class TelletiaPrtCCDChg
     {
+        public string auxDiffVolt { get; set; } = "";
+
+        public string cycleIR { get; set; } = "";
+
         public TelletiaVoltSectionPrt dchgVoltDescend1 { get; set; }
 
         public TelletiaVoltSectionPrt dchgVoltDescend2 { get; set; }
 
         public TelletiaVoltSectionPrt dchgVoltDescend3 { get; set; }
+
+        public string delayMainAux { get; set; } = "";
+
+        public string delayStep { get; set; } = "";
+
+        public string fristDelayEnable { get; set; } = "";
+
+        public string mainAuxDiffVolt { get; set; } = "";
 
         public string P2Press { get; set; } = "";
 

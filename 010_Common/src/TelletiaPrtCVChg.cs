@@ -8,6 +8,8 @@ namespace Common
     /// </summary>
     public class TelletiaPrtCVChg
     {
+        public string auxDiffVolt { get; set; } = "";
+
         public ErrorCount CurrRiseErrCount { get; set; }
 
         public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
@@ -16,7 +18,17 @@ namespace Common
 
         public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
 
+        public string cycleIR { get; set; } = "";
+
+        public string delayMainAux { get; set; } = "";
+
+        public string delayStep { get; set; } = "";
+
+        public string fristDelayEnable { get; set; } = "";
+
         public List<string> ListCurrRiseSpeed { get; set; } = new List<string>();
+
+        public string mainAuxDiffVolt { get; set; } = "";
 
         public string P2Press { get; set; } = "";
 

@@ -10,11 +10,11 @@ namespace Common
     {
         public int ErrCount { get; set; }
 
-        public string Low { get; set; } = "";
+        public double Low { get; set; }
 
         public string TimeInterval { get; set; } = "";
 
-        public string Upper { get; set; } = "";
+        public double Upper { get; set; }
 
         public string Value { get; set; } = "";
     }

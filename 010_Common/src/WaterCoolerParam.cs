@@ -10,6 +10,8 @@ namespace Common
     {
         public float Flow { get; set; }
 
+        public string SysUnit { get; set; } = "";
+
         public string Temp { get; set; } = "";
     }
 }

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: StepItem9Cutoff.
+    /// </summary>
+    public class StepItem9Cutoff
+    {
+        public List<string> ListCutoff { get; set; } = new List<string>();
+    }
+}

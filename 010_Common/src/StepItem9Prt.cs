@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: StepItem9Prt.
+    /// </summary>
+    public class StepItem9Prt
+    {
+        public string PrtCapH { get; set; } = "";
+
+        public string PrtCurrH { get; set; } = "";
+
+        public string PrtCurrL { get; set; } = "";
+
+        public string PrtEngH { get; set; } = "";
+
+        public string PrtSingleVoltH { get; set; } = "";
+
+        public string PrtSingleVoltL { get; set; } = "";
+
+        public string PrtTempH { get; set; } = "";
+
+        public string PrtTempL { get; set; } = "";
+
+        public string PrtVoltH { get; set; } = "";
+
+        public string PrtVoltL { get; set; } = "";
+
+        public string RecordCurr { get; set; } = "";
+
+        public string RecordTime { get; set; } = "";
+
+        public string RecordVolt { get; set; } = "";
+    }
+}
