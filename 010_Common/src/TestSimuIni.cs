@@ -124,7 +124,7 @@ namespace Common
         /// The device type a middle-controller program of an unlisted version is for, as the ini
         /// maps it (key "ZwjBinVer_" + the version); 0 when it maps none.
         /// </summary>
-        public static DevType.type ZwjBinVerDevType(int zwjBinVer)
+        public static DevType.type ZwjBinVerDevType(uint zwjBinVer)
         {
             return (DevType.type)IniFile.ReadInt(IniPath(), Section, "ZwjBinVer_" + zwjBinVer, "0");
         }
