@@ -686,6 +686,12 @@ namespace Common
         public List<float> ListCurrRange { get; set; } = new List<float>();
 
         /// <summary>
+        /// The shortcut keys users gave right-click menu items.
+        /// </summary>
+        [IniConventionalAttributes]
+        public Dictionary<SysConfigParam.RightMenuType, SysConfigParam.ShortCutKey> DicRightMenuShortKey { get; set; } = new Dictionary<SysConfigParam.RightMenuType, SysConfigParam.ShortCutKey>();
+
+        /// <summary>
         /// The step types the step editor offers.
         /// </summary>
         [IniConventionalAttributes]
