@@ -6,12 +6,13 @@ namespace Common
 {
     /// <summary>
     /// The log of one program: one file a day under the "Log" folder beside the program,
-    /// named after the name given to InitLog. Lines are buffered and written out by Flush
-    /// (and whenever the buffer has grown large).
+    /// named after the name given to InitLog. Lines are buffered and written out by Flush, and
+    /// with the next line once a second has passed or the buffer has grown large.
     /// </summary>
     public class LogFile
     {
         private const int FlushSize = 64 * 1024;
+        private const int FlushSeconds = 1;
 
         private static LogFile _instance;
         private static readonly object _instanceLock = new object();
@@ -22,6 +23,7 @@ namespace Common
         private string _logDir;
         private bool _isDebug;
         private DateTime _fileDate = DateTime.MinValue;
+        private DateTime _lastWrite = DateTime.MinValue;
         private string _filePath;
 
         public static LogFile GetInstance()
@@ -162,7 +164,7 @@ namespace Common
                 _buffer.Append(" [").Append(strLevel).Append("] ");
                 _buffer.Append(strMsg);
                 _buffer.Append(Environment.NewLine);
-                if (_buffer.Length >= FlushSize)
+                if (_buffer.Length >= FlushSize || (now - _lastWrite).TotalSeconds >= FlushSeconds)
                 {
                     WriteBuffer();
                 }
@@ -196,6 +198,7 @@ namespace Common
                 Directory.CreateDirectory(Path.GetDirectoryName(_filePath));
                 File.AppendAllText(_filePath, _buffer.ToString(), Encoding.UTF8);
                 _buffer.Clear();
+                _lastWrite = DateTime.Now;
             }
             catch (IOException)
             {

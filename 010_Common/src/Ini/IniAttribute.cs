@@ -29,6 +29,7 @@ namespace Common
 
         private static readonly object _lock = new object();
         private static string _paramsPath;
+        private static DateTime _paramsTime;
         private static Dictionary<string, Dictionary<string, string>> _params =
             new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
 
@@ -49,6 +50,7 @@ namespace Common
                     ? new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase)
                     : doc.ToDictionary();
                 _paramsPath = strPath;
+                _paramsTime = FileTime(strPath);
             }
         }
 
@@ -313,11 +315,19 @@ namespace Common
             return JsonConvert.DeserializeObject(text, type);
         }
 
+        private static DateTime FileTime(string strPath)
+        {
+            return string.IsNullOrEmpty(strPath) || !System.IO.File.Exists(strPath) ? DateTime.MinValue : System.IO.File.GetLastWriteTimeUtc(strPath);
+        }
+
+        /// <summary>
+        /// Reads the file in unless its parameters are those read last (and it has not changed since).
+        /// </summary>
         private static void EnsureLoaded(string strPath)
         {
             lock (_lock)
             {
-                if (string.Equals(_paramsPath, strPath, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(_paramsPath, strPath, StringComparison.OrdinalIgnoreCase) && _paramsTime == FileTime(strPath))
                 {
                     return;
                 }
