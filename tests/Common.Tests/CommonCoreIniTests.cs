@@ -74,6 +74,7 @@ namespace Common.Tests
             config.sysSet.ListViewType.Remove(SysConfigParam.View_Type.Grad);
             config.SysUnit.Curr = 4;
             config.sysSet.DicStepColor[StepType.type.CC] = System.Drawing.Color.FromArgb(10, 20, 30);
+            config.sysSet.ChlColorInfo.DicChlColor[ChlColor.type.Protect].BlackColor = System.Drawing.Color.Blue;
 
             SysConfigParam.SaveSysConfig(config, file);
             SysConfigParam loaded = SysConfigParam.LoadConfigByIni(null, file);
@@ -83,6 +84,7 @@ namespace Common.Tests
             Assert.DoesNotContain(SysConfigParam.View_Type.Grad, loaded.sysSet.ListViewType);
             Assert.Equal(4, loaded.SysUnit.Curr);
             Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), loaded.sysSet.DicStepColor[StepType.type.CC].ToArgb());
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), loaded.sysSet.ChlColorInfo.GetColor(ChlColor.type.Protect, true).ToArgb());
         }
 
         [Fact]

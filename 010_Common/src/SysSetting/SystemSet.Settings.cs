@@ -692,6 +692,12 @@ namespace Common
         public Dictionary<SysConfigParam.RightMenuType, SysConfigParam.ShortCutKey> DicRightMenuShortKey { get; set; } = new Dictionary<SysConfigParam.RightMenuType, SysConfigParam.ShortCutKey>();
 
         /// <summary>
+        /// The colours channels are drawn in by their state.
+        /// </summary>
+        [IniConventionalAttributes]
+        public ChlColor ChlColorInfo { get; set; } = new ChlColor();
+
+        /// <summary>
         /// The step types the step editor offers.
         /// </summary>
         [IniConventionalAttributes]
