@@ -24,8 +24,8 @@ namespace Common
 
         public string ListWriteElement { get; set; } = "";
 
-        public AdapterInfoReadFuns ReadFuns { get; set; }
+        public AdapterInfoReadFuns ReadFuns { get; set; } = new AdapterInfoReadFuns();
 
-        public AdapterInfoWriteFuns WriteFuns { get; set; }
+        public AdapterInfoWriteFuns WriteFuns { get; set; } = new AdapterInfoWriteFuns();
     }
 }

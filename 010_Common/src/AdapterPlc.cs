@@ -22,7 +22,7 @@ namespace Common
 
         public string Led { get; set; } = "";
 
-        public AdapterPlcPlcRead PlcRead { get; set; }
+        public AdapterPlcPlcRead PlcRead { get; set; } = new AdapterPlcPlcRead();
 
         public string PlcWrite { get; set; } = "";
 

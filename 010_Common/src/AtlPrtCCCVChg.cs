@@ -8,11 +8,11 @@ namespace Common
     /// </summary>
     public class AtlPrtCCCVChg
     {
-        public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
 
         public string P2Press { get; set; } = "";
 
@@ -20,10 +20,10 @@ namespace Common
 
         public string T4Temp { get; set; } = "";
 
-        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
     }
 }

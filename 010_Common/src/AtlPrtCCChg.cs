@@ -14,10 +14,10 @@ namespace Common
 
         public string T4Temp { get; set; } = "";
 
-        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
     }
 }

@@ -8,11 +8,11 @@ namespace Common
     /// </summary>
     public class AtlPrtCVChg
     {
-        public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
 
         public List<string> ListCurrRiseSpeed { get; set; } = new List<string>();
 

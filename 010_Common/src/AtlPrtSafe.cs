@@ -96,7 +96,7 @@ namespace Common
 
         public string V3_3 { get; set; } = "";
 
-        public AtlPrtSafeV4 V4 { get; set; }
+        public AtlPrtSafeV4 V4 { get; set; } = new AtlPrtSafeV4();
 
         public string V5 { get; set; } = "";
 

@@ -36,7 +36,7 @@ namespace Common
 
         public string Function { get; set; } = "";
 
-        public ConditionStepFunctionID FunctionID { get; set; }
+        public ConditionStepFunctionID FunctionID { get; set; } = new ConditionStepFunctionID();
 
         public ConditionStep.SetType GlobleType { get; set; }
 

@@ -30,7 +30,7 @@ namespace Common
 
         public string DefaultVacuumType { get; set; } = "";
 
-        public ControlStepEnvironment Environment { get; set; }
+        public ControlStepEnvironment Environment { get; set; } = new ControlStepEnvironment();
 
         public float Flow { get; set; }
 

@@ -18,7 +18,7 @@ namespace Common
 
         public string DefaultFollowType { get; set; } = "";
 
-        public FollowStepFollowType FollowType { get; set; }
+        public FollowStepFollowType FollowType { get; set; } = new FollowStepFollowType();
 
         public string FolType { get; set; } = "";
 

@@ -14,7 +14,7 @@ namespace Common
 
         public string PulseType { get; set; } = "";
 
-        public PulseStepType type { get; set; }
+        public PulseStepType type { get; set; } = new PulseStepType();
 
         public string VoltH { get; set; } = "";
 

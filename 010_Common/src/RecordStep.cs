@@ -8,19 +8,19 @@ namespace Common
     /// </summary>
     public class RecordStep
     {
-        public RecordStepItem CurrRecord { get; set; }
+        public RecordStepItem CurrRecord { get; set; } = new RecordStepItem();
 
         public double Low { get; set; }
 
         public RecordStep.type RecordType { get; set; }
 
-        public RecordStepRecordType recordType { get; set; }
+        public RecordStepRecordType recordType { get; set; } = new RecordStepRecordType();
 
-        public RecordStepItem TimeRecord { get; set; }
+        public RecordStepItem TimeRecord { get; set; } = new RecordStepItem();
 
         public double Upper { get; set; }
 
-        public RecordStepItem VoltRecord { get; set; }
+        public RecordStepItem VoltRecord { get; set; } = new RecordStepItem();
 
         public enum type
         {

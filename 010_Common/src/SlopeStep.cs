@@ -14,6 +14,6 @@ namespace Common
 
         public string SlopeType { get; set; } = "";
 
-        public SlopeStepType type { get; set; }
+        public SlopeStepType type { get; set; } = new SlopeStepType();
     }
 }

@@ -12,7 +12,7 @@ namespace Common
 
         public string Creator { get; set; } = "";
 
-        public string GlobalPrt { get; set; } = "";
+        public SysGlobalPrt GlobalPrt { get; set; } = new SysGlobalPrt();
 
         public Guid GUID { get; set; }
 
@@ -20,7 +20,7 @@ namespace Common
 
         public string ListGarravex { get; set; } = "";
 
-        public string ListStep { get; set; } = "";
+        public List<StepItem> ListStep { get; set; } = new List<StepItem>();
 
         public string MultCap { get; set; } = "";
 
@@ -28,7 +28,7 @@ namespace Common
 
         public string Remark { get; set; } = "";
 
-        public TelletiaPrtRest Rest { get; set; }
+        public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
 
         public string SN { get; set; } = "";
 
@@ -36,7 +36,7 @@ namespace Common
 
         public string StandardCap { get; set; } = "";
 
-        public string StartStepID { get; set; } = "";
+        public int StartStepID { get; set; }
 
         public string StepFileName { get; set; } = "";
 
@@ -44,7 +44,7 @@ namespace Common
 
         public string TestName { get; set; } = "";
 
-        public string WholePrt { get; set; } = "";
+        public StepPrtItem WholePrt { get; set; } = new StepPrtItem();
 
         public enum RateType
         {

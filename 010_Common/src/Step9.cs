@@ -20,7 +20,7 @@ namespace Common
 
         public string DicVarTypeItem { get; set; } = "";
 
-        public StepPrtAndRecord GlobalPrt { get; set; }
+        public StepPrtAndRecord GlobalPrt { get; set; } = new StepPrtAndRecord();
 
         public List<string> ListCheckErr { get; set; } = new List<string>();
 
@@ -28,7 +28,7 @@ namespace Common
 
         public List<VarItem> ListCutom { get; set; } = new List<VarItem>();
 
-        public List<string> ListStep { get; set; } = new List<string>();
+        public List<StepItem9> ListStep { get; set; } = new List<StepItem9>();
 
         public string NominalCapacity { get; set; } = "";
 

@@ -8,20 +8,20 @@ namespace Common
     /// </summary>
     public class StepAtlPrt
     {
-        public AtlPrtAtl Atl { get; set; }
+        public AtlPrtAtl Atl { get; set; } = new AtlPrtAtl();
 
-        public AtlPrtCCChg CCChg { get; set; }
+        public AtlPrtCCChg CCChg { get; set; } = new AtlPrtCCChg();
 
-        public AtlPrtCCCVChg CCCVChg { get; set; }
+        public AtlPrtCCCVChg CCCVChg { get; set; } = new AtlPrtCCCVChg();
 
-        public AtlPrtCCDChg CCDChg { get; set; }
+        public AtlPrtCCDChg CCDChg { get; set; } = new AtlPrtCCDChg();
 
-        public AtlPrtCVChg CVChg { get; set; }
+        public AtlPrtCVChg CVChg { get; set; } = new AtlPrtCVChg();
 
-        public AtlPrtRest Rest { get; set; }
+        public AtlPrtRest Rest { get; set; } = new AtlPrtRest();
 
-        public AtlPrtSafe Safe { get; set; }
+        public AtlPrtSafe Safe { get; set; } = new AtlPrtSafe();
 
-        public AtlPrtWhole Whole { get; set; }
+        public AtlPrtWhole Whole { get; set; } = new AtlPrtWhole();
     }
 }

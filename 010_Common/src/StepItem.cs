@@ -8,15 +8,17 @@ namespace Common
     /// </summary>
     public class StepItem
     {
-        public StepAtlPrt Atl { get; set; }
+        public List<string> AllEncodeCndMap { get; set; } = new List<string>();
 
-        public StepLimitItem Limit { get; set; }
+        public StepAtlPrt Atl { get; set; } = new StepAtlPrt();
+
+        public StepLimitItem Limit { get; set; } = new StepLimitItem();
 
         public List<string> ListEncodeCndBuf { get; set; } = new List<string>();
 
-        public StepOtherItem Other { get; set; }
+        public StepOtherItem Other { get; set; } = new StepOtherItem();
 
-        public StepPrtItem Prt { get; set; }
+        public StepPrtItem Prt { get; set; } = new StepPrtItem();
 
         public int StepID { get; set; }
 
@@ -24,6 +26,6 @@ namespace Common
 
         public Step SubStep { get; set; }
 
-        public TelletiaPrt Telletia { get; set; }
+        public TelletiaPrt Telletia { get; set; } = new TelletiaPrt();
     }
 }

@@ -8,16 +8,16 @@ namespace Common
     /// </summary>
     public class StepItem9
     {
-        public StepItem9Cutoff Cutoff { get; set; }
+        public StepItem9Cutoff Cutoff { get; set; } = new StepItem9Cutoff();
 
         public uint CycleLayer { get; set; }
 
         public List<string> CycleStackID { get; set; } = new List<string>();
 
-        public StepItem9Prt Prt { get; set; }
+        public StepItem9Prt Prt { get; set; } = new StepItem9Prt();
 
         public int StepID { get; set; }
 
-        public StepItem9StepValuee StepValuee { get; set; }
+        public StepItem9StepValuee StepValuee { get; set; } = new StepItem9StepValuee();
     }
 }

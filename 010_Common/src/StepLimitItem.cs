@@ -30,11 +30,11 @@ namespace Common
 
         public bool BmsCommTime { get; set; }
 
-        public BmsLimitParam BmsLimit { get; set; }
+        public BmsLimitParam BmsLimit { get; set; } = new BmsLimitParam();
 
         public string BmsPrtValue { get; set; } = "";
 
-        public ControlStep ctrlValue { get; set; }
+        public ControlStep ctrlValue { get; set; } = new ControlStep();
 
         public bool CutoffAbsTime { get; set; }
 
@@ -50,11 +50,13 @@ namespace Common
 
         public string cycleCount { get; set; } = "";
 
+        public string DicConditionBuf { get; set; } = "";
+
         public bool dVdtValue { get; set; }
 
         public bool Environment { get; set; }
 
-        public FollowStep followValue { get; set; }
+        public FollowStep followValue { get; set; } = new FollowStep();
 
         public string FormationPressure { get; set; } = "";
 
@@ -68,9 +70,9 @@ namespace Common
 
         public string limitEng { get; set; } = "";
 
-        public ConditionStep LimitExpression1 { get; set; }
+        public ConditionStep LimitExpression1 { get; set; } = new ConditionStep();
 
-        public ConditionStep LimitExpression2 { get; set; }
+        public ConditionStep LimitExpression2 { get; set; } = new ConditionStep();
 
         public string limitIr { get; set; } = "";
 
@@ -90,22 +92,22 @@ namespace Common
 
         public List<string> ListSmbusCnd { get; set; } = new List<string>();
 
-        public PulseStep pulseValue { get; set; }
+        public PulseStep pulseValue { get; set; } = new PulseStep();
 
-        public RecordStep record1 { get; set; }
+        public RecordStep record1 { get; set; } = new RecordStep();
 
-        public RecordStep record2 { get; set; }
+        public RecordStep record2 { get; set; } = new RecordStep();
 
-        public RecordStep record3 { get; set; }
+        public RecordStep record3 { get; set; } = new RecordStep();
 
-        public SimStepParam simStep { get; set; }
+        public SimStepParam simStep { get; set; } = new SimStepParam();
 
-        public SlopeStep SlopeValue { get; set; }
+        public SlopeStep SlopeValue { get; set; } = new SlopeStep();
 
         public string startStepID { get; set; } = "";
 
         public string StepMinDuration { get; set; } = "";
 
-        public WaterCoolerParam WaterCooler { get; set; }
+        public WaterCoolerParam WaterCooler { get; set; } = new WaterCoolerParam();
     }
 }

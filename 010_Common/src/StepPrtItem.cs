@@ -160,7 +160,7 @@ namespace Common
 
         public string voltInspectCnd { get; set; } = "";
 
-        public VoltIntervalDiffParam VoltIntervalDiff { get; set; }
+        public VoltIntervalDiffParam VoltIntervalDiff { get; set; } = new VoltIntervalDiffParam();
 
         public string VoltJumpDiff { get; set; } = "";
 

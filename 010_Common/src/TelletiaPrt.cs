@@ -8,20 +8,20 @@ namespace Common
     /// </summary>
     public class TelletiaPrt
     {
-        public TelletiaPrtCCChg CCChg { get; set; }
+        public TelletiaPrtCCChg CCChg { get; set; } = new TelletiaPrtCCChg();
 
-        public TelletiaPrtCCCVChg CCCVChg { get; set; }
+        public TelletiaPrtCCCVChg CCCVChg { get; set; } = new TelletiaPrtCCCVChg();
 
-        public TelletiaPrtCCDChg CCDChg { get; set; }
+        public TelletiaPrtCCDChg CCDChg { get; set; } = new TelletiaPrtCCDChg();
 
-        public TelletiaPrtCVChg CVChg { get; set; }
+        public TelletiaPrtCVChg CVChg { get; set; } = new TelletiaPrtCVChg();
 
-        public TelletiaPrtLead Lead { get; set; }
+        public TelletiaPrtLead Lead { get; set; } = new TelletiaPrtLead();
 
-        public TelletiaPrtRest Rest { get; set; }
+        public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
 
         public string Safe { get; set; } = "";
 
-        public TelletiaPrtWhole Whole { get; set; }
+        public TelletiaPrtWhole Whole { get; set; } = new TelletiaPrtWhole();
     }
 }

@@ -18,11 +18,11 @@ namespace Common
 
         public string chg_time { get; set; } = "";
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; } = new TelletiaVoltSectionPrt();
 
         public string colCCChgVoltRiseDV { get; set; } = "";
 
@@ -68,13 +68,13 @@ namespace Common
 
         public string components { get; set; } = "";
 
-        public ErrorCount CurrRiseErrCount { get; set; }
+        public ErrorCount CurrRiseErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
 
         public string cycleIR { get; set; } = "";
 
@@ -94,29 +94,29 @@ namespace Common
 
         public string groupCCChgVolt { get; set; } = "";
 
-        public TelletiaPrtCCCVChgGroupCCChgVoltPrt groupCCChgVoltPrt { get; set; }
+        public TelletiaPrtCCCVChgGroupCCChgVoltPrt groupCCChgVoltPrt { get; set; } = new TelletiaPrtCCCVChgGroupCCChgVoltPrt();
 
-        public TelletiaPrtCCCVChgGroupCCChgVoltPrtFloor groupCCChgVoltPrtFloor { get; set; }
+        public TelletiaPrtCCCVChgGroupCCChgVoltPrtFloor groupCCChgVoltPrtFloor { get; set; } = new TelletiaPrtCCCVChgGroupCCChgVoltPrtFloor();
 
-        public TelletiaPrtCCCVChgGroupCCChgVoltRise groupCCChgVoltRise { get; set; }
+        public TelletiaPrtCCCVChgGroupCCChgVoltRise groupCCChgVoltRise { get; set; } = new TelletiaPrtCCCVChgGroupCCChgVoltRise();
 
-        public TelletiaPrtCCCVChgGroupCCChgVoltWave groupCCChgVoltWave { get; set; }
+        public TelletiaPrtCCCVChgGroupCCChgVoltWave groupCCChgVoltWave { get; set; } = new TelletiaPrtCCCVChgGroupCCChgVoltWave();
 
-        public TelletiaPrtCCCVChgGroupCVChgCurrPrt groupCVChgCurrPrt { get; set; }
+        public TelletiaPrtCCCVChgGroupCVChgCurrPrt groupCVChgCurrPrt { get; set; } = new TelletiaPrtCCCVChgGroupCVChgCurrPrt();
 
-        public TelletiaPrtCCCVChgGroupCVChgCurrWave groupCVChgCurrWave { get; set; }
+        public TelletiaPrtCCCVChgGroupCVChgCurrWave groupCVChgCurrWave { get; set; } = new TelletiaPrtCCCVChgGroupCVChgCurrWave();
 
-        public TelletiaPrtCCCVChgGroupCVChgVoltPrt groupCVChgVoltPrt { get; set; }
+        public TelletiaPrtCCCVChgGroupCVChgVoltPrt groupCVChgVoltPrt { get; set; } = new TelletiaPrtCCCVChgGroupCVChgVoltPrt();
 
-        public TelletiaPrtCCCVChgGroupPanelCurrSafe groupPanelCurrSafe { get; set; }
+        public TelletiaPrtCCCVChgGroupPanelCurrSafe groupPanelCurrSafe { get; set; } = new TelletiaPrtCCCVChgGroupPanelCurrSafe();
 
-        public TelletiaPrtCCCVChgGroupPanelCycleIR groupPanelCycleIR { get; set; }
+        public TelletiaPrtCCCVChgGroupPanelCycleIR groupPanelCycleIR { get; set; } = new TelletiaPrtCCCVChgGroupPanelCycleIR();
 
         public string groupPressWorkRise { get; set; } = "";
 
         public string groupTempWorkRise { get; set; } = "";
 
-        public TelletiaPrtCCCVChgGrpDelayProtection grpDelayProtection { get; set; }
+        public TelletiaPrtCCCVChgGrpDelayProtection grpDelayProtection { get; set; } = new TelletiaPrtCCCVChgGrpDelayProtection();
 
         public string labAuxDiffVoltUnit { get; set; } = "";
 
@@ -146,7 +146,7 @@ namespace Common
 
         public string lblCCChgUnitVolt { get; set; } = "";
 
-        public TelletiaPrtCCCVChgLblCCChgUnitVoltFLoor lblCCChgUnitVoltFLoor { get; set; }
+        public TelletiaPrtCCCVChgLblCCChgUnitVoltFLoor lblCCChgUnitVoltFLoor { get; set; } = new TelletiaPrtCCCVChgLblCCChgUnitVoltFLoor();
 
         public string lblCCChgUnitVoltH { get; set; } = "";
 
@@ -224,7 +224,7 @@ namespace Common
 
         public string P2Press { get; set; } = "";
 
-        public TelletiaPrtCCCVChgPanelCCCV panelCCCV { get; set; }
+        public TelletiaPrtCCCVChgPanelCCCV panelCCCV { get; set; } = new TelletiaPrtCCCVChgPanelCCCV();
 
         public string prtCurrAbs { get; set; } = "";
 
@@ -264,7 +264,7 @@ namespace Common
 
         public string txtCCChgVoltPrt { get; set; } = "";
 
-        public TelletiaPrtCCCVChgTxtCCChgVoltPrtFloor txtCCChgVoltPrtFloor { get; set; }
+        public TelletiaPrtCCCVChgTxtCCChgVoltPrtFloor txtCCChgVoltPrtFloor { get; set; } = new TelletiaPrtCCCVChgTxtCCChgVoltPrtFloor();
 
         public string txtCVChgCurrAbs { get; set; } = "";
 
@@ -286,12 +286,12 @@ namespace Common
 
         public string VoltChange { get; set; } = "";
 
-        public ErrorCount VoltDropErrCount { get; set; }
+        public ErrorCount VoltDropErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
     }
 }

@@ -12,11 +12,11 @@ namespace Common
 
         public string chg_time { get; set; } = "";
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; } = new TelletiaVoltSectionPrt();
 
         public string cycleIR { get; set; } = "";
 
@@ -50,12 +50,12 @@ namespace Common
 
         public string VoltChange { get; set; } = "";
 
-        public ErrorCount VoltDropErrCount { get; set; }
+        public ErrorCount VoltDropErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
     }
 }

@@ -12,11 +12,11 @@ namespace Common
 
         public string cycleIR { get; set; } = "";
 
-        public TelletiaVoltSectionPrt dchgVoltDescend1 { get; set; }
+        public TelletiaVoltSectionPrt dchgVoltDescend1 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt dchgVoltDescend2 { get; set; }
+        public TelletiaVoltSectionPrt dchgVoltDescend2 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt dchgVoltDescend3 { get; set; }
+        public TelletiaVoltSectionPrt dchgVoltDescend3 { get; set; } = new TelletiaVoltSectionPrt();
 
         public string delayMainAux { get; set; } = "";
 
@@ -40,12 +40,12 @@ namespace Common
 
         public string T4Temp { get; set; } = "";
 
-        public ErrorCount VoltRiseErrCount { get; set; }
+        public ErrorCount VoltRiseErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
     }
 }

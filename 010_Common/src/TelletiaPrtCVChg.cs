@@ -10,13 +10,13 @@ namespace Common
     {
         public string auxDiffVolt { get; set; } = "";
 
-        public ErrorCount CurrRiseErrCount { get; set; }
+        public ErrorCount CurrRiseErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
 
         public string cycleIR { get; set; } = "";
 

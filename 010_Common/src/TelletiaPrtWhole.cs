@@ -48,27 +48,27 @@ namespace Common
 
         public string delayTime { get; set; } = "";
 
-        public TelletiaPrtWholeGbTail gbTail { get; set; }
+        public TelletiaPrtWholeGbTail gbTail { get; set; } = new TelletiaPrtWholeGbTail();
 
-        public TelletiaPrtWholeGbTailRetest gbTailRetest { get; set; }
+        public TelletiaPrtWholeGbTailRetest gbTailRetest { get; set; } = new TelletiaPrtWholeGbTailRetest();
 
         public string groupPanelPoVolt { get; set; } = "";
 
-        public TelletiaPrtWholeGroupSaveBefore groupSaveBefore { get; set; }
+        public TelletiaPrtWholeGroupSaveBefore groupSaveBefore { get; set; } = new TelletiaPrtWholeGroupSaveBefore();
 
-        public TelletiaPrtWholeGroupWholeAuxPrt groupWholeAuxPrt { get; set; }
+        public TelletiaPrtWholeGroupWholeAuxPrt groupWholeAuxPrt { get; set; } = new TelletiaPrtWholeGroupWholeAuxPrt();
 
         public string groupWholeCapMultEnd { get; set; } = "";
 
         public string groupWholeCapPrt { get; set; } = "";
 
-        public TelletiaPrtWholeGroupWholeCurrPrt groupWholeCurrPrt { get; set; }
+        public TelletiaPrtWholeGroupWholeCurrPrt groupWholeCurrPrt { get; set; } = new TelletiaPrtWholeGroupWholeCurrPrt();
 
         public string groupWholeDfRecord { get; set; } = "";
 
         public string groupWholeVoltInspect { get; set; } = "";
 
-        public TelletiaPrtWholeGroupWholeVoltPrt groupWholeVoltPrt { get; set; }
+        public TelletiaPrtWholeGroupWholeVoltPrt groupWholeVoltPrt { get; set; } = new TelletiaPrtWholeGroupWholeVoltPrt();
 
         public string lblAuxPrt { get; set; } = "";
 
@@ -144,13 +144,13 @@ namespace Common
 
         public string lblVoltPrt { get; set; } = "";
 
-        public TelletiaPrtWholeLblWholeAuxTempH lblWholeAuxTempH { get; set; }
+        public TelletiaPrtWholeLblWholeAuxTempH lblWholeAuxTempH { get; set; } = new TelletiaPrtWholeLblWholeAuxTempH();
 
-        public TelletiaPrtWholeLblWholeAuxTempL lblWholeAuxTempL { get; set; }
+        public TelletiaPrtWholeLblWholeAuxTempL lblWholeAuxTempL { get; set; } = new TelletiaPrtWholeLblWholeAuxTempL();
 
-        public TelletiaPrtWholeLblWholeAuxVoltH lblWholeAuxVoltH { get; set; }
+        public TelletiaPrtWholeLblWholeAuxVoltH lblWholeAuxVoltH { get; set; } = new TelletiaPrtWholeLblWholeAuxVoltH();
 
-        public TelletiaPrtWholeLblWholeAuxVoltL lblWholeAuxVoltL { get; set; }
+        public TelletiaPrtWholeLblWholeAuxVoltL lblWholeAuxVoltL { get; set; } = new TelletiaPrtWholeLblWholeAuxVoltL();
 
         public string lblWholeCapMultH { get; set; } = "";
 
@@ -168,13 +168,13 @@ namespace Common
 
         public string lblWholeRecordWhenStop { get; set; } = "";
 
-        public TelletiaPrtWholeLblWholeUnitAuxTempH lblWholeUnitAuxTempH { get; set; }
+        public TelletiaPrtWholeLblWholeUnitAuxTempH lblWholeUnitAuxTempH { get; set; } = new TelletiaPrtWholeLblWholeUnitAuxTempH();
 
-        public TelletiaPrtWholeLblWholeUnitAuxTempL lblWholeUnitAuxTempL { get; set; }
+        public TelletiaPrtWholeLblWholeUnitAuxTempL lblWholeUnitAuxTempL { get; set; } = new TelletiaPrtWholeLblWholeUnitAuxTempL();
 
-        public TelletiaPrtWholeLblWholeUnitAuxVoltH lblWholeUnitAuxVoltH { get; set; }
+        public TelletiaPrtWholeLblWholeUnitAuxVoltH lblWholeUnitAuxVoltH { get; set; } = new TelletiaPrtWholeLblWholeUnitAuxVoltH();
 
-        public TelletiaPrtWholeLblWholeUnitAuxVoltL lblWholeUnitAuxVoltL { get; set; }
+        public TelletiaPrtWholeLblWholeUnitAuxVoltL lblWholeUnitAuxVoltL { get; set; } = new TelletiaPrtWholeLblWholeUnitAuxVoltL();
 
         public string lblWholeUnitCapMultCapL { get; set; } = "";
 
@@ -212,21 +212,21 @@ namespace Common
 
         public string lblWholeVoltL { get; set; } = "";
 
-        public TelletiaPrtWholePanelAuxPrt panelAuxPrt { get; set; }
+        public TelletiaPrtWholePanelAuxPrt panelAuxPrt { get; set; } = new TelletiaPrtWholePanelAuxPrt();
 
         public string panelCapMultEnd { get; set; } = "";
 
         public string panelCapPrt { get; set; } = "";
 
-        public TelletiaPrtWholePanelCurrPrt panelCurrPrt { get; set; }
+        public TelletiaPrtWholePanelCurrPrt panelCurrPrt { get; set; } = new TelletiaPrtWholePanelCurrPrt();
 
-        public TelletiaPrtWholePanelDfRecord panelDfRecord { get; set; }
+        public TelletiaPrtWholePanelDfRecord panelDfRecord { get; set; } = new TelletiaPrtWholePanelDfRecord();
 
-        public TelletiaPrtWholePanelPoVolt panelPoVolt { get; set; }
+        public TelletiaPrtWholePanelPoVolt panelPoVolt { get; set; } = new TelletiaPrtWholePanelPoVolt();
 
         public string panelPrtDelay { get; set; } = "";
 
-        public TelletiaPrtWholePanelSaveBefore panelSaveBefore { get; set; }
+        public TelletiaPrtWholePanelSaveBefore panelSaveBefore { get; set; } = new TelletiaPrtWholePanelSaveBefore();
 
         public string panelTail { get; set; } = "";
 
@@ -236,7 +236,7 @@ namespace Common
 
         public string panelVoltInspect { get; set; } = "";
 
-        public TelletiaPrtWholePanelVoltPrt panelVoltPrt { get; set; }
+        public TelletiaPrtWholePanelVoltPrt panelVoltPrt { get; set; } = new TelletiaPrtWholePanelVoltPrt();
 
         public string panelWhole { get; set; } = "";
 
@@ -336,13 +336,13 @@ namespace Common
 
         public string txtTempRise { get; set; } = "";
 
-        public TelletiaPrtWholeTxtWholeAuxTempH txtWholeAuxTempH { get; set; }
+        public TelletiaPrtWholeTxtWholeAuxTempH txtWholeAuxTempH { get; set; } = new TelletiaPrtWholeTxtWholeAuxTempH();
 
-        public TelletiaPrtWholeTxtWholeAuxTempL txtWholeAuxTempL { get; set; }
+        public TelletiaPrtWholeTxtWholeAuxTempL txtWholeAuxTempL { get; set; } = new TelletiaPrtWholeTxtWholeAuxTempL();
 
-        public TelletiaPrtWholeTxtWholeAuxVoltH txtWholeAuxVoltH { get; set; }
+        public TelletiaPrtWholeTxtWholeAuxVoltH txtWholeAuxVoltH { get; set; } = new TelletiaPrtWholeTxtWholeAuxVoltH();
 
-        public TelletiaPrtWholeTxtWholeAuxVoltL txtWholeAuxVoltL { get; set; }
+        public TelletiaPrtWholeTxtWholeAuxVoltL txtWholeAuxVoltL { get; set; } = new TelletiaPrtWholeTxtWholeAuxVoltL();
 
         public string txtWholeCapMultEndH { get; set; } = "";
 
