@@ -8,17 +8,19 @@ namespace Common
     /// </summary>
     public class RecordStep
     {
-        public RecordStepItem CurrRecord { get; set; }
+        public RecordStepItem CurrRecord { get; set; } = new RecordStepItem();
 
-        public string Low { get; set; } = "";
+        public double Low { get; set; }
 
         public RecordStep.type RecordType { get; set; }
 
-        public RecordStepItem TimeRecord { get; set; }
+        public RecordStepRecordType recordType { get; set; } = new RecordStepRecordType();
 
-        public string Upper { get; set; } = "";
+        public RecordStepItem TimeRecord { get; set; } = new RecordStepItem();
 
-        public RecordStepItem VoltRecord { get; set; }
+        public double Upper { get; set; }
+
+        public RecordStepItem VoltRecord { get; set; } = new RecordStepItem();
 
         public enum type
         {

@@ -12,13 +12,15 @@ namespace Common
 
         public string Creator { get; set; } = "";
 
-        public string GlobalPrt { get; set; } = "";
+        public SysGlobalPrt GlobalPrt { get; set; } = new SysGlobalPrt();
 
         public Guid GUID { get; set; }
 
         public bool IsCycleStart { get; set; }
 
-        public string ListStep { get; set; } = "";
+        public string ListGarravex { get; set; } = "";
+
+        public List<StepItem> ListStep { get; set; } = new List<StepItem>();
 
         public string MultCap { get; set; } = "";
 
@@ -26,7 +28,7 @@ namespace Common
 
         public string Remark { get; set; } = "";
 
-        public TelletiaPrtRest Rest { get; set; }
+        public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
 
         public string SN { get; set; } = "";
 
@@ -34,15 +36,37 @@ namespace Common
 
         public string StandardCap { get; set; } = "";
 
-        public string StartStepID { get; set; } = "";
+        public int StartStepID { get; set; }
 
         public string StepFileName { get; set; } = "";
 
-        public string StepType { get; set; } = "";
+        public StepType.type StepType { get; set; }
 
         public string TestName { get; set; } = "";
 
-        public string WholePrt { get; set; } = "";
+        public StepPrtItem WholePrt { get; set; } = new StepPrtItem();
 
+        public enum RateType
+        {
+            CRate = 0,
+            Crate = 1,
+            Current = 2,
+            MAh = 3,
+            Rate = 4,
+            RateType_P = 5,
+            SelfDeveloped1 = 6,
+            SelfDeveloped2 = 7,
+            SpecificCap_A = 8,
+            SpecificCap_g = 9,
+            Theory1 = 10,
+            Theory2 = 11,
+            Theory3 = 12,
+            Theory4 = 13,
+            Theory5 = 14,
+            Theory6 = 15,
+            Theory7 = 16,
+            Theory8 = 17,
+            g = 18,
+        }
     }
 }

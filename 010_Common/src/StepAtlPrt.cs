@@ -8,18 +8,20 @@ namespace Common
     /// </summary>
     public class StepAtlPrt
     {
-        public AtlPrtCCChg CCChg { get; set; }
+        public AtlPrtAtl Atl { get; set; } = new AtlPrtAtl();
 
-        public AtlPrtCCCVChg CCCVChg { get; set; }
+        public AtlPrtCCChg CCChg { get; set; } = new AtlPrtCCChg();
 
-        public AtlPrtCCDChg CCDChg { get; set; }
+        public AtlPrtCCCVChg CCCVChg { get; set; } = new AtlPrtCCCVChg();
 
-        public AtlPrtCVChg CVChg { get; set; }
+        public AtlPrtCCDChg CCDChg { get; set; } = new AtlPrtCCDChg();
 
-        public AtlPrtRest Rest { get; set; }
+        public AtlPrtCVChg CVChg { get; set; } = new AtlPrtCVChg();
 
-        public AtlPrtSafe Safe { get; set; }
+        public AtlPrtRest Rest { get; set; } = new AtlPrtRest();
 
-        public AtlPrtWhole Whole { get; set; }
+        public AtlPrtSafe Safe { get; set; } = new AtlPrtSafe();
+
+        public AtlPrtWhole Whole { get; set; } = new AtlPrtWhole();
     }
 }

@@ -8,9 +8,17 @@ namespace Common
     /// </summary>
     public class StepLimitItem
     {
+        public string auxCycleCount { get; set; } = "";
+
+        public string auxLimitCurrH { get; set; } = "";
+
+        public string auxLimitCurrL { get; set; } = "";
+
         public string auxLimitTempH { get; set; } = "";
 
         public string auxLimitTempL { get; set; } = "";
+
+        public string auxLimitTime { get; set; } = "";
 
         public string auxLimitVolt { get; set; } = "";
 
@@ -18,15 +26,23 @@ namespace Common
 
         public string auxLimitVoltL { get; set; } = "";
 
-        public BmsLimitParam BmsLimit { get; set; }
+        public string auxStartStepID { get; set; } = "";
+
+        public bool BmsCommTime { get; set; }
+
+        public BmsLimitParam BmsLimit { get; set; } = new BmsLimitParam();
 
         public string BmsPrtValue { get; set; } = "";
 
-        public ControlStep ctrlValue { get; set; }
+        public ControlStep ctrlValue { get; set; } = new ControlStep();
+
+        public bool CutoffAbsTime { get; set; }
 
         public string cutoffCurr { get; set; } = "";
 
         public string cutoffDV { get; set; } = "";
+
+        public string cutoffRate { get; set; } = "";
 
         public string cutoffSOC { get; set; } = "";
 
@@ -34,7 +50,13 @@ namespace Common
 
         public string cycleCount { get; set; } = "";
 
-        public FollowStep followValue { get; set; }
+        public string DicConditionBuf { get; set; } = "";
+
+        public bool dVdtValue { get; set; }
+
+        public bool Environment { get; set; }
+
+        public FollowStep followValue { get; set; } = new FollowStep();
 
         public string FormationPressure { get; set; } = "";
 
@@ -48,13 +70,17 @@ namespace Common
 
         public string limitEng { get; set; } = "";
 
-        public ConditionStep LimitExpression1 { get; set; }
+        public ConditionStep LimitExpression1 { get; set; } = new ConditionStep();
 
-        public ConditionStep LimitExpression2 { get; set; }
+        public ConditionStep LimitExpression2 { get; set; } = new ConditionStep();
 
         public string limitIr { get; set; } = "";
 
         public string limitPow { get; set; } = "";
+
+        public string limitRate { get; set; } = "";
+
+        public string limitTemp { get; set; } = "";
 
         public string limitTime { get; set; } = "";
 
@@ -66,20 +92,22 @@ namespace Common
 
         public List<string> ListSmbusCnd { get; set; } = new List<string>();
 
-        public PulseStep pulseValue { get; set; }
+        public PulseStep pulseValue { get; set; } = new PulseStep();
 
-        public RecordStep record1 { get; set; }
+        public RecordStep record1 { get; set; } = new RecordStep();
 
-        public RecordStep record2 { get; set; }
+        public RecordStep record2 { get; set; } = new RecordStep();
 
-        public RecordStep record3 { get; set; }
+        public RecordStep record3 { get; set; } = new RecordStep();
 
-        public SimStepParam simStep { get; set; }
+        public SimStepParam simStep { get; set; } = new SimStepParam();
 
-        public SlopeStep SlopeValue { get; set; }
+        public SlopeStep SlopeValue { get; set; } = new SlopeStep();
 
         public string startStepID { get; set; } = "";
 
-        public WaterCoolerParam WaterCooler { get; set; }
+        public string StepMinDuration { get; set; } = "";
+
+        public WaterCoolerParam WaterCooler { get; set; } = new WaterCoolerParam();
     }
 }

@@ -8,15 +8,27 @@ namespace Common
     /// </summary>
     public class TelletiaPrtCCChg
     {
+        public string auxDiffVolt { get; set; } = "";
+
         public string chg_time { get; set; } = "";
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed1 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed2 { get; set; } = new TelletiaVoltSectionPrt();
 
-        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; }
+        public TelletiaVoltSectionPrt chgVoltRiseSpeed3 { get; set; } = new TelletiaVoltSectionPrt();
+
+        public string cycleIR { get; set; } = "";
+
+        public string delayMainAux { get; set; } = "";
+
+        public string delayStep { get; set; } = "";
+
+        public string fristDelayEnable { get; set; } = "";
 
         public List<string> ListAdjacentVoltDrop { get; set; } = new List<string>();
+
+        public string mainAuxDiffVolt { get; set; } = "";
 
         public byte OpenNeedleBedWhenVoltChange { get; set; }
 
@@ -38,12 +50,12 @@ namespace Common
 
         public string VoltChange { get; set; } = "";
 
-        public ErrorCount VoltDropErrCount { get; set; }
+        public ErrorCount VoltDropErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
     }
 }

@@ -8,15 +8,27 @@ namespace Common
     /// </summary>
     public class TelletiaPrtCVChg
     {
-        public ErrorCount CurrRiseErrCount { get; set; }
+        public string auxDiffVolt { get; set; } = "";
 
-        public TelletiaWaveSectionPrt currWaveBias1 { get; set; }
+        public ErrorCount CurrRiseErrCount { get; set; } = new ErrorCount();
 
-        public TelletiaWaveSectionPrt currWaveBias2 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public TelletiaWaveSectionPrt currWaveBias3 { get; set; }
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
+
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
+
+        public string cycleIR { get; set; } = "";
+
+        public string delayMainAux { get; set; } = "";
+
+        public string delayStep { get; set; } = "";
+
+        public string fristDelayEnable { get; set; } = "";
 
         public List<string> ListCurrRiseSpeed { get; set; } = new List<string>();
+
+        public string mainAuxDiffVolt { get; set; } = "";
 
         public string P2Press { get; set; } = "";
 
