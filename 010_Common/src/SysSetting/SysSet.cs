@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Common
 {
@@ -146,6 +147,64 @@ namespace Common
             /// </summary>
             [IniConventionalAttributes]
             public bool UploadVersionInfo { get; set; }
+        }
+
+        /// <summary>
+        /// One changed setting: where it is (configName), which (setItem), and its value before and
+        /// after, as the settings file keeps them.
+        /// </summary>
+        [Serializable]
+        public class SysChangeInfo
+        {
+            public string configName { get; set; } = string.Empty;
+
+            public string setItem { get; set; } = string.Empty;
+
+            public string OriginalValue { get; set; } = string.Empty;
+
+            public string ModifyValue { get; set; } = string.Empty;
+        }
+
+        /// <summary>
+        /// The changes of one save of the system settings (written to the action log as JSON).
+        /// </summary>
+        [Serializable]
+        public class SysSetChangeInfo
+        {
+            public List<SysChangeInfo> listSysChangeInfo { get; set; } = new List<SysChangeInfo>();
+
+            /// <summary>
+            /// The text of a settings or item name: its resource string in the current language,
+            /// else the name.
+            /// </summary>
+            public static string Text(string name)
+            {
+                if (string.IsNullOrEmpty(name))
+                {
+                    return string.Empty;
+                }
+                string text = Common.Resource.Resource.ResourceManager.GetString(name, Common.Resource.Resource.Culture);
+                return string.IsNullOrEmpty(text) ? name : text;
+            }
+        }
+
+        /// <summary>
+        /// A test result uploaded for a cell: the capacitance and resistance with their pass flags.
+        /// </summary>
+        [Serializable]
+        public class UploadData
+        {
+            [IniConventionalAttributes]
+            public int captype { get; set; }
+
+            [IniConventionalAttributes]
+            public int restype { get; set; }
+
+            [IniConventionalAttributes]
+            public double capacitance { get; set; }
+
+            [IniConventionalAttributes]
+            public double resistance { get; set; }
         }
     }
 }

@@ -762,6 +762,46 @@ namespace Common
         }
 
         /// <summary>
+        /// The parts a custom file name may be made of, in the order they are offered.
+        /// </summary>
+        public static readonly List<CustomFileNameType> AllCustomFileNameType = new List<CustomFileNameType>((CustomFileNameType[])Enum.GetValues(typeof(CustomFileNameType)));
+
+        /// <summary>
+        /// Adds to list one entry for each setting (kept in the settings file) whose value differs in
+        /// newSet, with the value of this set and that of newSet.
+        /// </summary>
+        public void FindDifference(SystemSet newSet, ref List<SysSet.SysChangeInfo> list)
+        {
+            if (null == list)
+            {
+                list = new List<SysSet.SysChangeInfo>();
+            }
+            if (null == newSet)
+            {
+                return;
+            }
+            foreach (System.Reflection.PropertyInfo pinfo in typeof(SystemSet).GetProperties())
+            {
+                if (!pinfo.IsDefined(typeof(IniConventionalAttributes), true) || pinfo.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                string oldValue = IniAttribute.ToIniString(pinfo.GetValue(this, null), pinfo.PropertyType);
+                string newValue = IniAttribute.ToIniString(pinfo.GetValue(newSet, null), pinfo.PropertyType);
+                if (oldValue != newValue)
+                {
+                    list.Add(new SysSet.SysChangeInfo
+                    {
+                        configName = GetType().Name,
+                        setItem = pinfo.Name,
+                        OriginalValue = oldValue,
+                        ModifyValue = newValue,
+                    });
+                }
+            }
+        }
+
+        /// <summary>
         /// The text a start mode is shown (and its settings file named) by.
         /// </summary>
         public static string Text(StartMode mode)
