@@ -60,6 +60,33 @@ namespace Common
             自定义报表 = 44,
         }
 
+        /// <summary>
+        /// The columns of a DCIR report.
+        /// </summary>
+        public enum DcirParamType
+        {
+            STEP_ID1 = 0,
+            VOLT1 = 1,
+            CURR1 = 2,
+            STEP_ID2 = 3,
+            VOLT2 = 4,
+            CURR2 = 5,
+            DCIR = 6,
+            GRAPH = 7,
+            INFO = 8,
+            RESER = 9,
+        }
+
+        /// <summary>
+        /// The text file kinds data is exported as.
+        /// </summary>
+        public enum ExportFileType
+        {
+            CSV = 0,
+            CSV_UTF8 = 1,
+            Txt = 2,
+        }
+
         [IniConventionalAttributes]
         public bool ExportAux { get; set; }
 
