@@ -32,5 +32,17 @@ namespace Common.Tests
             Assert.Equal("01:02:05", unit.ToDisplayValueStr(3725, Unit.type.Time));
             Assert.Equal("3725", unit.ToBaseTimeStr("01:02:05"));
         }
+
+        [Fact]
+        public void MillisecondsAreShownAsClockTextAndReadBack()
+        {
+            Assert.Equal("02:00", SystemUnit.SetTimeDispaly(7200000, false, false));
+            Assert.Equal("1.02:03:04", SystemUnit.SetTimeDispaly(93784000, true, true));
+            Assert.Equal("26:03:04", SystemUnit.SetTimeDispaly(93784000, false, true));
+
+            Assert.Equal(93784000, SystemUnit.GetTimeFromDispaly("1.02:03:04", Unit.UnitIndex.TimeDisplay));
+            Assert.Equal(7200000, SystemUnit.GetTimeFromDispaly("02:00", Unit.UnitIndex.TimeDisplay));
+            Assert.Equal(90000, SystemUnit.GetTimeFromDispaly("1.5", Unit.UnitIndex.Min));
+        }
     }
 }

@@ -476,6 +476,68 @@ namespace Common
             return ToDisplayValueStr(ParseNumber(value), u, currRange, bRoundHalfUp, nRadio);
         }
 
+        /// <summary>
+        /// Milliseconds as clock text: "hh:mm:ss" (hours may pass 24), with the days in front
+        /// ("d.hh:mm:ss") when bDay is set, and without the seconds ("hh:mm") when bSecond is not.
+        /// </summary>
+        public static string SetTimeDispaly(double milliseconds, bool bDay, bool bSecond = true)
+        {
+            bool negative = milliseconds < 0;
+            long totalSeconds = (long)Math.Floor(Math.Abs(milliseconds) / 1000.0);
+            long days = bDay ? totalSeconds / 86400 : 0;
+            long hours = (totalSeconds - days * 86400) / 3600;
+            long minutes = totalSeconds / 60 % 60;
+            long seconds = totalSeconds % 60;
+            string text = string.Format(CultureInfo.InvariantCulture, "{0:00}:{1:00}", hours, minutes);
+            if (bSecond)
+            {
+                text += string.Format(CultureInfo.InvariantCulture, ":{0:00}", seconds);
+            }
+            if (bDay)
+            {
+                text = days.ToString(CultureInfo.InvariantCulture) + "." + text;
+            }
+            return negative ? "-" + text : text;
+        }
+
+        /// <summary>
+        /// Milliseconds from a time as SetTimeDispaly writes it ("d.hh:mm:ss", "hh:mm:ss", "hh:mm"),
+        /// or from a plain number in unit u; 0 for no text.
+        /// </summary>
+        public static long GetTimeFromDispaly(string text, Unit.UnitIndex u)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                return 0;
+            }
+            string s = text.Trim();
+            if (!s.Contains(":"))
+            {
+                double value = ParseNumber(s);
+                double seconds = IsClockUnit(u) ? value : Unit.ToBase(value, u);
+                return (long)Math.Round(seconds * 1000, MidpointRounding.AwayFromZero);
+            }
+            bool negative = s.StartsWith("-");
+            if (negative)
+            {
+                s = s.Substring(1);
+            }
+            long days = 0;
+            int dot = s.IndexOf('.');
+            if (dot > 0 && dot < s.IndexOf(':'))
+            {
+                days = long.Parse(s.Substring(0, dot), CultureInfo.InvariantCulture);
+                s = s.Substring(dot + 1);
+            }
+            string[] parts = s.Split(':');
+            double total = days * 86400;
+            total += double.Parse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture) * 3600;
+            total += (parts.Length > 1 ? double.Parse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture) : 0) * 60;
+            total += parts.Length > 2 ? double.Parse(parts[2], NumberStyles.Float, CultureInfo.InvariantCulture) : 0;
+            long ms = (long)Math.Round(total * 1000, MidpointRounding.AwayFromZero);
+            return negative ? -ms : ms;
+        }
+
         #endregion
 
         #region text
