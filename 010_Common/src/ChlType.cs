@@ -8,6 +8,12 @@ namespace Common
     /// </summary>
     public class ChlType
     {
+        /// <summary>
+        /// The first aux channel type: aux types are numbered from here in the order of the
+        /// protocol's data types (type - AI gives the data type).
+        /// </summary>
+        public const type AI = (type)100;
+
         public enum type
         {
             Default = 0,

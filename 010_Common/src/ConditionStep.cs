@@ -183,5 +183,24 @@ namespace Common
             GARRAVEX = 0,
             Smbus = 1,
         }
+
+        /// <summary>
+        /// The unit a condition's compare value is given in: a duration in seconds, a step
+        /// capacity in Ah, a power limit in W; every other condition compares a plain number.
+        /// </summary>
+        public static Unit.UnitIndex UnitIndex(type t)
+        {
+            switch (t)
+            {
+                case type.IfDuration:
+                    return Unit.UnitIndex.s;
+                case type.IfStepCurrCap:
+                case type.IfPowerCurrentCap:
+                    return Unit.UnitIndex.Ah;
+                case type.Special_Condition_LimitPow:
+                    return Unit.UnitIndex.W;
+            }
+            return Unit.UnitIndex.NONE;
+        }
     }
 }

@@ -471,6 +471,11 @@ namespace Common
 
         public PlcType PlcTypee { get; set; }
 
+        /// <summary>
+        /// The language each lower machine speaks, by lower machine number.
+        /// </summary>
+        public SysConfigParam.Language_Tpye[] XwjLanguage { get; set; } = new SysConfigParam.Language_Tpye[256];
+
         public PlcStatus PlcStatuss { get; set; } = new PlcStatus();
 
         public PlcStatusMTW PlcStatusMTWs { get; set; } = new PlcStatusMTW();

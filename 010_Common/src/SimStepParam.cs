@@ -14,7 +14,7 @@ namespace Common
 
         public int IndexLenth { get; set; }
 
-        public List<string> ListSimData { get; set; } = new List<string>();
+        public List<SimDataItem> ListSimData { get; set; } = new List<SimDataItem>();
 
         public string OldSimPath { get; set; } = "";
 
@@ -61,6 +61,47 @@ namespace Common
             Load = 2,
             curr = 3,
             pow = 4,
+        }
+
+        /// <summary>
+        /// The base (A, V, W ...) unit of the value's family; a value without a family counts as
+        /// current. The milli unit follows the base unit.
+        /// </summary>
+        Unit.UnitIndex ValueBaseUnit()
+        {
+            int family = (int)Unit.GetUnitType(ValueUnit);
+            if (family < 0x10 || family > 0x50)
+                family = 0x20;
+            return (Unit.UnitIndex)(family + (family == 0x50 ? 3 : 2));
+        }
+
+        /// <summary>
+        /// The time unit as the simulation file header numbers it: 0 milliseconds, otherwise
+        /// seconds.
+        /// </summary>
+        public void SetTimeUnit(int code)
+        {
+            TimeUnit = code == 0 ? Unit.UnitIndex.ms : Unit.UnitIndex.s;
+        }
+
+        public int GetTimeUnit()
+        {
+            return TimeUnit == Unit.UnitIndex.ms ? 0 : 1;
+        }
+
+        /// <summary>
+        /// The value unit as the simulation file header numbers it: 0 the milli unit (mA, mV,
+        /// mW), 1 the base unit.
+        /// </summary>
+        public void SetValueUnit(int code)
+        {
+            Unit.UnitIndex baseUnit = ValueBaseUnit();
+            ValueUnit = code == 0 ? (Unit.UnitIndex)((int)baseUnit + 1) : baseUnit;
+        }
+
+        public int GetValueUnit()
+        {
+            return (int)ValueUnit == (int)ValueBaseUnit() + 1 ? 0 : 1;
         }
     }
 }

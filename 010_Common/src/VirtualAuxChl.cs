@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Common
 {
@@ -8,5 +9,14 @@ namespace Common
     /// </summary>
     public class VirtualAuxChl : AuxChl
     {
+        /// <summary>
+        /// The last report came with another test number than the one before.
+        /// </summary>
+        public bool bTestIDChange { get; set; }
+
+        /// <summary>
+        /// The raw data of the last report.
+        /// </summary>
+        public List<byte> ListData { get; set; } = new List<byte>();
     }
 }

@@ -297,6 +297,55 @@ namespace Common
         }
 
         /// <summary>
+        /// The state a Plus device reports (BTSPLUS.TChStatus numbers, which the states 0 to 7
+        /// keep).
+        /// </summary>
+        public static type ToPlusType(uint n)
+        {
+            return (type)n;
+        }
+
+        /// <summary>
+        /// A test may be stopped while it runs, waits to run or waits in a reserved pause.
+        /// </summary>
+        public static bool AllowStop(type t)
+        {
+            return IsState(t, 1) || IsState(t, 5) || IsState(t, 7);
+        }
+
+        /// <summary>
+        /// As AllowStop; a paused test may also be stopped when the setting allows it.
+        /// </summary>
+        public static bool AllowStop(type t, DevType.type devType, bool allowStopWhenPause)
+        {
+            return AllowStop(t) || (allowStopWhenPause && IsState(t, 3));
+        }
+
+        /// <summary>
+        /// A running or paused test may jump to another step.
+        /// </summary>
+        public static bool AllowJump(type t)
+        {
+            return IsState(t, 1) || IsState(t, 3);
+        }
+
+        /// <summary>
+        /// A paused, protected or reserve-paused test may continue.
+        /// </summary>
+        public static bool AllowContinue(type t)
+        {
+            return IsState(t, 3) || IsState(t, 4) || IsState(t, 7);
+        }
+
+        /// <summary>
+        /// A channel's light may be switched while no test runs on it.
+        /// </summary>
+        public static bool AllowLight(type t)
+        {
+            return AllowStart(t) || IsState(t, 6);
+        }
+
+        /// <summary>
         /// A test may start on a channel that is idle, stopped or protected (not while it runs,
         /// pauses, waits to run or lights).
         /// </summary>
