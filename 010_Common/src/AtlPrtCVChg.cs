@@ -14,7 +14,7 @@ namespace Common
 
         public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public List<string> ListCurrRiseSpeed { get; set; } = new List<string>();
+        public List<TelletiaCurrSectionPrt> ListCurrRiseSpeed { get; set; } = new List<TelletiaCurrSectionPrt>();
 
         public string P2Press { get; set; } = "";
 

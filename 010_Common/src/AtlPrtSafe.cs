@@ -16,15 +16,15 @@ namespace Common
 
         public string fireTempL2 { get; set; } = "";
 
-        public string FP1 { get; set; } = "";
+        public SecondGroupFP1 FP1 { get; set; } = new SecondGroupFP1();
 
-        public string FP2 { get; set; } = "";
+        public SecondGroupFP1 FP2 { get; set; } = new SecondGroupFP1();
 
-        public string FP3 { get; set; } = "";
+        public SecondGroupFP3 FP3 { get; set; } = new SecondGroupFP3();
 
-        public string FP4 { get; set; } = "";
+        public SecondGroupFP4 FP4 { get; set; } = new SecondGroupFP4();
 
-        public string FP5 { get; set; } = "";
+        public SecondGroupFP4 FP5 { get; set; } = new SecondGroupFP4();
 
         public string FTD1 { get; set; } = "";
 
@@ -66,7 +66,7 @@ namespace Common
 
         public string FTU5 { get; set; } = "";
 
-        public string ListN2Group { get; set; } = "";
+        public List<ConditionStep> ListN2Group { get; set; } = new List<ConditionStep>();
 
         public string P1 { get; set; } = "";
 

@@ -472,6 +472,11 @@ namespace Common
         public PlcType PlcTypee { get; set; }
 
         /// <summary>
+        /// The device's channels bound to temperature box floors.
+        /// </summary>
+        public TempBoxMap TempMap { get; set; } = new TempBoxMap();
+
+        /// <summary>
         /// The language each lower machine speaks, by lower machine number.
         /// </summary>
         public SysConfigParam.Language_Tpye[] XwjLanguage { get; set; } = new SysConfigParam.Language_Tpye[256];

@@ -8,6 +8,6 @@ namespace Common
     /// </summary>
     public class ErrorCount
     {
-        public List<string> Count { get; set; } = new List<string>();
+        public List<byte> Count { get; set; } = new List<byte>();
     }
 }

@@ -12,12 +12,19 @@ namespace Common
 
         public List<string> ListPulse { get; set; } = new List<string>();
 
-        public string PulseType { get; set; } = "";
-
-        public PulseStepType type { get; set; } = new PulseStepType();
+        public PulseStep.type PulseType { get; set; }
 
         public string VoltH { get; set; } = "";
 
         public string VoltL { get; set; } = "";
+
+        public enum type
+        {
+            ByCurr = 0,
+            Current = 1,
+            CurrentPulse = 2,
+            Power = 3,
+            PulseTrain = 4,
+        }
     }
 }

@@ -12,8 +12,15 @@ namespace Common
 
         public List<string> ListSlopeItem { get; set; } = new List<string>();
 
-        public string SlopeType { get; set; } = "";
+        public SlopeStep.type SlopeType { get; set; }
 
-        public SlopeStepType type { get; set; } = new SlopeStepType();
+        public enum type
+        {
+            Current = 0,
+            CurrentSlope = 1,
+            Volt = 2,
+            Voltage = 3,
+            current = 4,
+        }
     }
 }

@@ -8,6 +8,6 @@ namespace Common
     /// </summary>
     public class StepItem9Cutoff
     {
-        public List<string> ListCutoff { get; set; } = new List<string>();
+        public List<CutoffValueItem> ListCutoff { get; set; } = new List<CutoffValueItem>();
     }
 }

@@ -12,7 +12,7 @@ namespace Common
 
         public string CycleStartID { get; set; } = "";
 
-        public List<string> ListStepValue { get; set; } = new List<string>();
+        public List<StepValueItem> ListStepValue { get; set; } = new List<StepValueItem>();
 
         public StepType.type StepType { get; set; }
     }

@@ -86,7 +86,7 @@ namespace Common
 
         public string limitVolt { get; set; } = "";
 
-        public string ListCondition { get; set; } = "";
+        public List<ConditionStep> ListCondition { get; set; } = new List<ConditionStep>();
 
         public List<string> ListGARRAVEX { get; set; } = new List<string>();
 

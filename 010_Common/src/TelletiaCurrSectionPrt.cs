@@ -4,25 +4,9 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// Settings of a step file: TelletiaCurrSectionPrt.
+    /// A current section protection: as a voltage section, on current.
     /// </summary>
-    public class TelletiaCurrSectionPrt
+    public class TelletiaCurrSectionPrt : TelletiaVoltSectionPrt
     {
-        public TelletiaCurrSectionPrt.CompareType Compare { get; set; }
-
-        public string Interval { get; set; } = "";
-
-        public double Low { get; set; }
-
-        public double Upper { get; set; }
-
-        public string Value { get; set; } = "";
-
-        public enum CompareType
-        {
-            LessAndEq = 0,
-            ccEqualGreatThan = 1,
-            ccLessThanEqual = 2,
-        }
     }
 }

@@ -26,7 +26,7 @@ namespace Common
 
         public string fristDelayEnable { get; set; } = "";
 
-        public List<string> ListAdjacentVoltDrop { get; set; } = new List<string>();
+        public List<TelletiaWaveSectionPrt> ListAdjacentVoltDrop { get; set; } = new List<TelletiaWaveSectionPrt>();
 
         public string mainAuxDiffVolt { get; set; } = "";
 

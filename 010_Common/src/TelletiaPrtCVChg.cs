@@ -26,7 +26,7 @@ namespace Common
 
         public string fristDelayEnable { get; set; } = "";
 
-        public List<string> ListCurrRiseSpeed { get; set; } = new List<string>();
+        public List<TelletiaCurrSectionPrt> ListCurrRiseSpeed { get; set; } = new List<TelletiaCurrSectionPrt>();
 
         public string mainAuxDiffVolt { get; set; } = "";
 

@@ -4,11 +4,11 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// Settings of a step file: TelletiaVoltSectionPrt.
+    /// A section protection: a value range, the interval it is checked over, and how the value compares.
     /// </summary>
     public class TelletiaVoltSectionPrt
     {
-        public TelletiaCurrSectionPrt.CompareType Compare { get; set; }
+        public TelletiaVoltSectionPrt.CompareType Compare { get; set; }
 
         public string Interval { get; set; } = "";
 

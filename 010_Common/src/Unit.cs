@@ -291,6 +291,7 @@ namespace Common
             MassGramg = 130,
             WeightIndex = 130,
             g = 130,
+            eU克 = 130,
             MgAm = 131,
             automass_mg = 131,
             mg = 131,
