@@ -91,5 +91,36 @@ namespace Common
 
         [IniConventionalAttributes]
         public bool AtlPrtApplyToAll { get; set; }
+
+        /// <summary>
+        /// The values the small, the large and the finished channel cells show.
+        /// </summary>
+        [IniConventionalAttributes]
+        public List<ChlViewDisplay.type> ListSmallChlViewDisplay { get; set; } = new List<ChlViewDisplay.type>
+        {
+            ChlViewDisplay.type.Volt, ChlViewDisplay.type.Curr, ChlViewDisplay.type.Cap, ChlViewDisplay.type.StepTime
+        };
+
+        [IniConventionalAttributes]
+        public List<ChlViewDisplay.type> ListLargeChlViewDisplay { get; set; } = new List<ChlViewDisplay.type>
+        {
+            ChlViewDisplay.type.Volt, ChlViewDisplay.type.Curr, ChlViewDisplay.type.Cap, ChlViewDisplay.type.Eng,
+            ChlViewDisplay.type.StepTime, ChlViewDisplay.type.TotalTime
+        };
+
+        [IniConventionalAttributes]
+        public List<ChlViewDisplay.type> ListBigFinishViewDisplay { get; set; } = new List<ChlViewDisplay.type>
+        {
+            ChlViewDisplay.type.FinishTime, ChlViewDisplay.type.TotalCap, ChlViewDisplay.type.TotalEng, ChlViewDisplay.type.TotalTime
+        };
+
+        /// <summary>
+        /// The auxiliary values (by name) the large and the small cells do not show.
+        /// </summary>
+        [IniConventionalAttributes]
+        public List<string> ListHideLargeAuxParam { get; set; } = new List<string>();
+
+        [IniConventionalAttributes]
+        public List<string> ListHideSmallAuxParam { get; set; } = new List<string>();
     }
 }
