@@ -122,5 +122,11 @@ namespace Common
 
         [IniConventionalAttributes]
         public List<string> ListHideSmallAuxParam { get; set; } = new List<string>();
+
+        /// <summary>
+        /// The skin of the WPF programs.
+        /// </summary>
+        [IniConventionalAttributes]
+        public AppSkinType AppSkinType { get; set; } = AppSkinType.Default;
     }
 }
