@@ -24,7 +24,7 @@ namespace DevComponents.DotNetBar
 
         public Bar()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
             Items = new SubItemsCollection(ItemsChanged);
             _strip = new ToolStrip();
             _strip.GripStyle = ToolStripGripStyle.Hidden;
@@ -48,9 +48,20 @@ namespace DevComponents.DotNetBar
 
         public ColorScheme ColorScheme { get; } = new ColorScheme();
 
-        public eBarType BarType { get; set; }
+        public eBarType BarType
+        {
+            get { return _barType; }
+            set { _barType = value; RefreshItems(); }
+        }
 
-        public bool MenuBar { get; set; }
+        public bool MenuBar
+        {
+            get { return _menuBar; }
+            set { _menuBar = value; RefreshItems(); }
+        }
+
+        private eBarType _barType;
+        private bool _menuBar;
 
         public bool Stretch { get; set; }
 
@@ -235,7 +246,7 @@ namespace DevComponents.DotNetBar
                 }
                 else
                 {
-                    ItemView.Fill(_strip, Items, this);
+                    ItemView.Fill(_strip, Items, this, MenuBar || BarType == eBarType.MenuBar);
                 }
             }
             finally

@@ -10,6 +10,12 @@ namespace DevComponents.DotNetBar
         /// <summary>Fills a strip with the views of the items.</summary>
         public static void Fill(ToolStrip strip, SubItemsCollection items, Control container)
         {
+            Fill(strip, items, container, false);
+        }
+
+        /// <summary>Fills a strip with the views of the items; on a menu bar the items are menu headers.</summary>
+        public static void Fill(ToolStrip strip, SubItemsCollection items, Control container, bool menuBar)
+        {
             strip.SuspendLayout();
             strip.Items.Clear();
             foreach (BaseItem item in items)
@@ -19,7 +25,7 @@ namespace DevComponents.DotNetBar
                     continue;
                 }
                 item.ContainerControl = container;
-                ToolStripItem view = Create(item, false, container);
+                ToolStripItem view = Create(item, menuBar && !(item is LabelItem), container);
                 if (item.ItemAlignment == eItemAlignment.Far)
                 {
                     view.Alignment = ToolStripItemAlignment.Right;
