@@ -195,12 +195,14 @@ namespace CommonCtrl
             _btnMin.Visible = _minBox;
             int top = Math.Max(0, (panelTitle.Height - 20) / 2);
             int x = panelTitle.Width - 4;
-            foreach (Control c in new Control[] { _btnClose, _btnMax, _btnMin, PictureBox_Set })
+            Control[] order = { _btnClose, _btnMax, _btnMin, PictureBox_Set };
+            bool[] shown = { true, _maxBox, _minBox, true };
+            for (int i = 0; i < order.Length; i++)
             {
-                if (c == PictureBox_Set || c.Visible)
+                if (shown[i])
                 {
-                    x -= c.Width;
-                    c.Location = new Point(x, top);
+                    x -= order[i].Width;
+                    order[i].Location = new Point(x, top);
                 }
             }
         }

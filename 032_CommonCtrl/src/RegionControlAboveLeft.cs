@@ -26,12 +26,14 @@ namespace CommonCtrl
         }
 
         /// <summary>
-        /// Outline of the bubble and its tail in client coordinates.
+        /// Outline of the bubble and its tail in client coordinates; extent 1 gives the outline
+        /// the border is drawn on, extent 0 the area the region covers (one pixel more, so the
+        /// right and bottom lines stay visible).
         /// </summary>
-        protected GraphicsPath GetBubblePath()
+        protected GraphicsPath GetBubblePath(int inset)
         {
-            int w = Math.Max(TailLeft + TailWidth + 2, Width - 1);
-            int h = Math.Max(TailHeight + 2, Height - 1 - TailHeight);
+            int w = Math.Max(TailLeft + TailWidth + 2, Width - inset);
+            int h = Math.Max(TailHeight + 2, Height - inset - TailHeight);
             GraphicsPath path = new GraphicsPath();
             path.AddLine(0, 0, w, 0);
             path.AddLine(w, 0, w, h);
@@ -46,25 +48,16 @@ namespace CommonCtrl
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            using (GraphicsPath path = GetBubblePath())
+            using (GraphicsPath path = GetBubblePath(0))
             {
-                // The region is one pixel larger so the right and bottom lines stay visible.
-                using (Matrix m = new Matrix())
-                {
-                    GraphicsPath grown = (GraphicsPath)path.Clone();
-                    grown.Widen(new Pen(Color.Black, 2));
-                    Region region = new Region(path);
-                    region.Union(grown);
-                    Region = region;
-                    grown.Dispose();
-                }
+                Region = new Region(path);
             }
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (GraphicsPath path = GetBubblePath())
+            using (GraphicsPath path = GetBubblePath(1))
             using (Pen pen = new Pen(BorderColor))
             {
                 e.Graphics.DrawPath(pen, path);

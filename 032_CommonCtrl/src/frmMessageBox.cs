@@ -12,10 +12,6 @@ namespace CommonCtrl
     /// </summary>
     public class frmMessageBox : Form
     {
-        private readonly Label _lblMessage;
-        private readonly PictureBox _picIcon;
-        private readonly FlowLayoutPanel _panelButtons;
-
         public frmMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             Text = caption ?? string.Empty;
@@ -24,37 +20,34 @@ namespace CommonCtrl
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Padding = new Padding(12);
 
-            _picIcon = new PictureBox();
-            _picIcon.Size = new Size(32, 32);
-            _picIcon.Location = new Point(12, 12);
+            const int margin = 12;
+            const int buttonWidth = 75;
+            const int buttonHeight = 26;
+            const int buttonGap = 6;
+
+            int textLeft = margin;
+            int contentBottom = margin;
             Icon sysIcon = GetSystemIcon(icon);
             if (sysIcon != null)
             {
-                _picIcon.Image = sysIcon.ToBitmap();
+                PictureBox picIcon = new PictureBox();
+                picIcon.Size = new Size(32, 32);
+                picIcon.Location = new Point(margin, margin);
+                picIcon.Image = sysIcon.ToBitmap();
+                Controls.Add(picIcon);
+                textLeft = picIcon.Right + margin;
+                contentBottom = picIcon.Bottom;
             }
-            else
-            {
-                _picIcon.Visible = false;
-            }
 
-            _lblMessage = new Label();
-            _lblMessage.AutoSize = true;
-            _lblMessage.MaximumSize = new Size(420, 0);
-            _lblMessage.Location = new Point(sysIcon != null ? 56 : 12, 18);
-            _lblMessage.Text = text ?? string.Empty;
-
-            _panelButtons = new FlowLayoutPanel();
-            _panelButtons.FlowDirection = FlowDirection.RightToLeft;
-            _panelButtons.AutoSize = true;
-            _panelButtons.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-
-            Controls.Add(_picIcon);
-            Controls.Add(_lblMessage);
-            Controls.Add(_panelButtons);
+            Label lblMessage = new Label();
+            lblMessage.AutoSize = true;
+            lblMessage.MaximumSize = new Size(420, 0);
+            lblMessage.Text = text ?? string.Empty;
+            lblMessage.Location = new Point(textLeft, margin + 8);
+            Controls.Add(lblMessage);
+            Size textSize = lblMessage.GetPreferredSize(new Size(420, 0));
+            contentBottom = Math.Max(contentBottom, lblMessage.Top + textSize.Height);
 
             List<Button> list = new List<Button>();
             foreach (DialogResult result in GetResults(buttons))
@@ -62,15 +55,22 @@ namespace CommonCtrl
                 Button btn = new Button();
                 btn.Text = GetButtonText(result);
                 btn.DialogResult = result;
-                btn.MinimumSize = new Size(75, 24);
-                btn.AutoSize = true;
+                btn.Size = new Size(buttonWidth, buttonHeight);
                 list.Add(btn);
+                Controls.Add(btn);
             }
-            // Right to left: the last button of the set stands at the right.
-            for (int i = list.Count - 1; i >= 0; i--)
+            int buttonsWidth = list.Count * buttonWidth + (list.Count - 1) * buttonGap;
+            int width = Math.Max(Math.Max(textLeft + textSize.Width, buttonsWidth) + margin, 240);
+            int buttonTop = contentBottom + margin;
+            // The buttons stand in a row at the bottom right, in the order of the set.
+            int x = width - margin - buttonsWidth;
+            foreach (Button btn in list)
             {
-                _panelButtons.Controls.Add(list[i]);
+                btn.Location = new Point(x, buttonTop);
+                x += buttonWidth + buttonGap;
             }
+            ClientSize = new Size(width, buttonTop + buttonHeight + margin);
+
             AcceptButton = list[0];
             DialogResult cancelResult = buttons == MessageBoxButtons.OK ? DialogResult.OK
                 : buttons == MessageBoxButtons.YesNo ? DialogResult.No
@@ -83,14 +83,6 @@ namespace CommonCtrl
                     CancelButton = btn;
                 }
             }
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            int textBottom = Math.Max(_lblMessage.Bottom, _picIcon.Visible ? _picIcon.Bottom : 0);
-            int width = Math.Max(_lblMessage.Right, _panelButtons.PreferredSize.Width);
-            _panelButtons.Location = new Point(Math.Max(12, width - _panelButtons.PreferredSize.Width), textBottom + 16);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
