@@ -41,7 +41,9 @@ namespace CommonCtrl
                 ctrl.RegexValue = col.RegexValue;
                 ctrl.ChDoubleLen = col.ChDoubleLen;
             }
-            ctrl.MaxLength = MaxInputLength;
+            // The column's MaxInputLength: callers set it on the column, and Mono does not pass it
+            // on to the cells.
+            ctrl.MaxLength = col != null ? col.MaxInputLength : MaxInputLength;
             ctrl.BorderStyle = BorderStyle.None;
             bool wrap = dataGridViewCellStyle.WrapMode == DataGridViewTriState.True;
             ctrl.AcceptsReturn = wrap;

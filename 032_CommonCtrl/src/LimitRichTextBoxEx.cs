@@ -12,9 +12,16 @@ namespace CommonCtrl
     public class LimitRichTextBoxEx : RichTextBox
     {
         /// <summary>
-        /// Never shown: it holds the rules and checks each new text.
+        /// Never shown: it holds the rules and checks each new text; as a hidden child its
+        /// messages show over this box.
         /// </summary>
         private readonly LimitTextBox _rules = new LimitTextBox();
+
+        public LimitRichTextBoxEx()
+        {
+            _rules.Visible = false;
+            Controls.Add(_rules);
+        }
         private string _textAccepted = string.Empty;
         private int _selStartAccepted;
         private bool _restoring;

@@ -151,5 +151,57 @@ namespace CommonCtrl.Tests
                 Assert.Equal("ab中c", box.Text);
             }
         }
-    }
+    
+        [Fact]
+        public void GridColumnEditsInALimitTextBoxWithTheColumnsRules()
+        {
+            using (Form form = new Form())
+            {
+                DataGridViewNF dgv = new DataGridViewNF();
+                DataGridViewLimitTextBoxColumn col = new DataGridViewLimitTextBoxColumn();
+                col.Name = "colCount";
+                col.TextInputType = LimitTextBox.InputType.UInt;
+                col.Max = 100;
+                col.MaxInputLength = 3;
+                dgv.Columns.Add(col);
+                dgv.Rows.Add("5");
+                form.Controls.Add(dgv);
+                form.Show();
+                Application.DoEvents();
+
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                Assert.True(dgv.BeginEdit(true));
+                LimitTextBox editor = Assert.IsAssignableFrom<LimitTextBox>(dgv.EditingControl);
+                Assert.Equal(LimitTextBox.InputType.UInt, editor.TextInputType);
+                Assert.Equal(100, editor.Max);
+                Assert.Equal(3, editor.MaxLength);
+                Assert.Equal("5", editor.Text);
+
+                // "5" then "-": refused as a signed value.
+                editor.SelectionStart = 1;
+                editor.SelectionLength = 0;
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(editor, new object[] { new KeyPressEventArgs('-') });
+                editor.Paste("-");
+                Assert.Equal("5", editor.Text);
+            }
+        }
+
+        [Fact]
+        public void RichTextBoxTakesBackTextOutsideItsPattern()
+        {
+            using (Form form = new Form())
+            {
+                LimitRichTextBoxEx rich = new LimitRichTextBoxEx();
+                rich.TextInputType = LimitTextBox.InputType.Custom;
+                rich.RegexValue = "^[0-9A-Fa-f\\s]+$";
+                form.Controls.Add(rich);
+                form.Show();
+                rich.Text = "0A 1B";
+                Assert.Equal("0A 1B", rich.Text);
+                rich.Text = "0A 1G";
+                Assert.Equal("0A 1B", rich.Text);
+            }
+        }
+}
 }
