@@ -6,7 +6,6 @@ using BTSZipSharp;
 using Common;
 using Common.Log;
 using Common.Resource;
-using CommonCtrlEx;
 
 using Interface;
 

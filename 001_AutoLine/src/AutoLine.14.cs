@@ -14,8 +14,6 @@ using Common.Pef.Result.Statis;
 using Common.Pef.Result.Step;
 using Common.Resource;
 using Common.XlsxStreamWriter;
-using CommonCtrl.WinForm.BinDingGrid;
-using CommonCtrlEx.WinForm;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.SS.UserModel;

@@ -34,7 +34,6 @@ using NwCali;
 using Common.BDMxandAPI.BDMData;
 using EasyModbus;
 using BTSData;
-using CommonCtrl.Class;
 using AutoLine.LTFUpLoadSPC;
 using System.Xml;
 using BatMes.Service.SDK.Contract;

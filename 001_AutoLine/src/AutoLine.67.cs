@@ -14,7 +14,6 @@ using Common;
 using Common.Log;
 using Common.Resource;
 
-using CommonCtrlEx.CommonDataGridView;
 
 using ChlCfgCheck;
 

@@ -19,7 +19,6 @@ using WCFManager;
 using System.Data.SqlClient;
 using BatMes.Service;
 using Keyence.AutoID.SDK;
-using CommonCtrlEx;
 using CATL.MES.CellTest;
 using System.Media;
 using ZwjList;

@@ -7,9 +7,7 @@ using Common;
 using Common.Nda;
 using Common.Nda.Curve;
 using CommonCtrl;
-using CommonCtrlEx;
 using Common.Resource;
-using CommonCtrl.Data;
 
 namespace Steps
 {

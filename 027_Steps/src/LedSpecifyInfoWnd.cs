@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
-using CommonCtrl.LanguageCtrl;
 using Common.Resource;
 
 namespace Steps

@@ -10,7 +10,6 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Diagnostics;
 using Common;
 using Common.Resource;
-using CommonCtrlEx;
 
 namespace Steps
 {

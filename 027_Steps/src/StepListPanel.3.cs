@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Common;
 using CommonCtrl;
-using CommonCtrlEx;
 
 namespace Steps
 {

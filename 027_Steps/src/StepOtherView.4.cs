@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonCtrl;
 using Common;
-using CommonCtrlEx;
 using Log;
 using Step;
 using GARRAVEX.Net;

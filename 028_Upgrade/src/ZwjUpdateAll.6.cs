@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
-using CommonCtrlEx;
 using Google.ProtocolBuffers;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;

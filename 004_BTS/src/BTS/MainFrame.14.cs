@@ -15,7 +15,6 @@ using Common;
 using Common.SysConfig;
 using DevComponents.AdvTree;
 using Network;
-using CommonCtrlEx;
 using Common.Define;
 using ExternalInterface;
 using ExternalInterface.Query.Builder;

@@ -15,7 +15,6 @@ using CommonMySql;
 using BTS.UserControlDeskEx;
 using CommonCtrl;
 using System.Globalization;
-using CommonCtrlEx;
 using System.Reflection.Emit;
 using System.Linq;
 using BTSDALib.Entities;

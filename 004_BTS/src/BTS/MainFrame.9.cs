@@ -27,7 +27,6 @@ using MySql.Data.MySqlClient;
 using BTS.TransferProhibitDevice.IqirViews;
 using System.Runtime.Remoting.Contexts;
 using BTS.Unit;
-using static CommonCtrl.TreeViewEx;
 using BTS.WFCPlay;
 using CellDataWCF;
 using BTS.ProgressUI;

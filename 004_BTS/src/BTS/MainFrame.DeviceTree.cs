@@ -5,7 +5,6 @@ using CommonCtrl;
 using DevComponents.AdvTree;
 using Common.Resource;
 using Network;
-using CommonCtrl.Tree;
 using Common.Bitmaps;
 using Common;
 using System.Diagnostics;

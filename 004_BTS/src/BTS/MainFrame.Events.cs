@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevComponents.AdvTree;
 using Network;
 using CommonCtrl;
-using CommonCtrl.Tree;
-using CommonCtrl.PropertyGridEx;
 using Common;
 using System.Linq;
 using BTS.ChlView;

@@ -17,7 +17,6 @@ using SysSet.LanguageManage;
 using BTSDALib;
 using CommonMySql;
 using CommonCtrl;
-using CommonCtrlEx;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;

@@ -11,7 +11,6 @@ using Step;
 using GARRAVEX.AutoReadGARRAVEX;
 using AutoLineLogistics.Static;
 using Regedit;
-using CommonCtrlEx.FormBak;
 using BTSCS;
 
 namespace BTS

@@ -25,7 +25,6 @@ using System.Diagnostics.Eventing.Reader;
 using CommonCtrl;
 using AutoLineLogistics.Static;
 using AutoLine.Zig352;
-using CommonCtrlEx;
 using Merry_BurninIn;
 using TextBox = System.Windows.Forms.TextBox;
 using AutoLine.Zig008;

@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using System.Web;
 using Log;
 using Common;
+using CommonCtrl;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using Network;

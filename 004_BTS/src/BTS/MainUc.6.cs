@@ -13,7 +13,6 @@ using AutoLine;
 using Common;
 using Common.Resource;
 using CommonCtrl;
-using CommonCtrlEx;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Bramedor.BTS.Service;
 using Network;

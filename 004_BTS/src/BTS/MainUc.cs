@@ -20,7 +20,6 @@ using DevComponents.DotNetBar;
 using System.Data.Common;
 using System.Net.Http;
 using Newtonsoft.Json;
-using CommonCtrlEx;
 using BTS.JobDispatch;
 using System.Net.NetworkInformation;
 using Merry_Dr;

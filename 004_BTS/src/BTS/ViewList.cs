@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using Common;
 using Network;
 using BTS.DownLoad;
-using CommonCtrl.LimitTextBox;
+using static CommonCtrl.LimitTextBox;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace BTS

@@ -9,7 +9,6 @@ using Common;
 using CommonCtrl;
 using BTS.User;
 using Common.Resource;
-using CommonCtrlEx;
 using static BTS.CurrentView.ViewList;
 using Common.StepXml;
 using static Common.BTSConstAndFunction;

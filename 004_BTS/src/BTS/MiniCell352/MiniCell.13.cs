@@ -4,7 +4,6 @@ using BTS.MiniCell.Dlg.ChannelInfoClasses;
 using Common;
 using Common.DevType;
 using Common.Resource;
-using CommonCtrl.FloorDgv61;
 using BTS.MiniCell.DataGridViewFormView;
 
 namespace BTS.MiniCell352

@@ -6,7 +6,6 @@ using AutoLine;
 using Common;
 using NwCaliUI;
 using System.Threading;
-using CommonCtrl.DataGridViewChoice;
 using System.Drawing;
 using System.Globalization;
 using System.Resources;

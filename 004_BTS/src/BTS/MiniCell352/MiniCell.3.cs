@@ -8,7 +8,6 @@ using Common.AutoLinePlusConfig;
 using Common.Elements;
 using Common.Resource;
 using Common.ScanCodeNS;
-using CommonCtrlEx.MyButton;
 using CommonMySqlNS;
 using System;
 using System.Collections.Generic;

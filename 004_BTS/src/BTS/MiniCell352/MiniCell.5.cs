@@ -26,8 +26,6 @@ using System.Collections.Concurrent;
 using Common.Data;
 using Common.Resource;
 using Log;
-using CommonCtrlEx.Info;
-using CommonCtrl.FlowChart;
 using Bramedor.BTS.Service;
 using BTSDALib;
 using System.Runtime.Serialization.Json;

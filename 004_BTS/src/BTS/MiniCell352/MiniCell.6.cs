@@ -9,7 +9,6 @@ using Common.Interface;
 using Common.Resource;
 using Common.SystemSet;
 using CommonCtrl;
-using CommonCtrlEx;
 using FireWall;
 using Merry_BurninIn;
 using Network;

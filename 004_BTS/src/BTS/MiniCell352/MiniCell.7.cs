@@ -11,8 +11,6 @@ using Common.Device;
 using Common.LogDataSheet;
 using Common.Resource;
 using Common.Util;
-using CommonCtrl.Message;
-using CommonCtrl.Utility;
 using Interface.Data;
 using NetworkBase;
 using Newtonsoft.Json;
@@ -36,11 +34,9 @@ using WXConfig = AutoLine.WXConfig;
 using Common.Alias;
 using Common.DataBase;
 using Network;
-using CommonCtrlEx.LogControl;
 using OfficeOpenXml;
 using System.Collections.Concurrent;
 using System.Data.SqlTypes;
-using CommonCtrl.OtherCtrl;
 using System.Data.Entity;
 using Common.Helper;
 using System.Net.NetworkInformation;
@@ -55,7 +51,6 @@ using Common.Inerface;
 using GARRAVEX.Net;
 using Common.ErrorList;
 using Common.Error;
-using CommonCtrl.HelpClass;
 using Merry_BurninIn;
 namespace BTS.MiniCell352
 {

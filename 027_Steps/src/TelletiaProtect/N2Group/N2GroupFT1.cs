@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using CommonCtrlEx.KeyBoard;
 using Unit = Common.Unit.UnitIndex;
 
 namespace Steps.TelletiaProtect.N2Group

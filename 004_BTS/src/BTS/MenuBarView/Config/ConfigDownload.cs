@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using Common.related;
-using CommonCtrl.Controls;
 using CommonCtrl.NwCtrlEx;
 using Common.Resource;
 

@@ -1,7 +1,6 @@
 using Common;
 using Common.Resource;
 using CommonCtrl;
-using CommonCtrlEx;
 using System.Windows.Forms;
 
 namespace BTS.MiniCell352.Config

@@ -12,7 +12,6 @@ using CommonCtrl;
 using CommonMySql;
 using NwCaliUI;
 using MySql.Data.MySqlClient;
-using CommonCtrlEx.OperateOutsideInterfaceEx.MessageStruct;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using BTS.Forms.Config;
 

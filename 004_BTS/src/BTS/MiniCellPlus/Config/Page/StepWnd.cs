@@ -1,5 +1,4 @@
 using CommonCtrl;
-using CommonCtrlEx;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.Collections.Generic;
