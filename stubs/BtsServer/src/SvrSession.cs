@@ -198,7 +198,7 @@ namespace BtsServer
 
             PacketGetSvrVer ver = new PacketGetSvrVer();
             ver.Version = ushort.MaxValue;
-            ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("BtsServer stand-in (2020.09.16)");
+            ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("BtsServer stand-in V2.048(2021.06.17)");
             Send(ver);
             LoggedIn = true;
         }
