@@ -297,6 +297,19 @@ namespace Network
             data.AddRange(value);
         }
 
+        /// <summary>
+        /// A fixed-size field: value cut or padded with zeros to size bytes.
+        /// </summary>
+        public static byte[] Fixed(byte[] value, int size)
+        {
+            byte[] field = new byte[size];
+            if (value != null)
+            {
+                Array.Copy(value, field, Math.Min(value.Length, size));
+            }
+            return field;
+        }
+
         private static void AddBytes(List<byte> data, byte[] bytes, bool bNetOrder)
         {
             // BitConverter gives the machine order, which is little-endian here.

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using Network;
+
+namespace BTSCS
+{
+    /// <summary>
+    /// Reply to resetting a channel's status.
+    /// </summary>
+    public class PacketResetChlStatusResp : PacketRespEx
+    {
+        public const ushort CMD = 0x8097;
+
+        private byte _channelID;
+        public byte ChannelID
+        {
+            get { return _channelID; }
+            set { _channelID = value; }
+        }
+
+        public PacketResetChlStatusResp()
+        {
+            _cmdEx = CMD;
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            EncodeValue(data, _channelID);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int iPos = DecodeHead(data);
+            iPos += DecodeValue(data, iPos, ref _channelID);
+            int iRet = DecodeTail(data, iPos);
+            if (iRet < 0) return iRet;
+            iPos += iRet;
+            return iPos;
+        }
+    }
+}
