@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using System.ComponentModel;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 
 namespace Curve
 {
@@ -409,7 +409,7 @@ namespace Curve
             // so the title has to be localized before this runs.
             if (strXName.Contains(Resource.time))
             {
-                GraphPane_.XAxis.Type = BTSGraph.AxisType.Date;
+                GraphPane_.XAxis.Type = ZedGraph.AxisType.Date;
                 GraphPane_.XAxis.Title.IsOmitMag = true;
                 // Marks X as ordered, so AddLineItem skips X rescaling and ResetScale reads only
                 // the end points.
@@ -417,13 +417,13 @@ namespace Curve
             }
             else if (strXName.Contains(Resource.cycleID) || strXName.Contains(Resource.Cycle))
             {
-                GraphPane_.XAxis.Type = BTSGraph.AxisType.Linear;
+                GraphPane_.XAxis.Type = ZedGraph.AxisType.Linear;
                 IsPointSet = false;
                 IsDrawPoint = true;
             }
             else
             {
-                GraphPane_.XAxis.Type = BTSGraph.AxisType.Linear;
+                GraphPane_.XAxis.Type = ZedGraph.AxisType.Linear;
 
                 string strXUnitName = Common.Unit.GetUnit(_XUnitIndex);
                 if (!string.IsNullOrWhiteSpace(strXUnitName))
@@ -490,19 +490,19 @@ namespace Curve
             GraphPane_.XAxis.MinorTic.IsOpposite = false;
             if (strXName.Contains(Resource.time))
             {
-                GraphPane_.XAxis.Type = BTSGraph.AxisType.Linear;
+                GraphPane_.XAxis.Type = ZedGraph.AxisType.Linear;
                 GraphPane_.XAxis.Title.Text = strXName + "(" + TimeUnit + ")";
                 _isXOrderly = true;
             }
             else if (strXName.Contains(Resource.cycleID) || strXName.Contains(Resource.Cycle))
             {
-                GraphPane_.XAxis.Type = BTSGraph.AxisType.Linear;
+                GraphPane_.XAxis.Type = ZedGraph.AxisType.Linear;
                 IsPointSet = false;
                 IsDrawPoint = true;
             }
             else
             {
-                GraphPane_.XAxis.Type = BTSGraph.AxisType.Linear;
+                GraphPane_.XAxis.Type = ZedGraph.AxisType.Linear;
 
                 string strXUnit = Common.Unit.GetUnit(_XUnitIndex);
                 if (!string.IsNullOrWhiteSpace(strXUnit))
