@@ -27,5 +27,13 @@ namespace Common
         public AdapterInfoReadFuns ReadFuns { get; set; } = new AdapterInfoReadFuns();
 
         public AdapterInfoWriteFuns WriteFuns { get; set; } = new AdapterInfoWriteFuns();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AdapterInfo Clone()
+        {
+            return StepXml.FromElement<AdapterInfo>(StepXml.ToElement("AdapterInfo", this));
+        }
     }
 }

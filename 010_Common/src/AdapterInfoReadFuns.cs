@@ -9,5 +9,13 @@ namespace Common
     public class AdapterInfoReadFuns
     {
         public List<string> ListReadFunItem { get; set; } = new List<string>();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AdapterInfoReadFuns Clone()
+        {
+            return StepXml.FromElement<AdapterInfoReadFuns>(StepXml.ToElement("AdapterInfoReadFuns", this));
+        }
     }
 }

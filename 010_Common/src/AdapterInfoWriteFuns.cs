@@ -9,5 +9,13 @@ namespace Common
     public class AdapterInfoWriteFuns
     {
         public List<string> ListWriteFunItem { get; set; } = new List<string>();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AdapterInfoWriteFuns Clone()
+        {
+            return StepXml.FromElement<AdapterInfoWriteFuns>(StepXml.ToElement("AdapterInfoWriteFuns", this));
+        }
     }
 }

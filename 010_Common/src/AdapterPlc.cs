@@ -37,5 +37,13 @@ namespace Common
         public string TempFollow { get; set; } = "";
 
         public string Type { get; set; } = "";
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AdapterPlc Clone()
+        {
+            return StepXml.FromElement<AdapterPlc>(StepXml.ToElement("AdapterPlc", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlCCCVChg
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlCCCVChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlCCCVChg>(StepXml.ToElement("AtlPrtAtlCCCVChg", this));
+        }
     }
 }

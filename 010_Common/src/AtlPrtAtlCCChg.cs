@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlCCChg
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlCCChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlCCChg>(StepXml.ToElement("AtlPrtAtlCCChg", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlCCDChg
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlCCDChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlCCDChg>(StepXml.ToElement("AtlPrtAtlCCDChg", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlCVChg
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlCVChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlCVChg>(StepXml.ToElement("AtlPrtAtlCVChg", this));
+        }
     }
 }

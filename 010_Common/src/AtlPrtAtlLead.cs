@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlLead
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlLead Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlLead>(StepXml.ToElement("AtlPrtAtlLead", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlOther
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlOther Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlOther>(StepXml.ToElement("AtlPrtAtlOther", this));
+        }
     }
 }

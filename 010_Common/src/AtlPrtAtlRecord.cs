@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlRecord
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlRecord Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlRecord>(StepXml.ToElement("AtlPrtAtlRecord", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlRest
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlRest Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlRest>(StepXml.ToElement("AtlPrtAtlRest", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlSafe
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlSafe Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlSafe>(StepXml.ToElement("AtlPrtAtlSafe", this));
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class AtlPrtAtlWhole
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtAtlWhole Clone()
+        {
+            return StepXml.FromElement<AtlPrtAtlWhole>(StepXml.ToElement("AtlPrtAtlWhole", this));
+        }
     }
 }

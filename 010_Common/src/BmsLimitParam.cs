@@ -9,5 +9,13 @@ namespace Common
     public class BmsLimitParam
     {
         public List<string> ListSigLimit { get; set; } = new List<string>();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public BmsLimitParam Clone()
+        {
+            return StepXml.FromElement<BmsLimitParam>(StepXml.ToElement("BmsLimitParam", this));
+        }
     }
 }

@@ -202,5 +202,76 @@ namespace Common
             }
             return Unit.UnitIndex.NONE;
         }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public ConditionStep Clone()
+        {
+            return StepXml.FromElement<ConditionStep>(StepXml.ToElement("ConditionStep", this));
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(jumpType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(LimitConditionType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(SetType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(FuncType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(CndType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static type TextToType(string text)
+        {
+            type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(type);
+        }
+
+        /// <summary>
+        /// The FuncType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static FuncType TextToFuncType(string text)
+        {
+            FuncType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(FuncType);
+        }
+
+        /// <summary>
+        /// The jumpType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static jumpType TextToJumpType(string text)
+        {
+            jumpType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(jumpType);
+        }
     }
 }

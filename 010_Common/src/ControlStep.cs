@@ -170,5 +170,135 @@ namespace Common
         {
             None = 0,
         }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public ControlStep Clone()
+        {
+            return StepXml.FromElement<ControlStep>(StepXml.ToElement("ControlStep", this));
+        }
+
+        public static string Text(CtrlJumpType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(CtrlType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(ModeOpenCloseType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(OcvModeType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(VacuumStyle t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(VacuumType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(PolarStatusType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(ThicknessAction t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(ChlStatusType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The CtrlJumpType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static CtrlJumpType TextToCtrlJumpType(string text)
+        {
+            CtrlJumpType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(CtrlJumpType);
+        }
+
+        /// <summary>
+        /// The CtrlType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static CtrlType TextToCtrlType(string text)
+        {
+            CtrlType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(CtrlType);
+        }
+
+        /// <summary>
+        /// The VacuumType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static VacuumType TextToVacuumType(string text)
+        {
+            VacuumType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(VacuumType);
+        }
+
+        /// <summary>
+        /// The VacuumStyle a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static VacuumStyle TextToVacuumStyle(string text)
+        {
+            VacuumStyle t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(VacuumStyle);
+        }
+
+        /// <summary>
+        /// The ModeOpenCloseType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static ModeOpenCloseType TextToModeOpenCloseType(string text)
+        {
+            ModeOpenCloseType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(ModeOpenCloseType);
+        }
+
+        /// <summary>
+        /// The PolarStatusType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static PolarStatusType TextToPolarStatusType(string text)
+        {
+            PolarStatusType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(PolarStatusType);
+        }
+
+        /// <summary>
+        /// The ThicknessAction a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static ThicknessAction TextToThick(string text)
+        {
+            ThicknessAction t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(ThicknessAction);
+        }
     }
 }

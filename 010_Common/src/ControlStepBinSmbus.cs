@@ -8,5 +8,13 @@ namespace Common
     /// </summary>
     public class ControlStepBinSmbus
     {
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public ControlStepBinSmbus Clone()
+        {
+            return StepXml.FromElement<ControlStepBinSmbus>(StepXml.ToElement("ControlStepBinSmbus", this));
+        }
     }
 }

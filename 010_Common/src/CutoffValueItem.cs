@@ -44,5 +44,53 @@ namespace Common
             time = 5,
             volt = 6,
         }
+
+        public static string Text(Action t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(Type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The Type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static Type TextToType(string text)
+        {
+            Type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(Type);
+        }
+
+        /// <summary>
+        /// The Action a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static Action TextToAction(string text)
+        {
+            Action t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(Action);
+        }
+
+        /// <summary>
+        /// Every Type, in number order.
+        /// </summary>
+        public static List<Type> GetAllType(StepType.type stepType)
+        {
+            return new List<Type>((Type[])Enum.GetValues(typeof(Type)));
+        }
+
+        /// <summary>
+        /// Every Action, in number order.
+        /// </summary>
+        public static List<Action> GetAllAction()
+        {
+            return new List<Action>((Action[])Enum.GetValues(typeof(Action)));
+        }
     }
 }

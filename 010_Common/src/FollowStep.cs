@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class FollowStep
     {
-        public string CurrFollow { get; set; } = "";
+        public FollowStep.FollowStepItem CurrFollow { get; set; }
 
         public string Cutoff { get; set; } = "";
 
@@ -18,9 +18,7 @@ namespace Common
 
         public string DefaultFollowType { get; set; } = "";
 
-        public FollowStepFollowType FollowType { get; set; } = new FollowStepFollowType();
-
-        public string FolType { get; set; } = "";
+        public FollowStep.FollowType FolType { get; set; }
 
         public bool HasCurrFollow { get; set; }
 
@@ -40,7 +38,7 @@ namespace Common
 
         public string OutputMin { get; set; } = "";
 
-        public string PowerFollow { get; set; } = "";
+        public FollowStep.FollowStepItem PowerFollow { get; set; }
 
         public uint SigGlobal { get; set; }
 
@@ -52,10 +50,58 @@ namespace Common
 
         public int UnitIndex { get; set; }
 
-        public string VoltFollow { get; set; } = "";
+        public FollowStep.FollowStepItem VoltFollow { get; set; }
 
+        /// <summary>
+        /// One followed signal: where it comes from, its unit and start value, the output range
+        /// and the cut-off.
+        /// </summary>
         public class FollowStepItem
         {
+            public uint SigGlobal { get; set; }
+
+            public string SigName { get; set; } = "";
+
+            public string SigUnit { get; set; } = "";
+
+            public string InitialValue { get; set; } = "";
+
+            public string OutputMax { get; set; } = "";
+
+            public string OutputMin { get; set; } = "";
+
+            public string Cutoff { get; set; } = "";
+
+            public string CutoffDeviation { get; set; } = "";
+        }
+
+        public enum FollowType
+        {
+            None = 0,
+            Unknown = 0,
+            Current = 1,
+            FixedInput = 2,
+            FixedOutput = 3,
+            FollowCurrent = 4,
+            FollowPower = 5,
+            Ic = 6,
+            Ie = 7,
+            Power = 8,
+            Vdm = 9,
+            Voltage = 10,
+        }
+
+        public static string Text(FollowType t)
+        {
+            return t.ToString();
+        }
+
+        public static FollowType TextToFollowType(string text)
+        {
+            FollowType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(FollowType);
         }
     }
 }

@@ -26,5 +26,10 @@ namespace Common
             Power = 3,
             PulseTrain = 4,
         }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
     }
 }

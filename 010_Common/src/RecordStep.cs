@@ -30,5 +30,21 @@ namespace Common
             Time = 3,
             Volt = 4,
         }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static type TextToType(string text)
+        {
+            type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(type);
+        }
     }
 }

@@ -22,5 +22,10 @@ namespace Common
             Voltage = 3,
             current = 4,
         }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
     }
 }

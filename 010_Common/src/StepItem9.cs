@@ -19,5 +19,13 @@ namespace Common
         public int StepID { get; set; }
 
         public StepItem9StepValuee StepValuee { get; set; } = new StepItem9StepValuee();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public StepItem9 Clone()
+        {
+            return StepXml.FromElement<StepItem9>(StepXml.ToElement("StepItem9", this));
+        }
     }
 }

@@ -40,5 +40,29 @@ namespace Common
             record = 17,
             volt = 18,
         }
+
+        public static string Text(Type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The Type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static Type TextToType(string text)
+        {
+            Type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(Type);
+        }
+
+        /// <summary>
+        /// Every Type, in number order.
+        /// </summary>
+        public static List<Type> GetAllType(StepType.type stepType)
+        {
+            return new List<Type>((Type[])Enum.GetValues(typeof(Type)));
+        }
     }
 }

@@ -23,5 +23,13 @@ namespace Common
         public string Safe { get; set; } = "";
 
         public TelletiaPrtWhole Whole { get; set; } = new TelletiaPrtWhole();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public TelletiaPrt Clone()
+        {
+            return StepXml.FromElement<TelletiaPrt>(StepXml.ToElement("TelletiaPrt", this));
+        }
     }
 }
