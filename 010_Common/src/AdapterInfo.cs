@@ -24,8 +24,16 @@ namespace Common
 
         public string ListWriteElement { get; set; } = "";
 
-        public AdapterInfoReadFuns ReadFuns { get; set; }
+        public AdapterInfoReadFuns ReadFuns { get; set; } = new AdapterInfoReadFuns();
 
-        public AdapterInfoWriteFuns WriteFuns { get; set; }
+        public AdapterInfoWriteFuns WriteFuns { get; set; } = new AdapterInfoWriteFuns();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AdapterInfo Clone()
+        {
+            return StepXml.FromElement<AdapterInfo>(StepXml.ToElement("AdapterInfo", this));
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace Common
 
         public string Function { get; set; } = "";
 
-        public ConditionStepFunctionID FunctionID { get; set; }
+        public ConditionStepFunctionID FunctionID { get; set; } = new ConditionStepFunctionID();
 
         public ConditionStep.SetType GlobleType { get; set; }
 
@@ -182,6 +182,96 @@ namespace Common
         {
             GARRAVEX = 0,
             Smbus = 1,
+        }
+
+        /// <summary>
+        /// The unit a condition's compare value is given in: a duration in seconds, a step
+        /// capacity in Ah, a power limit in W; every other condition compares a plain number.
+        /// </summary>
+        public static Unit.UnitIndex UnitIndex(type t)
+        {
+            switch (t)
+            {
+                case type.IfDuration:
+                    return Unit.UnitIndex.s;
+                case type.IfStepCurrCap:
+                case type.IfPowerCurrentCap:
+                    return Unit.UnitIndex.Ah;
+                case type.Special_Condition_LimitPow:
+                    return Unit.UnitIndex.W;
+            }
+            return Unit.UnitIndex.NONE;
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public ConditionStep Clone()
+        {
+            return StepXml.FromElement<ConditionStep>(StepXml.ToElement("ConditionStep", this));
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(jumpType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(LimitConditionType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(SetType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(FuncType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(CndType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static type TextToType(string text)
+        {
+            type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(type);
+        }
+
+        /// <summary>
+        /// The FuncType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static FuncType TextToFuncType(string text)
+        {
+            FuncType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(FuncType);
+        }
+
+        /// <summary>
+        /// The jumpType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static jumpType TextToJumpType(string text)
+        {
+            jumpType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(jumpType);
         }
     }
 }

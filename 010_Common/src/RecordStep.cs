@@ -8,19 +8,19 @@ namespace Common
     /// </summary>
     public class RecordStep
     {
-        public RecordStepItem CurrRecord { get; set; }
+        public RecordStepItem CurrRecord { get; set; } = new RecordStepItem();
 
         public double Low { get; set; }
 
         public RecordStep.type RecordType { get; set; }
 
-        public RecordStepRecordType recordType { get; set; }
+        public RecordStepRecordType recordType { get; set; } = new RecordStepRecordType();
 
-        public RecordStepItem TimeRecord { get; set; }
+        public RecordStepItem TimeRecord { get; set; } = new RecordStepItem();
 
         public double Upper { get; set; }
 
-        public RecordStepItem VoltRecord { get; set; }
+        public RecordStepItem VoltRecord { get; set; } = new RecordStepItem();
 
         public enum type
         {
@@ -29,6 +29,22 @@ namespace Common
             DetalVolt = 2,
             Time = 3,
             Volt = 4,
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static type TextToType(string text)
+        {
+            type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(type);
         }
     }
 }

@@ -12,8 +12,20 @@ namespace Common
 
         public List<string> ListSlopeItem { get; set; } = new List<string>();
 
-        public string SlopeType { get; set; } = "";
+        public SlopeStep.type SlopeType { get; set; }
 
-        public SlopeStepType type { get; set; }
+        public enum type
+        {
+            Current = 0,
+            CurrentSlope = 1,
+            Volt = 2,
+            Voltage = 3,
+            current = 4,
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
     }
 }
