@@ -142,6 +142,58 @@ namespace Common
         /// </summary>
         public bool bRequery { get; set; }
 
+        /// <summary>
+        /// Unit and channel numbers as the user counts them (from 1).
+        /// </summary>
+        public int UnitIDDisplay
+        {
+            get { return UnitID + 1; }
+        }
+
+        public int ChlIDDisplay
+        {
+            get { return ChlID + 1; }
+        }
+
+        /// <summary>
+        /// The charge current range of the channel together with the channels running in
+        /// parallel with it (a 10 A channel with two 10 A parallel channels gives 30).
+        /// </summary>
+        public float ChgParalRange
+        {
+            get
+            {
+                float range = Unit.GetCurrRange(ChgCurrRange);
+                foreach (Channel chl in ParallChls)
+                {
+                    if (chl != null && chl != this)
+                        range += Unit.GetCurrRange(chl.ChgCurrRange);
+                }
+                return range;
+            }
+        }
+
+        /// <summary>
+        /// The communication boxes the channel is wired to: CAN and RS485 ports, box MAC and IP
+        /// addresses.
+        /// </summary>
+        public List<int> ListCan { get; set; } = new List<int>();
+
+        public List<int> ListRs485 { get; set; } = new List<int>();
+
+        public List<string> ListMac { get; set; } = new List<string>();
+
+        public List<string> ListBoxIP { get; set; } = new List<string>();
+
+        /// <summary>
+        /// The channel as the user names it: device, unit and channel numbers counted from 1
+        /// for unit and channel.
+        /// </summary>
+        public string devUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevID, UnitIDDisplay, ChlIDDisplay);
+        }
+
         public override string ToString()
         {
             return string.Format("{0}-{1}-{2}-{3}", DevType, DevID, UnitID, ChlID);

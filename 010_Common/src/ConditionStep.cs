@@ -146,6 +146,7 @@ namespace Common
             nextLoop = 65505,
             smbus0 = 65506,
             stepBase = 65507,
+            其_步 = 1,
         }
 
         public enum LimitConditionType

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class ControlStep
     {
-        public SMBUS BinSmbus { get; set; }
+        public SMBUS BinSmbus { get; set; } = new SMBUS();
 
         public uint CloseTime { get; set; }
 

@@ -222,6 +222,10 @@ namespace Common
             PLUS4000_4S = 208,
             PLUS4000_8S = 209,
             Plus = 210,
+            floor_中间数据 = 211,
+            充放电化成 = 212,
+            分容控温 = 213,
+            失效检测 = 214,
         }
 
         /// <summary>

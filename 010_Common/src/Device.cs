@@ -472,6 +472,24 @@ namespace Common
         public PlcType PlcTypee { get; set; }
 
         /// <summary>
+        /// The adapter (external device) settings of the device.
+        /// </summary>
+        public bool EnableAdapter { get; set; }
+
+        public bool EnableAdapterFun { get; set; }
+
+        public DevType.AdapterTypes AdapterType { get; set; }
+
+        public string AdapterZwjIp { get; set; } = "";
+
+        /// <summary>
+        /// Functions the device's firmware offers.
+        /// </summary>
+        public bool EnalbeCycleIRSingleParam { get; set; }
+
+        public bool EnableBmsCommTimeAdjacentInterval { get; set; }
+
+        /// <summary>
         /// The device's channels bound to temperature box floors.
         /// </summary>
         public TempBoxMap TempMap { get; set; } = new TempBoxMap();

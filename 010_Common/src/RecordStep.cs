@@ -14,8 +14,6 @@ namespace Common
 
         public RecordStep.type RecordType { get; set; }
 
-        public RecordStepRecordType recordType { get; set; } = new RecordStepRecordType();
-
         public RecordStepItem TimeRecord { get; set; } = new RecordStepItem();
 
         public double Upper { get; set; }
@@ -29,6 +27,7 @@ namespace Common
             DetalVolt = 2,
             Time = 3,
             Volt = 4,
+            比例温度测试 = 5,
         }
 
         public static string Text(type t)
@@ -45,6 +44,17 @@ namespace Common
             if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
                 return t;
             return default(type);
+        }
+
+        public enum recordType
+        {
+
+            分档MLC取整 = 1,
+
+            无 = 2,
+
+            比例温度测试 = 3,
+
         }
     }
 }

@@ -4,10 +4,11 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// SMBus (battery management bus) data items a step reads or writes.
+    /// The SMBus (battery management bus) setup of a channel: the chips and data items it reads or writes.
     /// </summary>
     public class SMBUS
     {
+
         public enum RwType
         {
             NONE = 0,

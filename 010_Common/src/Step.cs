@@ -48,25 +48,58 @@ namespace Common
 
         public enum RateType
         {
-            CRate = 0,
+            Current = 0,
+            CRate = 1,
             Crate = 1,
-            Current = 2,
-            MAh = 3,
-            Rate = 4,
+            Rate = 1,
+            MAh = 2,
+            SpecificCap_A = 3,
+            SpecificCap_g = 4,
+            g = 4,
             RateType_P = 5,
             SelfDeveloped1 = 6,
             SelfDeveloped2 = 7,
-            SpecificCap_A = 8,
-            SpecificCap_g = 9,
-            Theory1 = 10,
-            Theory2 = 11,
-            Theory3 = 12,
-            Theory4 = 13,
-            Theory5 = 14,
-            Theory6 = 15,
-            Theory7 = 16,
-            Theory8 = 17,
-            g = 18,
+            Theory1 = 8,
+            Theory2 = 9,
+            Theory3 = 10,
+            Theory4 = 11,
+            Theory5 = 12,
+            Theory6 = 13,
+            Theory7 = 14,
+            Theory8 = 15,
+        }
+
+        /// <summary>
+        /// Steps given as a rate of the capacity rather than as a current.
+        /// </summary>
+        public static bool IsRateModee(RateType t)
+        {
+            return t != RateType.Current;
+        }
+
+        /// <summary>
+        /// How the steps give their current: as a current outside rate mode; in rate mode as a
+        /// specific rate (per gram) when asked for or when the battery mass is given in a mass
+        /// unit, else as a C rate.
+        /// </summary>
+        public static RateType GetRateType(Unit.UnitIndex massUnit, bool rateMode, bool specificCap)
+        {
+            if (!rateMode)
+                return RateType.Current;
+            if (specificCap || (int)Unit.GetUnitType(massUnit) == 0x80)
+                return RateType.SpecificCap_g;
+            return RateType.CRate;
+        }
+
+        /// <summary>
+        /// How many steps a step file may have on a device: 9S and Plus devices number steps in
+        /// two bytes, older devices in one.
+        /// </summary>
+        public static int MaxStepCount(DevType.type devType)
+        {
+            if (DevType.Is9S(devType) || DevType.IsPlus(devType))
+                return 65535;
+            return 255;
         }
     }
 }

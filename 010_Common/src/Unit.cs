@@ -27,6 +27,7 @@ namespace Common
             NONE = 0,
             NULL = 0,
             None = 0,
+            无单位 = 0,
             PERCENTAGE = 0,
             PHASE = 0,
             PRC = 0,
@@ -67,6 +68,9 @@ namespace Common
             Sec_3 = 3,
             Second = 3,
             SecondDefault = 3,
+            SecondsUnit = 3,
+            时间1 = 3,
+            时间s_4 = 3,
             Seconds = 3,
             StepTime = 3,
             T = 3,
@@ -161,6 +165,7 @@ namespace Common
             AMPERE_SECOND = 34,
             A_30V = 34,
             Ampere = 34,
+            电流电量显示_4 = 34,
             BOX_CURR_RANGE = 34,
             CUR = 34,
             CURR = 34,
@@ -279,6 +284,7 @@ namespace Common
             U_TEMP_START = 113,
             Unit_Temp = 113,
             degC = 113,
+            温度5 = 113,
             idxParaTemp = 113,
             tempUnit = 113,
             unitTemp = 113,
@@ -318,6 +324,7 @@ namespace Common
             kPa = 162,
             kp = 162,
             kpa = 162,
+            压力1 = 162,
             m = 182,
             mAh_g = 193,
             AhKgAm = 194,
@@ -333,6 +340,13 @@ namespace Common
             automaticQ = 0xFE07,
             BOX_SPLIT_FLOW = 0xFFF4,
             FlowIndex = 0xFFF4,
+            U度 = 113,
+            U秒 = 3,
+            时间 = 3,
+            时间秒 = 3,
+            电池容量005 = 50,
+            电池能量006 = 66,
+            负压 = 162,
         }
 
         /// <summary>
@@ -547,6 +561,9 @@ namespace Common
             reserved = 0xFFFF,
             type_NULL = 0xFFFF,
             uUnit = 0xFFFF,
+            无 = 0xFFFF,
+            电压 = 16,
+            电流 = 32,
         }
 
         /// <summary>
@@ -666,6 +683,16 @@ namespace Common
         }
 
         /// <summary>
+        /// The name of a unit family ("" for none).
+        /// </summary>
+        public static string Text(type t)
+        {
+            if ((int)t == 0xFFFF)
+                return "";
+            return t.ToString();
+        }
+
+        /// <summary>
         /// The text shown for a unit, "" for none or an unknown one.
         /// </summary>
         public static string GetUnit(UnitIndex u)
@@ -760,13 +787,15 @@ namespace Common
         }
 
         /// <summary>
-        /// A current range as the device gives it (in A, as a float) with the float's tail cut
-        /// off, so that two raw values of the same range compare equal and print alike
-        /// (9.99999905 gives 10).
+        /// A current range as the device gives it, in A. Devices give ranges below 1 A as
+        /// negative numbers of mA (-500 is 0.5 A), so that two raw values of the same range
+        /// compare equal once they go through here. The float's tail is cut off (9.99999905
+        /// gives 10).
         /// </summary>
         public static float GetCurrRange(float range)
         {
-            return (float)Math.Round((decimal)range, 4);
+            double a = range < 0 ? -range / 1000.0 : range;
+            return (float)Math.Round(a, 4);
         }
 
         public static float GetCurrRange(double range)
@@ -775,18 +804,26 @@ namespace Common
         }
 
         /// <summary>
+        /// A current range in A back in the device's form: in mA, negative, for a range given in
+        /// mA (milliRange), else in whole A.
+        /// </summary>
+        public static int GetBaseCurrRange(double range, bool milliRange)
+        {
+            if (milliRange)
+                return -(int)Math.Round(Math.Abs(range) * 1000);
+            return (int)Math.Round(range);
+        }
+
+        /// <summary>
         /// The factor a device's current (and capacity, energy, power) values carry for a current
-        /// range: devices before the Plus series report ranges below 1 A in mA, so their values
-        /// are divided by 1000; Plus devices and ranges of 1 A and more report in A.
+        /// range: devices before the Plus series report on a mA range (a negative range) in mA,
+        /// so their values are divided by 1000; Plus devices and A ranges report in A.
         /// </summary>
         public static double GetCurrScale(float range, DevType.type devType)
         {
             if (DevType.IsPlus(devType))
                 return 1;
-            float r = Math.Abs(GetCurrRange(range));
-            if (r > 0 && r < 1)
-                return 1000;
-            return 1;
+            return range < 0 ? 1000 : 1;
         }
 
         public static double GetCurrScale(double range, DevType.type devType)

@@ -4,10 +4,11 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// A variable of a step file (built-in, custom, output ...).
+    /// A variable of a step file (built-in, custom, output ...): its name, kind, unit and default.
     /// </summary>
     public class VarItem
     {
+
         public enum Types
         {
             BuildIn = 0,

@@ -32,11 +32,14 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void CurrentScaleDependsOnRangeAndDevice()
+        public void MilliampRangeIsNegativeAndScalesValues()
         {
-            Assert.Equal(1000, Unit.GetCurrScale(0.5f, DevType.type.BTS));
+            Assert.Equal(0.5f, Unit.GetCurrRange(-500f));
+            Assert.Equal(Unit.GetCurrRange(10f), Unit.GetCurrRange(9.99999905f));
+            Assert.Equal(-500, Unit.GetBaseCurrRange(0.5, true));
+            Assert.Equal(1000, Unit.GetCurrScale(-500f, DevType.type.BTS));
             Assert.Equal(1, Unit.GetCurrScale(10f, DevType.type.BTS));
-            Assert.Equal(1, Unit.GetCurrScale(0.5f, DevType.type.BTSPlus));
+            Assert.Equal(1, Unit.GetCurrScale(-500f, DevType.type.BTSPlus));
         }
     }
 }
