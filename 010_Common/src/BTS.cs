@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Microsoft.Win32;
@@ -21,6 +22,34 @@ namespace Common
         /// The most loop count a pulse step may take.
         /// </summary>
         public const int eCnst_MaxLoopCountInStepPulse = 65535;
+
+        /// <summary>
+        /// The operators of a step's expressions (the C operators, binary unless noted).
+        /// </summary>
+        public enum EnumOperatorID
+        {
+            OP_Plus_2,
+            OP_Sub_2,
+            OP_Mul_2,
+            OP_Div_2,
+            OP_Mod_2,
+            OP_Assign_2,
+            OP_MT_2,
+            OP_LT_2,
+            OP_Equal_2,
+            OP_MTE_2,
+            OP_LTE_2,
+            OP_NE_2,
+            OP_And_2,
+            OP_Or_2,
+            OP_BitAnd_2,
+            OP_BitOr_2,
+            /// <summary>
+            /// ! (one operand).
+            /// </summary>
+            OP_BitNot_2,
+            OP_Xor_2,
+        }
 
         /// <summary>
         /// Set at start-up when the registered start modes hold the CAPI mode.
@@ -143,6 +172,54 @@ namespace Common
             {
                 LogFile.LogErr("GetWindowsServiceInstallPath " + serviceName + " " + ex.Message);
                 return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Packs a folder with the 7-Zip command line (7z.exe beside the program, else 7z on the
+        /// path) into strDestFile, or into the folder's name + ".7z" when that is empty. Returns
+        /// whether 7-Zip ended without error.
+        /// </summary>
+        public static bool UseCmdCompressDir(string strDir, string strDestFile)
+        {
+            string dest = string.IsNullOrEmpty(strDestFile) ? strDir.TrimEnd('\\', '/') + ".7z" : strDestFile;
+            return Run7z(string.Format("a -y \"{0}\" \"{1}\"", dest, strDir));
+        }
+
+        /// <summary>
+        /// Unpacks an archive with the 7-Zip command line into a folder.
+        /// </summary>
+        public static bool UseCmdUnpack(string strFile, string strDestDir)
+        {
+            return Run7z(string.Format("x -y \"{0}\" -o\"{1}\"", strFile, strDestDir));
+        }
+
+        private static bool Run7z(string strArgs)
+        {
+            string exe = Path.Combine(ExePath(), "7z.exe");
+            if (!File.Exists(exe))
+            {
+                exe = "7z";
+            }
+            try
+            {
+                ProcessStartInfo info = new ProcessStartInfo(exe, strArgs);
+                info.UseShellExecute = false;
+                info.CreateNoWindow = true;
+                using (Process process = Process.Start(info))
+                {
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                    {
+                        LogFile.LogErr(string.Format("7z {0} ended with {1}", strArgs, process.ExitCode));
+                    }
+                    return process.ExitCode == 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(string.Format("7z {0} {1}", strArgs, ex.Message));
+                return false;
             }
         }
 

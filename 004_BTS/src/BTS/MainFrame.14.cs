@@ -15,7 +15,6 @@ using Common;
 using Common.SysConfig;
 using DevComponents.AdvTree;
 using Network;
-using CommonCtrlEx;
 using Common.Define;
 using ExternalInterface;
 using ExternalInterface.Query.Builder;
@@ -25,7 +24,6 @@ using Version = System.Version;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 
-using DevComponents.DotNetBar.ScrollBar;
 
 using BTS.ZwjSelectPanel;
 using Common.ConfigInterface;
