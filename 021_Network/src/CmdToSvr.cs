@@ -103,16 +103,10 @@ namespace Network
         }
 
         /// <summary>
-        /// The settings of the client the command goes through (null for another connection).
+        /// The settings the command follows (continue after a reset or a move ...), set by the
+        /// sender; null when it gave none.
         /// </summary>
-        protected SysConfigParam sysConfig
-        {
-            get
-            {
-                Client client = _sendNetWork as Client;
-                return client == null ? null : client.sysConfig;
-            }
-        }
+        public SysConfigParam sysConfig;
 
         protected CmdToSvr(OnLineInterface netWork)
         {
