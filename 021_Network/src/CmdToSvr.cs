@@ -7,7 +7,7 @@ namespace Network
     /// A command queued for one device (Client.SaveCmd): the head of the queue is on the wire
     /// until its reply moves it on (SendNextCmd) or it times out and is resent once.
     /// </summary>
-    public abstract class CmdToSvr
+    public abstract class CmdToSvr : CmdBase
     {
         /// <summary>
         /// What a reply must name for the queue head to move on. The protocol generations name the

@@ -18,8 +18,11 @@ namespace BTSCS
             requestEixt = 2,
         }
 
-        private byte _xwjID;
-        public byte XwjID
+        /// <summary>
+        /// The lower machines to update.
+        /// </summary>
+        private List<byte> _xwjID = new List<byte>();
+        public List<byte> XwjID
         {
             get { return _xwjID; }
             set { _xwjID = value; }
@@ -61,7 +64,11 @@ namespace BTSCS
         public override void Encode(List<byte> data)
         {
             EncodeHead(data);
-            EncodeValue(data, _xwjID);
+            EncodeValue(data, (ushort)_xwjID.Count, false);
+            foreach (var item in _xwjID)
+            {
+                EncodeValue(data, item);
+            }
             EncodeValue(data, (byte)_updateCmdType);
             EncodeValue(data, _packetIndex, false);
             EncodeValue(data, _packetCount, false);
@@ -72,7 +79,15 @@ namespace BTSCS
         public override int Decode(byte[] data)
         {
             int iPos = DecodeHead(data);
-            iPos += DecodeValue(data, iPos, ref _xwjID);
+            ushort nXwjidCount = 0;
+            iPos += DecodeValue(data, iPos, ref nXwjidCount, false);
+            _xwjID.Clear();
+            for (int i = 0; i < nXwjidCount; i++)
+            {
+                byte item = 0;
+                iPos += DecodeValue(data, iPos, ref item);
+                _xwjID.Add(item);
+            }
             byte vUpdatecmdtype = 0;
             iPos += DecodeValue(data, iPos, ref vUpdatecmdtype);
             _updateCmdType = (type)vUpdatecmdtype;
