@@ -10,42 +10,51 @@ namespace Network
     public abstract class CmdToSvr : CmdBase
     {
         /// <summary>
-        /// What a reply must name for the queue head to move on. The protocol generations name the
-        /// same command differently; those names are one value here.
+        /// What a reply must name for the queue head to move on. The protocol generations name
+        /// one command differently at different stages; the names a command's stage replies use
+        /// are one value here, so every stage moves the command on:
+        /// start (CmdStart76 ... CmdStart85, CmdHisContinue), ResetStep (CmdResetStep80 ... 85),
+        /// Move (CmdMovePlus), UpgradeMove (CmdUpgradeMovePlus), UpdateXwj and UpdateZwj.
         /// </summary>
         public enum CmdType
         {
             login = 0,
             start,
-            setStep = start,
+            startConfirm = start,
             TYPE_CMD_SET_START_INFO_MACHINE = start,
-            startConfirm,
-            TYPE_CMD_SET_STEP_MACHINE_INFO,
-            TYPE_CMD_SET_CHL_START_INFO,
-            StartCmd,
-            EndCmd,
-            DataCmd,
-            SStep,
-            SMap,
-            SBarcode,
-            SimName,
+            PutFileStart = start,
+            SBarcode = start,
+            INVALID_HARD_VERSION = start,
+            HisContinue = start,
+            continueCmd = start,
+            ResetStep,
+            setStep = ResetStep,
+            TYPE_CMD_SET_CHL_START_INFO = ResetStep,
+            SStep = ResetStep,
+            NOT_SUPPORT_CONFIG_FILE_TYPE = ResetStep,
             Move,
+            move = Move,
             UpgradeMove,
             upgradeModeMove = UpgradeMove,
             TYPE_CMD_SET_UPGRADE_MCACHINE_MOVE = UpgradeMove,
-            move = UpgradeMove,
+            UpdateXwj,
+            updateXwj = UpdateXwj,
+            GetUpgradeStatus = UpdateXwj,
+            UpdateZwj,
+            updateZwj = UpdateZwj,
+            TYPE_CMD_SET_STEP_MACHINE_INFO,
+            StartCmd,
+            EndCmd,
+            DataCmd,
+            SMap,
+            SimName,
             csMove,
             CopyMove,
             moveAfterCopy,
             TYPE_CMD_COPY_DATA_TO_CHANNEL,
             Continue,
-            continueCmd = Continue,
-            HisContinue,
             Jump,
-            ResetStep,
             ResetChlStutus,
-            PutFileStart,
-            GetUpgradeStatus,
             GetVersionInfo,
             GetPopedom,
             SetPopedom,
@@ -55,10 +64,6 @@ namespace Network
             GetZwjIP,
             getZwjVer,
             getXwjVer,
-            UpdateZwj,
-            updateZwj = UpdateZwj,
-            UpdateXwj,
-            updateXwj = UpdateXwj,
             GetAlarm,
             paral,
             getReservePause,
@@ -69,8 +74,6 @@ namespace Network
             SendFormationResult,
             ResponseSuccessResol,
             IntPort,
-            INVALID_HARD_VERSION,
-            NOT_SUPPORT_CONFIG_FILE_TYPE,
         }
 
         protected CmdType _currCmdType;
