@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Common;
 using BTSCS;
-using CmdToSvr;
 using Google.ProtocolBuffers;
 
 namespace Network

@@ -8,14 +8,8 @@ using ChlType = Common.ChlType;
 using Common.Cail;
 using DevType = Common.DevType.type;
 using NetworkBase;
-using Device80Proto;
 
-using Device80Proto.BTSCS;
-using BTSCS = Device80Proto.BTSCS;
-using Device80Proto.BTSPLUS;
-using BTSPLUS = Device80Proto.BTSPLUS;
-using BTSLOG = Device80Proto.bTSLog;
-using BTSHeart = Device80Proto.BTSHeart;
+using BTSPLUS;
 
 
 namespace Network

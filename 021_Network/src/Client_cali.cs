@@ -7,8 +7,7 @@ using DevType = Common.DevType.type;
 using CaliPacketZWJType = Common.Cail.CailEnum.CaliPacketZWJType;
 using CaliXWJPacketType = Common.Cail.CailEnum.CaliXWJPacketType;
 using NetworkBase;
-using Device80Proto.BTSCS;
-using BTSPLUS = Device80Proto.BTSPLUS;
+using BTSCS;
 using Newtonsoft.Json;
 
 namespace Network
