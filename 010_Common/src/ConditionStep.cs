@@ -8,6 +8,70 @@ namespace Common
     /// </summary>
     public class ConditionStep
     {
+        public byte ArrayCount { get; set; }
+
+        public ushort ArrayType { get; set; }
+
+        public int AuxID { get; set; }
+
+        public bool BmsSendSignal { get; set; }
+
+        public int CompareType { get; set; }
+
+        public ConditionStep.type ConditionType { get; set; }
+
+        public string DefaultFuncType { get; set; } = "";
+
+        public string DefaultJumpType { get; set; } = "";
+
+        public string DefaultType { get; set; } = "";
+
+        public bool Environment { get; set; }
+
+        public string Expression { get; set; } = "";
+
+        public string ExpressionName { get; set; } = "";
+
+        public string FuncParam { get; set; } = "";
+
+        public string Function { get; set; } = "";
+
+        public ConditionStepFunctionID FunctionID { get; set; } = new ConditionStepFunctionID();
+
+        public ConditionStep.SetType GlobleType { get; set; }
+
+        public string GlobleVarUserID { get; set; } = "";
+
+        public Guid GUID { get; set; }
+
+        public string ISGlobleVarID { get; set; } = "";
+
+        public ConditionStep.jumpType JumpLine { get; set; }
+
+        public string JumpLineName { get; set; } = "";
+
+        public ConditionStep.LimitConditionType LimitExpressionType { get; set; }
+
+        public string ListN2Goto { get; set; } = "";
+
+        public string N2GotoStr { get; set; } = "";
+
+        public string N2GotoStrTip { get; set; } = "";
+
+        public bool PlcCnd { get; set; }
+
+        public bool PressRate { get; set; }
+
+        public bool TempRate { get; set; }
+
+        public bool TimeGoTo { get; set; }
+
+        public string Value { get; set; } = "";
+
+        public bool VoltRate { get; set; }
+
+        public bool WaterParamm { get; set; }
+
         public enum type
         {
             AstChgStartEvent = 0,
@@ -118,6 +182,25 @@ namespace Common
         {
             GARRAVEX = 0,
             Smbus = 1,
+        }
+
+        /// <summary>
+        /// The unit a condition's compare value is given in: a duration in seconds, a step
+        /// capacity in Ah, a power limit in W; every other condition compares a plain number.
+        /// </summary>
+        public static Unit.UnitIndex UnitIndex(type t)
+        {
+            switch (t)
+            {
+                case type.IfDuration:
+                    return Unit.UnitIndex.s;
+                case type.IfStepCurrCap:
+                case type.IfPowerCurrentCap:
+                    return Unit.UnitIndex.Ah;
+                case type.Special_Condition_LimitPow:
+                    return Unit.UnitIndex.W;
+            }
+            return Unit.UnitIndex.NONE;
         }
     }
 }

@@ -471,6 +471,16 @@ namespace Common
 
         public PlcType PlcTypee { get; set; }
 
+        /// <summary>
+        /// The device's channels bound to temperature box floors.
+        /// </summary>
+        public TempBoxMap TempMap { get; set; } = new TempBoxMap();
+
+        /// <summary>
+        /// The language each lower machine speaks, by lower machine number.
+        /// </summary>
+        public SysConfigParam.Language_Tpye[] XwjLanguage { get; set; } = new SysConfigParam.Language_Tpye[256];
+
         public PlcStatus PlcStatuss { get; set; } = new PlcStatus();
 
         public PlcStatusMTW PlcStatusMTWs { get; set; } = new PlcStatusMTW();

@@ -4,10 +4,48 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// A step file: its header and global protection, and its list of steps.
+    /// A step file: its header (test name, creator, battery data), its global protection and record, and its list of steps.
     /// </summary>
     public class Step
     {
+        public string BatteryMass { get; set; } = "";
+
+        public string Creator { get; set; } = "";
+
+        public SysGlobalPrt GlobalPrt { get; set; } = new SysGlobalPrt();
+
+        public Guid GUID { get; set; }
+
+        public bool IsCycleStart { get; set; }
+
+        public string ListGarravex { get; set; } = "";
+
+        public List<StepItem> ListStep { get; set; } = new List<StepItem>();
+
+        public string MultCap { get; set; } = "";
+
+        public bool RateMode { get; set; }
+
+        public string Remark { get; set; } = "";
+
+        public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
+
+        public string SN { get; set; } = "";
+
+        public string SpecificCap { get; set; } = "";
+
+        public string StandardCap { get; set; } = "";
+
+        public int StartStepID { get; set; }
+
+        public string StepFileName { get; set; } = "";
+
+        public StepType.type StepType { get; set; }
+
+        public string TestName { get; set; } = "";
+
+        public StepPrtItem WholePrt { get; set; } = new StepPrtItem();
+
         public enum RateType
         {
             CRate = 0,

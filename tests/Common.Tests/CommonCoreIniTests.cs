@@ -71,12 +71,20 @@ namespace Common.Tests
             SysConfigParam config = new SysConfigParam();
             config.Language = SysConfigParam.Language_Tpye.Korean;
             config.sysSet.StartModee = SystemSet.StartMode.MM352_CAPI;
+            config.sysSet.ListViewType.Remove(SysConfigParam.View_Type.Grad);
+            config.SysUnit.Curr = 4;
+            config.sysSet.DicStepColor[StepType.type.CC] = System.Drawing.Color.FromArgb(10, 20, 30);
+            config.sysSet.ChlColorInfo.DicChlColor[ChlColor.type.Protect].BlackColor = System.Drawing.Color.Blue;
 
             SysConfigParam.SaveSysConfig(config, file);
             SysConfigParam loaded = SysConfigParam.LoadConfigByIni(null, file);
 
             Assert.Equal(SysConfigParam.Language_Tpye.Korean, loaded.Language);
             Assert.Equal(SystemSet.StartMode.MM352_CAPI, loaded.sysSet.StartModee);
+            Assert.DoesNotContain(SysConfigParam.View_Type.Grad, loaded.sysSet.ListViewType);
+            Assert.Equal(4, loaded.SysUnit.Curr);
+            Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), loaded.sysSet.DicStepColor[StepType.type.CC].ToArgb());
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), loaded.sysSet.ChlColorInfo.GetColor(ChlColor.type.Protect, true).ToArgb());
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace Common
     /// under [SysConfigParam], each nested settings object in a section named after its property.
     /// </summary>
     [Serializable]
-    public class SysConfigParam
+    public partial class SysConfigParam
     {
         /// <summary>
         /// The section of the plain settings.
@@ -75,6 +75,8 @@ namespace Common
 
         private Language_Tpye _language = Language_Tpye.Chinese_Pingti;
         private SystemSet _sysSet = new SystemSet();
+        private SystemUnit _sysUnit = new SystemUnit();
+        private SystemDA _sysDA = new SystemDA();
 
         /// <summary>
         /// The language the program shows.
@@ -97,6 +99,26 @@ namespace Common
         }
 
         /// <summary>
+        /// The units and decimal places values are shown in.
+        /// </summary>
+        [IniSpecialAttributes]
+        public SystemUnit SysUnit
+        {
+            get { return _sysUnit; }
+            set { _sysUnit = value; }
+        }
+
+        /// <summary>
+        /// The settings of data analysis and export.
+        /// </summary>
+        [IniSpecialAttributes]
+        public SystemDA SysDA
+        {
+            get { return _sysDA; }
+            set { _sysDA = value; }
+        }
+
+        /// <summary>
         /// Gives every setting that is missing its default.
         /// </summary>
         public void Init()
@@ -104,6 +126,14 @@ namespace Common
             if (null == _sysSet)
             {
                 _sysSet = new SystemSet();
+            }
+            if (null == _sysUnit)
+            {
+                _sysUnit = new SystemUnit();
+            }
+            if (null == _sysDA)
+            {
+                _sysDA = new SystemDA();
             }
         }
 

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: AtlPrtCVChg.
+    /// </summary>
+    public class AtlPrtCVChg
+    {
+        public TelletiaWaveSectionPrt currWaveBias1 { get; set; } = new TelletiaWaveSectionPrt();
+
+        public TelletiaWaveSectionPrt currWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
+
+        public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
+
+        public List<TelletiaCurrSectionPrt> ListCurrRiseSpeed { get; set; } = new List<TelletiaCurrSectionPrt>();
+
+        public string P2Press { get; set; } = "";
+
+        public string PrtCurrSafe { get; set; } = "";
+
+        public string T4Temp { get; set; } = "";
+    }
+}

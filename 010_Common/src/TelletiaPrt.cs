@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: TelletiaPrt.
+    /// </summary>
+    public class TelletiaPrt
+    {
+        public TelletiaPrtCCChg CCChg { get; set; } = new TelletiaPrtCCChg();
+
+        public TelletiaPrtCCCVChg CCCVChg { get; set; } = new TelletiaPrtCCCVChg();
+
+        public TelletiaPrtCCDChg CCDChg { get; set; } = new TelletiaPrtCCDChg();
+
+        public TelletiaPrtCVChg CVChg { get; set; } = new TelletiaPrtCVChg();
+
+        public TelletiaPrtLead Lead { get; set; } = new TelletiaPrtLead();
+
+        public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
+
+        public string Safe { get; set; } = "";
+
+        public TelletiaPrtWhole Whole { get; set; } = new TelletiaPrtWhole();
+    }
+}
