@@ -15,7 +15,6 @@ using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json;
 using Google.ProtocolBuffers.Descriptors;
 using System.Collections.Concurrent;
-using Network.Properties;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using static Log.FileLog;
 using Common.StepCalculateOption.Calculation;

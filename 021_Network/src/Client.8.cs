@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using BTSCS;
 using Common;
 using Common.Version;
-using BTSCS.BasePacket;
 using Log;
 
 using LY100NKEternal_Client;
