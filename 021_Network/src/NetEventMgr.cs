@@ -1,5 +1,4 @@
 using Common;
-using Log;
 using System.Timers;
 
 namespace Network
