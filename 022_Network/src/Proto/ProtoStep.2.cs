@@ -1,11 +1,7 @@
 using google.protobuf;
 using BTSPLUS;
-using BTSPLUS.Step;
 using static Common.Unit;
-using Com.Velnorio.Common.Log;
-using Com.Velnorio.Common.NetProtocol;
 using Common;
-using Common.File;
 
 namespace Proto
 {

@@ -1,7 +1,4 @@
-using Proto_Client.Communication;
 using Common;
-using GARRAVEX;
-using Log;
 using Google.ProtocolBuffers;
 using google.protobuf;
 
