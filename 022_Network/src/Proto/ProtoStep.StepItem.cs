@@ -121,7 +121,7 @@ namespace Proto
             {
                 cut.Current = ToFloatValue(stepItem.Limit.cutoffCurr, Unit.UnitIndex.CurrentIndex);
             }
-            if (stepItem.StepTypee == StepType.type.Pulse && stepItem.Limit.pulseValue != null)
+            if (stepItem.StepTypee == Common.StepType.type.Pulse && stepItem.Limit.pulseValue != null)
             {
                 if (!string.IsNullOrWhiteSpace(stepItem.Limit.pulseValue.VoltH))
                 {
