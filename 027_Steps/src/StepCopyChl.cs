@@ -1,6 +1,5 @@
 using Common;
 using Common.Resource;
-using Common.Tools;
 using DevComponents.DotNetBar.Controls;
 
 using System;
