@@ -8,7 +8,6 @@ using Common;
 using NWNetwork;
 using Common.Resource;
 using Steps.提示消息窗口;
-using Microsoft.WindowsAPICodePack.Shell;
 using Steps.PLC执行器子窗口;
 
 namespace Steps
