@@ -26,15 +26,15 @@ namespace Common
 
         public SecondGroupFP4 FP5 { get; set; } = new SecondGroupFP4();
 
-        public string FTD1 { get; set; } = "";
+        public SecondGroupFT1 FTD1 { get; set; } = new SecondGroupFT1();
 
-        public string FTD2 { get; set; } = "";
+        public SecondGroupFT1 FTD2 { get; set; } = new SecondGroupFT1();
 
-        public string FTD3 { get; set; } = "";
+        public SecondGroupFT3 FTD3 { get; set; } = new SecondGroupFT3();
 
-        public string FTD4 { get; set; } = "";
+        public SecondGroupFT4 FTD4 { get; set; } = new SecondGroupFT4();
 
-        public string FTD5 { get; set; } = "";
+        public SecondGroupFT4 FTD5 { get; set; } = new SecondGroupFT4();
 
         public string FTL1 { get; set; } = "";
 

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class AtlPrtSafeV4
     {
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
 
         public string VoltDrop { get; set; } = "";
     }

@@ -34,7 +34,7 @@ namespace Common
 
         public float Flow { get; set; }
 
-        public float HumidityValue { get; set; }
+        public double HumidityValue { get; set; }
 
         public string HumidityValueF { get; set; } = "";
 

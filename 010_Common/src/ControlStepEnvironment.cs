@@ -14,8 +14,8 @@ namespace Common
 
         public string Flow { get; set; } = "";
 
-        public string Press { get; set; } = "";
+        public int Press { get; set; }
 
-        public string Temp { get; set; } = "";
+        public double Temp { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class PulseStep
     {
-        public uint Cycle { get; set; }
+        public int Cycle { get; set; }
 
         public List<string> ListPulse { get; set; } = new List<string>();
 

@@ -8,6 +8,13 @@ namespace Common
     /// </summary>
     public class SMBUS
     {
+        public uint AdjacentInterval { get; set; }
+
+        public bool IsBinType { get; set; }
+
+        public string listChip { get; set; } = "";
+
+        public string Path { get; set; } = "";
 
         public enum RwType
         {

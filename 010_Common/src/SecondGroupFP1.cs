@@ -8,10 +8,10 @@ namespace Common
     /// </summary>
     public class SecondGroupFP1
     {
-        public string PressH { get; set; } = "";
+        public int PressH { get; set; }
 
-        public string PressL { get; set; } = "";
+        public int PressL { get; set; }
 
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
     }
 }

@@ -8,10 +8,10 @@ namespace Common
     /// </summary>
     public class SecondGroupFP3
     {
-        public string DP { get; set; } = "";
+        public int DP { get; set; }
 
         public int ErrCount { get; set; }
 
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
     }
 }

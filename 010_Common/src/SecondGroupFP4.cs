@@ -8,8 +8,8 @@ namespace Common
     /// </summary>
     public class SecondGroupFP4
     {
-        public string Press { get; set; } = "";
+        public int Press { get; set; }
 
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
     }
 }

@@ -8,10 +8,10 @@ namespace Common
     /// </summary>
     public class SecondGroupFT1
     {
-        public string TempH { get; set; } = "";
+        public int TempH { get; set; }
 
-        public string TempL { get; set; } = "";
+        public int TempL { get; set; }
 
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
     }
 }

@@ -8,10 +8,10 @@ namespace Common
     /// </summary>
     public class SecondGroupFT3
     {
-        public string DT { get; set; } = "";
+        public int DT { get; set; }
 
         public int ErrCount { get; set; }
 
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
     }
 }

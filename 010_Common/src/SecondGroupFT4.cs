@@ -8,8 +8,8 @@ namespace Common
     /// </summary>
     public class SecondGroupFT4
     {
-        public string Temp { get; set; } = "";
+        public double Temp { get; set; }
 
-        public string Time { get; set; } = "";
+        public uint Time { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class SlopeStep
     {
-        public uint Cycle { get; set; }
+        public int Cycle { get; set; }
 
         public List<string> ListSlopeItem { get; set; } = new List<string>();
 

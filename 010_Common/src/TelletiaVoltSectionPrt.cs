@@ -10,7 +10,7 @@ namespace Common
     {
         public TelletiaVoltSectionPrt.CompareType Compare { get; set; }
 
-        public string Interval { get; set; } = "";
+        public uint Interval { get; set; }
 
         public double Low { get; set; }
 

@@ -8,6 +8,21 @@ namespace Common
     /// </summary>
     public class VarItem
     {
+        public string Default { get; set; } = "";
+
+        public string Description { get; set; } = "";
+
+        public string Name { get; set; } = "";
+
+        public string T { get; set; } = "";
+
+        public string Unit { get; set; } = "";
+
+        public string ValueType { get; set; } = "";
+
+        public string VarBuildInType { get; set; } = "";
+
+        public uint VarID { get; set; }
 
         public enum Types
         {

@@ -8,10 +8,10 @@ namespace Common
     /// </summary>
     public class VoltIntervalDiffParam
     {
-        public string DiffVolt { get; set; } = "";
+        public double DiffVolt { get; set; }
 
-        public string IntervalTime { get; set; } = "";
+        public double IntervalTime { get; set; }
 
-        public string RecordTime { get; set; } = "";
+        public double RecordTime { get; set; }
     }
 }

@@ -12,6 +12,6 @@ namespace Common
 
         public string SysUnit { get; set; } = "";
 
-        public string Temp { get; set; } = "";
+        public double Temp { get; set; }
     }
 }
