@@ -167,5 +167,626 @@ namespace Common
             AxisY = 1,
             AxisZ = 2,
         }
+
+        /// <summary>
+        /// The CalcTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly CalcTypes[] DefaultCalcTypes = (CalcTypes[])Enum.GetValues(typeof(CalcTypes));
+
+        public static string Text(CalcTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The CalcTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static CalcTypes GetCalcTypes(string text)
+        {
+            CalcTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultCalcTypes.Length > 0 ? DefaultCalcTypes[0] : default(CalcTypes);
+        }
+
+        public static CalcTypes GetCalcTypes(int n)
+        {
+            return (CalcTypes)n;
+        }
+
+        /// <summary>
+        /// The CheckTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly CheckTypes[] DefaultCheckTypes = (CheckTypes[])Enum.GetValues(typeof(CheckTypes));
+
+        public static string Text(CheckTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The CheckTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static CheckTypes GetCheckTypes(string text)
+        {
+            CheckTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultCheckTypes.Length > 0 ? DefaultCheckTypes[0] : default(CheckTypes);
+        }
+
+        public static CheckTypes GetCheckTypes(int n)
+        {
+            return (CheckTypes)n;
+        }
+
+        /// <summary>
+        /// The CommTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly CommTypes[] DefaultCommTypes = (CommTypes[])Enum.GetValues(typeof(CommTypes));
+
+        public static string Text(CommTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The CommTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static CommTypes GetCommTypes(string text)
+        {
+            CommTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultCommTypes.Length > 0 ? DefaultCommTypes[0] : default(CommTypes);
+        }
+
+        public static CommTypes GetCommTypes(int n)
+        {
+            return (CommTypes)n;
+        }
+
+        /// <summary>
+        /// The CompareTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly CompareTypes[] DefaultCompareTypes = (CompareTypes[])Enum.GetValues(typeof(CompareTypes));
+
+        public static string Text(CompareTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The CompareTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static CompareTypes GetCompareTypes(string text)
+        {
+            CompareTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultCompareTypes.Length > 0 ? DefaultCompareTypes[0] : default(CompareTypes);
+        }
+
+        public static CompareTypes GetCompareTypes(int n)
+        {
+            return (CompareTypes)n;
+        }
+
+        /// <summary>
+        /// The ContinueFoolProofingTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly ContinueFoolProofingTypes[] DefaultContinueFoolProofingTypes = (ContinueFoolProofingTypes[])Enum.GetValues(typeof(ContinueFoolProofingTypes));
+
+        public static string Text(ContinueFoolProofingTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The ContinueFoolProofingTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static ContinueFoolProofingTypes GetContinueFoolProofingTypes(string text)
+        {
+            ContinueFoolProofingTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultContinueFoolProofingTypes.Length > 0 ? DefaultContinueFoolProofingTypes[0] : default(ContinueFoolProofingTypes);
+        }
+
+        public static ContinueFoolProofingTypes GetContinueFoolProofingTypes(int n)
+        {
+            return (ContinueFoolProofingTypes)n;
+        }
+
+        /// <summary>
+        /// The DataContentTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly DataContentTypes[] DefaultDataContentTypes = (DataContentTypes[])Enum.GetValues(typeof(DataContentTypes));
+
+        public static string Text(DataContentTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The DataContentTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static DataContentTypes GetDataContentTypes(string text)
+        {
+            DataContentTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultDataContentTypes.Length > 0 ? DefaultDataContentTypes[0] : default(DataContentTypes);
+        }
+
+        public static DataContentTypes GetDataContentTypes(int n)
+        {
+            return (DataContentTypes)n;
+        }
+
+        /// <summary>
+        /// The DataTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly DataTypes[] DefaultDataTypes = (DataTypes[])Enum.GetValues(typeof(DataTypes));
+
+        public static string Text(DataTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The DataTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static DataTypes GetDataTypes(string text)
+        {
+            DataTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultDataTypes.Length > 0 ? DefaultDataTypes[0] : default(DataTypes);
+        }
+
+        public static DataTypes GetDataTypes(int n)
+        {
+            return (DataTypes)n;
+        }
+
+        /// <summary>
+        /// The ElementTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly ElementTypes[] DefaultElementTypes = (ElementTypes[])Enum.GetValues(typeof(ElementTypes));
+
+        public static string Text(ElementTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The ElementTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static ElementTypes GetElementTypes(string text)
+        {
+            ElementTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultElementTypes.Length > 0 ? DefaultElementTypes[0] : default(ElementTypes);
+        }
+
+        public static ElementTypes GetElementTypes(int n)
+        {
+            return (ElementTypes)n;
+        }
+
+        /// <summary>
+        /// The EndianTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly EndianTypes[] DefaultEndianTypes = (EndianTypes[])Enum.GetValues(typeof(EndianTypes));
+
+        public static string Text(EndianTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The EndianTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static EndianTypes GetEndianTypes(string text)
+        {
+            EndianTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultEndianTypes.Length > 0 ? DefaultEndianTypes[0] : default(EndianTypes);
+        }
+
+        public static EndianTypes GetEndianTypes(int n)
+        {
+            return (EndianTypes)n;
+        }
+
+        /// <summary>
+        /// The ExternalDevTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly ExternalDevTypes[] DefaultExternalDevTypes = (ExternalDevTypes[])Enum.GetValues(typeof(ExternalDevTypes));
+
+        public static string Text(ExternalDevTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The ExternalDevTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static ExternalDevTypes GetExternalDevTypes(string text)
+        {
+            ExternalDevTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultExternalDevTypes.Length > 0 ? DefaultExternalDevTypes[0] : default(ExternalDevTypes);
+        }
+
+        public static ExternalDevTypes GetExternalDevTypes(int n)
+        {
+            return (ExternalDevTypes)n;
+        }
+
+        /// <summary>
+        /// The FunTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly FunTypes[] DefaultFunTypes = (FunTypes[])Enum.GetValues(typeof(FunTypes));
+
+        public static string Text(FunTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The FunTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static FunTypes GetFunTypes(string text)
+        {
+            FunTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultFunTypes.Length > 0 ? DefaultFunTypes[0] : default(FunTypes);
+        }
+
+        public static FunTypes GetFunTypes(int n)
+        {
+            return (FunTypes)n;
+        }
+
+        /// <summary>
+        /// The HeadJumpTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly HeadJumpTypes[] DefaultHeadJumpTypes = (HeadJumpTypes[])Enum.GetValues(typeof(HeadJumpTypes));
+
+        public static string Text(HeadJumpTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The HeadJumpTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static HeadJumpTypes GetHeadJumpTypes(string text)
+        {
+            HeadJumpTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultHeadJumpTypes.Length > 0 ? DefaultHeadJumpTypes[0] : default(HeadJumpTypes);
+        }
+
+        public static HeadJumpTypes GetHeadJumpTypes(int n)
+        {
+            return (HeadJumpTypes)n;
+        }
+
+        /// <summary>
+        /// The InputTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly InputTypes[] DefaultInputTypes = (InputTypes[])Enum.GetValues(typeof(InputTypes));
+
+        public static string Text(InputTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The InputTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static InputTypes GetInputTypes(string text)
+        {
+            InputTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultInputTypes.Length > 0 ? DefaultInputTypes[0] : default(InputTypes);
+        }
+
+        public static InputTypes GetInputTypes(int n)
+        {
+            return (InputTypes)n;
+        }
+
+        /// <summary>
+        /// The LedTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly LedTypes[] DefaultLedTypes = (LedTypes[])Enum.GetValues(typeof(LedTypes));
+
+        public static string Text(LedTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The LedTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static LedTypes GetLedTypes(string text)
+        {
+            LedTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultLedTypes.Length > 0 ? DefaultLedTypes[0] : default(LedTypes);
+        }
+
+        public static LedTypes GetLedTypes(int n)
+        {
+            return (LedTypes)n;
+        }
+
+        /// <summary>
+        /// The LogicTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly LogicTypes[] DefaultLogicTypes = (LogicTypes[])Enum.GetValues(typeof(LogicTypes));
+
+        public static string Text(LogicTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The LogicTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static LogicTypes GetLogicTypes(string text)
+        {
+            LogicTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultLogicTypes.Length > 0 ? DefaultLogicTypes[0] : default(LogicTypes);
+        }
+
+        public static LogicTypes GetLogicTypes(int n)
+        {
+            return (LogicTypes)n;
+        }
+
+        /// <summary>
+        /// The ProtoTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly ProtoTypes[] DefaultProtoTypes = (ProtoTypes[])Enum.GetValues(typeof(ProtoTypes));
+
+        public static string Text(ProtoTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The ProtoTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static ProtoTypes GetProtoTypes(string text)
+        {
+            ProtoTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultProtoTypes.Length > 0 ? DefaultProtoTypes[0] : default(ProtoTypes);
+        }
+
+        public static ProtoTypes GetProtoTypes(int n)
+        {
+            return (ProtoTypes)n;
+        }
+
+        /// <summary>
+        /// The ProtocolTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly ProtocolTypes[] DefaultProtocolTypes = (ProtocolTypes[])Enum.GetValues(typeof(ProtocolTypes));
+
+        public static string Text(ProtocolTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The ProtocolTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static ProtocolTypes GetProtocolTypes(string text)
+        {
+            ProtocolTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultProtocolTypes.Length > 0 ? DefaultProtocolTypes[0] : default(ProtocolTypes);
+        }
+
+        public static ProtocolTypes GetProtocolTypes(int n)
+        {
+            return (ProtocolTypes)n;
+        }
+
+        /// <summary>
+        /// The SendDataTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly SendDataTypes[] DefaultSendDataTypes = (SendDataTypes[])Enum.GetValues(typeof(SendDataTypes));
+
+        public static string Text(SendDataTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The SendDataTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static SendDataTypes GetSendDataTypes(string text)
+        {
+            SendDataTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultSendDataTypes.Length > 0 ? DefaultSendDataTypes[0] : default(SendDataTypes);
+        }
+
+        public static SendDataTypes GetSendDataTypes(int n)
+        {
+            return (SendDataTypes)n;
+        }
+
+        /// <summary>
+        /// The SpecialEndianTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly SpecialEndianTypes[] DefaultSpecialEndianTypes = (SpecialEndianTypes[])Enum.GetValues(typeof(SpecialEndianTypes));
+
+        public static string Text(SpecialEndianTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The SpecialEndianTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static SpecialEndianTypes GetSpecialEndianTypes(string text)
+        {
+            SpecialEndianTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultSpecialEndianTypes.Length > 0 ? DefaultSpecialEndianTypes[0] : default(SpecialEndianTypes);
+        }
+
+        public static SpecialEndianTypes GetSpecialEndianTypes(int n)
+        {
+            return (SpecialEndianTypes)n;
+        }
+
+        /// <summary>
+        /// The StatLayerTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly StatLayerTypes[] DefaultStatLayerTypes = (StatLayerTypes[])Enum.GetValues(typeof(StatLayerTypes));
+
+        public static string Text(StatLayerTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The StatLayerTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static StatLayerTypes GetStatLayerTypes(string text)
+        {
+            StatLayerTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultStatLayerTypes.Length > 0 ? DefaultStatLayerTypes[0] : default(StatLayerTypes);
+        }
+
+        public static StatLayerTypes GetStatLayerTypes(int n)
+        {
+            return (StatLayerTypes)n;
+        }
+
+        /// <summary>
+        /// The TxRxModes offered for choice, in number order.
+        /// </summary>
+        public static readonly TxRxModes[] DefaultTxRxModes = (TxRxModes[])Enum.GetValues(typeof(TxRxModes));
+
+        public static string Text(TxRxModes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The TxRxModes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static TxRxModes GetTxRxModes(string text)
+        {
+            TxRxModes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultTxRxModes.Length > 0 ? DefaultTxRxModes[0] : default(TxRxModes);
+        }
+
+        public static TxRxModes GetTxRxModes(int n)
+        {
+            return (TxRxModes)n;
+        }
+
+        /// <summary>
+        /// The Types offered for choice, in number order.
+        /// </summary>
+        public static readonly Types[] DefaultTypes = (Types[])Enum.GetValues(typeof(Types));
+
+        public static string Text(Types t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The Types a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static Types GetTypes(string text)
+        {
+            Types t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultTypes.Length > 0 ? DefaultTypes[0] : default(Types);
+        }
+
+        public static Types GetTypes(int n)
+        {
+            return (Types)n;
+        }
+
+        /// <summary>
+        /// The VarTypes offered for choice, in number order.
+        /// </summary>
+        public static readonly VarTypes[] DefaultVarTypes = (VarTypes[])Enum.GetValues(typeof(VarTypes));
+
+        public static string Text(VarTypes t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The VarTypes a text shown by Text stands for (a number is taken as the value); unknown
+        /// text gives the first one.
+        /// </summary>
+        public static VarTypes GetVarTypes(string text)
+        {
+            VarTypes t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return DefaultVarTypes.Length > 0 ? DefaultVarTypes[0] : default(VarTypes);
+        }
+
+        public static VarTypes GetVarTypes(int n)
+        {
+            return (VarTypes)n;
+        }
     }
 }

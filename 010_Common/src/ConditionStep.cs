@@ -274,5 +274,13 @@ namespace Common
                 return t;
             return default(jumpType);
         }
+
+        /// <summary>
+        /// The unit family of a condition's compare value.
+        /// </summary>
+        public static Unit.type UnitType(type t)
+        {
+            return Unit.GetUnitType(UnitIndex(t));
+        }
     }
 }

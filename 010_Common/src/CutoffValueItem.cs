@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 
 namespace Common
 {
@@ -91,6 +92,16 @@ namespace Common
         public static List<Action> GetAllAction()
         {
             return new List<Action>((Action[])Enum.GetValues(typeof(Action)));
+        }
+
+        /// <summary>
+        /// The same cut-off: every setting equal.
+        /// </summary>
+        public bool Equal(CutoffValueItem other)
+        {
+            if (other == null)
+                return false;
+            return XNode.DeepEquals(StepXml.ToElement("Cutoff", this), StepXml.ToElement("Cutoff", other));
         }
     }
 }

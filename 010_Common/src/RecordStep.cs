@@ -56,5 +56,24 @@ namespace Common
             比例温度测试 = 3,
 
         }
+
+        /// <summary>
+        /// The unit family a record condition's change is given in.
+        /// </summary>
+        public static Unit.type UnitType(type t)
+        {
+            switch (t)
+            {
+                case type.Volt:
+                case type.DetalVolt:
+                    return Unit.GetUnitType(Unit.UnitIndex.V);
+                case type.Curr:
+                case type.DetalCurr:
+                    return Unit.GetUnitType(Unit.UnitIndex.A);
+                case type.Time:
+                    return Unit.GetUnitType(Unit.UnitIndex.s);
+            }
+            return Unit.GetUnitType(Unit.UnitIndex.NONE);
+        }
     }
 }

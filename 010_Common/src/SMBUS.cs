@@ -29,5 +29,13 @@ namespace Common
         {
             OUTPUT = 0,
         }
+
+        /// <summary>
+        /// A deep copy, made through the object's XML form.
+        /// </summary>
+        public SMBUS Clone()
+        {
+            return StepXml.FromElement<SMBUS>(StepXml.ToElement("SMBUS", this));
+        }
     }
 }
