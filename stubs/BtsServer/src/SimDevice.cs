@@ -85,6 +85,31 @@ namespace BtsServer
         }
 
         /// <summary>
+        /// The same device for the client's Plus layout: per unit the number of its channels and
+        /// the data it carries (test channels), from which the client numbers the channels
+        /// (XwjNo - 1) * 8 + 1 on, as the map above does.
+        /// </summary>
+        public DevInfo BuildDevInfo()
+        {
+            DevInfo.Builder info = DevInfo.CreateBuilder();
+            info.SoftVersion = ByteString.CopyFromUtf8("BtsServer stand-in");
+            info.SN = ByteString.CopyFromUtf8(string.Format("SIM{0:D3}-{1:D3}", DevType, DevID));
+            for (int xwj = 1; xwj <= Units; xwj++)
+            {
+                TProtoXwjInfo.Builder x = TProtoXwjInfo.CreateBuilder();
+                x.XwjNo = (uint)xwj;
+                x.XwjChannel = ChannelsPerUnit;
+                x.AddDataType(TAuxData.CreateBuilder().SetDataType(TDataType.MAIN).SetTypeCount(ChannelsPerUnit).Build());
+                x.AddChgCurRange(10);
+                x.AddDchgCurRange(10);
+                x.VolRange = 5;
+                x.SoftVersion = ByteString.CopyFromUtf8("1.0");
+                info.AddXwjInfo(x.Build());
+            }
+            return info.Build();
+        }
+
+        /// <summary>
         /// The real-time data of every channel, as the device pushes it.
         /// </summary>
         public TPacketRtData BuildRtData()

@@ -296,6 +296,7 @@ namespace BtsServer
                         info.Version = Dev.Version;
                         info.IP = ByteString.CopyFromUtf8(_server.Options.IP);
                         info.DeviceInfo83 = Dev.BuildDevInfo83();
+                        info.DeviceInfo = Dev.BuildDevInfo();
                         return info.Build();
                     }
                 case NetSvrCmd.TPlusCmdStartInfo:
