@@ -14,7 +14,7 @@ namespace Network
         /// one command differently at different stages; the names a command's stage replies use
         /// are one value here, so every stage moves the command on:
         /// start (CmdStart76 ... CmdStart85, CmdHisContinue), ResetStep (CmdResetStep80 ... 85),
-        /// Move (CmdMovePlus), UpgradeMove (CmdUpgradeMovePlus), UpdateXwj and UpdateZwj.
+        /// Move (CmdMove, CmdMovePlus), UpgradeMove (CmdUpgradeMovePlus), UpdateXwj and UpdateZwj.
         /// </summary>
         public enum CmdType
         {
@@ -34,6 +34,9 @@ namespace Network
             NOT_SUPPORT_CONFIG_FILE_TYPE = ResetStep,
             Move,
             move = Move,
+            CopyMove = Move,
+            moveAfterCopy = Move,
+            csMove = Move,
             UpgradeMove,
             upgradeModeMove = UpgradeMove,
             TYPE_CMD_SET_UPGRADE_MCACHINE_MOVE = UpgradeMove,
@@ -48,9 +51,6 @@ namespace Network
             DataCmd,
             SMap,
             SimName,
-            csMove,
-            CopyMove,
-            moveAfterCopy,
             TYPE_CMD_COPY_DATA_TO_CHANNEL,
             Continue,
             Jump,

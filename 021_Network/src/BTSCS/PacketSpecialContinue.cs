@@ -5,7 +5,7 @@ using Network;
 namespace BTSCS
 {
     /// <summary>
-    /// Continues a test after a step reset or a move, as ContinueType says (reply 0x80B3).
+    /// Continues a test after a step reset (ResetContinue/LeftContinue resumes it, ResetUnContinue/RightContinue leaves it paused) or a move (Left resumes, Right leaves paused) (reply 0x80B3).
     /// </summary>
     public class PacketSpecialContinue : PacketSendEx
     {
@@ -14,11 +14,11 @@ namespace BTSCS
         public enum Type
         {
             ResetContinue = 0,
+            LeftContinue = ResetContinue,
             ResetUnContinue = 1,
-            LeftContinue = 2,
-            RightContinue = 3,
-            Left = 4,
-            Right = 5,
+            RightContinue = ResetUnContinue,
+            Left = 2,
+            Right = 3,
         }
 
         private ulong _channel;
