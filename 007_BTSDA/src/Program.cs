@@ -4,7 +4,7 @@ using Common;
 using Common.Resource;
 using BTSDALib;
 using System.Runtime.InteropServices;
-using Common.WndDefine;
+using static Common.WndDefine;
 using System.Text;
 using System.Diagnostics;
 using System.Threading;

@@ -146,6 +146,7 @@ namespace BTSDAExReport
                     if (_btsda.SaveAsStatuss == BTSDALib.ChildFrame.SaveAsStatus.DownloadDataFailed
                         || _btsda.SaveAsStatuss == BTSDALib.ChildFrame.SaveAsStatus.DownloadDataTimeout
                         || _btsda.SaveAsStatuss == BTSDALib.ChildFrame.SaveAsStatus.SaveAsFailed
+                        || _btsda.SaveAsStatuss == BTSDALib.ChildFrame.SaveAsStatus.SaveasComplete
                         || _downloadFinish == true)
                     {
                         break;

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Common;
+using Common.Resource;
+
+namespace BTSDALib
+{
+    /// <summary>
+    /// The data analysis window: every data file it is given (on its command line, by Open, or
+    /// by a second copy of the program through WM_COPYDATA tagged 9000 with the files joined by
+    /// "####") opens in a child window of its own.
+    /// </summary>
+    public class MainFrame : Form
+    {
+        /// <summary>
+        /// The dwData tag of the message a second copy sends its arguments with.
+        /// </summary>
+        public const int CopyDataArgs = 9000;
+
+        private readonly string[] _args;
+        private SysConfigParam _sysConfig;
+
+        public MainFrame(string[] args)
+        {
+            _args = args ?? new string[0];
+            this.IsMdiContainer = true;
+            this.Text = "BTSDA";
+            this.Icon = ProgramImage.Icon;
+            this.Size = new System.Drawing.Size(1200, 800);
+            this.StartPosition = FormStartPosition.CenterScreen;
+            _sysConfig = LoadConfig();
+
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem menuFile = new ToolStripMenuItem(Resource.file);
+            menuFile.DropDownItems.Add(new ToolStripMenuItem(Resource.openFile, null, new EventHandler(this.MenuOpen_Click)));
+            menuFile.DropDownItems.Add(new ToolStripMenuItem(Resource.exit, null, new EventHandler(this.MenuExit_Click)));
+            menu.Items.Add(menuFile);
+            this.MainMenuStrip = menu;
+            this.Controls.Add(menu);
+
+            this.Load += new EventHandler(this.MainFrame_Load);
+        }
+
+        /// <summary>
+        /// The settings of BTSDAConfig.iconf in the config folder, else the defaults with the
+        /// language of Language.ini.
+        /// </summary>
+        private static SysConfigParam LoadConfig()
+        {
+            SysConfigParam sysConfigParam = new SysConfigParam();
+            string configfile = Common.BTS.ConfigDir() + "\\BTSDAConfig.iconf";
+            if (File.Exists(configfile))
+            {
+                sysConfigParam = SysConfigParam.LoadConfigByIni(sysConfigParam, configfile);
+            }
+            else
+            {
+                sysConfigParam.Init();
+                sysConfigParam.Language = (SysConfigParam.Language_Tpye)IniFile.ReadLocalInt("Language.ini", "language", "language", "0");
+            }
+            return sysConfigParam;
+        }
+
+        private void MainFrame_Load(object sender, EventArgs e)
+        {
+            OpenFiles(_args);
+        }
+
+        /// <summary>
+        /// Opens each existing data file in a child window; the others are logged.
+        /// </summary>
+        public List<ChildFrame> OpenFiles(IEnumerable<string> files)
+        {
+            List<ChildFrame> list = new List<ChildFrame>();
+            foreach (string file in files)
+            {
+                if (string.IsNullOrWhiteSpace(file))
+                {
+                    continue;
+                }
+                if (!File.Exists(file))
+                {
+                    LogFile.LogErr("文件" + file + "不存在");
+                    continue;
+                }
+                ChildFrame child = new ChildFrame();
+                child.SysConfig = _sysConfig;
+                if (!child.OpenFile(file))
+                {
+                    child.Dispose();
+                    continue;
+                }
+                child.MdiParent = this;
+                child.WindowState = FormWindowState.Maximized;
+                child.Show();
+                list.Add(child);
+            }
+            return list;
+        }
+
+        private void MenuOpen_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "*.nda;*.ndax|*.nda;*.ndax";
+                dlg.Multiselect = true;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    OpenFiles(dlg.FileNames);
+                }
+            }
+        }
+
+        private void MenuExit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
+        /// A second copy's arguments: the files it was started with open here, and this window
+        /// comes to the front.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WndDefine.WM_COPYDATA)
+            {
+                try
+                {
+                    WndDefine.COPYDATASTRUCT_NDA cds = (WndDefine.COPYDATASTRUCT_NDA)m.GetLParam(typeof(WndDefine.COPYDATASTRUCT_NDA));
+                    if ((int)cds.dwData == CopyDataArgs)
+                    {
+                        LogFile.LogHit("WM_COPYDATA " + cds.lpData);
+                        string[] files = (cds.lpData ?? string.Empty).Split(new string[] { "####" }, StringSplitOptions.RemoveEmptyEntries);
+                        OpenFiles(files);
+                        if (this.WindowState == FormWindowState.Minimized)
+                        {
+                            this.WindowState = FormWindowState.Normal;
+                        }
+                        this.Activate();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr("MainFrame WM_COPYDATA " + ex.ToString());
+                }
+                return;
+            }
+            base.WndProc(ref m);
+        }
+    }
+}
