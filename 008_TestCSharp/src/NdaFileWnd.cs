@@ -14,8 +14,7 @@ using CommonCtrl;
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using Common.Unit;
-using Common.Define;
+using static Common.Unit;
 using System.IO.Ports;
 
 namespace TestCSharp
