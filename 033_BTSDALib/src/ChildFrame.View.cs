@@ -241,7 +241,34 @@ namespace BTSDALib
             lineCurr.IsY2Axis = true;
             pane.CurveList.Add(lineVolt);
             pane.CurveList.Add(lineCurr);
+            // The lines draw their points decimated to the current scales, so the scales are set
+            // from the data rather than found from the drawn points.
+            SetScale(pane.XAxis.Scale, x, 0);
+            SetScale(pane.YAxis.Scale, volt, 0.05);
+            SetScale(pane.Y2Axis.Scale, curr, 0.05);
             _curve.BTSGraphControl.AxisChange();
+        }
+    
+        /// <summary>
+        /// Scale from the values' least to greatest, widened by margin of the span on each side
+        /// (or by 1 when all values are equal).
+        /// </summary>
+        private static void SetScale(ZedGraph.Scale scale, List<double> values, double margin)
+        {
+            if (values.Count <= 0)
+            {
+                return;
+            }
+            double min = double.MaxValue;
+            double max = double.MinValue;
+            foreach (double v in values)
+            {
+                min = Math.Min(min, v);
+                max = Math.Max(max, v);
+            }
+            double pad = max > min ? (max - min) * margin : 1;
+            scale.Min = min - pad;
+            scale.Max = max + pad;
         }
     }
 }
