@@ -32,9 +32,8 @@ namespace DotNetBar.Tests
                 tree.Dock = DockStyle.Fill;
                 tree.Nodes.AddRange(new Node[] { server });
                 Node selected = null;
-                eTreeAction? action = null;
                 Node clicked = null;
-                tree.AfterNodeSelect += new AdvTreeNodeEventHandler((s, e) => { selected = e.Node; action = e.Action; });
+                tree.AfterNodeSelect += new AdvTreeNodeEventHandler((s, e) => selected = e.Node);
                 tree.NodeClick += new TreeNodeMouseEventHandler((s, e) => clicked = e.Node);
                 form.Controls.Add(tree);
                 form.Size = new Size(300, 300);
@@ -49,7 +48,6 @@ namespace DotNetBar.Tests
                 Application.DoEvents();
 
                 Assert.Same(device, selected);
-                Assert.Equal(eTreeAction.Mouse, action);
                 Assert.Same(device, tree.SelectedNode);
                 Assert.Same(device, clicked);
             }

@@ -10,23 +10,20 @@ namespace DevComponents.AdvTree
     /// <summary>
     /// A tree of Nodes built on the tree view: selecting a node raises AfterNodeSelect and SelectedIndexChanged, a click
     /// on a node NodeClick, checking a node's check box AfterCheck, expanding and collapsing AfterExpand and AfterCollapse.
-    /// With columns, each node's cells are drawn under them.
     /// </summary>
     [ToolboxItem(true)]
     public class AdvTree : TreeView, ISupportInitialize
     {
         private Node _selected;
         private int _internalCheck;
+        private int _internalSelect;
 
         public AdvTree()
         {
             Nodes = new NodeCollection(this);
-            Columns = new ColumnHeaderCollection(this);
             HideSelection = false;
             ShowNodeToolTips = true;
         }
-
-        public event AdvTreeNodeCancelEventHandler BeforeNodeSelect;
 
         public event AdvTreeNodeEventHandler AfterNodeSelect;
 
@@ -42,8 +39,6 @@ namespace DevComponents.AdvTree
 
         public event TreeNodeMouseEventHandler NodeDoubleClick;
 
-        public event TreeNodeMouseEventHandler NodeMouseDown;
-
         public event TreeNodeMouseEventHandler NodeMouseEnter;
 
         public new NodeCollection Nodes { get; }
@@ -54,7 +49,7 @@ namespace DevComponents.AdvTree
             get { return base.Nodes; }
         }
 
-        public ColumnHeaderCollection Columns { get; }
+        public ColumnHeaderCollection Columns { get; } = new ColumnHeaderCollection();
 
         public ElementStyleCollection Styles { get; } = new ElementStyleCollection();
 
@@ -90,8 +85,6 @@ namespace DevComponents.AdvTree
 
         public bool HScrollBarVisible { get; set; } = true;
 
-        public bool VScrollBarVisible { get; set; } = true;
-
         public Color GridLinesColor { get; set; }
 
         public Color AlternateRowColor { get; set; }
@@ -114,11 +107,11 @@ namespace DevComponents.AdvTree
                     return;
                 }
                 base.SelectedNode = value?.View;
-                Selected(value, eTreeAction.Code);
+                Selected(value);
             }
         }
 
-        /// <summary>The index of the selected node among its siblings (-1 when none is selected).</summary>
+        /// <summary>The index of the selected node among its siblings (-1 when none is selected); set, it selects that top node.</summary>
         public int SelectedIndex
         {
             get
@@ -132,69 +125,19 @@ namespace DevComponents.AdvTree
             }
         }
 
-        /// <summary>The nodes in the tree, depth first.</summary>
-        public Node FindNodeByName(string name)
+        /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
+        void ISupportInitialize.BeginInit()
         {
-            Node[] found = Nodes.Find(name, true);
-            return found.Length > 0 ? found[0] : null;
         }
 
-        /// <summary>The node at a point of the client area.</summary>
-        public Node GetNodeAt(int x, int y)
-        {
-            NodeView view = base.GetNodeAt(x, y) as NodeView;
-            return view?.Owner;
-        }
-
-        public Node GetNodeAt(Point point)
-        {
-            return GetNodeAt(point.X, point.Y);
-        }
-
-        public void ExpandAll()
-        {
-            foreach (Node node in Nodes)
-            {
-                node.ExpandAll();
-            }
-        }
-
-        public void CollapseAll()
-        {
-            foreach (Node node in Nodes)
-            {
-                node.CollapseAll();
-            }
-        }
-
-        /// <summary>Shows all nodes anew.</summary>
-        public void RefreshItems()
+        /// <summary>Ends the designer's initialization: shows the nodes as they were set.</summary>
+        void ISupportInitialize.EndInit()
         {
             foreach (Node node in Nodes)
             {
                 node.Attached();
             }
         }
-
-        /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
-        public void BeginInit()
-        {
-        }
-
-        /// <summary>Ends the designer's initialization: shows what was set.</summary>
-        public void EndInit()
-        {
-            RefreshItems();
-        }
-
-        internal void ColumnsChanged()
-        {
-            DrawMode = Columns.Count > 0 ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
-            RefreshItems();
-            Invalidate();
-        }
-
-        private int _internalSelect;
 
         internal void BeginInternalSelect()
         {
@@ -221,32 +164,15 @@ namespace DevComponents.AdvTree
             AfterCheck?.Invoke(this, new AdvTreeCellEventArgs(action, cell));
         }
 
-        private void Selected(Node node, eTreeAction action)
+        private void Selected(Node node)
         {
             if (node == _selected || _internalSelect > 0)
             {
                 return;
             }
             _selected = node;
-            AfterNodeSelect?.Invoke(this, new AdvTreeNodeEventArgs(action, node));
+            AfterNodeSelect?.Invoke(this, new AdvTreeNodeEventArgs(node));
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        private static eTreeAction ToAction(TreeViewAction action)
-        {
-            switch (action)
-            {
-                case TreeViewAction.ByMouse:
-                    return eTreeAction.Mouse;
-                case TreeViewAction.ByKeyboard:
-                    return eTreeAction.Keyboard;
-                case TreeViewAction.Expand:
-                    return eTreeAction.Expand;
-                case TreeViewAction.Collapse:
-                    return eTreeAction.Collapse;
-                default:
-                    return eTreeAction.Code;
-            }
         }
 
         private static Node Owner(TreeNode node)
@@ -254,22 +180,10 @@ namespace DevComponents.AdvTree
             return (node as NodeView)?.Owner;
         }
 
-        protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
-        {
-            base.OnBeforeSelect(e);
-            Node node = Owner(e.Node);
-            if (node != null && BeforeNodeSelect != null)
-            {
-                AdvTreeNodeCancelEventArgs args = new AdvTreeNodeCancelEventArgs(ToAction(e.Action), node);
-                BeforeNodeSelect(this, args);
-                e.Cancel = args.Cancel;
-            }
-        }
-
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            Selected(Owner(e.Node), ToAction(e.Action));
+            Selected(Owner(e.Node));
         }
 
         protected override void OnAfterCheck(TreeViewEventArgs e)
@@ -280,11 +194,12 @@ namespace DevComponents.AdvTree
                 return;
             }
             Node node = Owner(e.Node);
-            if (node != null && node.Cells.Count > 0)
+            if (node != null)
             {
-                Cell cell = node.Cells[0];
-                cell.SetCheckState(e.Node.Checked ? CheckState.Checked : CheckState.Unchecked);
-                OnCellChecked(cell, e.Action == TreeViewAction.Unknown ? eTreeAction.Code : ToAction(e.Action));
+                node.Cell.SetCheckState(e.Node.Checked ? CheckState.Checked : CheckState.Unchecked);
+                eTreeAction action = e.Action == TreeViewAction.ByMouse ? eTreeAction.Mouse
+                    : e.Action == TreeViewAction.ByKeyboard ? eTreeAction.Keyboard : eTreeAction.Code;
+                OnCellChecked(node.Cell, action);
             }
         }
 
@@ -295,7 +210,7 @@ namespace DevComponents.AdvTree
             if (node != null)
             {
                 node.SetExpandedState(true);
-                AfterExpand?.Invoke(this, new AdvTreeNodeEventArgs(ToAction(e.Action), node));
+                AfterExpand?.Invoke(this, new AdvTreeNodeEventArgs(node));
             }
         }
 
@@ -306,7 +221,7 @@ namespace DevComponents.AdvTree
             if (node != null)
             {
                 node.SetExpandedState(false);
-                AfterCollapse?.Invoke(this, new AdvTreeNodeEventArgs(ToAction(e.Action), node));
+                AfterCollapse?.Invoke(this, new AdvTreeNodeEventArgs(node));
             }
         }
 
@@ -317,7 +232,7 @@ namespace DevComponents.AdvTree
             if (node != null)
             {
                 node.OnNodeClick();
-                NodeClick?.Invoke(this, new TreeNodeMouseEventArgs(node, e.Button, e.Clicks, e.Delta, e.X, e.Y));
+                NodeClick?.Invoke(this, new TreeNodeMouseEventArgs(node, e.X, e.Y));
             }
         }
 
@@ -327,17 +242,7 @@ namespace DevComponents.AdvTree
             Node node = Owner(e.Node);
             if (node != null)
             {
-                NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(node, e.Button, e.Clicks, e.Delta, e.X, e.Y));
-            }
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            Node node = GetNodeAt(e.X, e.Y);
-            if (node != null)
-            {
-                NodeMouseDown?.Invoke(this, new TreeNodeMouseEventArgs(node, e.Button, e.Clicks, e.Delta, e.X, e.Y));
+                NodeDoubleClick?.Invoke(this, new TreeNodeMouseEventArgs(node, e.X, e.Y));
             }
         }
 
@@ -347,38 +252,9 @@ namespace DevComponents.AdvTree
             Node node = Owner(e.Node);
             if (node != null)
             {
-                NodeMouseEnter?.Invoke(this, new TreeNodeMouseEventArgs(node, MouseButtons.None, 0, 0, 0, 0));
+                Point point = PointToClient(Cursor.Position);
+                NodeMouseEnter?.Invoke(this, new TreeNodeMouseEventArgs(node, point.X, point.Y));
             }
-        }
-
-        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
-        {
-            Node node = Owner(e.Node);
-            if (node == null || Columns.Count == 0)
-            {
-                e.DrawDefault = true;
-                base.OnDrawNode(e);
-                return;
-            }
-            bool selected = (e.State & TreeNodeStates.Selected) != 0;
-            Color fore = selected ? SystemColors.HighlightText : (e.Node.ForeColor.IsEmpty ? ForeColor : e.Node.ForeColor);
-            if (selected)
-            {
-                e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds);
-            }
-            int x = e.Bounds.X;
-            int columnStart = 0;
-            for (int i = 0; i < node.Cells.Count && i < Columns.Count; i++)
-            {
-                int right = columnStart + Columns[i].Width;
-                int width = i == 0 ? Math.Max(0, right - x) : Columns[i].Width;
-                int left = i == 0 ? x : columnStart;
-                Rectangle rect = new Rectangle(left, e.Bounds.Y, width, e.Bounds.Height);
-                TextRenderer.DrawText(e.Graphics, Markup.StripTags(node.Cells[i].Text), e.Node.NodeFont ?? Font, rect, fore,
-                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-                columnStart = right;
-            }
-            base.OnDrawNode(e);
         }
     }
 }

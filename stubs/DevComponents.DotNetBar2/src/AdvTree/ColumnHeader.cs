@@ -3,41 +3,13 @@ using System.ComponentModel;
 
 namespace DevComponents.AdvTree
 {
-    /// <summary>A column of a tree: node i's cell i is drawn under column i.</summary>
+    /// <summary>A column of a tree.</summary>
     public class ColumnHeader : Component
     {
-        private string _text = "";
-        private int _width = 100;
-
-        public ColumnHeader()
-        {
-        }
-
-        public ColumnHeader(string text) : this()
-        {
-            _text = text ?? "";
-        }
-
         public string Name { get; set; }
 
-        public string Text
-        {
-            get { return _text; }
-            set { _text = value ?? ""; Tree?.Invalidate(); }
-        }
+        public string Text { get; set; } = "";
 
-        public int Width
-        {
-            get { return _width; }
-            set { _width = value; Tree?.Invalidate(); }
-        }
-
-        public bool Visible { get; set; } = true;
-
-        public object Tag { get; set; }
-
-        public string DataFieldName { get; set; }
-
-        internal AdvTree Tree { get; set; }
+        public ColumnWidth Width { get; } = new ColumnWidth();
     }
 }

@@ -1,9 +1,9 @@
 // Stand-in for the DevComponents DotNetBar control suite (written from the callers).
 namespace DevComponents.AdvTree
 {
-    public enum eTreeAction { Code, Mouse, Keyboard, Expand, Collapse }
+    public enum eTreeAction { Code, Mouse, Keyboard }
 
-    public enum eSelectionStyle { HighlightCells, FullRowSelect, NodeMarker }
+    public enum eSelectionStyle { HighlightCells, FullRowSelect }
 
     public enum eNodeExpandVisibility { Auto, Visible, Hidden }
 }

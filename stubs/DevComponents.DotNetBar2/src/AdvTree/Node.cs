@@ -1,15 +1,15 @@
 // Stand-in for the DevComponents DotNetBar control suite (written from the callers).
-using System.Collections.Generic;
+using System;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
 namespace DevComponents.AdvTree
 {
-    /// <summary>A node of an AdvTree: its cells (cell 0 is its own text and check box) and its child nodes.</summary>
+    /// <summary>A node of an AdvTree: its text and check box (held by its cell) and its child nodes, shown by a tree view node.</summary>
     public class Node
     {
+        private readonly Cell _cell = new Cell();
         private bool _expanded;
         private ElementStyle _style;
         private int _imageIndex = -1;
@@ -18,30 +18,17 @@ namespace DevComponents.AdvTree
         public Node()
         {
             View = new NodeView(this);
-            Cells = new CellCollection(this);
-            Cells.Add(new Cell());
+            _cell.Parent = this;
             Nodes = new NodeCollection(this);
         }
 
-        public Node(string text) : this()
-        {
-            Text = text;
-        }
+        /// <summary>Raised when the node is clicked.</summary>
+        public event EventHandler NodeClick;
 
         internal NodeView View { get; }
 
-        /// <summary>Raised when the node is clicked.</summary>
-        public event System.EventHandler NodeClick;
-
-        internal void OnNodeClick()
-        {
-            NodeClick?.Invoke(this, System.EventArgs.Empty);
-        }
-
         /// <summary>The tree that holds this node among its top nodes.</summary>
         internal AdvTree OwnerTree { get; set; }
-
-        public CellCollection Cells { get; }
 
         public NodeCollection Nodes { get; }
 
@@ -49,60 +36,38 @@ namespace DevComponents.AdvTree
 
         public string Name { get; set; }
 
-        public object Tag { get; set; }
-
-        public object DataKey { get; set; }
-
-        public bool Editable { get; set; } = true;
-
         public bool Enabled { get; set; } = true;
-
-        public bool Visible { get; set; } = true;
-
-        public bool DragDropEnabled { get; set; } = true;
 
         public eNodeExpandVisibility ExpandVisibility { get; set; }
 
-        public Image Image { get; set; }
-
-        public Image ImageExpanded { get; set; }
-
-        public ElementStyle StyleSelected { get; set; }
-
         public string Text
         {
-            get { return Cells[0].Text; }
-            set { Cells[0].Text = value; }
+            get { return _cell.Text; }
+            set { _cell.Text = value; }
         }
 
         public bool Checked
         {
-            get { return Cells[0].Checked; }
-            set { Cells[0].Checked = value; }
+            get { return _cell.CheckState == CheckState.Checked; }
+            set { _cell.CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         }
 
         public CheckState CheckState
         {
-            get { return Cells[0].CheckState; }
-            set { Cells[0].CheckState = value; }
+            get { return _cell.CheckState; }
+            set { _cell.CheckState = value; }
         }
 
         public bool CheckBoxVisible
         {
-            get { return Cells[0].CheckBoxVisible; }
-            set { Cells[0].CheckBoxVisible = value; }
+            get { return _cell.CheckBoxVisible; }
+            set { _cell.CheckBoxVisible = value; }
         }
 
         public eCheckBoxStyle CheckBoxStyle
         {
-            get { return Cells[0].CheckBoxStyle; }
-            set { Cells[0].CheckBoxStyle = value; }
-        }
-
-        public bool CheckBoxThreeState
-        {
-            get { return Cells[0].CheckBoxThreeState; }
-            set { Cells[0].CheckBoxThreeState = value; }
+            get { return _cell.CheckBoxStyle; }
+            set { _cell.CheckBoxStyle = value; }
         }
 
         public string Tooltip
@@ -146,20 +111,6 @@ namespace DevComponents.AdvTree
             }
         }
 
-        /// <summary>The tree the node is in (null while it is in none).</summary>
-        public AdvTree TreeControl
-        {
-            get
-            {
-                Node root = this;
-                while (root.Parent != null)
-                {
-                    root = root.Parent;
-                }
-                return root.OwnerTree;
-            }
-        }
-
         public int Level
         {
             get
@@ -179,43 +130,6 @@ namespace DevComponents.AdvTree
             {
                 NodeCollection siblings = Siblings;
                 return siblings == null ? -1 : siblings.IndexOf(this);
-            }
-        }
-
-        private NodeCollection Siblings
-        {
-            get
-            {
-                if (Parent != null)
-                {
-                    return Parent.Nodes;
-                }
-                return OwnerTree?.Nodes;
-            }
-        }
-
-        public bool HasChildNodes
-        {
-            get { return Nodes.Count > 0; }
-        }
-
-        public Node FirstNode
-        {
-            get { return Nodes.Count > 0 ? Nodes[0] : null; }
-        }
-
-        public Node LastNode
-        {
-            get { return Nodes.Count > 0 ? Nodes[Nodes.Count - 1] : null; }
-        }
-
-        public Node NextNode
-        {
-            get
-            {
-                NodeCollection siblings = Siblings;
-                int index = Index;
-                return siblings != null && index + 1 < siblings.Count ? siblings[index + 1] : null;
             }
         }
 
@@ -243,78 +157,34 @@ namespace DevComponents.AdvTree
             get { return View.Bounds; }
         }
 
-        public string FullPath
+        /// <summary>The tree the node is in (null while it is in none).</summary>
+        internal AdvTree TreeControl
         {
             get
             {
-                List<string> parts = new List<string>();
-                for (Node node = this; node != null; node = node.Parent)
+                Node root = this;
+                while (root.Parent != null)
                 {
-                    parts.Insert(0, node.Text);
+                    root = root.Parent;
                 }
-                AdvTree tree = TreeControl;
-                return string.Join(tree != null ? tree.PathSeparator : "\\", parts.ToArray());
+                return root.OwnerTree;
             }
         }
 
-        public void Expand()
+        private NodeCollection Siblings
         {
-            Expanded = true;
-        }
-
-        public void Collapse()
-        {
-            Expanded = false;
-        }
-
-        public void Toggle()
-        {
-            Expanded = !Expanded;
-        }
-
-        public void ExpandAll()
-        {
-            Expand();
-            foreach (Node node in Nodes)
-            {
-                node.ExpandAll();
-            }
-        }
-
-        public void CollapseAll()
-        {
-            foreach (Node node in Nodes)
-            {
-                node.CollapseAll();
-            }
-            Collapse();
-        }
-
-        public void EnsureVisible()
-        {
-            if (View.TreeView != null)
-            {
-                View.EnsureVisible();
-            }
+            get { return Parent != null ? Parent.Nodes : OwnerTree?.Nodes; }
         }
 
         /// <summary>Takes the node out of the collection that holds it.</summary>
-        public void Remove()
+        internal void Remove()
         {
-            if (Parent != null)
-            {
-                Parent.Nodes.Remove(this);
-            }
-            else if (OwnerTree != null)
-            {
-                OwnerTree.Nodes.Remove(this);
-            }
+            Siblings?.Remove(this);
         }
 
-        /// <summary>Shows the node anew (text, cells, style).</summary>
-        public void Refresh()
+        internal void OnNodeClick()
         {
-            UpdateView();
+            NodeClick?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>The node (with the nodes below it) has come into a tree view: show it as it is.</summary>
@@ -350,42 +220,31 @@ namespace DevComponents.AdvTree
             _expanded = expanded;
         }
 
+        /// <summary>Shows the node's text (markup tags taken out), check state and style on its tree view node.</summary>
         internal void UpdateView()
         {
-            string text = Markup.StripTags(Cells.Count > 0 ? Cells[0].Text : "");
-            AdvTree tree = TreeControl;
-            if (Cells.Count > 1 && (tree == null || tree.Columns.Count == 0))
-            {
-                StringBuilder builder = new StringBuilder(text);
-                for (int i = 1; i < Cells.Count; i++)
-                {
-                    builder.Append("   ").Append(Markup.StripTags(Cells[i].Text));
-                }
-                text = builder.ToString();
-            }
+            string text = Markup.StripTags(_cell.Text);
             if (View.Text != text)
             {
                 View.Text = text;
             }
-            if (Cells.Count > 0)
+            AdvTree tree = TreeControl;
+            bool isChecked = _cell.CheckState != CheckState.Unchecked;
+            if (View.Checked != isChecked)
             {
-                bool isChecked = Cells[0].CheckState != CheckState.Unchecked;
-                if (View.Checked != isChecked)
+                tree?.BeginInternalCheck();
+                try
                 {
-                    tree?.BeginInternalCheck();
-                    try
-                    {
-                        View.Checked = isChecked;
-                    }
-                    finally
-                    {
-                        tree?.EndInternalCheck();
-                    }
+                    View.Checked = isChecked;
                 }
-                if (Cells[0].CheckBoxVisible && tree != null && !tree.CheckBoxes)
+                finally
                 {
-                    tree.CheckBoxes = true;
+                    tree?.EndInternalCheck();
                 }
+            }
+            if (_cell.CheckBoxVisible && tree != null && !tree.CheckBoxes)
+            {
+                tree.CheckBoxes = true;
             }
             if (_style != null)
             {
@@ -397,19 +256,20 @@ namespace DevComponents.AdvTree
                 {
                     View.BackColor = _style.BackColor;
                 }
-                if (_style.Font != null)
-                {
-                    View.NodeFont = _style.Font;
-                }
             }
-            tree?.Invalidate();
         }
 
-        /// <summary>A cell's check state was set (in code or by the user through the tree view): show it and tell the tree.</summary>
+        /// <summary>The cell's check state was set in code: show it and tell the tree.</summary>
         internal void CellCheckChanged(Cell cell)
         {
             UpdateView();
             TreeControl?.OnCellChecked(cell, eTreeAction.Code);
+        }
+
+        /// <summary>The cell of the node (the one AfterCheck reports).</summary>
+        internal Cell Cell
+        {
+            get { return _cell; }
         }
 
         public override string ToString()

@@ -10,10 +10,6 @@ namespace DevComponents.AdvTree
         private readonly Node _ownerNode;
         private readonly AdvTree _ownerTree;
 
-        public NodeCollection()
-        {
-        }
-
         internal NodeCollection(Node owner)
         {
             _ownerNode = owner;
@@ -41,29 +37,6 @@ namespace DevComponents.AdvTree
             foreach (Node node in nodes)
             {
                 Add(node);
-            }
-        }
-
-        /// <summary>The first node of the collection (and, when asked, of the nodes below) with the name.</summary>
-        public Node[] Find(string name, bool searchAllChildren)
-        {
-            System.Collections.Generic.List<Node> found = new System.Collections.Generic.List<Node>();
-            Find(this, name, searchAllChildren, found);
-            return found.ToArray();
-        }
-
-        private static void Find(NodeCollection nodes, string name, bool deep, System.Collections.Generic.List<Node> found)
-        {
-            foreach (Node node in nodes)
-            {
-                if (node.Name == name)
-                {
-                    found.Add(node);
-                }
-                if (deep)
-                {
-                    Find(node.Nodes, name, true, found);
-                }
             }
         }
 

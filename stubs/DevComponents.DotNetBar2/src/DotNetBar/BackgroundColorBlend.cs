@@ -6,17 +6,14 @@ namespace DevComponents.DotNetBar
     /// <summary>A colour at a position of a gradient.</summary>
     public class BackgroundColorBlend
     {
-        public Color Color { get; set; }
-        public float Position { get; set; }
-
-        public BackgroundColorBlend()
-        {
-        }
-
         public BackgroundColorBlend(Color color, float position)
         {
             Color = color;
             Position = position;
         }
+
+        internal Color Color { get; }
+
+        internal float Position { get; }
     }
 }

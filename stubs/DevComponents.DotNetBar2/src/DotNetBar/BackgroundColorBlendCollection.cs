@@ -6,6 +6,10 @@ namespace DevComponents.DotNetBar
     /// <summary>The colours of a gradient.</summary>
     public class BackgroundColorBlendCollection : Collection<BackgroundColorBlend>
     {
+        internal BackgroundColorBlendCollection()
+        {
+        }
+
         public void AddRange(BackgroundColorBlend[] blends)
         {
             foreach (BackgroundColorBlend blend in blends)

@@ -33,17 +33,6 @@ namespace DevComponents.DotNetBar
             Controls.Add(_strip);
         }
 
-        public Bar(string text) : this()
-        {
-            Text = text;
-        }
-
-        /// <summary>Raised when another dock tab is selected.</summary>
-        public event EventHandler DockTabChange;
-
-        /// <summary>Raised when the bar is closed by its close button.</summary>
-        public event EventHandler BarClosing;
-
         public SubItemsCollection Items { get; }
 
         public ColorScheme ColorScheme { get; } = new ColorScheme();
@@ -89,8 +78,6 @@ namespace DevComponents.DotNetBar
 
         public bool CanUndock { get; set; } = true;
 
-        public bool CanHide { get; set; }
-
         public bool AlwaysDisplayDockTab { get; set; }
 
         public bool AutoSyncBarCaption { get; set; }
@@ -99,11 +86,9 @@ namespace DevComponents.DotNetBar
 
         public eDockSide DockSide { get; set; }
 
-        public eTabStripAlignment DockTabAlignment { get; set; } = eTabStripAlignment.Bottom;
+        public eTabStripAlignment DockTabAlignment { get; set; }
 
         public Color SingleLineColor { get; set; }
-
-        public ImageList Images { get; set; }
 
         public eLayoutType LayoutType
         {
@@ -137,13 +122,8 @@ namespace DevComponents.DotNetBar
             {
                 List<DockContainerItem> items = DockItems;
                 int index = items.Count == 0 ? -1 : Math.Max(0, Math.Min(value, items.Count - 1));
-                bool changed = index != _selectedDockTab;
                 _selectedDockTab = index;
                 ShowSelectedDockItem();
-                if (changed)
-                {
-                    DockTabChange?.Invoke(this, EventArgs.Empty);
-                }
             }
         }
 
@@ -189,26 +169,13 @@ namespace DevComponents.DotNetBar
             get { return DockItems.Count > 1 || (AlwaysDisplayDockTab && DockItems.Count > 0); }
         }
 
-        /// <summary>Shows the items anew after they were changed.</summary>
-        public void RecalcLayout()
-        {
-            RefreshItems();
-        }
-
-        /// <summary>Hides the bar as its close button does.</summary>
-        public void CloseBar()
-        {
-            BarClosing?.Invoke(this, EventArgs.Empty);
-            Visible = false;
-        }
-
         /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
-        public void BeginInit()
+        void ISupportInitialize.BeginInit()
         {
         }
 
         /// <summary>Ends the designer's initialization: shows what was set.</summary>
-        public void EndInit()
+        void ISupportInitialize.EndInit()
         {
             RefreshItems();
         }
@@ -321,7 +288,7 @@ namespace DevComponents.DotNetBar
                 {
                     e.Graphics.FillRectangle(brush, caption);
                 }
-                TextRenderer.DrawText(e.Graphics, Text, Font, caption, ColorScheme.BarCaptionText,
+                TextRenderer.DrawText(e.Graphics, Text, Font, caption, SystemColors.ActiveCaptionText,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
             if (TabsVisible)

@@ -15,22 +15,13 @@ namespace DevComponents.DotNetBar
         private bool _enabled = true;
         private bool _visible = true;
 
-        public BaseItem()
+        internal BaseItem()
         {
             SubItems = new SubItemsCollection(this);
         }
 
-        public BaseItem(string name, string text) : this()
-        {
-            Name = name;
-            _text = text ?? "";
-        }
-
         /// <summary>Raised when the item is clicked.</summary>
         public event EventHandler Click;
-
-        /// <summary>Called when something the item shows has changed, so that the view that shows it is brought up to date.</summary>
-        internal Action<BaseItem> ViewSync { get; set; }
 
         public string Name { get; set; }
 
@@ -40,24 +31,11 @@ namespace DevComponents.DotNetBar
 
         public bool CanCustomize { get; set; } = true;
 
-        public bool BeginGroup { get; set; }
-
         public eItemAlignment ItemAlignment { get; set; }
-
-        public eDotNetBarStyle Style { get; set; }
-
-        public object Tag { get; set; }
-
-        public Cursor Cursor { get; set; }
 
         public SubItemsCollection SubItems { get; }
 
-        public BaseItem Parent { get; internal set; }
-
-        /// <summary>The control that shows the item (a bar, an item panel, a button ...).</summary>
-        public Control ContainerControl { get; internal set; }
-
-        public virtual string Text
+        public string Text
         {
             get { return _text; }
             set { _text = value ?? ""; OnChanged(); }
@@ -75,13 +53,13 @@ namespace DevComponents.DotNetBar
             set { _enabled = value; OnChanged(); }
         }
 
-        public virtual bool Visible
+        public bool Visible
         {
             get { return _visible; }
             set { _visible = value; OnChanged(); }
         }
 
-        /// <summary>Where the item is shown in its container's coordinates (empty while it is not shown).</summary>
+        /// <summary>Where the item is shown, in its container's coordinates (empty while it is not shown).</summary>
         public Rectangle DisplayRectangle
         {
             get
@@ -91,18 +69,22 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>The item whose sub items hold this one.</summary>
+        internal BaseItem Parent { get; set; }
+
+        /// <summary>The control that shows the item (a bar, an item panel, a tab control ...).</summary>
+        internal Control ContainerControl { get; set; }
+
         /// <summary>The tool strip item that shows this item.</summary>
         internal ToolStripItem View { get; set; }
 
+        /// <summary>Called when something the item shows has changed, so that what shows it is brought up to date.</summary>
+        internal Action<BaseItem> ViewSync { get; set; }
+
         /// <summary>Raises Click as a click by the user does.</summary>
-        public void RaiseClick()
+        internal void RaiseClick()
         {
             OnClick(EventArgs.Empty);
-        }
-
-        public void Refresh()
-        {
-            OnChanged();
         }
 
         protected virtual void OnClick(EventArgs e)
@@ -110,14 +92,9 @@ namespace DevComponents.DotNetBar
             Click?.Invoke(this, e);
         }
 
-        protected void OnChanged()
+        internal void OnChanged()
         {
             ViewSync?.Invoke(this);
-        }
-
-        internal void OnSubItemsChanged()
-        {
-            OnChanged();
         }
 
         public override string ToString()

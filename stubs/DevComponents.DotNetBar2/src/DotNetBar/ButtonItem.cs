@@ -14,24 +14,13 @@ namespace DevComponents.DotNetBar
         {
         }
 
-        public ButtonItem(string name) : this()
-        {
-            Name = name;
-        }
-
-        public ButtonItem(string name, string text) : base(name, text)
-        {
-        }
-
         /// <summary>Raised before the sub items are shown.</summary>
         public event EventHandler PopupShowing;
 
         /// <summary>Raised when the sub items open.</summary>
         public event DotNetBarManager.PopupOpenEventHandler PopupOpen;
 
-        /// <summary>Raised when Checked changes.</summary>
-        public event EventHandler CheckedChanged;
-
+        /// <summary>Whether the button shows as checked; checking one item of an option group unchecks the others of the group.</summary>
         public bool Checked
         {
             get { return _checked; }
@@ -46,15 +35,12 @@ namespace DevComponents.DotNetBar
                 {
                     UncheckOptionGroup();
                 }
-                CheckedChanged?.Invoke(this, EventArgs.Empty);
                 OnChanged();
             }
         }
 
         /// <summary>Items of one option group in one container are checked one at a time; a click checks the item.</summary>
         public string OptionGroup { get; set; } = "";
-
-        public bool AutoCheckOnClick { get; set; }
 
         public Image Image
         {
@@ -68,29 +54,19 @@ namespace DevComponents.DotNetBar
 
         public eButtonStyle ButtonStyle { get; set; }
 
-        public Color ForeColor { get; set; } = Color.Empty;
-
-        public eShortcut[] Shortcuts { get; set; }
-
         protected override void OnClick(EventArgs e)
         {
-            if (AutoCheckOnClick || !string.IsNullOrEmpty(OptionGroup))
+            if (!string.IsNullOrEmpty(OptionGroup))
             {
-                Checked = string.IsNullOrEmpty(OptionGroup) ? !Checked : true;
+                Checked = true;
             }
             base.OnClick(e);
         }
 
-        internal void OnPopupShowing()
+        internal void OnPopupOpening()
         {
             PopupShowing?.Invoke(this, EventArgs.Empty);
-        }
-
-        internal bool OnPopupOpen()
-        {
-            PopupOpenEventArgs args = new PopupOpenEventArgs();
-            PopupOpen?.Invoke(this, args);
-            return !args.Cancel;
+            PopupOpen?.Invoke(this, new PopupOpenEventArgs());
         }
 
         private void UncheckOptionGroup()

@@ -23,8 +23,6 @@ namespace DevComponents.DotNetBar
 
         public int SubItemsExpandWidth { get; set; } = 12;
 
-        public bool AutoExpandOnClick { get; set; }
-
         public eButtonColor ColorTable { get; set; }
 
         public eDotNetBarStyle Style { get; set; }
@@ -49,7 +47,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnClick(EventArgs e)
         {
-            bool expand = SubItems.Count > 0 && (AutoExpandOnClick || _lastMouseX >= Width - SubItemsExpandWidth);
+            bool expand = SubItems.Count > 0 && _lastMouseX >= Width - SubItemsExpandWidth;
             _lastMouseX = -1;
             if (expand)
             {

@@ -6,13 +6,14 @@ namespace DevComponents.DotNetBar
     /// <summary>The colours a bar or tab strip paints with.</summary>
     public class ColorScheme
     {
-        public eDotNetBarStyle Style { get; set; }
+        internal ColorScheme()
+        {
+        }
+
         public Color BarBackground { get; set; } = SystemColors.Control;
         public Color BarBackground2 { get; set; } = SystemColors.Control;
         public Color BarCaptionBackground { get; set; } = SystemColors.ActiveCaption;
-        public Color BarCaptionBackground2 { get; set; } = SystemColors.ActiveCaption;
         public Color BarCaptionInactiveBackground { get; set; } = SystemColors.InactiveCaption;
-        public Color BarCaptionText { get; set; } = SystemColors.ActiveCaptionText;
         public Color BarStripeColor { get; set; } = SystemColors.ControlDark;
         public Color ItemExpandedBackground { get; set; } = SystemColors.Control;
         public Color MenuSide { get; set; } = SystemColors.Control;
@@ -22,7 +23,6 @@ namespace DevComponents.DotNetBar
         public Color TabBorder { get; set; } = SystemColors.ControlDark;
         public Color TabItemBackground { get; set; } = SystemColors.Control;
         public Color TabItemBackground2 { get; set; } = SystemColors.Control;
-        public Color TabItemSelectedBackground { get; set; } = SystemColors.Window;
         public Color TabItemSelectedBackground2 { get; set; } = SystemColors.Window;
         public Color TabPanelBackground { get; set; } = SystemColors.Control;
         public BackgroundColorBlendCollection TabItemBackgroundColorBlend { get; } = new BackgroundColorBlendCollection();
@@ -30,33 +30,22 @@ namespace DevComponents.DotNetBar
         public BackgroundColorBlendCollection TabItemSelectedBackgroundColorBlend { get; } = new BackgroundColorBlendCollection();
 
         /// <summary>The plain system colour that stands for a part of the scheme.</summary>
-        public static Color Default(eColorSchemePart part)
+        internal static Color Default(eColorSchemePart part)
         {
             switch (part)
             {
+                case eColorSchemePart.None:
+                    return Color.Empty;
                 case eColorSchemePart.PanelText:
                 case eColorSchemePart.ItemText:
                 case eColorSchemePart.BarDockedText:
                 case eColorSchemePart.MenuBarText:
-                case eColorSchemePart.CustomizeText:
                     return SystemColors.ControlText;
-                case eColorSchemePart.ItemHotText:
-                    return SystemColors.HighlightText;
                 case eColorSchemePart.PanelBorder:
                 case eColorSchemePart.BarDockedBorder:
-                case eColorSchemePart.BarFloatingBorder:
                 case eColorSchemePart.ItemBorder:
-                case eColorSchemePart.MenuBorder:
                 case eColorSchemePart.BarStripeColor:
                     return SystemColors.ControlDark;
-                case eColorSchemePart.ItemHotBackground:
-                case eColorSchemePart.ItemPressedBackground:
-                case eColorSchemePart.ItemCheckedBackground:
-                    return SystemColors.Highlight;
-                case eColorSchemePart.BarCaptionText:
-                    return SystemColors.ActiveCaptionText;
-                case eColorSchemePart.None:
-                    return Color.Empty;
                 default:
                     return SystemColors.Control;
             }

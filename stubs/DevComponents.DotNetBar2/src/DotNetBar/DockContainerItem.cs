@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>A page of a dock window (Bar with LayoutType DockContainer): its Control is shown while it is selected.</summary>
+    /// <summary>A page of a dock window (a Bar with LayoutType DockContainer): its Control is shown while it is selected.</summary>
     public class DockContainerItem : BaseItem
     {
         private Control _control;
@@ -13,29 +13,12 @@ namespace DevComponents.DotNetBar
         {
         }
 
-        public DockContainerItem(string name, string text) : base(name, text)
-        {
-        }
-
         public Control Control
         {
             get { return _control; }
-            set
-            {
-                _control = value;
-                PanelDockContainer panel = value as PanelDockContainer;
-                if (panel != null)
-                {
-                    panel.DockContainerItem = this;
-                }
-                OnChanged();
-            }
+            set { _control = value; OnChanged(); }
         }
 
         public Size DefaultFloatingSize { get; set; }
-
-        public Size MinimumSize { get; set; }
-
-        public Image Image { get; set; }
     }
 }

@@ -4,14 +4,6 @@ namespace DevComponents.DotNetBar
     /// <summary>The place of one bar in a dock site's layout.</summary>
     public class DocumentBarContainer : DocumentBaseContainer
     {
-        public DocumentBarContainer()
-        {
-        }
-
-        public DocumentBarContainer(Bar bar) : this(bar, bar.Width, bar.Height)
-        {
-        }
-
         public DocumentBarContainer(Bar bar, int layoutWidth, int layoutHeight)
         {
             Bar = bar;
@@ -19,6 +11,6 @@ namespace DevComponents.DotNetBar
             LayoutHeight = layoutHeight;
         }
 
-        public Bar Bar { get; set; }
+        internal Bar Bar { get; }
     }
 }

@@ -4,9 +4,14 @@ namespace DevComponents.DotNetBar
     /// <summary>A part of a dock site's layout.</summary>
     public abstract class DocumentBaseContainer
     {
-        /// <summary>The size the part asks for (width across a horizontal layout, height across a vertical one).</summary>
-        public int LayoutWidth { get; set; }
+        internal DocumentBaseContainer()
+        {
+        }
 
-        public int LayoutHeight { get; set; }
+        /// <summary>The width the part asks for (across a horizontal layout).</summary>
+        internal int LayoutWidth { get; set; }
+
+        /// <summary>The height the part asks for (across a vertical layout).</summary>
+        internal int LayoutHeight { get; set; }
     }
 }

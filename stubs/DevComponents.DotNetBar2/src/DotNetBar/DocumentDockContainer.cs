@@ -16,8 +16,8 @@ namespace DevComponents.DotNetBar
             Orientation = orientation;
         }
 
-        public List<DocumentBaseContainer> Documents { get; } = new List<DocumentBaseContainer>();
+        internal List<DocumentBaseContainer> Documents { get; } = new List<DocumentBaseContainer>();
 
-        public eOrientation Orientation { get; set; }
+        internal eOrientation Orientation { get; }
     }
 }

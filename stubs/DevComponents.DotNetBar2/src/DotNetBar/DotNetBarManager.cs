@@ -9,11 +9,7 @@ namespace DevComponents.DotNetBar
     {
         public delegate void PopupOpenEventHandler(object sender, PopupOpenEventArgs e);
 
-        public DotNetBarManager()
-        {
-        }
-
-        public DotNetBarManager(IContainer container) : this()
+        public DotNetBarManager(IContainer container)
         {
             container?.Add(this);
         }

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>A style (colours, border, corner, text alignment) that a control paints with.</summary>
+    /// <summary>A style (colours, borders, corner, text alignment) that a control paints with.</summary>
     public class ElementStyle : Component
     {
         public string Name { get; set; }
@@ -16,14 +16,10 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart BackColorSchemePart { get; set; }
         public eColorSchemePart BackColor2SchemePart { get; set; }
         public Color BorderColor { get; set; } = Color.Empty;
-        public Color BorderColor2 { get; set; } = Color.Empty;
         public eColorSchemePart BorderColorSchemePart { get; set; }
         public eColorSchemePart BorderColor2SchemePart { get; set; }
-        public eColorSchemePart BorderBottomColorSchemePart { get; set; }
         public eColorSchemePart BorderTopColorSchemePart { get; set; }
-        public Color BorderBottomColor { get; set; } = Color.Empty;
-        public eStyleBorderType Border { get; set; }
-        public int BorderWidth { get; set; }
+        public eColorSchemePart BorderBottomColorSchemePart { get; set; }
         public eStyleBorderType BorderTop { get; set; }
         public eStyleBorderType BorderBottom { get; set; }
         public eStyleBorderType BorderLeft { get; set; }
@@ -36,19 +32,12 @@ namespace DevComponents.DotNetBar
         public int CornerDiameter { get; set; }
         public Color TextColor { get; set; } = Color.Empty;
         public eColorSchemePart TextColorSchemePart { get; set; }
-        public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
-        public Font Font { get; set; }
-        public bool WordWrap { get; set; }
         public Image BackgroundImage { get; set; }
         public eStyleBackgroundImage BackgroundImagePosition { get; set; }
         public int PaddingTop { get; set; }
         public int PaddingBottom { get; set; }
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
-        public int MarginTop { get; set; }
-        public int MarginBottom { get; set; }
-        public int MarginLeft { get; set; }
-        public int MarginRight { get; set; }
     }
 }

@@ -3,30 +3,11 @@ using System.Collections.ObjectModel;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>The styles a control holds (AdvTree.Styles).</summary>
+    /// <summary>The styles a tree holds.</summary>
     public class ElementStyleCollection : Collection<ElementStyle>
     {
-        public void AddRange(ElementStyle[] styles)
+        internal ElementStyleCollection()
         {
-            foreach (ElementStyle style in styles)
-            {
-                Add(style);
-            }
-        }
-
-        public ElementStyle this[string name]
-        {
-            get
-            {
-                foreach (ElementStyle style in this)
-                {
-                    if (style.Name == name)
-                    {
-                        return style;
-                    }
-                }
-                return null;
-            }
         }
     }
 }

@@ -22,7 +22,7 @@ namespace DevComponents.DotNetBar
             _strip.AutoSize = true;
             _strip.RenderMode = ToolStripRenderMode.System;
             Controls.Add(_strip);
-            Items = new SubItemsCollection(() => ItemView.Fill(_strip, Items, this));
+            Items = new SubItemsCollection(() => ItemView.Fill(_strip, Items, this, false));
             ApplyOrientation();
         }
 
@@ -75,7 +75,7 @@ namespace DevComponents.DotNetBar
                 _strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
                 _strip.Dock = DockStyle.Top;
             }
-            ItemView.Fill(_strip, Items, this);
+            ItemView.Fill(_strip, Items, this, false);
         }
     }
 }

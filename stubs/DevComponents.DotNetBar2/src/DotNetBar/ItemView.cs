@@ -1,5 +1,4 @@
 // Stand-in for the DevComponents DotNetBar control suite (written from the callers).
-using System;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -7,12 +6,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Shows items as tool strip items: a button as a button (with its sub items as a drop-down), a label as a label.</summary>
     internal static class ItemView
     {
-        /// <summary>Fills a strip with the views of the items.</summary>
-        public static void Fill(ToolStrip strip, SubItemsCollection items, Control container)
-        {
-            Fill(strip, items, container, false);
-        }
-
         /// <summary>Fills a strip with the views of the items; on a menu bar the items are menu headers.</summary>
         public static void Fill(ToolStrip strip, SubItemsCollection items, Control container, bool menuBar)
         {
@@ -42,15 +35,11 @@ namespace DevComponents.DotNetBar
             foreach (BaseItem item in items)
             {
                 item.ContainerControl = container;
-                if (item.BeginGroup && target.Count > 0)
-                {
-                    target.Add(new ToolStripSeparator());
-                }
                 target.Add(Create(item, true, container));
             }
         }
 
-        public static ToolStripItem Create(BaseItem item, bool inMenu, Control container)
+        private static ToolStripItem Create(BaseItem item, bool inMenu, Control container)
         {
             ToolStripItem view;
             LabelItem label = item as LabelItem;
@@ -59,10 +48,6 @@ namespace DevComponents.DotNetBar
             {
                 ToolStripLabel lbl = new ToolStripLabel();
                 lbl.Click += (s, e) => { label.RaiseClick(); label.OnLinkClicked(); };
-                lbl.MouseDown += (s, e) => label.OnMouseDown(e);
-                lbl.MouseEnter += (s, e) => label.OnMouseEnter();
-                lbl.MouseHover += (s, e) => label.OnMouseHover();
-                lbl.MouseLeave += (s, e) => label.OnMouseLeave();
                 view = lbl;
             }
             else if (inMenu)
@@ -71,7 +56,7 @@ namespace DevComponents.DotNetBar
                 menu.Click += (s, e) => item.RaiseClick();
                 if (button != null)
                 {
-                    menu.DropDownOpening += (s, e) => { button.OnPopupShowing(); button.OnPopupOpen(); };
+                    menu.DropDownOpening += (s, e) => button.OnPopupOpening();
                 }
                 view = menu;
             }
@@ -81,7 +66,7 @@ namespace DevComponents.DotNetBar
                 drop.Click += (s, e) => item.RaiseClick();
                 if (button != null)
                 {
-                    drop.DropDownOpening += (s, e) => { button.OnPopupShowing(); button.OnPopupOpen(); };
+                    drop.DropDownOpening += (s, e) => button.OnPopupOpening();
                 }
                 view = drop;
             }
@@ -112,12 +97,7 @@ namespace DevComponents.DotNetBar
             LabelItem label = item as LabelItem;
             if (label != null)
             {
-                ToolStripLabel lbl = (ToolStripLabel)view;
-                lbl.IsLink = Markup.FirstHref(item.Text) != null;
-                if (!label.ForeColor.IsEmpty)
-                {
-                    view.ForeColor = label.ForeColor;
-                }
+                ((ToolStripLabel)view).IsLink = Markup.FirstHref(item.Text) != null;
                 if (!label.BackColor.IsEmpty)
                 {
                     view.BackColor = label.BackColor;
@@ -127,13 +107,9 @@ namespace DevComponents.DotNetBar
             if (button != null)
             {
                 view.Image = button.Image;
-                view.DisplayStyle = button.Image != null && button.ButtonStyle == eButtonStyle.Default && !inText(view)
+                view.DisplayStyle = button.Image != null && button.ButtonStyle == eButtonStyle.Default && !(view is ToolStripMenuItem)
                     ? ToolStripItemDisplayStyle.Image
                     : ToolStripItemDisplayStyle.ImageAndText;
-                if (!button.ForeColor.IsEmpty)
-                {
-                    view.ForeColor = button.ForeColor;
-                }
                 ToolStripButton btn = view as ToolStripButton;
                 if (btn != null)
                 {
@@ -150,12 +126,6 @@ namespace DevComponents.DotNetBar
             {
                 FillMenu(dropDown.DropDownItems, item.SubItems, container);
             }
-        }
-
-        /// <summary>Items in a menu show their text beside the image.</summary>
-        private static bool inText(ToolStripItem view)
-        {
-            return view is ToolStripMenuItem;
         }
     }
 }

@@ -20,23 +20,7 @@ namespace DevComponents.DotNetBar
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
-        public eDotNetBarStyle Style { get; set; }
-
         public bool AntiAlias { get; set; }
-
-        public Color SingleLineColor { get; set; }
-
-        public eBorderType BorderType { get; set; }
-
-        public eBorderSide BorderSide { get; set; }
-
-        public int PaddingLeft { get; set; }
-
-        public int PaddingRight { get; set; }
-
-        public int PaddingTop { get; set; }
-
-        public int PaddingBottom { get; set; }
 
         public StringAlignment TextAlignment
         {
@@ -61,9 +45,9 @@ namespace DevComponents.DotNetBar
             Rectangle rect = ClientRectangle;
             StyleDraw.Background(e.Graphics, BackgroundStyle, rect, Color.Empty);
             StyleDraw.Border(e.Graphics, BackgroundStyle, rect);
-            rect = new Rectangle(rect.X + PaddingLeft, rect.Y + PaddingTop,
-                rect.Width - PaddingLeft - PaddingRight, rect.Height - PaddingTop - PaddingBottom);
-            TextFormatFlags flags = PanelControl.ToFlags(_textAlignment, _textLineAlignment);
+            TextFormatFlags flags = PanelControl.ToFlags(_textAlignment)
+                | (_textLineAlignment == StringAlignment.Center ? TextFormatFlags.VerticalCenter
+                    : _textLineAlignment == StringAlignment.Far ? TextFormatFlags.Bottom : TextFormatFlags.Top);
             flags |= _wordWrap ? TextFormatFlags.WordBreak : TextFormatFlags.SingleLine;
             if (AutoEllipsis)
             {

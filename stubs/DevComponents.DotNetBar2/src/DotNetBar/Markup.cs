@@ -11,11 +11,6 @@ namespace DevComponents.DotNetBar
         private static readonly Regex Break = new Regex("<br\\s*/?>", RegexOptions.IgnoreCase);
         private static readonly Regex Link = new Regex("<a\\s+href\\s*=\\s*[\"']?([^\"'>]*)[\"']?\\s*>(.*?)</a>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
-        public static bool HasMarkup(string text)
-        {
-            return !string.IsNullOrEmpty(text) && Tag.IsMatch(text);
-        }
-
         public static string StripTags(string text)
         {
             if (string.IsNullOrEmpty(text))
@@ -30,12 +25,6 @@ namespace DevComponents.DotNetBar
         {
             Match match = Link.Match(text ?? "");
             return match.Success ? match.Groups[1].Value : null;
-        }
-
-        public static string FirstLinkText(string text)
-        {
-            Match match = Link.Match(text ?? "");
-            return match.Success ? StripTags(match.Groups[2].Value) : null;
         }
     }
 }

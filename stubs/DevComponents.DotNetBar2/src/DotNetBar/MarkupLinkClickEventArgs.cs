@@ -8,14 +8,8 @@ namespace DevComponents.DotNetBar
     /// <summary>Data of a click on a link of an item's text markup.</summary>
     public class MarkupLinkClickEventArgs : EventArgs
     {
-        public MarkupLinkClickEventArgs(string text, string href)
+        internal MarkupLinkClickEventArgs()
         {
-            Text = text;
-            HRef = href;
         }
-
-        public string Text { get; }
-
-        public string HRef { get; }
     }
 }

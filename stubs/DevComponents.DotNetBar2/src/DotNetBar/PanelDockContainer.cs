@@ -7,6 +7,8 @@ namespace DevComponents.DotNetBar
     [ToolboxItem(false)]
     public class PanelDockContainer : PanelControl
     {
-        public DockContainerItem DockContainerItem { get; set; }
+        public PanelDockContainer()
+        {
+        }
     }
 }

@@ -7,5 +7,8 @@ namespace DevComponents.DotNetBar
     [ToolboxItem(true)]
     public class PanelEx : PanelControl
     {
+        public PanelEx()
+        {
+        }
     }
 }

@@ -3,9 +3,11 @@ using System;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>Data of the PopupOpen event; Cancel keeps the popup closed.</summary>
+    /// <summary>Data of the PopupOpen event.</summary>
     public class PopupOpenEventArgs : EventArgs
     {
-        public bool Cancel { get; set; }
+        internal PopupOpenEventArgs()
+        {
+        }
     }
 }

@@ -1,10 +1,10 @@
 // Stand-in for the DevComponents DotNetBar control suite (written from the callers).
 using System.Drawing;
-using System.Windows.Forms;
+using System.Drawing.Drawing2D;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>Paints an ElementStyle: its background and its borders.</summary>
+    /// <summary>Paints styles: a background between two colours and an ElementStyle's borders.</summary>
     internal static class StyleDraw
     {
         public static Color Resolve(Color color, eColorSchemePart part, Color fallback)
@@ -17,24 +17,23 @@ namespace DevComponents.DotNetBar
             return scheme.IsEmpty ? fallback : scheme;
         }
 
-        public static void Background(Graphics g, ElementStyle style, Rectangle rect, Color fallback)
+        public static void Fill(Graphics g, Rectangle rect, Color back1, Color back2, int angle)
         {
-            if (rect.Width <= 0 || rect.Height <= 0)
+            if (rect.Width <= 0 || rect.Height <= 0 || back1.IsEmpty || back1 == Color.Transparent)
             {
                 return;
             }
-            Color back1 = Resolve(style.BackColor, style.BackColorSchemePart, fallback);
-            Color back2 = Resolve(style.BackColor2, style.BackColor2SchemePart, back1);
-            if (back1.IsEmpty || back1 == Color.Transparent)
-            {
-                return;
-            }
-            using (Brush brush = back1 == back2
-                ? (Brush)new SolidBrush(back1)
-                : new System.Drawing.Drawing2D.LinearGradientBrush(rect, back1, back2, style.BackColorGradientAngle))
+            using (Brush brush = back1 == back2 || back2.IsEmpty ? (Brush)new SolidBrush(back1) : new LinearGradientBrush(rect, back1, back2, angle))
             {
                 g.FillRectangle(brush, rect);
             }
+        }
+
+        public static void Background(Graphics g, ElementStyle style, Rectangle rect, Color fallback)
+        {
+            Color back1 = Resolve(style.BackColor, style.BackColorSchemePart, fallback);
+            Color back2 = Resolve(style.BackColor2, style.BackColor2SchemePart, back1);
+            Fill(g, rect, back1, back2, style.BackColorGradientAngle);
         }
 
         public static void Border(Graphics g, ElementStyle style, Rectangle rect)
@@ -50,26 +49,14 @@ namespace DevComponents.DotNetBar
 
         private static void Line(Graphics g, Color color, eStyleBorderType type, int width, int x1, int y1, int x2, int y2)
         {
-            if (type == eStyleBorderType.None || type == eStyleBorderType.NotSet || width <= 0)
+            if (type != eStyleBorderType.Solid || width <= 0)
             {
                 return;
             }
             using (Pen pen = new Pen(color, width))
             {
-                if (type == eStyleBorderType.Dash) pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-                if (type == eStyleBorderType.Dot) pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                 g.DrawLine(pen, x1, y1, x2, y2);
             }
-        }
-
-        public static TextFormatFlags Flags(eStyleTextAlignment alignment, eStyleTextAlignment lineAlignment)
-        {
-            TextFormatFlags flags = TextFormatFlags.EndEllipsis;
-            flags |= alignment == eStyleTextAlignment.Center ? TextFormatFlags.HorizontalCenter
-                : alignment == eStyleTextAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
-            flags |= lineAlignment == eStyleTextAlignment.Center ? TextFormatFlags.VerticalCenter
-                : lineAlignment == eStyleTextAlignment.Far ? TextFormatFlags.Bottom : TextFormatFlags.Top;
-            return flags;
         }
     }
 }

@@ -4,10 +4,11 @@ using System.Collections.ObjectModel;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>The items an item or a bar holds; changes are passed on to the owner so that it shows them.</summary>
+    /// <summary>The items an item, a bar or a tab control holds; changes are passed on to the owner so that it shows them.</summary>
     public class SubItemsCollection : Collection<BaseItem>
     {
         private readonly BaseItem _ownerItem;
+        private readonly Action _changed;
 
         internal SubItemsCollection(BaseItem owner)
         {
@@ -19,8 +20,6 @@ namespace DevComponents.DotNetBar
             _changed = changed;
         }
 
-        private readonly Action _changed;
-
         public void AddRange(BaseItem[] items)
         {
             foreach (BaseItem item in items)
@@ -29,29 +28,19 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        public bool Contains(string name)
-        {
-            return this[name] != null;
-        }
-
-        public int IndexOf(string name)
-        {
-            for (int i = 0; i < Count; i++)
-            {
-                if (this[i].Name == name)
-                {
-                    return i;
-                }
-            }
-            return -1;
-        }
-
+        /// <summary>The item with the name (null when there is none).</summary>
         public BaseItem this[string name]
         {
             get
             {
-                int index = IndexOf(name);
-                return index < 0 ? null : this[index];
+                foreach (BaseItem item in this)
+                {
+                    if (item.Name == name)
+                    {
+                        return item;
+                    }
+                }
+                return null;
             }
         }
 
@@ -88,7 +77,7 @@ namespace DevComponents.DotNetBar
 
         private void Notify()
         {
-            _ownerItem?.OnSubItemsChanged();
+            _ownerItem?.OnChanged();
             _changed?.Invoke();
         }
     }

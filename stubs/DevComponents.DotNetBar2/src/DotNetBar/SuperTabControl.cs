@@ -80,7 +80,7 @@ namespace DevComponents.DotNetBar
             {
                 _pendingTab = value != null && !Tabs.Contains(value) ? value : null;
                 _pendingIndex = -1;
-                Select(value, eEventSource.Code);
+                Select(value);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DevComponents.DotNetBar
             {
                 _pendingIndex = value >= Tabs.Count ? value : -1;
                 _pendingTab = null;
-                Select(value >= 0 && value < Tabs.Count ? Tabs[value] as SuperTabItem : null, eEventSource.Code);
+                Select(value >= 0 && value < Tabs.Count ? Tabs[value] as SuperTabItem : null);
             }
         }
 
@@ -109,7 +109,7 @@ namespace DevComponents.DotNetBar
         public SuperTabControlPanel SelectedPanel
         {
             get { return _selectedTab?.AttachedControl as SuperTabControlPanel; }
-            set { Select(value?.TabItem, eEventSource.Code); }
+            set { Select(value?.TabItem); }
         }
 
         public override Rectangle DisplayRectangle
@@ -122,31 +122,25 @@ namespace DevComponents.DotNetBar
             return tabs.ConvertAll(t => Markup.StripTags(t.Text));
         }
 
-        private void Select(SuperTabItem tab, eEventSource source)
+        private void Select(SuperTabItem tab)
         {
             if (tab == _selectedTab || (tab != null && !Tabs.Contains(tab)))
             {
                 return;
             }
-            SuperTabItem old = _selectedTab;
-            SuperTabStripSelectedTabChangingEventArgs changing = new SuperTabStripSelectedTabChangingEventArgs(old, tab, source);
-            SelectedTabChanging?.Invoke(this, changing);
-            if (changing.Cancel)
-            {
-                return;
-            }
+            SelectedTabChanging?.Invoke(this, new SuperTabStripSelectedTabChangingEventArgs());
             _selectedTab = tab;
             ShowSelectedPanel();
-            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs(old, tab, source));
+            SelectedTabChanged?.Invoke(this, new SuperTabStripSelectedTabChangedEventArgs());
         }
 
         /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
-        public void BeginInit()
+        void ISupportInitialize.BeginInit()
         {
         }
 
         /// <summary>Ends the designer's initialization: shows what was set.</summary>
-        public void EndInit()
+        void ISupportInitialize.EndInit()
         {
             TabsChanged();
         }
@@ -162,13 +156,13 @@ namespace DevComponents.DotNetBar
             {
                 SuperTabItem tab = _pendingTab;
                 _pendingTab = null;
-                Select(tab, eEventSource.Code);
+                Select(tab);
             }
             else if (_pendingIndex >= 0 && _pendingIndex < Tabs.Count)
             {
                 int index = _pendingIndex;
                 _pendingIndex = -1;
-                Select(Tabs[index] as SuperTabItem, eEventSource.Code);
+                Select(Tabs[index] as SuperTabItem);
             }
             EnsureSelection();
             ShowSelectedPanel();
@@ -180,7 +174,7 @@ namespace DevComponents.DotNetBar
             if (_selectedTab == null || !Tabs.Contains(_selectedTab) || !_selectedTab.Visible)
             {
                 List<SuperTabItem> visible = VisibleTabs;
-                Select(visible.Count > 0 ? visible[0] : null, eEventSource.Code);
+                Select(visible.Count > 0 ? visible[0] : null);
                 if (visible.Count == 0)
                 {
                     _selectedTab = null;
@@ -232,7 +226,7 @@ namespace DevComponents.DotNetBar
             int index = TabHeaders.HitTest(this, Texts(visible), _tabAlignment, TabFont, TabHorizontalSpacing, TabVerticalSpacing, e.Location);
             if (index >= 0)
             {
-                Select(visible[index], eEventSource.Mouse);
+                Select(visible[index]);
             }
         }
     }

@@ -22,14 +22,5 @@ namespace DevComponents.DotNetBar
                 (ContainerControl as SuperTabControl)?.PanelsChanged();
             }
         }
-
-        public bool IsSelected
-        {
-            get
-            {
-                SuperTabControl owner = ContainerControl as SuperTabControl;
-                return owner != null && owner.SelectedTab == this;
-            }
-        }
     }
 }

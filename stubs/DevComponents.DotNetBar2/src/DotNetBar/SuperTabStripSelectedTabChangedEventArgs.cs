@@ -6,17 +6,8 @@ namespace DevComponents.DotNetBar
     /// <summary>Data of SuperTabControl.SelectedTabChanged.</summary>
     public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
     {
-        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue, eEventSource eventSource)
+        internal SuperTabStripSelectedTabChangedEventArgs()
         {
-            OldValue = oldValue;
-            NewValue = newValue;
-            EventSource = eventSource;
         }
-
-        public BaseItem OldValue { get; }
-
-        public BaseItem NewValue { get; }
-
-        public eEventSource EventSource { get; }
     }
 }

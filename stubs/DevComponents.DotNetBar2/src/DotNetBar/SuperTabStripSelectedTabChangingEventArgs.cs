@@ -3,22 +3,11 @@ using System;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>Data of SuperTabControl.SelectedTabChanging; Cancel keeps the old tab.</summary>
+    /// <summary>Data of SuperTabControl.SelectedTabChanging (raised before the selection moves).</summary>
     public class SuperTabStripSelectedTabChangingEventArgs : EventArgs
     {
-        public SuperTabStripSelectedTabChangingEventArgs(BaseItem oldValue, BaseItem newValue, eEventSource eventSource)
+        internal SuperTabStripSelectedTabChangingEventArgs()
         {
-            OldValue = oldValue;
-            NewValue = newValue;
-            EventSource = eventSource;
         }
-
-        public BaseItem OldValue { get; }
-
-        public BaseItem NewValue { get; }
-
-        public eEventSource EventSource { get; }
-
-        public bool Cancel { get; set; }
     }
 }

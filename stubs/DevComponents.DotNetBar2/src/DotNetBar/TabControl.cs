@@ -16,15 +16,12 @@ namespace DevComponents.DotNetBar
     {
         private TabItem _selectedTab;
         private eTabStripAlignment _tabAlignment = eTabStripAlignment.Top;
-        private Font _tabFont;
 
         public TabControl()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
             Tabs = new SubItemsCollection(TabsChanged);
         }
-
-        public event TabStrip.SelectedTabChangingEventHandler SelectedTabChanging;
 
         public event TabStrip.SelectedTabChangedEventHandler SelectedTabChanged;
 
@@ -42,10 +39,9 @@ namespace DevComponents.DotNetBar
 
         public Font SelectedTabFont { get; set; }
 
-        public Font TabFont
+        private Font TabFont
         {
-            get { return _tabFont ?? Font; }
-            set { _tabFont = value; Invalidate(); }
+            get { return Font; }
         }
 
         public eTabStripAlignment TabAlignment
@@ -78,7 +74,7 @@ namespace DevComponents.DotNetBar
             {
                 _pendingTab = value != null && !Tabs.Contains(value) ? value : null;
                 _pendingIndex = -1;
-                Select(value, eEventSource.Code);
+                Select(value);
             }
         }
 
@@ -90,7 +86,7 @@ namespace DevComponents.DotNetBar
             {
                 _pendingIndex = value >= Tabs.Count ? value : -1;
                 _pendingTab = null;
-                Select(value >= 0 && value < Tabs.Count ? Tabs[value] as TabItem : null, eEventSource.Code);
+                Select(value >= 0 && value < Tabs.Count ? Tabs[value] as TabItem : null);
             }
         }
 
@@ -104,12 +100,6 @@ namespace DevComponents.DotNetBar
             ShowSelectedPanel();
         }
 
-        public TabControlPanel SelectedPanel
-        {
-            get { return _selectedTab?.AttachedControl as TabControlPanel; }
-            set { Select(value?.TabItem, eEventSource.Code); }
-        }
-
         public override Rectangle DisplayRectangle
         {
             get { return TabHeaders.ContentArea(this, ClientRectangle, Texts(VisibleTabs), _tabAlignment, TabFont, 6); }
@@ -120,31 +110,24 @@ namespace DevComponents.DotNetBar
             return tabs.ConvertAll(t => Markup.StripTags(t.Text));
         }
 
-        private void Select(TabItem tab, eEventSource source)
+        private void Select(TabItem tab)
         {
             if (tab == _selectedTab || (tab != null && !Tabs.Contains(tab)))
             {
                 return;
             }
-            TabItem old = _selectedTab;
-            TabStripTabChangingEventArgs changing = new TabStripTabChangingEventArgs(old, tab, source);
-            SelectedTabChanging?.Invoke(this, changing);
-            if (changing.Cancel)
-            {
-                return;
-            }
             _selectedTab = tab;
             ShowSelectedPanel();
-            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs(old, tab, source));
+            SelectedTabChanged?.Invoke(this, new TabStripTabChangedEventArgs());
         }
 
         /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
-        public void BeginInit()
+        void ISupportInitialize.BeginInit()
         {
         }
 
         /// <summary>Ends the designer's initialization: shows what was set.</summary>
-        public void EndInit()
+        void ISupportInitialize.EndInit()
         {
             TabsChanged();
         }
@@ -160,13 +143,13 @@ namespace DevComponents.DotNetBar
             {
                 TabItem tab = _pendingTab;
                 _pendingTab = null;
-                Select(tab, eEventSource.Code);
+                Select(tab);
             }
             else if (_pendingIndex >= 0 && _pendingIndex < Tabs.Count)
             {
                 int index = _pendingIndex;
                 _pendingIndex = -1;
-                Select(Tabs[index] as TabItem, eEventSource.Code);
+                Select(Tabs[index] as TabItem);
             }
             EnsureSelection();
             ShowSelectedPanel();
@@ -177,7 +160,7 @@ namespace DevComponents.DotNetBar
             if (_selectedTab == null || !Tabs.Contains(_selectedTab) || !_selectedTab.Visible)
             {
                 List<TabItem> visible = VisibleTabs;
-                Select(visible.Count > 0 ? visible[0] : null, eEventSource.Code);
+                Select(visible.Count > 0 ? visible[0] : null);
                 if (visible.Count == 0)
                 {
                     _selectedTab = null;
@@ -228,7 +211,7 @@ namespace DevComponents.DotNetBar
             int index = TabHeaders.HitTest(this, Texts(visible), _tabAlignment, TabFont, 6, 0, e.Location);
             if (index >= 0)
             {
-                Select(visible[index], eEventSource.Mouse);
+                Select(visible[index]);
             }
         }
     }

@@ -9,17 +9,12 @@ namespace DevComponents.DotNetBar
     /// <summary>Lays out and paints the tab headers of a tab control along its top or its left edge.</summary>
     internal static class TabHeaders
     {
-        public const int HeaderHeight = 24;
-
-        public static bool IsVertical(eTabStripAlignment alignment)
-        {
-            return alignment == eTabStripAlignment.Left || alignment == eTabStripAlignment.Right;
-        }
+        private const int HeaderHeight = 24;
 
         /// <summary>The size of the header band: its height along the top, its width along the left.</summary>
-        public static int BandSize(Control owner, IList<string> texts, eTabStripAlignment alignment, Font font, int horizontalSpacing)
+        private static int BandSize(Control owner, IList<string> texts, eTabStripAlignment alignment, Font font, int horizontalSpacing)
         {
-            if (!IsVertical(alignment))
+            if (alignment == eTabStripAlignment.Top)
             {
                 return HeaderHeight;
             }
@@ -31,45 +26,38 @@ namespace DevComponents.DotNetBar
             return Math.Min(width, Math.Max(40, owner.Width / 2));
         }
 
-        public static List<Rectangle> Layout(Control owner, IList<string> texts, eTabStripAlignment alignment, Font font, int horizontalSpacing, int verticalSpacing)
+        private static List<Rectangle> Layout(Control owner, IList<string> texts, eTabStripAlignment alignment, Font font, int horizontalSpacing, int verticalSpacing)
         {
             List<Rectangle> bounds = new List<Rectangle>();
             int band = BandSize(owner, texts, alignment, font, horizontalSpacing);
             int offset = 0;
             foreach (string text in texts)
             {
-                if (IsVertical(alignment))
+                if (alignment == eTabStripAlignment.Left)
                 {
                     int height = HeaderHeight + Math.Max(0, verticalSpacing);
-                    int x = alignment == eTabStripAlignment.Left ? 0 : owner.Width - band;
-                    bounds.Add(new Rectangle(x, offset, band, height));
+                    bounds.Add(new Rectangle(0, offset, band, height));
                     offset += height;
                 }
                 else
                 {
                     int width = TextRenderer.MeasureText(text ?? "", font).Width + 2 * Math.Max(6, horizontalSpacing);
-                    int y = alignment == eTabStripAlignment.Bottom ? owner.Height - HeaderHeight : 0;
-                    bounds.Add(new Rectangle(offset, y, width, HeaderHeight));
+                    bounds.Add(new Rectangle(offset, 0, width, HeaderHeight));
                     offset += width;
                 }
             }
             return bounds;
         }
 
+        /// <summary>The area below (or beside) the headers, where the selected tab's panel lies.</summary>
         public static Rectangle ContentArea(Control owner, Rectangle client, IList<string> texts, eTabStripAlignment alignment, Font font, int horizontalSpacing)
         {
             int band = BandSize(owner, texts, alignment, font, horizontalSpacing);
-            switch (alignment)
+            if (alignment == eTabStripAlignment.Left)
             {
-                case eTabStripAlignment.Left:
-                    return new Rectangle(client.X + band, client.Y, Math.Max(0, client.Width - band), client.Height);
-                case eTabStripAlignment.Right:
-                    return new Rectangle(client.X, client.Y, Math.Max(0, client.Width - band), client.Height);
-                case eTabStripAlignment.Bottom:
-                    return new Rectangle(client.X, client.Y, client.Width, Math.Max(0, client.Height - band));
-                default:
-                    return new Rectangle(client.X, client.Y + band, client.Width, Math.Max(0, client.Height - band));
+                return new Rectangle(client.X + band, client.Y, Math.Max(0, client.Width - band), client.Height);
             }
+            return new Rectangle(client.X, client.Y + band, client.Width, Math.Max(0, client.Height - band));
         }
 
         public static void Paint(Graphics g, Control owner, IList<string> texts, int selected, eTabStripAlignment alignment,
@@ -90,17 +78,11 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>The index of the header at the point (-1 when none is there).</summary>
         public static int HitTest(Control owner, IList<string> texts, eTabStripAlignment alignment, Font font, int horizontalSpacing, int verticalSpacing, Point point)
         {
             List<Rectangle> bounds = Layout(owner, texts, alignment, font, horizontalSpacing, verticalSpacing);
-            for (int i = 0; i < bounds.Count; i++)
-            {
-                if (bounds[i].Contains(point))
-                {
-                    return i;
-                }
-            }
-            return -1;
+            return bounds.FindIndex(r => r.Contains(point));
         }
     }
 }

@@ -8,11 +8,7 @@ namespace DevComponents.DotNetBar
     {
         private Control _attachedControl;
 
-        public TabItem()
-        {
-        }
-
-        public TabItem(System.ComponentModel.IContainer container) : this()
+        public TabItem(System.ComponentModel.IContainer container)
         {
             container?.Add(this);
         }

@@ -8,8 +8,10 @@ namespace DevComponents.DotNetBar
     [ToolboxItem(false)]
     public class TabStrip : Control
     {
-        public delegate void SelectedTabChangedEventHandler(object sender, TabStripTabChangedEventArgs e);
+        private TabStrip()
+        {
+        }
 
-        public delegate void SelectedTabChangingEventHandler(object sender, TabStripTabChangingEventArgs e);
+        public delegate void SelectedTabChangedEventHandler(object sender, TabStripTabChangedEventArgs e);
     }
 }

@@ -6,17 +6,8 @@ namespace DevComponents.DotNetBar
     /// <summary>Data of TabControl.SelectedTabChanged.</summary>
     public class TabStripTabChangedEventArgs : EventArgs
     {
-        public TabStripTabChangedEventArgs(TabItem oldTab, TabItem newTab, eEventSource eventSource)
+        internal TabStripTabChangedEventArgs()
         {
-            OldTab = oldTab;
-            NewTab = newTab;
-            EventSource = eventSource;
         }
-
-        public TabItem OldTab { get; }
-
-        public TabItem NewTab { get; }
-
-        public eEventSource EventSource { get; }
     }
 }

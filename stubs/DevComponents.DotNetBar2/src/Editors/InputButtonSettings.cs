@@ -6,10 +6,12 @@ namespace DevComponents.Editors
     /// <summary>The settings of a button of an input control (the drop-down button ...).</summary>
     public class InputButtonSettings
     {
+        internal InputButtonSettings()
+        {
+        }
+
         public bool Visible { get; set; }
 
         public eShortcut Shortcut { get; set; }
-
-        public string Text { get; set; }
     }
 }

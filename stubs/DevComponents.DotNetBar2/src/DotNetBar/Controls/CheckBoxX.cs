@@ -25,11 +25,9 @@ namespace DevComponents.DotNetBar.Controls
             set { ForeColor = value; }
         }
 
-        public object CheckValueChecked { get; set; } = "Y";
+        private const string CheckValueChecked = "Y";
 
-        public object CheckValueUnchecked { get; set; } = "N";
-
-        public object CheckValueIndeterminate { get; set; }
+        private const string CheckValueUnchecked = "N";
 
         public eCheckBoxStyle CheckBoxStyle
         {
@@ -43,7 +41,7 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
-        /// <summary>The value that stands for the check state (CheckValueChecked, CheckValueUnchecked or CheckValueIndeterminate).</summary>
+        /// <summary>The value that stands for the check state: "Y" checked, "N" unchecked, null indeterminate.</summary>
         public object CheckValue
         {
             get
@@ -55,7 +53,7 @@ namespace DevComponents.DotNetBar.Controls
                     case CheckState.Unchecked:
                         return CheckValueUnchecked;
                     default:
-                        return CheckValueIndeterminate;
+                        return null;
                 }
             }
             set

@@ -7,16 +7,15 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar.Controls
 {
     /// <summary>
-    /// A round progress indicator: while IsRunning it turns (a marker goes round), otherwise it shows Value between
-    /// Minimum and Maximum as a share of the circle, with the value as text when ProgressTextVisible.
+    /// A round progress indicator: while IsRunning it turns (dots go round), otherwise it shows Value (0 to 100) as a
+    /// share of the circle, with the value as text when ProgressTextVisible.
     /// </summary>
     [ToolboxItem(true)]
     public class CircularProgress : Control
     {
         private readonly Timer _timer = new Timer();
+        private const int Maximum = 100;
         private int _value;
-        private int _maximum = 100;
-        private int _minimum;
         private int _angle;
         private bool _isRunning;
 
@@ -39,36 +38,14 @@ namespace DevComponents.DotNetBar.Controls
 
         public bool ProgressTextVisible { get; set; }
 
-        public string ProgressTextFormat { get; set; } = "{0}%";
-
         public Color PieBorderLight { get; set; } = Color.White;
-
-        public Color PieBorderDark { get; set; } = Color.DarkGray;
-
-        public int AnimationSpeed
-        {
-            get { return _timer.Interval; }
-            set { _timer.Interval = Math.Max(1, value); }
-        }
-
-        public int Minimum
-        {
-            get { return _minimum; }
-            set { _minimum = value; Invalidate(); }
-        }
-
-        public int Maximum
-        {
-            get { return _maximum; }
-            set { _maximum = value; Invalidate(); }
-        }
 
         public int Value
         {
             get { return _value; }
             set
             {
-                _value = Math.Max(_minimum, Math.Min(_maximum, value));
+                _value = Math.Max(0, Math.Min(Maximum, value));
                 Invalidate();
             }
         }
@@ -84,16 +61,6 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
-        public void Start()
-        {
-            IsRunning = true;
-        }
-
-        public void Stop()
-        {
-            IsRunning = false;
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -105,7 +72,7 @@ namespace DevComponents.DotNetBar.Controls
                 return;
             }
             Rectangle circle = new Rectangle((ClientSize.Width - size) / 2, (ClientSize.Height - size) / 2, size, size);
-            float share = _maximum > _minimum ? (float)(_value - _minimum) / (_maximum - _minimum) : 0f;
+            float share = (float)_value / Maximum;
             using (SolidBrush brush = new SolidBrush(ProgressColor))
             using (Pen pen = new Pen(ProgressColor, Math.Max(2, size / 10)))
             {
@@ -122,7 +89,7 @@ namespace DevComponents.DotNetBar.Controls
                 }
                 else if (ProgressBarType == eCircularProgressType.Pie)
                 {
-                    using (Pen border = new Pen(PieBorderDark))
+                    using (Pen border = new Pen(PieBorderLight == Color.White ? Color.DarkGray : PieBorderLight))
                     {
                         g.DrawEllipse(border, circle);
                     }
@@ -140,7 +107,7 @@ namespace DevComponents.DotNetBar.Controls
             if (ProgressTextVisible)
             {
                 Color color = ProgressTextColor.IsEmpty ? ForeColor : ProgressTextColor;
-                TextRenderer.DrawText(g, string.Format(ProgressTextFormat, _value), Font, circle, color,
+                TextRenderer.DrawText(g, _value + "%", Font, circle, color,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }

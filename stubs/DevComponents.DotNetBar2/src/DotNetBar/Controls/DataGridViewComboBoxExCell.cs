@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar.Controls
 {
     /// <summary>A text cell of a DataGridViewComboBoxExColumn, edited through a combo box of the column's items.</summary>
-    public class DataGridViewComboBoxExCell : DataGridViewTextBoxCell
+    internal class DataGridViewComboBoxExCell : DataGridViewTextBoxCell
     {
         public override Type EditType
         {

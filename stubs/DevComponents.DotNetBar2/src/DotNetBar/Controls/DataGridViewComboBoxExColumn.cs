@@ -18,8 +18,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public string DisplayMember { get; set; } = "";
 
-        public string ValueMember { get; set; } = "";
-
         public ComboBoxStyle DropDownStyle { get; set; } = ComboBoxStyle.DropDown;
 
         public int DropDownHeight { get; set; } = 106;
@@ -43,7 +41,6 @@ namespace DevComponents.DotNetBar.Controls
             DataGridViewComboBoxExColumn column = (DataGridViewComboBoxExColumn)base.Clone();
             column.Items.AddRange(Items);
             column.DisplayMember = DisplayMember;
-            column.ValueMember = ValueMember;
             column.DropDownStyle = DropDownStyle;
             column.DropDownHeight = DropDownHeight;
             column.DropDownWidth = DropDownWidth;

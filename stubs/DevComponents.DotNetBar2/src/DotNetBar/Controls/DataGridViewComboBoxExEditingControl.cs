@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar.Controls
 {
     /// <summary>The combo box that edits a DataGridViewComboBoxExCell; the cell gets the text shown.</summary>
-    public class DataGridViewComboBoxExEditingControl : ComboBox, IDataGridViewEditingControl
+    internal class DataGridViewComboBoxExEditingControl : ComboBox, IDataGridViewEditingControl
     {
         private bool _valueChanged;
 

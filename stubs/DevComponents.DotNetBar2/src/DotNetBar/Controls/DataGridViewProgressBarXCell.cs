@@ -6,8 +6,8 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    /// <summary>A cell that paints its value as the filled share of a bar, with the column's text or the percentage on it.</summary>
-    public class DataGridViewProgressBarXCell : DataGridViewTextBoxCell
+    /// <summary>A cell that paints its value (0 to 100) as the filled share of a bar, with the column's text or the percentage on it.</summary>
+    internal class DataGridViewProgressBarXCell : DataGridViewTextBoxCell
     {
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex,
             DataGridViewElementStates cellState, object value, object formattedValue, string errorText,
@@ -16,14 +16,12 @@ namespace DevComponents.DotNetBar.Controls
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, "", errorText, cellStyle,
                 advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
             DataGridViewProgressBarXColumn column = OwningColumn as DataGridViewProgressBarXColumn;
-            int minimum = column?.Minimum ?? 0;
-            int maximum = column?.Maximum ?? 100;
             double number;
             if (value == null || !double.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
             {
                 return;
             }
-            double share = maximum > minimum ? Math.Max(0, Math.Min(1, (number - minimum) / (maximum - minimum))) : 0;
+            double share = Math.Max(0, Math.Min(1, number / 100));
             Rectangle bar = Rectangle.Inflate(cellBounds, -3, -3);
             if (bar.Width <= 0 || bar.Height <= 0)
             {

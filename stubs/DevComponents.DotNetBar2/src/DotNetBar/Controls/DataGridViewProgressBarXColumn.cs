@@ -13,9 +13,5 @@ namespace DevComponents.DotNetBar.Controls
 
         /// <summary>The text shown on the bars (null shows the percentage).</summary>
         public string Text { get; set; }
-
-        public int Minimum { get; set; }
-
-        public int Maximum { get; set; } = 100;
     }
 }

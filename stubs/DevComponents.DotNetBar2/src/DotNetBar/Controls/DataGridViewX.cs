@@ -11,7 +11,5 @@ namespace DevComponents.DotNetBar.Controls
         public bool PaintEnhancedSelection { get; set; } = true;
 
         public bool HighlightSelectedColumnHeaders { get; set; } = true;
-
-        public bool SelectAllSignVisible { get; set; } = true;
     }
 }

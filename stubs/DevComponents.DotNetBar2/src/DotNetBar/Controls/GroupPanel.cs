@@ -20,8 +20,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
 
-        public ElementStyle TitleStyle { get; } = new ElementStyle();
-
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
 
         public Color CanvasColor { get; set; } = SystemColors.Control;
@@ -29,8 +27,6 @@ namespace DevComponents.DotNetBar.Controls
         public Color DisabledBackColor { get; set; } = Color.Empty;
 
         public bool DrawTitleBox { get; set; } = true;
-
-        public Image TitleImage { get; set; }
 
         public override string Text
         {
@@ -57,7 +53,7 @@ namespace DevComponents.DotNetBar.Controls
             {
                 Color fore = StyleDraw.Resolve(Style.TextColor, Style.TextColorSchemePart, ForeColor);
                 Rectangle title = new Rectangle(rect.X + 4, rect.Y + 1, rect.Width - 8, Font.Height + 2);
-                TextRenderer.DrawText(e.Graphics, Markup.StripTags(Text), Style.Font ?? Font, title, fore,
+                TextRenderer.DrawText(e.Graphics, Markup.StripTags(Text), Font, title, fore,
                     TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             }
         }

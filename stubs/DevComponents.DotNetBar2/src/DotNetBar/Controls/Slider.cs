@@ -22,12 +22,6 @@ namespace DevComponents.DotNetBar.Controls
 
         public int LabelWidth { get; set; }
 
-        public int Step
-        {
-            get { return SmallChange; }
-            set { SmallChange = value; }
-        }
-
         [Browsable(true)]
         public override string Text
         {

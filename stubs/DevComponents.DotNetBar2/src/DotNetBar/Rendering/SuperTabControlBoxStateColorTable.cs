@@ -7,9 +7,5 @@ namespace DevComponents.DotNetBar.Rendering
     public class SuperTabControlBoxStateColorTable
     {
         public Color Background { get; set; } = Color.Empty;
-
-        public Color Border { get; set; } = Color.Empty;
-
-        public Color Image { get; set; } = Color.Empty;
     }
 }

@@ -6,30 +6,13 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Validator
 {
-    /// <summary>Draws a coloured frame around the controls given a highlight colour (on their parent, around their bounds).</summary>
+    /// <summary>Draws a blue frame around the controls given the highlight colour Blue (on their parent, around their bounds).</summary>
     public class Highlighter : Component
     {
         private readonly Dictionary<Control, eHighlightColor> _colors = new Dictionary<Control, eHighlightColor>();
         private readonly HashSet<Control> _hookedParents = new HashSet<Control>();
 
-        public Highlighter()
-        {
-        }
-
-        public Highlighter(IContainer container) : this()
-        {
-            container?.Add(this);
-        }
-
         public Control ContainerControl { get; set; }
-
-        public Color CustomHighlightColor { get; set; } = Color.Purple;
-
-        public eHighlightColor GetHighlightColor(Control control)
-        {
-            eHighlightColor color;
-            return control != null && _colors.TryGetValue(control, out color) ? color : eHighlightColor.None;
-        }
 
         public void SetHighlightColor(Control control, eHighlightColor color)
         {
@@ -66,28 +49,11 @@ namespace DevComponents.DotNetBar.Validator
                 {
                     continue;
                 }
-                using (Pen pen = new Pen(ToColor(pair.Value), 2))
+                using (Pen pen = new Pen(Color.DodgerBlue, 2))
                 {
                     Rectangle frame = Rectangle.Inflate(pair.Key.Bounds, 2, 2);
                     e.Graphics.DrawRectangle(pen, frame);
                 }
-            }
-        }
-
-        private Color ToColor(eHighlightColor color)
-        {
-            switch (color)
-            {
-                case eHighlightColor.Red:
-                    return Color.Red;
-                case eHighlightColor.Blue:
-                    return Color.DodgerBlue;
-                case eHighlightColor.Green:
-                    return Color.Green;
-                case eHighlightColor.Orange:
-                    return Color.Orange;
-                default:
-                    return CustomHighlightColor;
             }
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for the DevComponents DotNetBar control suite (written from the callers).
 namespace DevComponents.DotNetBar.Validator
 {
-    public enum eHighlightColor { None, Red, Blue, Green, Orange, Custom }
+    public enum eHighlightColor { None, Blue }
 }

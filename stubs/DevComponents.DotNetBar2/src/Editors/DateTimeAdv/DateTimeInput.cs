@@ -21,12 +21,12 @@ namespace DevComponents.Editors.DateTimeAdv
         public bool IsPopupCalendarOpen { get; set; }
 
         /// <summary>Begins the designer's initialization (nothing is held back here).</summary>
-        public void BeginInit()
+        void ISupportInitialize.BeginInit()
         {
         }
 
         /// <summary>Ends the designer's initialization.</summary>
-        public void EndInit()
+        void ISupportInitialize.EndInit()
         {
         }
     }

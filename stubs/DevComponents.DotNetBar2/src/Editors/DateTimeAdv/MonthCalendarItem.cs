@@ -8,6 +8,10 @@ namespace DevComponents.Editors.DateTimeAdv
     /// <summary>The settings of a date input's drop-down calendar.</summary>
     public class MonthCalendarItem
     {
+        internal MonthCalendarItem()
+        {
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
         public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
