@@ -1,44 +1,50 @@
 // Stand-in for the DevComponents DotNetBar control suite (written from the callers).
-using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    /// <summary>A text cell of a DataGridViewComboBoxExColumn, edited through a combo box of the column's items.</summary>
-    internal class DataGridViewComboBoxExCell : DataGridViewTextBoxCell
+    /// <summary>
+    /// A combo box cell of a DataGridViewComboBoxExColumn: it offers the column's items, and a value the code sets that is
+    /// not one of them is kept and shown (it is added to the cell's items).
+    /// </summary>
+    internal class DataGridViewComboBoxExCell : DataGridViewComboBoxCell
     {
-        public override Type EditType
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+            TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
-            get { return typeof(DataGridViewComboBoxExEditingControl); }
+            TakeItems(value);
+            return base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
         }
 
-        public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+        protected override void OnEnter(int rowIndex, bool throughMouseClick)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
-            DataGridViewComboBoxExEditingControl combo = DataGridView.EditingControl as DataGridViewComboBoxExEditingControl;
+            // Before an edit begins (changing the items while the editing control is set up ends the edit under Mono).
+            TakeItems(rowIndex >= 0 ? GetValue(rowIndex) : null);
+            base.OnEnter(rowIndex, throughMouseClick);
+        }
+
+        /// <summary>Makes the cell's items the column's items, with the value among them.</summary>
+        private void TakeItems(object value)
+        {
             DataGridViewComboBoxExColumn column = OwningColumn as DataGridViewComboBoxExColumn;
-            if (combo == null)
+            if (column == null)
             {
                 return;
             }
-            combo.Items.Clear();
-            if (column != null)
+            bool same = Items.Count >= column.Items.Count;
+            for (int i = 0; same && i < column.Items.Count; i++)
             {
-                combo.DropDownStyle = column.DropDownStyle;
-                combo.DropDownWidth = Math.Max(1, column.DropDownWidth);
-                combo.MaxLength = column.MaxInputLength;
-                combo.DisplayMember = column.DisplayMember;
-                combo.Items.AddRange(column.Items.ToArray());
+                same = Equals(Items[i], column.Items[i]);
             }
-            string text = Convert.ToString(initialFormattedValue);
-            int index = combo.FindStringExact(text);
-            if (index >= 0)
+            if (!same)
             {
-                combo.SelectedIndex = index;
+                Items.Clear();
+                Items.AddRange(column.Items.ToArray());
             }
-            else if (combo.DropDownStyle != ComboBoxStyle.DropDownList)
+            if (value != null && !Items.Contains(value))
             {
-                combo.Text = text;
+                Items.Add(value);
             }
         }
     }

@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    /// <summary>
-    /// A column edited through a combo box holding the column's Items; a cell keeps the text chosen or typed, whether or
-    /// not it is one of the items.
-    /// </summary>
+    /// <summary>A column of combo box cells that offer the column's Items.</summary>
     public class DataGridViewComboBoxExColumn : DataGridViewColumn
     {
         public DataGridViewComboBoxExColumn() : base(new DataGridViewComboBoxExCell())
