@@ -21,6 +21,8 @@ namespace DevComponents.DotNetBar
         private eLayoutType _layoutType = eLayoutType.Toolbar;
         private int _selectedDockTab = -1;
         private bool _filling;
+        private eBarType _barType;
+        private bool _menuBar;
 
         public Bar()
         {
@@ -48,9 +50,6 @@ namespace DevComponents.DotNetBar
             get { return _menuBar; }
             set { _menuBar = value; RefreshItems(); }
         }
-
-        private eBarType _barType;
-        private bool _menuBar;
 
         public bool Stretch { get; set; }
 

@@ -17,6 +17,8 @@ namespace DevComponents.DotNetBar
     {
         private SuperTabItem _selectedTab;
         private eTabStripAlignment _tabAlignment = eTabStripAlignment.Top;
+        private SuperTabItem _pendingTab;
+        private int _pendingIndex = -1;
         private Font _tabFont;
 
         public SuperTabControl()
@@ -95,10 +97,6 @@ namespace DevComponents.DotNetBar
                 Select(value >= 0 && value < Tabs.Count ? Tabs[value] as SuperTabItem : null);
             }
         }
-
-        /// <summary>A selection asked for before its tab was added.</summary>
-        private SuperTabItem _pendingTab;
-        private int _pendingIndex = -1;
 
         /// <summary>A panel or a tab was linked to the other: show the selected tab's panel.</summary>
         internal void PanelsChanged()

@@ -16,6 +16,8 @@ namespace DevComponents.DotNetBar
     {
         private TabItem _selectedTab;
         private eTabStripAlignment _tabAlignment = eTabStripAlignment.Top;
+        private TabItem _pendingTab;
+        private int _pendingIndex = -1;
 
         public TabControl()
         {
@@ -89,10 +91,6 @@ namespace DevComponents.DotNetBar
                 Select(value >= 0 && value < Tabs.Count ? Tabs[value] as TabItem : null);
             }
         }
-
-        /// <summary>A selection asked for before its tab was added.</summary>
-        private TabItem _pendingTab;
-        private int _pendingIndex = -1;
 
         /// <summary>A panel or a tab was linked to the other: show the selected tab's panel.</summary>
         internal void PanelsChanged()

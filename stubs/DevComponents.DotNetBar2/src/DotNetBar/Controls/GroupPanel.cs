@@ -5,7 +5,10 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    /// <summary>A panel painted with its style (background, border) and its text as a title at the top.</summary>
+    /// <summary>
+    /// A panel painted with its style (background, borders); its text is a title above its client area, so that its
+    /// child controls lie below the title.
+    /// </summary>
     [ToolboxItem(true)]
     public class GroupPanel : Panel
     {
@@ -28,10 +31,44 @@ namespace DevComponents.DotNetBar.Controls
 
         public bool DrawTitleBox { get; set; } = true;
 
+        /// <summary>The height of the title band (none without a text).</summary>
+        private int TitleHeight
+        {
+            get { return string.IsNullOrEmpty(Text) ? 0 : Font.Height + 4; }
+        }
+
         public override string Text
         {
             get { return base.Text; }
-            set { base.Text = value; Invalidate(); }
+            set
+            {
+                bool hadTitle = TitleHeight > 0;
+                base.Text = value;
+                if (hadTitle != TitleHeight > 0)
+                {
+                    NonClient.Recalc(this);
+                }
+                Invalidate(true);
+            }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (!NonClient.WndProc(this, ref m, TitleHeight, PaintTitle, msg => base.WndProc(ref msg)))
+            {
+                base.WndProc(ref m);
+            }
+        }
+
+        private void PaintTitle(Graphics g, Rectangle band)
+        {
+            using (SolidBrush brush = new SolidBrush(CanvasColor.IsEmpty ? SystemColors.Control : CanvasColor))
+            {
+                g.FillRectangle(brush, band);
+            }
+            Color fore = StyleDraw.Resolve(Style.TextColor, Style.TextColorSchemePart, ForeColor);
+            TextRenderer.DrawText(g, Markup.StripTags(Text), Font, new Rectangle(band.X + 4, band.Y, band.Width - 8, band.Height), fore,
+                TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -47,15 +84,7 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Rectangle rect = ClientRectangle;
-            StyleDraw.Border(e.Graphics, Style, rect);
-            if (!string.IsNullOrEmpty(Text))
-            {
-                Color fore = StyleDraw.Resolve(Style.TextColor, Style.TextColorSchemePart, ForeColor);
-                Rectangle title = new Rectangle(rect.X + 4, rect.Y + 1, rect.Width - 8, Font.Height + 2);
-                TextRenderer.DrawText(e.Graphics, Markup.StripTags(Text), Font, title, fore,
-                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-            }
+            StyleDraw.Border(e.Graphics, Style, ClientRectangle);
         }
     }
 }
