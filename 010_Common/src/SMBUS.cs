@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// The SMBus (battery management bus) setup of a channel: the chips and data items it reads or writes.
+    /// </summary>
+    public class SMBUS
+    {
+
+        public enum RwType
+        {
+            NONE = 0,
+            Read = 1,
+            Write = 2,
+            eRead = 3,
+            eWrite = 4,
+        }
+
+        public enum NumType
+        {
+            OUTPUT = 0,
+        }
+    }
+}
