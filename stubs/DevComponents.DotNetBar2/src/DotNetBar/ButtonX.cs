@@ -11,6 +11,7 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         private readonly ToolTip _toolTip = new ToolTip();
+        private readonly ContextMenuStrip _menu = new ContextMenuStrip();
         private string _tooltip = "";
         private int _lastMouseX = -1;
 
@@ -51,9 +52,8 @@ namespace DevComponents.DotNetBar
             _lastMouseX = -1;
             if (expand)
             {
-                ContextMenuStrip menu = new ContextMenuStrip();
-                ItemView.FillMenu(menu.Items, SubItems, this);
-                menu.Show(this, new Point(0, Height));
+                ItemView.FillMenu(_menu.Items, SubItems, this);
+                _menu.Show(this, new Point(0, Height));
                 return;
             }
             base.OnClick(e);
@@ -64,6 +64,7 @@ namespace DevComponents.DotNetBar
             if (disposing)
             {
                 _toolTip.Dispose();
+                _menu.Dispose();
             }
             base.Dispose(disposing);
         }
