@@ -7,8 +7,6 @@ using Common;
 using CommonCtrl;
 using CommonCtrlEx;
 using NPOI.SS.Formula.Functions;
-using StepListPanel;
-using ViewGlobalPrt;
 using Resource = Common.Resource;
 using CrossThreadAccess = Common.FunctionalFormula.CrossThreadAccess;
 

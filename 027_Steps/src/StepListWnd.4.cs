@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using StepListPanel;
 using Common.Resource;
 
 namespace Steps

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Common;
 using CommonCtrl;
-using StepListPanel;
 
 namespace Steps
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Common;
 using CommonCtrl;
-using StepListPanel;
 using static Common.Step;
 
 namespace Steps
