@@ -10,6 +10,6 @@ namespace Common
     {
         public uint Time { get; set; }
 
-        public string VoltDrop { get; set; } = "";
+        public int VoltDrop { get; set; }
     }
 }

@@ -11,7 +11,7 @@ namespace Common
     {
         public string Actionn { get; set; } = "";
 
-        public string Delay { get; set; } = "";
+        public uint Delay { get; set; }
 
         public string ExtraAction { get; set; } = "";
 

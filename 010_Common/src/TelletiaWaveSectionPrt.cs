@@ -12,7 +12,7 @@ namespace Common
 
         public double Low { get; set; }
 
-        public string TimeInterval { get; set; } = "";
+        public uint TimeInterval { get; set; }
 
         public double Upper { get; set; }
 

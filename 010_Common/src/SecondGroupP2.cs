@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: SecondGroupP2.
+    /// </summary>
+    public class SecondGroupP2
+    {
+        public uint PressRise { get; set; }
+
+        public uint Time { get; set; }
+    }
+}

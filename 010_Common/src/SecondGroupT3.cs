@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: SecondGroupT3.
+    /// </summary>
+    public class SecondGroupT3
+    {
+        public int AuxTempH { get; set; }
+
+        public uint Time { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: SecondGroupV4.
+    /// </summary>
+    public class SecondGroupV4
+    {
+        public uint Time { get; set; }
+
+        public int VoltDrop { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// Settings of a step file: SecondGroupV7.
+    /// </summary>
+    public class SecondGroupV7
+    {
+        public uint Time { get; set; }
+
+        public uint VoltDiffAbs { get; set; }
+
+        public uint VoltDiffPercent { get; set; }
+    }
+}
