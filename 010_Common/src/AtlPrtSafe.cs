@@ -68,40 +68,40 @@ namespace Common
 
         public List<ConditionStep> ListN2Group { get; set; } = new List<ConditionStep>();
 
-        public string P1 { get; set; } = "";
+        public SecondGroupP1 P1 { get; set; } = new SecondGroupP1();
 
-        public string P2 { get; set; } = "";
+        public SecondGroupP2 P2 { get; set; } = new SecondGroupP2();
 
         public string prtCCDCDVInterval { get; set; } = "";
 
         public string prtCCDCDVValue { get; set; } = "";
 
-        public string S1 { get; set; } = "";
+        public SecondGroupS1 S1 { get; set; } = new SecondGroupS1();
 
-        public string T1 { get; set; } = "";
+        public SecondGroupT1 T1 { get; set; } = new SecondGroupT1();
 
-        public string T2 { get; set; } = "";
+        public SecondGroupT2 T2 { get; set; } = new SecondGroupT2();
 
-        public string T3 { get; set; } = "";
+        public SecondGroupT3 T3 { get; set; } = new SecondGroupT3();
 
-        public string T4 { get; set; } = "";
+        public SecondGroupT4 T4 { get; set; } = new SecondGroupT4();
 
-        public string V1 { get; set; } = "";
+        public SecondGroupV1 V1 { get; set; } = new SecondGroupV1();
 
-        public string V2 { get; set; } = "";
+        public SecondGroupV2 V2 { get; set; } = new SecondGroupV2();
 
-        public string V3_1 { get; set; } = "";
+        public SecondGroupV3 V3_1 { get; set; } = new SecondGroupV3();
 
-        public string V3_2 { get; set; } = "";
+        public SecondGroupV3 V3_2 { get; set; } = new SecondGroupV3();
 
-        public string V3_3 { get; set; } = "";
+        public SecondGroupV3 V3_3 { get; set; } = new SecondGroupV3();
 
-        public AtlPrtSafeV4 V4 { get; set; } = new AtlPrtSafeV4();
+        public SecondGroupV4 V4 { get; set; } = new SecondGroupV4();
 
-        public string V5 { get; set; } = "";
+        public SecondGroupV5 V5 { get; set; } = new SecondGroupV5();
 
-        public string V6 { get; set; } = "";
+        public SecondGroupV6 V6 { get; set; } = new SecondGroupV6();
 
-        public string V7 { get; set; } = "";
+        public SecondGroupV7 V7 { get; set; } = new SecondGroupV7();
     }
 }

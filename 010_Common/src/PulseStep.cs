@@ -10,7 +10,7 @@ namespace Common
     {
         public int Cycle { get; set; }
 
-        public List<string> ListPulse { get; set; } = new List<string>();
+        public List<PulseStepItem> ListPulse { get; set; } = new List<PulseStepItem>();
 
         public PulseStep.type PulseType { get; set; }
 

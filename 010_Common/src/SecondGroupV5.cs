@@ -10,6 +10,8 @@ namespace Common
     {
         public uint Delay { get; set; }
 
+        public string Map { get; set; } = "";
+
         public uint TimeInterval { get; set; }
 
         public int VoltDrop { get; set; }

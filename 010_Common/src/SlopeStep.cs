@@ -10,7 +10,7 @@ namespace Common
     {
         public int Cycle { get; set; }
 
-        public List<string> ListSlopeItem { get; set; } = new List<string>();
+        public List<SlopeStepItem> ListSlopeItem { get; set; } = new List<SlopeStepItem>();
 
         public SlopeStep.type SlopeType { get; set; }
 

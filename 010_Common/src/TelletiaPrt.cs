@@ -20,7 +20,7 @@ namespace Common
 
         public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
 
-        public string Safe { get; set; } = "";
+        public TelletiaPrtSafe Safe { get; set; } = new TelletiaPrtSafe();
 
         public TelletiaPrtWhole Whole { get; set; } = new TelletiaPrtWhole();
 

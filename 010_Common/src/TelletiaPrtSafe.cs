@@ -24,29 +24,29 @@ namespace Common
 
         public string fireTempL2 { get; set; } = "";
 
-        public string FP1 { get; set; } = "";
+        public SecondGroupFP1 FP1 { get; set; } = new SecondGroupFP1();
 
-        public string FP2 { get; set; } = "";
+        public SecondGroupFP1 FP2 { get; set; } = new SecondGroupFP1();
 
-        public string FP3 { get; set; } = "";
+        public SecondGroupFP3 FP3 { get; set; } = new SecondGroupFP3();
 
-        public string FP4 { get; set; } = "";
+        public SecondGroupFP4 FP4 { get; set; } = new SecondGroupFP4();
 
-        public string FP5 { get; set; } = "";
+        public SecondGroupFP4 FP5 { get; set; } = new SecondGroupFP4();
 
         public string FreeTempDrop { get; set; } = "";
 
         public string FreeTempRise { get; set; } = "";
 
-        public string FTD1 { get; set; } = "";
+        public SecondGroupFT1 FTD1 { get; set; } = new SecondGroupFT1();
 
-        public string FTD2 { get; set; } = "";
+        public SecondGroupFT1 FTD2 { get; set; } = new SecondGroupFT1();
 
-        public string FTD3 { get; set; } = "";
+        public SecondGroupFT3 FTD3 { get; set; } = new SecondGroupFT3();
 
-        public string FTD4 { get; set; } = "";
+        public SecondGroupFT4 FTD4 { get; set; } = new SecondGroupFT4();
 
-        public string FTD5 { get; set; } = "";
+        public SecondGroupFT4 FTD5 { get; set; } = new SecondGroupFT4();
 
         public string FTL1 { get; set; } = "";
 
@@ -78,11 +78,11 @@ namespace Common
 
         public string FTU5 { get; set; } = "";
 
-        public List<string> ListN2Group { get; set; } = new List<string>();
+        public List<ConditionStep> ListN2Group { get; set; } = new List<ConditionStep>();
 
-        public string P1 { get; set; } = "";
+        public SecondGroupP1 P1 { get; set; } = new SecondGroupP1();
 
-        public bool P2 { get; set; }
+        public SecondGroupP2 P2 { get; set; } = new SecondGroupP2();
 
         public string prtCCDCDVInterval { get; set; } = "";
 
@@ -96,34 +96,38 @@ namespace Common
 
         public string prtVoltUpperFree { get; set; } = "";
 
-        public string S1 { get; set; } = "";
+        public SecondGroupS1 S1 { get; set; } = new SecondGroupS1();
 
-        public string SecondPrtAuxTempH { get; set; } = "";
+        public SecondPrtAuxTempUpper SecondPrtAuxTempH { get; set; } = new SecondPrtAuxTempUpper();
 
-        public string T1 { get; set; } = "";
+        public SecondGroupT1 T1 { get; set; } = new SecondGroupT1();
 
-        public string T2 { get; set; } = "";
+        public SecondGroupT2 T2 { get; set; } = new SecondGroupT2();
 
-        public string T3 { get; set; } = "";
+        public SecondGroupT3 T3 { get; set; } = new SecondGroupT3();
 
-        public bool T4 { get; set; }
+        public SecondGroupT4 T4 { get; set; } = new SecondGroupT4();
 
-        public string TempChangeChlCount { get; set; } = "";
+        public byte TempChangeChlCount { get; set; }
 
         public string TempChangeTime { get; set; } = "";
 
-        public string V1 { get; set; } = "";
+        public SecondGroupV1 V1 { get; set; } = new SecondGroupV1();
 
-        public string V2 { get; set; } = "";
+        public SecondGroupV2 V2 { get; set; } = new SecondGroupV2();
 
-        public bool V3_1 { get; set; }
+        public SecondGroupV3 V3_1 { get; set; } = new SecondGroupV3();
 
-        public bool V4 { get; set; }
+        public SecondGroupV3 V3_2 { get; set; } = new SecondGroupV3();
 
-        public string V5 { get; set; } = "";
+        public SecondGroupV3 V3_3 { get; set; } = new SecondGroupV3();
 
-        public string V6 { get; set; } = "";
+        public SecondGroupV4 V4 { get; set; } = new SecondGroupV4();
 
-        public string V7 { get; set; } = "";
+        public SecondGroupV5 V5 { get; set; } = new SecondGroupV5();
+
+        public SecondGroupV6 V6 { get; set; } = new SecondGroupV6();
+
+        public SecondGroupV7 V7 { get; set; } = new SecondGroupV7();
     }
 }
