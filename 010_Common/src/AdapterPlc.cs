@@ -28,7 +28,7 @@ namespace Common
 
         public string Port { get; set; } = "";
 
-        public string ProtoType { get; set; } = "";
+        public AdapterEnum.ProtoTypes ProtoType { get; set; }
 
         public string Remark { get; set; } = "";
 

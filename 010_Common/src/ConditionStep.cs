@@ -20,12 +20,6 @@ namespace Common
 
         public ConditionStep.type ConditionType { get; set; }
 
-        public string DefaultFuncType { get; set; } = "";
-
-        public string DefaultJumpType { get; set; } = "";
-
-        public string DefaultType { get; set; } = "";
-
         public bool Environment { get; set; }
 
         public string Expression { get; set; } = "";
@@ -35,8 +29,6 @@ namespace Common
         public string FuncParam { get; set; } = "";
 
         public string Function { get; set; } = "";
-
-        public ConditionStepFunctionID FunctionID { get; set; } = new ConditionStepFunctionID();
 
         public ConditionStep.SetType GlobleType { get; set; }
 
@@ -281,6 +273,35 @@ namespace Common
         public static Unit.type UnitType(type t)
         {
             return Unit.GetUnitType(UnitIndex(t));
+        }
+
+        /// <summary>
+        /// The type a new step starts with.
+        /// </summary>
+        public static type DefaultType
+        {
+            get { return default(type); }
+        }
+
+        /// <summary>
+        /// The jumpType a new step starts with.
+        /// </summary>
+        public static jumpType DefaultJumpType
+        {
+            get { return default(jumpType); }
+        }
+
+        /// <summary>
+        /// The FuncType a new step starts with.
+        /// </summary>
+        public static FuncType DefaultFuncType
+        {
+            get { return default(FuncType); }
+        }
+
+        public enum FunctionID
+        {
+            无 = 0,
         }
     }
 }

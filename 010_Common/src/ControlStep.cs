@@ -16,20 +16,6 @@ namespace Common
 
         public string CtrlJump { get; set; } = "";
 
-        public string DefaultChlStatusType { get; set; } = "";
-
-        public string DefaultCtlType { get; set; } = "";
-
-        public string DefaultCtrlJumpType { get; set; } = "";
-
-        public string DefaultPolarStatusType { get; set; } = "";
-
-        public string DefaultThicknessAction { get; set; } = "";
-
-        public string DefaultVacuumStype { get; set; } = "";
-
-        public string DefaultVacuumType { get; set; } = "";
-
         public ControlStepEnvironment Environment { get; set; } = new ControlStepEnvironment();
 
         public float Flow { get; set; }
@@ -299,6 +285,62 @@ namespace Common
             if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
                 return t;
             return default(ThicknessAction);
+        }
+
+        /// <summary>
+        /// The CtrlJumpType a new step starts with.
+        /// </summary>
+        public static CtrlJumpType DefaultCtrlJumpType
+        {
+            get { return default(CtrlJumpType); }
+        }
+
+        /// <summary>
+        /// The CtrlType a new step starts with.
+        /// </summary>
+        public static CtrlType DefaultCtlType
+        {
+            get { return default(CtrlType); }
+        }
+
+        /// <summary>
+        /// The VacuumStyle a new step starts with.
+        /// </summary>
+        public static VacuumStyle DefaultVacuumStype
+        {
+            get { return default(VacuumStyle); }
+        }
+
+        /// <summary>
+        /// The VacuumType a new step starts with.
+        /// </summary>
+        public static VacuumType DefaultVacuumType
+        {
+            get { return default(VacuumType); }
+        }
+
+        /// <summary>
+        /// The PolarStatusType a new step starts with.
+        /// </summary>
+        public static PolarStatusType DefaultPolarStatusType
+        {
+            get { return default(PolarStatusType); }
+        }
+
+        /// <summary>
+        /// The ThicknessAction a new step starts with.
+        /// </summary>
+        public static ThicknessAction DefaultThicknessAction
+        {
+            get { return default(ThicknessAction); }
+        }
+
+        /// <summary>
+        /// The ChlStatusType a new step starts with.
+        /// </summary>
+        public static ChlStatusType DefaultChlStatusType
+        {
+            get { return default(ChlStatusType); }
         }
     }
 }

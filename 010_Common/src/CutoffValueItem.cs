@@ -9,7 +9,7 @@ namespace Common
     /// </summary>
     public class CutoffValueItem
     {
-        public string Actionn { get; set; } = "";
+        public CutoffValueItem.Action Actionn { get; set; }
 
         public uint Delay { get; set; }
 
@@ -21,7 +21,7 @@ namespace Common
 
         public string SysUnit { get; set; } = "";
 
-        public string T { get; set; } = "";
+        public CutoffValueItem.Type T { get; set; }
 
         public string Value { get; set; } = "";
 

@@ -16,8 +16,6 @@ namespace Common
 
         public string DefaultBmsLimitType { get; set; } = "";
 
-        public string DefaultFollowType { get; set; } = "";
-
         public FollowStep.FollowType FolType { get; set; }
 
         public bool HasCurrFollow { get; set; }
@@ -102,6 +100,14 @@ namespace Common
             if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
                 return t;
             return default(FollowType);
+        }
+
+        /// <summary>
+        /// The FollowType a new step starts with.
+        /// </summary>
+        public static FollowType DefaultFollowType
+        {
+            get { return default(FollowType); }
         }
     }
 }

@@ -14,6 +14,6 @@ namespace Common
 
         public List<StepValueItem> ListStepValue { get; set; } = new List<StepValueItem>();
 
-        public byte StepType { get; set; }
+        public StepType.type StepType { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace Common
 
         public string SysUnit { get; set; } = "";
 
-        public string T { get; set; } = "";
+        public StepValueItem.Type T { get; set; }
 
         public string Value { get; set; } = "";
 

@@ -14,7 +14,7 @@ namespace Common
 
         public string Name { get; set; } = "";
 
-        public string T { get; set; } = "";
+        public VarItem.Types T { get; set; }
 
         public string Unit { get; set; } = "";
 
