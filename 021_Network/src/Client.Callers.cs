@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Common;
 using Common.Version;
 
@@ -74,6 +76,34 @@ namespace Network
         public bool AllowGARRAVEX2000
         {
             get { return IsNewerServer(); }
+        }
+
+        /// <summary>
+        /// The devices of this server wired to the external device converter (adapter) at strIP.
+        /// </summary>
+        public List<Device> LookForAllConnectZwj(string strIP)
+        {
+            return LookForAllDev().Where(dev => !string.IsNullOrWhiteSpace(dev.AdapterZwjIp) && dev.AdapterZwjIp == strIP).ToList();
+        }
+
+        /// <summary>
+        /// The converter (adapter) device at strIP among the devices of all servers, or null.
+        /// </summary>
+        public static Device LookForAdapterZwj(Dictionary<string, Client> dicClient, string strIP)
+        {
+            if (dicClient == null || string.IsNullOrWhiteSpace(strIP))
+            {
+                return null;
+            }
+            foreach (Client client in dicClient.Values)
+            {
+                Device dev = client.LookForAllDev().FirstOrDefault(d => d.IP == strIP);
+                if (dev != null)
+                {
+                    return dev;
+                }
+            }
+            return null;
         }
 
         /// <summary>
