@@ -29,8 +29,8 @@ namespace BtsServer
 
                 ManualResetEvent quit = new ManualResetEvent(false);
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
-                // Reading stdin ends the program on "q" or at end of input when run interactively;
-                // when stdin is not a terminal the program runs until it is stopped.
+                // A line "q" on stdin ends the program; when stdin ends (or is not a terminal)
+                // it runs until it is stopped (Ctrl-C or a signal).
                 Thread input = new Thread(() =>
                 {
                     string line;
