@@ -30,8 +30,7 @@ namespace BtsServer
         public BtsServer(ServerOptions options)
         {
             _options = options;
-            // The cabinet type that starts with CmdStart85 (the Plus start in stages).
-            Device = new SimDevice((byte)Common.DevType.type.BTSEIS8, options.DevID, options.Units);
+            Device = new SimDevice(options.DevType, options.DevID, options.Units);
         }
 
         public int Port

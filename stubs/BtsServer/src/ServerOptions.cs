@@ -12,6 +12,11 @@ namespace BtsServer
         public int Port = 8001;
         public ushort DevID = 1;
         /// <summary>
+        /// The device's type, by name or number: BTSEIS8, the cabinet the client starts with
+        /// CmdStart85 (the Plus start in stages), unless given.
+        /// </summary>
+        public byte DevType = (byte)Common.DevType.type.BTSEIS8;
+        /// <summary>
         /// Lower machines (units) of 8 channels each.
         /// </summary>
         public int Units = 2;
@@ -43,6 +48,7 @@ namespace BtsServer
                         break;
                     case "--port": o.Port = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--devid": o.DevID = ushort.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--devtype": o.DevType = ParseDevType(value); break;
                     case "--units": o.Units = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--speed": o.Speed = double.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--rt": o.RtPeriodMs = int.Parse(value, CultureInfo.InvariantCulture); break;
@@ -54,6 +60,21 @@ namespace BtsServer
                 throw new ArgumentException("--units must be 1..32");
             }
             return o;
+        }
+
+        private static byte ParseDevType(string value)
+        {
+            byte number;
+            if (byte.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
+            {
+                return number;
+            }
+            Common.DevType.type named;
+            if (Enum.TryParse(value, false, out named) && (int)named >= 0 && (int)named <= byte.MaxValue)
+            {
+                return (byte)named;
+            }
+            throw new ArgumentException("unknown device type " + value);
         }
     }
 }
