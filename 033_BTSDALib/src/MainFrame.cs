@@ -41,6 +41,12 @@ namespace BTSDALib
             this.Controls.Add(menu);
 
             this.Load += new EventHandler(this.MainFrame_Load);
+            this.FormClosed += new FormClosedEventHandler(this.MainFrame_FormClosed);
+        }
+
+        private void MainFrame_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            LogFile.GetInstance().Flush();
         }
 
         /// <summary>

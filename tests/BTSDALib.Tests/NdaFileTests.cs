@@ -134,5 +134,20 @@ namespace BTSDALib.Tests
                 Assert.Equal("not a data file", file.ErrCode);
             }
         }
+
+        /// <summary>
+        /// The sample the README's start commands open (three cycles of charge, rest and
+        /// discharge, five records a step) still reads with the model's layout.
+        /// </summary>
+        [Fact]
+        public void TheShippedSampleReads()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "sample.ndax");
+            using (NdaFile file = TestFiles.Open(path))
+            {
+                Assert.Equal(45u, file.DataCount(0, 0, 0, 0));
+                Assert.Equal(3, file.CycleStatisticsEx(new NdcFile.CycleStatisticsCnd()).Count);
+            }
+        }
     }
 }
