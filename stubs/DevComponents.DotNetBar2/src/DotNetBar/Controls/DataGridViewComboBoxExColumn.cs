@@ -4,10 +4,7 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar.Controls
 {
-    /// <summary>
-    /// A column edited through a combo box holding the column's Items; a cell keeps the text chosen or typed, whether or
-    /// not it is one of the items.
-    /// </summary>
+    /// <summary>A column of combo box cells that offer the column's Items.</summary>
     public class DataGridViewComboBoxExColumn : DataGridViewColumn
     {
         public DataGridViewComboBoxExColumn() : base(new DataGridViewComboBoxExCell())
@@ -17,8 +14,6 @@ namespace DevComponents.DotNetBar.Controls
         public List<object> Items { get; } = new List<object>();
 
         public string DisplayMember { get; set; } = "";
-
-        public string ValueMember { get; set; } = "";
 
         public ComboBoxStyle DropDownStyle { get; set; } = ComboBoxStyle.DropDown;
 
@@ -43,7 +38,6 @@ namespace DevComponents.DotNetBar.Controls
             DataGridViewComboBoxExColumn column = (DataGridViewComboBoxExColumn)base.Clone();
             column.Items.AddRange(Items);
             column.DisplayMember = DisplayMember;
-            column.ValueMember = ValueMember;
             column.DropDownStyle = DropDownStyle;
             column.DropDownHeight = DropDownHeight;
             column.DropDownWidth = DropDownWidth;
