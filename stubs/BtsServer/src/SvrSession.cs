@@ -165,7 +165,10 @@ namespace BtsServer
                 }
                 else
                 {
-                    _server.Log("extended command 0x{0:X4} not served", cmdEx);
+                    lock (_server.Device)
+                    {
+                        OnExtended(cmdEx, data);
+                    }
                 }
             }
             else if (cmd == Packet.CMD_PLUS)
@@ -176,6 +179,69 @@ namespace BtsServer
             {
                 _server.Log("command 0x{0:X2} not served", cmd);
             }
+        }
+
+        /// <summary>
+        /// The older (extended) requests a client sends for any device: the device list of a
+        /// type, the combined devices built on a type and the channel view.
+        /// </summary>
+        private void OnExtended(ushort cmdEx, byte[] data)
+        {
+            switch (cmdEx)
+            {
+                case PacketGetDevList612.CMD:
+                    {
+                        PacketGetDevList612 req = new PacketGetDevList612();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetDevList612Resp resp = new PacketGetDevList612Resp();
+                        resp.DevType = req.DevType;
+                        if (req.DevType == Dev.DevType)
+                        {
+                            PacketGetDevList612Resp.DevInfo info = new PacketGetDevList612Resp.DevInfo();
+                            info.DevID = Dev.DevID;
+                            info.Version = Dev.Version;
+                            info.Status = 1;
+                            resp.ListDevInfo.Add(info);
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetAllCombDev.CMD:
+                    {
+                        PacketGetAllCombDev req = new PacketGetAllCombDev();
+                        if (req.Decode(data) < 0) break;
+                        // No combined devices are built on the device.
+                        PacketGetAllCombDevResp resp = new PacketGetAllCombDevResp();
+                        resp.DevType = req.DevType;
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetChlView.CMD:
+                    {
+                        PacketGetChlView req = new PacketGetChlView();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetChlViewResp resp = new PacketGetChlViewResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        if (req.DevType == Dev.DevType && req.DevID == Dev.DevID)
+                        {
+                            // One byte per real channel: each is a charge/discharge channel.
+                            byte[] view = new byte[Dev.Channels.Count];
+                            foreach (SimChannel c in Dev.Channels)
+                            {
+                                view[c.RealChlID] = (byte)Common.ChlType.type.CHL_CHG;
+                            }
+                            resp.ChlView = view;
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+            }
+            _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
         /// <summary>
