@@ -138,6 +138,23 @@ namespace Common
         }
 
         /// <summary>
+        /// Shows the cut-off voltage as a column of the step list when the settings lack it (the
+        /// programs call it until Version.ini's EnableCutoffVolt flag says it was done once).
+        /// </summary>
+        public void AddDefaultCutoffVolt()
+        {
+            Init();
+            if (null == _sysSet.ListSysStepLimit)
+            {
+                _sysSet.ListSysStepLimit = new System.Collections.Generic.List<SysStepLimit.type>();
+            }
+            if (!_sysSet.ListSysStepLimit.Contains(SysStepLimit.type.cutoffVolt))
+            {
+                _sysSet.ListSysStepLimit.Add(SysStepLimit.type.cutoffVolt);
+            }
+        }
+
+        /// <summary>
         /// The culture of a language (null for None).
         /// </summary>
         public static CultureInfo GetCulture(Language_Tpye language)
