@@ -83,11 +83,16 @@ namespace Common
 
         /// <summary>
         /// Device type and number in one key: the type in the bits above the low 16, the number
-        /// in the low 16 (the key Device.DevUid gives for the channel's device).
+        /// in the low 16 (the key Device.DevUid gives for the channel's device); setting it sets both.
         /// </summary>
         public uint DevUid
         {
             get { return Device.MakeDevUid(DevType, DevID); }
+            set
+            {
+                DevType = (DevType.type)ValueValidate.GetDevTypeFromDevUid(value);
+                DevID = ValueValidate.GetDevIDFromDevUid(value);
+            }
         }
     }
 }

@@ -7,10 +7,7 @@ using System.Runtime.InteropServices; //dll引用
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Common.Core;
 using Common.Resource;
-using Common.SyncMachine;
-using Common.NewScheduleMes;
 using MySql.Data.MySqlClient;
 
 namespace Common

@@ -23,5 +23,201 @@ namespace Common
                 return TextRenderer.MeasureText(text, font, Size.Empty, TextFormatFlags.NoPadding).Width;
             }
         }
+
+        /// <summary>
+        /// A device's uid, the key the server's database files a device under (dev_uid): the
+        /// device type in the bits above the low 16, the device number in the low 16 (the same key
+        /// as Device.MakeDevUid).
+        /// </summary>
+        public static uint MakeDevUid(byte devType, int devID)
+        {
+            return ((uint)devType << 16) | (ushort)devID;
+        }
+
+        /// <summary>
+        /// The device number a device uid holds (its low 16 bits).
+        /// </summary>
+        public static ushort GetDevIDFromDevUid(uint devUid)
+        {
+            return (ushort)(devUid & 0xFFFF);
+        }
+
+        /// <summary>
+        /// The device type a device uid holds (the byte above its low 16 bits).
+        /// </summary>
+        public static byte GetDevTypeFromDevUid(uint devUid)
+        {
+            return (byte)((devUid >> 16) & 0xFF);
+        }
+
+        /// <summary>
+        /// Two 16-bit values in one: high in the upper half, low in the lower (a unit and a
+        /// channel as one key).
+        /// </summary>
+        public static uint MakeUint32(ushort high, ushort low)
+        {
+            return ((uint)high << 16) | low;
+        }
+
+        /// <summary>
+        /// Two bytes in one 16-bit value: high in the upper byte, low in the lower.
+        /// </summary>
+        public static ushort MakeUint16(byte high, byte low)
+        {
+            return (ushort)((high << 8) | low);
+        }
+
+        /// <summary>
+        /// A unit and a channel as one key: the unit in the upper 16 bits, the channel in the
+        /// lower.
+        /// </summary>
+        public static uint MakeUnitChl(uint unitID, uint chlID)
+        {
+            return ((unitID & 0xFFFF) << 16) | (chlID & 0xFFFF);
+        }
+
+        /// <summary>
+        /// Whether a text is a number (decimal point and sign allowed, in the invariant form).
+        /// </summary>
+        public static bool IsNumber(string text)
+        {
+            double value;
+            return !string.IsNullOrWhiteSpace(text) && double.TryParse(text.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>
+        /// Whether a text is a number not below zero.
+        /// </summary>
+        public static bool IsUNumber(string text)
+        {
+            return IsNumber(text) && double.Parse(text.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture) >= 0;
+        }
+
+        /// <summary>
+        /// Whether a text is a whole number (a sign allowed).
+        /// </summary>
+        public static bool IsInt(string text)
+        {
+            long value;
+            return !string.IsNullOrWhiteSpace(text) && long.TryParse(text.Trim(), System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>
+        /// Whether a text is a whole number without a sign.
+        /// </summary>
+        public static bool IsUInt(string text)
+        {
+            ulong value;
+            return !string.IsNullOrWhiteSpace(text) && ulong.TryParse(text.Trim(), System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>
+        /// Whether a text is an IPv4 address in dotted form (four numbers 0-255).
+        /// </summary>
+        public static bool IsIP(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                return false;
+            }
+            string[] parts = text.Trim().Split('.');
+            if (parts.Length != 4)
+            {
+                return false;
+            }
+            foreach (string part in parts)
+            {
+                byte b;
+                if (part.Length == 0 || part.Length > 3 || !IsUInt(part) || !byte.TryParse(part, out b))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Whether a dotted address is a subnet mask: ones from the top, then only zeros.
+        /// </summary>
+        public static bool IsSubNetMask(string text)
+        {
+            if (!IsIP(text))
+            {
+                return false;
+            }
+            uint mask = 0;
+            foreach (string part in text.Trim().Split('.'))
+            {
+                mask = (mask << 8) | byte.Parse(part);
+            }
+            uint inverted = ~mask;
+            return (inverted & (inverted + 1)) == 0;
+        }
+
+        /// <summary>
+        /// Whether a file is held open by another program (it cannot be opened for sole use); a
+        /// file that does not exist is not.
+        /// </summary>
+        public static bool IsFileUsed(string path)
+        {
+            if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
+            {
+                return false;
+            }
+            try
+            {
+                using (new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+                {
+                }
+                return false;
+            }
+            catch (System.IO.IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// This computer's offset from UTC in whole hours.
+        /// </summary>
+        public static int GetCurrTimeZone()
+        {
+            return (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalHours;
+        }
+
+        /// <summary>
+        /// This computer's offset from UTC in minutes.
+        /// </summary>
+        public static int GetCurrTimeZoneMin()
+        {
+            return (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalMinutes;
+        }
+
+        /// <summary>
+        /// Whether two byte arrays hold the same bytes (two nulls are equal).
+        /// </summary>
+        public static bool ArrayEquals(byte[] a, byte[] b)
+        {
+            if (ReferenceEquals(a, b))
+            {
+                return true;
+            }
+            if (null == a || null == b || a.Length != b.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < a.Length; i++)
+            {
+                if (a[i] != b[i])
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
     }
 }
