@@ -21,5 +21,35 @@ namespace Common
         {
             OUTPUT = 0,
         }
+
+        /// <summary>SMBus interface number (sent as ID + 16).</summary>
+        public uint ID { get; set; }
+        public uint AdjacentInterval { get; set; }
+        public string Path { get; set; } = "";
+        /// <summary>True when this holds data sent to the SMBus rather than read from it.</summary>
+        public bool IsBinType { get; set; }
+        public List<Chip> listChip { get; set; } = new List<Chip>();
+
+        /// <summary>
+        /// Finds the chip named strName; true and the chip in chip when there is one.
+        /// </summary>
+        public bool GetChip(string strName, ref Chip chip)
+        {
+            Chip found = listChip.Find(p => p.ChipName == strName);
+            if (found == null)
+            {
+                return false;
+            }
+            chip = found;
+            return true;
+        }
+
+        /// <summary>
+        /// The name that marks SMBus signals among all buses.
+        /// </summary>
+        public string GetPrefix()
+        {
+            return "SMBUS" + ID;
+        }
     }
 }

@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Google.ProtocolBuffers;
-using Common;
 using BTSCS;
 
 namespace GARRAVEX.Net
 {
+    using Common;
+
     /// <summary>
     /// This unpacks the protobuf blobs stored for a channel into GARRAVEX packages, SMBus chips and
     /// custom variable groups. Every public method logs exceptions and returns false instead of

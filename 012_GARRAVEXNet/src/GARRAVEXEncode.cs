@@ -171,7 +171,7 @@ namespace GARRAVEX.Net
                     msgBuilder.ParamGroup = ByteString.CopyFrom(lstByte.ToArray());
                     msgBuilder.GlobalVariable = cusVar.GlobalVar;
                     msgBuilder.AuxID = cusVar.AuxID;
-                    msgBuilder.DataPos = cusVar.DataPos;
+                    msgBuilder.DataPos = (uint)cusVar.DataPos;
                     msgBuilder.SignalType = 1; //自定义变量的信号类型为1
                     msgBuilder.GroupsName = cusVar.Name;
                     msgBuilder.Unit = cusVar.Unit;

@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// The custom variable groups of a channel and their binding to the bus signals.
+    /// </summary>
+    public class Grouping
+    {
+        public List<CustomVar> ListCusGroup { get; set; } = new List<CustomVar>();
+
+        /// <summary>
+        /// The interface strings of every signal, in the order of their global numbers: the
+        /// GARRAVEX signals package by package, then the bit fields of the SMBus read registers,
+        /// then the custom variables of cusVarGroups.
+        /// </summary>
+        public static List<string> GetAllIfStr(List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        {
+            List<string> listIfStr = new List<string>();
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        {
+                            listIfStr.Add(sig.GetIfStr(strPrefix));
+                        }
+                    }
+                }
+            }
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        if (reg.readWrite != SMBUS.RwType.eRead)
+                        {
+                            continue;
+                        }
+                        foreach (BitRegister bit in reg.listBit)
+                        {
+                            listIfStr.Add(strPrefix + "_" + chip.ChipName + "_" + reg.Name + "_" + bit.Name);
+                        }
+                    }
+                }
+            }
+            if (cusVarGroups != null)
+            {
+                foreach (CustomVar cusVar in cusVarGroups.ListCusGroup)
+                {
+                    listIfStr.Add(cusVar.Name);
+                }
+            }
+            return listIfStr;
+        }
+
+        /// <summary>
+        /// Marks each signal and SMBus bit field with the names of the groups that use it
+        /// (bClear: drop the old marks first).
+        /// </summary>
+        public void SetSignalListCustomVar(List<GARRAVEX> listGarravex, SMBUS smbus, bool bClear)
+        {
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        {
+                            if (bClear)
+                            {
+                                sig.ListCustomVar.Clear();
+                            }
+                            Mark(sig.ListCustomVar, sig.GetIfStr(strPrefix));
+                        }
+                    }
+                }
+            }
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        foreach (BitRegister bit in reg.listBit)
+                        {
+                            if (bClear)
+                            {
+                                bit.ListCustomVar.Clear();
+                            }
+                            Mark(bit.ListCustomVar, strPrefix + "_" + chip.ChipName + "_" + reg.Name + "_" + bit.Name);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void Mark(List<string> listCustomVar, string strIfStr)
+        {
+            foreach (CustomVar cusVar in ListCusGroup)
+            {
+                if (cusVar.ListSignalStr.Contains(strIfStr) && !listCustomVar.Contains(cusVar.Name))
+                {
+                    listCustomVar.Add(cusVar.Name);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Linq;
+using BTSCS;
+using GARRAVEX.Net;
+using Xunit;
+
+namespace GARRAVEXNet.Tests
+{
+    public class GARRAVEXEncodeTests
+    {
+        [Fact]
+        public void SignalsArePackedFifteenAPackAndSeventyBytesAnAuxChannel()
+        {
+            var garravex = new Common.GARRAVEX();
+            var msg = new Common.GARRAVEXMessage { nMessage_Id = 0x18FF50E5, Name = "BMS1" };
+            // 20 signals of 4 bytes each: the 18th would end past byte 70, so it starts aux channel 2.
+            for (int i = 0; i < 20; i++)
+            {
+                msg.vSignals.Add(new Common.GARRAVEXSignal { strName = "S" + i, iStartBit = (uint)(i * 32), iLength = 32, dFactor = 0.1 });
+            }
+            garravex.messages.Add(msg);
+
+            uint nCount = 0;
+            Dictionary<int, List<GARRAVEXItem>> packs = GARRAVEXEncode.EncodeGARRAVEX(garravex, ref nCount);
+
+            Assert.Equal(20u, nCount);
+            Assert.Equal(15, packs[0].Count);
+            Assert.Equal(5, packs[1].Count);
+            List<GARRAVEXItem> all = packs[0].Concat(packs[1]).ToList();
+            Assert.Equal(Enumerable.Range(0, 20).Select(i => (uint)i), all.Select(p => p.GlobalVariable));
+            Assert.Equal(1u, all[16].AuxID);
+            Assert.Equal(64u, all[16].DataPos);
+            Assert.Equal(2u, all[17].AuxID);
+            Assert.Equal(0u, all[17].DataPos);
+            GARRAVEXItem back = GARRAVEXItem.ParseFrom(all[5].ToByteArray());
+            Assert.Equal("S5", back.SignalName);
+            Assert.Equal(0x18FF50E5u, back.MessageID);
+            Assert.Equal(160u, back.StartPos);
+        }
+    }
+}
