@@ -28,7 +28,7 @@ namespace ZwjList
             {
                 // Defaults to broadcast on port 9999 so the single-argument Send reaches every
                 // device on the segment.
-                remoteIpep = new IPEndPoint(IPAddress.Broadcast, 9999);
+                remoteIpep = new IPEndPoint(IPAddress.Parse(IniFile.ReadLocal("ZwjList.ini", "UDP", "BroadcastIP", IPAddress.Broadcast.ToString())), 9999);
                 _udpClient = new UdpClient(port);
                 StartRec();
             }
