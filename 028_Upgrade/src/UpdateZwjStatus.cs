@@ -7,7 +7,7 @@ namespace Upgrade
     /// Holds one upgrade step and an optional detail string; ToString turns the pair into the
     /// status text shown for a device.
     /// </summary>
-    class UpdateZwjStatus
+    public class UpdateZwjStatus
     {
         /// <summary>
         /// Members are listed in the order the upgrade runs, from stopping channels on the old

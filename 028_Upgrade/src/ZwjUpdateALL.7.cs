@@ -386,8 +386,6 @@ namespace Upgrade
 
         private delegate void DelegateUpdateCurve(object obj);
 
-        public delegate void StartUpFTPDelegate();
-
         /// <summary>
         /// Values from reserve up are kept apart from the upgrade modes; GetUpgradingCount handles
         /// only the first four.
