@@ -1,5 +1,3 @@
-using BTSZipSharp;
-using Log;
 using Network;
 using Proto;
 using System;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Common;
 using Common.Resource;
 using CommonCtrl;
-using Log;
 using Network;
 using System.Diagnostics;
 using System.Linq;
