@@ -8,7 +8,6 @@ using System.Threading;
 using Common;
 using Network;
 using BTSCS;
-using IO;
 using System.Security.Cryptography;
 using CommonCtrl;
 using CommonMySql;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using Common;
-using Common.Version;
+using static Common.Version;
 using Network;
 using CommonCtrl;
 using UPGRADE_ZWJ;
