@@ -1,0 +1,3 @@
+// The Network files write Log.Leaver with "using Common;": they mean the levels in the namespace Common.Log,
+// which a using of Common does not bring in.
+global using Log = Common.Log;
