@@ -1,23 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Common;
-using NetworkBase.Svr;
 using NetworkBase;
 using System.Linq;
-using Common.User;
-using Common.Var.Pressure;
-using Common.Dl;
 using SP = BTSPLUS;
-using Common.ChlExInfo.ManulRecord;
 using Google.ProtocolBuffers;
 using Newtonsoft.Json.Linq;
-using Common.Yytsb;
-using Common.Fyqpl;
-using Common.Emu;
 using BTSPLUS;
-using Common.DAMin;
-using Common.Threads;
-using CL = Common.ChlLock;
 namespace Network
 {
     public partial class Client : OnLineEx

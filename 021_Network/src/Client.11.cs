@@ -1,6 +1,5 @@
 using Common;
 using Common.Nda;
-using Log;
 using NetworkBase;
 using Newtonsoft.Json;
 using System;

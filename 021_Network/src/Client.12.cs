@@ -10,19 +10,12 @@ using System.IO.Compression;
 
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using Google.ProtocolBuffers.DescriptorProtos;
 using System.Security.Cryptography.X509Certificates;
 using Newtonsoft.Json;
 using Google.ProtocolBuffers.Descriptors;
 using System.Collections.Concurrent;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using static Log.FileLog;
-using Common.StepCalculateOption.Calculation;
-using Common.GoApp;
-using Common.GoApp.Execution;
 using System.Runtime.ExceptionServices;
-using Common.WebSocketChl;
-using PartCommon.WebSocketChl;
 using System.Diagnostics.Eventing.Reader;
 
 namespace Network

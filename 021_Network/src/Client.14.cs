@@ -1,7 +1,6 @@
 using BTSCS;
 using BTSPLUS;
 using Common;
-using Log;
 using Newtonsoft.Json;
 using NetworkBase;
 using Newtonsoft.Json.Linq;

@@ -6,13 +6,9 @@ using System.Net.Sockets;
 using Common;
 using BTSCS;
 using BTSPLUS;
-using Log;
 using Newtonsoft.Json;
-using ValueType = Common.ValueType;
 using Timer = System.Timers.Timer;
-using Help = Common.Help;
-using Common.Version;
-using Protocol;
+using static Common.Version;
 
 
 namespace Network

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using BTSCS;
 using Common;
-using Common.Version;
+using static Common.Version;
 
 namespace Network
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BTSCS;
 using Common;
-using Log;
 using Network;
 using Common.Nda;
 

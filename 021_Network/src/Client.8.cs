@@ -6,10 +6,8 @@ using System.Net.Sockets;
 
 using BTSCS;
 using Common;
-using Common.Version;
-using Log;
+using static Common.Version;
 
-using LY100NKEternal_Client;
 
 
 namespace Network

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.Version;
+using static Common.Version;
 
 namespace Network
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using BTSCS;
 
 using Common;
-using Log;
 
 namespace Network
 {
