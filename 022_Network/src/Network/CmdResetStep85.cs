@@ -6,6 +6,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Resets a channel's test: sends the reset, remark, sim files, every step packet, then a
     /// resume. Each SendNextCmd call moves one packet forward, and ResendCmd repeats the current

@@ -6,6 +6,7 @@ using BTSCS;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Runs the start of a test as a fixed sequence of stages, one packet in flight at a time, each
     /// advanced by SendNextCmd. Stage order follows the Progress enum.

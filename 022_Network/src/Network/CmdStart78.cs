@@ -5,6 +5,7 @@ using BTSCS;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Same start sequence, but step data goes out as PacketSendStep78.
     /// </summary>

@@ -5,6 +5,7 @@ using BTSCS;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Same sequence, with step data sent as PacketSendStep79.
     /// </summary>

@@ -6,6 +6,8 @@ using Common;
 
 namespace Network
 {
+    using Step = Common.Step;
+    using StepType = Common.StepType;
     /// <summary>
     /// Start command for protocol 80 devices. It builds step packets, condition/expression GUID
     /// files and SIM waveform files, then sends them in order.

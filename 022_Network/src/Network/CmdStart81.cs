@@ -7,6 +7,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// Same as CmdStart80, except step packets are sent as protobuf messages in PacketProto instead
     /// of PacketSendStep80.

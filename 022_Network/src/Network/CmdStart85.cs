@@ -8,6 +8,8 @@ using google.protobuf;
 
 namespace Network
 {
+    using Step = Common.Step;
+    using StepType = Common.StepType;
     /// <summary>
     /// 启动命令
     /// </summary>
@@ -577,7 +579,7 @@ namespace Network
                     TStepInfo.Builder subStepInfo = TStepInfo.CreateBuilder();
                     subStepInfo.StepID = (uint)(i + 1);
                     subStepInfo.StepIndex = stepIndex;
-                    subStepInfo.StepType = parStepItem.StepTypee;
+                    subStepInfo.StepType = (TStepType)parStepItem.StepTypee;
                     subStepInfo.SubStepRemark = parStepItem.SubStep.Remark;
 
                     // Sub-steps are converted recursively into a nested TPacketStepData, which has
@@ -596,7 +598,7 @@ namespace Network
                     TStepInfo.Builder StepInfo = Proto.ProtoStep.StepItemToProto(stepItem, step.StandardCap);
                     StepInfo.StepID = (uint)(i + 1);
                     StepInfo.StepIndex = stepIndex;
-                    StepInfo.StepType = stepItem.StepTypee;
+                    StepInfo.StepType = (TStepType)stepItem.StepTypee;
                     build.StepInfoList.Add(StepInfo.Build());
                 }
 

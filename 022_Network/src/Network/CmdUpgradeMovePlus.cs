@@ -5,6 +5,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using Step = Common.Step;
     /// <summary>
     /// 2.x 拷贝3.x 的迁移指令
     /// </summary>
