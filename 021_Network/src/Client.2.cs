@@ -6,7 +6,6 @@ using Common;
 
 using BTSCS;
 using BTSPLUS;
-using ProtoCommon;
 using NetworkBase;
 using Common.Cail;
 using Common.Cail.Calculate;

@@ -8,6 +8,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     #region 中位机连接
     //客户端连接
     public partial class Client : OnLineEx

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Common.SystemData;
 using Common.Cail;
 using Common.Cail.CailMsg;
 using Common.Cail.Calculate;
