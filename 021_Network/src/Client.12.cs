@@ -1,5 +1,6 @@
 using Common;
 using Network;
+using BTSPLUS;
 using System;
 using System.Collections.Generic;
 using System.Linq;
