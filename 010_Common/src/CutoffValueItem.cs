@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 
 namespace Common
 {
@@ -10,7 +11,7 @@ namespace Common
     {
         public string Actionn { get; set; } = "";
 
-        public string Delay { get; set; } = "";
+        public uint Delay { get; set; }
 
         public string ExtraAction { get; set; } = "";
 
@@ -91,6 +92,16 @@ namespace Common
         public static List<Action> GetAllAction()
         {
             return new List<Action>((Action[])Enum.GetValues(typeof(Action)));
+        }
+
+        /// <summary>
+        /// The same cut-off: every setting equal.
+        /// </summary>
+        public bool Equal(CutoffValueItem other)
+        {
+            if (other == null)
+                return false;
+            return XNode.DeepEquals(StepXml.ToElement("Cutoff", this), StepXml.ToElement("Cutoff", other));
         }
     }
 }

@@ -4,7 +4,8 @@ namespace Common
 {
     /// <summary>
     /// A step as the server's database keeps it: its type and number, its settings (step_data)
-    /// and bitmap (bitmap_data) as URL-encoded text, and the test note it ran under.
+    /// and bitmap (bitmap_data) as the text the database holds (URL-encoded), and the test note
+    /// it ran under.
     /// </summary>
     public class SqlStep
     {

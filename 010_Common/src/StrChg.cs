@@ -1,17 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Text;
 
 namespace Common
 {
     /// <summary>
-    /// Turns texts, byte buffers and their encodings into one another: the devices and the
-    /// server's database keep texts as bytes (GBK, UTF-8 or ANSI), the database driver hands
-    /// those bytes over one character a byte (Latin-1), and step data travel URL-encoded.
+    /// Text conversions between the client's strings and what the server and the devices keep:
+    /// zero-ended byte buffers, hex text, UTF-8 text held in single-byte columns, IP numbers and times.
     /// </summary>
     public static class StrChg
     {
-        private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+        // Chars 0-255 map to the bytes 0-255 one to one: a string of UTF-8 bytes read from a
+        // single-byte column keeps its bytes.
+        private static readonly Encoding ByteChars = Encoding.GetEncoding(28591);
 
         private static Encoding Gbk
         {
@@ -19,9 +21,9 @@ namespace Common
             {
                 try
                 {
-                    return Encoding.GetEncoding(936);
+                    return Encoding.GetEncoding("GBK");
                 }
-                catch (Exception)
+                catch (ArgumentException)
                 {
                     return Encoding.Default;
                 }
@@ -29,59 +31,48 @@ namespace Common
         }
 
         /// <summary>
-        /// A byte buffer as text: URL-encoded (every byte that is not a letter, digit or one of
-        /// "-_.~" as %XX) when urlEncode is set, so that any bytes survive; else the ANSI text up
-        /// to the first zero byte.
+        /// The text in a zero-ended buffer (UTF-8 when bUtf8, else the local code page).
         /// </summary>
-        public static string ByteToStr(byte[] buf, bool urlEncode = false)
+        public static string ByteToStr(byte[] buf, bool bUtf8)
         {
-            if (null == buf)
+            if (buf == null)
             {
                 return string.Empty;
             }
-            if (urlEncode)
+            int nLen = Array.IndexOf(buf, (byte)0);
+            if (nLen < 0)
             {
-                StringBuilder sb = new StringBuilder(buf.Length * 3);
-                foreach (byte b in buf)
-                {
-                    char c = (char)b;
-                    if ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9') || c == '-' || c == '_' || c == '.' || c == '~')
-                    {
-                        sb.Append(c);
-                    }
-                    else
-                    {
-                        sb.Append('%').Append(b.ToString("X2"));
-                    }
-                }
-                return sb.ToString();
+                nLen = buf.Length;
             }
-            int len = Array.IndexOf(buf, (byte)0);
-            return Encoding.Default.GetString(buf, 0, len < 0 ? buf.Length : len);
+            return (bUtf8 ? Encoding.UTF8 : Gbk).GetString(buf, 0, nLen);
+        }
+
+        public static string ByteToStr(byte[] buf)
+        {
+            return ByteToStr(buf, false);
         }
 
         /// <summary>
-        /// A text as ANSI bytes.
+        /// The string's bytes (UTF-8) for a fixed buffer the caller copies them into.
         /// </summary>
         public static byte[] StrToByte(string str)
         {
-            return string.IsNullOrEmpty(str) ? new byte[0] : Encoding.Default.GetBytes(str);
+            return Encoding.UTF8.GetBytes(str ?? string.Empty);
         }
 
         /// <summary>
-        /// A byte buffer in hexadecimal, two digits a byte, with a space between bytes when
-        /// space is set.
+        /// The buffer as hex text, two digits a byte; bSpace puts a space between bytes.
         /// </summary>
-        public static string BufToStr16(byte[] buf, bool space = true)
+        public static string BufToStr16(byte[] buf, bool bSpace)
         {
-            if (null == buf)
+            if (buf == null)
             {
                 return string.Empty;
             }
             StringBuilder sb = new StringBuilder(buf.Length * 3);
             for (int i = 0; i < buf.Length; i++)
             {
-                if (space && i > 0)
+                if (bSpace && i > 0)
                 {
                     sb.Append(' ');
                 }
@@ -91,8 +82,20 @@ namespace Common
         }
 
         /// <summary>
-        /// The bytes of a hexadecimal text (BufToStr16's form, with or without spaces); a digit
-        /// left over at the end is dropped.
+        /// The buffer as hex text with a space between bytes, as a packet is logged.
+        /// </summary>
+        public static string BufToStr16(byte[] buf)
+        {
+            return BufToStr16(buf, true);
+        }
+
+        public static string BufToStr16(List<byte> buf)
+        {
+            return BufToStr16(buf == null ? null : buf.ToArray(), true);
+        }
+
+        /// <summary>
+        /// The bytes written as hex text (spaces and "-" between them allowed).
         /// </summary>
         public static List<byte> Str16ToBuf(string str)
         {
@@ -101,64 +104,70 @@ namespace Common
             {
                 return list;
             }
-            StringBuilder digits = new StringBuilder();
-            foreach (char c in str)
+            string hex = str.Replace(" ", "").Replace("-", "").Trim();
+            for (int i = 0; i + 1 < hex.Length; i += 2)
             {
-                if (Uri.IsHexDigit(c))
-                {
-                    digits.Append(c);
-                }
-            }
-            for (int i = 0; i + 1 < digits.Length; i += 2)
-            {
-                list.Add(Convert.ToByte(digits.ToString(i, 2), 16));
+                list.Add(Convert.ToByte(hex.Substring(i, 2), 16));
             }
             return list;
         }
 
-        /// <summary>
-        /// A text the driver handed over a byte a character, whose bytes are GBK.
-        /// </summary>
-        public static string GbkToUnicode(string str)
+        public static uint HexStrToUInt(string str)
         {
-            return string.IsNullOrEmpty(str) ? string.Empty : Gbk.GetString(Latin1.GetBytes(str));
+            string hex = str.Trim();
+            if (hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+            {
+                hex = hex.Substring(2);
+            }
+            return Convert.ToUInt32(hex, 16);
         }
 
-        /// <summary>
-        /// A text the driver handed over a byte a character, whose bytes are UTF-8.
-        /// </summary>
-        public static string Utf8ToUnicode(string str)
-        {
-            return string.IsNullOrEmpty(str) ? string.Empty : Encoding.UTF8.GetString(Latin1.GetBytes(str));
-        }
-
-        /// <summary>
-        /// A text as UTF-8 bytes.
-        /// </summary>
         public static byte[] UnicodeToUtf8(string str)
         {
-            return string.IsNullOrEmpty(str) ? new byte[0] : Encoding.UTF8.GetBytes(str);
+            return Encoding.UTF8.GetBytes(str ?? string.Empty);
         }
 
         /// <summary>
-        /// A text as its UTF-8 bytes a byte a character, as the database keeps it (the converse of
-        /// Utf8ToUnicode).
+        /// The string's UTF-8 bytes as chars, the form the server's single-byte columns keep.
         /// </summary>
         public static string UnicodeToUtf8Str(string str)
         {
-            return string.IsNullOrEmpty(str) ? string.Empty : Latin1.GetString(Encoding.UTF8.GetBytes(str));
+            return ByteChars.GetString(UnicodeToUtf8(str));
         }
 
         /// <summary>
-        /// A barcode as the database hands it over: its bytes read as UTF-8 where they are UTF-8
-        /// (a barcode of plain letters and digits stays as it is, so a second pass changes
-        /// nothing).
+        /// Reverse of UnicodeToUtf8Str: chars that are UTF-8 bytes back to the text.
         /// </summary>
-        public static string ChangeBarcode(string str)
+        public static string Utf8ToUnicode(string str)
         {
             if (string.IsNullOrEmpty(str))
             {
-                return string.Empty;
+                return str ?? string.Empty;
+            }
+            foreach (char c in str)
+            {
+                if (c > 0xFF)
+                {
+                    // Already text: it cannot be UTF-8 bytes.
+                    return str;
+                }
+            }
+            return Encoding.UTF8.GetString(ByteChars.GetBytes(str));
+        }
+
+        public static string Utf8ToUnicode(byte[] buf)
+        {
+            return ByteToStr(buf, true);
+        }
+
+        /// <summary>
+        /// Text kept in the local code page (GBK) as chars of its bytes, back to the text.
+        /// </summary>
+        public static string GbkToUnicode(string str)
+        {
+            if (string.IsNullOrEmpty(str))
+            {
+                return str ?? string.Empty;
             }
             foreach (char c in str)
             {
@@ -167,14 +176,90 @@ namespace Common
                     return str;
                 }
             }
-            try
+            return Gbk.GetString(ByteChars.GetBytes(str));
+        }
+
+        /// <summary>
+        /// The string's bytes in code page strFrom read again in code page strTo.
+        /// </summary>
+        public static string EncodingChange(string str, string strFrom, string strTo)
+        {
+            if (string.IsNullOrEmpty(str))
             {
-                return new UTF8Encoding(false, true).GetString(Latin1.GetBytes(str));
+                return str ?? string.Empty;
             }
-            catch (DecoderFallbackException)
+            return Encoding.GetEncoding(strTo).GetString(Encoding.GetEncoding(strFrom).GetBytes(str));
+        }
+
+        /// <summary>
+        /// A barcode as it is shown: the zero padding of its fixed column cut off.
+        /// </summary>
+        public static string ChangeBarcode(string str)
+        {
+            if (str == null)
             {
-                return str;
+                return string.Empty;
             }
+            return str.Trim('\0', ' ');
+        }
+
+        /// <summary>
+        /// The characters a LIKE pattern gives a meaning (%, _, \, ') escaped.
+        /// </summary>
+        public static string ChgSymbol(string str)
+        {
+            if (str == null)
+            {
+                return string.Empty;
+            }
+            return str.Replace("\\", "\\\\").Replace("'", "\\'").Replace("%", "\\%").Replace("_", "\\_");
+        }
+
+        /// <summary>
+        /// A file name without the characters a path may not hold.
+        /// </summary>
+        public static string TrimPath(string str)
+        {
+            if (str == null)
+            {
+                return string.Empty;
+            }
+            StringBuilder sb = new StringBuilder(str.Length);
+            char[] invalid = System.IO.Path.GetInvalidFileNameChars();
+            foreach (char c in str.Trim('\0'))
+            {
+                if (Array.IndexOf(invalid, c) < 0)
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString().Trim();
+        }
+
+        /// <summary>
+        /// An IPv4 number (first octet in the low byte, as the packets carry it) as dotted text.
+        /// </summary>
+        public static string GetIpFromUint32(uint ip)
+        {
+            return new IPAddress(ip).ToString();
+        }
+
+        /// <summary>
+        /// Dotted IPv4 text as the number the packets carry (first octet in the low byte); 0 when it is no address.
+        /// </summary>
+        public static uint GetIpFromStr(string str)
+        {
+            IPAddress addr;
+            if (!IPAddress.TryParse((str ?? string.Empty).Trim(), out addr))
+            {
+                return 0;
+            }
+            byte[] b = addr.GetAddressBytes();
+            if (b.Length != 4)
+            {
+                return 0;
+            }
+            return BitConverter.ToUInt32(b, 0);
         }
     }
 }

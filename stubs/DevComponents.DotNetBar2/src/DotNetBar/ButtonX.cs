@@ -11,6 +11,7 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         private readonly ToolTip _toolTip = new ToolTip();
+        private readonly ContextMenuStrip _menu = new ContextMenuStrip();
         private string _tooltip = "";
         private int _lastMouseX = -1;
 
@@ -22,8 +23,6 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection SubItems { get; }
 
         public int SubItemsExpandWidth { get; set; } = 12;
-
-        public bool AutoExpandOnClick { get; set; }
 
         public eButtonColor ColorTable { get; set; }
 
@@ -49,13 +48,12 @@ namespace DevComponents.DotNetBar
 
         protected override void OnClick(EventArgs e)
         {
-            bool expand = SubItems.Count > 0 && (AutoExpandOnClick || _lastMouseX >= Width - SubItemsExpandWidth);
+            bool expand = SubItems.Count > 0 && _lastMouseX >= Width - SubItemsExpandWidth;
             _lastMouseX = -1;
             if (expand)
             {
-                ContextMenuStrip menu = new ContextMenuStrip();
-                ItemView.FillMenu(menu.Items, SubItems, this);
-                menu.Show(this, new Point(0, Height));
+                ItemView.FillMenu(_menu.Items, SubItems, this);
+                _menu.Show(this, new Point(0, Height));
                 return;
             }
             base.OnClick(e);
@@ -66,6 +64,7 @@ namespace DevComponents.DotNetBar
             if (disposing)
             {
                 _toolTip.Dispose();
+                _menu.Dispose();
             }
             base.Dispose(disposing);
         }
