@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -218,6 +220,96 @@ namespace Common
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// Whether two arrays hold equal elements in the same order (two nulls are equal).
+        /// </summary>
+        public static bool ArrayIsEquals<T>(T[] a, T[] b)
+        {
+            if (ReferenceEquals(a, b))
+            {
+                return true;
+            }
+            if (null == a || null == b || a.Length != b.Length)
+            {
+                return false;
+            }
+            EqualityComparer<T> comparer = EqualityComparer<T>.Default;
+            for (int i = 0; i < a.Length; i++)
+            {
+                if (!comparer.Equals(a[i], b[i]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The number a loop step's cell holds: the cells read "start step:N" (index 1) and "cycle
+        /// count:N" (index 2), as the step list writes them; the text after the colon (the whole
+        /// text when it has none), trimmed.
+        /// </summary>
+        public static string GetCycleValue(string text, int index)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                return string.Empty;
+            }
+            int colon = text.IndexOf(':');
+            return (colon < 0 ? text : text.Substring(colon + 1)).Trim();
+        }
+
+        /// <summary>
+        /// Whether a loop step's cell holds its label (start step for index 1, cycle count for
+        /// index 2) and a whole number above zero.
+        /// </summary>
+        public static bool IsCycle(string text, int index)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                return false;
+            }
+            string label = index == 1 ? Common.Resource.Resource.startStep : Common.Resource.Resource.cycleCount;
+            uint value;
+            return text.Trim().StartsWith(label + ":") && uint.TryParse(GetCycleValue(text, index), out value) && value > 0;
+        }
+
+        /// <summary>
+        /// The whole number a text holds; false (and 0) when it holds none.
+        /// </summary>
+        public static bool GetNumber(string text, out int value)
+        {
+            return int.TryParse((text ?? string.Empty).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+        }
+
+        /// <summary>
+        /// The whole number without a sign a text holds; value is kept when it holds none.
+        /// </summary>
+        public static bool GetNumber(string text, ref uint value)
+        {
+            uint parsed;
+            if (uint.TryParse((text ?? string.Empty).Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out parsed))
+            {
+                value = parsed;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The number a text holds; value is kept when it holds none.
+        /// </summary>
+        public static bool GetNumber(string text, ref double value)
+        {
+            double parsed;
+            if (double.TryParse((text ?? string.Empty).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsed))
+            {
+                value = parsed;
+                return true;
+            }
+            return false;
         }
     }
 }
