@@ -20,12 +20,6 @@ namespace Common
 
         public ConditionStep.type ConditionType { get; set; }
 
-        public string DefaultFuncType { get; set; } = "";
-
-        public string DefaultJumpType { get; set; } = "";
-
-        public string DefaultType { get; set; } = "";
-
         public bool Environment { get; set; }
 
         public string Expression { get; set; } = "";
@@ -35,8 +29,6 @@ namespace Common
         public string FuncParam { get; set; } = "";
 
         public string Function { get; set; } = "";
-
-        public ConditionStepFunctionID FunctionID { get; set; } = new ConditionStepFunctionID();
 
         public ConditionStep.SetType GlobleType { get; set; }
 
@@ -146,6 +138,7 @@ namespace Common
             nextLoop = 65505,
             smbus0 = 65506,
             stepBase = 65507,
+            其_步 = 1,
         }
 
         public enum LimitConditionType
@@ -182,6 +175,133 @@ namespace Common
         {
             GARRAVEX = 0,
             Smbus = 1,
+        }
+
+        /// <summary>
+        /// The unit a condition's compare value is given in: a duration in seconds, a step
+        /// capacity in Ah, a power limit in W; every other condition compares a plain number.
+        /// </summary>
+        public static Unit.UnitIndex UnitIndex(type t)
+        {
+            switch (t)
+            {
+                case type.IfDuration:
+                    return Unit.UnitIndex.s;
+                case type.IfStepCurrCap:
+                case type.IfPowerCurrentCap:
+                    return Unit.UnitIndex.Ah;
+                case type.Special_Condition_LimitPow:
+                    return Unit.UnitIndex.W;
+            }
+            return Unit.UnitIndex.NONE;
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public ConditionStep Clone()
+        {
+            return StepXml.FromElement<ConditionStep>(StepXml.ToElement("ConditionStep", this));
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(jumpType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(LimitConditionType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(SetType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(FuncType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(CndType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static type TextToType(string text)
+        {
+            type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(type);
+        }
+
+        /// <summary>
+        /// The FuncType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static FuncType TextToFuncType(string text)
+        {
+            FuncType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(FuncType);
+        }
+
+        /// <summary>
+        /// The jumpType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static jumpType TextToJumpType(string text)
+        {
+            jumpType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(jumpType);
+        }
+
+        /// <summary>
+        /// The unit family of a condition's compare value.
+        /// </summary>
+        public static Unit.type UnitType(type t)
+        {
+            return Unit.GetUnitType(UnitIndex(t));
+        }
+
+        /// <summary>
+        /// The type a new step starts with.
+        /// </summary>
+        public static type DefaultType
+        {
+            get { return default(type); }
+        }
+
+        /// <summary>
+        /// The jumpType a new step starts with.
+        /// </summary>
+        public static jumpType DefaultJumpType
+        {
+            get { return default(jumpType); }
+        }
+
+        /// <summary>
+        /// The FuncType a new step starts with.
+        /// </summary>
+        public static FuncType DefaultFuncType
+        {
+            get { return default(FuncType); }
+        }
+
+        public enum FunctionID
+        {
+            无 = 0,
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class ControlStep
     {
-        public SMBUS BinSmbus { get; set; }
+        public SMBUS BinSmbus { get; set; } = new SMBUS();
 
         public uint CloseTime { get; set; }
 
@@ -16,25 +16,11 @@ namespace Common
 
         public string CtrlJump { get; set; } = "";
 
-        public string DefaultChlStatusType { get; set; } = "";
-
-        public string DefaultCtlType { get; set; } = "";
-
-        public string DefaultCtrlJumpType { get; set; } = "";
-
-        public string DefaultPolarStatusType { get; set; } = "";
-
-        public string DefaultThicknessAction { get; set; } = "";
-
-        public string DefaultVacuumStype { get; set; } = "";
-
-        public string DefaultVacuumType { get; set; } = "";
-
         public ControlStepEnvironment Environment { get; set; } = new ControlStepEnvironment();
 
         public float Flow { get; set; }
 
-        public float HumidityValue { get; set; }
+        public double HumidityValue { get; set; }
 
         public string HumidityValueF { get; set; } = "";
 
@@ -169,6 +155,192 @@ namespace Common
         public enum ChlStatusType
         {
             None = 0,
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public ControlStep Clone()
+        {
+            return StepXml.FromElement<ControlStep>(StepXml.ToElement("ControlStep", this));
+        }
+
+        public static string Text(CtrlJumpType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(CtrlType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(ModeOpenCloseType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(OcvModeType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(VacuumStyle t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(VacuumType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(PolarStatusType t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(ThicknessAction t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(ChlStatusType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The CtrlJumpType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static CtrlJumpType TextToCtrlJumpType(string text)
+        {
+            CtrlJumpType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(CtrlJumpType);
+        }
+
+        /// <summary>
+        /// The CtrlType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static CtrlType TextToCtrlType(string text)
+        {
+            CtrlType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(CtrlType);
+        }
+
+        /// <summary>
+        /// The VacuumType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static VacuumType TextToVacuumType(string text)
+        {
+            VacuumType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(VacuumType);
+        }
+
+        /// <summary>
+        /// The VacuumStyle a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static VacuumStyle TextToVacuumStyle(string text)
+        {
+            VacuumStyle t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(VacuumStyle);
+        }
+
+        /// <summary>
+        /// The ModeOpenCloseType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static ModeOpenCloseType TextToModeOpenCloseType(string text)
+        {
+            ModeOpenCloseType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(ModeOpenCloseType);
+        }
+
+        /// <summary>
+        /// The PolarStatusType a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static PolarStatusType TextToPolarStatusType(string text)
+        {
+            PolarStatusType t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(PolarStatusType);
+        }
+
+        /// <summary>
+        /// The ThicknessAction a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static ThicknessAction TextToThick(string text)
+        {
+            ThicknessAction t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(ThicknessAction);
+        }
+
+        /// <summary>
+        /// The CtrlJumpType a new step starts with.
+        /// </summary>
+        public static CtrlJumpType DefaultCtrlJumpType
+        {
+            get { return default(CtrlJumpType); }
+        }
+
+        /// <summary>
+        /// The CtrlType a new step starts with.
+        /// </summary>
+        public static CtrlType DefaultCtlType
+        {
+            get { return default(CtrlType); }
+        }
+
+        /// <summary>
+        /// The VacuumStyle a new step starts with.
+        /// </summary>
+        public static VacuumStyle DefaultVacuumStype
+        {
+            get { return default(VacuumStyle); }
+        }
+
+        /// <summary>
+        /// The VacuumType a new step starts with.
+        /// </summary>
+        public static VacuumType DefaultVacuumType
+        {
+            get { return default(VacuumType); }
+        }
+
+        /// <summary>
+        /// The PolarStatusType a new step starts with.
+        /// </summary>
+        public static PolarStatusType DefaultPolarStatusType
+        {
+            get { return default(PolarStatusType); }
+        }
+
+        /// <summary>
+        /// The ThicknessAction a new step starts with.
+        /// </summary>
+        public static ThicknessAction DefaultThicknessAction
+        {
+            get { return default(ThicknessAction); }
+        }
+
+        /// <summary>
+        /// The ChlStatusType a new step starts with.
+        /// </summary>
+        public static ChlStatusType DefaultChlStatusType
+        {
+            get { return default(ChlStatusType); }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 
 namespace Common
 {
@@ -8,9 +9,9 @@ namespace Common
     /// </summary>
     public class CutoffValueItem
     {
-        public string Actionn { get; set; } = "";
+        public CutoffValueItem.Action Actionn { get; set; }
 
-        public string Delay { get; set; } = "";
+        public uint Delay { get; set; }
 
         public string ExtraAction { get; set; } = "";
 
@@ -20,7 +21,7 @@ namespace Common
 
         public string SysUnit { get; set; } = "";
 
-        public string T { get; set; } = "";
+        public CutoffValueItem.Type T { get; set; }
 
         public string Value { get; set; } = "";
 
@@ -43,6 +44,64 @@ namespace Common
             XXXXX = 4,
             time = 5,
             volt = 6,
+        }
+
+        public static string Text(Action t)
+        {
+            return t.ToString();
+        }
+
+        public static string Text(Type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The Type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static Type TextToType(string text)
+        {
+            Type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(Type);
+        }
+
+        /// <summary>
+        /// The Action a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static Action TextToAction(string text)
+        {
+            Action t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(Action);
+        }
+
+        /// <summary>
+        /// Every Type, in number order.
+        /// </summary>
+        public static List<Type> GetAllType(StepType.type stepType)
+        {
+            return new List<Type>((Type[])Enum.GetValues(typeof(Type)));
+        }
+
+        /// <summary>
+        /// Every Action, in number order.
+        /// </summary>
+        public static List<Action> GetAllAction()
+        {
+            return new List<Action>((Action[])Enum.GetValues(typeof(Action)));
+        }
+
+        /// <summary>
+        /// The same cut-off: every setting equal.
+        /// </summary>
+        public bool Equal(CutoffValueItem other)
+        {
+            if (other == null)
+                return false;
+            return XNode.DeepEquals(StepXml.ToElement("Cutoff", this), StepXml.ToElement("Cutoff", other));
         }
     }
 }

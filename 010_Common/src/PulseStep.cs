@@ -8,16 +8,28 @@ namespace Common
     /// </summary>
     public class PulseStep
     {
-        public uint Cycle { get; set; }
+        public int Cycle { get; set; }
 
-        public List<string> ListPulse { get; set; } = new List<string>();
+        public List<PulseStepItem> ListPulse { get; set; } = new List<PulseStepItem>();
 
-        public string PulseType { get; set; } = "";
-
-        public PulseStepType type { get; set; } = new PulseStepType();
+        public PulseStep.type PulseType { get; set; }
 
         public string VoltH { get; set; } = "";
 
         public string VoltL { get; set; } = "";
+
+        public enum type
+        {
+            ByCurr = 0,
+            Current = 1,
+            CurrentPulse = 2,
+            Power = 3,
+            PulseTrain = 4,
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
     }
 }

@@ -4,10 +4,18 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// SMBus (battery management bus) data items a step reads or writes.
+    /// The SMBus (battery management bus) setup of a channel: the chips and data items it reads or writes.
     /// </summary>
     public class SMBUS
     {
+        public uint AdjacentInterval { get; set; }
+
+        public bool IsBinType { get; set; }
+
+        public List<Chip> listChip { get; set; } = new List<Chip>();
+
+        public string Path { get; set; } = "";
+
         public enum RwType
         {
             NONE = 0,
@@ -24,11 +32,6 @@ namespace Common
 
         /// <summary>SMBus interface number (sent as ID + 16).</summary>
         public uint ID { get; set; }
-        public uint AdjacentInterval { get; set; }
-        public string Path { get; set; } = "";
-        /// <summary>True when this holds data sent to the SMBus rather than read from it.</summary>
-        public bool IsBinType { get; set; }
-        public List<Chip> listChip { get; set; } = new List<Chip>();
 
         /// <summary>
         /// Finds the chip named strName; true and the chip in chip when there is one.
@@ -50,6 +53,14 @@ namespace Common
         public string GetPrefix()
         {
             return "SMBUS" + ID;
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's XML form.
+        /// </summary>
+        public SMBUS Clone()
+        {
+            return StepXml.FromElement<SMBUS>(StepXml.ToElement("SMBUS", this));
         }
     }
 }

@@ -8,12 +8,24 @@ namespace Common
     /// </summary>
     public class SlopeStep
     {
-        public uint Cycle { get; set; }
+        public int Cycle { get; set; }
 
-        public List<string> ListSlopeItem { get; set; } = new List<string>();
+        public List<SlopeStepItem> ListSlopeItem { get; set; } = new List<SlopeStepItem>();
 
-        public string SlopeType { get; set; } = "";
+        public SlopeStep.type SlopeType { get; set; }
 
-        public SlopeStepType type { get; set; } = new SlopeStepType();
+        public enum type
+        {
+            Current = 0,
+            CurrentSlope = 1,
+            Volt = 2,
+            Voltage = 3,
+            current = 4,
+        }
+
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
     }
 }

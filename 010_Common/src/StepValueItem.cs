@@ -12,7 +12,7 @@ namespace Common
 
         public string SysUnit { get; set; } = "";
 
-        public string T { get; set; } = "";
+        public StepValueItem.Type T { get; set; }
 
         public string Value { get; set; } = "";
 
@@ -39,6 +39,30 @@ namespace Common
             curr = 16,
             record = 17,
             volt = 18,
+        }
+
+        public static string Text(Type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The Type a text shown by Text stands for; unknown text gives the first one.
+        /// </summary>
+        public static Type TextToType(string text)
+        {
+            Type t;
+            if (!string.IsNullOrWhiteSpace(text) && Enum.TryParse(text.Trim(), false, out t))
+                return t;
+            return default(Type);
+        }
+
+        /// <summary>
+        /// Every Type, in number order.
+        /// </summary>
+        public static List<Type> GetAllType(StepType.type stepType)
+        {
+            return new List<Type>((Type[])Enum.GetValues(typeof(Type)));
         }
     }
 }

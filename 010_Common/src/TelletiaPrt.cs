@@ -20,8 +20,16 @@ namespace Common
 
         public TelletiaPrtRest Rest { get; set; } = new TelletiaPrtRest();
 
-        public string Safe { get; set; } = "";
+        public TelletiaPrtSafe Safe { get; set; } = new TelletiaPrtSafe();
 
         public TelletiaPrtWhole Whole { get; set; } = new TelletiaPrtWhole();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public TelletiaPrt Clone()
+        {
+            return StepXml.FromElement<TelletiaPrt>(StepXml.ToElement("TelletiaPrt", this));
+        }
     }
 }
