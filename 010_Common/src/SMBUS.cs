@@ -8,14 +8,6 @@ namespace Common
     /// </summary>
     public class SMBUS
     {
-        public uint AdjacentInterval { get; set; }
-
-        public bool IsBinType { get; set; }
-
-        public List<Chip> listChip { get; set; } = new List<Chip>();
-
-        public string Path { get; set; } = "";
-
         public enum RwType
         {
             NONE = 0,
@@ -32,6 +24,11 @@ namespace Common
 
         /// <summary>SMBus interface number (sent as ID + 16).</summary>
         public uint ID { get; set; }
+        public uint AdjacentInterval { get; set; }
+        public string Path { get; set; } = "";
+        /// <summary>True when this holds data sent to the SMBus rather than read from it.</summary>
+        public bool IsBinType { get; set; }
+        public List<Chip> listChip { get; set; } = new List<Chip>();
 
         /// <summary>
         /// Finds the chip named strName; true and the chip in chip when there is one.
