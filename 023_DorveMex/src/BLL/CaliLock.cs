@@ -1,5 +1,4 @@
 using Common.Cail;
-using Log;
 using System.Threading;
 
 namespace DorveMex.BLL

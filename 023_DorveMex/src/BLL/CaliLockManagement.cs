@@ -1,6 +1,5 @@
 using Common.Cail;
 using Common.Resource;
-using Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using Common;
-using Common.Adp;
 using Common.Cail;
 using Common.Cail.Calculate;
 using Common.BramedorCalculation;

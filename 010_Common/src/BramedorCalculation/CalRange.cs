@@ -1,0 +1,18 @@
+using System;
+
+namespace Common.BramedorCalculation
+{
+    /// <summary>
+    /// Range and value comparisons of the calibration calculations.
+    /// </summary>
+    public static class CalRange
+    {
+        /// <summary>
+        /// Two readings count as equal when they differ by less than 1e-9.
+        /// </summary>
+        public static bool DoubleEquals(double a, double b)
+        {
+            return Math.Abs(a - b) < 1e-9;
+        }
+    }
+}

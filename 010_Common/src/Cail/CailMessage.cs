@@ -1,0 +1,15 @@
+namespace Common.Cail
+{
+    /// <summary>
+    /// What a calibration command was sent for (its step kind, range and segment), kept with the
+    /// command so that the reply can be stored in the right place.
+    /// </summary>
+    public class CailMessage
+    {
+        public CailEnum.StepADType stepADType { get; set; }
+
+        public int nRangeIndex { get; set; }
+
+        public int nSegIndex { get; set; }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Linq;
+
+namespace Common.Cail.Calculate
+{
+    /// <summary>
+    /// A box's ranges as the calibration uses them.
+    /// </summary>
+    public static class BoxCalc
+    {
+        /// <summary>
+        /// The full-scale value of the range the type works in: a voltage range for voltage types,
+        /// a discharge current range for discharge types, else a charge current range.
+        /// </summary>
+        public static double GetRangeVal(CailBox box, int nRangeIndex, byte byCaliType)
+        {
+            if (CaliType.IsVoltType(byCaliType))
+            {
+                return GetBoxVoltRangeVal(box, nRangeIndex);
+            }
+            if ((byCaliType == CaliType.CHG_BAT_CURR || byCaliType == CaliType.DCIR_DISCALI)
+                && box.DCRangeHigh.ContainsKey(nRangeIndex))
+            {
+                return box.DCRangeHigh[nRangeIndex];
+            }
+            return GetBoxCurrRangeVal(box, nRangeIndex);
+        }
+
+        /// <summary>
+        /// The voltage range's upper limit; the box's largest voltage range when the index has none.
+        /// </summary>
+        public static double GetBoxVoltRangeVal(CailBox box, int nRangeIndex)
+        {
+            double val;
+            return box.CVRangeHigh.TryGetValue(nRangeIndex, out val) ? val : GetBoxMaxVoltRangeVal(box);
+        }
+
+        /// <summary>
+        /// The charge current range's upper limit; the box's largest current range when the index has none.
+        /// </summary>
+        public static double GetBoxCurrRangeVal(CailBox box, int nRangeIndex)
+        {
+            double val;
+            return box.CCRangeHigh.TryGetValue(nRangeIndex, out val) ? val : GetBoxMaxCurrRangeVal(box);
+        }
+
+        public static double GetBoxMaxVoltRangeVal(CailBox box)
+        {
+            return box.CVRangeHigh.Count > 0 ? box.CVRangeHigh.Values.Max() : 0;
+        }
+
+        public static double GetBoxMaxCurrRangeVal(CailBox box)
+        {
+            return box.CCRangeHigh.Count > 0 ? box.CCRangeHigh.Values.Max() : 0;
+        }
+
+        /// <summary>
+        /// The box measures battery voltage (DV) itself.
+        /// </summary>
+        public static bool DVSupport(CailBox box)
+        {
+            return box.DVSupport;
+        }
+    }
+}
