@@ -8,9 +8,9 @@ namespace Common
     /// </summary>
     public class PulseStep
     {
-        public uint Cycle { get; set; }
+        public int Cycle { get; set; }
 
-        public List<string> ListPulse { get; set; } = new List<string>();
+        public List<PulseStepItem> ListPulse { get; set; } = new List<PulseStepItem>();
 
         public PulseStep.type PulseType { get; set; }
 

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Text;
 using Common;
 using BTSCS;
-using CmdToSvr;
 using Google.ProtocolBuffers;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     #region 中位机连接
     //客户端连接
     public partial class Client : OnLineEx

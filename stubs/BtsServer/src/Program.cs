@@ -1,5 +1,5 @@
 // Stands in for the BtsServer service (not in this repository): the server the client reaches on
-// TCP 8001. Start: mono BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--speed 1]
+// TCP 8001. Start: mono BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--devtype BTSEIS8] [--speed 1] [--rt 1000]
 using System;
 using System.Threading;
 
@@ -17,7 +17,7 @@ namespace BtsServer
             catch (ArgumentException ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--speed 1]");
+                Console.Error.WriteLine("usage: BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--devtype BTSEIS8] [--speed 1] [--rt 1000]");
                 return 2;
             }
 
@@ -29,8 +29,8 @@ namespace BtsServer
 
                 ManualResetEvent quit = new ManualResetEvent(false);
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; quit.Set(); };
-                // Reading stdin ends the program on "q" or at end of input when run interactively;
-                // when stdin is not a terminal the program runs until it is stopped.
+                // A line "q" on stdin ends the program; when stdin ends (or is not a terminal)
+                // it runs until it is stopped (Ctrl-C or a signal).
                 Thread input = new Thread(() =>
                 {
                     string line;
