@@ -9,6 +9,8 @@ namespace MSA
         {
             directMethod,              //直接方法
             FactorCoefficientMethod,   //功率系数方法
+            Direct = directMethod,                   // the names 023 uses
+            Indirect = FactorCoefficientMethod,
         }
     }
 }

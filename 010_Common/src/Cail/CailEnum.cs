@@ -82,6 +82,15 @@ namespace Common.Cail
         }
 
         /// <summary>
+        /// Which probe of the temperature calibration tool gives the reference: the inner or the outer.
+        /// </summary>
+        public enum TempCaliProbetype
+        {
+            In = 0,
+            Out = 1,
+        }
+
+        /// <summary>
         /// Index of the accuracy setting of a calibration type (the type's number).
         /// </summary>
         public enum eCaliPrecIndex : byte

@@ -36,5 +36,11 @@ namespace Common.Cail
 
         /// <summary>Current accuracy, proportional part: per mille of the reading.</summary>
         public double currentPrecisSegRange { get; set; } = 0.5;
+
+        /// <summary>The temperature calibration tool's reference probe.</summary>
+        public CailEnum.TempCaliProbetype tempCaliProbetype { get; set; } = CailEnum.TempCaliProbetype.In;
+
+        /// <summary>The temperature calibration tool compensates its reference.</summary>
+        public bool OpenTemperatureCompensation { get; set; }
     }
 }

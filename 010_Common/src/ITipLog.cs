@@ -1,4 +1,6 @@
-namespace Common.Log
+using Common.Log;
+
+namespace Common
 {
     /// <summary>
     /// Receives the tips a long-running job (calibration, auto line) shows the user.
