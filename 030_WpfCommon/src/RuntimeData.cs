@@ -1,12 +1,9 @@
 using Common;
-using Common.Command;
 using Infrastructure.Core;
-using Infrastructure.Utility;
 using Regedit;
 using System.Windows.Controls;
 using WpfCommon.Models.Config;
 using System.Windows;
-using Infrastructure.Utility.DataAccess;
 
 namespace WpfCommon
 {

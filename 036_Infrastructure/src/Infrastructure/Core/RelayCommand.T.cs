@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Input;
+
+namespace Infrastructure.Core
+{
+    /// <summary>
+    /// A command whose parameter is of type T; it can run when no condition is given or the
+    /// condition holds for the parameter.
+    /// </summary>
+    public class RelayCommand<T> : ICommand
+    {
+        private readonly Action<T> _execute;
+        private readonly Func<T, bool> _canExecute;
+
+        public RelayCommand(Action<T> execute, Func<T, bool> canExecute = null)
+        {
+            _execute = execute ?? throw new ArgumentNullException(nameof(execute));
+            _canExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return _canExecute == null || _canExecute(Cast(parameter));
+        }
+
+        public void Execute(object parameter)
+        {
+            _execute(Cast(parameter));
+        }
+
+        private static T Cast(object parameter)
+        {
+            return parameter == null ? default(T) : (T)parameter;
+        }
+    }
+}
