@@ -11,7 +11,7 @@ namespace WpfCommon
     /// Holds the loaded settings as static fields, shared by every caller in the process; both are
     /// null until something assigns them.
     /// </summary>
-    public class RuntimeData
+    public partial class RuntimeData
     {
         #region 注册表相关
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using Common;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Infrastructure.Core;
 using BTSDALib;
 

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using Infrastructure.Core;
 using System.Windows;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common;
 
 namespace WpfBTSDALib.Models

@@ -10,7 +10,7 @@ using WpfCommon;
 using WpfControl;
 using WpfControl.Controls;
 using WpfControl.Utils;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 
 namespace WpfBTSDALib.View
 {

@@ -1,10 +1,10 @@
 using Common;
 using Common.SystemDA;
-using Common.Unit;
+using static Common.Unit;
 using System;
 using System.ComponentModel;
 using System.Windows;
-using WpfCommon.RuntimeData;
+using static WpfCommon.RuntimeData;
 
 namespace WpfBTSDALib.View
 {

@@ -1,4 +1,4 @@
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using PropertyChanged;
 using System.ComponentModel;
 using System.Windows;

@@ -20,7 +20,7 @@ using PropertyChanged;
 using WpfBTSDALib.Models;
 using WpfCommon;
 using WpfCommon.Errors;
-using WpfCommon.RuntimeData;
+using static WpfCommon.RuntimeData;
 using WpfCommon.Service;
 using WpfControl.Global;
 

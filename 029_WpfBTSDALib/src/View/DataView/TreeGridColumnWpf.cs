@@ -8,8 +8,8 @@ using BTSDALib;
 using Common;
 using Common.AuxDataType;
 using Common.Nda;
-using Common.Nda.Curve;
-using Common.Unit;
+using static Common.Nda.Curve;
+using static Common.Unit;
 using Common.Ndc;
 using static Common.Step;
 

@@ -1,6 +1,6 @@
 using Common;
 using Common.Nda;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

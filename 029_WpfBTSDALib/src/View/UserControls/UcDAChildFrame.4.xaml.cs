@@ -9,13 +9,13 @@ using System.Windows.Input;
 using System.Windows.Media;
 using BTSDALib;
 using Common;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using WpfBTSDALib.View.DataView;
 using WpfBTSDALib.ViewModel;
 using WpfCommon;
 using WpfCommon.Helpers;
 using WpfCommon.Models;
-using WpfCommon.RuntimeData;
+using static WpfCommon.RuntimeData;
 using WpfCommon.Views.Message;
 
 namespace WpfBTSDALib.View.UserControls

@@ -25,7 +25,7 @@ using WpfControl;
 using WpfControl.Global;
 using BTSDALib;
 using WpfControl.Dialog;
-using Common.Unit;
+using static Common.Unit;
 using System.Windows.Controls;
 using BTSBusinessControls.Views;
 using ValmeDex;

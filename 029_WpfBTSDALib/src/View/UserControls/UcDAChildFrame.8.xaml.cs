@@ -17,7 +17,7 @@ using WpfCommon.Models;
 using Common;
 using WpfBTSDALib.View.DataView;
 using Common.Nda.BTS;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using Point = System.Drawing.Point;

@@ -16,10 +16,10 @@ using Common;
 using WpfBTSDALib.Controls;
 using WpfBTSDALib.ViewModel;
 using WpfBTSDALib.View.DataView;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using WpfCommon;
 using WpfCommon.Models;
-using WpfCommon.RuntimeData;
+using static WpfCommon.RuntimeData;
 using System.Drawing;
 using WpfBTSDALib.TabControls;
 

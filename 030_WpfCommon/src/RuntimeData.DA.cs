@@ -1,0 +1,35 @@
+using System;
+using System.Windows;
+using Common;
+
+namespace WpfCommon
+{
+    /// <summary>
+    /// The run-time state the data-analysis program shares: how it was started, its version
+    /// texts, its main window, and the hooks views add to when the language, skin, settings or
+    /// units change (the settings window calls them after saving).
+    /// </summary>
+    public partial class RuntimeData
+    {
+        public static WinStartType StartType;
+
+        public static string DAVersion;
+
+        public static string ClientVersion;
+
+        public static Window MainWin;
+
+        public static bool ProgramRuning = true;
+
+        public static Action LanguageChangedEvent;
+
+        public static Action SkinChangedEvent;
+
+        public static Action SysConfigChangedEvent;
+
+        /// <summary>
+        /// Called with the units as they were before the change.
+        /// </summary>
+        public static Action<SystemUnit> SysUnitChangedEvent;
+    }
+}
