@@ -4,7 +4,6 @@ using Common.Resource;
 using PropertyChanged;
 using WpfCommon;
 using WpfControl.Controls;
-using WpfControl.ViewModel;
 
 namespace WpfBTSDALib.View
 {

@@ -1,11 +1,9 @@
 using System;
 using Common;
-using Common.Weltaren.Curve;
 using Common.Resource;
 using PropertyChanged;
 using WpfCommon;
 using WpfControl.Controls;
-using WpfControl.ViewModel;
 
 namespace WpfBTSDALib.View
 {

@@ -1,0 +1,60 @@
+using System.Globalization;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+namespace WpfControl.Controls
+{
+    /// <summary>
+    /// A text box that takes only the input its TextInputType allows: any text, or a decimal
+    /// number (typed input that would not make one, such as a letter, is refused).
+    /// </summary>
+    public class LimitTextBox : TextBox
+    {
+        public enum InputType
+        {
+            Text,
+            Double
+        }
+
+        public static readonly DependencyProperty TextInputTypeProperty =
+            DependencyProperty.Register("TextInputType", typeof(InputType), typeof(LimitTextBox), new PropertyMetadata(InputType.Text));
+
+        public InputType TextInputType
+        {
+            get { return (InputType)GetValue(TextInputTypeProperty); }
+            set { SetValue(TextInputTypeProperty, value); }
+        }
+
+        protected override void OnPreviewTextInput(TextCompositionEventArgs e)
+        {
+            if (TextInputType == InputType.Double)
+            {
+                string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text);
+                if (!IsPartOfDouble(text))
+                {
+                    e.Handled = true;
+                    return;
+                }
+            }
+            base.OnPreviewTextInput(e);
+        }
+
+        /// <summary>
+        /// True for a number, and for what is on the way to one ("", "-", "1.", "1e").
+        /// </summary>
+        private static bool IsPartOfDouble(string text)
+        {
+            if (text.Length == 0 || text == "-" || text == ".")
+            {
+                return true;
+            }
+            double value;
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value))
+            {
+                return true;
+            }
+            return double.TryParse(text + "0", NumberStyles.Float, CultureInfo.CurrentCulture, out value);
+        }
+    }
+}
