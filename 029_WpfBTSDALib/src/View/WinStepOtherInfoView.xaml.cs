@@ -1,6 +1,5 @@
 using Common;
 using WpfCommon;
-using Common.DevLogItem;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,5 @@
 using Common;
-using Common.SystemDA;
+using static Common.SystemDA;
 using static Common.Unit;
 using System;
 using System.ComponentModel;
