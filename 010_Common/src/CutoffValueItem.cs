@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 
 namespace Common
 {
@@ -8,9 +9,9 @@ namespace Common
     /// </summary>
     public class CutoffValueItem
     {
-        public string Actionn { get; set; } = "";
+        public CutoffValueItem.Action Actionn { get; set; }
 
-        public string Delay { get; set; } = "";
+        public uint Delay { get; set; }
 
         public string ExtraAction { get; set; } = "";
 
@@ -20,7 +21,7 @@ namespace Common
 
         public string SysUnit { get; set; } = "";
 
-        public string T { get; set; } = "";
+        public CutoffValueItem.Type T { get; set; }
 
         public string Value { get; set; } = "";
 
@@ -91,6 +92,16 @@ namespace Common
         public static List<Action> GetAllAction()
         {
             return new List<Action>((Action[])Enum.GetValues(typeof(Action)));
+        }
+
+        /// <summary>
+        /// The same cut-off: every setting equal.
+        /// </summary>
+        public bool Equal(CutoffValueItem other)
+        {
+            if (other == null)
+                return false;
+            return XNode.DeepEquals(StepXml.ToElement("Cutoff", this), StepXml.ToElement("Cutoff", other));
         }
     }
 }

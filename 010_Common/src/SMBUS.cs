@@ -8,6 +8,13 @@ namespace Common
     /// </summary>
     public class SMBUS
     {
+        public uint AdjacentInterval { get; set; }
+
+        public bool IsBinType { get; set; }
+
+        public string listChip { get; set; } = "";
+
+        public string Path { get; set; } = "";
 
         public enum RwType
         {
@@ -21,6 +28,14 @@ namespace Common
         public enum NumType
         {
             OUTPUT = 0,
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's XML form.
+        /// </summary>
+        public SMBUS Clone()
+        {
+            return StepXml.FromElement<SMBUS>(StepXml.ToElement("SMBUS", this));
         }
     }
 }

@@ -8,9 +8,9 @@ namespace Common
     /// </summary>
     public class SlopeStep
     {
-        public uint Cycle { get; set; }
+        public int Cycle { get; set; }
 
-        public List<string> ListSlopeItem { get; set; } = new List<string>();
+        public List<SlopeStepItem> ListSlopeItem { get; set; } = new List<SlopeStepItem>();
 
         public SlopeStep.type SlopeType { get; set; }
 
