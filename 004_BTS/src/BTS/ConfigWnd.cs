@@ -20,58 +20,6 @@ namespace BTS {
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private DevComponents.DotNetBar.ItemPanel itemPanelType;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeStartMode;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeBarcode;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeDownload;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeStay;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeStep;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeDisplay;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeQuavilorMESConfig;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeHZHPConfig;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeUpgrade;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypePopup;
-        private DevComponents.DotNetBar.ButtonItem btnItemTypeC_LabApi;
-        private DevComponents.DotNetBar.ButtonItem btnItemType12;
-        private DevComponents.DotNetBar.ButtonItem btnItemType13;
-        private DevComponents.DotNetBar.ButtonItem btnItemType14;
-        private DevComponents.DotNetBar.ButtonItem buttonItem4;
-        private DevComponents.DotNetBar.ButtonItem buttonItem5;
-        private DevComponents.DotNetBar.ButtonItem buttonItem6;
-        private DevComponents.DotNetBar.ButtonItem buttonItem7;
-        private DevComponents.DotNetBar.ButtonItem buttonItem8;
-        private DevComponents.DotNetBar.ButtonItem buttonItem9;
-        private DevComponents.DotNetBar.ButtonItem buttonItem10;
-        private DevComponents.DotNetBar.ButtonItem buttonItem11;
-        private DevComponents.DotNetBar.ButtonItem buttonItem12;
-        private DevComponents.DotNetBar.ButtonItem buttonItem13;
-        private DevComponents.DotNetBar.ButtonItem buttonItem14;
-        private DevComponents.DotNetBar.LabelItem labelItem2;
-        private DevComponents.DotNetBar.PanelEx panelEx0;
-        private DevComponents.DotNetBar.PanelEx panelC_LabApi;
-        private DevComponents.DotNetBar.PanelEx panelPopUp;
-        private DevComponents.DotNetBar.PanelEx panelUpgrade;
-        private DevComponents.DotNetBar.PanelEx pnlHZHPConfig;
-        private DevComponents.DotNetBar.PanelEx pnlQuavilorMESConfig;
-        private DevComponents.DotNetBar.PanelEx panelDisplay;
-        private DevComponents.DotNetBar.PanelEx panelStep;
-        private DevComponents.DotNetBar.PanelEx panelTray;
-        private DevComponents.DotNetBar.PanelEx panelDownload;
-        private DevComponents.DotNetBar.PanelEx panelBarcode;
-        private DevComponents.DotNetBar.PanelEx panelStartMode;
-        private DevComponents.DotNetBar.PanelEx panelEx13;
-        private DevComponents.DotNetBar.PanelEx panelEx12;
-        private DevComponents.DotNetBar.PanelEx panelEx14;
-        private DevComponents.DotNetBar.LabelX lblStartMode;
-        private DevComponents.DotNetBar.PanelEx panelBtn;
-        private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button btnOK;
-        private System.Windows.Forms.Button btnExport;
-        private System.Windows.Forms.Button btnImport;
-        private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxX2;
-        private CommonCtrl.LimitTextBox limitTextURL;
-        private DevComponents.DotNetBar.LabelX labelURL;
-        private DevComponents.DotNetBar.PanelEx panelURL;
 
         /// <summary>
         /// Runs only when a start-mode box becomes checked; the uncheck event of the box being left

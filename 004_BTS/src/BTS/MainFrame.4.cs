@@ -49,55 +49,6 @@ namespace BTS
         private string SHBYD_SPathFile = Path.Combine(Common.BTS.ConfigDir(), "SHBYD_ConfigInfo.config");
         private DevType.type DeviceType = DevType.CPV35_8_5;
 
-        class ChlHisStatus
-        {
-            /// <summary>
-            /// The string "null" and -1 are used as unset markers. Nullable fields stay null until
-            /// they are filled in.
-            /// </summary>
-            public int? ResultCode;
-            public string CHLStart_time = "null" ;
-            public string CHLEnd_time = "null";
-            public double Production_capacity_mAh = -1;
-            public double Production_energy_mWh = -1;
-            public double CHL_PK_V_Imp = -1;
-            public string CHL_PK_V_Imp_time = "null";
-            public string Channel = "null";
-            public string Voltage_low_start_time = "null";
-            public string Voltage_low_end_time = "null";
-            public string Max_cell_voltage_charge_start = "null";
-            public string States = "失败";
-            public double? Internalresistance_mohm;
-            public string Next_step_check_code = "null";
-            public string Batch = "null";
-            public double OCV_1 = -1;
-            public double Temp_batch_time_1 = -1;
-            public int BatchID = -1;
-            public double? Capacity_mAh;
-            public double? Energy_mWh;
-            public double? Run_time_sec;
-            public double? Steps_time_sec;
-            public double? Vanode_Charging_V;
-            public string Step_start_time = "null";
-            public string Step_end_time = "null";
-            public double? Step_energy_mWh ;
-            public string BarCode  = "null";
-            public int Step_Countdown = -1;
-            public double CHL_PK_V_Imp_V = -1;
-            public double CHL_PK_V_Imp_1= -1;
-            public string CHL_PK_V_Imp_1_time  = "null";
-            public double CHL_PK_V_Imp_2 = -1;
-            public string CHL_PK_V_Imp_2_time = "null";
-            public double? Voltage_low ;
-            public string Voltage_low_time = "null";
-            public double? Voltage_high ;
-            public string Voltage_high_time = "null";
-            public double? Realtime_V_after_R ;
-            public string Realtime_V_after_R_time= "null";
-            public int? Elapsed_time;
-
-        }
-
         private ChlHisStatus chlStatus1 = new ChlHisStatus();
 
         private Common.SysConfigParam _sysConfig = new Common.SysConfigParam();

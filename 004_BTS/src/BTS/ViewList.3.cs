@@ -15,12 +15,6 @@ namespace BTS
     public partial class ViewList : Form
     {
         /// <summary>
-        /// Source rows for every sort below. The sorts only read this list and each returns a new
-        /// list, so the stored order never changes. An empty list gives an empty result, and a null
-        /// list makes the LINQ call throw.
-        /// </summary>
-        private List<ListChlItem> _listChl;
-        /// <summary>
         /// Orders rows by physical position: device first, then unit, then channel. The other
         /// position-based sorts reuse this same key chain as their tie-break.
         /// </summary>

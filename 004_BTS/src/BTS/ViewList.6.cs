@@ -17,20 +17,6 @@ namespace BTS
 {
     public partial class ViewList : System.Windows.Forms.Form
     {
-        NodeEx _currNode;
-
-        private System.Windows.Forms.ContextMenuStrip _contextMenuStripChlView;
-        private DataGridViewNF dataGridView;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripBarcode;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripScanBarcode;
-
-        internal int _runningImageIndex = 0;
-
-        internal System.Windows.Forms.ImageList _imageList;
-        private List<ListChlItem> _listChl = new List<ListChlItem>();
-        private SysConfigParam _sysConfig;
-        private Dictionary<ListParam.type, ListParamCol> _dicListCol;
-        private List<ListParam.type> _listParamOrder;
         private void dataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.Button == MouseButtons.Right)
