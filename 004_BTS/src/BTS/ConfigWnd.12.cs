@@ -3,8 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Network;
 using Common;
-using Config;
-using Logistics;
 using Common.Resource;
 
 namespace BTS

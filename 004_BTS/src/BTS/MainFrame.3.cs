@@ -9,8 +9,6 @@ using Network;
 using Common;
 using CommonCtrl;
 using Common.Resource;
-using Common.Helper;
-using Common.Version;
 using Newtonsoft.Json;
 
 namespace BTS

@@ -18,8 +18,6 @@ using Tftp.Net;
 
 using CommonCtrl;
 using BTS.Download;
-using BTS.Upgrade;
-using BTSDAL;
 using BTS.MiniCell352;
 using BTS.CurrentView;
 using BTS.MenuBarView;
@@ -28,8 +26,6 @@ using BTS.Manual.PAN;
 using Regedit;
 
 using System.Windows.Forms.DataVisualization.Charting;
-using NwCaliUI;
-using common;
 
 namespace BTS
 {

@@ -5,14 +5,11 @@ using System.IO;
 using System.Diagnostics;
 using DevComponents.AdvTree;
 using Common;
-using Step;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using Network;
 using System.Collections.Concurrent;
 using BTS.MenuBarView;
 using System.Drawing;
-using UpgradeServer;
-using MyUpdateInfo;
 
 namespace BTS
 {

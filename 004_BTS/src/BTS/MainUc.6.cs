@@ -16,7 +16,6 @@ using CommonCtrl;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Bramedor.BTS.Service;
 using Network;
-using NwCaliUI;
 using Regedit;
 using Steps;
 using Tftp.Net;

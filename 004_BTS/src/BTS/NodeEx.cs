@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DevComponents.AdvTree;
 using Common;
 using System.Windows.Forms;
-using BTS.Steps.Workspace.ModifyChl;
 using File = System.IO.File;
 using System.IO;
 using Common.Resource;

@@ -1,6 +1,5 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using LgExport;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -7,10 +7,8 @@ using System.IO;
 using Network;
 using Common;
 using CommonCtrl;
-using BTS.User;
 using Common.Resource;
 using static BTS.CurrentView.ViewList;
-using Common.StepXml;
 using static Common.BTSConstAndFunction;
 
 namespace BTS.CurrentView

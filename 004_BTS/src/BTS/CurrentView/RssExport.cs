@@ -6,12 +6,9 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Common;
-using Common.Unit;
 using BTSDALib.Export;
-using BTSDALib.Command;
 using GARRAVEX.Net;
 using Common.Ndc;
-using Common.Nda.Curve;
 using BTS.CurrentView.QuavilorReport;
 
 namespace BTS.CurrentView {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Resource;
-using Common.Version;
 using Steps;
 
 namespace BTS.Download

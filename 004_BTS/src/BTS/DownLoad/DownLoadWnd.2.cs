@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
-using BTS.Properties;
 using System.Linq;
 using System.Timers;
 using System.IO;

@@ -2,7 +2,6 @@ using BTSZip;
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using Common.Version;
 using MISC;
 using Network;
 using Proto;

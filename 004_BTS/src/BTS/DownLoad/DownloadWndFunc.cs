@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Linq;
 using Common;
-using BTS.Properties;
 using System.IO;
 using System.Threading;
 using System.Globalization;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Data;
 using Common;
-using Common.Version;
 
 namespace BTS.MenuBarView
 {

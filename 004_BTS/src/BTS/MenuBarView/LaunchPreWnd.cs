@@ -4,7 +4,6 @@ using Common;
 using Common.Resource;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
-using Common.FunctionalFormula;
 using Regedit;
 namespace BTS.MenuBarView
 {

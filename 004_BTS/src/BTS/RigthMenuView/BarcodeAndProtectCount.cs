@@ -16,7 +16,6 @@ namespace BTS.RigthMenuView {
 
     using Common;
     using Common.Resource;
-    using Common.Version;
     using DevComponents.DotNetBar.Controls;
     using static Common.DevLogItem;
 

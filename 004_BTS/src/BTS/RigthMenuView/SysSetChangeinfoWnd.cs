@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Common.SysSet;
 using Common;
 
 namespace BTS.RigthMenuView

@@ -1,4 +1,3 @@
-using BTS.CurrentView.Calib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,4 @@
-using BTS.CurrentView.Step;
 using Common;
-using Common.Nda.Curve;
 using System;
 using System.Data.SqlClient;
 using System.IO;

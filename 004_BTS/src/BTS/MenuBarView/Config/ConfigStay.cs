@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using BTS.App;
-using BTS.MenuBarView.Config.Resource;
 using Common;
 using Common.Resource;
-using DateTimeEntity;
-using BTSResources.Resource;
-using BTSResources;
 namespace BTS.MenuBarView.Config
 {
     public partial class ConfigStay : Form

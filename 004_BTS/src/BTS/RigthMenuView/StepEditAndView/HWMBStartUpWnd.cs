@@ -1,8 +1,6 @@
 using AutoLine;
 using Common;
-using Common.FunctionalFormula;
 using CommonCtrl;
-using Merry_BurninIn;
 using Newtonsoft.Json;
 using Steps;
 using System;
