@@ -8,7 +8,6 @@ namespace Common
     /// </summary>
     public class SMBUS
     {
-
         public enum RwType
         {
             NONE = 0,
@@ -51,6 +50,14 @@ namespace Common
         public string GetPrefix()
         {
             return "SMBUS" + ID;
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's XML form.
+        /// </summary>
+        public SMBUS Clone()
+        {
+            return StepXml.FromElement<SMBUS>(StepXml.ToElement("SMBUS", this));
         }
     }
 }
