@@ -11,7 +11,6 @@ using System.Web;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using BTS.Manual;
-using Syncfusion.Licensing;
 using Org.BouncyCastle.Utilities.Encoders;
 using MySql.Data.MySqlClient;
 using System.Runtime.Remoting.Contexts;
@@ -19,14 +18,10 @@ using System.Media;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using static Merry_BurninIn.FormUnitBurning;
 using NPOI.SS.Formula.Functions;
-using System.Windows.Media.Animation;
-using Syncfusion.DocIO.Lexer;
-using Amib.Threading;
 using NPOI.HSSF.Record;
 using Org.BouncyCastle.Asn1.Cms;
 using Org.BouncyCastle.Asn1.X509;
 using Google.Protobuf.WellKnownTypes;
-using Amib.Threading.Internal;
 using Common;
 
 namespace BTS
@@ -38,7 +33,6 @@ namespace BTS
     using Common;
     using AutoLine;
     using Newtonsoft.Json;
-    using static BTS.FastStandingStepEdit;
     using static AutoLine.WebServiceCaller;
     using System.Xml.Serialization;
     using System.Net.Http;
@@ -49,9 +43,7 @@ namespace BTS
     using System.Security.Policy;
     using System.ServiceModel;
     using System.Runtime.Remoting.Messaging;
-    using static BTS.Sche.BalPrior;
     using System.Runtime.Remoting;
-    using System.Windows.Media.Effects;
     using Common.Resource;
     using BTS.Manual.TJ_Space;
     using Common;
