@@ -17,7 +17,6 @@ using BTS.ChlMap;
 using Upgrade;
 using BTS.ChlView;
 using System.Net.NetworkInformation;
-using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.Win32;
 using GARRAVEX.Net;
 using Regedit;
