@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using Common;
 using Network;
+using Step;
 using Proto;
 using Curve;
 using AutoLine;

@@ -13,6 +13,7 @@ using Network;
 using AutoLine;
 using BTS.RigthMenuView;
 using BTSCS;
+using DataSimulated;
 namespace BTS
 {
     /// <summary>

@@ -8,6 +8,10 @@ using AutoLine;
 using CommonCtrl;
 using Network;
 using System.Data.Common;
+using Merry_BurninIn;
+using BTS.WindowFrame;
+using WCF;
+using Bramedor.Log;
 
 namespace BTS
 {

@@ -1,5 +1,6 @@
 using Common;
 using Common.Log;
+using NWDEV;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Common;
+using Common.AutoLinePlusConfig;
 using CommonCtrl;
 using AutoLine;
 namespace BTS

@@ -17,6 +17,7 @@ using AutoLine;
 using AutoLineLogistics;
 using System.IO.Ports;
 using System.Diagnostics;
+using AutoLineLogistics.Module;
 using Bramedor.BTS.Service;
 using System.Net;
 using Newtonsoft.Json;
@@ -25,6 +26,9 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
 using WCFManager;
+using Common.CAD;
+using Merry_BurninIn.Service;
+using Common.Helper;
 using System.Web.Services;
 using Microsoft.Win32;
 

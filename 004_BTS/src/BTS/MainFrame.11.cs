@@ -1,4 +1,5 @@
 using BTS.ChlMap;
+using Common.UserManager;
 using Network;
 using System;
 using System.Collections.Generic;

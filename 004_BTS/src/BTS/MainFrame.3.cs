@@ -9,6 +9,8 @@ using Network;
 using Common;
 using CommonCtrl;
 using Common.Resource;
+using Common.Helper;
+using static Common.Version;
 using Newtonsoft.Json;
 
 namespace BTS

@@ -18,6 +18,8 @@ using Tftp.Net;
 
 using CommonCtrl;
 using BTS.Download;
+using BTS.Upgrade;
+using BTSDAL;
 using BTS.MiniCell352;
 using BTS.CurrentView;
 using BTS.MenuBarView;
@@ -26,6 +28,8 @@ using BTS.Manual.PAN;
 using Regedit;
 
 using System.Windows.Forms.DataVisualization.Charting;
+using NwCaliUI;
+using common;
 
 namespace BTS
 {

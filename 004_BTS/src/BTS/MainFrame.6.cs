@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using CommonCtrl;
+using StepData;
 using System.IO;
 using System.IO.Pipes;
 using DevComponents.AdvTree;

@@ -5,10 +5,13 @@ using System.IO;
 using System.Diagnostics;
 using DevComponents.AdvTree;
 using Common;
+using Step;
 using Network;
 using System.Collections.Concurrent;
 using BTS.MenuBarView;
 using System.Drawing;
+using UpgradeServer;
+using MyUpdateInfo;
 
 namespace BTS
 {

@@ -5,11 +5,15 @@ using CommonCtrl;
 using DevComponents.AdvTree;
 using Common.Resource;
 using Network;
+using Common.Bitmaps;
 using Common;
 using System.Diagnostics;
+using GARRAVEX.NET;
+using http;
 using MySql.Data.MySqlClient;
 using System.Linq;
 using BTS.ChlView;
+using static Common.Version;
 using BTS.DevTree;
 
 namespace BTS

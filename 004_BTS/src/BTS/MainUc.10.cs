@@ -1,13 +1,17 @@
 using AutoLine;
 using BTS.CurrentView;
 using BTS.Download;
+using BTS.MESAPI;
 using BTS.MiniCell352;
 using BTS.PipeAPI;
+using BTS.Resource2;
 using BTS.RigthMenuView;
+using BTS.Steps;
 using BTSCS;
 using Common;
 using Common.Log;
 using Common.Nda;
+using Common.Steps;
 using Network;
 using Steps;
 using System;

@@ -7,18 +7,27 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
+using Curve.BarChart;
 
 using Network;
 using Common;
 using BTS.ChlView;
 using AutoLine;
+using AutoLine.ConfigPublic;
 using BTS.DownLoad;
+using BTS.DownLoad.DataProcesser;
+using BTS.Upgrade;
 using BTS.MiniCell352;
+using BramedorPassword;
 using BTS.Download;
+using BTS.Controls;
 using System.Diagnostics.Eventing.Reader;
 using CommonCtrl;
 using AutoLineLogistics.Static;
+using AutoLine.Zig352;
+using Merry_BurninIn;
 using TextBox = System.Windows.Forms.TextBox;
+using AutoLine.Zig008;
 
 namespace BTS
 {

@@ -15,9 +15,17 @@ using DevComponents.AdvTree;
 using System.IO.Pipes;
 using MySql.Data.MySqlClient;
 using BTSDALib;
+using Bramedor.BTS.Service.NewExceptionService;
 using Bramedor.BTS.Service;
 using AutoLineProject;
+using Log4netLibrary;
 using ZwjList;
+using ZwjList.Model;
+using ZwjList.DAO.DBUtility;
+using ZwjList.DAO;
+using ZwjList.clsCommons.winformAppSet;
+using ZwjList.DAO.Utility;
+using ZwjList.clsCommons;
 using BTS.ChlView;
 
 namespace BTS

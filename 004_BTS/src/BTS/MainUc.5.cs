@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Web;
+using Log;
 using Common;
 using CommonCtrl;
 using DevComponents.DotNetBar;
@@ -16,10 +17,14 @@ using DevComponents.AdvTree;
 using Network;
 using BTS.Download;
 using BTS.CurrentView;
+using GARRAVEX.Core;
+using BTS.ExportCsv;
 using BTS.ChlView;
+using BTSZipSharp;
 using SevenZip;
 using SevenZip.Compression.LZMA;
 using BTS.Manual.PAN;
+using Bramedor.AEx;
 using WCFManager;
 namespace BTS
 {

@@ -16,6 +16,7 @@ using CommonCtrl;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Bramedor.BTS.Service;
 using Network;
+using NwCaliUI;
 using Regedit;
 using Steps;
 using Tftp.Net;

@@ -6,15 +6,32 @@ using System.Linq;
 using System.Drawing;
 
 using BTS.CurrentView;
+using BTS.Localization;
 using BTS.MiniCell352;
+using BTS.MiniCell352.Galvorio;
+using BTS.MelletecDebug;
+using BTS.MelletecGraph.TempVolCompare;
+using BTS.MelletecGraph.TempVolCompare.Controls;
 
 using Common;
+using Common.Handle;
+using Common.Logistics;
+using Common.OSM;
 using Common.Resource;
+using Common.OEM.Specific.Brivitro;
+using Common.Sql.Handle.Tray;
+using Common.Sql.Handle.User;
+using Common.Sql.Handle;
+using Common.CheckResult.Specific.BRAMEDOR;
+using Common.Execute.Specific.BRAMEDOR;
 
 using Network;
 
+using WCF;
 
 using Bramedor.BTS.Service;
+using BramedorErrCode;
+using CSharp.Old.BTS.Services.Proxy;
 
 
 namespace BTS

@@ -8,20 +8,28 @@ using System.Net.Mail;
 using Bramedor.BTS.Service;
 using System.Net.Mime;
 using System.Net.Sockets;
+using Sgr;
 using Common;
 using BTSDALib;
 using MySql.Data.MySqlClient;
 using Network;
+using BTS.PipeAPI.PipeApiManager;
 using BTS.DevTree;
+using BTS.PipeAPI.ServerManager;
 using BTS.ChlMap;
 using Upgrade;
 using BTS.ChlView;
 using System.Net.NetworkInformation;
+using BTS.PipeAPI.WCFApiManager;
+using BTSBrush;
 using Microsoft.Win32;
 using GARRAVEX.Net;
+using static Common.Version;
 using Regedit;
 using System.Collections.Generic;
+using NwCaliUI;
 using Common.Resource;
+using FireWallCommon;
 
 namespace BTS
 {

@@ -9,15 +9,20 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BTS.Download;
+using BTSZipNet;
+using common;
 using CommonCtrl;
 using Network;
 using Bramedor.BTS.Service;
 using Regedit;
+using NwCaliUI;
 using DevComponents.DotNetBar;
 using System.Data.Common;
 using System.Net.Http;
 using Newtonsoft.Json;
+using BTS.JobDispatch;
 using System.Net.NetworkInformation;
+using Merry_Dr;
 using BTS;
 
 namespace BTS {

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Common;
 using Network;
 using BTSCS;
+using Common.ImageSet;
 using Common.Resource;
 
 namespace BTS

@@ -4,6 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using BTS.Algorithm;
+using BTS.Classify;
 using CommonCtrl;
 using CommonCtrl.NwCtrlEx;
 using DevComponents.AdvTree;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using CommonCtrl;
+using Step;
 
 namespace BTS
 {

@@ -10,6 +10,7 @@ using Common;
 using Common.Ndc;
 using Network;
 using Regedit;
+using Step;
 
 namespace BTS
 {

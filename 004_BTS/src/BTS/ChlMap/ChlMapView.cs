@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BTS.Common;
+using BTS.Common.Resource;
 using CommonCtrl;
 
 namespace BTS.ChlMap

@@ -19,6 +19,7 @@ using Curve;
 
 using Network;
 using Timer = System.Timers.Timer;
+using BTS.ProductMannage.Product;
 
 namespace BTS.ChlView
 {

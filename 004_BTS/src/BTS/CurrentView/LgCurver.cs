@@ -1,5 +1,6 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
+using LgExport;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -7,8 +7,10 @@ using System.IO;
 using Network;
 using Common;
 using CommonCtrl;
+using BTS.User;
 using Common.Resource;
 using static BTS.CurrentView.ViewList;
+using static Common.StepXml;
 using static Common.BTSConstAndFunction;
 
 namespace BTS.CurrentView

@@ -6,9 +6,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Common;
+using static Common.Unit;
 using BTSDALib.Export;
+using BTSDALib.Command;
 using GARRAVEX.Net;
 using Common.Ndc;
+using static Common.Nda.Curve;
 using BTS.CurrentView.QuavilorReport;
 
 namespace BTS.CurrentView {

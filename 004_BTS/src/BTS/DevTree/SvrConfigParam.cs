@@ -1,5 +1,6 @@
 using Common;
 using Common.Ndc;
+using Common.Properties;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Resource;
+using static Common.Version;
 using Steps;
 
 namespace BTS.Download

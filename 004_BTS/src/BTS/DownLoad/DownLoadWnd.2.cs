@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
+using BTS.Properties;
 using System.Linq;
 using System.Timers;
 using System.IO;

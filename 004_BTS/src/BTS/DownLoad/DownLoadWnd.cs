@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
+using BTS.Properties;
 using Common;
 using System.Globalization;
 

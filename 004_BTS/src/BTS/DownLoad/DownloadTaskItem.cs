@@ -2,6 +2,7 @@ using BTSZip;
 using Common;
 using Common.Ndc;
 using Common.Nda;
+using static Common.Version;
 using MISC;
 using Network;
 using Proto;

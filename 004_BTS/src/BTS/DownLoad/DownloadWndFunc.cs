@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Linq;
 using Common;
+using BTS.Properties;
 using System.IO;
 using System.Threading;
 using System.Globalization;

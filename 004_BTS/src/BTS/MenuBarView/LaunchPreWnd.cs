@@ -4,6 +4,7 @@ using Common;
 using Common.Resource;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
+using Common.FunctionalFormula;
 using Regedit;
 namespace BTS.MenuBarView
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
+using LaunchViewer;
 using Common;
 using BTS.MenuBarView;
 

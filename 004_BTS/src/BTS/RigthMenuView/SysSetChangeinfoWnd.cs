@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using static Common.SysSet;
 using Common;
 
 namespace BTS.RigthMenuView

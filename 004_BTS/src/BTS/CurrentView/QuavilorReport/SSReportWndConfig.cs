@@ -1,4 +1,6 @@
+using BTS.CurrentView.Step;
 using Common;
+using static Common.Nda.Curve;
 using System;
 using System.Data.SqlClient;
 using System.IO;

@@ -5,6 +5,7 @@ using Common;
 using CommonCtrl;
 
 using System.Net.NetworkInformation;
+using Common.Util;
 using Common.Resource;
 using Newtonsoft.Json;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using Config;
 using Common;
 
 namespace BTS.MenuBarView.Config

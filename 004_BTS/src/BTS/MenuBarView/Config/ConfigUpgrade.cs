@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
+using static Common.SysSet;
 using DevComponents.DotNetBar;
 using Common.Resource;
 

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Linq;
 using System.Drawing;
 using System.Text;
+using Common.DBF;
 using Common.Resource;
 using CommonCtrl;
 namespace BTS.RigthMenuView.StepEditAndView

@@ -1,6 +1,8 @@
 using AutoLine;
 using Common;
+using Common.FunctionalFormula;
 using CommonCtrl;
+using Merry_BurninIn;
 using Newtonsoft.Json;
 using Steps;
 using System;

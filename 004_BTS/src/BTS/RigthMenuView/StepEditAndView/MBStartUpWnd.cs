@@ -10,6 +10,7 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using Network;
 using Common;
+using Merry_BurninIn;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using CommonCtrl;
 
