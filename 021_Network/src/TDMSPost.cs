@@ -1,7 +1,6 @@
 using Common;
 using Common.Data;
 using Common.Helper;
-using Log;
 using System;
 using System.Text;
 using Newtonsoft.Json;//调用第三方公共DLL
