@@ -19,7 +19,6 @@ using BTS.WindowsPowerShell.AsyncSetResult;
 using BTS.LogistWork.ProductRemove;
 using UnitConversion;
 using BTS.WPF_View;
-using Syncfusion.Licensing;
 using BTS.Agv;
 using Org.BouncyCastle.Utilities.Encoders;
 using BTSZipSharp;
@@ -36,17 +35,13 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using BTS.StepComparison;
 using static Merry_BurninIn.FormUnitBurning;
 using NPOI.SS.Formula.Functions;
-using System.Windows.Media.Animation;
 using BTS.ShellUI;
-using Syncfusion.DocIO.Lexer;
 using BTS.LineEarlyWarn;
-using Amib.Threading;
 using NPOI.HSSF.Record;
 using Org.BouncyCastle.Asn1.Cms;
 using BTS.DowntimeRecord;
 using Org.BouncyCastle.Asn1.X509;
 using Google.Protobuf.WellKnownTypes;
-using Amib.Threading.Internal;
 using Common;
 
 namespace BTS
@@ -66,7 +61,6 @@ namespace BTS
     using AutoLine;
     using Common.Base;
     using Newtonsoft.Json;
-    using static BTS.FastStandingStepEdit;
     using BTS.Print.TscPrint;
     using static AutoLine.WebServiceCaller;
     using System.Xml.Serialization;
@@ -85,11 +79,9 @@ namespace BTS
     using VelneBex;
     using System.ServiceModel;
     using System.Runtime.Remoting.Messaging;
-    using static BTS.Sche.BalPrior;
     using Common.Manager;
     using BTS.safety;
     using System.Runtime.Remoting;
-    using System.Windows.Media.Effects;
     using Common.Resource;
     using BTS.Manual.TJ_Space;
     using Common.SpecialDelegate;

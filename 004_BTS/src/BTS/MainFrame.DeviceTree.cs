@@ -13,7 +13,7 @@ using http;
 using MySql.Data.MySqlClient;
 using System.Linq;
 using BTS.ChlView;
-using Common.Version;
+using static Common.Version;
 using BTS.DevTree;
 
 namespace BTS

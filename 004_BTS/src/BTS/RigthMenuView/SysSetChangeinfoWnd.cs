@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Common.SysSet;
+using static Common.SysSet;
 using Common;
 
 namespace BTS.RigthMenuView
