@@ -111,14 +111,14 @@ namespace Common.Cail.Calculate
         /// <summary>
         /// A value (in the range's units) as converter codes of the range.
         /// </summary>
-        public static float CurrentFloatToLong(CailBox box, double value, double rangeVal, CailEnum.DA_ADType type)
+        public static int CurrentFloatToLong(CailBox box, double value, double rangeVal, CailEnum.DA_ADType type)
         {
             if (rangeVal == 0)
             {
                 return 0;
             }
             long fullScale = (1L << GetBitNum(box, type)) - 1;
-            return (float)Math.Round(value / rangeVal * fullScale);
+            return (int)Math.Round(value / rangeVal * fullScale);
         }
     }
 }
