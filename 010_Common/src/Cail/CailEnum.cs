@@ -33,6 +33,7 @@ namespace Common.Cail
             DA = 0,
             AD = 1,
             E_BUS = 2,
+            GET_DA_REAL_VOLTAGE = 3,
         }
 
         /// <summary>
@@ -64,6 +65,21 @@ namespace Common.Cail
             MODE_DMM,
             MODE_AUXBOX,
             MODE_24,
+            boxMain,
+            AUX,
+            Aux,
+            VI,
+            MSA,
+            Meter,
+            UUT,
+            DTa,
+            DTb,
+            TYPE_Demarcating,
+            TYPE_Meter,
+            TYPE_PC,
+            TYPE_Temperature,
+            T_80VP_BTS,
+            T_MULTI_BTS,
         }
 
         /// <summary>
@@ -79,6 +95,79 @@ namespace Common.Cail
             DVDA,
             DCAD,
             DCDA,
+        }
+
+        /// <summary>
+        /// Formats a calibration result is exported in.
+        /// </summary>
+        public enum eExportType
+        {
+            Excel = 0,
+            Txt,
+            Pdf,
+            csv,
+            BtsExcel,
+            excel,
+            txt,
+            pdf,
+        }
+
+        /// <summary>
+        /// How accuracy check points are chosen: the defaults or the user's own.
+        /// </summary>
+        public enum SelectType
+        {
+            Default = 0,
+            Custom,
+        }
+
+        /// <summary>
+        /// How a custom check point is given: as an absolute value or as a ratio of the range.
+        /// </summary>
+        public enum SelectValueWay
+        {
+            Absolute = 0,
+            Ratio,
+        }
+
+        /// <summary>
+        /// Acceptance of a result against its limit with the measurement uncertainty.
+        /// </summary>
+        public enum eAcceptanceLimit
+        {
+            Pass = 0,
+            Warning2percent,
+            NonGauranteed,
+            Custom,
+        }
+
+        /// <summary>
+        /// Test uncertainty ratio required of a calibration.
+        /// </summary>
+        public enum eTUR
+        {
+            notreq = 0,
+            notreqnotBTS,
+            j3,
+            j4,
+            Custom,
+        }
+
+        /// <summary>
+        /// Variables a custom export file name may hold.
+        /// </summary>
+        public enum CustomVariableItem
+        {
+            BoxID = 0,
+            BoxVA,
+            CuDebugBoxChlCount,
+            CurBoxChlCount,
+            Date,
+            DateTime,
+            DeviceType,
+            GUID,
+            SerialNumber,
+            TaskID,
         }
 
         /// <summary>

@@ -32,6 +32,15 @@ namespace Common.Cail
             eBoxVolt,
             eBoxCurrent,
             eBoxTemp,
+            Temp,
+            Temperature,
+            ConstCurrentCharge,
+            ConstCurrentDisCharge,
+            ConstVoltageCharge,
+            ConstVoltageDisCharge,
+            ACV,
+            DCV,
+            Werr,
         }
 
         /// <summary>
@@ -56,6 +65,9 @@ namespace Common.Cail
                     return Resource.Resource.Voltage;
                 case eStepType.eCurrent:
                     return Resource.Resource.Currentt;
+                case eStepType.Temp:
+                case eStepType.Temperature:
+                    return Resource.Resource.Temperature;
                 default:
                     return type.ToString();
             }
