@@ -52,9 +52,30 @@ namespace Common.Cail
                 || byCaliType == CONT || byCaliType == DCIR_CALI;
         }
 
+        /// <summary>
+        /// The step kind a type calibrates: CV charge, CC charge, battery voltage (CV discharge
+        /// tables), discharge current; the aux loop and contact voltage read DC voltage.
+        /// </summary>
         public static eStepType GetType(byte byCaliType)
         {
-            return IsVoltType(byCaliType) ? eStepType.eVolt : eStepType.eCurrent;
+            switch (byCaliType)
+            {
+                case CHG_VOLT:
+                    return eStepType.ConstVoltageCharge;
+                case CHG_CURR:
+                    return eStepType.ConstCurrentCharge;
+                case CHG_BAT_VOLT:
+                case DCIR_CALI:
+                    return eStepType.ConstVoltageDisCharge;
+                case CHG_BAT_CURR:
+                case DCIR_DISCALI:
+                    return eStepType.ConstCurrentDisCharge;
+                case AUX_BAT_CURR:
+                case CONT:
+                    return eStepType.DCV;
+                default:
+                    return IsVoltType(byCaliType) ? eStepType.eVolt : eStepType.eCurrent;
+            }
         }
 
         public static string Text(eStepType type)
@@ -65,6 +86,14 @@ namespace Common.Cail
                     return Resource.Resource.Voltage;
                 case eStepType.eCurrent:
                     return Resource.Resource.Currentt;
+                case eStepType.ConstVoltageCharge:
+                    return Resource.Resource.CVChg;
+                case eStepType.ConstCurrentCharge:
+                    return Resource.Resource.CCChg;
+                case eStepType.ConstVoltageDisCharge:
+                    return Resource.Resource.CVDChg;
+                case eStepType.ConstCurrentDisCharge:
+                    return Resource.Resource.CCDChg;
                 case eStepType.Temp:
                 case eStepType.Temperature:
                     return Resource.Resource.Temperature;

@@ -120,5 +120,93 @@ namespace Common.Cail.Calculate
             long fullScale = (1L << GetBitNum(box, type)) - 1;
             return (int)Math.Round(value / rangeVal * fullScale);
         }
+
+        /// <summary>
+        /// A voltage (in the range's units) as converter codes of the range.
+        /// </summary>
+        public static int VoltageFloatToLong(CailBox box, double value, double rangeVal, CailEnum.DA_ADType type)
+        {
+            return CurrentFloatToLong(box, value, rangeVal, type);
+        }
+
+        public static void SetCVKBDALowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CV", nChlID, nRangeIndex, nSegIndex).lDA_LowPoint = nCode;
+        }
+
+        public static void SetCVKBDAHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CV", nChlID, nRangeIndex, nSegIndex).lDA_HighPoint = nCode;
+        }
+
+        public static void SetCVKBADLowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CV", nChlID, nRangeIndex, nSegIndex).lAD_LowPoint = nCode;
+        }
+
+        public static void SetCVKBADHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CV", nChlID, nRangeIndex, nSegIndex).lAD_HighPoint = nCode;
+        }
+
+        public static void SetCCKBDALowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CC", nChlID, nRangeIndex, nSegIndex).lDA_LowPoint = nCode;
+        }
+
+        public static void SetCCKBDAHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CC", nChlID, nRangeIndex, nSegIndex).lDA_HighPoint = nCode;
+        }
+
+        public static void SetCCKBADLowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CC", nChlID, nRangeIndex, nSegIndex).lAD_LowPoint = nCode;
+        }
+
+        public static void SetCCKBADHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "CC", nChlID, nRangeIndex, nSegIndex).lAD_HighPoint = nCode;
+        }
+
+        public static void SetDVKBDALowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DV", nChlID, nRangeIndex, nSegIndex).lDA_LowPoint = nCode;
+        }
+
+        public static void SetDVKBDAHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DV", nChlID, nRangeIndex, nSegIndex).lDA_HighPoint = nCode;
+        }
+
+        public static void SetDVKBADLowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DV", nChlID, nRangeIndex, nSegIndex).lAD_LowPoint = nCode;
+        }
+
+        public static void SetDVKBADHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DV", nChlID, nRangeIndex, nSegIndex).lAD_HighPoint = nCode;
+        }
+
+        public static void SetDCKBDALowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DC", nChlID, nRangeIndex, nSegIndex).lDA_LowPoint = nCode;
+        }
+
+        public static void SetDCKBDAHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DC", nChlID, nRangeIndex, nSegIndex).lDA_HighPoint = nCode;
+        }
+
+        public static void SetDCKBADLowPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DC", nChlID, nRangeIndex, nSegIndex).lAD_LowPoint = nCode;
+        }
+
+        public static void SetDCKBADHighPoint(CailBox box, int nChlID, int nRangeIndex, int nSegIndex, int nCode)
+        {
+            GetKB(box, "DC", nChlID, nRangeIndex, nSegIndex).lAD_HighPoint = nCode;
+        }
     }
 }

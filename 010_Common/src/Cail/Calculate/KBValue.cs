@@ -26,6 +26,12 @@ namespace Common.Cail.Calculate
         public Int32 lAD_K_Temp { get; set; }
         public Int32 lAD_B_Temp { get; set; }
 
+        /// <summary>The segment's low and high calibration points, as DA and AD codes.</summary>
+        public Int32 lDA_LowPoint { get; set; }
+        public Int32 lDA_HighPoint { get; set; }
+        public Int32 lAD_LowPoint { get; set; }
+        public Int32 lAD_HighPoint { get; set; }
+
         /// <summary>The set was calculated from readings.</summary>
         public bool bIsCalibrate { get; set; }
 
