@@ -49,6 +49,12 @@ namespace Common.Cail
 
         public byte CurrRangeNum { get; set; }
 
+        /// <summary>Calibration segments of each voltage range.</summary>
+        public int VoltPeriodNumber { get; set; } = 1;
+
+        /// <summary>Calibration segments of each current range.</summary>
+        public int CurrPeriodNumber { get; set; } = 1;
+
         /// <summary>Upper limit of each voltage range, by range index (base units).</summary>
         public Dictionary<int, double> CVRangeHigh { get; } = new Dictionary<int, double>();
 

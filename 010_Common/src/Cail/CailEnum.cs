@@ -98,6 +98,50 @@ namespace Common.Cail
         }
 
         /// <summary>
+        /// The meter function a reading is taken with: current through the shunt, or DC voltage.
+        /// </summary>
+        public enum MultType
+        {
+            VOLT = 0,
+            CURRENT,
+            DCMult,
+            CurrMult,
+            DV,
+            VOLT_TYPE,
+            CURR_TYPE,
+        }
+
+        /// <summary>
+        /// The set a calibration segment belongs to.
+        /// </summary>
+        public enum CaliStype
+        {
+            CV = 0,
+            CC,
+            DV,
+            DC,
+        }
+
+        /// <summary>
+        /// The segment set a calibration type belongs to: charge voltage, charge current, battery
+        /// voltage or discharge current.
+        /// </summary>
+        public static CaliStype GetCaliStype(byte byCaliType)
+        {
+            switch (CaliType.GetType(byCaliType))
+            {
+                case CaliType.eStepType.ConstVoltageCharge:
+                    return CaliStype.CV;
+                case CaliType.eStepType.ConstCurrentCharge:
+                    return CaliStype.CC;
+                case CaliType.eStepType.ConstCurrentDisCharge:
+                    return CaliStype.DC;
+                default:
+                    return CaliType.IsVoltType(byCaliType) ? CaliStype.DV : CaliStype.CC;
+            }
+        }
+
+        /// <summary>
         /// Formats a calibration result is exported in.
         /// </summary>
         public enum eExportType

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Common.Cail
 {
     /// <summary>
@@ -42,5 +44,21 @@ namespace Common.Cail
 
         /// <summary>The temperature calibration tool compensates its reference.</summary>
         public bool OpenTemperatureCompensation { get; set; }
+
+        /// <summary>The segments of a box with one, two and three segments a range.</summary>
+        public CaliSegmGather CaliSegmGather_1 { get; set; } = new CaliSegmGather();
+        public CaliSegmGather CaliSegmGather_2 { get; set; } = new CaliSegmGather();
+        public CaliSegmGather CaliSegmGather_3 { get; set; } = new CaliSegmGather();
+
+        /// <summary>Accuracy check points: the defaults or the custom list.</summary>
+        public CailEnum.SelectType precisionSelectType { get; set; } = CailEnum.SelectType.Default;
+
+        /// <summary>How the custom check points are given.</summary>
+        public CailEnum.SelectValueWay precisionSelectValueWayCustom { get; set; } = CailEnum.SelectValueWay.Ratio;
+
+        public List<PrecisionPoint> listPrecisionPointCustom { get; set; } = new List<PrecisionPoint>();
+
+        /// <summary>Check points of the tasks other than calibration, by task.</summary>
+        public List<SubPrecisionPoint> listSubPrecisionPointCustom { get; set; } = new List<SubPrecisionPoint>();
     }
 }

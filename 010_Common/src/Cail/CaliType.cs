@@ -78,6 +78,15 @@ namespace Common.Cail
             }
         }
 
+        /// <summary>
+        /// The meter function a type's readings are taken with: voltage types on the DC voltage
+        /// function, current types through the shunt.
+        /// </summary>
+        public static CailEnum.MultType GetMultType(byte byCaliType)
+        {
+            return IsVoltType(byCaliType) ? CailEnum.MultType.DCMult : CailEnum.MultType.CurrMult;
+        }
+
         public static string Text(eStepType type)
         {
             switch (type)

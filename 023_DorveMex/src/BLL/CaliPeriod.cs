@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Common;
-using Common.Unit;
+using static Common.Unit;
 using Common.Cail;
 using Common.Cail.Calculate;
 
