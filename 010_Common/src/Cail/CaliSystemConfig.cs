@@ -9,6 +9,9 @@ namespace Common.Cail
     {
         public string BtsTitleName { get; set; } = "";
 
+        /// <summary>The laboratory's settings for certificates and uncertainties.</summary>
+        public LaboratoryConfig laboratoryConfig { get; set; } = new LaboratoryConfig();
+
         /// <summary>Wait after a tool switch (ms).</summary>
         public int ToolWaitTime { get; set; } = 1000;
 
