@@ -1,12 +1,9 @@
 using Common;
-using Common.Command;
 using Infrastructure.Core;
-using Infrastructure.Utility;
 using Regedit;
 using System.Windows.Controls;
 using WpfCommon.Models.Config;
 using System.Windows;
-using Infrastructure.Utility.DataAccess;
 
 namespace WpfCommon
 {
@@ -14,7 +11,7 @@ namespace WpfCommon
     /// Holds the loaded settings as static fields, shared by every caller in the process; both are
     /// null until something assigns them.
     /// </summary>
-    public class RuntimeData
+    public partial class RuntimeData
     {
         #region 注册表相关
         /// <summary>

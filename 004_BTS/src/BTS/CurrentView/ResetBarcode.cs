@@ -10,7 +10,7 @@ using CommonCtrl;
 using BTS.User;
 using Common.Resource;
 using static BTS.CurrentView.ViewList;
-using Common.StepXml;
+using static Common.StepXml;
 using static Common.BTSConstAndFunction;
 
 namespace BTS.CurrentView

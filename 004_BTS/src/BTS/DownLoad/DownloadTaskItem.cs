@@ -2,7 +2,7 @@ using BTSZip;
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using Common.Version;
+using static Common.Version;
 using MISC;
 using Network;
 using Proto;
