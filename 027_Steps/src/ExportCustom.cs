@@ -7,7 +7,6 @@ using Common.Resource;
 using Common.Nda;
 using DevComponents.DotNetBar.Controls;
 using System.Linq;
-using GARRAVEX.Net;
 using CommonCtrl;
 using NPOI.SS.Formula.Functions;
 using DevComponents.AdvTree;

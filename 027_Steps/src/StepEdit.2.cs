@@ -772,7 +772,7 @@ namespace Steps
         /// <summary>
         /// CAN总线和RS485的信息
         /// </summary>
-        public List<Common.GARRAVEX> ListGarravex
+        public List<GARRAVEX> ListGarravex
         {
             get
             {

@@ -9,7 +9,6 @@ namespace Steps
   using System.Windows.Forms;
   using Common;
   using CommonCtrl;
-  using GARRAVEX.Net;
   using DevComponents.DotNetBar;
   using DevComponents.DotNetBar.Controls;
   using Microsoft.WindowsAPICodePack.Dialogs;

@@ -11,7 +11,6 @@ using BDMS.Model;
 using BDMS.Model.Variable;
 using BDMS.Service;
 using CommonCtrl;
-using GARRAVEX.Net;
 using DevComponents.DotNetBar;
 using Log;
 using Regedit;

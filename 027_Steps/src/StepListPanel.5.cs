@@ -357,7 +357,7 @@ namespace Steps
         /// <summary>
         /// 带克隆的 复制DBC
         /// </summary>
-        public List<Common.GARRAVEX> CloneListGarravex(List<Common.GARRAVEX> listGARRAVEX) //复制list里的DBC
+        public List<GARRAVEX> CloneListGarravex(List<GARRAVEX> listGARRAVEX) //复制list里的DBC
         {
             // On failure the DBCs cloned so far are returned, so the result may be shorter than
             // the input list.

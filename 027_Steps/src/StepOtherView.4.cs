@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CommonCtrl;
 using Common;
 using Log;
-using GARRAVEX.Net;
 using Common.Resource;
 using GARRAVEX.Net.Network;
 using System.Net.Sockets;

@@ -13,7 +13,6 @@ using Common.Runtime;
 using Common.UI;
 using GARRAVEX;
 using GARRAVEX.language;
-using GARRAVEX.Net;
 using CommonCtrl;
 
 namespace Steps
