@@ -1,5 +1,4 @@
 using Common;
-using Common.Error;
 using Common.Resource;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using Common;
 using Common.Resource;
 using DevComponents.DotNetBar;
-using Secs4Net;
 using System.Windows.Forms;
 
 namespace Steps

@@ -9,10 +9,6 @@ using DevComponents.DotNetBar.Controls;
 
 using Common;
 using Common.Resource;
-using Common.Runtime;
-using Common.UI;
-using GARRAVEX;
-using GARRAVEX.language;
 using CommonCtrl;
 
 namespace Steps
