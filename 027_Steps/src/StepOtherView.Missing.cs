@@ -367,25 +367,18 @@ namespace Steps
         }
 
         /// <summary>
-        /// Number cells take only digits, sign and decimal point as they are typed.
+        /// A value cell edits as a decimal input of at most seven characters, as the protection
+        /// grid's value cells do.
         /// </summary>
         private void dataGridViewStepValue_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            TextBox txt = e.Control as TextBox;
+            CommonCtrl.LimitTextBox txt = e.Control as CommonCtrl.LimitTextBox;
             if (null == txt)
             {
                 return;
             }
-            txt.KeyPress -= StepValue_KeyPress;
-            txt.KeyPress += StepValue_KeyPress;
-        }
-
-        private void StepValue_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-')
-            {
-                e.Handled = true;
-            }
+            txt.TextInputType = CommonCtrl.LimitTextBox.InputType.Dec;
+            txt.MaxLength = 7;
         }
 
         #endregion
