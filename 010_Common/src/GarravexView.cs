@@ -1,0 +1,123 @@
+using System.Collections.Generic;
+
+namespace Common
+{
+    /// <summary>
+    /// What the GARRAVEX (CAN DBC / RS485) lists show: the rows of a package (one a signal) and the
+    /// text of each column kind. The step editor's package list shows message, signal and comment.
+    /// </summary>
+    public class GarravexView
+    {
+        /// <summary>
+        /// The column kinds of the GARRAVEX lists (the names are the columns' captions).
+        /// </summary>
+        public enum ColType
+        {
+            Index,
+            Check,
+            序号,
+            信息名称,
+            信息ID,
+            信息帧类型,
+            信息帧格式,
+            Dlc,
+            信息发送者,
+            FrameSend,
+            SendNum,
+            TrueOrFalse,
+            信号名称,
+            信号起点,
+            信号長度,
+            字节顺序,
+            数据类型,
+            因子1,
+            偏移量0,
+            最小值,
+            最大值,
+            讯号单位,
+            信号接收者,
+            注释
+        }
+
+        /// <summary>
+        /// The columns of the step editor's current-package list, in its column order.
+        /// </summary>
+        public static readonly ColType[] StepEditColType = new ColType[] { ColType.信息名称, ColType.信号名称, ColType.注释 };
+
+        /// <summary>
+        /// The rows shown now.
+        /// </summary>
+        public List<GarravexViewInfo> ListInfo { get; set; } = new List<GarravexViewInfo>();
+
+        /// <summary>
+        /// The rows of a package: each message's signals in order; a message without signals is
+        /// one row.
+        /// </summary>
+        public List<GarravexViewInfo> GetGarravexShow(GARRAVEX garravex)
+        {
+            List<GarravexViewInfo> list = new List<GarravexViewInfo>();
+            if (null == garravex)
+            {
+                return list;
+            }
+            foreach (GARRAVEXMessage msg in garravex.messages)
+            {
+                if (msg.vSignals.Count == 0)
+                {
+                    list.Add(new GarravexViewInfo(msg, null));
+                    continue;
+                }
+                foreach (GARRAVEXSignal sig in msg.vSignals)
+                {
+                    list.Add(new GarravexViewInfo(msg, sig));
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The text of a row in a column: message name and ID, signal name, unit and bounds, and the
+        /// signal's comment (the message's when the row has no signal).
+        /// </summary>
+        public static object GetValue(ColType colType, GarravexViewInfo info)
+        {
+            if (null == info)
+            {
+                return null;
+            }
+            GARRAVEXMessage msg = info.Message;
+            GARRAVEXSignal sig = info.Signal;
+            switch (colType)
+            {
+                case ColType.信息名称:
+                    return null == msg ? null : msg.Name;
+                case ColType.信息ID:
+                    return null == msg ? null : string.Format("0x{0:X}", msg.nMessage_Id);
+                case ColType.信号名称:
+                    return null == sig ? null : sig.strName;
+                case ColType.信号起点:
+                    return null == sig ? null : (object)sig.iStartBit;
+                case ColType.信号長度:
+                    return null == sig ? null : (object)sig.iLength;
+                case ColType.因子1:
+                    return null == sig ? null : (object)sig.dFactor;
+                case ColType.偏移量0:
+                    return null == sig ? null : (object)sig.dOffset;
+                case ColType.最小值:
+                    return null == sig ? null : (object)sig.dMininum;
+                case ColType.最大值:
+                    return null == sig ? null : (object)sig.dMaxinum;
+                case ColType.讯号单位:
+                    return null == sig ? null : sig.Unit;
+                case ColType.注释:
+                    if (null != sig)
+                    {
+                        return sig.strComment;
+                    }
+                    return null == msg ? null : msg.MsgComment;
+                default:
+                    return null;
+            }
+        }
+    }
+}
