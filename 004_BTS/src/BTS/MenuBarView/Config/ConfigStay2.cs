@@ -5,7 +5,6 @@ using Common;
 using CommonCtrl;
 
 using System.Net.NetworkInformation;
-using Common.Util;
 using Common.Resource;
 using Newtonsoft.Json;
 
