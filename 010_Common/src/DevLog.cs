@@ -13,6 +13,14 @@ namespace Common
         private static readonly object _lock = new object();
         private static DevLog _instance;
 
+        /// <summary>
+        /// The levels the auto line compares a log's level with.
+        /// </summary>
+        public static class Leaver
+        {
+            public const DevLogItem.LogLeaver ERR = DevLogItem.LogLeaver.Error;
+        }
+
         public Dictionary<uint, DevLogItem> DicLogs { get; } = new Dictionary<uint, DevLogItem>();
 
         public Dictionary<uint, DevLogItem> DicLogsPlus { get; } = new Dictionary<uint, DevLogItem>();
