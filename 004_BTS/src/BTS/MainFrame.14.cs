@@ -34,7 +34,7 @@ using BTS.Global.Operation;
 using BTS.Global.Security;
 using BTS.Global.Forms.Query;
 using BTS.Global.Approval;
-using Common.SysSet;
+using static Common.SysSet;
 
 
 #endregion

@@ -10,7 +10,7 @@ using Common;
 using CommonCtrl;
 using Common.Resource;
 using Common.Helper;
-using Common.Version;
+using static Common.Version;
 using Newtonsoft.Json;
 
 namespace BTS

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using DevComponents.AdvTree;
 using Common;
 using Step;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using Network;
 using System.Collections.Concurrent;
 using BTS.MenuBarView;

@@ -8,7 +8,7 @@ using Common;
 using System.Linq;
 using BTS.ChlView;
 using Common.Bitmaps;
-using Common.Version;
+using static Common.Version;
 using BTS.ChlDbAlarm;
 using Common.Resource;
 using BTS.ChlMap;

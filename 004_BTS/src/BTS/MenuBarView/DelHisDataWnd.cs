@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Data;
 using Common;
-using Common.Version;
+using static Common.Version;
 
 namespace BTS.MenuBarView
 {
