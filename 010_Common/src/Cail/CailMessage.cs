@@ -11,5 +11,14 @@ namespace Common.Cail
         public int nRangeIndex { get; set; }
 
         public int nSegIndex { get; set; }
+
+        /// <summary>
+        /// The session of the relay frame sent; a reply of another session is not this command's.
+        /// </summary>
+        public uint SessionID { get; set; }
+
+        public CailEnum.CaliPacketZWJType zwjPackType { get; set; }
+
+        public CailEnum.CaliXWJPacketType xwjPackType { get; set; }
     }
 }
