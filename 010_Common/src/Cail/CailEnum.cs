@@ -236,6 +236,29 @@ namespace Common.Cail
     
 
         /// <summary>
+        /// Reads (Temp) or sets (SetTemp) the auxiliary temperature offsets of a board.
+        /// </summary>
+        public enum GetOrSetPresureOrTemp : byte
+        {
+            Temp = 0,
+            SetTemp = 1,
+        }
+
+        /// <summary>
+        /// The kind of a board's fixed information asked for: its GUID (wide), its PSN (narrow) or its
+        /// CPN (deep level).
+        /// </summary>
+        public enum eGetFixInfo : ushort
+        {
+            GetFixInfo_GUID = 1,
+            GetFixInfo_PSN = 2,
+            GetFixInfo_CPN = 3,
+            wide = GetFixInfo_GUID,
+            narrow = GetFixInfo_PSN,
+            deepLevel = GetFixInfo_CPN,
+        }
+
+        /// <summary>
         /// Type byte of a frame relayed through the server to a device (ZWJ). Requests and their replies
         /// have their own values; the request names the client sends by share one value each.
         /// </summary>

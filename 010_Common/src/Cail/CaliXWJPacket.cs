@@ -13,7 +13,7 @@ namespace Common.Cail
         /// <summary>
         /// The length of a message; a reply shorter than this is not read.
         /// </summary>
-        public const int MaxMsgSize = 64;
+        public const int MaxMsgSize = 128;
 
         public const int HeaderSize = 3;
 
@@ -79,6 +79,17 @@ namespace Common.Cail
 
         protected virtual void DecodeBody(List<byte> data, ref int index)
         {
+        }
+
+        /// <summary>
+        /// A field of len bytes: value's first len bytes, zeros after a shorter (or no) value.
+        /// </summary>
+        protected static void EncodeFixed(List<byte> data, byte[] value, int len)
+        {
+            for (int i = 0; i < len; i++)
+            {
+                data.Add(value != null && i < value.Length ? value[i] : (byte)0);
+            }
         }
     }
 }

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace Common.Cail
+{
+    /// <summary>
+    /// A board's answer to SetDisChgCurrMaxMinLimit.
+    /// Fields after the header: [Result byte].
+    /// </summary>
+    public class CaliXWJSetDisChgCurrMaxMinLimitResp : CaliXWJPacket
+    {
+        public CaliXWJSetDisChgCurrMaxMinLimitResp()
+            : base(CailEnum.CaliXWJPacketType.CALI_XWJ_SetDisChgCurrMaxMinLimit)
+        {
+        }
+
+        public byte Result;
+
+        protected override void EncodeBody(List<byte> data)
+        {
+            EncodeDecodeBase.EncodeValue(data, Result);
+        }
+
+        protected override void DecodeBody(List<byte> data, ref int index)
+        {
+            Result = EncodeDecodeBase.DecodeByte(data, ref index);
+        }
+    }
+}
