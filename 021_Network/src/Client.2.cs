@@ -9,7 +9,7 @@ using BTSPLUS;
 using NetworkBase;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Cail.CailEnum;
+using static Common.Cail.CailEnum;
 
 namespace Network
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Common.Cail;
-using Common.Cail.CailMsg;
 using Common.Cail.Calculate;
 using NetworkBase;
 using Common;
