@@ -88,9 +88,9 @@ namespace Common
 
         public List<ConditionStep> ListCondition { get; set; } = new List<ConditionStep>();
 
-        public List<string> ListGARRAVEX { get; set; } = new List<string>();
+        public List<DBCcndStep> ListGARRAVEX { get; set; } = new List<DBCcndStep>();
 
-        public List<string> ListSmbusCnd { get; set; } = new List<string>();
+        public List<SmbusCnd> ListSmbusCnd { get; set; } = new List<SmbusCnd>();
 
         public PulseStep pulseValue { get; set; } = new PulseStep();
 

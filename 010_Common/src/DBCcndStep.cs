@@ -1,0 +1,38 @@
+using System;
+
+namespace Common
+{
+    /// <summary>
+    /// A step condition on a DBC (CAN) signal: when the signal named DBCsignal of message DBCmessage
+    /// compares to Value by CompareType, the step jumps to JumpLine.
+    /// </summary>
+    public class DBCcndStep : ICloneable
+    {
+        public bool BmsSendSignal { get; set; }
+
+        public string Comment { get; set; } = "";
+
+        public CompareBase.compareType CompareType { get; set; } = CompareBase.compareType.Larger;
+
+        public ConditionStep.type ConditionType { get; set; }
+
+        public string DBCmessage { get; set; } = "";
+
+        public string DBCsignal { get; set; } = "";
+
+        public ConditionStep.SetType GlobleType { get; set; }
+
+        public ConditionStep.jumpType JumpLine { get; set; }
+
+        public string JumpLineName { get; set; } = "";
+
+        public string Unit { get; set; } = "";
+
+        public double Value { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+    }
+}
