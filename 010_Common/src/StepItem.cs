@@ -26,6 +26,6 @@ namespace Common
 
         public Step SubStep { get; set; }
 
-        public TelletiaPrt Telletia { get; set; } = new TelletiaPrt();
+        public StepTelletiaPrtItem Telletia { get; set; } = new StepTelletiaPrtItem();
     }
 }

@@ -28,11 +28,11 @@ namespace Common
 
         public string auxStartStepID { get; set; } = "";
 
-        public bool BmsCommTime { get; set; }
+        public BmsCommTimeParam BmsCommTime { get; set; }
 
         public BmsLimitParam BmsLimit { get; set; } = new BmsLimitParam();
 
-        public string BmsPrtValue { get; set; } = "";
+        public BmsPrtSetValue BmsPrtValue { get; set; }
 
         public ControlStep ctrlValue { get; set; } = new ControlStep();
 

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// Settings of a step file: TelletiaPrt.
+    /// The Telletia protection of a step (StepItem.Telletia), one section per step type; a step file keeps it under the element "TelletiaPrt".
     /// </summary>
-    public class TelletiaPrt
+    public class StepTelletiaPrtItem
     {
         public TelletiaPrtCCChg CCChg { get; set; } = new TelletiaPrtCCChg();
 
@@ -27,9 +27,9 @@ namespace Common
         /// <summary>
         /// A deep copy, made through the object's step file (XML) form.
         /// </summary>
-        public TelletiaPrt Clone()
+        public StepTelletiaPrtItem Clone()
         {
-            return StepXml.FromElement<TelletiaPrt>(StepXml.ToElement("TelletiaPrt", this));
+            return StepXml.FromElement<StepTelletiaPrtItem>(StepXml.ToElement("TelletiaPrt", this));
         }
     }
 }
