@@ -95,6 +95,37 @@ namespace Common
         }
 
         /// <summary>
+        /// Brings the custom variable groups in line with this package's signals after its prefix
+        /// changed: a signal a group names under strOldPrefix is renamed to the current prefix, and
+        /// each signal is marked anew with the names of the groups that use it.
+        /// </summary>
+        public void SetCustomVarGroupsSigStr(Grouping cusVarGroups, string strOldPrefix)
+        {
+            string strPrefix = GetPrefix("");
+            foreach (GARRAVEXMessage msg in messages)
+            {
+                foreach (GARRAVEXSignal sig in msg.vSignals)
+                {
+                    string strOldIf = sig.GetIfStr(strOldPrefix);
+                    string strNewIf = sig.GetIfStr(strPrefix);
+                    sig.ListCustomVar.Clear();
+                    foreach (CustomVar cusVar in cusVarGroups.ListCusGroup)
+                    {
+                        int index = cusVar.ListSignalStr.IndexOf(strOldIf);
+                        if (index >= 0)
+                        {
+                            cusVar.ListSignalStr[index] = strNewIf;
+                        }
+                        if (cusVar.ListSignalStr.Contains(strNewIf) && !sig.ListCustomVar.Contains(cusVar.Name))
+                        {
+                            sig.ListCustomVar.Add(cusVar.Name);
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Raw value of a physical value: (value - offset) / factor, rounded, kept in the
         /// signal's nLength bits (a negative value in two's complement).
         /// </summary>
