@@ -16,7 +16,7 @@ namespace Common
 
         public bool BmsSendSignal { get; set; }
 
-        public int CompareType { get; set; }
+        public CompareBase.compareType CompareType { get; set; }
 
         public ConditionStep.type ConditionType { get; set; }
 
