@@ -25,5 +25,13 @@ namespace Common
         public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
         public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtCCCVChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtCCCVChg>(StepXml.ToElement("AtlPrtCCCVChg", this));
+        }
     }
 }

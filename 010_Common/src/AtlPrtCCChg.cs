@@ -19,5 +19,13 @@ namespace Common
         public TelletiaWaveSectionPrt voltWaveBias2 { get; set; } = new TelletiaWaveSectionPrt();
 
         public TelletiaWaveSectionPrt voltWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtCCChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtCCChg>(StepXml.ToElement("AtlPrtCCChg", this));
+        }
     }
 }

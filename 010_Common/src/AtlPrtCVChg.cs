@@ -21,5 +21,13 @@ namespace Common
         public string PrtCurrSafe { get; set; } = "";
 
         public string T4Temp { get; set; } = "";
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtCVChg Clone()
+        {
+            return StepXml.FromElement<AtlPrtCVChg>(StepXml.ToElement("AtlPrtCVChg", this));
+        }
     }
 }

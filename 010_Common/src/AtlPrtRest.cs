@@ -11,5 +11,13 @@ namespace Common
         public string P2Press { get; set; } = "";
 
         public string T4Temp { get; set; } = "";
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtRest Clone()
+        {
+            return StepXml.FromElement<AtlPrtRest>(StepXml.ToElement("AtlPrtRest", this));
+        }
     }
 }

@@ -103,5 +103,13 @@ namespace Common
         public SecondGroupV6 V6 { get; set; } = new SecondGroupV6();
 
         public SecondGroupV7 V7 { get; set; } = new SecondGroupV7();
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtSafe Clone()
+        {
+            return StepXml.FromElement<AtlPrtSafe>(StepXml.ToElement("AtlPrtSafe", this));
+        }
     }
 }

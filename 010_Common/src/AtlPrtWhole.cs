@@ -11,5 +11,13 @@ namespace Common
         public string TailBatteryCount { get; set; } = "";
 
         public string TailBatteryTimeOut { get; set; } = "";
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public AtlPrtWhole Clone()
+        {
+            return StepXml.FromElement<AtlPrtWhole>(StepXml.ToElement("AtlPrtWhole", this));
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace Common
     {
         public List<string> AllEncodeCndMap { get; set; } = new List<string>();
 
-        public StepAtlPrt Atl { get; set; } = new StepAtlPrt();
+        public StepAtlPrtItem Atl { get; set; } = new StepAtlPrtItem();
 
         public StepLimitItem Limit { get; set; } = new StepLimitItem();
 
