@@ -14,7 +14,7 @@ namespace Steps
     /// wholesale through its setter, and the Add methods work on whichever list is current at the
     /// time.
     /// </summary>
-    public class OtherValue
+    public partial class OtherValue
     {
         private List<StepValueParam> _listStepValue = new List<StepValueParam>();
         public List<StepValueParam> ListStepValue
