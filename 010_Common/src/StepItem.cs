@@ -10,7 +10,7 @@ namespace Common
     {
         public List<string> AllEncodeCndMap { get; set; } = new List<string>();
 
-        public StepAtlPrt Atl { get; set; } = new StepAtlPrt();
+        public StepAtlPrtItem Atl { get; set; } = new StepAtlPrtItem();
 
         public StepLimitItem Limit { get; set; } = new StepLimitItem();
 
@@ -26,6 +26,6 @@ namespace Common
 
         public Step SubStep { get; set; }
 
-        public TelletiaPrt Telletia { get; set; } = new TelletiaPrt();
+        public StepTelletiaPrtItem Telletia { get; set; } = new StepTelletiaPrtItem();
     }
 }
