@@ -36,35 +36,35 @@ namespace Common
 
         public SecondGroupFT4 FTD5 { get; set; } = new SecondGroupFT4();
 
-        public string FTL1 { get; set; } = "";
+        public SecondGroupFT1 FTL1 { get; set; } = new SecondGroupFT1();
 
-        public string FTL2 { get; set; } = "";
+        public SecondGroupFT1 FTL2 { get; set; } = new SecondGroupFT1();
 
-        public string FTL3 { get; set; } = "";
+        public SecondGroupFT3 FTL3 { get; set; } = new SecondGroupFT3();
 
-        public string FTL4 { get; set; } = "";
+        public SecondGroupFT4 FTL4 { get; set; } = new SecondGroupFT4();
 
-        public string FTL5 { get; set; } = "";
+        public SecondGroupFT4 FTL5 { get; set; } = new SecondGroupFT4();
 
-        public string FTR1 { get; set; } = "";
+        public SecondGroupFT1 FTR1 { get; set; } = new SecondGroupFT1();
 
-        public string FTR2 { get; set; } = "";
+        public SecondGroupFT1 FTR2 { get; set; } = new SecondGroupFT1();
 
-        public string FTR3 { get; set; } = "";
+        public SecondGroupFT3 FTR3 { get; set; } = new SecondGroupFT3();
 
-        public string FTR4 { get; set; } = "";
+        public SecondGroupFT4 FTR4 { get; set; } = new SecondGroupFT4();
 
-        public string FTR5 { get; set; } = "";
+        public SecondGroupFT4 FTR5 { get; set; } = new SecondGroupFT4();
 
-        public string FTU1 { get; set; } = "";
+        public SecondGroupFT1 FTU1 { get; set; } = new SecondGroupFT1();
 
-        public string FTU2 { get; set; } = "";
+        public SecondGroupFT1 FTU2 { get; set; } = new SecondGroupFT1();
 
-        public string FTU3 { get; set; } = "";
+        public SecondGroupFT3 FTU3 { get; set; } = new SecondGroupFT3();
 
-        public string FTU4 { get; set; } = "";
+        public SecondGroupFT4 FTU4 { get; set; } = new SecondGroupFT4();
 
-        public string FTU5 { get; set; } = "";
+        public SecondGroupFT4 FTU5 { get; set; } = new SecondGroupFT4();
 
         public List<ConditionStep> ListN2Group { get; set; } = new List<ConditionStep>();
 

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class BmsLimitParam
     {
-        public List<string> ListSigLimit { get; set; } = new List<string>();
+        public List<SignalLimit> ListSigLimit { get; set; } = new List<SignalLimit>();
 
         /// <summary>
         /// A deep copy, made through the object's step file (XML) form.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Common
 {
@@ -10,9 +11,17 @@ namespace Common
     {
         public uint ParaValue { get; set; }
 
+        /// <summary>
+        /// The BMS signals the protection set watches; a set with none sends no communication
+        /// error limit.
+        /// </summary>
+        public List<string> ListPrtSet { get; set; } = new List<string>();
+
         public BmsPrtSetValue Clone()
         {
-            return (BmsPrtSetValue)MemberwiseClone();
+            BmsPrtSetValue copy = (BmsPrtSetValue)MemberwiseClone();
+            copy.ListPrtSet = new List<string>(ListPrtSet);
+            return copy;
         }
 
         public override string ToString()

@@ -28,15 +28,15 @@ namespace Common
 
         public string FuncParam { get; set; } = "";
 
-        public string Function { get; set; } = "";
+        public ConditionStep.FuncType Function { get; set; }
 
         public ConditionStep.SetType GlobleType { get; set; }
 
-        public string GlobleVarUserID { get; set; } = "";
+        public Expression.ValueType GlobleVarUserID { get; set; }
 
         public Guid GUID { get; set; }
 
-        public string ISGlobleVarID { get; set; } = "";
+        public Expression.ValueType ISGlobleVarID { get; set; }
 
         public ConditionStep.jumpType JumpLine { get; set; }
 
@@ -58,7 +58,7 @@ namespace Common
 
         public bool TimeGoTo { get; set; }
 
-        public string Value { get; set; } = "";
+        public double Value { get; set; }
 
         public bool VoltRate { get; set; }
 

@@ -110,7 +110,7 @@ namespace Common
         /// </summary>
         public static string GetPropName<T>(Expression<Func<T, object>> expression)
         {
-            Expression body = expression.Body;
+            System.Linq.Expressions.Expression body = expression.Body;
             UnaryExpression unary = body as UnaryExpression;
             if (null != unary)
             {

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class PulseStep
     {
-        public int Cycle { get; set; }
+        public uint Cycle { get; set; }
 
         public List<PulseStepItem> ListPulse { get; set; } = new List<PulseStepItem>();
 

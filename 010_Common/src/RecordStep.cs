@@ -10,13 +10,13 @@ namespace Common
     {
         public RecordStepItem CurrRecord { get; set; } = new RecordStepItem();
 
-        public double Low { get; set; }
+        public string Low { get; set; } = "";
 
         public RecordStep.type RecordType { get; set; }
 
         public RecordStepItem TimeRecord { get; set; } = new RecordStepItem();
 
-        public double Upper { get; set; }
+        public string Upper { get; set; } = "";
 
         public RecordStepItem VoltRecord { get; set; } = new RecordStepItem();
 

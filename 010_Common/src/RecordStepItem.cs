@@ -8,6 +8,6 @@ namespace Common
     /// </summary>
     public class RecordStepItem
     {
-        public string Value { get; set; } = "";
+        public double Value { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class SecondGroupS1
     {
-        public byte SmokeCount { get; set; }
+        public ushort SmokeCount { get; set; }
 
         public uint Time { get; set; }
     }

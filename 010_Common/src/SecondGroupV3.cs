@@ -12,7 +12,7 @@ namespace Common
 
         public ulong CapL { get; set; }
 
-        public int DV { get; set; }
+        public uint DV { get; set; }
 
         public ushort ErrCount { get; set; }
 

@@ -10,7 +10,7 @@ namespace Common
     {
         public uint Delay { get; set; }
 
-        public string Map { get; set; } = "";
+        public uint Map { get; set; }
 
         public uint TimeInterval { get; set; }
 

@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class SlopeStep
     {
-        public int Cycle { get; set; }
+        public uint Cycle { get; set; }
 
         public List<SlopeStepItem> ListSlopeItem { get; set; } = new List<SlopeStepItem>();
 

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// A step file: its header (test name, creator, battery data), its global protection and record, and its list of steps.
     /// </summary>
-    public class Step
+    public partial class Step
     {
         public string BatteryMass { get; set; } = "";
 
@@ -34,7 +34,7 @@ namespace Common
 
         public string SpecificCap { get; set; } = "";
 
-        public string StandardCap { get; set; } = "";
+        public int StandardCap { get; set; }
 
         public int StartStepID { get; set; }
 

@@ -6,15 +6,15 @@ namespace Common
     /// <summary>
     /// One step of a step file: its type, values and limits, protections, conditions and sub steps.
     /// </summary>
-    public class StepItem
+    public partial class StepItem
     {
-        public List<string> AllEncodeCndMap { get; set; } = new List<string>();
+        public uint[] AllEncodeCndMap { get; set; } = new uint[5];
 
         public StepAtlPrtItem Atl { get; set; } = new StepAtlPrtItem();
 
         public StepLimitItem Limit { get; set; } = new StepLimitItem();
 
-        public List<string> ListEncodeCndBuf { get; set; } = new List<string>();
+        public List<byte> ListEncodeCndBuf { get; set; } = new List<byte>();
 
         public StepOtherItem Other { get; set; } = new StepOtherItem();
 

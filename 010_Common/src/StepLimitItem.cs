@@ -50,7 +50,7 @@ namespace Common
 
         public string cycleCount { get; set; } = "";
 
-        public string DicConditionBuf { get; set; } = "";
+        public Dictionary<string, byte[]> DicConditionBuf { get; set; } = new Dictionary<string, byte[]>();
 
         public bool dVdtValue { get; set; }
 

@@ -36,7 +36,7 @@ namespace Common
 
         public string auxTempContinueL { get; set; } = "";
 
-        public string CapCountEnable { get; set; } = "";
+        public CapCountEnableType CapCountEnable { get; set; }
 
         public string ChgDchgStartVoltRate { get; set; } = "";
 
@@ -46,7 +46,7 @@ namespace Common
 
         public string CurrRange { get; set; } = "";
 
-        public string CycleCapEnable { get; set; } = "";
+        public CycleCapEnableType CycleCapEnable { get; set; }
 
         public string CycleCCapChange { get; set; } = "";
 

@@ -12,7 +12,9 @@ namespace Common
     /// written becomes an element named after it. Numbers are written in the invariant culture,
     /// enums by name, lists as one child element per item, and objects as nested elements. A
     /// property the file lacks keeps the value a new object gives it, and an element the object
-    /// has no property for is skipped, so files of older and newer versions still load.
+    /// has no property for is skipped, so files of older and newer versions still load. Public
+    /// instance fields (the PPM slots of TelletiaPrtSafe, which ProtoStep fills by ref) are
+    /// written and read the same way.
     /// </summary>
     public static class StepXml
     {
@@ -40,6 +42,22 @@ namespace Common
                     && p.GetGetMethod() != null && p.GetSetMethod() != null)
                     yield return p;
             }
+        }
+
+        static IEnumerable<FieldInfo> Fields(Type type)
+        {
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!f.IsInitOnly)
+                    yield return f;
+            }
+        }
+
+        static bool Skipped(Type pt)
+        {
+            if (pt.IsArray && pt.GetArrayRank() > 1)
+                return true;
+            return !IsScalar(pt) && ItemType(pt) == null && pt.GetConstructor(Type.EmptyTypes) == null;
         }
 
         static bool IsScalar(Type t)
@@ -119,6 +137,17 @@ namespace Common
                 WriteValue(child, v, pt);
                 element.Add(child);
             }
+            foreach (FieldInfo f in Fields(t))
+            {
+                if (Skipped(f.FieldType))
+                    continue;
+                object v = f.GetValue(value);
+                if (v == null)
+                    continue;
+                XElement child = new XElement(f.Name);
+                WriteValue(child, v, f.FieldType);
+                element.Add(child);
+            }
         }
 
         static object ReadValue(XElement element, Type t, object current)
@@ -156,6 +185,13 @@ namespace Common
                 if (!IsScalar(pt) && ItemType(pt) == null && pt.GetConstructor(Type.EmptyTypes) == null)
                     continue;
                 p.SetValue(obj, ReadValue(child, pt, null), null);
+            }
+            foreach (FieldInfo f in Fields(t))
+            {
+                XElement child = element.Element(f.Name);
+                if (child == null || Skipped(f.FieldType))
+                    continue;
+                f.SetValue(obj, ReadValue(child, f.FieldType, null));
             }
             return obj;
         }

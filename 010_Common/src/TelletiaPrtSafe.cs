@@ -24,59 +24,59 @@ namespace Common
 
         public string fireTempL2 { get; set; } = "";
 
-        public SecondGroupFP1 FP1 { get; set; } = new SecondGroupFP1();
+        public SecondGroupFP1 FP1 = new SecondGroupFP1();
 
-        public SecondGroupFP1 FP2 { get; set; } = new SecondGroupFP1();
+        public SecondGroupFP1 FP2 = new SecondGroupFP1();
 
-        public SecondGroupFP3 FP3 { get; set; } = new SecondGroupFP3();
+        public SecondGroupFP3 FP3 = new SecondGroupFP3();
 
-        public SecondGroupFP4 FP4 { get; set; } = new SecondGroupFP4();
+        public SecondGroupFP4 FP4 = new SecondGroupFP4();
 
-        public SecondGroupFP4 FP5 { get; set; } = new SecondGroupFP4();
+        public SecondGroupFP4 FP5 = new SecondGroupFP4();
 
         public string FreeTempDrop { get; set; } = "";
 
         public string FreeTempRise { get; set; } = "";
 
-        public SecondGroupFT1 FTD1 { get; set; } = new SecondGroupFT1();
+        public SecondGroupFT1 FTD1 = new SecondGroupFT1();
 
-        public SecondGroupFT1 FTD2 { get; set; } = new SecondGroupFT1();
+        public SecondGroupFT1 FTD2 = new SecondGroupFT1();
 
-        public SecondGroupFT3 FTD3 { get; set; } = new SecondGroupFT3();
+        public SecondGroupFT3 FTD3 = new SecondGroupFT3();
 
-        public SecondGroupFT4 FTD4 { get; set; } = new SecondGroupFT4();
+        public SecondGroupFT4 FTD4 = new SecondGroupFT4();
 
-        public SecondGroupFT4 FTD5 { get; set; } = new SecondGroupFT4();
+        public SecondGroupFT4 FTD5 = new SecondGroupFT4();
 
-        public string FTL1 { get; set; } = "";
+        public SecondGroupFT1 FTL1 = new SecondGroupFT1();
 
-        public string FTL2 { get; set; } = "";
+        public SecondGroupFT1 FTL2 = new SecondGroupFT1();
 
-        public string FTL3 { get; set; } = "";
+        public SecondGroupFT3 FTL3 = new SecondGroupFT3();
 
-        public string FTL4 { get; set; } = "";
+        public SecondGroupFT4 FTL4 = new SecondGroupFT4();
 
-        public string FTL5 { get; set; } = "";
+        public SecondGroupFT4 FTL5 = new SecondGroupFT4();
 
-        public string FTR1 { get; set; } = "";
+        public SecondGroupFT1 FTR1 = new SecondGroupFT1();
 
-        public string FTR2 { get; set; } = "";
+        public SecondGroupFT1 FTR2 = new SecondGroupFT1();
 
-        public string FTR3 { get; set; } = "";
+        public SecondGroupFT3 FTR3 = new SecondGroupFT3();
 
-        public string FTR4 { get; set; } = "";
+        public SecondGroupFT4 FTR4 = new SecondGroupFT4();
 
-        public string FTR5 { get; set; } = "";
+        public SecondGroupFT4 FTR5 = new SecondGroupFT4();
 
-        public string FTU1 { get; set; } = "";
+        public SecondGroupFT1 FTU1 = new SecondGroupFT1();
 
-        public string FTU2 { get; set; } = "";
+        public SecondGroupFT1 FTU2 = new SecondGroupFT1();
 
-        public string FTU3 { get; set; } = "";
+        public SecondGroupFT3 FTU3 = new SecondGroupFT3();
 
-        public string FTU4 { get; set; } = "";
+        public SecondGroupFT4 FTU4 = new SecondGroupFT4();
 
-        public string FTU5 { get; set; } = "";
+        public SecondGroupFT4 FTU5 = new SecondGroupFT4();
 
         public List<ConditionStep> ListN2Group { get; set; } = new List<ConditionStep>();
 

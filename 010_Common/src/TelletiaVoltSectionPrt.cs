@@ -16,7 +16,7 @@ namespace Common
 
         public double Upper { get; set; }
 
-        public string Value { get; set; } = "";
+        public double Value { get; set; }
 
         public enum CompareType
         {

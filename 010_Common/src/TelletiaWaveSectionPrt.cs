@@ -12,10 +12,10 @@ namespace Common
 
         public double Low { get; set; }
 
-        public uint TimeInterval { get; set; }
+        public string TimeInterval { get; set; } = "";
 
         public double Upper { get; set; }
 
-        public string Value { get; set; } = "";
+        public double Value { get; set; }
     }
 }

@@ -11,42 +11,8 @@ namespace BTSCS
     {
         public const ushort CMD = 0xBD;
 
-        /// <summary>
-        /// A channel of the start: unit and channel.
-        /// </summary>
-        public class StartChl
-        {
-            private byte _btUnitID;
-            public byte btUnitID
-            {
-                get { return _btUnitID; }
-                set { _btUnitID = value; }
-            }
-
-            private uint _nChlID;
-            public uint nChlID
-            {
-                get { return _nChlID; }
-                set { _nChlID = value; }
-            }
-
-            public void Encode(List<byte> data)
-            {
-                EncodeValue(data, _btUnitID);
-                EncodeValue(data, _nChlID, false);
-            }
-
-            public int Decode(byte[] data, int iStart)
-            {
-                int iPos = iStart;
-                iPos += DecodeValue(data, iPos, ref _btUnitID);
-                iPos += DecodeValue(data, iPos, ref _nChlID, false);
-                return iPos - iStart;
-            }
-        }
-
-        private List<StartChl> _listStartChl = new List<StartChl>();
-        public List<StartChl> ListStartChl
+        private List<PacketSendStep80.StartChl> _listStartChl = new List<PacketSendStep80.StartChl>();
+        public List<PacketSendStep80.StartChl> ListStartChl
         {
             get { return _listStartChl; }
             set { _listStartChl = value; }
@@ -135,7 +101,7 @@ namespace BTSCS
             _listStartChl.Clear();
             for (int i = 0; i < nListstartchlCount; i++)
             {
-                StartChl item = new StartChl();
+                PacketSendStep80.StartChl item = new PacketSendStep80.StartChl();
                 iPos += item.Decode(data, iPos);
                 _listStartChl.Add(item);
             }

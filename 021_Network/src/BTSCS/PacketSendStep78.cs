@@ -49,6 +49,26 @@ namespace BTSCS
         }
 
         /// <summary>
+        /// This block's number, from 1.
+        /// </summary>
+        private ushort _index;
+        public ushort Index
+        {
+            get { return _index; }
+            set { _index = value; }
+        }
+
+        /// <summary>
+        /// Bytes of encoded steps in all blocks together.
+        /// </summary>
+        private uint _stepFileLen;
+        public uint StepFileLen
+        {
+            get { return _stepFileLen; }
+            set { _stepFileLen = value; }
+        }
+
+        /// <summary>
         /// The encoded steps of this block.
         /// </summary>
         private List<byte> _listStepData = new List<byte>();
@@ -71,6 +91,8 @@ namespace BTSCS
             EncodeValue(data, _stepCount, false);
             EncodeValue(data, _currStepCount, false);
             EncodeValue(data, _endFlag);
+            EncodeValue(data, _index, false);
+            EncodeValue(data, _stepFileLen, false);
             EncodeValue(data, (ushort)_listStepData.Count, false);
             foreach (var item in _listStepData)
             {
@@ -88,6 +110,8 @@ namespace BTSCS
             iPos += DecodeValue(data, iPos, ref _stepCount, false);
             iPos += DecodeValue(data, iPos, ref _currStepCount, false);
             iPos += DecodeValue(data, iPos, ref _endFlag);
+            iPos += DecodeValue(data, iPos, ref _index, false);
+            iPos += DecodeValue(data, iPos, ref _stepFileLen, false);
             ushort nListstepdataCount = 0;
             iPos += DecodeValue(data, iPos, ref nListstepdataCount, false);
             _listStepData.Clear();

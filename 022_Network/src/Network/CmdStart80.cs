@@ -168,7 +168,7 @@ namespace Network
             string strErr = string.Empty;
             // A null result means compilation failed, and strErr holds the reason, which is passed
             // on through ErrCode.
-            byte[] condBuf = ExpressionFile.Complit(cnd.Expression, out strErr);            
+            byte[] condBuf = ExpressionFile.Complit(cnd.Expression, ref strErr);            
             if (condBuf == null)
             {
                 ErrCode = strErr;

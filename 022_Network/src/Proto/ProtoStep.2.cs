@@ -159,7 +159,7 @@ namespace Proto
         /// </summary>
         private static void ToProtoFreeVoltPrt(StepItem stepItem, TProtoStepProtect.Builder build)
         {
-            Step stepParam = stepItem.Telletia;
+            StepTelletiaPrtItem stepParam = stepItem.Telletia;
             TelletiaPrtSafe telletiaPrtSafe = stepItem.Telletia.Safe;
             if (!string.IsNullOrWhiteSpace(telletiaPrtSafe.FreeTempRise))
             {
@@ -220,8 +220,8 @@ namespace Proto
                 // through the PrtVoltH unit. The field names alone do not show which unit each
                 // value uses.
                 loopResi.LoopResi = (float)SystemUnit.ToDisplayValue(double.Parse(prt.CycleIR), UnitIndex.Resi);
-                loopResi.LoopResiDetalVol = (float)SystemUnit.ToDisplayValue(double.Parse(prt.CycleIRDiffVolt), UnitIndex.PrtVoltH);
-                loopResi.LoopResiDiffVol = (float)SystemUnit.ToDisplayValue(double.Parse(prt.CycleIRMainAuxDiffVolt), UnitIndex.PrtVoltH);
+                loopResi.LoopResiDetalVol = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(double.Parse(prt.CycleIRDiffVolt), UnitIndex.PrtVoltH)).Build();
+                loopResi.LoopResiDiffVol = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(double.Parse(prt.CycleIRMainAuxDiffVolt), UnitIndex.PrtVoltH)).Build();
                 build.LoopResi = loopResi.Build();
             }
 

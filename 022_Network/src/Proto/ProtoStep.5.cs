@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Common;
+using StepType = Common.StepType;
 using BTSPLUS;
 using Google.ProtocolBuffers;
 namespace Proto
@@ -36,7 +37,7 @@ namespace Proto
                 conditionItem.Func = (uint)cnd.Function;
                 conditionItem.ArrayType = (uint)cnd.ArrayType;
                 conditionItem.ArrayNum = (uint)cnd.ArrayCount;
-                conditionItem.OperatorCondition = cnd.CompareType;
+                conditionItem.OperatorCondition = (TCndOperator)cnd.CompareType;
                 conditionItem.JumpStepNo = (uint)cnd.JumpLine;
                 conditionItem.GlobalType = (uint)cnd.GlobleType;
                 conditionItem.GlobalUserID = (uint)cnd.GlobleVarUserID;

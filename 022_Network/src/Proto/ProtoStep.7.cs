@@ -81,8 +81,8 @@ namespace Proto
             if (pro.HasLoopResi)
             {
                 prt.CycleIR = SystemUnit.ToBaseValueStr(pro.LoopResi.LoopResi.ToString(), Unit.UnitIndex.ResiResult);
-                prt.CycleIRDiffVolt = SystemUnit.ToBaseValueStr(pro.LoopResi.LoopResiDetalVol.ToString(),Unit.UnitIndex.Volt);
-                prt.CycleIRMainAuxDiffVolt = SystemUnit.ToBaseValueStr(pro.LoopResi.LoopResiDiffVol.ToString(), Unit.UnitIndex.Volt);
+                prt.CycleIRDiffVolt = SystemUnit.ToBaseValueStr(pro.LoopResi.LoopResiDetalVol.Value.ToString(),Unit.UnitIndex.Volt);
+                prt.CycleIRMainAuxDiffVolt = SystemUnit.ToBaseValueStr(pro.LoopResi.LoopResiDiffVol.Value.ToString(), Unit.UnitIndex.Volt);
             }
         }
 

@@ -1,5 +1,6 @@
 using BTSPLUS;
 using Common;
+using StepType = Common.StepType;
 
 namespace Proto {
     public partial class ProtoStep {
@@ -265,7 +266,7 @@ namespace Proto {
                 // An explicit narrowing cast keeps only the low bits in the default unchecked
                 // context, so an ArrayNum of 300 becomes 44.
                 conditionStep.ArrayCount = (byte)tprotoStepCondition.ArrayNum;
-                conditionStep.CompareType = tprotoStepCondition.OperatorCondition;
+                conditionStep.CompareType = (CompareBase.compareType)tprotoStepCondition.OperatorCondition;
                 conditionStep.JumpLine = (ConditionStep.jumpType)tprotoStepCondition.JumpStepNo;
                 conditionStep.GlobleType = (ConditionStep.SetType)tprotoStepCondition.GlobalType;
                 conditionStep.GlobleVarUserID = (Expression.ValueType)tprotoStepCondition.GlobalUserID;
