@@ -5,9 +5,10 @@ using Network;
 namespace BTSCS
 {
     /// <summary>
-    /// One block of a start's steps for the channels listed (80) (reply 0x80AB).
+    /// One block of a start's steps for the channels listed (80) (reply 0x80AB): the 78 block
+    /// (CmdStart80 numbers the blocks as PacketSendStep78), its channel a list of start channels.
     /// </summary>
-    public class PacketSendStep80 : PacketSendEx
+    public class PacketSendStep80 : PacketSendStep78
     {
         public const ushort CMD = 0xAB;
 
@@ -52,46 +53,6 @@ namespace BTSCS
             set { _listStartChl = value; }
         }
 
-        /// <summary>
-        /// Steps in the whole recipe.
-        /// </summary>
-        private ushort _stepCount;
-        public ushort StepCount
-        {
-            get { return _stepCount; }
-            set { _stepCount = value; }
-        }
-
-        /// <summary>
-        /// Steps in this block.
-        /// </summary>
-        private ushort _currStepCount;
-        public ushort CurrStepCount
-        {
-            get { return _currStepCount; }
-            set { _currStepCount = value; }
-        }
-
-        /// <summary>
-        /// 1 more blocks follow, 2 the last block.
-        /// </summary>
-        private byte _endFlag;
-        public byte EndFlag
-        {
-            get { return _endFlag; }
-            set { _endFlag = value; }
-        }
-
-        /// <summary>
-        /// The encoded steps of this block.
-        /// </summary>
-        private List<byte> _listStepData = new List<byte>();
-        public List<byte> ListStepData
-        {
-            get { return _listStepData; }
-            set { _listStepData = value; }
-        }
-
         public PacketSendStep80()
         {
             _cmdEx = CMD;
@@ -106,11 +67,13 @@ namespace BTSCS
             {
                 item.Encode(data);
             }
-            EncodeValue(data, _stepCount, false);
-            EncodeValue(data, _currStepCount, false);
-            EncodeValue(data, _endFlag);
-            EncodeValue(data, (ushort)_listStepData.Count, false);
-            foreach (var item in _listStepData)
+            EncodeValue(data, StepCount, false);
+            EncodeValue(data, CurrStepCount, false);
+            EncodeValue(data, EndFlag);
+            EncodeValue(data, Index, false);
+            EncodeValue(data, StepFileLen, false);
+            EncodeValue(data, (ushort)ListStepData.Count, false);
+            foreach (var item in ListStepData)
             {
                 EncodeValue(data, item);
             }
@@ -131,17 +94,29 @@ namespace BTSCS
                 iPos += item.Decode(data, iPos);
                 _listStartChl.Add(item);
             }
-            iPos += DecodeValue(data, iPos, ref _stepCount, false);
-            iPos += DecodeValue(data, iPos, ref _currStepCount, false);
-            iPos += DecodeValue(data, iPos, ref _endFlag);
+            ushort stepCount = 0;
+            ushort currStepCount = 0;
+            byte endFlag = 0;
+            ushort index = 0;
+            uint stepFileLen = 0;
+            iPos += DecodeValue(data, iPos, ref stepCount, false);
+            iPos += DecodeValue(data, iPos, ref currStepCount, false);
+            iPos += DecodeValue(data, iPos, ref endFlag);
+            iPos += DecodeValue(data, iPos, ref index, false);
+            iPos += DecodeValue(data, iPos, ref stepFileLen, false);
+            StepCount = stepCount;
+            CurrStepCount = currStepCount;
+            EndFlag = endFlag;
+            Index = index;
+            StepFileLen = stepFileLen;
             ushort nListstepdataCount = 0;
             iPos += DecodeValue(data, iPos, ref nListstepdataCount, false);
-            _listStepData.Clear();
+            ListStepData.Clear();
             for (int i = 0; i < nListstepdataCount; i++)
             {
                 byte item = 0;
                 iPos += DecodeValue(data, iPos, ref item);
-                _listStepData.Add(item);
+                ListStepData.Add(item);
             }
             int iRet = DecodeTail(data, iPos);
             if (iRet < 0) return iRet;
