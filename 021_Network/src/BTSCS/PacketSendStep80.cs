@@ -10,7 +10,7 @@ namespace BTSCS
     /// </summary>
     public class PacketSendStep80 : PacketSendStep78
     {
-        public const ushort CMD = 0xAB;
+        public new const ushort CMD = 0xAB;
 
         /// <summary>
         /// A channel of the start: unit and channel.
