@@ -29,9 +29,12 @@ namespace Common
                 && double.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out value);
         }
 
-        static string ValueText(double value)
+        /// <summary>
+        /// A value as the step keeps it: the shortest text that gives the float back.
+        /// </summary>
+        static string ValueText(float value)
         {
-            return value.ToString(CultureInfo.InvariantCulture);
+            return value.ToString("R", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -147,7 +150,7 @@ namespace Common
                 float f = EncodeDecodeBase.DecodeFloat(data, ref index, false);
                 if ((mask & (1u << i)) != 0)
                 {
-                    SetStepValue(v, ValueText(Step.IsCurrValue(v) ? f * curScale : f));
+                    SetStepValue(v, ValueText(Step.IsCurrValue(v) ? (float)(f * curScale) : f));
                 }
             }
             int count = 0;
