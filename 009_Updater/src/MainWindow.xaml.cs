@@ -4,10 +4,8 @@ using System.Windows.Controls;
 using Newtonsoft.Json;
 using WpfControl.Controls;
 using Updater.Models;
-using static Updater.Helpers.HttpHelpers;
 using Updater.Helpers;
 using Updater;
-using BTSZipSharp;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Windows.Controls.Primitives;
 

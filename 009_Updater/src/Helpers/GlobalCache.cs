@@ -69,10 +69,10 @@ namespace Updater.Helpers
         /// <summary>
         /// 服务名称
         /// </summary>
-        public static string BRIRIBEXSvrName { get; set; }
+        public static string BTSSvrName { get; set; }
         /// <summary>
         /// 服务信息
         /// </summary>
-        public static BRIRIBEXServerModel BRIRIBEXServerInfo { get; set; }
+        public static BTSServerModel BTSServerInfo { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Updater.Models
     /// <summary>
     /// 服务实体
     /// </summary>
-    public class BRIRIBEXServerModel
+    public class BTSServerModel
     {
         /// <summary>
         /// 服务名称
