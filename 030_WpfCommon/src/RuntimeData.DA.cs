@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows;
 using Common;
 
@@ -31,5 +32,16 @@ namespace WpfCommon
         /// Called with the units as they were before the change.
         /// </summary>
         public static Action<SystemUnit> SysUnitChangedEvent;
+
+        /// <summary>
+        /// The curves the curve-compare view draws (read from its settings at start, replaced when
+        /// the client sends new ones).
+        /// </summary>
+        public static List<CurveParam> CompareCurveList = new List<CurveParam>();
+
+        /// <summary>
+        /// The curves a data file's chart draws.
+        /// </summary>
+        public static List<CurveParam> DACurveList = new List<CurveParam>();
     }
 }

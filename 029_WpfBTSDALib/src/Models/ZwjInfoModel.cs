@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
 using Common.Resource;
-using WpfCommon.DataHelpers;
 using WpfCommon.Helpers;
 using Bitmap = System.Drawing.Bitmap;
 
