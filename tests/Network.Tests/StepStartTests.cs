@@ -30,6 +30,12 @@ namespace Network.Tests
             public List<PacketSendZwjFile> CndFiles { get { return _listCndFile; } }
         }
 
+        private class Start85 : CmdStart85
+        {
+            public Start85() : base(null) { }
+            public List<PacketPlus> StepPackets { get { return _listStepCmd; } }
+        }
+
         private static Common.Step MakeStep(int count)
         {
             Common.Step step = new Common.Step();
@@ -91,6 +97,38 @@ namespace Network.Tests
                 Assert.Equal("", back.Limit.cutoffCurr);
             }
             Assert.Equal(data.Count, index);
+        }
+
+        [Fact]
+        public void PlusStartCarriesTheStepFileAsItsStepMessage()
+        {
+            Common.Step step = MakeStep(3);
+            step.StartStepID = 2;
+            Start85 cmd = new Start85();
+            cmd.DevType = 30;
+            cmd.DevID = 1;
+            cmd.Step = step;
+            cmd.SetCmds();
+
+            PacketPlus packet = cmd.StepPackets.Single();
+            List<byte> wire = new List<byte>();
+            packet.Encode(wire);
+            PacketPlus received = new PacketPlus(0);
+            received.ParseProto += TPacketStepData.ParseFrom;
+            Assert.Equal(wire.Count, received.Decode(wire.ToArray()));
+            Assert.Equal(516, Packet.GetCmdPlusExFromData(wire.ToArray()));
+
+            TPacketStepData data = (TPacketStepData)received.Proto;
+            Assert.Equal(2u, data.StartStepID);
+            Assert.Equal(3, data.StepInfoCount);
+            for (int i = 0; i < 3; i++)
+            {
+                StepItem back = new StepItem();
+                ProtoStep.StepItemFromProto(data.StepInfoList[i], back, 0);
+                Assert.Equal((uint)(i + 1), data.StepInfoList[i].StepID);
+                Assert.Equal(1000 + i, double.Parse(back.Limit.limitCurr), 3);
+                Assert.Equal(4200, double.Parse(back.Limit.cutoffVolt), 3);
+            }
         }
 
         [Fact]
