@@ -292,5 +292,21 @@ namespace Network.Tests
             Assert.Equal(5u, back.FTL1.Time);
             Assert.Equal(120, back.FP4.Press);
         }
+
+        [Fact]
+        public void GlobalProtectionSendsOnlyTheLimitsGiven()
+        {
+            SysGlobalPrt prt = new SysGlobalPrt();
+            prt.FixErrVoltH = "4500";
+            prt.ZeroRecord = 7;
+            List<byte> data = new List<byte>();
+            prt.Encode(data, null);
+
+            Assert.Equal(4 + 10 * 4 + 4, data.Count);
+            Assert.Equal(1u << 2, BitConverter.ToUInt32(data.ToArray(), 0));
+            Assert.Equal(0f, BitConverter.ToSingle(data.ToArray(), 4));
+            Assert.NotEqual(0f, BitConverter.ToSingle(data.ToArray(), 4 + 2 * 4));
+            Assert.Equal(7u, BitConverter.ToUInt32(data.ToArray(), 44));
+        }
     }
 }
