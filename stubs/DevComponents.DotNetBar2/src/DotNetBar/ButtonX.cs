@@ -14,10 +14,29 @@ namespace DevComponents.DotNetBar
         private readonly ContextMenuStrip _menu = new ContextMenuStrip();
         private string _tooltip = "";
         private int _lastMouseX = -1;
+        private bool _expanded;
 
         public ButtonX()
         {
             SubItems = new SubItemsCollection(() => { });
+            _menu.Closed += (s, e) => Expanded = false;
+        }
+
+        /// <summary>
+        /// True while the button's sub-item menu is open; setting it repaints the button.
+        /// </summary>
+        public bool Expanded
+        {
+            get { return _expanded; }
+            set
+            {
+                if (_expanded == value)
+                {
+                    return;
+                }
+                _expanded = value;
+                Invalidate();
+            }
         }
 
         public SubItemsCollection SubItems { get; }
@@ -53,6 +72,7 @@ namespace DevComponents.DotNetBar
             if (expand)
             {
                 ItemView.FillMenu(_menu.Items, SubItems, this);
+                Expanded = true;
                 _menu.Show(this, new Point(0, Height));
                 return;
             }
