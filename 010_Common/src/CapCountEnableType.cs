@@ -1,40 +1,30 @@
 using System;
 using System.Collections.Generic;
-using Common.Resource;
 
 namespace Common
 {
     /// <summary>
-    /// The enable type of a step's capacity-count statistics (a protection cell's value; sent to the device as
-    /// its number). No type at all is a null reference, not a member of Type.
+    /// Whether a step's capacity capacity is counted (capacity count statistics). A step without one
+    /// (null) leaves the device's own choice; the number is what the protocol sends.
     /// </summary>
     public class CapCountEnableType
     {
         public enum Type
         {
-            Close = 0,
-            Open = 1,
+            Disable = 0,
+            Enable = 1,
         }
+
+        /// <summary>
+        /// Every type, in the order of their numbers (the editor's list relies on it).
+        /// </summary>
+        public static readonly List<Type> AllType = new List<Type> { Type.Disable, Type.Enable };
 
         public Type T { get; set; }
 
-        /// <summary>
-        /// Every type, in the order of their values from 0 (the pick window relies on it).
-        /// </summary>
-        public static List<Type> AllType
-        {
-            get { return new List<Type>((Type[])Enum.GetValues(typeof(Type))); }
-        }
-
         public static string Text(Type t)
         {
-            switch (t)
-            {
-                case Type.Open:
-                    return Resource.Resource.Open;
-                default:
-                    return Resource.Resource.close;
-            }
+            return t == Type.Enable ? Resource.Resource.yes : Resource.Resource.no;
         }
 
         public override string ToString()
