@@ -216,6 +216,7 @@ namespace Steps
             // 
             // BmsCommTimeWnd
             // 
+            this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -1,0 +1,154 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Common;
+using Steps;
+using Xunit;
+
+namespace Steps.Tests
+{
+    /// <summary>
+    /// The step editor's setting windows, driven the way the step lists drive them: the cell's value
+    /// goes in, the window is shown, OK is pressed and the value comes back.
+    /// </summary>
+    public class StepWindowTests
+    {
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static void PressOK(Form form)
+        {
+            ((IButtonControl)form.AcceptButton).PerformClick();
+        }
+
+        [Fact]
+        public void WaterCoolerWindowReturnsTheEditedTemperatureAndFlow()
+        {
+            using (WaterCoolerWnd wnd = new WaterCoolerWnd())
+            {
+                wnd.Temp = "25";
+                wnd.Flow = "1.5";
+                wnd.Show();
+                Assert.Equal("25", Find<TextBox>(wnd, "txtTemp").Text);
+                Find<TextBox>(wnd, "txtTemp").Text = "30.5";
+                PressOK(wnd);
+
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal("30.5", wnd.Temp);
+                Assert.Equal("1.5", wnd.Flow);
+            }
+        }
+
+        [Fact]
+        public void BmsCommTimeWindowKeepsEachBusAndDropsEmptyRows()
+        {
+            BmsCommTimeParam param = new BmsCommTimeParam();
+            param.ListBusCommTime.Add(new BmsCommTimeParam.BusCommTime { BusIndex = 1, SingleTimeOut = 200, TimeOutNum = 3, Rs485ReadNum = 2 });
+            using (BmsCommTimeWnd wnd = new BmsCommTimeWnd())
+            {
+                wnd.BmsCommTime = param.Clone();
+                wnd.Show();
+                DataGridView grid = Find<DataGridView>(wnd, "dataGridViewCommTime");
+                grid.Rows.Add("2", "500", "1", "0");
+                grid.Rows.Add("", "", "", "");
+                PressOK(wnd);
+
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal("1:200/3/2;2:500/1/0", wnd.BmsCommTime.ToString());
+            }
+        }
+
+        [Fact]
+        public void BmsPrtSetWindowSetsTheBitOfEachChosenBus()
+        {
+            List<Common.GARRAVEX> buses = new List<Common.GARRAVEX>
+            {
+                new Common.GARRAVEX { GARRAVEXFilePath = "/tmp/pack.dbc" },
+                new Common.GARRAVEX { GARRAVEXFilePath = "/tmp/rs485.xml", sendType = Common.GARRAVEX.Type.rs485 },
+            };
+            BmsPrtSetValue prtSet = new BmsPrtSetValue();
+            prtSet.ListPrtSet.Add("rs485.xml");
+            using (BmsPrtSetWnd wnd = new BmsPrtSetWnd())
+            {
+                wnd.ListGarravex = buses;
+                wnd.Smbus = new SMBUS { Path = "/tmp/chip.smbus" };
+                wnd.BmsPrtSet = prtSet.Clone();
+                wnd.Show();
+                CheckedListBox list = Find<CheckedListBox>(wnd, "checkedListBoxBus");
+                Assert.Equal(new object[] { "pack.dbc", "rs485.xml", "chip.smbus" }, new List<object>(System.Linq.Enumerable.Cast<object>(list.Items)).ToArray());
+                Assert.Equal(new[] { 1 }, new List<int>(System.Linq.Enumerable.Cast<int>(list.CheckedIndices)).ToArray());
+                list.SetItemChecked(2, true);
+                Find<Button>(wnd, "btnOK").PerformClick();
+
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal((1u << 1) | (1u << 2), wnd.BmsPrtSet.ParaValue);
+                Assert.Equal(new[] { "rs485.xml", "chip.smbus" }, wnd.BmsPrtSet.ListPrtSet.ToArray());
+            }
+        }
+
+        [Fact]
+        public void CreateBarcodeReturnsTheStartBarcodeAndRows()
+        {
+            using (CreateBarcode wnd = new CreateBarcode())
+            {
+                wnd.EndIndex = 8;
+                wnd.Show();
+                Find<TextBox>(wnd, "txtStartBarcode").Text = "ABC0012";
+                Find<NumericUpDown>(wnd, "numericStart").Value = 3;
+                PressOK(wnd);
+
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal("ABC0012", wnd.StartBarcode);
+                Assert.Equal(3, wnd.StartIndex);
+                Assert.Equal(8, wnd.EndIndex);
+            }
+        }
+
+        [Fact]
+        public void CreateBarcodeRefusesABarcodeOfAnotherLengthThanConfigured()
+        {
+            Assert.Null(CreateBarcode.Check("ABC0012", 1, 4, 0));
+            Assert.Null(CreateBarcode.Check("ABC0012", 1, 4, 7));
+            Assert.NotNull(CreateBarcode.Check("ABC0012", 1, 4, 8));
+            Assert.NotNull(CreateBarcode.Check("  ", 1, 4, 0));
+            Assert.NotNull(CreateBarcode.Check("ABC0012", 5, 4, 0));
+        }
+
+        [Fact]
+        public void AtlPrtItemWritesBackOnlyTheSectionsItShows()
+        {
+            StepAtlPrt prt = new StepAtlPrt();
+            prt.Atl.CCChg.P2Press = "1.5";
+            prt.Atl.Safe.fireTempH = "60";
+            using (AtlPrtItem wnd = new AtlPrtItem(StepType.type.CCChg, true, true))
+            {
+                wnd.Init(SystemSet.StartMode.Formation, false);
+                Assert.True(wnd.SetPrt(prt));
+                StepAtlPrt back = new StepAtlPrt();
+                Assert.True(wnd.GetPrt(back));
+
+                Assert.Equal("1.5", back.Atl.CCChg.P2Press);
+                Assert.Equal("", back.Atl.Safe.fireTempH);
+            }
+        }
+
+        [Fact]
+        public void AtlPrtItemFindsAValueThatIsNotANumber()
+        {
+            AtlPrtCCChg section = new AtlPrtCCChg { P2Press = "1.5", T4Temp = "4x" };
+            Assert.Equal("T4Temp", AtlPrtItem.FindBadValue(section));
+            section.T4Temp = "";
+            Assert.Null(AtlPrtItem.FindBadValue(section));
+        }
+
+        [Fact]
+        public void RegeditWindowStoresNoCodeRegeditRejects()
+        {
+            string before = RegeditWnd.LoadRegedit().RegeditCode;
+            Assert.False(RegeditWnd.SaveRegedit("G0000000000" + "20240101" + "1E0C0001FF"));
+            Assert.False(RegeditWnd.SaveRegedit(""));
+            Assert.Equal(before, RegeditWnd.LoadRegedit().RegeditCode);
+        }
+    }
+}
