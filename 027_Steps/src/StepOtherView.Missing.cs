@@ -382,5 +382,87 @@ namespace Steps
         }
 
         #endregion
+            #region 高级保护页与阶段提示值
+
+        /// <summary>
+        /// The high protection tab and its panel: the designer builds them as tabItemTelletiaPrt and
+        /// panelTelletiaPrt ("高级保护"), the code names them after the ATL protection they hold.
+        /// </summary>
+        private SuperTabItem tabItemAtlPrt
+        {
+            get { return tabItemTelletiaPrt; }
+        }
+
+        private PanelEx panelAtlPrt
+        {
+            get { return panelTelletiaPrt; }
+        }
+
+        /// <summary>
+        /// The step-value kinds this grid handles (the types its value cell, header and double-click
+        /// code name), in the order offered.
+        /// </summary>
+        private static readonly SysStepLimit.type[] StepValueTypes = new SysStepLimit.type[]
+        {
+            SysStepLimit.type.bat_capa, SysStepLimit.type.soc_grant, SysStepLimit.type.expression,
+            SysStepLimit.type.cond_expression, SysStepLimit.type.water_cooler, SysStepLimit.type.bms_limit,
+            SysStepLimit.type.bms_prt, SysStepLimit.type.bms_comm_time,
+        };
+
+        /// <summary>
+        /// Offers the step-value kinds, as the protection grid offers its kinds: not the ones the
+        /// system setting hides, and only those visible for this step type and device.
+        /// </summary>
+        private void InitStepValueCombBox()
+        {
+            colStepValueType.Items.Clear();
+            foreach (SysStepLimit.type value in StepValueTypes)
+            {
+                if (_sysConfig.sysSet.ListSysStepLimit.Contains(value))
+                {
+                    continue;
+                }
+                if (SysStepLimit.IsVisableInStep(value, _stepType, _devType))
+                {
+                    colStepValueType.Items.Add(SysStepLimit.Text(value));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the step-value grid from the step's values: the window-edited kinds show their object
+        /// (Value2), the others their text (Value); each row's value cell is then made read-only or
+        /// not as its kind says. In view-only mode the grid cannot be edited.
+        /// </summary>
+        private void InitStepValue()
+        {
+            foreach (StepValueParam param in _otherValue.ListStepValue)
+            {
+                string text = SysStepLimit.Text(param.Type);
+                if (!colStepValueType.Items.Contains(text))
+                {
+                    colStepValueType.Items.Add(text);
+                }
+                dataGridViewStepValue.Rows.Add();
+                // The added row sits just above the new-row placeholder.
+                DataGridViewRow row = dataGridViewStepValue.Rows[dataGridViewStepValue.RowCount - 2];
+                row.Cells[colStepValueType.Index].Value = text;
+                if (param.Value2 != null)
+                {
+                    row.Cells[colStepValue.Index].Value = param.Value2;
+                }
+                else
+                {
+                    row.Cells[colStepValue.Index].Value = param.Value;
+                }
+                OnCurrStepCellChanged(text, row.Index);
+            }
+            if (!_enableEdit)
+            {
+                dataGridViewStepValue.ReadOnly = true;
+            }
+        }
+
+        #endregion
     }
 }
