@@ -834,5 +834,18 @@ namespace Common
         {
             return GetCurrScale((float)range, devType);
         }
+
+        /// <summary>
+        /// The decimal places a value shown in unit u needs to keep the resolution of a base
+        /// value held in 1/baseScale of its base unit (GetRadio(V, 1000) is 3, GetRadio(mV, 1000)
+        /// is 0); never below 0.
+        /// </summary>
+        public static int GetRadio(UnitIndex u, double baseScale)
+        {
+            double scale = GetScale(u);
+            if (scale <= 0 || baseScale <= 0)
+                return 0;
+            return Math.Max(0, (int)Math.Ceiling(Math.Log10(baseScale / scale) - 1e-9));
+        }
     }
 }

@@ -47,6 +47,18 @@ namespace ValmeDex
         /// </summary>
         public event PointValueHandler PointValueEvent;
 
+        /// <summary>
+        /// Copies the chart to the clipboard as an image; isShowMessage tells the user when done.
+        /// </summary>
+        public void Copy(bool isShowMessage)
+        {
+            Copy();
+            if (isShowMessage)
+            {
+                System.Windows.Forms.MessageBox.Show("Image Copied to ClipBoard");
+            }
+        }
+
         private void DrawMarks(Graphics g)
         {
             foreach (double mark in _verticalMarks)

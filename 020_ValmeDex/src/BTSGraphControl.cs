@@ -214,7 +214,9 @@ namespace ValmeDex
             Arrow = 0,
             Drag,
             Zoom,
-            Flex
+            Flex,
+            Hand = Drag,
+            ZoomIn = Zoom
         }
         /// <summary>
         /// 图表交互方式控制器

@@ -24,6 +24,12 @@ namespace ValmeDex
             new ConditionalWeakTable<GraphPane, ZoomStateStack>();
         private static readonly ConditionalWeakTable<GraphPane, StrongBox<bool>> _titleInScale =
             new ConditionalWeakTable<GraphPane, StrongBox<bool>>();
+        private static readonly FieldInfo _scaleOwnerAxis =
+            typeof(ZedGraph.Scale).GetField("_ownerAxis", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly ConditionalWeakTable<Axis, StrongBox<string>> _axisNames =
+            new ConditionalWeakTable<Axis, StrongBox<string>>();
+        private static readonly ConditionalWeakTable<CurveList, StrongBox<int>> _selectCurveIndexes =
+            new ConditionalWeakTable<CurveList, StrongBox<int>>();
 
         /// <summary>
         /// What the control marks on a scale while the mouse is over its axis or stretches it.
@@ -35,6 +41,8 @@ namespace ValmeDex
             public bool IsFlexDragReverse;
             public bool IsDrawFlexLine;
             public Point FlexPoint;
+            public double UnitMag = 1;
+            public bool UnitMagFormat;
         }
 
         extension(Scale scale)
@@ -118,6 +126,46 @@ namespace ValmeDex
             public void BeginTransform()
             {
             }
+
+            /// <summary>
+            /// The factor the curves' values carry on this scale: the tick labels show each value
+            /// divided by it (and by the scale's power of ten, as ZedGraph does).
+            /// </summary>
+            public double UnitMag
+            {
+                get { return _scaleStates.GetOrCreateValue(scale).UnitMag; }
+                set
+                {
+                    ScaleState state = _scaleStates.GetOrCreateValue(scale);
+                    state.UnitMag = value;
+                    Axis axis = _scaleOwnerAxis == null ? null : _scaleOwnerAxis.GetValue(scale) as Axis;
+                    if (axis != null && !state.UnitMagFormat)
+                    {
+                        state.UnitMagFormat = true;
+                        axis.ScaleFormatEvent += new Axis.ScaleFormatHandler(FormatUnitMag);
+                    }
+                }
+            }
+
+            /// <summary>
+            /// The value at a pixel of the scale (ZedGraph's ReverseTransform; an ordinal scale's
+            /// pixels give the ordinal number either way).
+            /// </summary>
+            public double DeTransform(bool isOverrideOrdinal, float pixVal)
+            {
+                return scale.ReverseTransform(pixVal);
+            }
+        }
+
+        private static string FormatUnitMag(GraphPane pane, Axis axis, double val, int index)
+        {
+            Scale scale = axis.Scale;
+            double unitMag = scale.UnitMag;
+            if (unitMag == 1 || unitMag == 0 || scale.IsText || scale.IsDate)
+            {
+                return null;
+            }
+            return (val / unitMag / Math.Pow(10.0, scale.Mag)).ToString(scale.Format);
         }
 
         extension(Axis axis)
@@ -128,6 +176,15 @@ namespace ValmeDex
             public float _tmpSpace
             {
                 get { return (float)_axisTmpSpace.GetValue(axis); }
+            }
+
+            /// <summary>
+            /// The name the curves address the axis by ("X", "Y1", "Y2" ...).
+            /// </summary>
+            public string AxisName
+            {
+                get { return _axisNames.GetOrCreateValue(axis).Value; }
+                set { _axisNames.GetOrCreateValue(axis).Value = value; }
             }
 
             /// <summary>
@@ -274,6 +331,25 @@ namespace ValmeDex
             public bool FindNearestObject(PointF mousePt, Graphics g, ref object nearestObj, ref int index)
             {
                 return pane.FindNearestObject(mousePt, g, out nearestObj, out index);
+            }
+        }
+
+        extension(CurveList list)
+        {
+            /// <summary>
+            /// The curve the user picked (-1 for none); it is drawn in ZedGraph's selection style.
+            /// </summary>
+            public int SelectCurveIndex
+            {
+                get { return _selectCurveIndexes.GetValue(list, l => new StrongBox<int>(-1)).Value; }
+                set
+                {
+                    _selectCurveIndexes.GetValue(list, l => new StrongBox<int>(-1)).Value = value;
+                    for (int i = 0; i < list.Count; i++)
+                    {
+                        list[i].IsSelected = i == value;
+                    }
+                }
             }
         }
 

@@ -19,7 +19,7 @@ namespace BTSDALib
         private DataGridView _gridRecord;
         private DataGridView _gridStep;
         private DataGridView _gridCycle;
-        private DemoBase _curve;
+        private MultiYDemo _curve;
 
         /// <summary>
         /// The record table (rows read from the file as they are shown).
@@ -42,7 +42,7 @@ namespace BTSDALib
         /// <summary>
         /// The voltage and current curve over the test's time.
         /// </summary>
-        public DemoBase CurveChart
+        public MultiYDemo CurveChart
         {
             get { return _curve; }
         }
@@ -126,15 +126,13 @@ namespace BTSDALib
             _gridStep = NewGrid(Resource.stepIndex, Resource.cycleID, Resource.stepID, Resource.stepType, Resource.stepTime + "(s)",
                 "StartVolt(V)", Resource.endVolt + "(V)", "CCap(Ah)", "DCap(Ah)", "CEng(Wh)", "DEng(Wh)");
             _gridCycle = NewGrid(Resource.cycleID, "CCap(Ah)", "DCap(Ah)", Resource.chgDchgEff + "(%)", "CEng(Wh)", "DEng(Wh)");
-            _curve = new DemoBase(_filePathName, Path.GetFileName(_filePathName), DemoType.Line);
-            _curve.BTSGraphControl.Dock = DockStyle.Fill;
 
             _tabControl = new TabControl();
             _tabControl.Dock = DockStyle.Fill;
             _tabControl.TabPages.Add(NewPage(Resource.record, _gridRecord));
             _tabControl.TabPages.Add(NewPage(Resource.step, _gridStep));
             _tabControl.TabPages.Add(NewPage(Resource.Cycle, _gridCycle));
-            _tabControl.TabPages.Add(NewPage(Resource.curve, _curve.BTSGraphControl));
+            _tabControl.TabPages.Add(new TabPage(Resource.curve));
             this.Controls.Add(_tabControl);
         }
 
@@ -199,8 +197,8 @@ namespace BTSDALib
         }
 
         /// <summary>
-        /// Voltage (left axis) and current (right axis) over the test's total time in seconds,
-        /// the step times laid end to end.
+        /// Voltage (Y1) and current (Y2) over the test's total time in seconds, the step times
+        /// laid end to end, drawn by the multi-axis curve on the curve tab.
         /// </summary>
         private void FillCurve()
         {
@@ -231,44 +229,39 @@ namespace BTSDALib
                 volt.Add(_ndaFile.Volt(Unit.UnitIndex.V));
                 curr.Add(_ndaFile.Curr(Unit.UnitIndex.A));
             }
-            ZedGraph.GraphPane pane = _curve.GraphPane;
-            pane.XAxis.Title.Text = Resource.totalTime + "(s)";
-            pane.YAxis.Title.Text = Resource.Voltage + "(V)";
-            pane.Y2Axis.Title.Text = Resource.current + "(A)";
-            pane.Y2Axis.IsVisible = true;
-            ValmeDex.LineItem lineVolt = new ValmeDex.LineItem("Y1", Resource.Voltage, x, volt, Color.Red, false, true);
-            ValmeDex.LineItem lineCurr = new ValmeDex.LineItem("Y2", Resource.current, x, curr, Color.Blue, false, true);
-            lineCurr.IsY2Axis = true;
-            pane.CurveList.Add(lineVolt);
-            pane.CurveList.Add(lineCurr);
-            // The lines draw their points decimated to the current scales, so the scales are set
-            // from the data rather than found from the drawn points.
-            SetScale(pane.XAxis.Scale, x, 0);
-            SetScale(pane.YAxis.Scale, volt, 0.05);
-            SetScale(pane.Y2Axis.Scale, curr, 0.05);
-            _curve.BTSGraphControl.AxisChange();
+            _curve = new MultiYDemo(NewCurverItem(), x, new List<double>[] { volt, curr });
+            _curve.BTSGraphControl.Dock = DockStyle.Fill;
+            _tabControl.TabPages[3].Controls.Add(_curve.BTSGraphControl);
         }
-    
+
         /// <summary>
-        /// Scale from the values' least to greatest, widened by margin of the span on each side
-        /// (or by 1 when all values are equal).
+        /// The curve's axes: total time in s on X, voltage in V on Y1, current in A on Y2.
         /// </summary>
-        private static void SetScale(ZedGraph.Scale scale, List<double> values, double margin)
+        private static CurverItem NewCurverItem()
         {
-            if (values.Count <= 0)
-            {
-                return;
-            }
-            double min = double.MaxValue;
-            double max = double.MinValue;
-            foreach (double v in values)
-            {
-                min = Math.Min(min, v);
-                max = Math.Max(max, v);
-            }
-            double pad = max > min ? (max - min) * margin : 1;
-            scale.Min = min - pad;
-            scale.Max = max + pad;
+            CurverItem item = new CurverItem();
+            item.XType = Common.Nda.Curve.AxisType.TotalTime;
+            item.UnitIndex = Unit.UnitIndex.S;
+            item.BackColor = Color.White;
+            item.XVisable = true;
+            item.Y1Visable = true;
+            item.Y2Visable = true;
+            item.TitleVisable = true;
+            CurverLineItem lineVolt = new CurverLineItem();
+            lineVolt.YAxisType = "Y1";
+            lineVolt.ParamType = Common.Nda.Curve.AxisType.Volt;
+            lineVolt.UnitIndex = Unit.UnitIndex.V;
+            lineVolt.ForeColor = Color.Red;
+            lineVolt.IsShow = true;
+            CurverLineItem lineCurr = new CurverLineItem();
+            lineCurr.YAxisType = "Y2";
+            lineCurr.ParamType = Common.Nda.Curve.AxisType.Curr;
+            lineCurr.UnitIndex = Unit.UnitIndex.A;
+            lineCurr.ForeColor = Color.Blue;
+            lineCurr.IsShow = true;
+            item.YName.Add(lineVolt);
+            item.YName.Add(lineCurr);
+            return item;
         }
     }
 }
