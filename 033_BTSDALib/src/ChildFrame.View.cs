@@ -68,6 +68,7 @@ namespace BTSDALib
             FillStep();
             FillCycle();
             FillCurve();
+            FillAnalysis();
             return true;
         }
 
@@ -133,6 +134,7 @@ namespace BTSDALib
             _tabControl.TabPages.Add(NewPage(Resource.step, _gridStep));
             _tabControl.TabPages.Add(NewPage(Resource.Cycle, _gridCycle));
             _tabControl.TabPages.Add(new TabPage(Resource.curve));
+            InitAnalysisView();
             this.Controls.Add(_tabControl);
         }
 
