@@ -1,6 +1,4 @@
 using System;
-using Enum;
-using Other.StructConversion;
 using System.Collections.Generic;
 
 

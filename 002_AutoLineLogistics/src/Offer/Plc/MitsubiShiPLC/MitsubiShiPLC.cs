@@ -1,7 +1,6 @@
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.Resource;
-using Communal.Plc;
 
 namespace AutoLineLogistics.Offer.Plc.MitsubiShiPLC
 {
