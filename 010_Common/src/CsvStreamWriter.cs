@@ -105,5 +105,30 @@ namespace Common
             }
             return value;
         }
+
+        /// <summary>
+        /// Writes the table to the file given when it was made: false replaces the file, true adds
+        /// the table's lines at its end.
+        /// </summary>
+        public void Save(bool bAppend)
+        {
+            if (!bAppend || !File.Exists(_fileName))
+            {
+                Save(_fileName);
+                return;
+            }
+            string fileName = _fileName;
+            string tmp = Path.GetTempFileName();
+            try
+            {
+                Save(tmp);
+                File.AppendAllText(fileName, File.ReadAllText(tmp, Encoding.Default), Encoding.Default);
+            }
+            finally
+            {
+                File.Delete(tmp);
+                _fileName = fileName;
+            }
+        }
     }
 }

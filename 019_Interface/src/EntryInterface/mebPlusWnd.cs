@@ -7,9 +7,8 @@ using Common;
 using Common.AutoLinePlusConfig;
 using Common.IoDirFile;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.AutoLinePlusConfig.mebPlusEnum;
+using static Common.AutoLinePlusConfig.mebPlusEnum;
 using Common.Resource;
-using Common.Global;
 using CommonCtrl;
 
 namespace Interface.EntryInterface
