@@ -127,6 +127,12 @@ namespace Common.AutoLinePlusConfig
         public Dictionary<mebPlusEnum.BarCsv, int> DicContentInterval { get; set; } = new Dictionary<mebPlusEnum.BarCsv, int>();
         #endregion
 
+        #region exports
+        /// <summary>The custom exports made when a fixture's test ends.</summary>
+        [IniConventionalAttributes]
+        public List<CustomExportData> listCustomExportData { get; set; } = new List<CustomExportData>();
+        #endregion
+
         #region methods
         /// <summary>
         /// The channels of one fixture (nFixIndex from 0). When a device drives several fixtures the

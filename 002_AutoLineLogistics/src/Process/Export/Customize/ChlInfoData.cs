@@ -1,7 +1,6 @@
 using Common;
 using System.Collections.Generic;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.CloseLink;
 
 namespace AutoLineLogistics.Process.Export.Customize
 {

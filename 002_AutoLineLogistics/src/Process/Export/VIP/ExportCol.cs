@@ -2,10 +2,7 @@ using AutoLineLogistics.Offer;
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.Net.Protocol.BTS;
-using Common.Nda.Curve;
 using Common.Ndc;
-using static Common.AutoLinePlusConfig.ParameterConfigEntity;
 
 namespace AutoLineLogistics.Process.Export.VIP
 {
