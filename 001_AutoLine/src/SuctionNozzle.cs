@@ -3,7 +3,6 @@
  * 
  *****************************/
 
-using AutoLineInterface;
 using Interface;
 using Common;
 

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using Network;
-using AutoLineInterface;
 using Common;
 using Interface.LeakRate;
 

@@ -4,7 +4,6 @@ using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using Network;
-using AutoLineInterface;
 using Common;
 using Interface.LeakRate;
 
