@@ -1,0 +1,52 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Common.AutoLinePlusConfig;
+using Interface.EntryInterface;
+using Xunit;
+
+namespace AutoLine.Tests
+{
+    /// <summary>
+    /// The Plus line's manual barcode entry window (019 mebPlusWnd) opens on the line's settings.
+    /// </summary>
+    public class BarcodeEntryWndTests
+    {
+        [Fact]
+        public void EasyModeLaysTheChannelsOutInColumnPairsOfTheConfiguredRows()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            AutoLineConfigPlus cfg = new AutoLineConfigPlus();
+            cfg.IsFullMode = false;
+            cfg.meb_TotalNumberChannels = 25;
+            cfg.nEasyModeRows = 10;
+            cfg.meb_StoreDir = dir;
+            cfg.meb_StoreFileName = "bar";
+            try
+            {
+                using (mebPlusWnd wnd = new mebPlusWnd(cfg, 1, 1))
+                {
+                    wnd.Show();
+                    Application.DoEvents();
+                    DataGridView grid = (DataGridView)typeof(mebPlusWnd)
+                        .GetField("dataGridViewEasyMode", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(wnd);
+
+                    // 25 channels in 10 rows: two full columns and a part one, each an index and a
+                    // barcode column.
+                    Assert.Equal(6, grid.ColumnCount);
+                    Assert.Equal(10, grid.RowCount);
+                    Assert.True(Directory.Exists(dir));
+                    wnd.Close();
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+    }
+}
