@@ -46,6 +46,11 @@ namespace Ivi.Visa.Interop
             while (sb.Length < count)
             {
                 int b = _stream.ReadByte();
+                // A reply ended by CR LF read up to CR leaves its LF for the next read: skipped.
+                if (b == '\n' && sb.Length == 0 && _termChar != '\n')
+                {
+                    continue;
+                }
                 if (b < 0 || b == _termChar || b == '\n')
                 {
                     break;
