@@ -1,5 +1,4 @@
 using System;
-using BatMes.Service.Model;
 
 namespace WCFManager
 {
