@@ -198,5 +198,16 @@ namespace Common
         {
             return string.Format("{0}-{1}-{2}-{3}", DevType, DevID, UnitID, ChlID);
         }
+
+        /// <summary>
+        /// The CAN/RS485 packages (DBC) of the test running on the channel, decoded from the
+        /// server's database when the test changes; empty until then.
+        /// </summary>
+        public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
+
+        /// <summary>
+        /// The custom variable groups of the channel's test, decoded with ListGarravex.
+        /// </summary>
+        public Grouping CusVarGroup { get; set; } = new Grouping();
     }
 }

@@ -73,7 +73,7 @@ namespace Common
         /// </summary>
         public uint PrtCode { get; set; }
 
-        public int CurrStepRange { get; set; }
+        public float CurrStepRange { get; set; }
 
         public uint VoltRange { get; set; }
 

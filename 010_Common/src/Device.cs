@@ -7,7 +7,7 @@ namespace Common
     /// A device (cabinet) on a server: its type and number, what it reports about itself, its
     /// lower machines (Xwj), and the status of the PLC that serves it.
     /// </summary>
-    public class Device
+    public class Device : Channel
     {
         /// <summary>
         /// The PLC models a device can be served by.
@@ -200,9 +200,9 @@ namespace Common
         /// </summary>
         public class PLCWholeStatus
         {
-            public uint[] PanStatuss { get; set; }
+            public int[] PanStatuss { get; set; }
 
-            public uint[] PlcBlowerStatus { get; set; }
+            public int[] PlcBlowerStatus { get; set; }
         }
 
         public class PlcM2AUCool
@@ -444,15 +444,7 @@ namespace Common
             public uint XwjFunction { get; set; }
         }
 
-        public DevType.type DevType { get; set; }
-
-        public ushort DevID { get; set; }
-
-        public string SvrIP { get; set; } = "";
-
         public string IP { get; set; } = "";
-
-        public bool IsOnline { get; set; }
 
         public byte DevStatus { get; set; }
 
@@ -568,9 +560,5 @@ namespace Common
             return ((uint)(byte)devType << 16) | devID;
         }
 
-        public uint DevUid
-        {
-            get { return MakeDevUid(DevType, DevID); }
-        }
     }
 }

@@ -11,7 +11,7 @@ namespace Common
 
         public double Curr { get; set; }
 
-        public int Range { get; set; }
+        public float Range { get; set; }
 
         public DateTime AbsTime { get; set; }
     }

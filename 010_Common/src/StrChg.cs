@@ -63,7 +63,7 @@ namespace Common
         /// <summary>
         /// The buffer as hex text, two digits a byte; bSpace puts a space between bytes.
         /// </summary>
-        public static string BufToStr16(byte[] buf, bool bSpace)
+        public static string BufToStr16(this byte[] buf, bool bSpace)
         {
             if (buf == null)
             {

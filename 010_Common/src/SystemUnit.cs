@@ -655,5 +655,14 @@ namespace Common
         }
 
         #endregion
+
+        /// <summary>
+        /// A current range in A as the middle machine takes a calibration limit: below 1 A in mA,
+        /// negative (0.5 A gives -500), else in whole A.
+        /// </summary>
+        public static int GetZwjCurrRange(double range)
+        {
+            return Unit.GetBaseCurrRange(range, Math.Abs(range) < 1);
+        }
     }
 }

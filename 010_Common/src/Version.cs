@@ -1,3 +1,5 @@
+using System;
+
 namespace Common
 {
     /// <summary>
@@ -7,30 +9,76 @@ namespace Common
     public class Version
     {
         /// <summary>
-        /// Server versions, in order; a name carries its number in hexadecimal digits.
+        /// A server version: the number the server sends at login (PacketGetSvrVer) or its database
+        /// holds as hexadecimal text in db_ver. The number is its version's digits read as hexadecimal
+        /// (0x800 = 2048 for 8.0.0, 0x760 = 1888 for 7.6.0), so newer versions are greater. The code
+        /// compares it with named versions and with plain numbers (SvrVersion &lt; 2048), so it
+        /// converts to int.
         /// </summary>
-        public enum ServerVersion
+        public struct ServerVersion : IComparable<ServerVersion>, IEquatable<ServerVersion>
         {
-            Undefine = 0,
-            XNDSFQ_130 = 0x130,
-            XNDSFQ_150 = 0x150,
-            SupportUTF8 = 0x150,
-            Version200 = 0x200,
-            ServerVersion_300 = 0x300,
-            Version3_0_0_0 = 0x300,
-            V651 = 0x651,
-            Version_800_beta_2_20190910 = 0x7FF,
-            Ver8_0_0 = 0x800,
-            SVR_VERSION_LIGHT_HALF = 0x800,
-            SN = 0x800,
-            SN在位 = 0x800,
-            v1_2_0_0 = 0x1200,
-            Ver_1_888 = 0x1888,
-            sv2013 = 0x2013,
-            V2048 = 0x2048,
-            版本2048 = 0x2048,
-            ServerVersion_MC3476_NEW = 0x3476,
-            V5_1_0_1888_Yang_JALRITRA = 0x5101888,
+            public static readonly ServerVersion Undefine = new ServerVersion(0);
+            public static readonly ServerVersion XNDSFQ_130 = new ServerVersion(0x130);
+            public static readonly ServerVersion XNDSFQ_150 = new ServerVersion(0x150);
+            public static readonly ServerVersion SupportUTF8 = new ServerVersion(0x150);
+            public static readonly ServerVersion Version200 = new ServerVersion(0x200);
+            public static readonly ServerVersion ServerVersion_300 = new ServerVersion(0x300);
+            public static readonly ServerVersion Version3_0_0_0 = new ServerVersion(0x300);
+            public static readonly ServerVersion V651 = new ServerVersion(0x651);
+            public static readonly ServerVersion Ver_1_888 = new ServerVersion(1888);
+            public static readonly ServerVersion Version_800_beta_2_20190910 = new ServerVersion(0x7FF);
+            public static readonly ServerVersion Ver8_0_0 = new ServerVersion(0x800);
+            public static readonly ServerVersion SVR_VERSION_LIGHT_HALF = new ServerVersion(0x800);
+            public static readonly ServerVersion SN = new ServerVersion(0x800);
+            public static readonly ServerVersion SN在位 = new ServerVersion(0x800);
+            public static readonly ServerVersion V2048 = new ServerVersion(2048);
+            public static readonly ServerVersion 版本2048 = new ServerVersion(2048);
+            public static readonly ServerVersion v1_2_0_0 = new ServerVersion(0x1200);
+            public static readonly ServerVersion sv2013 = new ServerVersion(0x2013);
+            public static readonly ServerVersion ServerVersion_MC3476_NEW = new ServerVersion(0x3476);
+            public static readonly ServerVersion V5_1_0_1888_Yang_JALRITRA = new ServerVersion(0x5101888);
+
+            private readonly int _value;
+
+            public ServerVersion(int value)
+            {
+                _value = value;
+            }
+
+            public static implicit operator int(ServerVersion ver)
+            {
+                return ver._value;
+            }
+
+            public static explicit operator ServerVersion(int value)
+            {
+                return new ServerVersion(value);
+            }
+
+            public int CompareTo(ServerVersion other)
+            {
+                return _value.CompareTo(other._value);
+            }
+
+            public bool Equals(ServerVersion other)
+            {
+                return _value == other._value;
+            }
+
+            public override bool Equals(object obj)
+            {
+                return obj is ServerVersion && Equals((ServerVersion)obj);
+            }
+
+            public override int GetHashCode()
+            {
+                return _value;
+            }
+
+            public override string ToString()
+            {
+                return _value.ToString();
+            }
         }
 
         /// <summary>
@@ -68,6 +116,15 @@ namespace Common
             SmoothUpgrade = 0,
             Recovery = 1,
             Upgrade_ZWJ_4S_2X = 2,
+        }
+
+        /// <summary>
+        /// Client versions that behave apart. A connection opened as NoworkVer (a plain Telnet
+        /// session) runs no tests, so its device status changes are not logged.
+        /// </summary>
+        public static class SpecVer
+        {
+            public const ClientVersion NoworkVer = ClientVersion.Telnet;
         }
     }
 }

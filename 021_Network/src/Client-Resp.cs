@@ -7,6 +7,7 @@ using Common;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     public partial class Client
     {
         /// <summary>

@@ -391,7 +391,7 @@ namespace Network
             var devType = (DevType.type)packet.DevType;
             foreach (TProtoOneRt chRt in rtData.RtDataList)
             {
-                var ch = LookForChl(devType, packet.DevID, 0, (int)chRt.MainRt.ChNo);
+                var ch = LookForChl(devType, packet.DevID, 0, (int)chRt.ChNo);
                 if (ch != null)
                 {
                     TProtoMainRt mainRt = chRt.MainRt;
@@ -411,7 +411,7 @@ namespace Network
                         ch.StepID = 0;
                     }
                     ch.SubStepID = mainRt.StepNoList.ToArray();
-                    ch.StepType = mainRt.StepType;
+                    ch.StepType = (Common.StepType.type)mainRt.StepType;
                     ch.WorkType = (uint)mainRt.ChStatus;
                     ch.TestTime = mainRt.StepRunTime;
                     ch.Volt = SystemUnit.ToBaseValue(mainRt.Voltage, Unit.UnitIndex.U18);
@@ -445,7 +445,7 @@ namespace Network
                     foreach (var auxRt in chRt.AuxRtList)
                     {
                         var type = (ChlType.type)(auxRt.DataType + 100);
-                        var aux = LookForAuxChl(devType, packet.DevID, 0, (int)mainRt.ChNo, (int)auxRt.AuxChNo, type, auxRt.TypeID);
+                        var aux = LookForAuxChl(devType, packet.DevID, 0, (int)chRt.ChNo, (int)auxRt.AuxChNo, type, auxRt.TypeID);
                         if (aux != null)
                         {
                             aux.Value = auxRt.Value;

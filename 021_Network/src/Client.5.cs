@@ -261,7 +261,7 @@ namespace Network
     /// <summary>
     /// Convenience overload for a reply that matches exactly one command type.
     /// </summary>
-    protected CmdToSvr SendNextCmd(DevType.type devType, UInt16 sDevID, CmdToSvr.CmdType cmdType, UInt32 iResult)
+    protected CmdToSvr SendNextCmd(DevType.type devType, UInt16 sDevID, CmdToSvr.CmdType cmdType, UInt32 iResult = 0)
     {
       List<CmdToSvr.CmdType> listCmdType = new List<CmdToSvr.CmdType>();
       listCmdType.Add(cmdType);
@@ -854,7 +854,7 @@ namespace Network
     /// <summary>
     /// 发送获取指定设备通道信息
     /// </summary>
-    public void SendGetChlView(DevType.type devType, UInt16 sDevID, Object objParent)
+    public void SendGetChlView(DevType.type devType, UInt16 sDevID, Object objParent = null)
     {
 
       // A device type at or beyond Max is ignored with no log and no reply.

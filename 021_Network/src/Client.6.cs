@@ -391,8 +391,8 @@ namespace Network
 /// <param name="nChlID"></param>
 /// <param name="nTestID">是否获取子板版本信息，100-0 中位机；200-0 下位机</param>
 /// <param name="objParent"></param>
-        public void SendGetVersionInfo(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID,
-                                                uint nTestID, object objParent)
+        public void SendGetVersionInfo(DevType.type devType, ushort sDevID, byte btUnitID = 0, int nChlID = 0,
+                                                uint nTestID = 0, object objParent = null)
         {
             // Device types at or above M_8E use SendGetVersionInfoPlus instead.
             if (devType >= DevType.type.M_8E)
@@ -483,8 +483,8 @@ namespace Network
 /// <param name="nChlID"></param>
 /// <param name="nTestID">0x100</param>
 /// <param name="objParent"></param>
-        public void SendGetZwjSnEx(DevType.type devType, int nDevID, int nUnitID,
-                                       int nChlID, uint nTestID, object objParent )
+        public void SendGetZwjSnEx(DevType.type devType, int nDevID, int nUnitID = 0,
+                                       int nChlID = 0, uint nTestID = 0, object objParent = null)
         {
             // For device types at or above M_8E, nothing is sent and the caller gets no reply or
             // message.
@@ -567,8 +567,8 @@ namespace Network
 /// <param name="nChlID"></param>
 /// <param name="nTestID">>0x100</param>
 /// <param name="objParent"></param>
-        public void SendGetXwjSn(DevType.type devType, int nDevID, int nUnitID,
-                                        int nChlID, uint nTestID, object objParent)
+        public void SendGetXwjSn(DevType.type devType, int nDevID, int nUnitID = 0,
+                                        int nChlID = 0, uint nTestID = 0, object objParent = null)
         {
             // Same rule as SendGetZwjSnEx. For M_8E and later types the request is dropped without
             // any message.
@@ -685,7 +685,7 @@ namespace Network
 /// <param name="devType"></param>
 /// <param name="sDevID"></param>
 /// <param name="objParent"></param>
-        public void SendGetZwjIP(DevType.type devType, ushort sDevID,  object objParent )
+        public void SendGetZwjIP(DevType.type devType, ushort sDevID,  object objParent = null)
         {
             
             CmdGetIP cmd = new CmdGetIP(this);

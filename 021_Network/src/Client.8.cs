@@ -281,7 +281,7 @@ namespace Network
                 SvrIP = this.SvrIP,
                 DevType = (DevType.type)combMap.DevType,
                 DevID = (ushort)combMap.RealDevID,
-                UnitID = (ushort)combMap.RealUnitID,
+                UnitID = (byte)combMap.RealUnitID,
                 ChlID = (int)combMap.RealChlID,
                 IsOnline = false,
                 CombUnitID = (int)combMap.CombUnitID,

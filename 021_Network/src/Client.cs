@@ -311,7 +311,7 @@ namespace Network
 			_dicChlReal[devUid] = RealChlMap;
 			//更新并机映射
 			List<IGrouping<ulong, TProtoParal83>> gParallChls = (from p in devInfo.ParalInfoList
-																 group p by (p.Group) into g
+																 group p by (p.InsertTime) into g
 																 select g).ToList();
 			foreach (IGrouping<ulong, TProtoParal83> gParallChl in gParallChls)
 			{

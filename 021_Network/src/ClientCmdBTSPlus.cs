@@ -6,6 +6,7 @@ using Common;
 
 namespace Network
 {
+    using GARRAVEX = Common.GARRAVEX;
     public partial class Client : OnLineEx
     {
         private void SendSetRtcPlus(Common.DevType.type devType, ushort sDevID)
@@ -585,7 +586,7 @@ namespace Network
                         item.DataFlag = (byte)rt.DataFlag;
                         item.CycleID = rt.Cycle;
                         item.StepID = (byte)rt.StepID;
-                        item.StepType = (byte)rt.StepType;
+                        item.StepType = (StepType.type)(byte)rt.StepType;
                         item.WorkType = rt.WorkType;
                         item.TestTime = rt.TestTime;
                         item.Volt = rt.Volt;

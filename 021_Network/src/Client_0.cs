@@ -35,7 +35,7 @@ namespace Network
                 SendMsgToParent(this, NetEvent.type.GetZwjVer, respGetZwjVer.DevType, respGetZwjVer.DevID,
                     respGetZwjVer.UnitID, respGetZwjVer.Ver, null, null);
         }
-        public void SendGetXwjVer(DevType.type devType, ushort sDevID, byte btXwjID, object objParent)
+        public void SendGetXwjVer(DevType.type devType, ushort sDevID, byte btXwjID, object objParent = null)
         {
             // The types at featMin and above use the newer protocol, which has no per-unit version
             // query. For those types the request is dropped.

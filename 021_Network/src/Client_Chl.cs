@@ -1032,7 +1032,7 @@ namespace Network
         /// <summary>
         /// 查找辅助通道
         /// </summary>
-        public AuxChl LookForAuxChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, int nAuxID, ChlType.type chlType, uint nTypeID)
+        public AuxChl LookForAuxChl(DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, int nAuxID, ChlType.type chlType = default(ChlType.type), uint nTypeID = 0)
         {
             try
             {

@@ -10,7 +10,7 @@ using scg = global::System.Collections.Generic;
   /// Message Step of Step.proto (Proto.Step), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class Step : pb::GeneratedMessage<Step, Step.Builder> {
+  internal sealed partial class Step : pb::GeneratedMessage<Step, Step.Builder> {
     private static readonly Step defaultInstance;
 
     private static readonly string[] _stepFieldNames;

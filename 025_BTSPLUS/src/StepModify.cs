@@ -10,7 +10,7 @@ using scg = global::System.Collections.Generic;
   /// Message StepModify of StepModify.proto (Proto.StepModify), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public sealed partial class StepModify : pb::GeneratedMessage<StepModify, StepModify.Builder> {
+  internal sealed partial class StepModify : pb::GeneratedMessage<StepModify, StepModify.Builder> {
     private static readonly StepModify defaultInstance;
 
     private static readonly string[] _stepModifyFieldNames;

@@ -79,5 +79,88 @@ namespace Common.Cail
         {
             return string.Format("{0}-{1}", DevID, XwjIndex + 1);
         }
+
+        /// <summary>Shunt resistance of a single-range tool (ohm).</summary>
+        public double SplitFlow { get; set; }
+
+        /// <summary>Shunt resistance of each range (0..5) of a multi-range tool (ohm).</summary>
+        public double[] SplitFlowList { get; } = new double[6];
+
+        /// <summary>Temperature offsets of the eight probes of a temperature tool.</summary>
+        public short[] ArrayTempOffet { get; } = new short[8];
+
+        public bool HighPrecVer { get; set; }
+        public bool SupportRev { get; set; }
+        public bool ToolSupportSpecPower { get; set; }
+        public bool ReducedXwjDateContent { get; set; }
+
+        /// <summary>Fixed information: GUID (16 bytes), PSN, CPN and their dates.</summary>
+        public byte[] UniqueGUID { get; set; }
+        public uint GUIDDate { get; set; }
+        public string PSN { get; set; }
+        public uint PSNDate { get; set; }
+        public uint EfectiveDate { get; set; }
+        public byte Never { get; set; }
+        public uint FuncSet { get; set; }
+        public string CPN { get; set; }
+        public uint CPNDate { get; set; }
+        public uint FirstCaliTime { get; set; }
+
+        /// <summary>The multimeter of a meter box: its ranges, precisions and sample type.</summary>
+        public byte MeterVoltRange { get; set; }
+        public byte MeterVoltPrecision { get; set; }
+        public byte MeterCurrRange { get; set; }
+        public byte MeterCurrPrecision { get; set; }
+        public byte MeterSampleType { get; set; }
+
+        /// <summary>A board's sampling and channel layout.</summary>
+        public CailEnum.eSampRType SampleRate { get; set; }
+        public byte ByteDVSupport { get; set; }
+        public int LogicStart { get; set; }
+        public byte btLogicChlNum { get; set; }
+        public byte DesignChlNum { get; set; }
+
+        /// <summary>Temperature ranges (degree C) and precision per range, and the probe kind.</summary>
+        public Dictionary<int, double> TempRangeHigh { get; } = new Dictionary<int, double>();
+        public Dictionary<int, double> TempRangeLow { get; } = new Dictionary<int, double>();
+        public Dictionary<int, byte> TempPrecision { get; } = new Dictionary<int, byte>();
+        public CailEnum.AuxTempType TempType { get; set; }
+
+        /// <summary>Precision of each range of CV, CC and DC.</summary>
+        public Dictionary<int, byte> CVPrecision { get; } = new Dictionary<int, byte>();
+        public Dictionary<int, byte> CCPrecision { get; } = new Dictionary<int, byte>();
+        public Dictionary<int, byte> DCPrecision { get; } = new Dictionary<int, byte>();
+
+        /// <summary>The last calibration: its time (6 bytes: year-2000, month, day, hour, minute,
+        /// second), software and tool versions, person, and how often the KB values changed.</summary>
+        public byte[] CaliTime { get; set; }
+        public uint CaliSoftVer { get; set; }
+        public int ToolSoftVer { get; set; }
+        public string CaliPerson { get; set; }
+        public int KBChangeTime { get; set; }
+
+        /// <summary>Base information of a board.</summary>
+        public byte BoardType { get; set; }
+        public byte BoardNo { get; set; }
+        public uint SoftVer { get; set; }
+        public uint MaxSampleRate { get; set; }
+        public uint SupportStepType { get; set; }
+        public byte[] BoardGUID { get; set; }
+
+        /// <summary>Version text for comparing boards ("M0102..._..." for a board, "A..." for a tool).</summary>
+        public string strVerStr { get; set; } = "";
+
+        /// <summary>What the board answered to Connect.</summary>
+        public byte protocolVer { get; set; }
+        public ushort clientType { get; set; }
+        public byte[] caliDateTime { get; set; }
+        public CailEnum.eADtype ADtype { get; set; }
+        public CailEnum.eDAtype DAtype { get; set; }
+        public CailEnum.eToolRangeType RangeType { get; set; }
+        public CailEnum.eSampleType SampleType { get; set; }
+        public CailEnum.eIsAupportVolDischarge VolDischarge { get; set; }
+
+        /// <summary>A board with a device test running on it (the relay reports the channels occupied).</summary>
+        public bool haveDevWork { get; set; }
     }
 }

@@ -95,6 +95,16 @@ namespace Common.Cail
             DVDA,
             DCAD,
             DCDA,
+            StepADType_Volt,
+            StepADType_Curr,
+            StepADType_DC,
+            StepADType_CC,
+            StepADType_OverlapCurr,
+            StepADType_ReducedCurr,
+            StepADType_BipolarOverlapCurr,
+            StepADType_BipolarReducedCurr,
+            StepADType_Volt_net,
+            StepADType_Curr_net,
         }
 
         /// <summary>
@@ -461,6 +471,70 @@ namespace Common.Cail
             CaliXWJUnSupResp = 0x2B,
             CALI_XWJ_UnSupReq = CaliXWJUnSupResp,
             CALI_XWJ_UnSupResp = 0xAB,
+        }
+
+        /// <summary>
+        /// The kind of temperature probe on a calibration board's auxiliary channels, the byte the
+        /// board reports (GetTemperatureValue) and is set to (SetTempType).
+        /// </summary>
+        public enum AuxTempType : byte
+        {
+            Thermistor = 0,
+            Thermocouple = 1,
+        }
+
+        /// <summary>
+        /// A board's sample rate setting.
+        /// </summary>
+        public enum eSampRType : byte
+        {
+            Normal = 0,
+            Fast = 1,
+        }
+
+        /// <summary>
+        /// The board's AD converter (measurement).
+        /// </summary>
+        public enum eADtype : byte
+        {
+            AD16Bit = 0,
+            AD24Bit = 1,
+        }
+
+        /// <summary>
+        /// The board's DA converter (setting).
+        /// </summary>
+        public enum eDAtype : byte
+        {
+            DA16Bit = 0,
+            DA24Bit = 1,
+        }
+
+        /// <summary>
+        /// How a tool samples.
+        /// </summary>
+        public enum eSampleType : byte
+        {
+            Single = 0,
+            Average = 1,
+        }
+
+        /// <summary>
+        /// A tool with one shunt, or with a shunt per range.
+        /// </summary>
+        public enum eToolRangeType : byte
+        {
+            SingleRange = 0,
+            MultiRange = 1,
+        }
+
+        /// <summary>
+        /// Whether the board can discharge at constant voltage.
+        /// </summary>
+        public enum eIsAupportVolDischarge : byte
+        {
+            NotSupport = 0,
+            Support = 1,
         }
     }
 }

@@ -20,5 +20,18 @@ namespace Common.Cail
         public CailEnum.CaliPacketZWJType zwjPackType { get; set; }
 
         public CailEnum.CaliXWJPacketType xwjPackType { get; set; }
+
+        /// <summary>The box the message went to.</summary>
+        public CailBox box { get; set; }
+
+        /// <summary>What the board measured: voltage (V), current (A), temperature.</summary>
+        public double VolValue { get; set; }
+
+        public double CurrValue { get; set; }
+
+        public int TempValue { get; set; }
+
+        /// <summary>The board's result code.</summary>
+        public uint Result { get; set; }
     }
 }

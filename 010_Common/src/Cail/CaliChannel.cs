@@ -4,7 +4,7 @@ namespace Common.Cail
     /// A channel as the calibration sees it: its device, its real (0-based) index in the device,
     /// the box (XWJ) it sits in and its channel number (1-based) in that box.
     /// </summary>
-    public class CaliChannel
+    public class CaliChannel : CailChannel
     {
         /// <summary>Channels per box: real index = box index * 8 + channel index in the box.</summary>
         public const int ChlPerBox = 8;

@@ -5,7 +5,7 @@ namespace Common.Cail
 {
     /// <summary>
     /// One kind of a board's fixed information: the GUID, the PSN or the CPN with their dates (codes are 16 ASCII bytes).
-    /// Fields after the header: [Result byte] [infoType ushort] [GuidCode str16] [GUIDDate uint] [PSN str16] [PSNDate uint] [efectiveDate uint] [Never byte] [funcSet uint] [CPN str16] [CPN_PSN_Date uint] [firstCaliTime uint].
+    /// Fields after the header: [Result byte] [infoType ushort] [GuidCode bytes16] [GUIDDate uint] [PSN str16] [PSNDate uint] [efectiveDate uint] [Never byte] [funcSet uint] [CPN str16] [CPN_PSN_Date uint] [firstCaliTime uint].
     /// </summary>
     public class CaliXWJGetFixInfoResp : CaliXWJPacket
     {
@@ -18,7 +18,7 @@ namespace Common.Cail
 
         public ushort infoType;
 
-        public string GuidCode;
+        public byte[] GuidCode;
 
         public uint GUIDDate;
 
@@ -42,7 +42,7 @@ namespace Common.Cail
         {
             EncodeDecodeBase.EncodeValue(data, Result);
             EncodeDecodeBase.EncodeValue(data, infoType);
-            EncodeFixed(data, GuidCode == null ? null : Encoding.ASCII.GetBytes(GuidCode), 16);
+            EncodeFixed(data, GuidCode, 16);
             EncodeDecodeBase.EncodeValue(data, GUIDDate);
             EncodeFixed(data, PSN == null ? null : Encoding.ASCII.GetBytes(PSN), 16);
             EncodeDecodeBase.EncodeValue(data, PSNDate);
@@ -58,7 +58,7 @@ namespace Common.Cail
         {
             Result = EncodeDecodeBase.DecodeByte(data, ref index);
             infoType = EncodeDecodeBase.DecodeUInt16(data, ref index);
-            GuidCode = Encoding.ASCII.GetString(EncodeDecodeBase.DecodeBuf(data, ref index, 16)).TrimEnd('\0');
+            GuidCode = EncodeDecodeBase.DecodeBuf(data, ref index, 16);
             GUIDDate = EncodeDecodeBase.DecodeUInt32(data, ref index);
             PSN = Encoding.ASCII.GetString(EncodeDecodeBase.DecodeBuf(data, ref index, 16)).TrimEnd('\0');
             PSNDate = EncodeDecodeBase.DecodeUInt32(data, ref index);

@@ -55,5 +55,14 @@ namespace BTSCS
             RealChlID = realChlID;
             return iPos - iStart;
         }
+
+        /// <summary>
+        /// The combined device's number (DevID).
+        /// </summary>
+        public ushort CombDevID
+        {
+            get { return DevID; }
+            set { DevID = value; }
+        }
     }
 }

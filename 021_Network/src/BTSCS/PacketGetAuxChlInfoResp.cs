@@ -51,22 +51,22 @@ namespace BTSCS
                 set { _auxChlID = value; }
             }
 
-            private float _voltRange;
-            public float VoltRange
+            private uint _voltRange;
+            public uint VoltRange
             {
                 get { return _voltRange; }
                 set { _voltRange = value; }
             }
 
-            private float _tempRange;
-            public float TempRange
+            private uint _tempRange;
+            public uint TempRange
             {
                 get { return _tempRange; }
                 set { _tempRange = value; }
             }
 
-            private float _irRange;
-            public float IrRange
+            private uint _irRange;
+            public uint IrRange
             {
                 get { return _irRange; }
                 set { _irRange = value; }

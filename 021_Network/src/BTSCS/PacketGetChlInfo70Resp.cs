@@ -44,8 +44,8 @@ namespace BTSCS
                 set { _dChgRange = value; }
             }
 
-            private float _voltRange;
-            public float VoltRange
+            private uint _voltRange;
+            public uint VoltRange
             {
                 get { return _voltRange; }
                 set { _voltRange = value; }

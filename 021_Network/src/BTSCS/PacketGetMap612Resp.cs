@@ -23,15 +23,15 @@ namespace BTSCS
                 set { _subDevID = value; }
             }
 
-            private uint _mainChlMap;
-            public uint MainChlMap
+            private int _mainChlMap;
+            public int MainChlMap
             {
                 get { return _mainChlMap; }
                 set { _mainChlMap = value; }
             }
 
-            private uint _auxChlMap;
-            public uint AuxChlMap
+            private int _auxChlMap;
+            public int AuxChlMap
             {
                 get { return _auxChlMap; }
                 set { _auxChlMap = value; }

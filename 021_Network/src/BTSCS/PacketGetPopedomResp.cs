@@ -100,6 +100,14 @@ namespace BTSCS
                 UserGroup = group ?? new byte[0];
                 return iPos - iStart;
             }
+
+            /// <summary>
+            /// The user's name as text.
+            /// </summary>
+            public string UserStr
+            {
+                get { return Common.StrChg.ByteToStr(User, true).TrimEnd('\0'); }
+            }
         }
 
         private endFlag _endFlag = endFlag.totallyEnd;

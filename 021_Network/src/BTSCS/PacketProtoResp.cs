@@ -36,6 +36,14 @@ namespace BTSCS
         {
         }
 
+        /// <summary>
+        /// A reply of the command whose message Decode builds (ParseProto).
+        /// </summary>
+        public PacketProtoResp(ushort sCmdEx)
+            : this(sCmdEx, null)
+        {
+        }
+
         public PacketProtoResp(ushort sCmdEx, ProtoRespInterface proto)
         {
             _cmdEx = sCmdEx;

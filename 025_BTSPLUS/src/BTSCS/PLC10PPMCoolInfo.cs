@@ -52,13 +52,13 @@ namespace BTSCS {
 
     private bool hasStatus;
 
-    private int status_ = 0;
+    private uint status_ = 0;
 
     public bool HasStatus {
       get { return hasStatus; }
     }
 
-    public int Status {
+    public uint Status {
       get { return status_; }
     }
 
@@ -66,13 +66,13 @@ namespace BTSCS {
 
     private bool hasTempIn;
 
-    private int tempIn_ = 0;
+    private uint tempIn_ = 0;
 
     public bool HasTempIn {
       get { return hasTempIn; }
     }
 
-    public int TempIn {
+    public uint TempIn {
       get { return tempIn_; }
     }
 
@@ -80,13 +80,13 @@ namespace BTSCS {
 
     private bool hasTempOut1;
 
-    private int tempOut1_ = 0;
+    private uint tempOut1_ = 0;
 
     public bool HasTempOut1 {
       get { return hasTempOut1; }
     }
 
-    public int TempOut1 {
+    public uint TempOut1 {
       get { return tempOut1_; }
     }
 
@@ -94,13 +94,13 @@ namespace BTSCS {
 
     private bool hasTempOut2;
 
-    private int tempOut2_ = 0;
+    private uint tempOut2_ = 0;
 
     public bool HasTempOut2 {
       get { return hasTempOut2; }
     }
 
-    public int TempOut2 {
+    public uint TempOut2 {
       get { return tempOut2_; }
     }
 
@@ -108,13 +108,13 @@ namespace BTSCS {
 
     private bool hasPress;
 
-    private int press_ = 0;
+    private uint press_ = 0;
 
     public bool HasPress {
       get { return hasPress; }
     }
 
-    public int Press {
+    public uint Press {
       get { return press_; }
     }
 
@@ -122,13 +122,13 @@ namespace BTSCS {
 
     private bool hasPressSet;
 
-    private int pressSet_ = 0;
+    private uint pressSet_ = 0;
 
     public bool HasPressSet {
       get { return hasPressSet; }
     }
 
-    public int PressSet {
+    public uint PressSet {
       get { return pressSet_; }
     }
 
@@ -136,13 +136,13 @@ namespace BTSCS {
 
     private bool hasComeFrom;
 
-    private int comeFrom_ = 0;
+    private uint comeFrom_ = 0;
 
     public bool HasComeFrom {
       get { return hasComeFrom; }
     }
 
-    public int ComeFrom {
+    public uint ComeFrom {
       get { return comeFrom_; }
     }
 
@@ -156,25 +156,25 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _pLC10PPMCoolInfoFieldNames;
       if (hasStatus) {
-        output.WriteInt32(1, field_names[3], Status);
+        output.WriteUInt32(1, field_names[3], Status);
       }
       if (hasTempIn) {
-        output.WriteInt32(2, field_names[4], TempIn);
+        output.WriteUInt32(2, field_names[4], TempIn);
       }
       if (hasTempOut1) {
-        output.WriteInt32(3, field_names[5], TempOut1);
+        output.WriteUInt32(3, field_names[5], TempOut1);
       }
       if (hasTempOut2) {
-        output.WriteInt32(4, field_names[6], TempOut2);
+        output.WriteUInt32(4, field_names[6], TempOut2);
       }
       if (hasPress) {
-        output.WriteInt32(5, field_names[1], Press);
+        output.WriteUInt32(5, field_names[1], Press);
       }
       if (hasPressSet) {
-        output.WriteInt32(6, field_names[2], PressSet);
+        output.WriteUInt32(6, field_names[2], PressSet);
       }
       if (hasComeFrom) {
-        output.WriteInt32(7, field_names[0], ComeFrom);
+        output.WriteUInt32(7, field_names[0], ComeFrom);
       }
       UnknownFields.WriteTo(output);
     }
@@ -195,25 +195,25 @@ namespace BTSCS {
 
       size = 0;
       if (hasStatus) {
-        size += pb::CodedOutputStream.ComputeInt32Size(1, Status);
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Status);
       }
       if (hasTempIn) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, TempIn);
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, TempIn);
       }
       if (hasTempOut1) {
-        size += pb::CodedOutputStream.ComputeInt32Size(3, TempOut1);
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, TempOut1);
       }
       if (hasTempOut2) {
-        size += pb::CodedOutputStream.ComputeInt32Size(4, TempOut2);
+        size += pb::CodedOutputStream.ComputeUInt32Size(4, TempOut2);
       }
       if (hasPress) {
-        size += pb::CodedOutputStream.ComputeInt32Size(5, Press);
+        size += pb::CodedOutputStream.ComputeUInt32Size(5, Press);
       }
       if (hasPressSet) {
-        size += pb::CodedOutputStream.ComputeInt32Size(6, PressSet);
+        size += pb::CodedOutputStream.ComputeUInt32Size(6, PressSet);
       }
       if (hasComeFrom) {
-        size += pb::CodedOutputStream.ComputeInt32Size(7, ComeFrom);
+        size += pb::CodedOutputStream.ComputeUInt32Size(7, ComeFrom);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -420,31 +420,31 @@ namespace BTSCS {
               break;
             }
             case 8: {
-              result.hasStatus = input.ReadInt32(ref result.status_);
+              result.hasStatus = input.ReadUInt32(ref result.status_);
               break;
             }
             case 16: {
-              result.hasTempIn = input.ReadInt32(ref result.tempIn_);
+              result.hasTempIn = input.ReadUInt32(ref result.tempIn_);
               break;
             }
             case 24: {
-              result.hasTempOut1 = input.ReadInt32(ref result.tempOut1_);
+              result.hasTempOut1 = input.ReadUInt32(ref result.tempOut1_);
               break;
             }
             case 32: {
-              result.hasTempOut2 = input.ReadInt32(ref result.tempOut2_);
+              result.hasTempOut2 = input.ReadUInt32(ref result.tempOut2_);
               break;
             }
             case 40: {
-              result.hasPress = input.ReadInt32(ref result.press_);
+              result.hasPress = input.ReadUInt32(ref result.press_);
               break;
             }
             case 48: {
-              result.hasPressSet = input.ReadInt32(ref result.pressSet_);
+              result.hasPressSet = input.ReadUInt32(ref result.pressSet_);
               break;
             }
             case 56: {
-              result.hasComeFrom = input.ReadInt32(ref result.comeFrom_);
+              result.hasComeFrom = input.ReadUInt32(ref result.comeFrom_);
               break;
             }
           }
@@ -460,12 +460,12 @@ namespace BTSCS {
         get { return result.hasStatus; }
       }
 
-      public int Status {
+      public uint Status {
         get { return result.Status; }
         set { SetStatus(value); }
       }
 
-      public Builder SetStatus(int value) {
+      public Builder SetStatus(uint value) {
         PrepareBuilder();
         result.hasStatus = true;
         result.status_ = value;
@@ -483,12 +483,12 @@ namespace BTSCS {
         get { return result.hasTempIn; }
       }
 
-      public int TempIn {
+      public uint TempIn {
         get { return result.TempIn; }
         set { SetTempIn(value); }
       }
 
-      public Builder SetTempIn(int value) {
+      public Builder SetTempIn(uint value) {
         PrepareBuilder();
         result.hasTempIn = true;
         result.tempIn_ = value;
@@ -506,12 +506,12 @@ namespace BTSCS {
         get { return result.hasTempOut1; }
       }
 
-      public int TempOut1 {
+      public uint TempOut1 {
         get { return result.TempOut1; }
         set { SetTempOut1(value); }
       }
 
-      public Builder SetTempOut1(int value) {
+      public Builder SetTempOut1(uint value) {
         PrepareBuilder();
         result.hasTempOut1 = true;
         result.tempOut1_ = value;
@@ -529,12 +529,12 @@ namespace BTSCS {
         get { return result.hasTempOut2; }
       }
 
-      public int TempOut2 {
+      public uint TempOut2 {
         get { return result.TempOut2; }
         set { SetTempOut2(value); }
       }
 
-      public Builder SetTempOut2(int value) {
+      public Builder SetTempOut2(uint value) {
         PrepareBuilder();
         result.hasTempOut2 = true;
         result.tempOut2_ = value;
@@ -552,12 +552,12 @@ namespace BTSCS {
         get { return result.hasPress; }
       }
 
-      public int Press {
+      public uint Press {
         get { return result.Press; }
         set { SetPress(value); }
       }
 
-      public Builder SetPress(int value) {
+      public Builder SetPress(uint value) {
         PrepareBuilder();
         result.hasPress = true;
         result.press_ = value;
@@ -575,12 +575,12 @@ namespace BTSCS {
         get { return result.hasPressSet; }
       }
 
-      public int PressSet {
+      public uint PressSet {
         get { return result.PressSet; }
         set { SetPressSet(value); }
       }
 
-      public Builder SetPressSet(int value) {
+      public Builder SetPressSet(uint value) {
         PrepareBuilder();
         result.hasPressSet = true;
         result.pressSet_ = value;
@@ -598,12 +598,12 @@ namespace BTSCS {
         get { return result.hasComeFrom; }
       }
 
-      public int ComeFrom {
+      public uint ComeFrom {
         get { return result.ComeFrom; }
         set { SetComeFrom(value); }
       }
 
-      public Builder SetComeFrom(int value) {
+      public Builder SetComeFrom(uint value) {
         PrepareBuilder();
         result.hasComeFrom = true;
         result.comeFrom_ = value;

@@ -52,13 +52,13 @@ namespace BTSCS {
 
     private bool hasStatus;
 
-    private int status_ = 0;
+    private uint status_ = 0;
 
     public bool HasStatus {
       get { return hasStatus; }
     }
 
-    public int Status {
+    public uint Status {
       get { return status_; }
     }
 
@@ -94,13 +94,13 @@ namespace BTSCS {
 
     private bool hasCtrlType;
 
-    private int ctrlType_ = 0;
+    private uint ctrlType_ = 0;
 
     public bool HasCtrlType {
       get { return hasCtrlType; }
     }
 
-    public int CtrlType {
+    public uint CtrlType {
       get { return ctrlType_; }
     }
 
@@ -108,13 +108,13 @@ namespace BTSCS {
 
     private bool hasErrCode;
 
-    private int errCode_ = 0;
+    private uint errCode_ = 0;
 
     public bool HasErrCode {
       get { return hasErrCode; }
     }
 
-    public int ErrCode {
+    public uint ErrCode {
       get { return errCode_; }
     }
 
@@ -226,7 +226,7 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _pLC3PTItemInfoFieldNames;
       if (hasStatus) {
-        output.WriteInt32(1, field_names[11], Status);
+        output.WriteUInt32(1, field_names[11], Status);
       }
       if (hasPress) {
         output.WriteInt32(2, field_names[10], Press);
@@ -235,10 +235,10 @@ namespace BTSCS {
         output.WriteInt32(3, field_names[2], EvnTemp);
       }
       if (hasCtrlType) {
-        output.WriteInt32(4, field_names[0], CtrlType);
+        output.WriteUInt32(4, field_names[0], CtrlType);
       }
       if (hasErrCode) {
-        output.WriteInt32(5, field_names[1], ErrCode);
+        output.WriteUInt32(5, field_names[1], ErrCode);
       }
       if (hasEvnTempRight) {
         output.WriteInt32(6, field_names[9], EvnTempRight);
@@ -280,7 +280,7 @@ namespace BTSCS {
 
       size = 0;
       if (hasStatus) {
-        size += pb::CodedOutputStream.ComputeInt32Size(1, Status);
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Status);
       }
       if (hasPress) {
         size += pb::CodedOutputStream.ComputeInt32Size(2, Press);
@@ -289,10 +289,10 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(3, EvnTemp);
       }
       if (hasCtrlType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(4, CtrlType);
+        size += pb::CodedOutputStream.ComputeUInt32Size(4, CtrlType);
       }
       if (hasErrCode) {
-        size += pb::CodedOutputStream.ComputeInt32Size(5, ErrCode);
+        size += pb::CodedOutputStream.ComputeUInt32Size(5, ErrCode);
       }
       if (hasEvnTempRight) {
         size += pb::CodedOutputStream.ComputeInt32Size(6, EvnTempRight);
@@ -535,7 +535,7 @@ namespace BTSCS {
               break;
             }
             case 8: {
-              result.hasStatus = input.ReadInt32(ref result.status_);
+              result.hasStatus = input.ReadUInt32(ref result.status_);
               break;
             }
             case 16: {
@@ -547,11 +547,11 @@ namespace BTSCS {
               break;
             }
             case 32: {
-              result.hasCtrlType = input.ReadInt32(ref result.ctrlType_);
+              result.hasCtrlType = input.ReadUInt32(ref result.ctrlType_);
               break;
             }
             case 40: {
-              result.hasErrCode = input.ReadInt32(ref result.errCode_);
+              result.hasErrCode = input.ReadUInt32(ref result.errCode_);
               break;
             }
             case 48: {
@@ -595,12 +595,12 @@ namespace BTSCS {
         get { return result.hasStatus; }
       }
 
-      public int Status {
+      public uint Status {
         get { return result.Status; }
         set { SetStatus(value); }
       }
 
-      public Builder SetStatus(int value) {
+      public Builder SetStatus(uint value) {
         PrepareBuilder();
         result.hasStatus = true;
         result.status_ = value;
@@ -664,12 +664,12 @@ namespace BTSCS {
         get { return result.hasCtrlType; }
       }
 
-      public int CtrlType {
+      public uint CtrlType {
         get { return result.CtrlType; }
         set { SetCtrlType(value); }
       }
 
-      public Builder SetCtrlType(int value) {
+      public Builder SetCtrlType(uint value) {
         PrepareBuilder();
         result.hasCtrlType = true;
         result.ctrlType_ = value;
@@ -687,12 +687,12 @@ namespace BTSCS {
         get { return result.hasErrCode; }
       }
 
-      public int ErrCode {
+      public uint ErrCode {
         get { return result.ErrCode; }
         set { SetErrCode(value); }
       }
 
-      public Builder SetErrCode(int value) {
+      public Builder SetErrCode(uint value) {
         PrepareBuilder();
         result.hasErrCode = true;
         result.errCode_ = value;

@@ -52,13 +52,13 @@ namespace BTSCS {
 
     private bool hasStatus;
 
-    private int status_ = 0;
+    private uint status_ = 0;
 
     public bool HasStatus {
       get { return hasStatus; }
     }
 
-    public int Status {
+    public uint Status {
       get { return status_; }
     }
 
@@ -66,13 +66,13 @@ namespace BTSCS {
 
     private bool hasPress;
 
-    private int press_ = 0;
+    private uint press_ = 0;
 
     public bool HasPress {
       get { return hasPress; }
     }
 
-    public int Press {
+    public uint Press {
       get { return press_; }
     }
 
@@ -80,13 +80,13 @@ namespace BTSCS {
 
     private bool hasPressSet;
 
-    private int pressSet_ = 0;
+    private uint pressSet_ = 0;
 
     public bool HasPressSet {
       get { return hasPressSet; }
     }
 
-    public int PressSet {
+    public uint PressSet {
       get { return pressSet_; }
     }
 
@@ -94,21 +94,21 @@ namespace BTSCS {
 
     private bool hasComeFrom;
 
-    private int comeFrom_ = 0;
+    private uint comeFrom_ = 0;
 
     public bool HasComeFrom {
       get { return hasComeFrom; }
     }
 
-    public int ComeFrom {
+    public uint ComeFrom {
       get { return comeFrom_; }
     }
 
     public const int TempFieldNumber = 5;
 
-    private pbc::PopsicleList<int> temp_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> temp_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> TempList {
+    public scg::IList<uint> TempList {
       get { return pbc::Lists.AsReadOnly(temp_); }
     }
 
@@ -116,7 +116,7 @@ namespace BTSCS {
       get { return temp_.Count; }
     }
 
-    public int GetTemp(int index) {
+    public uint GetTemp(int index) {
       return temp_[index];
     }
 
@@ -130,19 +130,19 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _pLCM2AUCoolInfoFieldNames;
       if (hasStatus) {
-        output.WriteInt32(1, field_names[3], Status);
+        output.WriteUInt32(1, field_names[3], Status);
       }
       if (hasPress) {
-        output.WriteInt32(2, field_names[1], Press);
+        output.WriteUInt32(2, field_names[1], Press);
       }
       if (hasPressSet) {
-        output.WriteInt32(3, field_names[2], PressSet);
+        output.WriteUInt32(3, field_names[2], PressSet);
       }
       if (hasComeFrom) {
-        output.WriteInt32(4, field_names[0], ComeFrom);
+        output.WriteUInt32(4, field_names[0], ComeFrom);
       }
       if (temp_.Count > 0) {
-        output.WriteInt32Array(5, field_names[4], temp_);
+        output.WriteUInt32Array(5, field_names[4], temp_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -163,21 +163,21 @@ namespace BTSCS {
 
       size = 0;
       if (hasStatus) {
-        size += pb::CodedOutputStream.ComputeInt32Size(1, Status);
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, Status);
       }
       if (hasPress) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, Press);
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, Press);
       }
       if (hasPressSet) {
-        size += pb::CodedOutputStream.ComputeInt32Size(3, PressSet);
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, PressSet);
       }
       if (hasComeFrom) {
-        size += pb::CodedOutputStream.ComputeInt32Size(4, ComeFrom);
+        size += pb::CodedOutputStream.ComputeUInt32Size(4, ComeFrom);
       }
       {
         int dataSize = 0;
-        foreach (int element in TempList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in TempList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * temp_.Count;
@@ -382,24 +382,24 @@ namespace BTSCS {
               break;
             }
             case 8: {
-              result.hasStatus = input.ReadInt32(ref result.status_);
+              result.hasStatus = input.ReadUInt32(ref result.status_);
               break;
             }
             case 16: {
-              result.hasPress = input.ReadInt32(ref result.press_);
+              result.hasPress = input.ReadUInt32(ref result.press_);
               break;
             }
             case 24: {
-              result.hasPressSet = input.ReadInt32(ref result.pressSet_);
+              result.hasPressSet = input.ReadUInt32(ref result.pressSet_);
               break;
             }
             case 32: {
-              result.hasComeFrom = input.ReadInt32(ref result.comeFrom_);
+              result.hasComeFrom = input.ReadUInt32(ref result.comeFrom_);
               break;
             }
             case 42:
             case 40: {
-              input.ReadInt32Array(tag, field_name, result.temp_);
+              input.ReadUInt32Array(tag, field_name, result.temp_);
               break;
             }
           }
@@ -415,12 +415,12 @@ namespace BTSCS {
         get { return result.hasStatus; }
       }
 
-      public int Status {
+      public uint Status {
         get { return result.Status; }
         set { SetStatus(value); }
       }
 
-      public Builder SetStatus(int value) {
+      public Builder SetStatus(uint value) {
         PrepareBuilder();
         result.hasStatus = true;
         result.status_ = value;
@@ -438,12 +438,12 @@ namespace BTSCS {
         get { return result.hasPress; }
       }
 
-      public int Press {
+      public uint Press {
         get { return result.Press; }
         set { SetPress(value); }
       }
 
-      public Builder SetPress(int value) {
+      public Builder SetPress(uint value) {
         PrepareBuilder();
         result.hasPress = true;
         result.press_ = value;
@@ -461,12 +461,12 @@ namespace BTSCS {
         get { return result.hasPressSet; }
       }
 
-      public int PressSet {
+      public uint PressSet {
         get { return result.PressSet; }
         set { SetPressSet(value); }
       }
 
-      public Builder SetPressSet(int value) {
+      public Builder SetPressSet(uint value) {
         PrepareBuilder();
         result.hasPressSet = true;
         result.pressSet_ = value;
@@ -484,12 +484,12 @@ namespace BTSCS {
         get { return result.hasComeFrom; }
       }
 
-      public int ComeFrom {
+      public uint ComeFrom {
         get { return result.ComeFrom; }
         set { SetComeFrom(value); }
       }
 
-      public Builder SetComeFrom(int value) {
+      public Builder SetComeFrom(uint value) {
         PrepareBuilder();
         result.hasComeFrom = true;
         result.comeFrom_ = value;
@@ -503,7 +503,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> TempList {
+      public pbc::IPopsicleList<uint> TempList {
         get { return PrepareBuilder().temp_; }
       }
 
@@ -511,23 +511,23 @@ namespace BTSCS {
         get { return result.TempCount; }
       }
 
-      public int GetTemp(int index) {
+      public uint GetTemp(int index) {
         return result.GetTemp(index);
       }
 
-      public Builder SetTemp(int index, int value) {
+      public Builder SetTemp(int index, uint value) {
         PrepareBuilder();
         result.temp_[index] = value;
         return this;
       }
 
-      public Builder AddTemp(int value) {
+      public Builder AddTemp(uint value) {
         PrepareBuilder();
         result.temp_.Add(value);
         return this;
       }
 
-      public Builder AddRangeTemp(scg::IEnumerable<int> values) {
+      public Builder AddRangeTemp(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.temp_.Add(values);
         return this;

@@ -64,9 +64,9 @@ namespace BTSCS {
 
     public const int HotStatusFieldNumber = 2;
 
-    private pbc::PopsicleList<int> hotStatus_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> hotStatus_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> HotStatusList {
+    public scg::IList<uint> HotStatusList {
       get { return pbc::Lists.AsReadOnly(hotStatus_); }
     }
 
@@ -74,7 +74,7 @@ namespace BTSCS {
       get { return hotStatus_.Count; }
     }
 
-    public int GetHotStatus(int index) {
+    public uint GetHotStatus(int index) {
       return hotStatus_[index];
     }
 
@@ -107,7 +107,7 @@ namespace BTSCS {
         output.WriteInt32(1, field_names[0], ConnectStatus);
       }
       if (hotStatus_.Count > 0) {
-        output.WriteInt32Array(2, field_names[2], hotStatus_);
+        output.WriteUInt32Array(2, field_names[2], hotStatus_);
       }
       if (coolStatus_.Count > 0) {
         output.WriteMessageArray(3, field_names[1], coolStatus_);
@@ -135,8 +135,8 @@ namespace BTSCS {
       }
       {
         int dataSize = 0;
-        foreach (int element in HotStatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in HotStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * hotStatus_.Count;
@@ -344,7 +344,7 @@ namespace BTSCS {
             }
             case 18:
             case 16: {
-              input.ReadInt32Array(tag, field_name, result.hotStatus_);
+              input.ReadUInt32Array(tag, field_name, result.hotStatus_);
               break;
             }
             case 26: {
@@ -383,7 +383,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> HotStatusList {
+      public pbc::IPopsicleList<uint> HotStatusList {
         get { return PrepareBuilder().hotStatus_; }
       }
 
@@ -391,23 +391,23 @@ namespace BTSCS {
         get { return result.HotStatusCount; }
       }
 
-      public int GetHotStatus(int index) {
+      public uint GetHotStatus(int index) {
         return result.GetHotStatus(index);
       }
 
-      public Builder SetHotStatus(int index, int value) {
+      public Builder SetHotStatus(int index, uint value) {
         PrepareBuilder();
         result.hotStatus_[index] = value;
         return this;
       }
 
-      public Builder AddHotStatus(int value) {
+      public Builder AddHotStatus(uint value) {
         PrepareBuilder();
         result.hotStatus_.Add(value);
         return this;
       }
 
-      public Builder AddRangeHotStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeHotStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.hotStatus_.Add(values);
         return this;

@@ -66,13 +66,13 @@ namespace BTSCS {
 
     private bool hasGeneralStatus;
 
-    private int generalStatus_ = 0;
+    private uint generalStatus_ = 0;
 
     public bool HasGeneralStatus {
       get { return hasGeneralStatus; }
     }
 
-    public int GeneralStatus {
+    public uint GeneralStatus {
       get { return generalStatus_; }
     }
 
@@ -80,13 +80,13 @@ namespace BTSCS {
 
     private bool hasWholeStatus;
 
-    private int wholeStatus_ = 0;
+    private uint wholeStatus_ = 0;
 
     public bool HasWholeStatus {
       get { return hasWholeStatus; }
     }
 
-    public int WholeStatus {
+    public uint WholeStatus {
       get { return wholeStatus_; }
     }
 
@@ -119,10 +119,10 @@ namespace BTSCS {
         output.WriteInt32(1, field_names[0], ConnectStatus);
       }
       if (hasGeneralStatus) {
-        output.WriteInt32(2, field_names[1], GeneralStatus);
+        output.WriteUInt32(2, field_names[1], GeneralStatus);
       }
       if (hasWholeStatus) {
-        output.WriteInt32(3, field_names[3], WholeStatus);
+        output.WriteUInt32(3, field_names[3], WholeStatus);
       }
       if (status_.Count > 0) {
         output.WriteMessageArray(4, field_names[2], status_);
@@ -149,10 +149,10 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(1, ConnectStatus);
       }
       if (hasGeneralStatus) {
-        size += pb::CodedOutputStream.ComputeInt32Size(2, GeneralStatus);
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, GeneralStatus);
       }
       if (hasWholeStatus) {
-        size += pb::CodedOutputStream.ComputeInt32Size(3, WholeStatus);
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, WholeStatus);
       }
       foreach (global::BTSCS.PLC3PTItemInfo element in StatusList) {
         size += pb::CodedOutputStream.ComputeMessageSize(4, element);
@@ -358,11 +358,11 @@ namespace BTSCS {
               break;
             }
             case 16: {
-              result.hasGeneralStatus = input.ReadInt32(ref result.generalStatus_);
+              result.hasGeneralStatus = input.ReadUInt32(ref result.generalStatus_);
               break;
             }
             case 24: {
-              result.hasWholeStatus = input.ReadInt32(ref result.wholeStatus_);
+              result.hasWholeStatus = input.ReadUInt32(ref result.wholeStatus_);
               break;
             }
             case 34: {
@@ -405,12 +405,12 @@ namespace BTSCS {
         get { return result.hasGeneralStatus; }
       }
 
-      public int GeneralStatus {
+      public uint GeneralStatus {
         get { return result.GeneralStatus; }
         set { SetGeneralStatus(value); }
       }
 
-      public Builder SetGeneralStatus(int value) {
+      public Builder SetGeneralStatus(uint value) {
         PrepareBuilder();
         result.hasGeneralStatus = true;
         result.generalStatus_ = value;
@@ -428,12 +428,12 @@ namespace BTSCS {
         get { return result.hasWholeStatus; }
       }
 
-      public int WholeStatus {
+      public uint WholeStatus {
         get { return result.WholeStatus; }
         set { SetWholeStatus(value); }
       }
 
-      public Builder SetWholeStatus(int value) {
+      public Builder SetWholeStatus(uint value) {
         PrepareBuilder();
         result.hasWholeStatus = true;
         result.wholeStatus_ = value;

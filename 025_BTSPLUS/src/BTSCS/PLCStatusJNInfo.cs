@@ -50,9 +50,9 @@ namespace BTSCS {
 
     public const int StatusFieldNumber = 1;
 
-    private pbc::PopsicleList<int> status_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> status_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> StatusList {
+    public scg::IList<uint> StatusList {
       get { return pbc::Lists.AsReadOnly(status_); }
     }
 
@@ -60,15 +60,15 @@ namespace BTSCS {
       get { return status_.Count; }
     }
 
-    public int GetStatus(int index) {
+    public uint GetStatus(int index) {
       return status_[index];
     }
 
     public const int LocationFieldNumber = 2;
 
-    private pbc::PopsicleList<int> location_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> location_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> LocationList {
+    public scg::IList<uint> LocationList {
       get { return pbc::Lists.AsReadOnly(location_); }
     }
 
@@ -76,15 +76,15 @@ namespace BTSCS {
       get { return location_.Count; }
     }
 
-    public int GetLocation(int index) {
+    public uint GetLocation(int index) {
       return location_[index];
     }
 
     public const int AutoFieldNumber = 3;
 
-    private pbc::PopsicleList<int> auto_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> auto_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> AutoList {
+    public scg::IList<uint> AutoList {
       get { return pbc::Lists.AsReadOnly(auto_); }
     }
 
@@ -92,15 +92,15 @@ namespace BTSCS {
       get { return auto_.Count; }
     }
 
-    public int GetAuto(int index) {
+    public uint GetAuto(int index) {
       return auto_[index];
     }
 
     public const int TrayStatusFieldNumber = 4;
 
-    private pbc::PopsicleList<int> trayStatus_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> trayStatus_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> TrayStatusList {
+    public scg::IList<uint> TrayStatusList {
       get { return pbc::Lists.AsReadOnly(trayStatus_); }
     }
 
@@ -108,15 +108,15 @@ namespace BTSCS {
       get { return trayStatus_.Count; }
     }
 
-    public int GetTrayStatus(int index) {
+    public uint GetTrayStatus(int index) {
       return trayStatus_[index];
     }
 
     public const int RotateStatusFieldNumber = 5;
 
-    private pbc::PopsicleList<int> rotateStatus_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> rotateStatus_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> RotateStatusList {
+    public scg::IList<uint> RotateStatusList {
       get { return pbc::Lists.AsReadOnly(rotateStatus_); }
     }
 
@@ -124,15 +124,15 @@ namespace BTSCS {
       get { return rotateStatus_.Count; }
     }
 
-    public int GetRotateStatus(int index) {
+    public uint GetRotateStatus(int index) {
       return rotateStatus_[index];
     }
 
     public const int ProcessStatusFieldNumber = 6;
 
-    private pbc::PopsicleList<int> processStatus_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> processStatus_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> ProcessStatusList {
+    public scg::IList<uint> ProcessStatusList {
       get { return pbc::Lists.AsReadOnly(processStatus_); }
     }
 
@@ -140,7 +140,7 @@ namespace BTSCS {
       get { return processStatus_.Count; }
     }
 
-    public int GetProcessStatus(int index) {
+    public uint GetProcessStatus(int index) {
       return processStatus_[index];
     }
 
@@ -154,22 +154,22 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _pLCStatusJNInfoFieldNames;
       if (status_.Count > 0) {
-        output.WriteInt32Array(1, field_names[4], status_);
+        output.WriteUInt32Array(1, field_names[4], status_);
       }
       if (location_.Count > 0) {
-        output.WriteInt32Array(2, field_names[1], location_);
+        output.WriteUInt32Array(2, field_names[1], location_);
       }
       if (auto_.Count > 0) {
-        output.WriteInt32Array(3, field_names[0], auto_);
+        output.WriteUInt32Array(3, field_names[0], auto_);
       }
       if (trayStatus_.Count > 0) {
-        output.WriteInt32Array(4, field_names[5], trayStatus_);
+        output.WriteUInt32Array(4, field_names[5], trayStatus_);
       }
       if (rotateStatus_.Count > 0) {
-        output.WriteInt32Array(5, field_names[3], rotateStatus_);
+        output.WriteUInt32Array(5, field_names[3], rotateStatus_);
       }
       if (processStatus_.Count > 0) {
-        output.WriteInt32Array(6, field_names[2], processStatus_);
+        output.WriteUInt32Array(6, field_names[2], processStatus_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -191,48 +191,48 @@ namespace BTSCS {
       size = 0;
       {
         int dataSize = 0;
-        foreach (int element in StatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in StatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * status_.Count;
       }
       {
         int dataSize = 0;
-        foreach (int element in LocationList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in LocationList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * location_.Count;
       }
       {
         int dataSize = 0;
-        foreach (int element in AutoList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in AutoList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * auto_.Count;
       }
       {
         int dataSize = 0;
-        foreach (int element in TrayStatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in TrayStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * trayStatus_.Count;
       }
       {
         int dataSize = 0;
-        foreach (int element in RotateStatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in RotateStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * rotateStatus_.Count;
       }
       {
         int dataSize = 0;
-        foreach (int element in ProcessStatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in ProcessStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * processStatus_.Count;
@@ -446,32 +446,32 @@ namespace BTSCS {
             }
             case 10:
             case 8: {
-              input.ReadInt32Array(tag, field_name, result.status_);
+              input.ReadUInt32Array(tag, field_name, result.status_);
               break;
             }
             case 18:
             case 16: {
-              input.ReadInt32Array(tag, field_name, result.location_);
+              input.ReadUInt32Array(tag, field_name, result.location_);
               break;
             }
             case 26:
             case 24: {
-              input.ReadInt32Array(tag, field_name, result.auto_);
+              input.ReadUInt32Array(tag, field_name, result.auto_);
               break;
             }
             case 34:
             case 32: {
-              input.ReadInt32Array(tag, field_name, result.trayStatus_);
+              input.ReadUInt32Array(tag, field_name, result.trayStatus_);
               break;
             }
             case 42:
             case 40: {
-              input.ReadInt32Array(tag, field_name, result.rotateStatus_);
+              input.ReadUInt32Array(tag, field_name, result.rotateStatus_);
               break;
             }
             case 50:
             case 48: {
-              input.ReadInt32Array(tag, field_name, result.processStatus_);
+              input.ReadUInt32Array(tag, field_name, result.processStatus_);
               break;
             }
           }
@@ -483,7 +483,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> StatusList {
+      public pbc::IPopsicleList<uint> StatusList {
         get { return PrepareBuilder().status_; }
       }
 
@@ -491,23 +491,23 @@ namespace BTSCS {
         get { return result.StatusCount; }
       }
 
-      public int GetStatus(int index) {
+      public uint GetStatus(int index) {
         return result.GetStatus(index);
       }
 
-      public Builder SetStatus(int index, int value) {
+      public Builder SetStatus(int index, uint value) {
         PrepareBuilder();
         result.status_[index] = value;
         return this;
       }
 
-      public Builder AddStatus(int value) {
+      public Builder AddStatus(uint value) {
         PrepareBuilder();
         result.status_.Add(value);
         return this;
       }
 
-      public Builder AddRangeStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.status_.Add(values);
         return this;
@@ -519,7 +519,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> LocationList {
+      public pbc::IPopsicleList<uint> LocationList {
         get { return PrepareBuilder().location_; }
       }
 
@@ -527,23 +527,23 @@ namespace BTSCS {
         get { return result.LocationCount; }
       }
 
-      public int GetLocation(int index) {
+      public uint GetLocation(int index) {
         return result.GetLocation(index);
       }
 
-      public Builder SetLocation(int index, int value) {
+      public Builder SetLocation(int index, uint value) {
         PrepareBuilder();
         result.location_[index] = value;
         return this;
       }
 
-      public Builder AddLocation(int value) {
+      public Builder AddLocation(uint value) {
         PrepareBuilder();
         result.location_.Add(value);
         return this;
       }
 
-      public Builder AddRangeLocation(scg::IEnumerable<int> values) {
+      public Builder AddRangeLocation(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.location_.Add(values);
         return this;
@@ -555,7 +555,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> AutoList {
+      public pbc::IPopsicleList<uint> AutoList {
         get { return PrepareBuilder().auto_; }
       }
 
@@ -563,23 +563,23 @@ namespace BTSCS {
         get { return result.AutoCount; }
       }
 
-      public int GetAuto(int index) {
+      public uint GetAuto(int index) {
         return result.GetAuto(index);
       }
 
-      public Builder SetAuto(int index, int value) {
+      public Builder SetAuto(int index, uint value) {
         PrepareBuilder();
         result.auto_[index] = value;
         return this;
       }
 
-      public Builder AddAuto(int value) {
+      public Builder AddAuto(uint value) {
         PrepareBuilder();
         result.auto_.Add(value);
         return this;
       }
 
-      public Builder AddRangeAuto(scg::IEnumerable<int> values) {
+      public Builder AddRangeAuto(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.auto_.Add(values);
         return this;
@@ -591,7 +591,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> TrayStatusList {
+      public pbc::IPopsicleList<uint> TrayStatusList {
         get { return PrepareBuilder().trayStatus_; }
       }
 
@@ -599,23 +599,23 @@ namespace BTSCS {
         get { return result.TrayStatusCount; }
       }
 
-      public int GetTrayStatus(int index) {
+      public uint GetTrayStatus(int index) {
         return result.GetTrayStatus(index);
       }
 
-      public Builder SetTrayStatus(int index, int value) {
+      public Builder SetTrayStatus(int index, uint value) {
         PrepareBuilder();
         result.trayStatus_[index] = value;
         return this;
       }
 
-      public Builder AddTrayStatus(int value) {
+      public Builder AddTrayStatus(uint value) {
         PrepareBuilder();
         result.trayStatus_.Add(value);
         return this;
       }
 
-      public Builder AddRangeTrayStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeTrayStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.trayStatus_.Add(values);
         return this;
@@ -627,7 +627,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> RotateStatusList {
+      public pbc::IPopsicleList<uint> RotateStatusList {
         get { return PrepareBuilder().rotateStatus_; }
       }
 
@@ -635,23 +635,23 @@ namespace BTSCS {
         get { return result.RotateStatusCount; }
       }
 
-      public int GetRotateStatus(int index) {
+      public uint GetRotateStatus(int index) {
         return result.GetRotateStatus(index);
       }
 
-      public Builder SetRotateStatus(int index, int value) {
+      public Builder SetRotateStatus(int index, uint value) {
         PrepareBuilder();
         result.rotateStatus_[index] = value;
         return this;
       }
 
-      public Builder AddRotateStatus(int value) {
+      public Builder AddRotateStatus(uint value) {
         PrepareBuilder();
         result.rotateStatus_.Add(value);
         return this;
       }
 
-      public Builder AddRangeRotateStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeRotateStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.rotateStatus_.Add(values);
         return this;
@@ -663,7 +663,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> ProcessStatusList {
+      public pbc::IPopsicleList<uint> ProcessStatusList {
         get { return PrepareBuilder().processStatus_; }
       }
 
@@ -671,23 +671,23 @@ namespace BTSCS {
         get { return result.ProcessStatusCount; }
       }
 
-      public int GetProcessStatus(int index) {
+      public uint GetProcessStatus(int index) {
         return result.GetProcessStatus(index);
       }
 
-      public Builder SetProcessStatus(int index, int value) {
+      public Builder SetProcessStatus(int index, uint value) {
         PrepareBuilder();
         result.processStatus_[index] = value;
         return this;
       }
 
-      public Builder AddProcessStatus(int value) {
+      public Builder AddProcessStatus(uint value) {
         PrepareBuilder();
         result.processStatus_.Add(value);
         return this;
       }
 
-      public Builder AddRangeProcessStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeProcessStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.processStatus_.Add(values);
         return this;

@@ -64,9 +64,9 @@ namespace BTSCS {
 
     public const int HotStatusFieldNumber = 2;
 
-    private pbc::PopsicleList<int> hotStatus_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> hotStatus_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> HotStatusList {
+    public scg::IList<uint> HotStatusList {
       get { return pbc::Lists.AsReadOnly(hotStatus_); }
     }
 
@@ -74,7 +74,7 @@ namespace BTSCS {
       get { return hotStatus_.Count; }
     }
 
-    public int GetHotStatus(int index) {
+    public uint GetHotStatus(int index) {
       return hotStatus_[index];
     }
 
@@ -112,9 +112,9 @@ namespace BTSCS {
 
     public const int BatteryLocFieldNumber = 5;
 
-    private pbc::PopsicleList<int> batteryLoc_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> batteryLoc_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> BatteryLocList {
+    public scg::IList<uint> BatteryLocList {
       get { return pbc::Lists.AsReadOnly(batteryLoc_); }
     }
 
@@ -122,7 +122,7 @@ namespace BTSCS {
       get { return batteryLoc_.Count; }
     }
 
-    public int GetBatteryLoc(int index) {
+    public uint GetBatteryLoc(int index) {
       return batteryLoc_[index];
     }
 
@@ -142,9 +142,9 @@ namespace BTSCS {
 
     public const int HotBarcodeIndexFieldNumber = 7;
 
-    private pbc::PopsicleList<int> hotBarcodeIndex_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> hotBarcodeIndex_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> HotBarcodeIndexList {
+    public scg::IList<uint> HotBarcodeIndexList {
       get { return pbc::Lists.AsReadOnly(hotBarcodeIndex_); }
     }
 
@@ -152,7 +152,7 @@ namespace BTSCS {
       get { return hotBarcodeIndex_.Count; }
     }
 
-    public int GetHotBarcodeIndex(int index) {
+    public uint GetHotBarcodeIndex(int index) {
       return hotBarcodeIndex_[index];
     }
 
@@ -172,9 +172,9 @@ namespace BTSCS {
 
     public const int OtherZwjHotStatusFieldNumber = 9;
 
-    private pbc::PopsicleList<int> otherZwjHotStatus_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> otherZwjHotStatus_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> OtherZwjHotStatusList {
+    public scg::IList<uint> OtherZwjHotStatusList {
       get { return pbc::Lists.AsReadOnly(otherZwjHotStatus_); }
     }
 
@@ -182,15 +182,15 @@ namespace BTSCS {
       get { return otherZwjHotStatus_.Count; }
     }
 
-    public int GetOtherZwjHotStatus(int index) {
+    public uint GetOtherZwjHotStatus(int index) {
       return otherZwjHotStatus_[index];
     }
 
     public const int CoolBarcodeIndexFieldNumber = 10;
 
-    private pbc::PopsicleList<int> coolBarcodeIndex_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> coolBarcodeIndex_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> CoolBarcodeIndexList {
+    public scg::IList<uint> CoolBarcodeIndexList {
       get { return pbc::Lists.AsReadOnly(coolBarcodeIndex_); }
     }
 
@@ -198,7 +198,7 @@ namespace BTSCS {
       get { return coolBarcodeIndex_.Count; }
     }
 
-    public int GetCoolBarcodeIndex(int index) {
+    public uint GetCoolBarcodeIndex(int index) {
       return coolBarcodeIndex_[index];
     }
 
@@ -215,7 +215,7 @@ namespace BTSCS {
         output.WriteInt32(1, field_names[3], ConnectStatus);
       }
       if (hotStatus_.Count > 0) {
-        output.WriteInt32Array(2, field_names[7], hotStatus_);
+        output.WriteUInt32Array(2, field_names[7], hotStatus_);
       }
       if (barcodeInfo_.Count > 0) {
         output.WriteMessageArray(3, field_names[1], barcodeInfo_);
@@ -224,22 +224,22 @@ namespace BTSCS {
         output.WriteMessageArray(4, field_names[5], coolStatus_);
       }
       if (batteryLoc_.Count > 0) {
-        output.WriteInt32Array(5, field_names[2], batteryLoc_);
+        output.WriteUInt32Array(5, field_names[2], batteryLoc_);
       }
       if (hasBarcodeIndex) {
         output.WriteInt32(6, field_names[0], BarcodeIndex);
       }
       if (hotBarcodeIndex_.Count > 0) {
-        output.WriteInt32Array(7, field_names[6], hotBarcodeIndex_);
+        output.WriteUInt32Array(7, field_names[6], hotBarcodeIndex_);
       }
       if (hasOtherZwj) {
         output.WriteInt32(8, field_names[8], OtherZwj);
       }
       if (otherZwjHotStatus_.Count > 0) {
-        output.WriteInt32Array(9, field_names[9], otherZwjHotStatus_);
+        output.WriteUInt32Array(9, field_names[9], otherZwjHotStatus_);
       }
       if (coolBarcodeIndex_.Count > 0) {
-        output.WriteInt32Array(10, field_names[4], coolBarcodeIndex_);
+        output.WriteUInt32Array(10, field_names[4], coolBarcodeIndex_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -264,8 +264,8 @@ namespace BTSCS {
       }
       {
         int dataSize = 0;
-        foreach (int element in HotStatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in HotStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * hotStatus_.Count;
@@ -278,8 +278,8 @@ namespace BTSCS {
       }
       {
         int dataSize = 0;
-        foreach (int element in BatteryLocList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in BatteryLocList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * batteryLoc_.Count;
@@ -289,8 +289,8 @@ namespace BTSCS {
       }
       {
         int dataSize = 0;
-        foreach (int element in HotBarcodeIndexList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in HotBarcodeIndexList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * hotBarcodeIndex_.Count;
@@ -300,16 +300,16 @@ namespace BTSCS {
       }
       {
         int dataSize = 0;
-        foreach (int element in OtherZwjHotStatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in OtherZwjHotStatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * otherZwjHotStatus_.Count;
       }
       {
         int dataSize = 0;
-        foreach (int element in CoolBarcodeIndexList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in CoolBarcodeIndexList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * coolBarcodeIndex_.Count;
@@ -540,7 +540,7 @@ namespace BTSCS {
             }
             case 18:
             case 16: {
-              input.ReadInt32Array(tag, field_name, result.hotStatus_);
+              input.ReadUInt32Array(tag, field_name, result.hotStatus_);
               break;
             }
             case 26: {
@@ -553,7 +553,7 @@ namespace BTSCS {
             }
             case 42:
             case 40: {
-              input.ReadInt32Array(tag, field_name, result.batteryLoc_);
+              input.ReadUInt32Array(tag, field_name, result.batteryLoc_);
               break;
             }
             case 48: {
@@ -562,7 +562,7 @@ namespace BTSCS {
             }
             case 58:
             case 56: {
-              input.ReadInt32Array(tag, field_name, result.hotBarcodeIndex_);
+              input.ReadUInt32Array(tag, field_name, result.hotBarcodeIndex_);
               break;
             }
             case 64: {
@@ -571,12 +571,12 @@ namespace BTSCS {
             }
             case 74:
             case 72: {
-              input.ReadInt32Array(tag, field_name, result.otherZwjHotStatus_);
+              input.ReadUInt32Array(tag, field_name, result.otherZwjHotStatus_);
               break;
             }
             case 82:
             case 80: {
-              input.ReadInt32Array(tag, field_name, result.coolBarcodeIndex_);
+              input.ReadUInt32Array(tag, field_name, result.coolBarcodeIndex_);
               break;
             }
           }
@@ -611,7 +611,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> HotStatusList {
+      public pbc::IPopsicleList<uint> HotStatusList {
         get { return PrepareBuilder().hotStatus_; }
       }
 
@@ -619,23 +619,23 @@ namespace BTSCS {
         get { return result.HotStatusCount; }
       }
 
-      public int GetHotStatus(int index) {
+      public uint GetHotStatus(int index) {
         return result.GetHotStatus(index);
       }
 
-      public Builder SetHotStatus(int index, int value) {
+      public Builder SetHotStatus(int index, uint value) {
         PrepareBuilder();
         result.hotStatus_[index] = value;
         return this;
       }
 
-      public Builder AddHotStatus(int value) {
+      public Builder AddHotStatus(uint value) {
         PrepareBuilder();
         result.hotStatus_.Add(value);
         return this;
       }
 
-      public Builder AddRangeHotStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeHotStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.hotStatus_.Add(values);
         return this;
@@ -751,7 +751,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> BatteryLocList {
+      public pbc::IPopsicleList<uint> BatteryLocList {
         get { return PrepareBuilder().batteryLoc_; }
       }
 
@@ -759,23 +759,23 @@ namespace BTSCS {
         get { return result.BatteryLocCount; }
       }
 
-      public int GetBatteryLoc(int index) {
+      public uint GetBatteryLoc(int index) {
         return result.GetBatteryLoc(index);
       }
 
-      public Builder SetBatteryLoc(int index, int value) {
+      public Builder SetBatteryLoc(int index, uint value) {
         PrepareBuilder();
         result.batteryLoc_[index] = value;
         return this;
       }
 
-      public Builder AddBatteryLoc(int value) {
+      public Builder AddBatteryLoc(uint value) {
         PrepareBuilder();
         result.batteryLoc_.Add(value);
         return this;
       }
 
-      public Builder AddRangeBatteryLoc(scg::IEnumerable<int> values) {
+      public Builder AddRangeBatteryLoc(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.batteryLoc_.Add(values);
         return this;
@@ -810,7 +810,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> HotBarcodeIndexList {
+      public pbc::IPopsicleList<uint> HotBarcodeIndexList {
         get { return PrepareBuilder().hotBarcodeIndex_; }
       }
 
@@ -818,23 +818,23 @@ namespace BTSCS {
         get { return result.HotBarcodeIndexCount; }
       }
 
-      public int GetHotBarcodeIndex(int index) {
+      public uint GetHotBarcodeIndex(int index) {
         return result.GetHotBarcodeIndex(index);
       }
 
-      public Builder SetHotBarcodeIndex(int index, int value) {
+      public Builder SetHotBarcodeIndex(int index, uint value) {
         PrepareBuilder();
         result.hotBarcodeIndex_[index] = value;
         return this;
       }
 
-      public Builder AddHotBarcodeIndex(int value) {
+      public Builder AddHotBarcodeIndex(uint value) {
         PrepareBuilder();
         result.hotBarcodeIndex_.Add(value);
         return this;
       }
 
-      public Builder AddRangeHotBarcodeIndex(scg::IEnumerable<int> values) {
+      public Builder AddRangeHotBarcodeIndex(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.hotBarcodeIndex_.Add(values);
         return this;
@@ -869,7 +869,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> OtherZwjHotStatusList {
+      public pbc::IPopsicleList<uint> OtherZwjHotStatusList {
         get { return PrepareBuilder().otherZwjHotStatus_; }
       }
 
@@ -877,23 +877,23 @@ namespace BTSCS {
         get { return result.OtherZwjHotStatusCount; }
       }
 
-      public int GetOtherZwjHotStatus(int index) {
+      public uint GetOtherZwjHotStatus(int index) {
         return result.GetOtherZwjHotStatus(index);
       }
 
-      public Builder SetOtherZwjHotStatus(int index, int value) {
+      public Builder SetOtherZwjHotStatus(int index, uint value) {
         PrepareBuilder();
         result.otherZwjHotStatus_[index] = value;
         return this;
       }
 
-      public Builder AddOtherZwjHotStatus(int value) {
+      public Builder AddOtherZwjHotStatus(uint value) {
         PrepareBuilder();
         result.otherZwjHotStatus_.Add(value);
         return this;
       }
 
-      public Builder AddRangeOtherZwjHotStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeOtherZwjHotStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.otherZwjHotStatus_.Add(values);
         return this;
@@ -905,7 +905,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> CoolBarcodeIndexList {
+      public pbc::IPopsicleList<uint> CoolBarcodeIndexList {
         get { return PrepareBuilder().coolBarcodeIndex_; }
       }
 
@@ -913,23 +913,23 @@ namespace BTSCS {
         get { return result.CoolBarcodeIndexCount; }
       }
 
-      public int GetCoolBarcodeIndex(int index) {
+      public uint GetCoolBarcodeIndex(int index) {
         return result.GetCoolBarcodeIndex(index);
       }
 
-      public Builder SetCoolBarcodeIndex(int index, int value) {
+      public Builder SetCoolBarcodeIndex(int index, uint value) {
         PrepareBuilder();
         result.coolBarcodeIndex_[index] = value;
         return this;
       }
 
-      public Builder AddCoolBarcodeIndex(int value) {
+      public Builder AddCoolBarcodeIndex(uint value) {
         PrepareBuilder();
         result.coolBarcodeIndex_.Add(value);
         return this;
       }
 
-      public Builder AddRangeCoolBarcodeIndex(scg::IEnumerable<int> values) {
+      public Builder AddRangeCoolBarcodeIndex(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.coolBarcodeIndex_.Add(values);
         return this;

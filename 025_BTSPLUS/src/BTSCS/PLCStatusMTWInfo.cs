@@ -50,9 +50,9 @@ namespace BTSCS {
 
     public const int StatusFieldNumber = 1;
 
-    private pbc::PopsicleList<int> status_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> status_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> StatusList {
+    public scg::IList<uint> StatusList {
       get { return pbc::Lists.AsReadOnly(status_); }
     }
 
@@ -60,7 +60,7 @@ namespace BTSCS {
       get { return status_.Count; }
     }
 
-    public int GetStatus(int index) {
+    public uint GetStatus(int index) {
       return status_[index];
     }
 
@@ -74,7 +74,7 @@ namespace BTSCS {
       CalcSerializedSize();
       string[] field_names = _pLCStatusMTWInfoFieldNames;
       if (status_.Count > 0) {
-        output.WriteInt32Array(1, field_names[0], status_);
+        output.WriteUInt32Array(1, field_names[0], status_);
       }
       UnknownFields.WriteTo(output);
     }
@@ -96,8 +96,8 @@ namespace BTSCS {
       size = 0;
       {
         int dataSize = 0;
-        foreach (int element in StatusList) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in StatusList) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 1 * status_.Count;
@@ -291,7 +291,7 @@ namespace BTSCS {
             }
             case 10:
             case 8: {
-              input.ReadInt32Array(tag, field_name, result.status_);
+              input.ReadUInt32Array(tag, field_name, result.status_);
               break;
             }
           }
@@ -303,7 +303,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> StatusList {
+      public pbc::IPopsicleList<uint> StatusList {
         get { return PrepareBuilder().status_; }
       }
 
@@ -311,23 +311,23 @@ namespace BTSCS {
         get { return result.StatusCount; }
       }
 
-      public int GetStatus(int index) {
+      public uint GetStatus(int index) {
         return result.GetStatus(index);
       }
 
-      public Builder SetStatus(int index, int value) {
+      public Builder SetStatus(int index, uint value) {
         PrepareBuilder();
         result.status_[index] = value;
         return this;
       }
 
-      public Builder AddStatus(int value) {
+      public Builder AddStatus(uint value) {
         PrepareBuilder();
         result.status_.Add(value);
         return this;
       }
 
-      public Builder AddRangeStatus(scg::IEnumerable<int> values) {
+      public Builder AddRangeStatus(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.status_.Add(values);
         return this;

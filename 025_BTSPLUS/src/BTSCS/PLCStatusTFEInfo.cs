@@ -528,13 +528,13 @@ namespace BTSCS {
 
     private bool hasTempAlarm;
 
-    private int tempAlarm_ = 0;
+    private uint tempAlarm_ = 0;
 
     public bool HasTempAlarm {
       get { return hasTempAlarm; }
     }
 
-    public int TempAlarm {
+    public uint TempAlarm {
       get { return tempAlarm_; }
     }
 
@@ -734,7 +734,7 @@ namespace BTSCS {
         output.WriteInt32(34, field_names[18], Pressure4Lower);
       }
       if (hasTempAlarm) {
-        output.WriteInt32(35, field_names[28], TempAlarm);
+        output.WriteUInt32(35, field_names[28], TempAlarm);
       }
       if (hasHighVaccummUpper) {
         output.WriteInt32(36, field_names[5], HighVaccummUpper);
@@ -875,7 +875,7 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(34, Pressure4Lower);
       }
       if (hasTempAlarm) {
-        size += pb::CodedOutputStream.ComputeInt32Size(35, TempAlarm);
+        size += pb::CodedOutputStream.ComputeUInt32Size(35, TempAlarm);
       }
       if (hasHighVaccummUpper) {
         size += pb::CodedOutputStream.ComputeInt32Size(36, HighVaccummUpper);
@@ -1338,7 +1338,7 @@ namespace BTSCS {
               break;
             }
             case 280: {
-              result.hasTempAlarm = input.ReadInt32(ref result.tempAlarm_);
+              result.hasTempAlarm = input.ReadUInt32(ref result.tempAlarm_);
               break;
             }
             case 288: {
@@ -2160,12 +2160,12 @@ namespace BTSCS {
         get { return result.hasTempAlarm; }
       }
 
-      public int TempAlarm {
+      public uint TempAlarm {
         get { return result.TempAlarm; }
         set { SetTempAlarm(value); }
       }
 
-      public Builder SetTempAlarm(int value) {
+      public Builder SetTempAlarm(uint value) {
         PrepareBuilder();
         result.hasTempAlarm = true;
         result.tempAlarm_ = value;

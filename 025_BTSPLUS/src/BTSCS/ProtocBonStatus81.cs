@@ -108,13 +108,13 @@ namespace BTSCS {
 
     private bool hasBonStatus;
 
-    private int bonStatus_ = 0;
+    private uint bonStatus_ = 0;
 
     public bool HasBonStatus {
       get { return hasBonStatus; }
     }
 
-    public int BonStatus {
+    public uint BonStatus {
       get { return bonStatus_; }
     }
 
@@ -122,13 +122,13 @@ namespace BTSCS {
 
     private bool hasPositivePressure1;
 
-    private int positivePressure1_ = 0;
+    private uint positivePressure1_ = 0;
 
     public bool HasPositivePressure1 {
       get { return hasPositivePressure1; }
     }
 
-    public int PositivePressure1 {
+    public uint PositivePressure1 {
       get { return positivePressure1_; }
     }
 
@@ -136,13 +136,13 @@ namespace BTSCS {
 
     private bool hasPositivePressure2;
 
-    private int positivePressure2_ = 0;
+    private uint positivePressure2_ = 0;
 
     public bool HasPositivePressure2 {
       get { return hasPositivePressure2; }
     }
 
-    public int PositivePressure2 {
+    public uint PositivePressure2 {
       get { return positivePressure2_; }
     }
 
@@ -150,13 +150,13 @@ namespace BTSCS {
 
     private bool hasPositivePressure3;
 
-    private int positivePressure3_ = 0;
+    private uint positivePressure3_ = 0;
 
     public bool HasPositivePressure3 {
       get { return hasPositivePressure3; }
     }
 
-    public int PositivePressure3 {
+    public uint PositivePressure3 {
       get { return positivePressure3_; }
     }
 
@@ -164,13 +164,13 @@ namespace BTSCS {
 
     private bool hasPositivePressure4;
 
-    private int positivePressure4_ = 0;
+    private uint positivePressure4_ = 0;
 
     public bool HasPositivePressure4 {
       get { return hasPositivePressure4; }
     }
 
-    public int PositivePressure4 {
+    public uint PositivePressure4 {
       get { return positivePressure4_; }
     }
 
@@ -234,13 +234,13 @@ namespace BTSCS {
 
     private bool hasFireAlarmTemp1;
 
-    private int fireAlarmTemp1_ = 0;
+    private uint fireAlarmTemp1_ = 0;
 
     public bool HasFireAlarmTemp1 {
       get { return hasFireAlarmTemp1; }
     }
 
-    public int FireAlarmTemp1 {
+    public uint FireAlarmTemp1 {
       get { return fireAlarmTemp1_; }
     }
 
@@ -248,13 +248,13 @@ namespace BTSCS {
 
     private bool hasFireAlarmTemp2;
 
-    private int fireAlarmTemp2_ = 0;
+    private uint fireAlarmTemp2_ = 0;
 
     public bool HasFireAlarmTemp2 {
       get { return hasFireAlarmTemp2; }
     }
 
-    public int FireAlarmTemp2 {
+    public uint FireAlarmTemp2 {
       get { return fireAlarmTemp2_; }
     }
 
@@ -262,13 +262,13 @@ namespace BTSCS {
 
     private bool hasFireAlarmTemp3;
 
-    private int fireAlarmTemp3_ = 0;
+    private uint fireAlarmTemp3_ = 0;
 
     public bool HasFireAlarmTemp3 {
       get { return hasFireAlarmTemp3; }
     }
 
-    public int FireAlarmTemp3 {
+    public uint FireAlarmTemp3 {
       get { return fireAlarmTemp3_; }
     }
 
@@ -276,13 +276,13 @@ namespace BTSCS {
 
     private bool hasFireAlarmTemp4;
 
-    private int fireAlarmTemp4_ = 0;
+    private uint fireAlarmTemp4_ = 0;
 
     public bool HasFireAlarmTemp4 {
       get { return hasFireAlarmTemp4; }
     }
 
-    public int FireAlarmTemp4 {
+    public uint FireAlarmTemp4 {
       get { return fireAlarmTemp4_; }
     }
 
@@ -308,19 +308,19 @@ namespace BTSCS {
         output.WriteInt32(4, field_names[1], BonType);
       }
       if (hasBonStatus) {
-        output.WriteInt32(5, field_names[0], BonStatus);
+        output.WriteUInt32(5, field_names[0], BonStatus);
       }
       if (hasPositivePressure1) {
-        output.WriteInt32(6, field_names[12], PositivePressure1);
+        output.WriteUInt32(6, field_names[12], PositivePressure1);
       }
       if (hasPositivePressure2) {
-        output.WriteInt32(7, field_names[13], PositivePressure2);
+        output.WriteUInt32(7, field_names[13], PositivePressure2);
       }
       if (hasPositivePressure3) {
-        output.WriteInt32(8, field_names[14], PositivePressure3);
+        output.WriteUInt32(8, field_names[14], PositivePressure3);
       }
       if (hasPositivePressure4) {
-        output.WriteInt32(9, field_names[15], PositivePressure4);
+        output.WriteUInt32(9, field_names[15], PositivePressure4);
       }
       if (hasNegativePressure1) {
         output.WriteInt32(10, field_names[8], NegativePressure1);
@@ -335,16 +335,16 @@ namespace BTSCS {
         output.WriteInt32(13, field_names[11], NegativePressure4);
       }
       if (hasFireAlarmTemp1) {
-        output.WriteInt32(14, field_names[4], FireAlarmTemp1);
+        output.WriteUInt32(14, field_names[4], FireAlarmTemp1);
       }
       if (hasFireAlarmTemp2) {
-        output.WriteInt32(15, field_names[5], FireAlarmTemp2);
+        output.WriteUInt32(15, field_names[5], FireAlarmTemp2);
       }
       if (hasFireAlarmTemp3) {
-        output.WriteInt32(16, field_names[6], FireAlarmTemp3);
+        output.WriteUInt32(16, field_names[6], FireAlarmTemp3);
       }
       if (hasFireAlarmTemp4) {
-        output.WriteInt32(17, field_names[7], FireAlarmTemp4);
+        output.WriteUInt32(17, field_names[7], FireAlarmTemp4);
       }
       UnknownFields.WriteTo(output);
     }
@@ -377,19 +377,19 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(4, BonType);
       }
       if (hasBonStatus) {
-        size += pb::CodedOutputStream.ComputeInt32Size(5, BonStatus);
+        size += pb::CodedOutputStream.ComputeUInt32Size(5, BonStatus);
       }
       if (hasPositivePressure1) {
-        size += pb::CodedOutputStream.ComputeInt32Size(6, PositivePressure1);
+        size += pb::CodedOutputStream.ComputeUInt32Size(6, PositivePressure1);
       }
       if (hasPositivePressure2) {
-        size += pb::CodedOutputStream.ComputeInt32Size(7, PositivePressure2);
+        size += pb::CodedOutputStream.ComputeUInt32Size(7, PositivePressure2);
       }
       if (hasPositivePressure3) {
-        size += pb::CodedOutputStream.ComputeInt32Size(8, PositivePressure3);
+        size += pb::CodedOutputStream.ComputeUInt32Size(8, PositivePressure3);
       }
       if (hasPositivePressure4) {
-        size += pb::CodedOutputStream.ComputeInt32Size(9, PositivePressure4);
+        size += pb::CodedOutputStream.ComputeUInt32Size(9, PositivePressure4);
       }
       if (hasNegativePressure1) {
         size += pb::CodedOutputStream.ComputeInt32Size(10, NegativePressure1);
@@ -404,16 +404,16 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(13, NegativePressure4);
       }
       if (hasFireAlarmTemp1) {
-        size += pb::CodedOutputStream.ComputeInt32Size(14, FireAlarmTemp1);
+        size += pb::CodedOutputStream.ComputeUInt32Size(14, FireAlarmTemp1);
       }
       if (hasFireAlarmTemp2) {
-        size += pb::CodedOutputStream.ComputeInt32Size(15, FireAlarmTemp2);
+        size += pb::CodedOutputStream.ComputeUInt32Size(15, FireAlarmTemp2);
       }
       if (hasFireAlarmTemp3) {
-        size += pb::CodedOutputStream.ComputeInt32Size(16, FireAlarmTemp3);
+        size += pb::CodedOutputStream.ComputeUInt32Size(16, FireAlarmTemp3);
       }
       if (hasFireAlarmTemp4) {
-        size += pb::CodedOutputStream.ComputeInt32Size(17, FireAlarmTemp4);
+        size += pb::CodedOutputStream.ComputeUInt32Size(17, FireAlarmTemp4);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -666,23 +666,23 @@ namespace BTSCS {
               break;
             }
             case 40: {
-              result.hasBonStatus = input.ReadInt32(ref result.bonStatus_);
+              result.hasBonStatus = input.ReadUInt32(ref result.bonStatus_);
               break;
             }
             case 48: {
-              result.hasPositivePressure1 = input.ReadInt32(ref result.positivePressure1_);
+              result.hasPositivePressure1 = input.ReadUInt32(ref result.positivePressure1_);
               break;
             }
             case 56: {
-              result.hasPositivePressure2 = input.ReadInt32(ref result.positivePressure2_);
+              result.hasPositivePressure2 = input.ReadUInt32(ref result.positivePressure2_);
               break;
             }
             case 64: {
-              result.hasPositivePressure3 = input.ReadInt32(ref result.positivePressure3_);
+              result.hasPositivePressure3 = input.ReadUInt32(ref result.positivePressure3_);
               break;
             }
             case 72: {
-              result.hasPositivePressure4 = input.ReadInt32(ref result.positivePressure4_);
+              result.hasPositivePressure4 = input.ReadUInt32(ref result.positivePressure4_);
               break;
             }
             case 80: {
@@ -702,19 +702,19 @@ namespace BTSCS {
               break;
             }
             case 112: {
-              result.hasFireAlarmTemp1 = input.ReadInt32(ref result.fireAlarmTemp1_);
+              result.hasFireAlarmTemp1 = input.ReadUInt32(ref result.fireAlarmTemp1_);
               break;
             }
             case 120: {
-              result.hasFireAlarmTemp2 = input.ReadInt32(ref result.fireAlarmTemp2_);
+              result.hasFireAlarmTemp2 = input.ReadUInt32(ref result.fireAlarmTemp2_);
               break;
             }
             case 128: {
-              result.hasFireAlarmTemp3 = input.ReadInt32(ref result.fireAlarmTemp3_);
+              result.hasFireAlarmTemp3 = input.ReadUInt32(ref result.fireAlarmTemp3_);
               break;
             }
             case 136: {
-              result.hasFireAlarmTemp4 = input.ReadInt32(ref result.fireAlarmTemp4_);
+              result.hasFireAlarmTemp4 = input.ReadUInt32(ref result.fireAlarmTemp4_);
               break;
             }
           }
@@ -822,12 +822,12 @@ namespace BTSCS {
         get { return result.hasBonStatus; }
       }
 
-      public int BonStatus {
+      public uint BonStatus {
         get { return result.BonStatus; }
         set { SetBonStatus(value); }
       }
 
-      public Builder SetBonStatus(int value) {
+      public Builder SetBonStatus(uint value) {
         PrepareBuilder();
         result.hasBonStatus = true;
         result.bonStatus_ = value;
@@ -845,12 +845,12 @@ namespace BTSCS {
         get { return result.hasPositivePressure1; }
       }
 
-      public int PositivePressure1 {
+      public uint PositivePressure1 {
         get { return result.PositivePressure1; }
         set { SetPositivePressure1(value); }
       }
 
-      public Builder SetPositivePressure1(int value) {
+      public Builder SetPositivePressure1(uint value) {
         PrepareBuilder();
         result.hasPositivePressure1 = true;
         result.positivePressure1_ = value;
@@ -868,12 +868,12 @@ namespace BTSCS {
         get { return result.hasPositivePressure2; }
       }
 
-      public int PositivePressure2 {
+      public uint PositivePressure2 {
         get { return result.PositivePressure2; }
         set { SetPositivePressure2(value); }
       }
 
-      public Builder SetPositivePressure2(int value) {
+      public Builder SetPositivePressure2(uint value) {
         PrepareBuilder();
         result.hasPositivePressure2 = true;
         result.positivePressure2_ = value;
@@ -891,12 +891,12 @@ namespace BTSCS {
         get { return result.hasPositivePressure3; }
       }
 
-      public int PositivePressure3 {
+      public uint PositivePressure3 {
         get { return result.PositivePressure3; }
         set { SetPositivePressure3(value); }
       }
 
-      public Builder SetPositivePressure3(int value) {
+      public Builder SetPositivePressure3(uint value) {
         PrepareBuilder();
         result.hasPositivePressure3 = true;
         result.positivePressure3_ = value;
@@ -914,12 +914,12 @@ namespace BTSCS {
         get { return result.hasPositivePressure4; }
       }
 
-      public int PositivePressure4 {
+      public uint PositivePressure4 {
         get { return result.PositivePressure4; }
         set { SetPositivePressure4(value); }
       }
 
-      public Builder SetPositivePressure4(int value) {
+      public Builder SetPositivePressure4(uint value) {
         PrepareBuilder();
         result.hasPositivePressure4 = true;
         result.positivePressure4_ = value;
@@ -1029,12 +1029,12 @@ namespace BTSCS {
         get { return result.hasFireAlarmTemp1; }
       }
 
-      public int FireAlarmTemp1 {
+      public uint FireAlarmTemp1 {
         get { return result.FireAlarmTemp1; }
         set { SetFireAlarmTemp1(value); }
       }
 
-      public Builder SetFireAlarmTemp1(int value) {
+      public Builder SetFireAlarmTemp1(uint value) {
         PrepareBuilder();
         result.hasFireAlarmTemp1 = true;
         result.fireAlarmTemp1_ = value;
@@ -1052,12 +1052,12 @@ namespace BTSCS {
         get { return result.hasFireAlarmTemp2; }
       }
 
-      public int FireAlarmTemp2 {
+      public uint FireAlarmTemp2 {
         get { return result.FireAlarmTemp2; }
         set { SetFireAlarmTemp2(value); }
       }
 
-      public Builder SetFireAlarmTemp2(int value) {
+      public Builder SetFireAlarmTemp2(uint value) {
         PrepareBuilder();
         result.hasFireAlarmTemp2 = true;
         result.fireAlarmTemp2_ = value;
@@ -1075,12 +1075,12 @@ namespace BTSCS {
         get { return result.hasFireAlarmTemp3; }
       }
 
-      public int FireAlarmTemp3 {
+      public uint FireAlarmTemp3 {
         get { return result.FireAlarmTemp3; }
         set { SetFireAlarmTemp3(value); }
       }
 
-      public Builder SetFireAlarmTemp3(int value) {
+      public Builder SetFireAlarmTemp3(uint value) {
         PrepareBuilder();
         result.hasFireAlarmTemp3 = true;
         result.fireAlarmTemp3_ = value;
@@ -1098,12 +1098,12 @@ namespace BTSCS {
         get { return result.hasFireAlarmTemp4; }
       }
 
-      public int FireAlarmTemp4 {
+      public uint FireAlarmTemp4 {
         get { return result.FireAlarmTemp4; }
         set { SetFireAlarmTemp4(value); }
       }
 
-      public Builder SetFireAlarmTemp4(int value) {
+      public Builder SetFireAlarmTemp4(uint value) {
         PrepareBuilder();
         result.hasFireAlarmTemp4 = true;
         result.fireAlarmTemp4_ = value;

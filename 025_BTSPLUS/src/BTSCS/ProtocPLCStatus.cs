@@ -502,9 +502,9 @@ namespace BTSCS {
 
     public const int PLCStatus432FieldNumber = 33;
 
-    private pbc::PopsicleList<int> pLCStatus432_ = new pbc::PopsicleList<int>();
+    private pbc::PopsicleList<uint> pLCStatus432_ = new pbc::PopsicleList<uint>();
 
-    public scg::IList<int> PLCStatus432List {
+    public scg::IList<uint> PLCStatus432List {
       get { return pbc::Lists.AsReadOnly(pLCStatus432_); }
     }
 
@@ -512,7 +512,7 @@ namespace BTSCS {
       get { return pLCStatus432_.Count; }
     }
 
-    public int GetPLCStatus432(int index) {
+    public uint GetPLCStatus432(int index) {
       return pLCStatus432_[index];
     }
 
@@ -638,7 +638,7 @@ namespace BTSCS {
         output.WriteMessage(32, field_names[25], PlcStatusJN);
       }
       if (pLCStatus432_.Count > 0) {
-        output.WriteInt32Array(33, field_names[16], pLCStatus432_);
+        output.WriteUInt32Array(33, field_names[16], pLCStatus432_);
       }
       if (plcStatusMTW_.Count > 0) {
         output.WriteMessageArray(34, field_names[26], plcStatusMTW_);
@@ -769,8 +769,8 @@ namespace BTSCS {
       }
       {
         int dataSize = 0;
-        foreach (int element in PLCStatus432List) {
-          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        foreach (uint element in PLCStatus432List) {
+          dataSize += pb::CodedOutputStream.ComputeUInt32SizeNoTag(element);
         }
         size += dataSize;
         size += 2 * pLCStatus432_.Count;
@@ -1229,7 +1229,7 @@ namespace BTSCS {
             }
             case 266:
             case 264: {
-              input.ReadInt32Array(tag, field_name, result.pLCStatus432_);
+              input.ReadUInt32Array(tag, field_name, result.pLCStatus432_);
               break;
             }
             case 274: {
@@ -2139,7 +2139,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<int> PLCStatus432List {
+      public pbc::IPopsicleList<uint> PLCStatus432List {
         get { return PrepareBuilder().pLCStatus432_; }
       }
 
@@ -2147,23 +2147,23 @@ namespace BTSCS {
         get { return result.PLCStatus432Count; }
       }
 
-      public int GetPLCStatus432(int index) {
+      public uint GetPLCStatus432(int index) {
         return result.GetPLCStatus432(index);
       }
 
-      public Builder SetPLCStatus432(int index, int value) {
+      public Builder SetPLCStatus432(int index, uint value) {
         PrepareBuilder();
         result.pLCStatus432_[index] = value;
         return this;
       }
 
-      public Builder AddPLCStatus432(int value) {
+      public Builder AddPLCStatus432(uint value) {
         PrepareBuilder();
         result.pLCStatus432_.Add(value);
         return this;
       }
 
-      public Builder AddRangePLCStatus432(scg::IEnumerable<int> values) {
+      public Builder AddRangePLCStatus432(scg::IEnumerable<uint> values) {
         PrepareBuilder();
         result.pLCStatus432_.Add(values);
         return this;

@@ -94,13 +94,13 @@ namespace BTSCS {
 
     private bool hasTestID;
 
-    private int testID_ = 0;
+    private uint testID_ = 0;
 
     public bool HasTestID {
       get { return hasTestID; }
     }
 
-    public int TestID {
+    public uint TestID {
       get { return testID_; }
     }
 
@@ -108,13 +108,13 @@ namespace BTSCS {
 
     private bool hasSeqID;
 
-    private int seqID_ = 0;
+    private uint seqID_ = 0;
 
     public bool HasSeqID {
       get { return hasSeqID; }
     }
 
-    public int SeqID {
+    public uint SeqID {
       get { return seqID_; }
     }
 
@@ -122,13 +122,13 @@ namespace BTSCS {
 
     private bool hasDfSeqIDCurr;
 
-    private int dfSeqIDCurr_ = 0;
+    private uint dfSeqIDCurr_ = 0;
 
     public bool HasDfSeqIDCurr {
       get { return hasDfSeqIDCurr; }
     }
 
-    public int DfSeqIDCurr {
+    public uint DfSeqIDCurr {
       get { return dfSeqIDCurr_; }
     }
 
@@ -136,13 +136,13 @@ namespace BTSCS {
 
     private bool hasCycle;
 
-    private int cycle_ = 0;
+    private uint cycle_ = 0;
 
     public bool HasCycle {
       get { return hasCycle; }
     }
 
-    public int Cycle {
+    public uint Cycle {
       get { return cycle_; }
     }
 
@@ -178,13 +178,13 @@ namespace BTSCS {
 
     private bool hasWorkType;
 
-    private int workType_ = 0;
+    private uint workType_ = 0;
 
     public bool HasWorkType {
       get { return hasWorkType; }
     }
 
-    public int WorkType {
+    public uint WorkType {
       get { return workType_; }
     }
 
@@ -192,13 +192,13 @@ namespace BTSCS {
 
     private bool hasPrtCode;
 
-    private int prtCode_ = 0;
+    private uint prtCode_ = 0;
 
     public bool HasPrtCode {
       get { return hasPrtCode; }
     }
 
-    public int PrtCode {
+    public uint PrtCode {
       get { return prtCode_; }
     }
 
@@ -374,13 +374,13 @@ namespace BTSCS {
 
     private bool hasReserveStopCycle;
 
-    private int reserveStopCycle_ = 0;
+    private uint reserveStopCycle_ = 0;
 
     public bool HasReserveStopCycle {
       get { return hasReserveStopCycle; }
     }
 
-    public int ReserveStopCycle {
+    public uint ReserveStopCycle {
       get { return reserveStopCycle_; }
     }
 
@@ -417,16 +417,16 @@ namespace BTSCS {
         output.WriteInt32(3, field_names[9], DataFlag);
       }
       if (hasTestID) {
-        output.WriteInt32(4, field_names[20], TestID);
+        output.WriteUInt32(4, field_names[20], TestID);
       }
       if (hasSeqID) {
-        output.WriteInt32(5, field_names[16], SeqID);
+        output.WriteUInt32(5, field_names[16], SeqID);
       }
       if (hasDfSeqIDCurr) {
-        output.WriteInt32(6, field_names[10], DfSeqIDCurr);
+        output.WriteUInt32(6, field_names[10], DfSeqIDCurr);
       }
       if (hasCycle) {
-        output.WriteInt32(7, field_names[6], Cycle);
+        output.WriteUInt32(7, field_names[6], Cycle);
       }
       if (hasStepID) {
         output.WriteInt32(8, field_names[17], StepID);
@@ -435,10 +435,10 @@ namespace BTSCS {
         output.WriteInt32(9, field_names[18], StepType);
       }
       if (hasWorkType) {
-        output.WriteInt32(10, field_names[24], WorkType);
+        output.WriteUInt32(10, field_names[24], WorkType);
       }
       if (hasPrtCode) {
-        output.WriteInt32(11, field_names[12], PrtCode);
+        output.WriteUInt32(11, field_names[12], PrtCode);
       }
       if (hasTestTime) {
         output.WriteInt32(12, field_names[21], TestTime);
@@ -477,7 +477,7 @@ namespace BTSCS {
         output.WriteInt32(23, field_names[14], ReserveStopStep);
       }
       if (hasReserveStopCycle) {
-        output.WriteInt32(24, field_names[13], ReserveStopCycle);
+        output.WriteUInt32(24, field_names[13], ReserveStopCycle);
       }
       if (hasReserveStopType) {
         output.WriteInt32(25, field_names[15], ReserveStopType);
@@ -510,16 +510,16 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(3, DataFlag);
       }
       if (hasTestID) {
-        size += pb::CodedOutputStream.ComputeInt32Size(4, TestID);
+        size += pb::CodedOutputStream.ComputeUInt32Size(4, TestID);
       }
       if (hasSeqID) {
-        size += pb::CodedOutputStream.ComputeInt32Size(5, SeqID);
+        size += pb::CodedOutputStream.ComputeUInt32Size(5, SeqID);
       }
       if (hasDfSeqIDCurr) {
-        size += pb::CodedOutputStream.ComputeInt32Size(6, DfSeqIDCurr);
+        size += pb::CodedOutputStream.ComputeUInt32Size(6, DfSeqIDCurr);
       }
       if (hasCycle) {
-        size += pb::CodedOutputStream.ComputeInt32Size(7, Cycle);
+        size += pb::CodedOutputStream.ComputeUInt32Size(7, Cycle);
       }
       if (hasStepID) {
         size += pb::CodedOutputStream.ComputeInt32Size(8, StepID);
@@ -528,10 +528,10 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(9, StepType);
       }
       if (hasWorkType) {
-        size += pb::CodedOutputStream.ComputeInt32Size(10, WorkType);
+        size += pb::CodedOutputStream.ComputeUInt32Size(10, WorkType);
       }
       if (hasPrtCode) {
-        size += pb::CodedOutputStream.ComputeInt32Size(11, PrtCode);
+        size += pb::CodedOutputStream.ComputeUInt32Size(11, PrtCode);
       }
       if (hasTestTime) {
         size += pb::CodedOutputStream.ComputeInt32Size(12, TestTime);
@@ -570,7 +570,7 @@ namespace BTSCS {
         size += pb::CodedOutputStream.ComputeInt32Size(23, ReserveStopStep);
       }
       if (hasReserveStopCycle) {
-        size += pb::CodedOutputStream.ComputeInt32Size(24, ReserveStopCycle);
+        size += pb::CodedOutputStream.ComputeUInt32Size(24, ReserveStopCycle);
       }
       if (hasReserveStopType) {
         size += pb::CodedOutputStream.ComputeInt32Size(25, ReserveStopType);
@@ -846,19 +846,19 @@ namespace BTSCS {
               break;
             }
             case 32: {
-              result.hasTestID = input.ReadInt32(ref result.testID_);
+              result.hasTestID = input.ReadUInt32(ref result.testID_);
               break;
             }
             case 40: {
-              result.hasSeqID = input.ReadInt32(ref result.seqID_);
+              result.hasSeqID = input.ReadUInt32(ref result.seqID_);
               break;
             }
             case 48: {
-              result.hasDfSeqIDCurr = input.ReadInt32(ref result.dfSeqIDCurr_);
+              result.hasDfSeqIDCurr = input.ReadUInt32(ref result.dfSeqIDCurr_);
               break;
             }
             case 56: {
-              result.hasCycle = input.ReadInt32(ref result.cycle_);
+              result.hasCycle = input.ReadUInt32(ref result.cycle_);
               break;
             }
             case 64: {
@@ -870,11 +870,11 @@ namespace BTSCS {
               break;
             }
             case 80: {
-              result.hasWorkType = input.ReadInt32(ref result.workType_);
+              result.hasWorkType = input.ReadUInt32(ref result.workType_);
               break;
             }
             case 88: {
-              result.hasPrtCode = input.ReadInt32(ref result.prtCode_);
+              result.hasPrtCode = input.ReadUInt32(ref result.prtCode_);
               break;
             }
             case 96: {
@@ -926,7 +926,7 @@ namespace BTSCS {
               break;
             }
             case 192: {
-              result.hasReserveStopCycle = input.ReadInt32(ref result.reserveStopCycle_);
+              result.hasReserveStopCycle = input.ReadUInt32(ref result.reserveStopCycle_);
               break;
             }
             case 200: {
@@ -1015,12 +1015,12 @@ namespace BTSCS {
         get { return result.hasTestID; }
       }
 
-      public int TestID {
+      public uint TestID {
         get { return result.TestID; }
         set { SetTestID(value); }
       }
 
-      public Builder SetTestID(int value) {
+      public Builder SetTestID(uint value) {
         PrepareBuilder();
         result.hasTestID = true;
         result.testID_ = value;
@@ -1038,12 +1038,12 @@ namespace BTSCS {
         get { return result.hasSeqID; }
       }
 
-      public int SeqID {
+      public uint SeqID {
         get { return result.SeqID; }
         set { SetSeqID(value); }
       }
 
-      public Builder SetSeqID(int value) {
+      public Builder SetSeqID(uint value) {
         PrepareBuilder();
         result.hasSeqID = true;
         result.seqID_ = value;
@@ -1061,12 +1061,12 @@ namespace BTSCS {
         get { return result.hasDfSeqIDCurr; }
       }
 
-      public int DfSeqIDCurr {
+      public uint DfSeqIDCurr {
         get { return result.DfSeqIDCurr; }
         set { SetDfSeqIDCurr(value); }
       }
 
-      public Builder SetDfSeqIDCurr(int value) {
+      public Builder SetDfSeqIDCurr(uint value) {
         PrepareBuilder();
         result.hasDfSeqIDCurr = true;
         result.dfSeqIDCurr_ = value;
@@ -1084,12 +1084,12 @@ namespace BTSCS {
         get { return result.hasCycle; }
       }
 
-      public int Cycle {
+      public uint Cycle {
         get { return result.Cycle; }
         set { SetCycle(value); }
       }
 
-      public Builder SetCycle(int value) {
+      public Builder SetCycle(uint value) {
         PrepareBuilder();
         result.hasCycle = true;
         result.cycle_ = value;
@@ -1153,12 +1153,12 @@ namespace BTSCS {
         get { return result.hasWorkType; }
       }
 
-      public int WorkType {
+      public uint WorkType {
         get { return result.WorkType; }
         set { SetWorkType(value); }
       }
 
-      public Builder SetWorkType(int value) {
+      public Builder SetWorkType(uint value) {
         PrepareBuilder();
         result.hasWorkType = true;
         result.workType_ = value;
@@ -1176,12 +1176,12 @@ namespace BTSCS {
         get { return result.hasPrtCode; }
       }
 
-      public int PrtCode {
+      public uint PrtCode {
         get { return result.PrtCode; }
         set { SetPrtCode(value); }
       }
 
-      public Builder SetPrtCode(int value) {
+      public Builder SetPrtCode(uint value) {
         PrepareBuilder();
         result.hasPrtCode = true;
         result.prtCode_ = value;
@@ -1475,12 +1475,12 @@ namespace BTSCS {
         get { return result.hasReserveStopCycle; }
       }
 
-      public int ReserveStopCycle {
+      public uint ReserveStopCycle {
         get { return result.ReserveStopCycle; }
         set { SetReserveStopCycle(value); }
       }
 
-      public Builder SetReserveStopCycle(int value) {
+      public Builder SetReserveStopCycle(uint value) {
         PrepareBuilder();
         result.hasReserveStopCycle = true;
         result.reserveStopCycle_ = value;

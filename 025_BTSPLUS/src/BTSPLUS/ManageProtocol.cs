@@ -173,6 +173,10 @@ namespace BTSPLUS
         /// </summary>
         NONE = 0,
         MAIN = 1,
+        /// <summary>
+        /// The main channel data of a lower machine, as the client names it.
+        /// </summary>
+        CHANNEL = MAIN,
         AUXVOL = 2,
         AUXTEMP = 3,
         AUXCUR = 4,
@@ -594,6 +598,11 @@ namespace BTSPLUS
         /// The value 25 is fixed by the protocol and does not follow on from txtUndefine.
         /// </summary>
         txtCalcKit = 25,    //标准计算器 YH-150 PNC1
+        /// <summary>
+        /// The calibration kit as the client names it: a lower machine of this type makes the
+        /// device a calibration tool.
+        /// </summary>
+        TYPE_CALIBRATOR = txtCalcKit,
     }
 
 }

@@ -232,7 +232,7 @@ namespace Proto {
   /// built first.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-  public static class Step {
+  internal static class Step {
   #region Extension registration
   public static void RegisterAllExtensions(pb::ExtensionRegistry registry) {
   }

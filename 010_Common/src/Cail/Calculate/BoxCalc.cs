@@ -60,5 +60,21 @@ namespace Common.Cail.Calculate
         {
             return box.DVSupport;
         }
+
+        /// <summary>
+        /// The box is a temperature calibration tool.
+        /// </summary>
+        public static bool IsTemperatureTool(CailBox box)
+        {
+            return box.boxType == CailEnum.BoxType.TYPE_Temperature;
+        }
+
+        /// <summary>
+        /// The tool has a shunt per range (its ranges are switched), not one shunt.
+        /// </summary>
+        public static bool IsMultRangeTool(CailBox box)
+        {
+            return box.RangeType == CailEnum.eToolRangeType.MultiRange;
+        }
     }
 }

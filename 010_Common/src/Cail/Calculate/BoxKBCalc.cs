@@ -208,5 +208,21 @@ namespace Common.Cail.Calculate
         {
             GetKB(box, "DC", nChlID, nRangeIndex, nSegIndex).lAD_HighPoint = nCode;
         }
+
+        /// <summary>
+        /// The number of calibration segments the board reports for its voltage ranges (at least one).
+        /// </summary>
+        public static void SetChlVoltSeg(CailBox box, int nChlID, int nRangeIndex, int nSegCount)
+        {
+            box.VoltPeriodNumber = Math.Max(1, nSegCount);
+        }
+
+        /// <summary>
+        /// The number of calibration segments the board reports for its current ranges (at least one).
+        /// </summary>
+        public static void SetChlCurrSeg(CailBox box, int nChlID, int nRangeIndex, int nSegCount)
+        {
+            box.CurrPeriodNumber = Math.Max(1, nSegCount);
+        }
     }
 }

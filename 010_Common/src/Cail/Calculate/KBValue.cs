@@ -71,5 +71,11 @@ namespace Common.Cail.Calculate
         {
             bWritten = true;
         }
+
+        /// <summary>The calibration points under the names the client reads them by.</summary>
+        public Int32 lDALowPoint { get { return lDA_LowPoint; } set { lDA_LowPoint = value; } }
+        public Int32 lDAHighPoint { get { return lDA_HighPoint; } set { lDA_HighPoint = value; } }
+        public Int32 lADLowPoint { get { return lAD_LowPoint; } set { lAD_LowPoint = value; } }
+        public Int32 lADHighPoint { get { return lAD_HighPoint; } set { lAD_HighPoint = value; } }
     }
 }
