@@ -11,7 +11,7 @@ using Common.Resource;
 using Common.Cail.CaliPeriodExpand;
 using Common.Cail.CaliErrorSegment;
 using System.Threading;
-using DorveMex.Methods.CaliMethodsEx;
+using static DorveMex.Methods.CaliMethodsEx;
 namespace DorveMex.BLL
 {
     /// <summary>

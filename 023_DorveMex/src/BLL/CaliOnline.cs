@@ -3,7 +3,7 @@ using Common.Cail;
 using Common.Cail.Calculate;
 using Common.ConfigSerializer;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using DorveMex.Methods;
 using System;
 using System.Collections.Generic;

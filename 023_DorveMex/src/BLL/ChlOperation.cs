@@ -3,7 +3,7 @@ using Common;
 using Common.Cail;
 using Common.Resource;
 using DorveMex.BLL;
-using DorveMex.Methods.CaliMethodsEx;
+using static DorveMex.Methods.CaliMethodsEx;
 using Network;
 using AuxAutoCali = Common.Cail.CailEnum.AuxAutoCali;
 using BoxType = Common.Cail.CailEnum.BoxType;

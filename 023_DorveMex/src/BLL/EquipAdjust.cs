@@ -1,4 +1,3 @@
-using TestInstrument.MultimeterNET;
 using System;
 using System.Collections.Generic;
 using System.Linq;

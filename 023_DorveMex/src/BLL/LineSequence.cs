@@ -3,7 +3,7 @@ using Common.Cail;
 using Common.Cail.Calculate;
 using Common.BramedorCalculation;
 using Common.Resource;
-using DorveMex.Methods.CaliMethodsEx;
+using static DorveMex.Methods.CaliMethodsEx;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,7 @@ using Common.Cail.Calculate;
 using Common.CaliPub;
 using Common.TPCPub;
 using Network;
-using DorveMex.Methods.CaliMethodsEx;
+using static DorveMex.Methods.CaliMethodsEx;
 using Common.Resource;
 using System.Threading;
 using System.Linq;

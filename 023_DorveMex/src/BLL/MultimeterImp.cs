@@ -3,11 +3,9 @@ using System.Threading;
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.Cail.Commu;
 using Common.Log;
 using Common.BramedorCalculation;
-using Bramedor.Log;
-using Common.Unit;
+using static Common.Unit;
 namespace DorveMex.BLL
 {
     /// <summary>

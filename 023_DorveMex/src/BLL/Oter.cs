@@ -4,7 +4,7 @@ using System.Linq;
 using Common;
 using Common.Cail;
 using Common.Resource;
-using DorveMex.Methods.CaliMethodsEx;
+using static DorveMex.Methods.CaliMethodsEx;
 using Network;
 
 namespace DorveMex.BLL

@@ -1,7 +1,7 @@
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using DorveMex.Methods.CaliMethodsEx;
+using static DorveMex.Methods.CaliMethodsEx;
 using System.Collections.Generic;
 using System.Threading;
 using Network;

@@ -8,7 +8,7 @@ using System.Linq;
 using NPOI.XSSF.UserModel;
 using System.Data;
 using Common.Cail.Calculate;
-using Common.Unit;
+using static Common.Unit;
 using System.IO;
 using Common;
 using Network;

@@ -4,7 +4,7 @@ using Common.Cail.Calculate;
 using Common.IoDirFile;
 using Common.Log;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using System;
 using System.Collections.Generic;
 using System.IO;
