@@ -1,4 +1,7 @@
+using System;
+using System.Xml;
 using BTS.PipeAPI;
+using Common;
 using Xunit;
 
 namespace BTSPipeAPI.Tests
@@ -26,6 +29,28 @@ namespace BTSPipeAPI.Tests
             answer.Decode(resp.Encode());
             Assert.Equal("connect_resp", answer.Cmd);
             Assert.Contains("<result>fail</result>", answer.XmlDoc.OuterXml);
+        }
+    
+
+        [Fact]
+        public void ChannelStatusIsAnsweredWithItsStateWordOnlyWhenPauseIsKept()
+        {
+            PacketGetChlStatusResp resp = new PacketGetChlStatusResp();
+            Channel first = new Channel { SvrIP = "127.0.0.1", DevID = 1, UnitID = 0, ChlID = 2 };
+            Channel second = new Channel { SvrIP = "127.0.0.1", DevID = 1, UnitID = 0, ChlID = 3 };
+            resp.ListChl.Add(new Tuple<Channel, WorkType.type, bool, bool>(first, WorkType.type.running, true, false));
+            resp.ListChl.Add(new Tuple<Channel, WorkType.type, bool, bool>(second, WorkType.type.working, false, false));
+
+            PacketBase answer = new PacketBase();
+            answer.Decode(resp.Encode());
+            Assert.Equal("getchlstatus_resp", answer.Cmd);
+            XmlNodeList status = answer.XmlDoc.SelectNodes("/bts/list/status");
+            Assert.Equal(2, status.Count);
+            // Channels are numbered from 1 in the answer; a running channel is reported as pause.
+            Assert.Equal("3", status[0].Attributes["chlid"].Value);
+            Assert.Equal("1", status[0].Attributes["reservepause"].Value);
+            Assert.Equal("pause", status[0].InnerText);
+            Assert.Equal("false", status[1].InnerText);
         }
     }
 }
