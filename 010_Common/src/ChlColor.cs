@@ -10,7 +10,7 @@ namespace Common
     /// default).
     /// </summary>
     [Serializable]
-    public class ChlColor
+    public partial class ChlColor
     {
         /// <summary>
         /// The states a channel is coloured by: the server's channel states, offline, and the
@@ -34,7 +34,7 @@ namespace Common
         /// The colours of one state.
         /// </summary>
         [Serializable]
-        public class ChlColorItem
+        public partial class ChlColorItem
         {
             /// <summary>
             /// The text colour of every state.

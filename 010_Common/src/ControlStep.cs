@@ -296,12 +296,9 @@ namespace Common
         }
 
         /// <summary>
-        /// The CtrlType a new step starts with.
+        /// The control types offered (settings and step editor list them in this order).
         /// </summary>
-        public static CtrlType DefaultCtlType
-        {
-            get { return default(CtrlType); }
-        }
+        public static readonly List<CtrlType> DefaultCtlType = new List<CtrlType>((CtrlType[])Enum.GetValues(typeof(CtrlType)));
 
         /// <summary>
         /// The VacuumStyle a new step starts with.

@@ -103,5 +103,31 @@ namespace Common
         {
             return LogLeaverr.ToString();
         }
+
+        /// <summary>
+        /// The log's text in simplified Chinese, traditional Chinese and English.
+        /// </summary>
+        public string PrtCh
+        {
+            get { return Text(SysConfigParam.Language_Tpye.Chinese_Pingti); }
+            set { DicText[SysConfigParam.Language_Tpye.Chinese_Pingti] = value; }
+        }
+
+        public string PrtChTW
+        {
+            get { return Text(SysConfigParam.Language_Tpye.Chinese_Fanti); }
+            set { DicText[SysConfigParam.Language_Tpye.Chinese_Fanti] = value; }
+        }
+
+        public string PrtEn
+        {
+            get { return Text(SysConfigParam.Language_Tpye.English); }
+            set { DicText[SysConfigParam.Language_Tpye.English] = value; }
+        }
+
+        /// <summary>
+        /// The fire alarm level of the code (0: none).
+        /// </summary>
+        public int FireRating { get; set; }
     }
 }

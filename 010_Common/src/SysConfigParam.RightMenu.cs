@@ -9,7 +9,7 @@ namespace Common
         /// A key and its modifier keys that call a right-click menu item.
         /// </summary>
         [Serializable]
-        public class ShortCutKey
+        public partial class ShortCutKey
         {
             public Keys ModifierKeys { get; set; } = Keys.None;
 

@@ -45,5 +45,13 @@ namespace Common
         {
             return type.ToString();
         }
+
+        /// <summary>
+        /// The text this item is listed by.
+        /// </summary>
+        public string Text()
+        {
+            return Text(HideItem);
+        }
     }
 }

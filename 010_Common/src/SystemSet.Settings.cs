@@ -236,22 +236,22 @@ namespace Common
         public int SplitChlCount { get; set; } = 8;
 
         [IniConventionalAttributes]
-        public int BarcodeLength { get; set; } = 0;
+        public uint BarcodeLength { get; set; } = 0;
 
         [IniConventionalAttributes]
-        public int CanGarravexCount { get; set; } = 0;
+        public uint CanGarravexCount { get; set; } = 0;
 
         [IniConventionalAttributes]
-        public int Rs485Count { get; set; } = 0;
+        public uint Rs485Count { get; set; } = 0;
 
         [IniConventionalAttributes]
-        public int BarcodeCountEachUnit { get; set; } = 1;
+        public uint BarcodeCountEachUnit { get; set; } = 1;
 
         [IniConventionalAttributes]
         public int LogOffSetTime { get; set; } = 10;
 
         [IniConventionalAttributes]
-        public int TftpPort { get; set; } = 69;
+        public uint TftpPort { get; set; } = 69;
 
         [IniConventionalAttributes]
         public int PortUDP { get; set; } = 10010;

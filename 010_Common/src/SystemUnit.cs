@@ -655,5 +655,13 @@ namespace Common
         }
 
         #endregion
+    
+        /// <summary>
+        /// SetTimeDispaly of milliseconds held as text (as settings keep them).
+        /// </summary>
+        public static string SetTimeDispaly(string milliseconds, bool bDay, bool bSecond = true)
+        {
+            return SetTimeDispaly(ParseNumber(milliseconds), bDay, bSecond);
+        }
     }
 }

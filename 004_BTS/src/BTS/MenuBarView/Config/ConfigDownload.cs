@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
-using Common.related;
 using CommonCtrl.NwCtrlEx;
 using Common.Resource;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Config;
 using Common;
 
 namespace BTS.MenuBarView.Config
