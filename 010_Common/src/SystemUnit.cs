@@ -664,5 +664,13 @@ namespace Common
         {
             return Unit.GetBaseCurrRange(range, Math.Abs(range) < 1);
         }
+    
+        /// <summary>
+        /// SetTimeDispaly of milliseconds held as text (as settings keep them).
+        /// </summary>
+        public static string SetTimeDispaly(string milliseconds, bool bDay, bool bSecond = true)
+        {
+            return SetTimeDispaly(ParseNumber(milliseconds), bDay, bSecond);
+        }
     }
 }
