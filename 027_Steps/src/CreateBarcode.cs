@@ -70,7 +70,7 @@ namespace Steps
             txtStartBarcode.Text = _startBarcode;
             if (_sysConfig != null && _sysConfig.sysSet != null && _sysConfig.sysSet.BarcodeLength > 0)
             {
-                txtStartBarcode.MaxLength = _sysConfig.sysSet.BarcodeLength;
+                txtStartBarcode.MaxLength = (int)_sysConfig.sysSet.BarcodeLength;
             }
         }
 
@@ -97,7 +97,7 @@ namespace Steps
         private void btnOK_Click(object sender, EventArgs e)
         {
             string barcode = txtStartBarcode.Text.Trim();
-            int barcodeLength = (_sysConfig != null && _sysConfig.sysSet != null) ? _sysConfig.sysSet.BarcodeLength : 0;
+            int barcodeLength = (_sysConfig != null && _sysConfig.sysSet != null) ? (int)_sysConfig.sysSet.BarcodeLength : 0;
             string err = Check(barcode, (int)numericStart.Value, (int)numericEnd.Value, barcodeLength);
             if (err != null)
             {
