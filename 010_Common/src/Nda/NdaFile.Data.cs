@@ -298,17 +298,19 @@ namespace Common.Nda
             public int iCur;
             public uint nIR;
             public int iTemp;
-            public uint nCCap;
-            public uint nDCCap;
-            public uint nCEng;
-            public uint nDCEng;
+            public long nCCap;
+            public long nDCCap;
+            public long nCEng;
+            public long nDCEng;
             public ushort wATimeYear;
             public byte btATimeMon;
             public byte btATimeDay;
             public byte btATimeHour;
             public byte btATimeMin;
             public byte btATimeSec;
+            public byte btPlaceholder;
             public uint dwCurStepRange;
+            public uint dwCRC32;
         }
 
         /// <summary>

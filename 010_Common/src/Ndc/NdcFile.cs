@@ -8,7 +8,7 @@ namespace Common.Ndc
     /// addressed by and the conditions of a step and cycle statistics run, which the data files
     /// (NdaFile.CycleStatisticsEx) share.
     /// </summary>
-    public class NdcFile
+    public partial class NdcFile
     {
         /// <summary>
         /// The table a cursor reads: the main channel's records or the aux channels' records.

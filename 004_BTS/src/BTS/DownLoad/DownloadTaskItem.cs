@@ -24,16 +24,17 @@ namespace BTS.DownLoad
     public class DownloadTaskItem : IDisposable, IStepDownloadGuidFile
     {
         //NDC Read Lib
-        [DllImport("NdcReader.dll", CallingConvention = CallingConvention.Cdecl)]
-        [return: MarshalAs(UnmanagedType.I4)]
-        private static extern int NdcToNda(
+        private static int NdcToNda(
             IntPtr pSrcPath, //NDC的Path (SBitmap) Unicode
             uint dwFirstSeqID, //从这条序号往后读（这条序号的数据也包含） (SBitmap)
             IntPtr pDataBuf, //数据Buffer(TNdaData Buffer)
             uint dwMaxDataCount, //最多读多少条.(DWORD) 
             uint dwSeqAdd, //SeqID需要添加的数,目的:为了多个NDC和到一个NDA里面去时,SeqID的唯一性
             byte btAuxID //辅次通道的ID(BYTE) 
-            );
+            )
+        {
+            return Common.Ndc.NdcReader.NdcToNda(pSrcPath, dwFirstSeqID, pDataBuf, dwMaxDataCount, dwSeqAdd, btAuxID);
+        }
 
         [DllImport("zippack.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern int UnCompressAndWriteFile(
