@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BTS.MenuBarView.Config;
+using Common;
+using Xunit;
+
+namespace BTS.Tests
+{
+    public class SettingsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void BarcodeSettingSavedIsReadBackAtTheNextStart()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "bts-settings-" + Guid.NewGuid().ToString("N") + ".iconf");
+            try
+            {
+                SysConfigParam config = new SysConfigParam();
+                using (ConfigBarcode page = new ConfigBarcode())
+                {
+                    page.SetConfigToDisplay(config.sysSet);
+                    Field<TextBox>(page, "txtBarcodeLength").Text = "24";
+                    page.GetConfigFromDisplay(config.sysSet);
+                }
+                SysConfigParam.SaveSysConfig(config, path);
+
+                SysConfigParam next = SysConfigParam.LoadConfigByIni(null, path);
+                using (ConfigBarcode page = new ConfigBarcode())
+                {
+                    page.SetConfigToDisplay(next.sysSet);
+                    Assert.Equal("24", Field<TextBox>(page, "txtBarcodeLength").Text);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void BarcodeLengthThatIsNoNumberKeepsTheSetting()
+        {
+            SystemSet set = new SystemSet();
+            set.BarcodeLength = 16;
+            using (ConfigBarcode page = new ConfigBarcode())
+            {
+                page.SetConfigToDisplay(set);
+                Field<TextBox>(page, "txtBarcodeLength").Text = "-3";
+                page.GetConfigFromDisplay(set);
+            }
+            Assert.Equal(16u, set.BarcodeLength);
+        }
+    }
+}
