@@ -112,5 +112,16 @@ namespace Common
             main = 89,
             time_mark = 90,
         }
+
+        /// <summary>
+        /// The short text a channel of type t is labelled with (in maps and aux cells, before its
+        /// number): its resource string in the current language, else the type's name.
+        /// </summary>
+        public static string Text(type t)
+        {
+            string name = t.ToString();
+            string text = Common.Resource.Resource.ResourceManager.GetString(name, Common.Resource.Resource.Culture);
+            return string.IsNullOrEmpty(text) ? name : text;
+        }
     }
 }

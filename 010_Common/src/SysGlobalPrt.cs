@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// The global protection a step file carries (fire temperature, fixture error voltages, release pressures and times, zero record ...).
     /// </summary>
-    public class SysGlobalPrt
+    public partial class SysGlobalPrt
     {
         public string FireTempH { get; set; } = "";
 

@@ -152,5 +152,16 @@ namespace BTS
             }
             return bits[index];
         }
+
+        /// <summary>
+        /// The text a right is listed by in the rights tree: its resource string in the current
+        /// language, else its name.
+        /// </summary>
+        public static string Text(type t)
+        {
+            string name = t.ToString();
+            string text = Common.Resource.Resource.ResourceManager.GetString(name, Common.Resource.Resource.Culture);
+            return string.IsNullOrEmpty(text) ? name : text;
+        }
     }
 }

@@ -337,7 +337,7 @@ namespace BTS.ChlMap
             this.panelMap.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(220)))), ((int)(((byte)(220)))), ((int)(((byte)(220)))));
             this.panelMap.ChlCountEachRow = 16;
             this.panelMap.ContextMenuStrip = this.contextMenuStripMain;
-            this.panelMap.DevTypee = BTS.Common.DevType.type.NONE;
+            this.panelMap.DevTypee = Common.DevType.type.NONE;
             resources.ApplyResources(this.panelMap, "panelMap");
             this.panelMap.MainHeight = 144;
             this.panelMap.MainWidth = 144;

@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BTS.Common;
-using BTS.Common.Resource;
+using Common;
+using Common.Resource;
 using CommonCtrl;
 
 namespace BTS.ChlMap
@@ -308,7 +308,7 @@ namespace BTS.ChlMap
         }
 
         public void AddExitMap(uint nUnitID, uint nChlID, uint nAuxChlID, uint nRealChlID
-            , BTS.Common.ChlType.type chlType, uint nTypeID, bool bAllowMap)
+            , Common.ChlType.type chlType, uint nTypeID, bool bAllowMap)
         {
             panelMap.AddExitMap(_listMap, nUnitID, nChlID, nAuxChlID, nRealChlID, chlType, 
                 nTypeID, bAllowMap);

@@ -1,6 +1,5 @@
 using Common;
 using Common.Ndc;
-using Common.Properties;
 using System;
 using System.Collections.Generic;
 using System.IO;
