@@ -18,7 +18,7 @@ namespace Common
 
         public bool IsCycleStart { get; set; }
 
-        public string ListGarravex { get; set; } = "";
+        public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
 
         public List<StepItem> ListStep { get; set; } = new List<StepItem>();
 
@@ -101,5 +101,15 @@ namespace Common
                 return 65535;
             return 255;
         }
+
+        /// <summary>
+        /// The SMBus chips and registers the test reads and writes (the step file's SMBus part).
+        /// </summary>
+        public SMBUS Smbus { get; set; } = new SMBUS();
+
+        /// <summary>
+        /// The custom variable groups the test computes from its DBC and SMBus signals.
+        /// </summary>
+        public Grouping CusVarGroup { get; set; } = new Grouping();
     }
 }

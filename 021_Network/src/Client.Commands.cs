@@ -24,7 +24,7 @@ namespace Network
         protected void SendMsgToParent(OnLine client, NetEvent.type t, byte btDevType, ushort sDevID, uint nUnitID,
             object obj1, object obj2 = null, object obj3 = null)
         {
-            SendMsgToParent(client, t, btDevType, sDevID, (byte)nUnitID, obj1, obj2, obj3);
+            base.SendMsgToParent(client, t, btDevType, sDevID, (byte)nUnitID, obj1, obj2, obj3);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Network
         /// </summary>
         protected void SendMsgToParent_Fastest(OnLine client, NetEvent.type t, byte btDevType, ushort sDevID, byte btUnitID, object obj1)
         {
-            SendMsgToParent_Fastest(client, t, btDevType, sDevID, btUnitID, obj1, null, null);
+            base.SendMsgToParent_Fastest(client, t, btDevType, sDevID, btUnitID, obj1, null, null);
         }
     }
 }

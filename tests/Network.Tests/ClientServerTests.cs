@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Common;
+using Network;
+using Xunit;
+
+namespace Network.Tests
+{
+    /// <summary>
+    /// The client's job from the server's side: Network.Client connects to the BtsServer
+    /// stand-in on 127.0.0.1, logs in, gets the device with its channels and receives the
+    /// channels' real-time data.
+    /// </summary>
+    public class ClientServerTests
+    {
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void ClientLogsInGetsTheDeviceAndItsRealTimeData()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = FreePort();
+            options.Units = 1;
+            options.RtPeriodMs = 200;
+            BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
+
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                client.OnLineMsg += e => events.Add(e);
+                try
+                {
+                    client.Start();
+
+                    // The device list, then the device's channel map, then data for its channels.
+                    Assert.NotNull(WaitFor(events, e => e.MsgType == NetEvent.type.OnGetDevList, 20000));
+                    Assert.NotNull(WaitFor(events, e => e.MsgType == NetEvent.type.updateChlMap, 20000));
+                    Assert.True(client.Connected);
+
+                    DevType.type devType = (DevType.type)options.DevType;
+                    List<Channel> channels = client.LookForChls(devType, options.DevID);
+                    Assert.Equal(8, channels.Count);
+
+                    NetEvent rt = WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
+                        && ((List<Channel>)e.Msg1).Count > 0, 20000);
+                    Assert.NotNull(rt);
+                    List<Channel> received = (List<Channel>)rt.Msg1;
+                    Assert.All(received, c => Assert.Contains(c, channels));
+                }
+                finally
+                {
+                    client.Dispose();
+                }
+            }
+        }
+
+        private static NetEvent WaitFor(BlockingCollection<NetEvent> events, Func<NetEvent, bool> match, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            NetEvent e;
+            while (events.TryTake(out e, Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)))
+            {
+                if (match(e))
+                {
+                    return e;
+                }
+            }
+            return null;
+        }
+    }
+}
