@@ -63,7 +63,7 @@ namespace Network
                         // Channels are linked only when Operation is 1; for any other value the
                         // loop still runs to build the log text, so an unbind leaves the group
                         // empty.
-                        if (chlParall != null && resp.Parallel.ParallelChCount > 0)
+                        if (chlParall != null && resp.Operation == 1)
                         {
                             chlParall.ParallMainChl = chlMain;
                             chlMain.ParallChls.Add(chlParall);
@@ -72,7 +72,7 @@ namespace Network
                 }
                 // Any Operation other than 1 is logged as an unbind; a missing main channel skips
                 // the relinking but still logs and notifies the parent.
-                if (resp.Parallel.ParallelChCount > 0)
+                if (resp.Operation == 1)
                 {
                     LogHit($"设备{packet.DevType}-{packet.DevID}通道{strChls}设置并联成功");
                 }

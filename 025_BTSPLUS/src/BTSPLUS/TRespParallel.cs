@@ -21,8 +21,8 @@ namespace BTSPLUS {
 
     static TRespParallel() {
       defaultInstance = new TRespParallel().MakeReadOnly();
-      _tRespParallelFieldNames = new string[] { "Parallel",  };
-      _tRespParallelFieldTags = new uint[] { 10,  };
+      _tRespParallelFieldNames = new string[] { "Operation", "Parallel",  };
+      _tRespParallelFieldTags = new uint[] { 16, 10,  };
       object.ReferenceEquals(global::BTSPLUS.PlusCmd.Descriptor, null);
     }
 
@@ -46,6 +46,24 @@ namespace BTSPLUS {
 
     protected override pb::FieldAccess.FieldAccessorTable<TRespParallel, TRespParallel.Builder> InternalFieldAccessors {
       get { return global::BTSPLUS.PlusCmd.internal__static_BTSPLUS_TRespParallel__FieldAccessorTable; }
+    }
+
+    /// <summary>
+    /// What was done, as the request asked it (TPacketParallel.Operation: 1 link, 2 unlink); the
+    /// client's reply handler reads it (field 2).
+    /// </summary>
+    public const int OperationFieldNumber = 2;
+
+    private bool hasOperation;
+
+    private uint operation_ = 0;
+
+    public bool HasOperation {
+      get { return hasOperation; }
+    }
+
+    public uint Operation {
+      get { return operation_; }
     }
 
     public const int ParallelFieldNumber = 1;
@@ -72,7 +90,10 @@ namespace BTSPLUS {
       CalcSerializedSize();
       string[] field_names = _tRespParallelFieldNames;
       if (hasParallel) {
-        output.WriteMessage(1, field_names[0], Parallel);
+        output.WriteMessage(1, field_names[1], Parallel);
+      }
+      if (hasOperation) {
+        output.WriteUInt32(2, field_names[0], Operation);
       }
       UnknownFields.WriteTo(output);
     }
@@ -94,6 +115,9 @@ namespace BTSPLUS {
       size = 0;
       if (hasParallel) {
         size += pb::CodedOutputStream.ComputeMessageSize(1, Parallel);
+      }
+      if (hasOperation) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, Operation);
       }
       size += UnknownFields.SerializedSize;
       memoizedSerializedSize = size;
@@ -238,6 +262,9 @@ namespace BTSPLUS {
         if (other.HasParallel) {
           MergeParallel(other.Parallel);
         }
+        if (other.HasOperation) {
+          Operation = other.Operation;
+        }
         this.MergeUnknownFields(other.UnknownFields);
         return this;
       }
@@ -290,12 +317,39 @@ namespace BTSPLUS {
               Parallel = subBuilder.BuildPartial();
               break;
             }
+            case 16: {
+              result.hasOperation = input.ReadUInt32(ref result.operation_);
+              break;
+            }
           }
         }
 
         if (unknownFields != null) {
           this.UnknownFields = unknownFields.Build();
         }
+        return this;
+      }
+
+      public bool HasOperation {
+        get { return result.hasOperation; }
+      }
+
+      public uint Operation {
+        get { return result.Operation; }
+        set { SetOperation(value); }
+      }
+
+      public Builder SetOperation(uint value) {
+        PrepareBuilder();
+        result.hasOperation = true;
+        result.operation_ = value;
+        return this;
+      }
+
+      public Builder ClearOperation() {
+        PrepareBuilder();
+        result.hasOperation = false;
+        result.operation_ = 0;
         return this;
       }
 
