@@ -94,7 +94,7 @@ namespace BTS.DevTree
             int nCount = listViewVersion.Items.Count;
 
             var table = (from temp in _listChl
-                         where temp.DevType == btDevType && temp.DevID == sDevID &&
+                         where (byte)temp.DevType == btDevType && temp.DevID == sDevID &&
                          temp.UnitID == btUnitID && temp.ChlID == nChlID
                          select temp).ToList();
             if (table.Count <= 0)
