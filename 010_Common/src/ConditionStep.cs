@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// A condition of a step: what it compares and where it jumps (jump lines as the protocol numbers them: a line number, or from 65521 up a special target).
     /// </summary>
-    public class ConditionStep
+    public partial class ConditionStep
     {
         public byte ArrayCount { get; set; }
 

@@ -129,5 +129,20 @@ namespace Common
         {
             return TakeBytes(data, ref index, nLen, false);
         }
+
+        public static ushort DecodeUInt16(byte[] data, ref int index, bool bNetOrder = true)
+        {
+            return DecodeUInt16(new List<byte>(data), ref index, bNetOrder);
+        }
+
+        public static int DecodeInt32(byte[] data, ref int index, bool bNetOrder = true)
+        {
+            return DecodeInt32(new List<byte>(data), ref index, bNetOrder);
+        }
+
+        public static float DecodeFloat(byte[] data, ref int index, bool bNetOrder = true)
+        {
+            return DecodeFloat(new List<byte>(data), ref index, bNetOrder);
+        }
     }
 }

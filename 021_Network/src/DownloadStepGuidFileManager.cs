@@ -640,7 +640,7 @@ namespace Network
                         {
                             // Expression conditions with these jump values are moved into the
                             // safety group and not into the step's condition list.
-                            if (cnd.JumpLine == 65525 || cnd.JumpLine == 65524)
+                            if ((int)cnd.JumpLine == 65525 || (int)cnd.JumpLine == 65524)
                             {
                                 stepItem.Atl.Safe.ListN2Group.Add(cnd);
                                 continue;

@@ -34,6 +34,16 @@ namespace MISC
             EncodeValue(data, _cmdEx, false);
         }
 
+        /// <summary>
+        /// len bytes of data from pos on.
+        /// </summary>
+        protected static byte[] Take(byte[] data, int pos, int len)
+        {
+            byte[] buf = new byte[len];
+            System.Array.Copy(data, pos, buf, 0, len);
+            return buf;
+        }
+
         protected override int DecodeHead(byte[] data)
         {
             int iPos = base.DecodeHead(data);

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+
+namespace MISC
+{
+    /// <summary>
+    /// Asks whether the server has the step file of a GUID (the 16 bytes of Guid).
+    /// </summary>
+    public class PacketGetZwjFileInfo : Packet
+    {
+        public PacketGetZwjFileInfo()
+            : base((ushort)Common.Command.GET_GUIDFILE_INFO)
+        {
+        }
+
+        public override void Encode(List<byte> data)
+        {
+            EncodeHead(data);
+            data.AddRange(_guid);
+            EncodeTail(data);
+        }
+
+        public override int Decode(byte[] data)
+        {
+            int iPos = DecodeHead(data);
+            if (data == null || iPos + 16 > data.Length) return -1;
+            _guid = Take(data, iPos, 16);
+            iPos += 16;
+            int iRet = DecodeTail(data, iPos);
+            if (iRet < 0) return iRet;
+            return iPos + iRet;
+        }
+    }
+}
