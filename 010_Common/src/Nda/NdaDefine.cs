@@ -78,6 +78,22 @@ namespace Common.Nda
             public byte[] btMainXwjVer;
             public byte btAuxXwjCount;
             public NdaAuxXwjVer[] auxXwjVer;
+            /// <summary>The client that downloaded the data ("BTS Client version(date)").</summary>
+            public byte[] btCurSClientVer;
+        }
+
+        /// <summary>
+        /// The head of one step program of a data file: the program the test started with (type
+        /// 0) or a change made while it ran (type 1: which change, at which step, after which
+        /// record), and how many steps follow.
+        /// </summary>
+        public struct NdaModifyStepHead
+        {
+            public int nStepCount;
+            public byte btStepType;
+            public int nMidify_Index;
+            public int nMidify_Step_ID;
+            public uint dwMax_Seq;
         }
 
         /// <summary>

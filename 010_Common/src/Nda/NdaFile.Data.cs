@@ -75,6 +75,20 @@ namespace Common.Nda
             public NdaPosInfo piStep;
             public NdaPosInfo piAuxData;
             public NdaPosInfo piMainData;
+            /// <summary>The versions of server, middle and lower machines the test ran on.</summary>
+            public NdaPosInfo piVersion;
+            /// <summary>The middle machine's serial record.</summary>
+            public NdaPosInfo piZwjSn;
+            /// <summary>The lower machines' serial records.</summary>
+            public NdaPosInfo piXwjSn;
+            /// <summary>The simulation files the steps ran.</summary>
+            public NdaPosInfo piSimFile;
+            /// <summary>The condition and expression files the steps name by GUID.</summary>
+            public NdaPosInfo piGuidFile;
+            public int nAuxVoltRange;
+            public int nAuxTempRange;
+            /// <summary>The battery's mass (mg) the test was given.</summary>
+            public uint nBatteryMass;
         }
 
         /// <summary>
@@ -89,12 +103,62 @@ namespace Common.Nda
             public uint nTestID;
             /// <summary>Start of the test, seconds since 1970.</summary>
             public uint nStartTime;
+            /// <summary>The step the test started at.</summary>
+            public ushort sStepID;
+            /// <summary>Start and end time as text ("yyyy-MM-dd HH:mm:ss").</summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            public byte[] chStartTimes;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 20)]
+            public byte[] chEndTimes;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 60)]
+            public byte[] chCreators;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 90)]
+            public byte[] chBatchs;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 100)]
+            public byte[] chInfos;
+            /// <summary>Up to 8 channels run in parallel, unit and channel byte pairs.</summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+            public byte[] btParalChl;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 40)]
+            public byte[] chBarcode;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 60)]
+            public byte[] chTestName;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 60)]
+            public byte[] chStepName;
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct NdaDevInfo
         {
             public byte btDevType;
+            public ushort wColID;
+            /// <summary>Device and unit as device * 100 + unit.</summary>
+            public ushort wTankID;
+            public byte btDevVer;
+            /// <summary>The current scale of the channel's range.</summary>
+            public int nScale;
+            public NdaRange stRange;
+        }
+
+        /// <summary>
+        /// The voltage and current ranges of a channel, charge and discharge.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
+        public struct NdaRange
+        {
+            public uint nVol;
+            public uint nVol_d;
+            public uint nCur;
+            public uint nCur_d;
+        }
+
+        /// <summary>
+        /// Where an aux channel's records begin in the file.
+        /// </summary>
+        public struct NdaAuxDataPos
+        {
+            public byte btAuxChannelID;
+            public uint nPos;
         }
 
         /// <summary>

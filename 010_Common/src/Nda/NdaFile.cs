@@ -86,14 +86,14 @@ namespace Common.Nda
         }
 
         /// <summary>
-        /// Opens FilePath, for reading only or for reading and writing.
+        /// Opens FilePath, for reading only or for reading and writing (a file to write is made when it is not there).
         /// </summary>
         public bool OpenFile(bool bReadOnly)
         {
             try
             {
                 CloseFile();
-                _stream = new FileStream(_filePath, FileMode.Open, bReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
+                _stream = new FileStream(_filePath, bReadOnly ? FileMode.Open : FileMode.OpenOrCreate, bReadOnly ? FileAccess.Read : FileAccess.ReadWrite, FileShare.ReadWrite);
                 return true;
             }
             catch (Exception ex)
