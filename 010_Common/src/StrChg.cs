@@ -225,7 +225,7 @@ namespace Common
                 return string.Empty;
             }
             StringBuilder sb = new StringBuilder(str.Length);
-            char[] invalid = System.IO.Path.GetInvalidFileNameChars();
+            char[] invalid = System.IO.Path.GetInvalidPathChars();
             foreach (char c in str.Trim('\0'))
             {
                 if (Array.IndexOf(invalid, c) < 0)
