@@ -155,6 +155,14 @@ namespace Common
         public List<SystemSet.CustomFileNameType> AllCustomFileNameTypee { get; set; } = new List<SystemSet.CustomFileNameType>();
 
         /// <summary>
+        /// Whether the backup's export also writes the auxiliary channels' data, and whether it merges
+        /// them into the main channel's sheets (as the data export settings, SystemDA, hold them).
+        /// </summary>
+        public bool ExportAux { get; set; }
+
+        public bool ExportMainAuxMerge { get; set; }
+
+        /// <summary>
         /// A copy of the settings; withState also copies how the task stands (status, pause, last
         /// result and file), else the copy starts as a new task.
         /// </summary>
