@@ -143,6 +143,54 @@ namespace Steps.Tests
         }
 
         [Fact]
+        public void CurrRangeWindowReturnsThePickedStepRangeAndClearsWithTheEmptyEntry()
+        {
+            using (CurrRange wnd = new CurrRange())
+            {
+                wnd.ListStepRange = new List<float> { 10f, 50f, 100f };
+                wnd.Range = "50";
+                wnd.Show();
+                ComboBox box = Find<ComboBox>(wnd, "comboBoxRange");
+                Assert.Equal(2, box.SelectedIndex);
+                box.SelectedIndex = 3;
+                PressOK(wnd);
+                Assert.Equal("100", wnd.Range);
+            }
+            using (CurrRange wnd = new CurrRange())
+            {
+                wnd.ListStepRange = new List<float> { 10f };
+                wnd.Range = "10";
+                wnd.Show();
+                Find<ComboBox>(wnd, "comboBoxRange").SelectedIndex = 0;
+                PressOK(wnd);
+                Assert.Equal("", wnd.Range);
+            }
+        }
+
+        [Fact]
+        public void SlopeWindowReturnsItsSegmentsWithTheirTimesInMilliseconds()
+        {
+            using (SlopeWnd wnd = new SlopeWnd())
+            {
+                wnd.SlopeCount = "2";
+                wnd.SetSlopeItems(new List<SlopeDisplayItem> { new SlopeDisplayItem { _start = 1, _end = 2, _time = 60000 } });
+                wnd.Show();
+                DataGridView grid = Find<DataGridView>(wnd, "dataGridViewSlope");
+                Assert.Equal("00:01:00", grid.Rows[0].Cells[2].Value);
+                grid.Rows.Add("2", "0.5", "90");
+                PressOK(wnd);
+
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal("2", wnd.SlopeCount);
+                List<SlopeDisplayItem> items = wnd.GetSlopeItems();
+                Assert.Equal(2, items.Count);
+                Assert.Equal(60000, items[0]._time);
+                Assert.Equal(0.5, items[1]._end);
+                Assert.Equal(90000, items[1]._time);
+            }
+        }
+
+        [Fact]
         public void RegeditWindowStoresNoCodeRegeditRejects()
         {
             string before = RegeditWnd.LoadRegedit().RegeditCode;
