@@ -14,9 +14,24 @@ namespace Common
             None = 0,
         }
 
+        /// <summary>
+        /// How a frame is checked: none, the byte sum or XOR (one byte), or a CRC of the catalogue
+        /// whose parameters GetWidth/GetPoly/GetInit/GetRefin/GetRefout/GetXorOut give.
+        /// </summary>
         public enum CheckTypes
         {
             None = 0,
+            Sum = 1,
+            Xor = 2,
+            CRC8 = 3,
+            CRC8_MAXIM = 4,
+            CRC16_IBM = 5,
+            CRC16_MODBUS = 6,
+            CRC16_CCITT = 7,
+            CRC16_CCITT_FALSE = 8,
+            CRC16_XMODEM = 9,
+            CRC32 = 10,
+            CRC32_MPEG2 = 11,
         }
 
         public enum CommTypes
@@ -788,5 +803,105 @@ namespace Common
         {
             return (VarTypes)n;
         }
+            #region 校验 (CRC)
+
+        /// <summary>
+        /// The CRC parameters of each CRC type: width, polynomial, initial value, whether input and
+        /// output are reflected, and the final XOR (the usual CRC catalogue's values).
+        /// </summary>
+        private static readonly Dictionary<CheckTypes, Tuple<int, ulong, ulong, bool, bool, ulong>> CrcParams =
+            new Dictionary<CheckTypes, Tuple<int, ulong, ulong, bool, bool, ulong>>
+        {
+            { CheckTypes.CRC8, Tuple.Create(8, 0x07UL, 0x00UL, false, false, 0x00UL) },
+            { CheckTypes.CRC8_MAXIM, Tuple.Create(8, 0x31UL, 0x00UL, true, true, 0x00UL) },
+            { CheckTypes.CRC16_IBM, Tuple.Create(16, 0x8005UL, 0x0000UL, true, true, 0x0000UL) },
+            { CheckTypes.CRC16_MODBUS, Tuple.Create(16, 0x8005UL, 0xFFFFUL, true, true, 0x0000UL) },
+            { CheckTypes.CRC16_CCITT, Tuple.Create(16, 0x1021UL, 0x0000UL, true, true, 0x0000UL) },
+            { CheckTypes.CRC16_CCITT_FALSE, Tuple.Create(16, 0x1021UL, 0xFFFFUL, false, false, 0x0000UL) },
+            { CheckTypes.CRC16_XMODEM, Tuple.Create(16, 0x1021UL, 0x0000UL, false, false, 0x0000UL) },
+            { CheckTypes.CRC32, Tuple.Create(32, 0x04C11DB7UL, 0xFFFFFFFFUL, true, true, 0xFFFFFFFFUL) },
+            { CheckTypes.CRC32_MPEG2, Tuple.Create(32, 0x04C11DB7UL, 0xFFFFFFFFUL, false, false, 0x00000000UL) },
+        };
+
+        /// <summary>
+        /// The check type a text shown by Text stands for (the CRC tool's list).
+        /// </summary>
+        public static CheckTypes GetCrcTypes(string text)
+        {
+            return GetCheckTypes(text);
+        }
+
+        public static bool IsCrc(CheckTypes t)
+        {
+            return CrcParams.ContainsKey(t);
+        }
+
+        public static int GetWidth(CheckTypes t)
+        {
+            return IsCrc(t) ? CrcParams[t].Item1 : 0;
+        }
+
+        public static ulong GetPoly(CheckTypes t)
+        {
+            return IsCrc(t) ? CrcParams[t].Item2 : 0;
+        }
+
+        public static ulong GetInit(CheckTypes t)
+        {
+            return IsCrc(t) ? CrcParams[t].Item3 : 0;
+        }
+
+        public static bool GetRefin(CheckTypes t)
+        {
+            return IsCrc(t) && CrcParams[t].Item4;
+        }
+
+        public static bool GetRefout(CheckTypes t)
+        {
+            return IsCrc(t) && CrcParams[t].Item5;
+        }
+
+        public static ulong GetXorOut(CheckTypes t)
+        {
+            return IsCrc(t) ? CrcParams[t].Item6 : 0;
+        }
+
+        /// <summary>
+        /// Whether the CRC parameters of a type may be edited: a catalogue CRC's parameters are fixed.
+        /// </summary>
+        public static bool GetAllowEdit(CheckTypes t)
+        {
+            return !IsCrc(t);
+        }
+
+        /// <summary>
+        /// The polynomial as a sum of powers of x, highest first, with the implicit x^width:
+        /// width 16 and 0x8005 give "x16+x15+x2+1".
+        /// </summary>
+        public static string GetPolyText(int width, ulong poly)
+        {
+            List<string> terms = new List<string>();
+            terms.Add("x" + width);
+            for (int i = width - 1; i >= 0; i--)
+            {
+                if (((poly >> i) & 1UL) == 0)
+                {
+                    continue;
+                }
+                terms.Add(i == 0 ? "1" : (i == 1 ? "x" : "x" + i));
+            }
+            return string.Join("+", terms);
+        }
+
+        /// <summary>
+        /// The content formats a frame to write (or check) can be entered in: bytes as hex pairs, or
+        /// ASCII text.
+        /// </summary>
+        public static readonly DataContentTypes[] DefaultWriteDataContentTypes = new DataContentTypes[]
+        {
+            DataContentTypes.Binary, DataContentTypes.ASCII,
+        };
+
+        #endregion
     }
 }
