@@ -199,7 +199,7 @@ namespace BTSDALib
         }
 
         /// <summary>
-        /// Voltage (Y1) and current (Y2) over the test's total time in seconds, the step times
+        /// Voltage (Y1) and current (Y2) over the test's total time in ms, the step times
         /// laid end to end, drawn by the multi-axis curve on the curve tab.
         /// </summary>
         private void FillCurve()
@@ -227,17 +227,32 @@ namespace BTSDALib
                 {
                     stepStart = (steps[stepIndex].TotalTime - steps[stepIndex].TestTime * 1000.0) / 1000.0;
                 }
-                x.Add(stepStart + _ndaFile.TestTime(Unit.UnitIndex.S));
+                x.Add((stepStart + _ndaFile.TestTime(Unit.UnitIndex.S)) * 1000.0);
                 volt.Add(_ndaFile.Volt(Unit.UnitIndex.V));
                 curr.Add(_ndaFile.Curr(Unit.UnitIndex.A));
             }
             _curve = new MultiYDemo(NewCurverItem(), x, new List<double>[] { volt, curr });
+            // The curve takes a time axis in ms and marks it a date axis, which the served graph
+            // reads as days: the axis is drawn linear here, its labels as elapsed time.
+            _curve.GraphPane.XAxis.Type = ZedGraph.AxisType.Linear;
+            _curve.GraphPane.XAxis.ScaleFormatEvent += new ZedGraph.Axis.ScaleFormatHandler(FormatElapsed);
+            _curve.BTSGraphControl.AxisChange();
             _curve.BTSGraphControl.Dock = DockStyle.Fill;
             _tabControl.TabPages[3].Controls.Add(_curve.BTSGraphControl);
+            InitScaleMenu();
         }
 
         /// <summary>
-        /// The curve's axes: total time in s on X, voltage in V on Y1, current in A on Y2.
+        /// A time in ms as hours:minutes:seconds.
+        /// </summary>
+        private static string FormatElapsed(ZedGraph.GraphPane pane, ZedGraph.Axis axis, double val, int index)
+        {
+            TimeSpan t = TimeSpan.FromMilliseconds(val);
+            return string.Format("{0}:{1:D2}:{2:D2}", (long)Math.Floor(t.TotalHours), t.Minutes, t.Seconds);
+        }
+
+        /// <summary>
+        /// The curve's axes: total time in ms on X, voltage in V on Y1, current in A on Y2.
         /// </summary>
         private static CurverItem NewCurverItem()
         {

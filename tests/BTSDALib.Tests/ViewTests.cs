@@ -20,10 +20,26 @@ namespace BTSDALib.Tests
                 Assert.Equal(2, frame.GridCycle.Rows.Count);
                 Assert.Equal(2, frame.CurveChart.GraphPane.CurveList.Count);
                 ValmeDex.LineItem volt = (ValmeDex.LineItem)frame.CurveChart.GraphPane.CurveList[0];
-                // The step times lie end to end: record 18 is 3 min into the fourth step.
+                // The step times lie end to end (in ms): record 18 is 3 min into the fourth step.
                 Assert.Equal(30, volt.AllPointX.Count);
-                Assert.Equal(3 * 300 + 180, volt.AllPointX[17], 6);
+                Assert.Equal((3 * 300 + 180) * 1000, volt.AllPointX[17], 6);
                 Assert.Equal(3.9, volt.AllPointY[17], 6);
+            }
+        }
+
+        [Fact]
+        public void TheScaleSetGivesAnAxisItsRangeAndRefusesABadOne()
+        {
+            using (ChildFrame frame = new ChildFrame())
+            {
+                Assert.True(frame.OpenFile(TestFiles.TwoCycles(".nda")));
+                ZedGraph.Scale volt = frame.CurveChart.GraphPane.YAxisList[0].Scale;
+                Assert.True(frame.ApplyScale("Y1", "3.5", "4.2"));
+                Assert.Equal(3.5, volt.Min);
+                Assert.Equal(4.2, volt.Max);
+                Assert.False(frame.ApplyScale("Y1", "x", "4.2"));
+                Assert.False(frame.ApplyScale("Y2", "2", "1"));
+                Assert.Equal(3.5, volt.Min);
             }
         }
 
