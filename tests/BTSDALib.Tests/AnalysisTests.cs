@@ -120,6 +120,22 @@ namespace BTSDALib.Tests
         }
 
         /// <summary>
+        /// A GITT point's capacity is shown per gram of the step file's battery mass, or in Ah
+        /// without one; a curve in a per-mass unit is scaled by the mass, aux data never.
+        /// </summary>
+        [Fact]
+        public void CapacityIsShownPerGramOfTheBatteryMass()
+        {
+            Step step = new Step();
+            step.BatteryMass = "2";
+            Assert.Equal("250.000mAh/g", Common.Nda.Curve.GetRateStr(0.5, null, step, null, true, true));
+            Assert.Equal("0.500", Common.Nda.Curve.GetRateStr(0.5, null, new Step(), null, true, false));
+            Assert.Equal(2.0, Common.Nda.Curve.GetRateScale(2.0, (Unit.UnitIndex)193, AuxDataType.type.none));
+            Assert.Equal(1.0, Common.Nda.Curve.GetRateScale(2.0, (Unit.UnitIndex)193, AuxDataType.type.Temperature));
+            Assert.Equal(1.0, Common.Nda.Curve.GetRateScale(2.0, Unit.UnitIndex.Ah, AuxDataType.type.none));
+        }
+
+        /// <summary>
         /// One cycle of steps given as (step number, step type, the voltage of each record a
         /// minute apart); a charge or discharge runs at 1 A.
         /// </summary>

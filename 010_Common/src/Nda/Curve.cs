@@ -266,6 +266,20 @@ namespace Common.Nda
         }
 
         /// <summary>
+        /// An axis type offered in a list (a report's columns, a chart's axes): shown by its name.
+        /// </summary>
+        [Serializable]
+        public class AxisTypeItem
+        {
+            public AxisType T;
+
+            public override string ToString()
+            {
+                return Text(T);
+            }
+        }
+
+        /// <summary>
         /// The name an axis type is shown by.
         /// </summary>
         public static string Text(AxisType t)
@@ -305,6 +319,49 @@ namespace Common.Nda
                 default:
                     return t.ToString();
             }
+        }
+
+        /// <summary>
+        /// What a curve's values of unit u are divided by to show them: the battery mass in g for
+        /// a specific capacity or energy unit (per mass), else 1 (also for aux data and when the
+        /// mass is not known).
+        /// </summary>
+        public static double GetRateScale(double batteryMass, Unit.UnitIndex u, AuxDataType.type t)
+        {
+            if ((int)t >= AuxDataType.AuxBase || !Unit.IsRateUnit(u) || batteryMass <= 0)
+            {
+                return 1;
+            }
+            return batteryMass;
+        }
+
+        /// <summary>
+        /// A capacity in Ah (bCap) or an energy in Wh as text: per gram of the battery mass
+        /// (strBatteryMass when given, else the step file's) in mAh/g or mWh/g when there is a
+        /// mass, else as it is in Ah or Wh; with the unit when bShowUnit. The decimals are those
+        /// the settings give capacity (energy).
+        /// </summary>
+        public static string GetRateStr(double value, string strBatteryMass, Step step, SystemUnit sysunit, bool bCap, bool bShowUnit)
+        {
+            double mass;
+            string strMass = strBatteryMass ?? (step == null ? null : step.BatteryMass);
+            if (!double.TryParse(strMass, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out mass))
+            {
+                mass = 0;
+            }
+            int radio = sysunit == null ? 3 : sysunit.GetRadio(bCap ? Unit.type.Cap : Unit.type.Energy);
+            string unit;
+            if (mass > 0)
+            {
+                value = value * 1000.0 / mass;
+                unit = bCap ? "mAh/g" : "mWh/g";
+            }
+            else
+            {
+                unit = bCap ? "Ah" : "Wh";
+            }
+            string text = value.ToString("F" + radio.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+            return bShowUnit ? text + unit : text;
         }
 
         /// <summary>
