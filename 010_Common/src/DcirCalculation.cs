@@ -13,7 +13,8 @@ namespace Common
     {
         /// <summary>
         /// The DCIR of step1 to step2 (they may be one step). A step with no records leaves its
-        /// point at zero.
+        /// point at zero. The test's step file (step) is taken for the callers that have it; the
+        /// points taken here are found from the records alone.
         /// </summary>
         public static DcirParam MackSingleDcir(NdaFile file, Curve.StepParam step1, Curve.StepParam step2,
             SysSet.DcrCndParam dcr1, SysSet.DcrCndParam dcr2, Step step)

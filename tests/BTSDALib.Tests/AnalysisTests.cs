@@ -63,6 +63,40 @@ namespace BTSDALib.Tests
         }
 
         /// <summary>
+        /// The DCIR and GITT settings come back from their ini files as they were saved.
+        /// </summary>
+        [Fact]
+        public void SettingsAreKeptInTheirIniFiles()
+        {
+            string dcirPath = TestFiles.NewPath(".ini");
+            DcirConfig dcir = DcirConfig.Load(dcirPath);
+            dcir.Dcr2.T = SysSet.DcrCndParam.type.Time;
+            dcir.Dcr2.N = 10;
+            dcir.ListCustomDcrStepTeam.Clear();
+            dcir.ListCustomDcrStepTeam.Add(Tuple.Create((StepType.type)4, (StepType.type)7));
+            dcir.DcirCurveColor = System.Drawing.Color.FromArgb(10, 20, 30);
+            dcir.Save();
+            DcirConfig dcirBack = DcirConfig.Load(dcirPath);
+            Assert.Equal(SysSet.DcrCndParam.type.Time, dcirBack.Dcr2.T);
+            Assert.Equal(10u, dcirBack.Dcr2.N);
+            Assert.Equal(SysSet.DcrCndParam.type.Last, dcirBack.Dcr1.T);
+            Assert.Single(dcirBack.ListCustomDcrStepTeam);
+            Assert.Equal((StepType.type)7, dcirBack.ListCustomDcrStepTeam[0].Item2);
+            Assert.Equal(System.Drawing.Color.FromArgb(10, 20, 30).ToArgb(), dcirBack.DcirCurveColor.ToArgb());
+
+            string gittPath = TestFiles.NewPath(".ini");
+            GittConfig gitt = GittConfig.Load(gittPath);
+            gitt.Condition.T = GittCondition.type.ByVM;
+            gitt.Condition.mB = "0.01";
+            gitt.Condition.CycleRange = "1-2,5";
+            gitt.Save();
+            GittConfig gittBack = GittConfig.Load(gittPath);
+            Assert.Equal(GittCondition.type.ByVM, gittBack.Condition.T);
+            Assert.Equal("0.01", gittBack.Condition.mB);
+            Assert.Equal(new List<uint> { 1, 2, 5 }, gittBack.Condition.ListCycle);
+        }
+
+        /// <summary>
         /// Rest at 4.0 V, a 300 s discharge pulse from 3.95 V to 3.91 V, rest back to 3.98 V:
         /// D = 4 / (pi * 300) * L^2 * (-0.02 / -0.04)^2 with L = 0.01 cm.
         /// </summary>

@@ -7,7 +7,8 @@ namespace BTSDALib.GITT
 {
     /// <summary>
     /// The GITT settings of the data analysis: the condition D is worked out by and the colour of
-    /// the lgD curve. Kept in GittConfig.ini of the config folder.
+    /// the lgD curve. Kept in GittConfig.ini of the config folder (ini keys ignore case, so mB and
+    /// MB are kept as ActiveMass and MolarMass).
     /// </summary>
     public class GittConfig
     {
@@ -49,8 +50,8 @@ namespace BTSDALib.GITT
             }
             GittCondition c = cfg.Condition;
             c.T = (GittCondition.type)IniFile.ReadInt(strPath, Section, "Type", "0");
-            c.mB = IniFile.Read(strPath, Section, "mB", string.Empty);
-            c.MB = IniFile.Read(strPath, Section, "MB", string.Empty);
+            c.mB = IniFile.Read(strPath, Section, "ActiveMass", string.Empty);
+            c.MB = IniFile.Read(strPath, Section, "MolarMass", string.Empty);
             c.VM = IniFile.Read(strPath, Section, "VM", string.Empty);
             c.S = IniFile.Read(strPath, Section, "S", string.Empty);
             c.P = IniFile.Read(strPath, Section, "P", string.Empty);
@@ -72,8 +73,8 @@ namespace BTSDALib.GITT
             }
             GittCondition c = Condition;
             IniFile.Write(FilePath, Section, "Type", ((int)c.T).ToString());
-            IniFile.Write(FilePath, Section, "mB", c.mB ?? string.Empty);
-            IniFile.Write(FilePath, Section, "MB", c.MB ?? string.Empty);
+            IniFile.Write(FilePath, Section, "ActiveMass", c.mB ?? string.Empty);
+            IniFile.Write(FilePath, Section, "MolarMass", c.MB ?? string.Empty);
             IniFile.Write(FilePath, Section, "VM", c.VM ?? string.Empty);
             IniFile.Write(FilePath, Section, "S", c.S ?? string.Empty);
             IniFile.Write(FilePath, Section, "P", c.P ?? string.Empty);
