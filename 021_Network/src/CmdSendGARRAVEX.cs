@@ -68,13 +68,22 @@ namespace Network
                 if (IsRs485(garravex))
                 {
                     nRs485Count++;
-                    GARRAVEXEncode.SendGARRAVEXEncode(garravex, dicRs485, (int)nRs485Count, ref nRs485Total);
+                    GARRAVEXEncode.EncodeRs485BinSend(garravex, dicRs485, (int)nRs485Count, ref nRs485Total);
                 }
                 else
                 {
                     nCanCount++;
                     nCanID = garravex.CanID;
-                    GARRAVEXEncode.SendGARRAVEXEncode(garravex, dicCan, (int)nCanCount, ref nCanTotal);
+                    if (garravex.sendType == GARRAVEX.Type.CanTxRate)
+                    {
+                        // The raw-data layer: every signal of the package, as its own send.
+                        GARRAVEXEncode.SendGARRAVEXEncode(garravex, dicCan, (int)nCanCount, ref nCanTotal);
+                    }
+                    else
+                    {
+                        // Frames sent as they are (canBin, CanRs232Send ...).
+                        GARRAVEXEncode.EncodeGeneralSend(garravex, dicCan, (int)nCanCount, ref nCanTotal);
+                    }
                 }
             }
             if (smbus != null)
