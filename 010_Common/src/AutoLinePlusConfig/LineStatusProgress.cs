@@ -1,0 +1,85 @@
+namespace Common.AutoLinePlusConfig
+{
+    /// <summary>
+    /// The states a Plus auto-line fixture passes through, from free through barcode, step, start,
+    /// run, result, export and throw-up to the end; the *_yu states are those of a prediction run.
+    /// A line lists the states it uses (AutoLineConfigPlus.listalStatusProgress).
+    /// </summary>
+    public static class LineStatusProgress
+    {
+        public enum alStatusProgress
+        {
+            None,
+            alStatusProgress_0Free,
+            alStatusProgress_1PutIn,
+            alStatusProgress_2WaitStart,
+            alStatusProgress_3GetBarcode,
+            alStatusProgress_4GetStep,
+            alStatusProgress_5CheckCanStart,
+            alStatusProgress_6Starting,
+            alStatusProgress_7Runing,
+            alStatusProgress_8CheckBarcodeFinish,
+            alStatusProgress_9Export,
+            alStatusProgress_10AnalyticThrow,
+            alStatusProgress_11GetResult,
+            alStatusProgress_12SendResult,
+            alStatusProgress_13TestFinish,
+            alStatusProgress_14LeakRate,
+            alStatusProgress_15TempCheck,
+            alStatusProgress_16GetBarcode_yu,
+            alStatusProgress_17GetStep_yu,
+            alStatusProgress_18CheckCanStart,
+            alStatusProgress_19Starting,
+            alStatusProgress_20Runing,
+            alStatusProgress_21CheckBarcodeFinish_yu,
+            alStatusProgress_22GetResult_yu,
+            alStatusProgress_23VerifyResult_yu,
+            alStatusProgress_24TestFinish_xunjian,
+            alStatusProgress_25BlockUp,
+            alStatusProgress_26OpenPress,
+            Ready,
+            Start,
+            End,
+            WaitStart,
+            Progress,
+            GetResult,
+            Running,
+            UpDate,
+            ThrowUpData,
+            LeakDetection,
+            TemperatureCheck,
+            StatusIdle,
+            Patient,
+            Result_Successful,
+            Press_TvoLeakSuccessu,
+            Leak_Leak7200_LeakSuccessu,
+            _42s_curve_expory,
+            Capacity_Grade_Export,
+            Data_Analytic_Throw,
+            JiaJuChaXunLiShiData,
+            JiaJuHuoQuJieGuo,
+            JiaJuShangBaoShuJu,
+            JiaJuXiaFaJieGuo,
+            ExcuteStep,
+            CheckStart,
+            BarCode,
+            BlockUp
+        }
+
+        public static string Text(alStatusProgress p)
+        {
+            return PlusEnumText.Text(p);
+        }
+
+        public static alStatusProgress TextToProgress(string s)
+        {
+            return PlusEnumText.FromText<alStatusProgress>(s);
+        }
+
+        /// <summary>A state of a prediction run.</summary>
+        public static bool IsPrediction_yu(alStatusProgress p)
+        {
+            return p.ToString().EndsWith("_yu");
+        }
+    }
+}
