@@ -1,0 +1,16 @@
+using System;
+
+namespace Common.AutoLinePlusConfig
+{
+    /// <summary>A step count check: the last step a good cell's test reached.</summary>
+    [Serializable]
+    public class StepNumValues
+    {
+        public int StepNum { get; set; } = 1;
+
+        public override string ToString()
+        {
+            return StepNum.ToString();
+        }
+    }
+}
