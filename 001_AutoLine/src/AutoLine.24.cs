@@ -33,35 +33,15 @@ namespace AutoLine
     {
         #region========常量定义========
 
-        /// <summary>
-        /// 正常
-        /// </summary>
-        public const string IsOK = "0";
 
-        public PowerCalibration.CalibrationPipe caliPipe;
         #endregion
 
         #region========变量定义========
 
-        const int SendSingleStartCmdTimeOut = 20;
-        private Client _client;                // 网络对象
-        private NwCaliUI.NwCaliUI _nwCaliUIWnd;    // 电源校准界面
 
-        private Dictionary<int, int> _dicN2DoorInstruction;    // 氮检夹具对应调度数据库指令
-        private bool _isHasDoorInstruction;        // 是否有调度数据库指令
         
-        private Dictionary<int, int> _dicN2Smoke;    // 氮检夹具对应调度数据库烟雾状态
-        private bool _isHasSmoke;        // 是否有调度数据库烟雾及状态
 
-        private Dictionary<string, int> ZWJIPToFixSuctionNozzle;    // 正负压电气IP对应夹具号
 
-        public StartMode StartModee { get; }
-        public SystemUnit SysUnit { get; }
-        public string DefaultFormPath { get; }        // 保存化成过程数据(包含主路和支路)
-        public DevType.type DeviceType { get; }        // 设备类型
-        private SysConfigParam _sysConfig;
-        private AutoLineSysConfig _config;
-        private List<FixtureStatus> _listFistureStatus;        // 所有夹具状态
         #endregion
 
         public bool GetDevStation(int nDevID, int nlayerID, ref string strStation)

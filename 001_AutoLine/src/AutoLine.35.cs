@@ -17,47 +17,9 @@ namespace AutoLine
     public partial class AutoLine
     {
         //public
-        public const string IsOK = "0";
 
         //private const 
-        private const int SendSingleStartCmdTimeOut = 20;
-        private Network.Client _client = null;
-        MqttIFactory mqttIFactory = null;
-        private Dictionary<string, string> _dictMqttFileDataConfigText = null;
-        private Dictionary<int, Common.Device.PlcTSC42Status> _dicPlcStatus432 = null;
         private Common.SysConfigParam _sysConfig = new Common.SysConfigParam();
-        private AutoLineSysConfig _config;
-        public Dictionary<int, FixtureStatus.PreventType> PreventTypeGather { get; set; }
-        private string ResourceRegionText
-        {
-            get { return Common.Resource.Resource.AutoLineAutoLine2Send1; }
-        }
-        private string MqttConnectText
-        {
-            get { return Common.Resource.Resource.AutoLineAutoLine2Send2; }
-        }
-        private int BaseDataFileCellCount
-        {
-            get
-            {
-                if (DeviceType == Common.DevType.type.C866)
-                {
-                    return 1;
-                }
-                return 16;
-            }
-        }
-        private int BISCellCount
-        {
-            get
-            {
-                if (DeviceType == Common.DevType.type.C866)
-                {
-                    return 64;
-                }
-                return 768;
-            }
-        }
         private string TempPressResourceText
         {
             get { return Common.Resource.Resource.AutoLineAutoLine2Send3; }
@@ -66,47 +28,13 @@ namespace AutoLine
         {
             get { return _sysConfig.sysSet.StartModee; }
         }
-        public Network.Client Client
-        {
-            get
-            {
-                return _client;
-            }
-            set
-            {
-                _client = value;
-            }
-        }
         public Common.SystemUnit SysUnit
         {
             get { return _sysConfig.sysSet.DetectParam.SysUnit; }
         }
-        public string DefaultFormPath
-        {
-            get { return _sysConfig.sysPath.DefaultFormPath; }
-        }
-        public uint BarcodeCountEachUnit
-        {
-            get { return _sysConfig.sysSet.BarcodeCountEachUnit; }
-        }
-        public AutoLineSysConfig Config
-        {
-            get
-            {
-                return _config;
-            }
-            set
-            {
-                _config = value;
-            }
-        }
         public List<FixtureStatus> ListFixStatus
         {
             get { return _client._oAutoLineParameterSet.ListFixStatus; }
-        }
-        public Common.DevType.type DeviceType
-        {
-            get { return _client._oAutoLineParameterSet.DeviceType; }
         }
 
 

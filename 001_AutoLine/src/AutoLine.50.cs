@@ -38,10 +38,6 @@ namespace AutoLine
         public event StartResultEventHandle StartResult = null;
         public event StatusTimeOutEventHandle StatusTimeOut = null;
 
-        public Common.SystemSet.StartMode StartModee
-        {
-            get { return _sysConfig.sysSet.StartModee; }
-        }
         //获取主机通讯信道
         public Network.Client Client
         {
@@ -57,7 +53,6 @@ namespace AutoLine
         }
         //获取系统配置参数        
         public Common.SysConfigParam SysConfig { get { return _sysConfig; } set { _sysConfig = value; } }
-        public Common.SystemUnit SysUnit { get { return _sysConfig.SysUnit; } }
 
         //获取/设置当前产品的版本
         public string ClientVersion { get { return _clientVersion; } set { _clientVersion = value; } }
@@ -81,7 +76,6 @@ namespace AutoLine
             }
         }
         //获取/设置条码长度
-        public uint BarcodeCountEachUnit { get { return _sysConfig.sysSet.BarcodeCountEachUnit; } }
         //是否允许使用同一条码打印模版
         public bool PrtApplyToAll { get { return _sysConfig.AtlPrtApplyToAll; } }
         //获取/设置 通道分隔行数
@@ -697,10 +691,6 @@ namespace AutoLine
                     Common.LogFile.GetInstance().WriteLine(leaver, strMsg);
         }
 
-        public List<FixtureStatus> ListFixStatus
-        {
-            get { return _listFistureStatus; }
-        }
         public List<CoolFixData> List10PPMCoolData
         {
             get { return _list10PPMCoolData; }
@@ -721,7 +711,6 @@ namespace AutoLine
             get { return _hashCountFixError; }
             set { _hashCountFixError = value; }
         }
-        public DevType.type DeviceType { get { return _devType; } }
 
         public string ConfigFileName
         {

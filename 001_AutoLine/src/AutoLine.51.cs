@@ -477,7 +477,6 @@ namespace AutoLine
         private ElnoVio.TCPClient tcpClient_for_WCS = new ElnoVio.TCPClient();
 
         // 系统配置设置属性
-        SysConfigParam _sysConfig = new SysConfigParam();
 
 
         #region PLC

@@ -575,14 +575,6 @@ namespace AutoLine
             }
         }
 
-        /// <summary>
-        /// Doubles backslashes and single quotes so text can sit inside single-quoted MySQL
-        /// literals; null stays null.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("\\", "\\\\").Replace("'", "''");
-        }
 
         /// <summary>
         /// Builds one statement per barcode: an update of result when formation name plus barcode

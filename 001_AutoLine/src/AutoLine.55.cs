@@ -1026,14 +1026,6 @@ namespace AutoLine
             }
         }
 
-        /// <summary>
-        /// Escapes backslashes first and single quotes second, so the escaping backslash added for
-        /// a quote is not doubled again. A null value becomes an empty string.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return (value ?? "").Replace("\\", "\\\\").Replace("'", "\\'");
-        }
         #endregion
 
     }

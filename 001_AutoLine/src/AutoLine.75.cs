@@ -20,38 +20,11 @@ namespace AutoLine
 {
     public partial class AutoLine
     {
-        private const int SaveFixtureTableReserveCount = 50;
-        private const int SendSingleStartCmdTimeOut = 20;
-        private Client _client;
-        private Step step;
-        List<FixtureConfig> listFixtureConfig; 
-        private SysConfigParam _sysConfig;
-        private AutoLineSysConfig _config;
-        public SystemSet.StartMode StartModee { get { return _sysConfig.sysSet.StartModee; } }
-        public string ClientVersion { get; set; }
-        public string DefaultFormPath
-        {
-            get
-            {
-                return _sysConfig.sysSet.FormPath;
-            }
-        }
         public uint BarcodeCountEachUnit
         {
             get
             {
                 return _sysConfig.sysSet.BarcodeCountEachUnit;
-            }
-        }
-        public AutoLineSysConfig Config
-        {
-            get
-            {
-                return _config;
-            }
-            set
-            {
-                _config = value;
             }
         }
         public Common.DevType.type DeviceType

@@ -67,14 +67,6 @@ namespace AutoLine
                 return true;
             }
 
-            /// <summary>
-            /// Position in this array is the contract with SetMesParam. The last three names are
-            /// filled from mesInfo, not from the test result, so the result fields must stay ahead
-            /// of them.
-            /// </summary>
-            public static string[] C2_DGParamList = new string[] { // 参数
-               "CAPAC", "CellNO", "D2VOL", "D4VOL", "DGC0", "DGC1", "DGC2", "DGC3", "DGC4", "DGD0", "DGD1", "DGD2", "DGD3", "DGFV", "DGLC", "DGLV", "MV", "STEP", "TCCCV", "TEMP", "CHANNELID", "BACKUPPATH", "TIERID"
-            };
 
         }
         #endregion

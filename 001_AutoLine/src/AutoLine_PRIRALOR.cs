@@ -28,9 +28,6 @@ namespace AutoLine
     public partial class AutoLine
     {
         #region PRIRALOR
-        CsvStreamWriter _csvPriralor8Ch;
-        private StreamWriter _swPriralor8Ch;
-        private DateTime _dtPriralor8Ch;//上一次写入时间
 
         /// <summary>
         /// 2025-8-18 PRIRALOR8CH 创建导出文件

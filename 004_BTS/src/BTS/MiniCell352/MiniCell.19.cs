@@ -894,25 +894,6 @@ namespace BTS.MiniCell352
 
         #region 日志在界面显示的自定义控件
 
-        private class RealTimeData
-        {
-            public string Resources { get; set; }
-
-            /// <summary>
-            /// 层
-            /// </summary>
-            public string Layerno { get; set; }
-
-            /// <summary>
-            /// 通道
-            /// </summary>
-            public string Thechannelnumber { get; set; }
-
-            /// <summary>
-            /// 设备号
-            /// </summary>
-            public string Devicenumber { get; set; }
-        }
 
         private static Object LogAppendLock = new object();
 

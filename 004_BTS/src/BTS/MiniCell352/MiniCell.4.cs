@@ -144,57 +144,6 @@ namespace BTS.MiniCell352
 			cell.Style = style;
 		}
 		/// <summary>
-		/// ChlLineEnable is a code, not a bit. 0 means no signal (normal), 1 means signal present
-		/// (warning), 2 shows "OK" (normal) and 3 shows "NG" (warning). Any other code leaves the
-		/// value empty but keeps the normal-or-offline style chosen before.
-		/// </summary>
-		private void OnMTW_5ChlLineCkeck(Device.PlcStatusMTW plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e, ushort sDevID)
-		{
-			DataGridViewCellStyle style = this._styleOffline;
-			if (plc != null)
-			{
-				int fixIndexinDev = this.GetFixIndexinDev(fix.FixtureID, sDevID);
-				bool matched = plc.GetStatus(Device.PlcStatusMTW.type.ChlLineEnable, sDevID, fixIndexinDev) == 0;
-				if (matched)
-				{
-					e.Value = Resource.NoSignal;
-					style = this._styleNormal;
-				}
-				else
-				{
-					matched = (plc.GetStatus(Device.PlcStatusMTW.type.ChlLineEnable, sDevID, fixIndexinDev) == 1);
-					if (matched)
-					{
-						e.Value = Resource.HaveSignal;
-						style = this._styleWarning;
-					}
-					else
-					{
-						matched = (plc.GetStatus(Device.PlcStatusMTW.type.ChlLineEnable, sDevID, fixIndexinDev) == 2);
-						if (matched)
-						{
-							e.Value = "OK";
-							style = this._styleNormal;
-						}
-						else
-						{
-							matched = (plc.GetStatus(Device.PlcStatusMTW.type.ChlLineEnable, sDevID, fixIndexinDev) == 3);
-							if (matched)
-							{
-								e.Value = "NG";
-								style = this._styleWarning;
-							}
-						}
-					}
-				}
-			}
-			if (!this._autoLine.IsFixOnLine(this.RowIndexToFixIndex(e.RowIndex)))
-			{
-				style = this._styleOffline;
-			}
-			cell.Style = style;
-		}
-		/// <summary>
 		/// Fills the floor temperature grid when fixtures are not shared by one controller. Columns
 		/// up to TotalFixCount read channel aux temperatures. Later columns, up to
 		/// RealTotalFixCount + CoolFixCount, read cooling floor temperatures from the PLC.

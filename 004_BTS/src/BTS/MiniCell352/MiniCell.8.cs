@@ -2,18 +2,10 @@ namespace BTS.MiniCell352
 {
     public partial class MiniCell : System.Windows.Forms.Form, Common.AutoLinePlusConfig.ILogInfo
     {
-        private AutoLine.AutoLine _autoLine;
 
-        public Network.Client Client { get; set; }
 
-        public System.Collections.Generic.List<AutoLine.FixtureStatus> ListFixStatus { get; }
 
-        public Common.DevType.type DeviceType { get; }
 
-        private Common.SysConfigParam _sysConfig;
-        private System.Windows.Forms.DataGridViewCellStyle _styleWarning;
-        private System.Windows.Forms.DataGridViewCellStyle _styleNormal;
-        private System.Windows.Forms.DataGridViewCellStyle _styleOffline;
 
         #region fixtureView_3PT_SomeZwj
         private void dataGridViewFixtureView_3PT_SomeZwj_ValueNeeded(System.Windows.Forms.DataGridViewCell cell, FixDataGridViewCol col, System.Windows.Forms.DataGridViewCellValueEventArgs e)
