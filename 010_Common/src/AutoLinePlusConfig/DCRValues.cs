@@ -18,6 +18,9 @@ namespace Common.AutoLinePlusConfig
 
         public int MaxValue { get; set; } = 0;
 
+        /// <summary>The DCR of this number (from 1) in a test is the one checked.</summary>
+        public int DCIRExportID { get; set; } = 1;
+
         public override string ToString()
         {
             return string.Format("DCR [{0}, {1}]{2}", MinValue, MaxValue, IsOutofRange ? " out" : string.Empty);
