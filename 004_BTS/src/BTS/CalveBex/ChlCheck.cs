@@ -1,7 +1,6 @@
 using AutoLine;
 using BTSDALib.Export;
 using Common;
-using Common.SystemSet;
 using CommonCtrl;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
