@@ -1,6 +1,6 @@
 using Common;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using Network;
 using System;
 using System.Collections.Generic;
