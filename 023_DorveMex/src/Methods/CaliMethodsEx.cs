@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Network;
 using Common;
 
-using OperateDevEx;
 using Common.Cail;
 using Common.Log;
 using Common.Resource;
