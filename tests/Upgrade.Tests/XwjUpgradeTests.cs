@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Common;
+using Common.Resource;
+using Network;
+using Upgrade;
+using Xunit;
+
+namespace Upgrade.Tests
+{
+    public class XwjUpgradeTests
+    {
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void AMissingOrEmptyUpgradeFileIsRefusedAndAGoodOneStartsTheSelectedDevice()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = FreePort();
+            options.Units = 1;
+            string dir = Path.Combine(Path.GetTempPath(), "xwjup" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                ManualResetEvent devList = new ManualResetEvent(false);
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.updateChlMap)
+                    {
+                        devList.Set();
+                    }
+                };
+                try
+                {
+                    client.Start();
+                    Assert.True(devList.WaitOne(20000));
+                    DevType.type devType = (DevType.type)options.DevType;
+
+                    using (XwjUpdateAll wnd = new XwjUpdateAll(client, devType, new List<ushort> { (ushort)options.DevID }))
+                    {
+                        // The user ticks the device listed for the upgrade.
+                        DataGridView grid = wnd.Controls.OfType<DataGridView>().Single();
+                        Assert.Equal(1, grid.Rows.Count);
+                        grid.Rows[0].Cells["colCheck"].Value = true;
+                        Assert.Equal(new List<ushort> { (ushort)options.DevID }, wnd.SelectedDevIDs);
+
+                        wnd.UpgradeFilePath = Path.Combine(dir, "missing.bin");
+                        Exception missing = Assert.Throws<Exception>(() => wnd.StartUpgrade());
+                        Assert.Equal(Resource.upgradeFileNotExist, missing.Message);
+
+                        wnd.UpgradeFilePath = Path.Combine(dir, "empty.bin");
+                        File.WriteAllBytes(wnd.UpgradeFilePath, new byte[0]);
+                        Exception empty = Assert.Throws<Exception>(() => wnd.StartUpgrade());
+                        Assert.Equal(Resource.upgradeFileEmpty, empty.Message);
+
+                        wnd.UpgradeFilePath = Path.Combine(dir, "XWJ_V2.bin");
+                        File.WriteAllBytes(wnd.UpgradeFilePath, new byte[] { 1, 2, 3, 4 });
+                        wnd.StartUpgrade();
+                        Assert.Equal("XWJ_V2", wnd.SelectedXwjType);
+                        Assert.False(wnd.IsFailed);
+                    }
+                }
+                finally
+                {
+                    client.Dispose();
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+    }
+}
