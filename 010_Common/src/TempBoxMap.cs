@@ -17,6 +17,7 @@ namespace Common
             Del = 2,
             del = 2,
             Remove = 2,
+            Send = 1,
         }
 
         public Dictionary<string, List<TempBoxMapItem>> DicMap { get; set; } = new Dictionary<string, List<TempBoxMapItem>>();

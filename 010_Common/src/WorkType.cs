@@ -271,6 +271,11 @@ namespace Common
             workStart = 224,
             wtDCR = 225,
             wtJQDCR = 226,
+            Ready = 5,
+            Finish = 185,
+            BarcodePosScan = 227,
+            PrtJudgeTest = 228,
+            PrtAnnealTest = 229,
         }
 
         /// <summary>
@@ -352,6 +357,124 @@ namespace Common
         public static bool AllowStart(type t)
         {
             return IsState(t, 0) || IsState(t, 2) || IsState(t, 4);
+        }
+
+        /// <summary>The state of a channel that holds no test.</summary>
+        public const type Empty = type.Idle;
+
+        public const type FORMATION = type.Formation;
+
+        /// <summary>The state of a channel that ended with its voice and light alarm on.</summary>
+        public const type VOICE_ALARM = type.CT_END_VOICE_LIGHT;
+
+        public const type PrtJudgeTest = type.PrtJudgeTest;
+
+        public const type PrtAnnealTest = type.PrtAnnealTest;
+
+        /// <summary>
+        /// A controller may be upgraded or restored under a channel that holds no active test
+        /// (idle, stopped or protected).
+        /// </summary>
+        public static bool AllowUpdate(type t)
+        {
+            return AllowStart(t);
+        }
+
+        /// <summary>
+        /// The flag of a test may be cleared when no test is active on the channel; withPause:
+        /// a paused test's flag may be cleared too.
+        /// </summary>
+        public static bool AllowClearFlag(type t, bool withPause)
+        {
+            return AllowStart(t) || (withPause && IsState(t, 3));
+        }
+
+        /// <summary>
+        /// As AllowContinue, for the 9-series devices.
+        /// </summary>
+        public static bool AllowContinue9s(type t)
+        {
+            return AllowContinue(t);
+        }
+
+        /// <summary>
+        /// A test may be continued from its history data only on a channel no test is active on.
+        /// </summary>
+        public static bool AllowHisContinue(type t)
+        {
+            return AllowStart(t);
+        }
+
+        /// <summary>
+        /// As AllowJump, for the 9-series devices.
+        /// </summary>
+        public static bool AllowJump9(type t)
+        {
+            return AllowJump(t);
+        }
+
+        /// <summary>
+        /// A channel's map may be changed while no test is active on it.
+        /// </summary>
+        public static bool AllowMap(type t)
+        {
+            return AllowStart(t);
+        }
+
+        /// <summary>
+        /// A test may be moved away from a channel where it holds still: stopped, paused or
+        /// protected.
+        /// </summary>
+        public static bool AllowMoveFrom(type t)
+        {
+            return IsState(t, 2) || IsState(t, 3) || IsState(t, 4);
+        }
+
+        /// <summary>
+        /// A test may be moved onto a channel that is idle or stopped.
+        /// </summary>
+        public static bool AllowMoveTo(type t)
+        {
+            return IsState(t, 0) || IsState(t, 2);
+        }
+
+        public static bool AllowMoveFrom9s(type t)
+        {
+            return AllowMoveFrom(t);
+        }
+
+        public static bool AllowMoveTo9s(type t)
+        {
+            return AllowMoveTo(t);
+        }
+
+        /// <summary>
+        /// A reserved pause may be set on a running test.
+        /// </summary>
+        public static bool AllowReservePause(type t)
+        {
+            return IsState(t, 1);
+        }
+
+        /// <summary>
+        /// An alarm may be reset on a protected channel.
+        /// </summary>
+        public static bool AllowResetAlarm(type t)
+        {
+            return IsState(t, 4);
+        }
+
+        /// <summary>
+        /// The steps of a test may be reset while it runs or pauses.
+        /// </summary>
+        public static bool AllowResetStep(type t)
+        {
+            return IsState(t, 1) || IsState(t, 3);
+        }
+
+        public static bool AllowResetStep9s(type t)
+        {
+            return AllowResetStep(t);
         }
     }
 }

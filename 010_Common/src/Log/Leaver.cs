@@ -120,5 +120,9 @@ namespace Common.Log
         警告 = 2,
         采集 = 1,
         错误日志 = 3,
+        one = 1,
+        INTERFACE = 1,
+        IN50Project2 = 1,
+        N12_12AutoLineComA = 1,
     }
 }
