@@ -40,6 +40,8 @@ namespace Common
             列表模式 = 27,
             卡盘宽度 = 28,
             卡盘模式 = 29,
+            BalanceView = 30,
+            WpfListView = 31,
         }
 
         /// <summary>

@@ -61,6 +61,7 @@ namespace Common
             CHINESE_TW = 2,
             TRADITION_CHINESE = 2,
             TW = 2,
+            ChineseTraditional = 2,
             Taiwan = 2,
 
             Korean = 3,

@@ -6,7 +6,7 @@ namespace Common
     /// The settings of data analysis and export, held by SysConfigParam.SysDA.
     /// </summary>
     [Serializable]
-    public class SystemDA
+    public partial class SystemDA
     {
         /// <summary>
         /// The kinds of report a data file is exported as.

@@ -104,6 +104,7 @@ namespace Common
             none = 27,
             safe = 28,
             unload = 29,
+            Select = 30,
         }
 
         /// <summary>
@@ -227,6 +228,8 @@ namespace Common
         /// </summary>
         public enum StartMode81
         {
+            Normal = 0,
+            study = 1,
         }
 
         [IniConventionalAttributes]

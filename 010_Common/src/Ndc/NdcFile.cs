@@ -25,7 +25,7 @@ namespace Common.Ndc
         /// </summary>
         public class CycleStatisticsCnd
         {
-            public Curve.CycleParam CycleMode = new Curve.CycleParam();
+            public SysCycleMode CycleMode = new SysCycleMode();
 
             public bool CCStep = true;
 
