@@ -20,5 +20,23 @@ namespace Common
         public string BdmsBarcode { get; set; } = "";
 
         public string Remark { get; set; } = "";
+
+        /// <summary>
+        /// The cell is tested again (a retest), not for the first time.
+        /// </summary>
+        public bool Retest { get; set; }
+
+        /// <summary>
+        /// The formation result (or the test the barcode belongs to) the barcode comes with.
+        /// </summary>
+        public string FormResult { get; set; } = "";
+
+        /// <summary>
+        /// The device's number as the database keys it (device type and device ID together).
+        /// </summary>
+        public uint DevUid
+        {
+            get { return ValueValidate.MakeDevUid(DevType, DevID); }
+        }
     }
 }

@@ -31,6 +31,10 @@ namespace Common
             PrioError = Error,
             LevelError = 7,
             Fatal = 8,
+            All = LevelAll,
+            TestData = Rec,
+            pass = Info,
+            warning = Warn,
         }
 
         /// <summary>
@@ -129,5 +133,16 @@ namespace Common
         /// The fire alarm level of the code (0: none).
         /// </summary>
         public int FireRating { get; set; }
+
+        /// <summary>
+        /// The codes the auto lines report the log under: the LY 3PT line's abnormality number,
+        /// the N2 line's web number and the WX line's error code (blank: the line does not report
+        /// it).
+        /// </summary>
+        public string LY3PTAbnormalNo { get; set; } = "";
+
+        public string N2WebRENRIRANumber { get; set; } = "";
+
+        public string WXErrorCode { get; set; } = "";
     }
 }

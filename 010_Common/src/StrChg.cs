@@ -9,7 +9,7 @@ namespace Common
     /// Text conversions between the client's strings and what the server and the devices keep:
     /// zero-ended byte buffers, hex text, UTF-8 text held in single-byte columns, IP numbers and times.
     /// </summary>
-    public static class StrChg
+    public static partial class StrChg
     {
         // Chars 0-255 map to the bytes 0-255 one to one: a string of UTF-8 bytes read from a
         // single-byte column keeps its bytes.

@@ -81,6 +81,17 @@ namespace Common
 
             [IniConventionalAttributes]
             public int CycleID { get; set; }
+
+            /// <summary>
+            /// The point is taken from the step before the DCIR step rather than from it.
+            /// </summary>
+            [IniConventionalAttributes]
+            public bool PreviousStep { get; set; }
+
+            public DcrCndParam Clone()
+            {
+                return (DcrCndParam)MemberwiseClone();
+            }
         }
 
         /// <summary>

@@ -78,5 +78,20 @@ namespace Common
                     DicMap.Remove(pair.Key);
             }
         }
+
+        /// <summary>
+        /// The channels bound to the same box floor as the channel (itself among them), or null
+        /// when it is bound to none.
+        /// </summary>
+        public List<TempBoxMapItem> LookForTempBox(int unitID, int chlID)
+        {
+            TempBoxMapItem item = LookForChl(unitID, chlID);
+            if (item == null)
+            {
+                return null;
+            }
+            List<TempBoxMapItem> list;
+            return DicMap.TryGetValue(item.Key, out list) ? list : null;
+        }
     }
 }

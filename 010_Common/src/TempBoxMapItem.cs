@@ -25,6 +25,26 @@ namespace Common
             get { return TempBoxMap.MakeKey(ThermostatID, FloorID); }
         }
 
+        public DevType.type DevType { get; set; }
+
+        /// <summary>
+        /// The kind of device the channel is bound to (a temperature box unless said otherwise).
+        /// </summary>
+        public OtherDev.type OtherDevType { get; set; } = OtherDev.type.temp;
+
+        /// <summary>
+        /// Unit and channel numbers as users count them (from 1).
+        /// </summary>
+        public int UnitIDDisplay
+        {
+            get { return UnitID + 1; }
+        }
+
+        public int ChlIDDisplay
+        {
+            get { return ChlID + 1; }
+        }
+
         public override string ToString()
         {
             return string.Format("{0}-{1}-{2}", DevID, UnitID, ChlID);

@@ -9,7 +9,7 @@ namespace Common
     /// <summary>
     /// Checks and measures values the views show.
     /// </summary>
-    public static class ValueValidate
+    public static partial class ValueValidate
     {
         /// <summary>
         /// The width in pixels of the text drawn in the default font at the given font height.
