@@ -13,8 +13,10 @@ namespace Common
             NONE = 0,
             Read = 1,
             Write = 2,
-            eRead = 3,
-            eWrite = 4,
+            eRead = 1,
+            eWrite = 2,
+            /// <summary>A register written a number of times (the write kind of a bin device's registers).</summary>
+            SMBUSRWTypeMultipleWrite = 2,
         }
 
         public enum NumType
