@@ -17,6 +17,7 @@ namespace Common
             Del = 2,
             del = 2,
             Remove = 2,
+            Send = 1,
         }
 
         public Dictionary<string, List<TempBoxMapItem>> DicMap { get; set; } = new Dictionary<string, List<TempBoxMapItem>>();
@@ -76,6 +77,21 @@ namespace Common
                 if (pair.Value.Count == 0)
                     DicMap.Remove(pair.Key);
             }
+        }
+
+        /// <summary>
+        /// The channels bound to the same box floor as the channel (itself among them), or null
+        /// when it is bound to none.
+        /// </summary>
+        public List<TempBoxMapItem> LookForTempBox(int unitID, int chlID)
+        {
+            TempBoxMapItem item = LookForChl(unitID, chlID);
+            if (item == null)
+            {
+                return null;
+            }
+            List<TempBoxMapItem> list;
+            return DicMap.TryGetValue(item.Key, out list) ? list : null;
         }
     }
 }
