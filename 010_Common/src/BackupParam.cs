@@ -8,7 +8,7 @@ namespace Common
     /// named after what, and how its task stands.
     /// </summary>
     [Serializable]
-    public class BackupParam
+    public partial class BackupParam
     {
         /// <summary>
         /// When a backup runs (combinable).
@@ -110,9 +110,9 @@ namespace Common
 
         public byte DevType { get; set; }
 
-        public ushort DevID { get; set; }
+        public int DevID { get; set; }
 
-        public byte UnitID { get; set; }
+        public int UnitID { get; set; }
 
         public int ChlID { get; set; }
 

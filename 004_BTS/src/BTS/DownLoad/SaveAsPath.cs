@@ -7,6 +7,7 @@ using Common.Resource;
 
 namespace BTS.Download
 {
+    using MySql = Common.MySql;
     /// <summary>
     /// 另存数据文件对话框的默认路径
     /// </summary>
