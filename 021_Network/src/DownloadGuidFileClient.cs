@@ -31,8 +31,10 @@ namespace Network
         /// </summary>
         private byte[] _decodeBuf = new byte[1024*1024*2];//用于解压后的数据,解压是在本机做的
 
-        [DllImport("zippack.dll", CallingConvention = CallingConvention.Cdecl)]
-        public extern static int UnCompressAndWriteFile(IntPtr pCompressBuffer, UInt32 nOriginalFileSize, IntPtr pUnCompressBuffer, ref UInt32 nUnCompressBufferSize);
+        public static int UnCompressAndWriteFile(IntPtr pCompressBuffer, UInt32 nOriginalFileSize, IntPtr pUnCompressBuffer, ref UInt32 nUnCompressBufferSize)
+        {
+            return ZipPack.UnCompressAndWriteFile(pCompressBuffer, nOriginalFileSize, pUnCompressBuffer, ref nUnCompressBufferSize);
+        }
 
 
         public DownloadGuidFileClient(string strIP,object parent, ushort version = 0x109)

@@ -36,13 +36,15 @@ namespace BTS.DownLoad
             return Common.Ndc.NdcReader.NdcToNda(pSrcPath, dwFirstSeqID, pDataBuf, dwMaxDataCount, dwSeqAdd, btAuxID);
         }
 
-        [DllImport("zippack.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern int UnCompressAndWriteFile(
+        public static int UnCompressAndWriteFile(
             IntPtr pCompressBuffer, //压缩数据指针(非空)(VOID*)
             uint nOriginalFileSize, //压缩数据长度(DWORD)
             IntPtr pUnCompressBuffer, //解压数据空间指针(非空)(VOID*)
             ref uint nUnCompressBufferSize //如果数据为空，赋予所需缓冲区大小，如果大于指定缓冲区大小(DWORD*)
-            );
+            )
+        {
+            return Common.ZipPack.UnCompressAndWriteFile(pCompressBuffer, nOriginalFileSize, pUnCompressBuffer, ref nUnCompressBufferSize);
+        }
 
         public override string ToString()
         {
