@@ -1,0 +1,80 @@
+// Stands in for the BtsServer service's data store: the records of the test a channel runs, kept as the test's server
+// data file (.ndc). The stand-in writes it in the client's data file layout (Common.Nda.NdaFile.WriteFile, version-29
+// records), which is how the client's download reads the server's data (Common.Ndc.NdcFile and NdcReader, in place of
+// NdcReader.dll). The service records the file's path in bts63.h_test.ndc_path, where the download looks it up.
+using System;
+using System.Collections.Generic;
+using Common;
+using Common.Nda;
+
+namespace BtsServer
+{
+    public class TestDataFile
+    {
+        private readonly NdaFile.NdaTestInfo29 _testInfo;
+        private readonly NdaFile.NdaDevInfo _devInfo;
+        private readonly List<NdaFile.NdaData29> _records = new List<NdaFile.NdaData29>();
+
+        public TestDataFile(string path, byte devType, ushort devID, byte unitID, byte chlID, uint testID)
+        {
+            Path = path;
+            _testInfo = new NdaFile.NdaTestInfo29();
+            _testInfo.btDevID = (byte)devID;
+            _testInfo.btSubDevID = unitID;
+            _testInfo.btChlID = chlID;
+            _testInfo.nTestID = testID;
+            _testInfo.nStartTime = (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            _devInfo = new NdaFile.NdaDevInfo();
+            _devInfo.btDevType = devType;
+            _devInfo.wColID = chlID;
+            _devInfo.wTankID = (ushort)(devID * 100 + unitID);
+        }
+
+        public string Path { get; private set; }
+
+        public int Count
+        {
+            get { return _records.Count; }
+        }
+
+        /// <summary>
+        /// Appends a record of the channel's present values (V, A, Ah, Wh, step time in s) as the
+        /// data file holds them (0.1 mV, 0.1 mA, uAh, uWh, ms), numbered on from 1.
+        /// </summary>
+        public void Record(SimChannel c)
+        {
+            SimStep step = c.CurrentStep;
+            NdaFile.NdaData29 d = new NdaFile.NdaData29();
+            d.btFlag = 0x55;
+            d.nSeq = (uint)_records.Count + 1;
+            d.nCycleID = c.CycleNo;
+            d.btStepID = (byte)(step != null ? step.StepID : 0);
+            d.btStepType = (byte)(step == null ? StepType.type.Rest
+                : step.IsCharge ? StepType.type.CC_Chg
+                : step.IsDischarge ? StepType.type.CC_DChg : StepType.type.Rest);
+            d.dwTime = (ulong)Math.Round(c.StepTime * 1000);
+            d.iVol = (int)Math.Round(c.Voltage * 10000);
+            d.iCur = (int)Math.Round(c.Current * 10000);
+            d.nCCap = (long)Math.Round(c.ChgCap * 1000000);
+            d.nDCCap = (long)Math.Round(c.DchgCap * 1000000);
+            d.nCEng = (long)Math.Round(c.ChgEnergy * 1000000);
+            d.nDCEng = (long)Math.Round(c.DchgEnergy * 1000000);
+            DateTime now = DateTime.Now;
+            d.wATimeYear = (ushort)now.Year;
+            d.btATimeMon = (byte)now.Month;
+            d.btATimeDay = (byte)now.Day;
+            d.btATimeHour = (byte)now.Hour;
+            d.btATimeMin = (byte)now.Minute;
+            d.btATimeSec = (byte)now.Second;
+            _records.Add(d);
+        }
+
+        /// <summary>
+        /// Writes the file with every record so far (a channel without aux channels).
+        /// </summary>
+        public void Save()
+        {
+            NdaFile.WriteFile(Path, _testInfo, _devInfo, new List<NdaFile.NdaAuxInfo>(), 0, _records, new List<NdaFile.NdaData29>());
+        }
+    }
+}
