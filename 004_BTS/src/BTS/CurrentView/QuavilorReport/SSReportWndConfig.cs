@@ -1,4 +1,3 @@
-using BTS.CurrentView.Step;
 using Common;
 using static Common.Nda.Curve;
 using System;
