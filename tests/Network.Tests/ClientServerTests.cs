@@ -13,8 +13,8 @@ namespace Network.Tests
 {
     /// <summary>
     /// The client's job from the server's side: Network.Client connects to the BtsServer
-    /// stand-in on 127.0.0.1, logs in, gets the device with its channels and receives the
-    /// channels' real-time data.
+    /// stand-in on 127.0.0.1, logs in, gets the device with its channels, receives the
+    /// channels' real-time data, and starts a step on a channel and stops it.
     /// </summary>
     public class ClientServerTests
     {
@@ -28,7 +28,7 @@ namespace Network.Tests
         }
 
         [Fact]
-        public void ClientLogsInGetsTheDeviceAndItsRealTimeData()
+        public void ClientLogsInGetsTheDeviceAndRunsAStepOnAChannel()
         {
             BtsServer.ServerOptions options = new BtsServer.ServerOptions();
             options.Port = FreePort();
@@ -60,6 +60,30 @@ namespace Network.Tests
                     Assert.NotNull(rt);
                     List<Channel> received = (List<Channel>)rt.Msg1;
                     Assert.All(received, c => Assert.Contains(c, channels));
+
+                    // A charge step started on the first channel runs there, then stops.
+                    Channel chl = channels.OrderBy(c => c.ChlID).First();
+                    Step step = new Step();
+                    StepItem item = new StepItem();
+                    item.StepID = 1;
+                    item.StepTypee = StepType.type.CCChg;
+                    item.Limit.limitCurr = "1000";
+                    item.Limit.cutoffVolt = "4200";
+                    item.Limit.limitTime = "3600";
+                    step.ListStep.Add(item);
+                    BarcodeDefine barcode = new BarcodeDefine();
+                    barcode.DevType = (byte)chl.DevType;
+                    barcode.DevID = chl.DevID;
+                    barcode.UnitID = chl.UnitID;
+                    barcode.ChlID = chl.ChlID;
+                    client.SendStartStep(chl.DevType, chl.DevID, step, new List<BarcodeDefine> { barcode });
+                    Assert.NotNull(WaitFor(events, e => e.MsgType == NetEvent.type.successSendStart, 20000));
+                    Assert.NotNull(WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
+                        && chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting && chl.TestTime > 0, 20000));
+
+                    client.SendStop(new List<Channel> { chl }, false);
+                    Assert.NotNull(WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
+                        && chl.WorkType == (uint)BTSPLUS.TChStatus.esStop, 20000));
                 }
                 finally
                 {
