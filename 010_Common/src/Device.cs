@@ -5,7 +5,9 @@ namespace Common
 {
     /// <summary>
     /// A device (cabinet) on a server: its type and number, what it reports about itself, its
-    /// lower machines (Xwj), and the status of the PLC that serves it.
+    /// lower machines (Xwj), and the status of the PLC that serves it. The client keeps a device
+    /// in the same list as its channels (a Channel record with the device's type, number, server
+    /// and online state), telling them apart by their exact type.
     /// </summary>
     public class Device : Channel
     {
