@@ -5,7 +5,7 @@ using Common.AutoLinePlusConfig;
 using Interface.EntryInterface;
 using Xunit;
 
-namespace AutoLine.Tests
+namespace AutoLineTests
 {
     /// <summary>
     /// The Plus line's manual barcode entry window (019 mebPlusWnd) opens on the line's settings.

@@ -6,7 +6,7 @@ using Common;
 using PlcServer;
 using Xunit;
 
-namespace AutoLine.Tests
+namespace AutoLineTests
 {
     /// <summary>
     /// The Plus line's MC-3E client (McProtocolBinary, McCommand over TcpNega) against the PLC

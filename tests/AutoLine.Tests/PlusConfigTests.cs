@@ -4,7 +4,7 @@ using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ExportData;
 using Xunit;
 
-namespace AutoLine.Tests
+namespace AutoLineTests
 {
     /// <summary>
     /// The Plus line's settings file: what the barcode-entry and export dialogs set is read back.
