@@ -200,6 +200,16 @@ namespace Common
         /// </summary>
         public class PLCWholeStatus
         {
+            /// <summary>
+            /// The inventory (PAN) state a device's PLC reports: no inventory, inventory OK, inventory NG.
+            /// </summary>
+            public enum Status
+            {
+                NOPan = 0,
+                PanOK = 1,
+                PanNG = 2,
+            }
+
             public int[] PanStatuss { get; set; }
 
             public int[] PlcBlowerStatus { get; set; }

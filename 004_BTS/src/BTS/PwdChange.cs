@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Common;
 using Network;
 using BTSCS;
-using Common.ImageSet;
 using Common.Resource;
 
 namespace BTS

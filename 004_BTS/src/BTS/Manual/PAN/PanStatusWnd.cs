@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using CommonCtrl;
 using Network;
 using Common;
+using Resource = Common.Resource;
 
 namespace BTS.Manual.PAN
 {
