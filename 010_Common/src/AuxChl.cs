@@ -6,7 +6,7 @@ namespace Common
     /// An aux channel (voltage, temperature, pressure ...) mapped to a main channel, with the
     /// value it last measured.
     /// </summary>
-    public class AuxChl : ChlBase
+    public partial class AuxChl : ChlBase
     {
         /// <summary>
         /// Number of the aux channel within its main channel.

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Channel types: main channels and the kinds of aux channels.
     /// </summary>
-    public class ChlType
+    public partial class ChlType
     {
         /// <summary>
         /// The first aux channel type: aux types are numbered from here in the order of the
@@ -111,6 +111,9 @@ namespace Common
             ctM = 88,
             main = 89,
             time_mark = 90,
+            DIVISION = 91,
+            K2Standard = 92,
+            K4Standard = 93,
         }
     }
 }
