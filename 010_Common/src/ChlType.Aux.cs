@@ -88,42 +88,5 @@ namespace Common
             }
             return Unit.type.None;
         }
-
-        /// <summary>
-        /// The short name an aux channel type is shown by (before its number): V, I, T, FT, FP,
-        /// P, FireT; another type by its name.
-        /// </summary>
-        public static string Text(type t)
-        {
-            if (VoltAuxType.Contains(t))
-            {
-                return "V";
-            }
-            if (CurrAuxType.Contains(t))
-            {
-                return "I";
-            }
-            if (TempAuxType.Contains(t))
-            {
-                return "T";
-            }
-            if (FixTempAuxType.Contains(t))
-            {
-                return "FT";
-            }
-            if (PressureAuxType.Contains(t))
-            {
-                return "FP";
-            }
-            if (AirPressureAuxType.Contains(t))
-            {
-                return "P";
-            }
-            if (FireTemAuxType.Contains(t))
-            {
-                return "FireT";
-            }
-            return t.ToString();
-        }
     }
 }

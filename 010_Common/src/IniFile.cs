@@ -11,7 +11,7 @@ namespace Common
     /// "Local" files lie in the config folder (BTS.ConfigDir), "Documents" files in the user's folder
     /// (BTS.DocumentsDir).
     /// </summary>
-    public partial class IniFile
+    public static class IniFile
     {
         internal static readonly object _lock = new object();
 
