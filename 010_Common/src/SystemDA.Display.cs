@@ -203,5 +203,53 @@ namespace Common
             }
             return false;
         }
+
+        /// <summary>
+        /// A file's bus signal columns (axis, the column's names, the signal) in the order the
+        /// user left them (listSaved, by names): those the saved order holds first, in that
+        /// order, then the others in the file's order.
+        /// </summary>
+        public static List<Tuple<Curve.AxisType, string[], T>> GetGarravexDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
+        {
+            return OrderByNames(listSaved, list);
+        }
+
+        /// <summary>As GetGarravexDataType, for the SMBUS bit columns.</summary>
+        public static List<Tuple<Curve.AxisType, string[], T>> GetSmbusDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
+        {
+            return OrderByNames(listSaved, list);
+        }
+
+        /// <summary>As GetGarravexDataType, for the custom variable columns.</summary>
+        public static List<Tuple<Curve.AxisType, string[], T>> GetCustomVarDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
+        {
+            return OrderByNames(listSaved, list);
+        }
+
+        /// <summary>As GetGarravexDataType, for the 9-series parameter columns.</summary>
+        public static List<Tuple<Curve.AxisType, string[], T>> GetDfParamDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
+        {
+            return OrderByNames(listSaved, list);
+        }
+
+        static List<Tuple<Curve.AxisType, string[], T>> OrderByNames<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
+        {
+            List<Tuple<Curve.AxisType, string[], T>> rest = null == list ? new List<Tuple<Curve.AxisType, string[], T>>() : new List<Tuple<Curve.AxisType, string[], T>>(list);
+            List<Tuple<Curve.AxisType, string[], T>> ret = new List<Tuple<Curve.AxisType, string[], T>>();
+            if (null != listSaved)
+            {
+                foreach (string[] names in listSaved)
+                {
+                    int index = rest.FindIndex(item => null != item.Item2 && null != names && item.Item2.SequenceEqual(names));
+                    if (index >= 0)
+                    {
+                        ret.Add(rest[index]);
+                        rest.RemoveAt(index);
+                    }
+                }
+            }
+            ret.AddRange(rest);
+            return ret;
+        }
     }
 }
