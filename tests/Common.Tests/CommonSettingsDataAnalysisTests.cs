@@ -31,6 +31,7 @@ namespace Common.Tests
             config.SysDA.DicCycleMode[SystemDA.DevTypeKey(default(DevType.type))] = new SysCycleMode { CycleMode = Curve.CycleMode.DChgFirst, AttCycleID = 2 };
             config.SysDA.ListHideSmbusData.Add(new[] { "Pack", "SOC" });
             config.SysDA.PlatVolt = 3.65;
+            config.SysDA.DisplayFont = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 12f);
             SysConfigParam.SaveSysConfig(config, file);
 
             SysConfigParam read = SysConfigParam.LoadConfigByIni(null, file);
@@ -40,6 +41,7 @@ namespace Common.Tests
             Assert.True(read.SysDA.DicCycleMode[SystemDA.DevTypeKey(default(DevType.type))].Equal(new SysCycleMode { CycleMode = Curve.CycleMode.DChgFirst, AttCycleID = 2 }));
             Assert.True(SystemDA.Contains(read.SysDA.ListHideSmbusData, new[] { "Pack" }));
             Assert.Equal(3.65, read.SysDA.PlatVolt);
+            Assert.Equal(12f, read.SysDA.DisplayFont.Size);
         }
 
         [Fact]
