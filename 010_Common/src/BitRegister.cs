@@ -5,7 +5,7 @@ namespace Common
     /// <summary>
     /// A bit field of a read SMBus register and how its raw value becomes a physical one.
     /// </summary>
-    public class BitRegister
+    public partial class BitRegister
     {
         public string Name { get; set; } = "";
         public double dFactor { get; set; } = 1;

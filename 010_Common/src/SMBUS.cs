@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// The SMBus (battery management bus) setup of a channel: the chips and data items it reads or writes.
     /// </summary>
-    public class SMBUS
+    public partial class SMBUS
     {
         public enum RwType
         {
