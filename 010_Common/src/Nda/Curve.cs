@@ -382,5 +382,21 @@ namespace Common.Nda
                     return Unit.UnitIndex.None;
             }
         }
+
+        /// <summary>
+        /// One column of a file's curve points: the line it is (CurveLineParam) and its values in
+        /// record order, in base units.
+        /// </summary>
+        public class CurveDatas
+        {
+            public CurveLineParam Line;
+
+            public List<double> ListData = new List<double>();
+
+            public CurveDatas(CurveLineParam line)
+            {
+                Line = line;
+            }
+        }
     }
 }

@@ -1,0 +1,23 @@
+namespace BTSDALib
+{
+    /// <summary>
+    /// What the analysis windows ask of an opened test: its file and when it started.
+    /// </summary>
+    public interface ITestInfo
+    {
+        /// <summary>
+        /// The file the test was opened from, as the user gave it.
+        /// </summary>
+        string FileName();
+
+        /// <summary>
+        /// The data file the records are read from.
+        /// </summary>
+        string NdaFilePath();
+
+        /// <summary>
+        /// The start of the test as text, empty when it is not known.
+        /// </summary>
+        string GetStartTime();
+    }
+}
