@@ -7,7 +7,7 @@ using Common;
 
 namespace Curve
 {
-    public class ScaleSetWnd : Form
+    public partial class ScaleSetWnd : Form
     {
         private IContainer components = null;
         private Label lblAxis;

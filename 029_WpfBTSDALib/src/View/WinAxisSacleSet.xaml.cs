@@ -7,7 +7,7 @@ using System.Windows.Input;
 using BTSBusinessControls.Views;
 using Common;
 using Common.Resource;
-using Curve.ScaleSetWnd;
+using static Curve.ScaleSetWnd;
 using Infrastructure.Core;
 using PropertyChanged;
 using WpfCommon;

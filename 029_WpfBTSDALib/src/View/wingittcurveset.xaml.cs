@@ -1,6 +1,6 @@
 using BTSBusinessControls.Views;
 using Common;
-using Curve.ScaleSetWnd;
+using static Curve.ScaleSetWnd;
 using WpfCommon.Helpers;
 using WpfControl.Controls;
 using System;
@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using WpfControl.Utils;
 using Common.Resource;
-using WpfControl.Controls.DataGridEx;
 
 namespace WpfBTSDALib.View
 {
