@@ -111,5 +111,47 @@ namespace Common
         {
             return StepXml.FromElement<AtlPrtSafe>(StepXml.ToElement("AtlPrtSafe", this));
         }
+    
+
+        /// <summary>
+        /// How many values of the first safety page are set (the fire temperatures).
+        /// </summary>
+        public int GetValidItemCount()
+        {
+            int nCount = 0;
+            foreach (string s in new string[] { fireTempH, fireTempH2, fireTempL, fireTempL2 })
+            {
+                if (!string.IsNullOrWhiteSpace(s))
+                {
+                    nCount++;
+                }
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// How many values of the second safety page are set (the CC discharge voltage interval and value).
+        /// </summary>
+        public int GetValidSafe2Count()
+        {
+            int nCount = 0;
+            if (!string.IsNullOrWhiteSpace(prtCCDCDVInterval))
+            {
+                nCount++;
+            }
+            if (!string.IsNullOrWhiteSpace(prtCCDCDVValue))
+            {
+                nCount++;
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// Whether the safety group (the list of second-protection expressions) holds any entry.
+        /// </summary>
+        public bool HasSafeGroup()
+        {
+            return ListN2Group != null && ListN2Group.Count > 0;
+        }
     }
 }

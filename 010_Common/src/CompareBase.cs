@@ -17,6 +17,20 @@ namespace Common
             LargerEqual = 4,
             Less = 5,
             LessEqual = 6,
+            /// <summary>No comparison (a side is blank).</summary>
+            ctNone = 0,
+            // The names the other callers give the same operators and compare results.
+            EQUAL = Equal,
+            ctEqual = Equal,
+            CPEIN = Equal,
+            GT = Larger,
+            Large = Larger,
+            ctBigger = Larger,
+            GE = LargerEqual,
+            LargeOrEqual = LargerEqual,
+            CPLT = Less,
+            ctSmall = Less,
+            TIME_LESS = Less,
         }
 
         /// <summary>

@@ -276,32 +276,43 @@ namespace Common
         }
 
         /// <summary>
-        /// The type a new step starts with.
+        /// The condition types the condition column offers, in number order (each value once).
         /// </summary>
-        public static type DefaultType
+        public static readonly List<type> DefaultType = DistinctValues<type>();
+
+        /// <summary>
+        /// The special jump targets the goto columns offer before the step lines and the GARRAVEX/SMBus
+        /// targets: the next step, the end of the step, the next loop, continue and the cycle jump.
+        /// </summary>
+        public static readonly List<jumpType> DefaultJumpType = new List<jumpType>
         {
-            get { return default(type); }
+            jumpType.Next, jumpType.stepEnd, jumpType.nextLoop, jumpType.Continue, jumpType.CycleJump,
+        };
+
+        /// <summary>
+        /// The functions the function column offers after its blank (no function) entry.
+        /// </summary>
+        public static readonly List<FuncType> DefaultFuncType = DistinctValues<FuncType>().FindAll(f => f != FuncType.None);
+
+        private static List<T> DistinctValues<T>()
+        {
+            List<T> list = new List<T>();
+            foreach (T t in Enum.GetValues(typeof(T)))
+            {
+                if (!list.Contains(t))
+                {
+                    list.Add(t);
+                }
+            }
+            return list;
         }
 
         /// <summary>
-        /// The jumpType a new step starts with.
+        /// The function numbers the callers compare a condition's Function with (无: no function).
         /// </summary>
-        public static jumpType DefaultJumpType
+        public static class FunctionID
         {
-            get { return default(jumpType); }
-        }
-
-        /// <summary>
-        /// The FuncType a new step starts with.
-        /// </summary>
-        public static FuncType DefaultFuncType
-        {
-            get { return default(FuncType); }
-        }
-
-        public enum FunctionID
-        {
-            无 = 0,
+            public const FuncType 无 = FuncType.None;
         }
     }
 }

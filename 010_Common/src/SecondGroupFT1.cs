@@ -13,5 +13,13 @@ namespace Common
         public int TempL { get; set; }
 
         public uint Time { get; set; }
+
+        /// <summary>
+        /// The condition's values as its tip shows them ("name:value", in declared order).
+        /// </summary>
+        public string ToolTip()
+        {
+            return "TempH:" + TempH + ", " + "TempL:" + TempL + ", " + "Time:" + Time;
+        }
     }
 }

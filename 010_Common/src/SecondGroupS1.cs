@@ -11,5 +11,13 @@ namespace Common
         public ushort SmokeCount { get; set; }
 
         public uint Time { get; set; }
+
+        /// <summary>
+        /// The condition's values as its tip shows them ("name:value", in declared order).
+        /// </summary>
+        public string ToolTip()
+        {
+            return "SmokeCount:" + SmokeCount + ", " + "Time:" + Time;
+        }
     }
 }

@@ -11,5 +11,13 @@ namespace Common
         public uint Time { get; set; }
 
         public int VoltDrop { get; set; }
+
+        /// <summary>
+        /// The condition's values as its tip shows them ("name:value", in declared order).
+        /// </summary>
+        public string ToolTip()
+        {
+            return "Time:" + Time + ", " + "VoltDrop:" + VoltDrop;
+        }
     }
 }

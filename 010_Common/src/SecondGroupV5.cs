@@ -17,5 +17,13 @@ namespace Common
         public int VoltDrop { get; set; }
 
         public int VoltRise { get; set; }
+
+        /// <summary>
+        /// The condition's values as its tip shows them ("name:value", in declared order).
+        /// </summary>
+        public string ToolTip()
+        {
+            return "Delay:" + Delay + ", " + "Map:" + Map + ", " + "TimeInterval:" + TimeInterval + ", " + "VoltDrop:" + VoltDrop + ", " + "VoltRise:" + VoltRise;
+        }
     }
 }

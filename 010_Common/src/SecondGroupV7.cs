@@ -13,5 +13,13 @@ namespace Common
         public uint VoltDiffAbs { get; set; }
 
         public uint VoltDiffPercent { get; set; }
+
+        /// <summary>
+        /// The condition's values as its tip shows them ("name:value", in declared order).
+        /// </summary>
+        public string ToolTip()
+        {
+            return "Time:" + Time + ", " + "VoltDiffAbs:" + VoltDiffAbs + ", " + "VoltDiffPercent:" + VoltDiffPercent;
+        }
     }
 }

@@ -28,5 +28,18 @@ namespace Common
         public AtlPrtSafe Safe { get; set; } = new AtlPrtSafe();
 
         public AtlPrtWhole Whole { get; set; } = new AtlPrtWhole();
+    
+
+        /// <summary>
+        /// How many protection values are set in all sections, counted as StepTelletiaPrtItem counts its own.
+        /// </summary>
+        public int GetValidItemCount()
+        {
+            return StepTelletiaPrtItem.CountValid(CCChg) + StepTelletiaPrtItem.CountValid(CCCVChg)
+                + StepTelletiaPrtItem.CountValid(CCDChg) + StepTelletiaPrtItem.CountValid(CVChg)
+                + StepTelletiaPrtItem.CountValid(Lead) + StepTelletiaPrtItem.CountValid(Other)
+                + StepTelletiaPrtItem.CountValid(Record) + StepTelletiaPrtItem.CountValid(Rest)
+                + StepTelletiaPrtItem.CountValid(Safe) + StepTelletiaPrtItem.CountValid(Whole);
+        }
     }
 }

@@ -672,5 +672,13 @@ namespace Common
         {
             return SetTimeDispaly(ParseNumber(milliseconds), bDay, bSecond);
         }
+    
+
+        /// <summary>
+        /// The time unit (its place in the time family) the step editor's time cells are given in,
+        /// saved with the other units.
+        /// </summary>
+        [IniConventionalAttributes]
+        public int StepEditTime { get; set; } = HmsUnit;
     }
 }

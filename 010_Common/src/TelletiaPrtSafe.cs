@@ -129,5 +129,16 @@ namespace Common
         public SecondGroupV6 V6 { get; set; } = new SecondGroupV6();
 
         public SecondGroupV7 V7 { get; set; } = new SecondGroupV7();
+    
+
+        /// <summary>
+        /// The free voltage rise protection value (text, as the other values).
+        /// </summary>
+        public string FreeVoltRise { get; set; } = "";
+
+        /// <summary>
+        /// The free voltage drop protection value (text, as the other values).
+        /// </summary>
+        public string FreeVoltDrop { get; set; } = "";
     }
 }

@@ -77,6 +77,19 @@ namespace Steps
             ShowSections();
         }
 
+        /// <summary>
+        /// As the three-argument form; the protections listed in listNoPerm (all of them kept in the
+        /// safety section) may not be edited, so the safety section's grid is locked when any is listed.
+        /// </summary>
+        public AtlPrtItem(StepType.type t, bool bEnableEdit, bool bInStep, List<ComEnumerate.advProDisaPerm> listNoPerm)
+            : this(t, bEnableEdit, bInStep)
+        {
+            if (listNoPerm != null && listNoPerm.Count > 0)
+            {
+                _grids["Safe"].Enabled = false;
+            }
+        }
+
         private static string SectionText(string name)
         {
             switch (name)
