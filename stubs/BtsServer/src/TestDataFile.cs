@@ -38,6 +38,14 @@ namespace BtsServer
         }
 
         /// <summary>
+        /// The records so far, in order.
+        /// </summary>
+        public List<NdaFile.NdaData29> Records
+        {
+            get { return _records; }
+        }
+
+        /// <summary>
         /// Appends a record of the channel's present values (V, A, Ah, Wh, step time in s) as the
         /// data file holds them (0.1 mV, 0.1 mA, uAh, uWh, ms), numbered on from 1.
         /// </summary>
