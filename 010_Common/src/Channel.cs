@@ -12,8 +12,8 @@ namespace Common
     {
         public enum type
         {
-            online = 0,
-            moduleSimple = 1,
+            online = 1,
+            moduleSimple = 2,
         }
 
         /// <summary>

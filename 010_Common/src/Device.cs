@@ -458,7 +458,21 @@ namespace Common
 
         public string IP { get; set; } = "";
 
-        public byte DevStatus { get; set; }
+        private byte _devStatus;
+
+        /// <summary>
+        /// The device's status as the server reports it: 0 offline, 1 online, 2 online in build mode.
+        /// Setting it sets IsOnline.
+        /// </summary>
+        public byte DevStatus
+        {
+            get { return _devStatus; }
+            set
+            {
+                _devStatus = value;
+                IsOnline = value != 0;
+            }
+        }
 
         public ushort Version { get; set; }
 

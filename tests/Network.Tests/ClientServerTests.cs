@@ -54,6 +54,7 @@ namespace Network.Tests
                     DevType.type devType = (DevType.type)options.DevType;
                     List<Channel> channels = client.LookForChls(devType, options.DevID);
                     Assert.Equal(8, channels.Count);
+                    Assert.All(channels, c => Assert.True(c.IsOnline));
 
                     NetEvent rt = WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
                         && ((List<Channel>)e.Msg1).Count > 0, 20000);
