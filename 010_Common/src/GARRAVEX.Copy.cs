@@ -34,26 +34,5 @@ namespace Common
         {
             return Grouping.GetAllGarravexReadCount(new List<GARRAVEX> { this });
         }
-
-        /// <summary>
-        /// The interface strings of the package's signals whose direction is one of listRw, under
-        /// the package's prefix followed by strAdd.
-        /// </summary>
-        public List<string> GetPrefixSignalStr(List<ReadWrite> listRw, string strAdd)
-        {
-            List<string> list = new List<string>();
-            string strPrefix = GetPrefix(strAdd);
-            foreach (GARRAVEXMessage msg in messages)
-            {
-                foreach (GARRAVEXSignal sig in msg.vSignals)
-                {
-                    if (listRw == null || listRw.Contains(sig.ReadWrite))
-                    {
-                        list.Add(sig.GetIfStr(strPrefix));
-                    }
-                }
-            }
-            return list;
-        }
     }
 }
