@@ -7,7 +7,7 @@ namespace Common
     /// One GARRAVEX (CAN DBC / RS485) package of a channel: its messages and signals and how they
     /// are sent.
     /// </summary>
-    public partial class GARRAVEX
+    public class GARRAVEX
     {
         /// <summary>
         /// Kind of package. The protocol's send type for a plain package is 0 for CAN and 1 for
