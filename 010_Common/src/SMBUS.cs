@@ -6,15 +6,17 @@ namespace Common
     /// <summary>
     /// The SMBus (battery management bus) setup of a channel: the chips and data items it reads or writes.
     /// </summary>
-    public class SMBUS
+    public partial class SMBUS
     {
         public enum RwType
         {
             NONE = 0,
             Read = 1,
             Write = 2,
-            eRead = 3,
-            eWrite = 4,
+            eRead = 1,
+            eWrite = 2,
+            /// <summary>A register written a number of times (the write kind of a bin device's registers).</summary>
+            SMBUSRWTypeMultipleWrite = 2,
         }
 
         public enum NumType
