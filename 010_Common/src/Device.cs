@@ -5,7 +5,9 @@ namespace Common
 {
     /// <summary>
     /// A device (cabinet) on a server: its type and number, what it reports about itself, its
-    /// lower machines (Xwj), and the status of the PLC that serves it.
+    /// lower machines (Xwj), and the status of the PLC that serves it. The client keeps a device
+    /// in the same list as its channels (a Channel record with the device's type, number, server
+    /// and online state), telling them apart by their exact type.
     /// </summary>
     public class Device : Channel
     {
@@ -200,6 +202,16 @@ namespace Common
         /// </summary>
         public class PLCWholeStatus
         {
+            /// <summary>
+            /// The inventory (PAN) state a device's PLC reports: no inventory, inventory OK, inventory NG.
+            /// </summary>
+            public enum Status
+            {
+                NOPan = 0,
+                PanOK = 1,
+                PanNG = 2,
+            }
+
             public int[] PanStatuss { get; set; }
 
             public int[] PlcBlowerStatus { get; set; }
