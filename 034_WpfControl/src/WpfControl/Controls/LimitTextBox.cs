@@ -7,7 +7,9 @@ namespace WpfControl.Controls
 {
     /// <summary>
     /// A text box that takes only the input its TextInputType allows: any text, or a decimal
-    /// number (typed input that would not make one, such as a letter, is refused).
+    /// number (typed input that would not make one, such as a letter, is refused). RegexValue
+    /// limits the characters typed as text: "^" and a list refuses the listed characters (a file
+    /// name's "^\\/:*?\"<>|"), a list without "^" takes only the listed ones.
     /// </summary>
     public class LimitTextBox : TextBox
     {
@@ -26,8 +28,15 @@ namespace WpfControl.Controls
             set { SetValue(TextInputTypeProperty, value); }
         }
 
+        public string RegexValue { get; set; } = string.Empty;
+
         protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
+            if (!IsAllowedText(e.Text, RegexValue))
+            {
+                e.Handled = true;
+                return;
+            }
             if (TextInputType == InputType.Double)
             {
                 string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text);
@@ -38,6 +47,28 @@ namespace WpfControl.Controls
                 }
             }
             base.OnPreviewTextInput(e);
+        }
+
+        /// <summary>
+        /// Whether every character of text passes the list (see RegexValue); an empty list lets
+        /// everything pass.
+        /// </summary>
+        public static bool IsAllowedText(string text, string list)
+        {
+            if (string.IsNullOrEmpty(list) || string.IsNullOrEmpty(text))
+            {
+                return true;
+            }
+            bool refuse = list[0] == '^';
+            string chars = refuse ? list.Substring(1) : list;
+            foreach (char c in text)
+            {
+                if ((chars.IndexOf(c) >= 0) == refuse)
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
