@@ -1,19 +1,13 @@
 using BTSDALib.DCIR;
-using Common.SysSet;
+using static Common.SysSet;
 using System;
 using BTSDALib;
-using BTSDALib.CommonDAL;
-using BTSDALib.Entity;
-using BTSDALib.CycleRate;
-using Common.Event;
 using System.Windows;
 using WpfControl.Utils;
 using Newtonsoft.Json;
 using PropertyChanged;
 
 using Common;
-using Common.StepDesigner;
-using BTSDALib.Model;
 using System.Security.Cryptography;
 
 namespace WpfBTSDALib.ViewModel
