@@ -185,5 +185,58 @@ namespace BTSDALib.Tests
             Assert.False(DataFilter.IsTimeValid("01:75:00"));
             Assert.Equal(0ul, DataFilter.ToBaseTime("abc"));
         }
+
+        private static List<double> DrawnY(CurveDisplay display, int yIndex)
+        {
+            ValmeDex.LineItem line = (ValmeDex.LineItem)display.Curve.LookForCurver(display.CurverItem.YName[yIndex], "").Single();
+            if (line.IsDrawAllPoints)
+            {
+                List<double> list = new List<double>();
+                for (int i = 0; i < line.Points.Count; i++)
+                {
+                    list.Add(line.Points[i].Y);
+                }
+                return list;
+            }
+            return line.AllSubPointY.SelectMany(l => l).ToList();
+        }
+
+        [Fact]
+        public void DrawSingleLine_DrawsEachStepAndGoesOnWithTheCyclesCapacityWhenAccumulating()
+        {
+            BTSData data = new BTSData("1.0");
+            data.FilePathName = TestFiles.TwoCycles(".ndax");
+            Assert.True(data.Load());
+            Common.CurveParam param = new Common.CurveParam { XType = Common.Nda.Curve.AxisType.TestTime };
+            param.ListYLine.Add(new Common.CurveLineParam { AxisType = Common.Nda.Curve.AxisType.Volt });
+            param.ListYLine.Add(new Common.CurveLineParam { AxisType = Common.Nda.Curve.AxisType.Cap });
+            CurveDisplay display = new CurveDisplay(param, new Common.SystemUnit());
+            double chargeCap = data.StepList[0].Cap;
+
+            Assert.True(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 1, double.MinValue, 1, true));
+            List<double> y = DrawnY(display, 1);
+            Assert.Equal(30, y.Count);
+            // the rest after the charge holds no capacity of its own: it stands at the charge's
+            Assert.Equal(chargeCap, y[TestFiles.RecordsPerStep], 6);
+            // the next cycle starts from nothing again
+            Assert.Equal(data.ListCurveData.First(c => c.Line.AxisType == Common.Nda.Curve.AxisType.Cap).ListData[15], y[15], 6);
+
+            Assert.True(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 1, double.MinValue, 1, false));
+            Assert.Equal(0, DrawnY(display, 1)[TestFiles.RecordsPerStep], 6);
+        }
+
+        [Fact]
+        public void DrawSingleLine_DrawsNothingForATypeTheFileHasNoColumnFor()
+        {
+            BTSData data = new BTSData("1.0");
+            data.FilePathName = TestFiles.TwoCycles(".ndax");
+            Assert.True(data.Load());
+            Common.CurveParam param = new Common.CurveParam { XType = Common.Nda.Curve.AxisType.TestTime };
+            param.ListYLine.Add(new Common.CurveLineParam { AxisType = Common.Nda.Curve.AxisType.Power });
+            CurveDisplay display = new CurveDisplay(param, new Common.SystemUnit());
+
+            Assert.False(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 0, double.MinValue, 1, true));
+            Assert.Empty(display.Curve.LookForCurver(display.CurverItem.YName[0], ""));
+        }
     }
 }
