@@ -13,8 +13,10 @@ namespace BTSDALib
     /// that the analysis shows), its curve columns (ListCurveData: sequence, test time, voltage,
     /// current, capacity, energy, temperature of each record) and the curve split at each step
     /// (ListStepDataSplit). OnOpenFileFinish tells when a load is over and LoadResult how it went.
+    /// The file stays open as File for the analysis windows (DCIR, GITT, filter, export) until
+    /// the next load or Dispose.
     /// </summary>
-    public class BTSData : ITestInfo
+    public class BTSData : ITestInfo, IDisposable
     {
         /// <summary>
         /// How a load runs: a reload of the opened file, from the refresh button, or a save into
@@ -70,6 +72,11 @@ namespace BTSDALib
         public SaveAsStatus SaveAsStatuss { get; private set; } = SaveAsStatus.Wait;
 
         public NdaFile.NdaTestInfo29? TestInfo { get; private set; }
+
+        /// <summary>
+        /// The data file of the last load that went well, open for reading; null before.
+        /// </summary>
+        public IBTSFile File { get; private set; }
 
         public List<Common.Nda.Curve.StepParam> StepList { get; private set; } = new List<Common.Nda.Curve.StepParam>();
 
@@ -152,13 +159,15 @@ namespace BTSDALib
         /// </summary>
         public bool Load()
         {
-            using (NdaFile file = OpenNdaFile(_filePathName))
+            CloseFile();
+            NdaFile file = OpenNdaFile(_filePathName);
+            if (file == null)
             {
-                if (file == null)
-                {
-                    ErrCode = "open file failed";
-                    return false;
-                }
+                ErrCode = "open file failed";
+                return false;
+            }
+            try
+            {
                 List<NdaFile.NdaTestInfo29> tests = file.ReadTestInfo();
                 if (tests.Count > 0)
                 {
@@ -170,8 +179,29 @@ namespace BTSDALib
                 CycleList = new List<Common.Nda.Curve.CycleParam>(AllCycleList);
                 ListCurveData = ReadCurveData(file);
                 CurveSplit.SplitStepData(StepList, ListCurveData, ListStepDataSplit);
-                return true;
             }
+            catch
+            {
+                file.CloseFile();
+                throw;
+            }
+            File = file;
+            return true;
+        }
+
+        private void CloseFile()
+        {
+            NdaFile file = File as NdaFile;
+            File = null;
+            if (file != null)
+            {
+                file.CloseFile();
+            }
+        }
+
+        public void Dispose()
+        {
+            CloseFile();
         }
 
         /// <summary>
@@ -235,7 +265,7 @@ namespace BTSDALib
             {
                 try
                 {
-                    File.Copy(_filePathName, cnd.SaveAsPath, true);
+                    System.IO.File.Copy(_filePathName, cnd.SaveAsPath, true);
                     SaveAsStatuss = SaveAsStatus.Finish;
                 }
                 catch (Exception ex)

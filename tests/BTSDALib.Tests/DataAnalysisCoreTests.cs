@@ -44,6 +44,10 @@ namespace BTSDALib.Tests
             {
                 Assert.Equal(steps[i].FirstSeqID, seqs[data.ListStepDataSplit[i].FirstPos]);
             }
+            // the analysis windows read the file the test stays open on
+            Assert.Equal(data.AllCycleList.Count, data.File.CycleStatisticsEx(new Common.Ndc.NdcFile.CycleStatisticsCnd()).Count);
+            data.Dispose();
+            Assert.Null(data.File);
         }
 
         [Fact]
@@ -60,6 +64,7 @@ namespace BTSDALib.Tests
 
             Assert.True(finished);
             Assert.False(data.LoadResult);
+            Assert.Null(data.File);
         }
 
         [Fact]
