@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Serialization;
 using Common;
 using Common.Nda;
 using Common.Ndc;
@@ -89,9 +90,15 @@ namespace BTSDALib
         public List<CurveSplit> ListStepDataSplit { get; private set; } = new List<CurveSplit>();
 
         /// <summary>
-        /// How cycles are counted when the file is read.
+        /// How cycles are counted when the file is read; with SysConfig set, a load takes its
+        /// cycle mode from the analysis settings (the file's own settings first).
         /// </summary>
         public NdcFile.CycleStatisticsCnd StatisticsCnd { get; set; } = new NdcFile.CycleStatisticsCnd();
+
+        /// <summary>
+        /// The settings the test is analysed with.
+        /// </summary>
+        public SysConfigParam SysConfig { get; set; }
 
         public event EventHandler OnOpenFileFinish;
 
@@ -110,6 +117,61 @@ namespace BTSDALib
         public string GetStartTime()
         {
             return _startTime == DateTime.MinValue ? string.Empty : _startTime.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// Where the file's own analysis settings are kept: beside the data file, its name and
+        /// ".xml".
+        /// </summary>
+        public string NdaxConfigPath()
+        {
+            return _filePathName + ".xml";
+        }
+
+        /// <summary>
+        /// The file's own analysis settings (cycle mode, battery mass ...), null when it has none
+        /// or they cannot be read.
+        /// </summary>
+        public XmlNdaxConfig GetNdaxConfig()
+        {
+            string path = NdaxConfigPath();
+            if (string.IsNullOrEmpty(_filePathName) || !System.IO.File.Exists(path))
+            {
+                return null;
+            }
+            try
+            {
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    return (XmlNdaxConfig)new XmlSerializer(typeof(XmlNdaxConfig)).Deserialize(fs);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr("BTSData.GetNdaxConfig " + path + " " + ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Keeps config as the file's own analysis settings; null drops them, so the system's
+        /// settings count again.
+        /// </summary>
+        public void SaveNdaxConfig(XmlNdaxConfig config)
+        {
+            string path = NdaxConfigPath();
+            if (config == null)
+            {
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
+                }
+                return;
+            }
+            using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                new XmlSerializer(typeof(XmlNdaxConfig)).Serialize(fs, config);
+            }
         }
 
         /// <summary>
@@ -160,6 +222,10 @@ namespace BTSDALib
         public bool Load()
         {
             CloseFile();
+            if (SysConfig != null)
+            {
+                StatisticsCnd.CycleMode = SysConfig.SysDA.GetCycleMode(null, GetNdaxConfig());
+            }
             NdaFile file = OpenNdaFile(_filePathName);
             if (file == null)
             {

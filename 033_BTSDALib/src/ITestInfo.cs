@@ -1,7 +1,8 @@
 namespace BTSDALib
 {
     /// <summary>
-    /// What the analysis windows ask of an opened test: its file and when it started.
+    /// What the analysis windows ask of an opened test: its file, when it started and its own
+    /// analysis settings.
     /// </summary>
     public interface ITestInfo
     {
@@ -19,5 +20,10 @@ namespace BTSDALib
         /// The start of the test as text, empty when it is not known.
         /// </summary>
         string GetStartTime();
+
+        /// <summary>
+        /// The file's own analysis settings, null when it has none.
+        /// </summary>
+        Common.XmlNdaxConfig GetNdaxConfig();
     }
 }

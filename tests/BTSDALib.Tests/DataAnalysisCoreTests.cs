@@ -243,5 +243,28 @@ namespace BTSDALib.Tests
             Assert.False(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 0, double.MinValue, 1, true));
             Assert.Empty(display.Curve.LookForCurver(display.CurverItem.YName[0], ""));
         }
+
+        [Fact]
+        public void Load_CountsCyclesAsTheFilesOwnSettingsSayUntilTheyAreDropped()
+        {
+            BTSData data = new BTSData("1.0");
+            data.FilePathName = TestFiles.TwoCycles(".ndax");
+            data.SysConfig = new Common.SysConfigParam();
+            Assert.Null(data.GetNdaxConfig());
+            Assert.True(data.Load());
+            Assert.Equal(2, data.AllCycleList.Count);
+
+            // a cycle starting at each discharge: charge+rest, discharge+charge+rest, discharge
+            data.SaveNdaxConfig(new Common.XmlNdaxConfig { CycleMode = Common.Nda.Curve.CycleMode.DC_CC, BatteryMass = "1.5" });
+            Assert.True(data.Load());
+            Assert.Equal(3, data.AllCycleList.Count);
+            Assert.Equal("1.5", data.GetNdaxConfig().BatteryMass);
+
+            data.SaveNdaxConfig(null);
+            Assert.Null(data.GetNdaxConfig());
+            Assert.True(data.Load());
+            Assert.Equal(2, data.AllCycleList.Count);
+            data.Dispose();
+        }
     }
 }
