@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Serialization;
 using Common;
 using Common.Nda;
 using Common.Ndc;
@@ -13,8 +14,10 @@ namespace BTSDALib
     /// that the analysis shows), its curve columns (ListCurveData: sequence, test time, voltage,
     /// current, capacity, energy, temperature of each record) and the curve split at each step
     /// (ListStepDataSplit). OnOpenFileFinish tells when a load is over and LoadResult how it went.
+    /// The file stays open as File for the analysis windows (DCIR, GITT, filter, export) until
+    /// the next load or Dispose.
     /// </summary>
-    public class BTSData : ITestInfo
+    public class BTSData : ITestInfo, IDisposable
     {
         /// <summary>
         /// How a load runs: a reload of the opened file, from the refresh button, or a save into
@@ -71,6 +74,11 @@ namespace BTSDALib
 
         public NdaFile.NdaTestInfo29? TestInfo { get; private set; }
 
+        /// <summary>
+        /// The data file of the last load that went well, open for reading; null before.
+        /// </summary>
+        public IBTSFile File { get; private set; }
+
         public List<Common.Nda.Curve.StepParam> StepList { get; private set; } = new List<Common.Nda.Curve.StepParam>();
 
         public List<Common.Nda.Curve.CycleParam> AllCycleList { get; private set; } = new List<Common.Nda.Curve.CycleParam>();
@@ -82,9 +90,15 @@ namespace BTSDALib
         public List<CurveSplit> ListStepDataSplit { get; private set; } = new List<CurveSplit>();
 
         /// <summary>
-        /// How cycles are counted when the file is read.
+        /// How cycles are counted when the file is read; with SysConfig set, a load takes its
+        /// cycle mode from the analysis settings (the file's own settings first).
         /// </summary>
         public NdcFile.CycleStatisticsCnd StatisticsCnd { get; set; } = new NdcFile.CycleStatisticsCnd();
+
+        /// <summary>
+        /// The settings the test is analysed with.
+        /// </summary>
+        public SysConfigParam SysConfig { get; set; }
 
         public event EventHandler OnOpenFileFinish;
 
@@ -103,6 +117,61 @@ namespace BTSDALib
         public string GetStartTime()
         {
             return _startTime == DateTime.MinValue ? string.Empty : _startTime.ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// Where the file's own analysis settings are kept: beside the data file, its name and
+        /// ".xml".
+        /// </summary>
+        public string NdaxConfigPath()
+        {
+            return _filePathName + ".xml";
+        }
+
+        /// <summary>
+        /// The file's own analysis settings (cycle mode, battery mass ...), null when it has none
+        /// or they cannot be read.
+        /// </summary>
+        public XmlNdaxConfig GetNdaxConfig()
+        {
+            string path = NdaxConfigPath();
+            if (string.IsNullOrEmpty(_filePathName) || !System.IO.File.Exists(path))
+            {
+                return null;
+            }
+            try
+            {
+                using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    return (XmlNdaxConfig)new XmlSerializer(typeof(XmlNdaxConfig)).Deserialize(fs);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr("BTSData.GetNdaxConfig " + path + " " + ex.Message);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Keeps config as the file's own analysis settings; null drops them, so the system's
+        /// settings count again.
+        /// </summary>
+        public void SaveNdaxConfig(XmlNdaxConfig config)
+        {
+            string path = NdaxConfigPath();
+            if (config == null)
+            {
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
+                }
+                return;
+            }
+            using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
+            {
+                new XmlSerializer(typeof(XmlNdaxConfig)).Serialize(fs, config);
+            }
         }
 
         /// <summary>
@@ -152,13 +221,19 @@ namespace BTSDALib
         /// </summary>
         public bool Load()
         {
-            using (NdaFile file = OpenNdaFile(_filePathName))
+            CloseFile();
+            if (SysConfig != null)
             {
-                if (file == null)
-                {
-                    ErrCode = "open file failed";
-                    return false;
-                }
+                StatisticsCnd.CycleMode = SysConfig.SysDA.GetCycleMode(null, GetNdaxConfig());
+            }
+            NdaFile file = OpenNdaFile(_filePathName);
+            if (file == null)
+            {
+                ErrCode = "open file failed";
+                return false;
+            }
+            try
+            {
                 List<NdaFile.NdaTestInfo29> tests = file.ReadTestInfo();
                 if (tests.Count > 0)
                 {
@@ -170,8 +245,29 @@ namespace BTSDALib
                 CycleList = new List<Common.Nda.Curve.CycleParam>(AllCycleList);
                 ListCurveData = ReadCurveData(file);
                 CurveSplit.SplitStepData(StepList, ListCurveData, ListStepDataSplit);
-                return true;
             }
+            catch
+            {
+                file.CloseFile();
+                throw;
+            }
+            File = file;
+            return true;
+        }
+
+        private void CloseFile()
+        {
+            NdaFile file = File as NdaFile;
+            File = null;
+            if (file != null)
+            {
+                file.CloseFile();
+            }
+        }
+
+        public void Dispose()
+        {
+            CloseFile();
         }
 
         /// <summary>
@@ -235,7 +331,7 @@ namespace BTSDALib
             {
                 try
                 {
-                    File.Copy(_filePathName, cnd.SaveAsPath, true);
+                    System.IO.File.Copy(_filePathName, cnd.SaveAsPath, true);
                     SaveAsStatuss = SaveAsStatus.Finish;
                 }
                 catch (Exception ex)
