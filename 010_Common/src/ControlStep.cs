@@ -14,7 +14,7 @@ namespace Common
 
         public ControlStep.CtrlType ControlType { get; set; }
 
-        public string CtrlJump { get; set; } = "";
+        public ControlStep.CtrlJumpType CtrlJump { get; set; }
 
         public ControlStepEnvironment Environment { get; set; } = new ControlStepEnvironment();
 
@@ -24,7 +24,7 @@ namespace Common
 
         public string HumidityValueF { get; set; } = "";
 
-        public string ListBinGarravex { get; set; } = "";
+        public List<GARRAVEX> ListBinGarravex { get; set; } = new List<GARRAVEX>();
 
         public ControlStep.ModeOpenCloseType ModeOpenClose { get; set; }
 
@@ -62,9 +62,13 @@ namespace Common
 
         public uint WaitTime { get; set; }
 
+        /// <summary>
+        /// What a BMS control step does once its data is sent: stay (notJump) or go on to the next step.
+        /// </summary>
         public enum CtrlJumpType
         {
             notJump = 0,
+            nextStep = 1,
         }
 
         public enum CtrlType
@@ -288,12 +292,12 @@ namespace Common
         }
 
         /// <summary>
-        /// The CtrlJumpType a new step starts with.
+        /// The jump choices a BMS control step offers, in the order its window lists them.
         /// </summary>
-        public static CtrlJumpType DefaultCtrlJumpType
+        public static readonly List<CtrlJumpType> DefaultCtrlJumpType = new List<CtrlJumpType>
         {
-            get { return default(CtrlJumpType); }
-        }
+            CtrlJumpType.notJump, CtrlJumpType.nextStep,
+        };
 
         /// <summary>
         /// The control types offered (settings and step editor list them in this order).
@@ -338,6 +342,112 @@ namespace Common
         public static ChlStatusType DefaultChlStatusType
         {
             get { return default(ChlStatusType); }
+        }
+    
+
+        /// <summary>
+        /// The control step as its tip shows it: the control type and the values that type uses, in the
+        /// display units of sysUnit.
+        /// </summary>
+        public string CtrlData(SystemUnit sysUnit)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.Append(Text(ControlType));
+            switch (ControlType)
+            {
+                case CtrlType.N_Relay:
+                case CtrlType.WaitTime:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayTimeStr(WaitTime), sysUnit.GetUnitStr(Unit.type.time));
+                    break;
+                case CtrlType.Vacuum:
+                case CtrlType.VacuumValue:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(VacuumValue, Unit.type.vacuum), sysUnit.GetUnitStr(Unit.type.vacuum));
+                    if (ControlType == CtrlType.Vacuum)
+                    {
+                        sb.AppendFormat(" {0} {1}", Text(VacuumTypee), Text(VacuumStylee));
+                    }
+                    break;
+                case CtrlType.PressChange:
+                case CtrlType.PressAdjust:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(PressChange, Unit.type.StepPressParam), sysUnit.GetUnitStr(Unit.type.StepPressParam));
+                    break;
+                case CtrlType.TemperatureControl:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(TempCtrl, Unit.type.temperature), sysUnit.GetUnitStr(Unit.type.temperature));
+                    break;
+                case CtrlType.TempPre:
+                    sb.AppendFormat(" {0}{1} {2}{3}", sysUnit.ToDisplayValue(PressChange, Unit.type.StepPressParam), sysUnit.GetUnitStr(Unit.type.StepPressParam),
+                        sysUnit.ToDisplayValue(TempCtrl, Unit.type.temperature), sysUnit.GetUnitStr(Unit.type.temperature));
+                    break;
+                case CtrlType.IRCT:
+                case CtrlType.CNR:
+                    sb.Append(" " + Text(ModeOpenClose));
+                    break;
+                case CtrlType.Polar:
+                    sb.Append(" " + Text(PolarStatusTypee));
+                    break;
+                case CtrlType.SetValue:
+                    sb.AppendFormat(" {0}%", sysUnit.ToDisplayValue(HumidityValue, Unit.type.Percentage));
+                    break;
+                case CtrlType.ConditionDirect:
+                    sb.Append(" " + Text(ThickAction));
+                    break;
+                case CtrlType.BMS:
+                    sb.Append(" " + Text(CtrlJump) + " " + GetBmsCtrlStepText());
+                    break;
+                case CtrlType.Water:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(Flow, Unit.type.flow), sysUnit.GetUnitStr(Unit.type.flow));
+                    break;
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// The BMS data a control step sends, in short: how many CAN and RS485 packages and SMBus
+        /// chips it holds.
+        /// </summary>
+        public string GetBmsCtrlStepText()
+        {
+            int nCan = 0;
+            int nRs485 = 0;
+            foreach (GARRAVEX garravex in ListBinGarravex)
+            {
+                if (garravex.IsRs485())
+                {
+                    nRs485++;
+                }
+                else
+                {
+                    nCan++;
+                }
+            }
+            int nSmbus = BinSmbus == null ? 0 : BinSmbus.listChip.Count;
+            return string.Format("CAN:{0} RS485:{1} SMBUS:{2}", nCan, nRs485, nSmbus);
+        }
+
+        /// <summary>
+        /// The BMS data a control step sends, one line a package (its bus and interface, then its
+        /// messages) and one a SMBus chip.
+        /// </summary>
+        public string GetBmsCtrlStepTip()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (GARRAVEX garravex in ListBinGarravex)
+            {
+                List<string> names = new List<string>();
+                foreach (GARRAVEXMessage msg in garravex.messages)
+                {
+                    names.Add(msg.Name);
+                }
+                sb.AppendLine(garravex.GetPrefix("") + ": " + string.Join(", ", names));
+            }
+            if (BinSmbus != null)
+            {
+                foreach (Chip chip in BinSmbus.listChip)
+                {
+                    sb.AppendLine(BinSmbus.GetPrefix() + ": " + chip.ChipName);
+                }
+            }
+            return sb.ToString().TrimEnd();
         }
     }
 }

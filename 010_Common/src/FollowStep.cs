@@ -103,11 +103,88 @@ namespace Common
         }
 
         /// <summary>
-        /// The FollowType a new step starts with.
+        /// The follow kinds the follow and BMS limit windows offer: following a signal's current or
+        /// power, and the fixed input (charge) and output (discharge) current limits.
         /// </summary>
-        public static FollowType DefaultFollowType
+        public static readonly List<FollowType> DefaultFollowType = new List<FollowType>
         {
-            get { return default(FollowType); }
+            FollowType.FollowCurrent, FollowType.FollowPower, FollowType.FixedInput, FollowType.FixedOutput,
+        };
+    
+
+        /// <summary>
+        /// The signal units a follow kind can be read in (current: A, mA; power: W, kW; voltage: V, mV),
+        /// lower-cased when bLower (the form the callers match a signal's unit against). Other kinds
+        /// give an empty list.
+        /// </summary>
+        public static List<string> GetUnitStr(FollowType t, bool bLower)
+        {
+            List<string> list = new List<string>();
+            switch (t)
+            {
+                case FollowType.FollowCurrent:
+                case FollowType.Current:
+                case FollowType.Ic:
+                case FollowType.Ie:
+                case FollowType.FixedInput:
+                case FollowType.FixedOutput:
+                    list.AddRange(new string[] { "A", "mA" });
+                    break;
+                case FollowType.FollowPower:
+                case FollowType.Power:
+                    list.AddRange(new string[] { "W", "kW" });
+                    break;
+                case FollowType.Voltage:
+                case FollowType.Vdm:
+                    list.AddRange(new string[] { "V", "mV" });
+                    break;
+            }
+            if (bLower)
+            {
+                list = list.ConvertAll(s => s.ToLower());
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Sets UnitIndex from SigUnit: its place in GetUnitStr of the follow kind (matched lower-cased),
+        /// -1 when the kind has no such unit.
+        /// </summary>
+        public void SetUnitIndex()
+        {
+            string strUnit = SigUnit == null ? "" : SigUnit.Trim().ToLower();
+            UnitIndex = GetUnitStr(FolType, true).IndexOf(strUnit);
+        }
+
+        /// <summary>
+        /// The follow step as its tip shows it: kind, followed signal and unit, output range, initial
+        /// value, cutoff and limits (each only when set).
+        /// </summary>
+        public string FollowData()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.Append(Text(FolType));
+            if (!string.IsNullOrWhiteSpace(SigName))
+            {
+                sb.AppendFormat(" {0}({1})", SigName, SigUnit);
+            }
+            AppendValue(sb, "Max", OutputMax);
+            AppendValue(sb, "Min", OutputMin);
+            AppendValue(sb, "Init", InitialValue);
+            AppendValue(sb, "Cutoff", Cutoff);
+            AppendValue(sb, "Deviation", CutoffDeviation);
+            AppendValue(sb, "LimitTime", LimitTime);
+            AppendValue(sb, "LimitVolt", LimitVolt);
+            AppendValue(sb, "LimitCurr", LimitCurr);
+            return sb.ToString();
+        }
+
+        private static void AppendValue(System.Text.StringBuilder sb, string strName, string strValue)
+        {
+            if (!string.IsNullOrWhiteSpace(strValue))
+            {
+                sb.AppendFormat(" {0}:{1}", strName, strValue);
+            }
         }
     }
 }

@@ -23,6 +23,17 @@ namespace Common
             CanRs232Send = 5,
             Rs485BinSend = 6,
             Rs485BinRecv = 7,
+            /// <summary>A LIN package (handed to the CAN editor with the CAN packages).</summary>
+            LIN = 8,
+            // The step editor's names for the plain packages.
+            CAN = can,
+            RS485 = rs485,
+            // The bus lines a BMS control step's packages go out on: CAN line 1 (or 3) and line 2,
+            // RS485 line 1 and line 2; the plain package and the binary one of each bus.
+            CANLine1OrCANLine3 = can,
+            CANLine2 = canBin,
+            RS485Line1 = rs485,
+            RS485Line2 = rs485Bin,
         }
 
         /// <summary>
@@ -141,6 +152,24 @@ namespace Common
                 return (ulong)nRaw;
             }
             return (ulong)nRaw & ((1UL << nLength) - 1);
+        }
+    
+
+        /// <summary>
+        /// Whether the package goes out on an RS485 bus (the prefix GetPrefix gives it).
+        /// </summary>
+        public bool IsRs485()
+        {
+            return sendType == Type.rs485 || sendType == Type.rs485Bin
+                || sendType == Type.Rs485BinSend || sendType == Type.Rs485BinRecv;
+        }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public GARRAVEX Clone()
+        {
+            return StepXml.FromElement<GARRAVEX>(StepXml.ToElement("GARRAVEX", this));
         }
     }
 }

@@ -113,5 +113,168 @@ namespace Common
                 }
             }
         }
+    
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public Grouping Clone()
+        {
+            return StepXml.FromElement<Grouping>(StepXml.ToElement("Grouping", this));
+        }
+
+        /// <summary>
+        /// The interface strings a GARRAVEX condition may compare: the packages' signals, then the
+        /// custom variables.
+        /// </summary>
+        public static List<string> GetGarravexIfStr(List<GARRAVEX> listGarravex, Grouping cusVarGroups)
+        {
+            return GetAllIfStr(listGarravex, null, cusVarGroups);
+        }
+
+        /// <summary>
+        /// The interface strings a SMBus condition may compare: the bit fields of the read registers,
+        /// then the custom variables.
+        /// </summary>
+        public static List<string> GetSmbusIfStr(SMBUS smbus, Grouping cusVarGroups)
+        {
+            return GetAllIfStr(null, smbus, cusVarGroups);
+        }
+
+        /// <summary>
+        /// The named jump targets of the GARRAVEX packages (a package's messages, prefix and message
+        /// name), then of the SMBus write registers.
+        /// </summary>
+        public static List<string> GetAllGotoStr(List<GARRAVEX> listGarravex, SMBUS smbus)
+        {
+            List<string> list = GetGarravexGotoStr(listGarravex);
+            list.AddRange(GetSmbusGotoStr(smbus));
+            return list;
+        }
+
+        /// <summary>
+        /// The named jump targets of the GARRAVEX packages: each message as prefix_message.
+        /// </summary>
+        public static List<string> GetGarravexGotoStr(List<GARRAVEX> listGarravex)
+        {
+            List<string> list = new List<string>();
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        list.Add(strPrefix + "_" + msg.Name);
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The named jump targets of the SMBus: each register that is written, as prefix_chip_register.
+        /// </summary>
+        public static List<string> GetSmbusGotoStr(SMBUS smbus)
+        {
+            List<string> list = new List<string>();
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        if (reg.readWrite != SMBUS.RwType.eRead)
+                        {
+                            list.Add(strPrefix + "_" + chip.ChipName + "_" + reg.Name);
+                        }
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The unit of the signal, SMBus bit field or custom variable an interface string names; empty
+        /// when none does.
+        /// </summary>
+        public static string GetUnit(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        {
+            string strUnit = "";
+            string strComment = "";
+            Find(strIfStr, listGarravex, smbus, cusVarGroups, ref strUnit, ref strComment);
+            return strUnit;
+        }
+
+        /// <summary>
+        /// The comment of the signal or SMBus bit field an interface string names (a custom variable
+        /// has none); empty when none does.
+        /// </summary>
+        public static string GetComment(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        {
+            string strUnit = "";
+            string strComment = "";
+            Find(strIfStr, listGarravex, smbus, cusVarGroups, ref strUnit, ref strComment);
+            return strComment;
+        }
+
+        private static bool Find(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups, ref string strUnit, ref string strComment)
+        {
+            if (string.IsNullOrEmpty(strIfStr))
+            {
+                return false;
+            }
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        {
+                            if (sig.GetIfStr(strPrefix) == strIfStr)
+                            {
+                                strUnit = sig.Unit;
+                                strComment = sig.strComment;
+                                return true;
+                            }
+                        }
+                    }
+                }
+            }
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        foreach (BitRegister bit in reg.listBit)
+                        {
+                            if (strPrefix + "_" + chip.ChipName + "_" + reg.Name + "_" + bit.Name == strIfStr)
+                            {
+                                strUnit = bit.Unit;
+                                strComment = bit.Comment;
+                                return true;
+                            }
+                        }
+                    }
+                }
+            }
+            if (cusVarGroups != null)
+            {
+                foreach (CustomVar cusVar in cusVarGroups.ListCusGroup)
+                {
+                    if (cusVar.Name == strIfStr)
+                    {
+                        strUnit = cusVar.Unit;
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
     }
 }

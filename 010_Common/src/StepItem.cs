@@ -27,5 +27,18 @@ namespace Common
         public Step SubStep { get; set; }
 
         public StepTelletiaPrtItem Telletia { get; set; } = new StepTelletiaPrtItem();
+    
+
+        public StepItem()
+        {
+        }
+
+        /// <summary>
+        /// A new step of the given type.
+        /// </summary>
+        public StepItem(StepType.type t)
+        {
+            StepTypee = t;
+        }
     }
 }
