@@ -9,5 +9,13 @@ namespace Common
     public class ErrorCount
     {
         public List<byte> Count { get; set; } = new List<byte>();
+
+        /// <summary>
+        /// Whether no error count is set (the list is empty or all its counts are 0).
+        /// </summary>
+        public bool IsEmpty()
+        {
+            return Count == null || Count.TrueForAll(c => c == 0);
+        }
     }
 }

@@ -44,6 +44,11 @@ namespace Common
             RADOnly = 0,
             WriteOnly = 1,
             ReadAndWrite = 2,
+            // The step windows' names: a feedback signal is read, an operated one read and written.
+            Feedback = RADOnly,
+            Operate = ReadAndWrite,
+            NONE = RADOnly,
+            READWRITE = ReadAndWrite,
         }
 
         /// <summary>

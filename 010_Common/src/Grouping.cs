@@ -276,5 +276,116 @@ namespace Common
             }
             return false;
         }
+    
+
+        /// <summary>
+        /// The interface strings of the packages' signals whose direction is one of listRW.
+        /// </summary>
+        public static List<string> GetAllSignalIfStr(List<GARRAVEX> listGarravex, List<GARRAVEX.ReadWrite> listRW)
+        {
+            List<string> list = new List<string>();
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        {
+                            if (listRW == null || listRW.Contains(sig.ReadWrite))
+                            {
+                                list.Add(sig.GetIfStr(strPrefix));
+                            }
+                        }
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The interface strings of the SMBus bit fields whose register is read or written as one of listRW.
+        /// </summary>
+        public static List<string> GetAllBitRegisterIfStr(SMBUS smbus, List<SMBUS.RwType> listRW)
+        {
+            List<string> list = new List<string>();
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        if (listRW != null && !listRW.Contains(reg.readWrite))
+                        {
+                            continue;
+                        }
+                        foreach (BitRegister bit in reg.listBit)
+                        {
+                            list.Add(strPrefix + "_" + chip.ChipName + "_" + reg.Name + "_" + bit.Name);
+                        }
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// What an interface string names: a GARRAVEXSignal, a SMBus BitRegister or a CustomVar; null
+        /// when nothing does.
+        /// </summary>
+        public static object GetSignalOrVar(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        {
+            if (string.IsNullOrEmpty(strIfStr))
+            {
+                return null;
+            }
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        {
+                            if (sig.GetIfStr(strPrefix) == strIfStr)
+                            {
+                                return sig;
+                            }
+                        }
+                    }
+                }
+            }
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        foreach (BitRegister bit in reg.listBit)
+                        {
+                            if (strPrefix + "_" + chip.ChipName + "_" + reg.Name + "_" + bit.Name == strIfStr)
+                            {
+                                return bit;
+                            }
+                        }
+                    }
+                }
+            }
+            if (cusVarGroups != null)
+            {
+                foreach (CustomVar cusVar in cusVarGroups.ListCusGroup)
+                {
+                    if (cusVar.Name == strIfStr)
+                    {
+                        return cusVar;
+                    }
+                }
+            }
+            return null;
+        }
     }
 }

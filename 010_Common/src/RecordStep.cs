@@ -28,6 +28,9 @@ namespace Common
             Time = 3,
             Volt = 4,
             比例温度测试 = 5,
+            // The record window's other two choices (recordType), so its text reads back as a type.
+            分档MLC取整 = 6,
+            无 = 7,
         }
 
         public static string Text(type t)
@@ -74,6 +77,15 @@ namespace Common
                     return Unit.GetUnitType(Unit.UnitIndex.s);
             }
             return Unit.GetUnitType(Unit.UnitIndex.NONE);
+        }
+    
+
+        /// <summary>
+        /// The text of a record window choice; TextToType reads it back as the type of the same name.
+        /// </summary>
+        public static string Text(recordType t)
+        {
+            return t.ToString();
         }
     }
 }
