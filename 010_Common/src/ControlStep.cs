@@ -343,7 +343,6 @@ namespace Common
         {
             get { return default(ChlStatusType); }
         }
-    
 
         /// <summary>
         /// The control step as its tip shows it: the control type and the values that type uses, in the

@@ -110,7 +110,6 @@ namespace Common
         {
             FollowType.FollowCurrent, FollowType.FollowPower, FollowType.FixedInput, FollowType.FixedOutput,
         };
-    
 
         /// <summary>
         /// The signal units a follow kind can be read in (current: A, mA; power: W, kW; voltage: V, mV),

@@ -7,7 +7,7 @@ namespace Common
     /// One GARRAVEX (CAN DBC / RS485) package of a channel: its messages and signals and how they
     /// are sent.
     /// </summary>
-    public class GARRAVEX
+    public partial class GARRAVEX
     {
         /// <summary>
         /// Kind of package. The protocol's send type for a plain package is 0 for CAN and 1 for
@@ -16,7 +16,11 @@ namespace Common
         public enum Type
         {
             can = 0,
+            CAN = 0,
+            Can = 0,
             rs485 = 1,
+            RS485 = 1,
+            Rs485 = 1,
             canBin = 2,
             rs485Bin = 3,
             CanTxRate = 4,
@@ -25,9 +29,6 @@ namespace Common
             Rs485BinRecv = 7,
             /// <summary>A LIN package (handed to the CAN editor with the CAN packages).</summary>
             LIN = 8,
-            // The step editor's names for the plain packages.
-            CAN = can,
-            RS485 = rs485,
             // The bus lines a BMS control step's packages go out on: CAN line 1 (or 3) and line 2,
             // RS485 line 1 and line 2; the plain package and the binary one of each bus.
             CANLine1OrCANLine3 = can,
@@ -44,11 +45,17 @@ namespace Common
             RADOnly = 0,
             WriteOnly = 1,
             ReadAndWrite = 2,
-            // The step windows' names: a feedback signal is read, an operated one read and written.
-            Feedback = RADOnly,
-            Operate = ReadAndWrite,
+            /// <summary>The names the editors use: a read-only signal (fed back) is also NONE (no write).</summary>
+            Read = RADOnly,
+            ReadOnly = RADOnly,
             NONE = RADOnly,
+            Feedback = RADOnly,
+            Write = WriteOnly,
+            WRITE = WriteOnly,
+            WO = WriteOnly,
+            ReadWrite = ReadAndWrite,
             READWRITE = ReadAndWrite,
+            Operate = ReadAndWrite,
         }
 
         /// <summary>
@@ -158,7 +165,6 @@ namespace Common
             }
             return (ulong)nRaw & ((1UL << nLength) - 1);
         }
-    
 
         /// <summary>
         /// Whether the package goes out on an RS485 bus (the prefix GetPrefix gives it).
@@ -167,14 +173,6 @@ namespace Common
         {
             return sendType == Type.rs485 || sendType == Type.rs485Bin
                 || sendType == Type.Rs485BinSend || sendType == Type.Rs485BinRecv;
-        }
-
-        /// <summary>
-        /// A deep copy, made through the object's step file (XML) form.
-        /// </summary>
-        public GARRAVEX Clone()
-        {
-            return StepXml.FromElement<GARRAVEX>(StepXml.ToElement("GARRAVEX", this));
         }
     }
 }

@@ -78,7 +78,6 @@ namespace Common
             }
             return Unit.GetUnitType(Unit.UnitIndex.NONE);
         }
-    
 
         /// <summary>
         /// The text of a record window choice; TextToType reads it back as the type of the same name.

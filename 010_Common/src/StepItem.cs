@@ -27,7 +27,6 @@ namespace Common
         public Step SubStep { get; set; }
 
         public StepTelletiaPrtItem Telletia { get; set; } = new StepTelletiaPrtItem();
-    
 
         public StepItem()
         {
