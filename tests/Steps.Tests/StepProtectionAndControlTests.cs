@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Common;
+using Steps.TelletiaProtect;
+using Xunit;
+
+namespace Steps.Tests
+{
+    /// <summary>
+    /// The protection pages' value rules and a BMS control step's data kept in a step file.
+    /// </summary>
+    public class StepProtectionAndControlTests
+    {
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void PressurePageRefusesAVacuumUpperLimitNotAboveTheLowerOne()
+        {
+            using (TelletiaPrtPressure page = new TelletiaPrtPressure())
+            {
+                Common.TelletiaPrtWhole whole = new Common.TelletiaPrtWhole();
+                Find<TextBox>(page, "txtBedVaccumL").Text = "20";
+                Find<TextBox>(page, "txtBedVaccumH").Text = "50";
+                page.GetBed(whole);
+
+                Find<TextBox>(page, "txtBedVaccumL").Text = "50";
+                Find<TextBox>(page, "txtBedVaccumH").Text = "50";
+                Assert.ThrowsAny<Exception>(() => page.GetBed(whole));
+                Find<TextBox>(page, "txtBedVaccumH").Text = "20";
+                Assert.ThrowsAny<Exception>(() => page.GetBed(whole));
+            }
+        }
+
+        [Fact]
+        public void BmsControlStepKeepsItsJumpAndPackagesInTheStepFile()
+        {
+            Common.GARRAVEX can = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.CANLine1OrCANLine3, CanID = 1 };
+            can.messages.Add(new GARRAVEXMessage { Name = "Wake", nMessage_Id = 0x100 });
+            Common.GARRAVEX rs485 = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.RS485Line1, CanID = 2 };
+            StepItem ctrl = new StepItem(StepType.type.TypeControlStep) { StepID = 1 };
+            ctrl.Limit.ctrlValue.ControlType = ControlStep.CtrlType.BMS;
+            ctrl.Limit.ctrlValue.CtrlJump = ControlStep.CtrlJumpType.nextStep;
+            ctrl.Limit.ctrlValue.ListBinGarravex.AddRange(new[] { can, rs485 });
+            Step step = new Step();
+            step.ListStep.Add(ctrl);
+
+            string file = Path.Combine(Path.GetTempPath(), "bmsctrl_" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                Assert.True(XmlStep.SaveStepFile(file, step, "8.0"));
+                ControlStep back = XmlStep.LoadStepFile(file, "").ListStep[0].Limit.ctrlValue;
+
+                Assert.Equal(ControlStep.CtrlType.BMS, back.ControlType);
+                Assert.Equal(ControlStep.CtrlJumpType.nextStep, back.CtrlJump);
+                Assert.Equal(2, back.ListBinGarravex.Count);
+                Assert.Equal("Wake", back.ListBinGarravex[0].messages[0].Name);
+                Assert.Equal("CAN:1 RS485:1 SMBUS:0", back.GetBmsCtrlStepText());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+    }
+}
