@@ -151,8 +151,8 @@ namespace Common
                     Unit = text;
                     break;
                 case ViewSMBUS.ColType.BitFormat:
-                    int format;
-                    if (int.TryParse(text, out format))
+                    int format = 0;
+                    if (BitRegister.StrToFormat(text, ref format))
                     {
                         BitFormat = format;
                     }

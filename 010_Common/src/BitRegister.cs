@@ -23,5 +23,67 @@ namespace Common
         public uint AuxID { get; set; }
         public uint DataPos { get; set; }
         public List<string> ListCustomVar { get; set; } = new List<string>();
+            /// <summary>
+        /// How a bit field's value is shown (nFormat). A string field holds text, not a number.
+        /// </summary>
+        public enum FormatType
+        {
+            Decimal = 0,
+            Hex = 1,
+            Binary = 2,
+            Float = 3,
+            STRING = 10,
+        }
+
+        /// <summary>
+        /// The formats the editors offer, in their order.
+        /// </summary>
+        public static readonly List<FormatType> BitFormatType = new List<FormatType>
+        {
+            FormatType.Decimal, FormatType.Hex, FormatType.Binary, FormatType.Float, FormatType.STRING,
+        };
+
+        public static string FormatToStr(FormatType t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The format a text names: a format name, or its number.
+        /// </summary>
+        public static bool StrToFormat(string strFormat, ref int nFormat)
+        {
+            FormatType t;
+            if (System.Enum.TryParse(strFormat, out t))
+            {
+                nFormat = (int)t;
+                return true;
+            }
+            return int.TryParse(strFormat, out nFormat);
+        }
+
+        /// <summary>
+        /// The bits the field covers, from its start bit on: Intel (Order 1) from its least
+        /// significant bit up, Motorola from its most significant bit down through each byte and on
+        /// to bit 7 of the next.
+        /// </summary>
+        public List<uint> GetBitIndex()
+        {
+            List<uint> list = new List<uint>();
+            uint nBit = StartBit;
+            for (uint i = 0; i < Length; i++)
+            {
+                if (Order == 1)
+                {
+                    list.Add(StartBit + i);
+                }
+                else
+                {
+                    list.Add(nBit);
+                    nBit = nBit % 8 == 0 ? nBit + 15 : nBit - 1;
+                }
+            }
+            return list;
+        }
     }
 }

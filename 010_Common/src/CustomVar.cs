@@ -89,5 +89,84 @@ namespace Common
             }
             return false;
         }
+            /// <summary>
+        /// The name of a calculation type (1 maximum, 2 minimum, 3 average, 4 sum, 5 maximum minus
+        /// minimum of the group's signals); 0 and others have none.
+        /// </summary>
+        public static string GetCusType(byte nType)
+        {
+            switch (nType)
+            {
+                case 1: return "Max";
+                case 2: return "Min";
+                case 3: return "Average";
+                case 4: return "Sum";
+                case 5: return "Max-Min";
+                default: return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The calculation type a name gives (0 when none).
+        /// </summary>
+        public static byte GetCusType(string strType)
+        {
+            for (byte i = 1; i < 6; i++)
+            {
+                if (GetCusType(i) == strType)
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// The value a custom variable's signals give it by its calculation type.
+        /// </summary>
+        public double Calculate(List<double> listValue)
+        {
+            if (listValue == null || listValue.Count == 0)
+            {
+                return 0;
+            }
+            switch (CusType)
+            {
+                case 1: return listValue.Max();
+                case 2: return listValue.Min();
+                case 3: return listValue.Average();
+                case 4: return listValue.Sum();
+                case 5: return listValue.Max() - listValue.Min();
+                default: return 0;
+            }
+        }
+
+        /// <summary>
+        /// Takes a cell of the custom variable grid (name, calculation type name, unit).
+        /// </summary>
+        public void SetParamValue(Grouping.ColType colType, object value)
+        {
+            string strValue = null == value ? string.Empty : value.ToString();
+            switch (colType)
+            {
+                case Grouping.ColType.Name:
+                    Name = strValue.Trim();
+                    break;
+                case Grouping.ColType.Type:
+                    CusType = GetCusType(strValue);
+                    break;
+                case Grouping.ColType.Unit:
+                    Unit = strValue;
+                    break;
+            }
+        }
+
+        public CustomVar Clone()
+        {
+            CustomVar cusVar = (CustomVar)MemberwiseClone();
+            cusVar.ListSignalGlobal = new List<uint>(ListSignalGlobal);
+            cusVar.ListSignalStr = new List<string>(ListSignalStr);
+            return cusVar;
+        }
     }
 }

@@ -14,5 +14,9 @@ namespace Common
         public byte Order { get; set; }
         public long StepLen { get; set; } = 1;
         public long Max { get; set; }
+            public DataAdd Clone()
+        {
+            return (DataAdd)MemberwiseClone();
+        }
     }
 }

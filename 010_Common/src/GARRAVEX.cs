@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Common
 {
@@ -23,6 +24,25 @@ namespace Common
             CanRs232Send = 5,
             Rs485BinSend = 6,
             Rs485BinRecv = 7,
+            // The names the editors give these kinds.
+            CAN = can,
+            Can = can,
+            RS485 = rs485,
+            Rs485 = rs485,
+            LIN = canBin,
+            CAN_RS485 = canBin,
+            CAN_GARRAVEX = canBin,
+            ID = canBin,
+            CAN1 = canBin,
+            CANLine1OrCANLine3 = canBin,
+            CAN2 = CanRs232Send,
+            CANLine2 = CanRs232Send,
+            Rs485_GARRAVEX = rs485Bin,
+            Uart485 = rs485Bin,
+            CANDriverEx = rs485Bin,
+            RS485Line1 = rs485Bin,
+            CANDriverExDebug = Rs485BinSend,
+            RS485Line2 = Rs485BinSend,
         }
 
         /// <summary>
@@ -33,6 +53,12 @@ namespace Common
             RADOnly = 0,
             WriteOnly = 1,
             ReadAndWrite = 2,
+            // The names the editors give these directions.
+            Read = RADOnly,
+            Write = WriteOnly,
+            ReadWrite = ReadAndWrite,
+            NONE = RADOnly,
+            READWRITE = ReadAndWrite,
         }
 
         /// <summary>
@@ -82,6 +108,8 @@ namespace Common
         public CycleType CycleMode { get; set; } = CycleType.NoCycle;
         public SendMode PackSend { get; set; } = SendMode.order;
         public string Remark { get; set; } = "";
+        /// <summary>The nodes (ECUs) of the package: the messages' transmitters and the signals' receivers.</summary>
+        public List<string> Nodes { get; set; } = new List<string>();
 
         /// <summary>
         /// The name that marks this package's signals among all packages: the bus and its
@@ -141,6 +169,258 @@ namespace Common
                 return (ulong)nRaw;
             }
             return (ulong)nRaw & ((1UL << nLength) - 1);
+        }
+            /// <summary>
+        /// A copy with copies of the messages (and their signals).
+        /// </summary>
+        public GARRAVEX Clone()
+        {
+            GARRAVEX garravex = (GARRAVEX)MemberwiseClone();
+            garravex.messages = messages.ConvertAll(p => p.Clone());
+            return garravex;
+        }
+
+        /// <summary>
+        /// The message and signal a grid row names: the message by name and ID, the signal by
+        /// name and start bit.
+        /// </summary>
+        public bool GetIndex(DBCview.Info info, out int nMsgIndex, out int nSigIndex)
+        {
+            nMsgIndex = 0;
+            nSigIndex = 0;
+            if (!GetMessageIndex(info, ref nMsgIndex))
+            {
+                return false;
+            }
+            return messages[nMsgIndex].GetSignalIndex(info, ref nSigIndex);
+        }
+
+        public bool GetMessageIndex(DBCview.Info info, ref int nMsgIndex)
+        {
+            int index = messages.FindIndex(p => p.Equals(info));
+            if (index < 0)
+            {
+                return false;
+            }
+            nMsgIndex = index;
+            return true;
+        }
+
+        /// <summary>
+        /// The signal a grid row names, or null.
+        /// </summary>
+        public GARRAVEXSignal GetSignal(DBCview.Info info)
+        {
+            int nMsg, nSig;
+            if (!GetIndex(info, out nMsg, out nSig))
+            {
+                return null;
+            }
+            return messages[nMsg].vSignals[nSig];
+        }
+
+        /// <summary>
+        /// Puts a signal given from outside (the one a step already holds) in the place of the
+        /// signal the row names.
+        /// </summary>
+        public void InitSigFromInfo(DBCview.Info info, GARRAVEXSignal sig)
+        {
+            int nMsg, nSig;
+            if (GetIndex(info, out nMsg, out nSig))
+            {
+                messages[nMsg].vSignals[nSig] = sig;
+            }
+        }
+
+        /// <summary>
+        /// The row's selection changed: a signal that is no longer selected loses its custom
+        /// variable groups (they are shown again when it is selected).
+        /// </summary>
+        public void SelectFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            if (!info.Select)
+            {
+                sig.ListCustomVar.Clear();
+                info.strGroup = string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The physical range a signal's value may take: its minimum and maximum, or, when the
+        /// file gives none (both 0), what its raw bits can hold through factor and offset.
+        /// </summary>
+        public bool GetValueRange(DBCview.Info info, ref double dMin, ref double dMax)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return false;
+            }
+            GetValueRange(sig, ref dMin, ref dMax);
+            return true;
+        }
+
+        public static void GetValueRange(GARRAVEXSignal sig, ref double dMin, ref double dMax)
+        {
+            if (sig.dMininum != 0 || sig.dMaxinum != 0)
+            {
+                dMin = sig.dMininum;
+                dMax = sig.dMaxinum;
+                return;
+            }
+            double dRawMin = 0;
+            double dRawMax;
+            int nLength = (int)Math.Min(sig.iLength, 64u);
+            if (sig.IsSigned)
+            {
+                dRawMin = -Math.Pow(2, nLength - 1);
+                dRawMax = Math.Pow(2, nLength - 1) - 1;
+            }
+            else
+            {
+                dRawMax = Math.Pow(2, nLength) - 1;
+            }
+            double d1 = dRawMin * sig.dFactor + sig.dOffset;
+            double d2 = dRawMax * sig.dFactor + sig.dOffset;
+            dMin = Math.Min(d1, d2);
+            dMax = Math.Max(d1, d2);
+        }
+
+        /// <summary>
+        /// Whether a text is a value the signal may take (a number within its range).
+        /// </summary>
+        public bool IsValidValue(DBCview.Info info, string strValue)
+        {
+            double dMin = 0, dMax = 0;
+            return IsValidValue(info, strValue, ref dMin, ref dMax);
+        }
+
+        /// <summary>
+        /// As IsValidValue, and gives the range the value was checked against.
+        /// </summary>
+        public bool IsValidValue(DBCview.Info info, string strValue, ref double dMin, ref double dMax)
+        {
+            if (!GetValueRange(info, ref dMin, ref dMax))
+            {
+                return false;
+            }
+            double dValue;
+            if (!double.TryParse(strValue, out dValue))
+            {
+                return false;
+            }
+            return dValue >= dMin && dValue <= dMax;
+        }
+
+        /// <summary>
+        /// Takes the row's value into its signal when it is a number within the signal's range,
+        /// and shows the raw value again. False (the row gets the signal's value back) otherwise.
+        /// </summary>
+        public bool ValueFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return false;
+            }
+            if (!IsValidValue(info, info.strValue))
+            {
+                info.strValue = sig.GetValue();
+                return false;
+            }
+            sig.dValue = double.Parse(info.strValue);
+            sig.nRawValue = GetRawValue(sig.dValue, sig.dFactor, sig.dOffset, (int)sig.iLength);
+            info.RawValue = sig.GetRawValue();
+            return true;
+        }
+
+        /// <summary>
+        /// Takes the row's step (the change of a sent value each cycle); an empty or wrong text
+        /// gives 0.
+        /// </summary>
+        public void StepLengthFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            int nStep;
+            int.TryParse(info.StepLength, out nStep);
+            sig.StepLength = nStep;
+            info.StepLength = nStep.ToString();
+        }
+
+        /// <summary>
+        /// Takes the row's cycle time (ms); a wrong text gives 0.
+        /// </summary>
+        public void CycleTimeFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            uint nCycle;
+            uint.TryParse(info.CycleTime, out nCycle);
+            sig.CycleTime = nCycle;
+            info.CycleTime = nCycle.ToString();
+        }
+
+        /// <summary>
+        /// Takes the row's direction (a ReadWrite name).
+        /// </summary>
+        public void ReadWriteFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            ReadWrite rw;
+            if (Enum.TryParse(info.ReadWrite, out rw))
+            {
+                sig.ReadWrite = rw;
+            }
+            info.ReadWrite = sig.ReadWrite.ToString();
+        }
+            /// <summary>
+        /// The number of signals the device reads from the bus (the signals not only written).
+        /// </summary>
+        public int GetReadCount()
+        {
+            int nCount = 0;
+            foreach (GARRAVEXMessage msg in messages)
+            {
+                nCount += msg.vSignals.Count(p => p.ReadWrite != ReadWrite.WriteOnly);
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// The interface strings (prefix, then the signal's name) of the signals whose direction is
+        /// in listRW.
+        /// </summary>
+        public List<string> GetPrefixSignalStr(List<ReadWrite> listRW, string strAdd)
+        {
+            List<string> list = new List<string>();
+            string strPrefix = GetPrefix(strAdd);
+            foreach (GARRAVEXMessage msg in messages)
+            {
+                foreach (GARRAVEXSignal sig in msg.vSignals)
+                {
+                    if (listRW.Contains(sig.ReadWrite))
+                    {
+                        list.Add(sig.GetIfStr(strPrefix));
+                    }
+                }
+            }
+            return list;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Common
@@ -24,5 +25,133 @@ namespace Common
         public uint SendNum { get; set; }
         public GARRAVEX.SendMode SendType { get; set; } = GARRAVEX.SendMode.order;
         public List<DataAdd> ListDataAdd { get; set; } = new List<DataAdd>();
+        /// <summary>Data length (DLC) in bytes.</summary>
+        public byte bSize { get; set; } = 8;
+        /// <summary>The node that sends the message.</summary>
+        public string Transmitter { get; set; } = GARRAVEX.DefVector;
+        /// <summary>Which signals of the source message were chosen: bit i for signal i.</summary>
+        public ulong DataSigIndex { get; set; }
+            /// <summary>
+        /// Bit 0 of nFrame: standard (0) or extended (1) frame.
+        /// </summary>
+        public string GetFrameTypeStr()
+        {
+            return (nFrame & 0x01) == 0 ? Resource.Resource.StandardFrame : Resource.Resource.ExtendFrame;
+        }
+
+        /// <summary>
+        /// Bit 1 of nFrame: data (0) or remote (1) frame.
+        /// </summary>
+        public string GetFrameFormatStr()
+        {
+            return ((nFrame >> 1) & 0x01) == 0 ? Resource.Resource.DataFrame : Resource.Resource.RemoteFrame;
+        }
+
+        /// <summary>
+        /// The index of the signal a grid row names in this message.
+        /// </summary>
+        public bool GetSignalIndex(DBCview.Info info, ref int nIndex)
+        {
+            int index = vSignals.FindIndex(p => p.Equals(info));
+            if (index < 0)
+            {
+                return false;
+            }
+            nIndex = index;
+            return true;
+        }
+
+        /// <summary>
+        /// A copy with copies of the signals and of the byte lists.
+        /// </summary>
+        public GARRAVEXMessage Clone()
+        {
+            GARRAVEXMessage msg = (GARRAVEXMessage)MemberwiseClone();
+            msg.vSignals = vSignals.ConvertAll(p => p.Clone());
+            msg.ListBinData = new List<byte>(ListBinData);
+            msg.ListResHead = new List<byte>(ListResHead);
+            msg.ListResTail = new List<byte>(ListResTail);
+            msg.ListDataAdd = ListDataAdd.ConvertAll(p => p.Clone());
+            return msg;
+        }
+
+        /// <summary>
+        /// A grid row (DBCview.Info) names this message when it gives its name and ID; anything
+        /// else compares as the same object.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            DBCview.Info info = obj as DBCview.Info;
+            if (null != info)
+            {
+                return Name == info.MessageList && nMessage_Id == info.MessageID;
+            }
+            return base.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+            /// <summary>
+        /// Sets the frame type (bit 0) or format (bit 1) of nFrame from the text a grid shows.
+        /// </summary>
+        public void SetFrame(string strFrame)
+        {
+            if (strFrame == Resource.Resource.StandardFrame)
+            {
+                nFrame = (byte)(nFrame & ~0x01);
+            }
+            else if (strFrame == Resource.Resource.ExtendFrame)
+            {
+                nFrame = (byte)(nFrame | 0x01);
+            }
+            else if (strFrame == Resource.Resource.DataFrame)
+            {
+                nFrame = (byte)(nFrame & ~0x02);
+            }
+            else if (strFrame == Resource.Resource.RemoteFrame)
+            {
+                nFrame = (byte)(nFrame | 0x02);
+            }
+        }
+            /// <summary>
+        /// Hex text as the byte boxes show it: the hex digits in pairs, one space between pairs
+        /// ("1A2b3" gives "1A 2B 3"); anything else is dropped.
+        /// </summary>
+        public static string GetHexEmptyHexStr(string strText)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            int nDigits = 0;
+            foreach (char c in (strText ?? string.Empty).ToUpper())
+            {
+                if (!Uri.IsHexDigit(c))
+                {
+                    continue;
+                }
+                if (nDigits > 0 && nDigits % 2 == 0)
+                {
+                    sb.Append(' ');
+                }
+                sb.Append(c);
+                nDigits++;
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// The bytes of hex text (pairs of digits; a last single digit is one byte).
+        /// </summary>
+        public static List<byte> GetListData(string strText)
+        {
+            List<byte> list = new List<byte>();
+            string strHex = GetHexEmptyHexStr(strText).Replace(" ", string.Empty);
+            for (int i = 0; i < strHex.Length; i += 2)
+            {
+                int nLen = Math.Min(2, strHex.Length - i);
+                list.Add(Convert.ToByte(strHex.Substring(i, nLen), 16));
+            }
+            return list;
+        }
     }
 }

@@ -42,6 +42,25 @@ namespace Common
         /// <summary>
         /// The columns of the step editor's current-package list, in its column order.
         /// </summary>
+        /// <summary>
+        /// The columns of the message grid of the message/signal editor (the last fills the row).
+        /// </summary>
+        public static readonly ColType[] GarravexFileEditMsgColType = new ColType[]
+        {
+            ColType.序号, ColType.信息名称, ColType.信息ID, ColType.信息帧类型, ColType.信息帧格式, ColType.Dlc,
+            ColType.信息发送者, ColType.注释, ColType.Index,
+        };
+
+        /// <summary>
+        /// The columns of the signal grid of the message/signal editor (the last fills the row).
+        /// </summary>
+        public static readonly ColType[] GarravexFileEditSigColType = new ColType[]
+        {
+            ColType.序号, ColType.信号名称, ColType.信号起点, ColType.信号長度, ColType.字节顺序, ColType.因子1,
+            ColType.偏移量0, ColType.讯号单位, ColType.数据类型, ColType.最小值, ColType.最大值, ColType.信号接收者,
+            ColType.注释, ColType.Index,
+        };
+
         public static readonly ColType[] StepEditColType = new ColType[] { ColType.信息名称, ColType.信号名称, ColType.注释 };
 
         /// <summary>

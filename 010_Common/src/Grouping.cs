@@ -5,7 +5,7 @@ namespace Common
     /// <summary>
     /// The custom variable groups of a channel and their binding to the bus signals.
     /// </summary>
-    public class Grouping
+    public partial class Grouping
     {
         public List<CustomVar> ListCusGroup { get; set; } = new List<CustomVar>();
 

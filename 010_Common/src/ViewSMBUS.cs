@@ -207,7 +207,7 @@ namespace Common
                 case ColType.BitUnit:
                     return bit.Unit;
                 case ColType.BitFormat:
-                    return bit.BitFormat.ToString();
+                    return BitRegister.FormatToStr((BitRegister.FormatType)bit.BitFormat);
                 case ColType.CustomVar:
                     return string.Join(",", bit.ListCustomVar);
                 case ColType.BitComment:

@@ -19,6 +19,10 @@ namespace Steps
             CtrlBinData,    //控制工步右键数据帧
             Redisplay,      //原始数据回显编辑
             CtrlRedisplay,  //工步回显编辑(可修改工步跳转)
+            // The names the bin editors give the right-click send mode (frames from a file).
+            Normal = RightSend,
+            Open = RightSend,
+            BinData = RightSend,
         }
 
         //编辑窗口显示类型

@@ -7,7 +7,6 @@ using Common;
 using Common.Resource;
 using DevComponents.DotNetBar;
 using CommonCtrl;
-using NetCommItem = Common.CANDriver.NetCommItem;
 
 namespace Steps
 {
