@@ -49,6 +49,10 @@ namespace Steps
             this.txtInterval = new TextBox();
             this.txtContent = new TextBox();
             this.SuspendLayout();
+            this.comboBoxWriteType.Name = "comboBoxWriteType";
+            this.txtWriteNum.Name = "txtWriteNum";
+            this.txtInterval.Name = "txtInterval";
+            this.txtContent.Name = "txtContent";
             this.comboBoxWriteType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxWriteType.Items.Add(RegisterView.WriteTypeText(0));
             this.comboBoxWriteType.Items.Add(RegisterView.WriteTypeText(1));
