@@ -61,29 +61,5 @@ namespace Common
             }
             return int.TryParse(strFormat, out nFormat);
         }
-
-        /// <summary>
-        /// The bits the field covers, from its start bit on: Intel (Order 1) from its least
-        /// significant bit up, Motorola from its most significant bit down through each byte and on
-        /// to bit 7 of the next.
-        /// </summary>
-        public List<uint> GetBitIndex()
-        {
-            List<uint> list = new List<uint>();
-            uint nBit = StartBit;
-            for (uint i = 0; i < Length; i++)
-            {
-                if (Order == 1)
-                {
-                    list.Add(StartBit + i);
-                }
-                else
-                {
-                    list.Add(nBit);
-                    nBit = nBit % 8 == 0 ? nBit + 15 : nBit - 1;
-                }
-            }
-            return list;
-        }
     }
 }

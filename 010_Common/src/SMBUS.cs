@@ -10,9 +10,8 @@ namespace Common
     {
         public enum RwType
         {
+            NONE = 0,
             Read = 1,
-            // The custom variable editor's name for the registers read (what a variable is computed on).
-            NONE = Read,
             Write = 2,
             eRead = 1,
             eWrite = 2,
@@ -61,42 +60,6 @@ namespace Common
         public SMBUS Clone()
         {
             return StepXml.FromElement<SMBUS>(StepXml.ToElement("SMBUS", this));
-        }
-            /// <summary>
-        /// The interface strings (prefix, chip, register, bit field) of the bit fields of the
-        /// registers whose direction is in listRW.
-        /// </summary>
-        public List<string> GetPrefixSignalStr(List<RwType> listRW)
-        {
-            List<string> list = new List<string>();
-            string strPrefix = GetPrefix();
-            foreach (Chip chip in listChip)
-            {
-                foreach (Register reg in chip.listReg)
-                {
-                    if (!listRW.Contains(reg.readWrite))
-                    {
-                        continue;
-                    }
-                    foreach (BitRegister bit in reg.listBit)
-                    {
-                        list.Add(strPrefix + "_" + chip.ChipName + "_" + reg.Name + "_" + bit.Name);
-                    }
-                }
-            }
-            return list;
-        }
-            /// <summary>
-        /// The number of registers of all chips.
-        /// </summary>
-        public int GetAllCount()
-        {
-            int nCount = 0;
-            foreach (Chip chip in listChip)
-            {
-                nCount += chip.listReg.Count;
-            }
-            return nCount;
         }
     }
 }
