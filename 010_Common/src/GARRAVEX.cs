@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Common
 {
@@ -8,7 +7,7 @@ namespace Common
     /// One GARRAVEX (CAN DBC / RS485) package of a channel: its messages and signals and how they
     /// are sent.
     /// </summary>
-    public class GARRAVEX
+    public partial class GARRAVEX
     {
         /// <summary>
         /// Kind of package. The protocol's send type for a plain package is 0 for CAN and 1 for
@@ -17,32 +16,36 @@ namespace Common
         public enum Type
         {
             can = 0,
+            CAN = 0,
+            Can = 0,
             rs485 = 1,
+            RS485 = 1,
+            Rs485 = 1,
             canBin = 2,
             rs485Bin = 3,
             CanTxRate = 4,
             CanRs232Send = 5,
             Rs485BinSend = 6,
             Rs485BinRecv = 7,
-            // The names the editors give these kinds.
-            CAN = can,
-            Can = can,
-            RS485 = rs485,
-            Rs485 = rs485,
-            LIN = canBin,
+            /// <summary>A LIN package (handed to the CAN editor with the CAN packages).</summary>
+            LIN = 8,
+            // The bus lines a BMS control step's packages go out on: CAN line 1 (or 3) and line 2,
+            // RS485 line 1 and line 2; the plain package and the binary one of each bus.
+            CANLine1OrCANLine3 = can,
+            CANLine2 = canBin,
+            RS485Line1 = rs485,
+            RS485Line2 = rs485Bin,
+            // The names the BMS editors give the kinds: the control step's CAN lines and RS485
+            // lines as CtrlStepWnd splits them, and the binary packages the bin editors make.
+            CAN1 = CANLine1OrCANLine3,
+            CAN2 = CANLine2,
+            CANDriverEx = RS485Line1,
+            CANDriverExDebug = RS485Line2,
             CAN_RS485 = canBin,
             CAN_GARRAVEX = canBin,
             ID = canBin,
-            CAN1 = canBin,
-            CANLine1OrCANLine3 = canBin,
-            CAN2 = CanRs232Send,
-            CANLine2 = CanRs232Send,
             Rs485_GARRAVEX = rs485Bin,
             Uart485 = rs485Bin,
-            CANDriverEx = rs485Bin,
-            RS485Line1 = rs485Bin,
-            CANDriverExDebug = Rs485BinSend,
-            RS485Line2 = Rs485BinSend,
         }
 
         /// <summary>
@@ -53,12 +56,17 @@ namespace Common
             RADOnly = 0,
             WriteOnly = 1,
             ReadAndWrite = 2,
-            // The names the editors give these directions.
+            /// <summary>The names the editors use: a read-only signal (fed back) is also NONE (no write).</summary>
             Read = RADOnly,
-            Write = WriteOnly,
-            ReadWrite = ReadAndWrite,
+            ReadOnly = RADOnly,
             NONE = RADOnly,
+            Feedback = RADOnly,
+            Write = WriteOnly,
+            WRITE = WriteOnly,
+            WO = WriteOnly,
+            ReadWrite = ReadAndWrite,
             READWRITE = ReadAndWrite,
+            Operate = ReadAndWrite,
         }
 
         /// <summary>
@@ -170,14 +178,14 @@ namespace Common
             }
             return (ulong)nRaw & ((1UL << nLength) - 1);
         }
-            /// <summary>
-        /// A copy with copies of the messages (and their signals).
+
+        /// <summary>
+        /// Whether the package goes out on an RS485 bus (the prefix GetPrefix gives it).
         /// </summary>
-        public GARRAVEX Clone()
+        public bool IsRs485()
         {
-            GARRAVEX garravex = (GARRAVEX)MemberwiseClone();
-            garravex.messages = messages.ConvertAll(p => p.Clone());
-            return garravex;
+            return sendType == Type.rs485 || sendType == Type.rs485Bin
+                || sendType == Type.Rs485BinSend || sendType == Type.Rs485BinRecv;
         }
 
         /// <summary>
@@ -388,39 +396,6 @@ namespace Common
                 sig.ReadWrite = rw;
             }
             info.ReadWrite = sig.ReadWrite.ToString();
-        }
-            /// <summary>
-        /// The number of signals the device reads from the bus (the signals not only written).
-        /// </summary>
-        public int GetReadCount()
-        {
-            int nCount = 0;
-            foreach (GARRAVEXMessage msg in messages)
-            {
-                nCount += msg.vSignals.Count(p => p.ReadWrite != ReadWrite.WriteOnly);
-            }
-            return nCount;
-        }
-
-        /// <summary>
-        /// The interface strings (prefix, then the signal's name) of the signals whose direction is
-        /// in listRW.
-        /// </summary>
-        public List<string> GetPrefixSignalStr(List<ReadWrite> listRW, string strAdd)
-        {
-            List<string> list = new List<string>();
-            string strPrefix = GetPrefix(strAdd);
-            foreach (GARRAVEXMessage msg in messages)
-            {
-                foreach (GARRAVEXSignal sig in msg.vSignals)
-                {
-                    if (listRW.Contains(sig.ReadWrite))
-                    {
-                        list.Add(sig.GetIfStr(strPrefix));
-                    }
-                }
-            }
-            return list;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// One message (frame) of a GARRAVEX package with its signals and send settings.
     /// </summary>
-    public class GARRAVEXMessage
+    public partial class GARRAVEXMessage
     {
         public uint nMessage_Id { get; set; }
         public string Name { get; set; } = "";
@@ -59,20 +59,6 @@ namespace Common
             }
             nIndex = index;
             return true;
-        }
-
-        /// <summary>
-        /// A copy with copies of the signals and of the byte lists.
-        /// </summary>
-        public GARRAVEXMessage Clone()
-        {
-            GARRAVEXMessage msg = (GARRAVEXMessage)MemberwiseClone();
-            msg.vSignals = vSignals.ConvertAll(p => p.Clone());
-            msg.ListBinData = new List<byte>(ListBinData);
-            msg.ListResHead = new List<byte>(ListResHead);
-            msg.ListResTail = new List<byte>(ListResTail);
-            msg.ListDataAdd = ListDataAdd.ConvertAll(p => p.Clone());
-            return msg;
         }
 
         /// <summary>

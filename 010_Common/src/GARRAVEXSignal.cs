@@ -8,7 +8,7 @@ namespace Common
     /// One signal of a GARRAVEX message: where it lies in the frame and how its raw value becomes
     /// a physical one.
     /// </summary>
-    public class GARRAVEXSignal
+    public partial class GARRAVEXSignal
     {
         public string strName { get; set; } = "";
         public string strComment { get; set; } = "";
@@ -69,14 +69,6 @@ namespace Common
             return string.Join(",", ListCustomVar);
         }
 
-        public GARRAVEXSignal Clone()
-        {
-            GARRAVEXSignal sig = (GARRAVEXSignal)MemberwiseClone();
-            sig.Receiver = new List<string>(Receiver);
-            sig.ListCustomVar = new List<string>(ListCustomVar);
-            return sig;
-        }
-
         /// <summary>
         /// A grid row (DBCview.Info) names this signal when it gives its name and start bit;
         /// anything else compares as the same object.
@@ -94,30 +86,6 @@ namespace Common
         public override int GetHashCode()
         {
             return base.GetHashCode();
-        }
-
-        /// <summary>
-        /// The bits the signal covers, from its start bit on: an Intel signal (Order 1) starts at
-        /// its least significant bit and runs up; a Motorola signal starts at its most significant
-        /// bit and runs down through each byte, then on to bit 7 of the next byte.
-        /// </summary>
-        public List<uint> GetBitIndex()
-        {
-            List<uint> list = new List<uint>();
-            uint nBit = iStartBit;
-            for (uint i = 0; i < iLength; i++)
-            {
-                if (Order == 1)
-                {
-                    list.Add(iStartBit + i);
-                }
-                else
-                {
-                    list.Add(nBit);
-                    nBit = nBit % 8 == 0 ? nBit + 15 : nBit - 1;
-                }
-            }
-            return list;
         }
 
         /// <summary>

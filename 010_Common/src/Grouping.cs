@@ -113,5 +113,78 @@ namespace Common
                 }
             }
         }
+
+        /// <summary>
+        /// The interface strings a GARRAVEX condition may compare: the packages' signals, then the
+        /// custom variables.
+        /// </summary>
+        public static List<string> GetGarravexIfStr(List<GARRAVEX> listGarravex, Grouping cusVarGroups)
+        {
+            return GetAllIfStr(listGarravex, null, cusVarGroups);
+        }
+
+        /// <summary>
+        /// The interface strings a SMBus condition may compare: the bit fields of the read registers,
+        /// then the custom variables.
+        /// </summary>
+        public static List<string> GetSmbusIfStr(SMBUS smbus, Grouping cusVarGroups)
+        {
+            return GetAllIfStr(null, smbus, cusVarGroups);
+        }
+
+        /// <summary>
+        /// The named jump targets of the GARRAVEX packages (a package's messages, prefix and message
+        /// name), then of the SMBus write registers.
+        /// </summary>
+        public static List<string> GetAllGotoStr(List<GARRAVEX> listGarravex, SMBUS smbus)
+        {
+            List<string> list = GetGarravexGotoStr(listGarravex);
+            list.AddRange(GetSmbusGotoStr(smbus));
+            return list;
+        }
+
+        /// <summary>
+        /// The named jump targets of the GARRAVEX packages: each message as prefix_message.
+        /// </summary>
+        public static List<string> GetGarravexGotoStr(List<GARRAVEX> listGarravex)
+        {
+            List<string> list = new List<string>();
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    string strPrefix = garravex.GetPrefix("");
+                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    {
+                        list.Add(strPrefix + "_" + msg.Name);
+                    }
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The named jump targets of the SMBus: each register that is written, as prefix_chip_register.
+        /// </summary>
+        public static List<string> GetSmbusGotoStr(SMBUS smbus)
+        {
+            List<string> list = new List<string>();
+            if (smbus != null)
+            {
+                string strPrefix = smbus.GetPrefix();
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        if (reg.readWrite != SMBUS.RwType.eRead)
+                        {
+                            list.Add(strPrefix + "_" + chip.ChipName + "_" + reg.Name);
+                        }
+                    }
+                }
+            }
+            return list;
+        }
+    
     }
 }
