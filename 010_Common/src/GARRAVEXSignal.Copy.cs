@@ -16,9 +16,10 @@ namespace Common
         }
 
         /// <summary>
-        /// The bits of the frame the signal covers, from its start bit: upwards for little endian
-        /// (Order 0); for big endian (Order 1) downwards within a byte and on to the top bit of the
-        /// next byte (start 7, length 10: 7 6 5 4 3 2 1 0 15 14).
+        /// The bits of the frame the signal covers, from its start bit: upwards for Intel, little
+        /// endian (Order 1, as the DBC files and the editors give it); for Motorola, big endian
+        /// (Order 0) downwards within a byte and on to the top bit of the next byte (start 7,
+        /// length 10: 7 6 5 4 3 2 1 0 15 14).
         /// </summary>
         public List<uint> GetBitIndex()
         {
@@ -27,7 +28,7 @@ namespace Common
             for (uint i = 0; i < iLength; i++)
             {
                 list.Add(bit);
-                if (Order == 0)
+                if (Order == 1)
                 {
                     bit++;
                 }
