@@ -23,6 +23,25 @@ namespace Common
             CanRs232Send = 5,
             Rs485BinSend = 6,
             Rs485BinRecv = 7,
+            /// <summary>A LIN package (handed to the CAN editor with the CAN packages).</summary>
+            LIN = 8,
+            // The bus lines a BMS control step's packages go out on: CAN line 1 (or 3) and line 2,
+            // RS485 line 1 and line 2; the plain package and the binary one of each bus.
+            CANLine1OrCANLine3 = can,
+            CANLine2 = canBin,
+            RS485Line1 = rs485,
+            RS485Line2 = rs485Bin,
+            // The names the BMS editors give the kinds: the control step's CAN lines and RS485
+            // lines as CtrlStepWnd splits them, and the binary packages the bin editors make.
+            CAN1 = CANLine1OrCANLine3,
+            CAN2 = CANLine2,
+            CANDriverEx = RS485Line1,
+            CANDriverExDebug = RS485Line2,
+            CAN_RS485 = canBin,
+            CAN_GARRAVEX = canBin,
+            ID = canBin,
+            Rs485_GARRAVEX = rs485Bin,
+            Uart485 = rs485Bin,
         }
 
         /// <summary>
@@ -82,6 +101,8 @@ namespace Common
         public CycleType CycleMode { get; set; } = CycleType.NoCycle;
         public SendMode PackSend { get; set; } = SendMode.order;
         public string Remark { get; set; } = "";
+        /// <summary>The nodes (ECUs) of the package: the messages' transmitters and the signals' receivers.</summary>
+        public List<string> Nodes { get; set; } = new List<string>();
 
         /// <summary>
         /// The name that marks this package's signals among all packages: the bus and its
@@ -141,6 +162,225 @@ namespace Common
                 return (ulong)nRaw;
             }
             return (ulong)nRaw & ((1UL << nLength) - 1);
+        }
+
+        /// <summary>
+        /// Whether the package goes out on an RS485 bus (the prefix GetPrefix gives it).
+        /// </summary>
+        public bool IsRs485()
+        {
+            return sendType == Type.rs485 || sendType == Type.rs485Bin
+                || sendType == Type.Rs485BinSend || sendType == Type.Rs485BinRecv;
+        }
+
+        /// <summary>
+        /// The message and signal a grid row names: the message by name and ID, the signal by
+        /// name and start bit.
+        /// </summary>
+        public bool GetIndex(DBCview.Info info, out int nMsgIndex, out int nSigIndex)
+        {
+            nMsgIndex = 0;
+            nSigIndex = 0;
+            if (!GetMessageIndex(info, ref nMsgIndex))
+            {
+                return false;
+            }
+            return messages[nMsgIndex].GetSignalIndex(info, ref nSigIndex);
+        }
+
+        public bool GetMessageIndex(DBCview.Info info, ref int nMsgIndex)
+        {
+            int index = messages.FindIndex(p => p.Equals(info));
+            if (index < 0)
+            {
+                return false;
+            }
+            nMsgIndex = index;
+            return true;
+        }
+
+        /// <summary>
+        /// The signal a grid row names, or null.
+        /// </summary>
+        public GARRAVEXSignal GetSignal(DBCview.Info info)
+        {
+            int nMsg, nSig;
+            if (!GetIndex(info, out nMsg, out nSig))
+            {
+                return null;
+            }
+            return messages[nMsg].vSignals[nSig];
+        }
+
+        /// <summary>
+        /// Puts a signal given from outside (the one a step already holds) in the place of the
+        /// signal the row names.
+        /// </summary>
+        public void InitSigFromInfo(DBCview.Info info, GARRAVEXSignal sig)
+        {
+            int nMsg, nSig;
+            if (GetIndex(info, out nMsg, out nSig))
+            {
+                messages[nMsg].vSignals[nSig] = sig;
+            }
+        }
+
+        /// <summary>
+        /// The row's selection changed: a signal that is no longer selected loses its custom
+        /// variable groups (they are shown again when it is selected).
+        /// </summary>
+        public void SelectFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            if (!info.Select)
+            {
+                sig.ListCustomVar.Clear();
+                info.strGroup = string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// The physical range a signal's value may take: its minimum and maximum, or, when the
+        /// file gives none (both 0), what its raw bits can hold through factor and offset.
+        /// </summary>
+        public bool GetValueRange(DBCview.Info info, ref double dMin, ref double dMax)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return false;
+            }
+            GetValueRange(sig, ref dMin, ref dMax);
+            return true;
+        }
+
+        public static void GetValueRange(GARRAVEXSignal sig, ref double dMin, ref double dMax)
+        {
+            if (sig.dMininum != 0 || sig.dMaxinum != 0)
+            {
+                dMin = sig.dMininum;
+                dMax = sig.dMaxinum;
+                return;
+            }
+            double dRawMin = 0;
+            double dRawMax;
+            int nLength = (int)Math.Min(sig.iLength, 64u);
+            if (sig.IsSigned)
+            {
+                dRawMin = -Math.Pow(2, nLength - 1);
+                dRawMax = Math.Pow(2, nLength - 1) - 1;
+            }
+            else
+            {
+                dRawMax = Math.Pow(2, nLength) - 1;
+            }
+            double d1 = dRawMin * sig.dFactor + sig.dOffset;
+            double d2 = dRawMax * sig.dFactor + sig.dOffset;
+            dMin = Math.Min(d1, d2);
+            dMax = Math.Max(d1, d2);
+        }
+
+        /// <summary>
+        /// Whether a text is a value the signal may take (a number within its range).
+        /// </summary>
+        public bool IsValidValue(DBCview.Info info, string strValue)
+        {
+            double dMin = 0, dMax = 0;
+            return IsValidValue(info, strValue, ref dMin, ref dMax);
+        }
+
+        /// <summary>
+        /// As IsValidValue, and gives the range the value was checked against.
+        /// </summary>
+        public bool IsValidValue(DBCview.Info info, string strValue, ref double dMin, ref double dMax)
+        {
+            if (!GetValueRange(info, ref dMin, ref dMax))
+            {
+                return false;
+            }
+            double dValue;
+            if (!double.TryParse(strValue, out dValue))
+            {
+                return false;
+            }
+            return dValue >= dMin && dValue <= dMax;
+        }
+
+        /// <summary>
+        /// Takes the row's value into its signal when it is a number within the signal's range,
+        /// and shows the raw value again. False (the row gets the signal's value back) otherwise.
+        /// </summary>
+        public bool ValueFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return false;
+            }
+            if (!IsValidValue(info, info.strValue))
+            {
+                info.strValue = sig.GetValue();
+                return false;
+            }
+            sig.dValue = double.Parse(info.strValue);
+            sig.nRawValue = GetRawValue(sig.dValue, sig.dFactor, sig.dOffset, (int)sig.iLength);
+            info.RawValue = sig.GetRawValue();
+            return true;
+        }
+
+        /// <summary>
+        /// Takes the row's step (the change of a sent value each cycle); an empty or wrong text
+        /// gives 0.
+        /// </summary>
+        public void StepLengthFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            int nStep;
+            int.TryParse(info.StepLength, out nStep);
+            sig.StepLength = nStep;
+            info.StepLength = nStep.ToString();
+        }
+
+        /// <summary>
+        /// Takes the row's cycle time (ms); a wrong text gives 0.
+        /// </summary>
+        public void CycleTimeFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            uint nCycle;
+            uint.TryParse(info.CycleTime, out nCycle);
+            sig.CycleTime = nCycle;
+            info.CycleTime = nCycle.ToString();
+        }
+
+        /// <summary>
+        /// Takes the row's direction (a ReadWrite name).
+        /// </summary>
+        public void ReadWriteFromInfo(DBCview.Info info)
+        {
+            GARRAVEXSignal sig = GetSignal(info);
+            if (null == sig)
+            {
+                return;
+            }
+            ReadWrite rw;
+            if (Enum.TryParse(info.ReadWrite, out rw))
+            {
+                sig.ReadWrite = rw;
+            }
+            info.ReadWrite = sig.ReadWrite.ToString();
         }
     }
 }
