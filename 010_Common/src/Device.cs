@@ -562,5 +562,15 @@ namespace Common
             return ((uint)(byte)devType << 16) | devID;
         }
 
+
+        /// <summary>
+        /// A docking PLC is one the client reaches by TCP itself (the auto line polls it through
+        /// TcpNega: the Keyence KV link of iPlcLYJG, the Mitsubishi MC-3E link of plcGZgyy); every
+        /// other PLC type is read through the server's device messages.
+        /// </summary>
+        public static bool IsDockingPlc(PlcType plcType)
+        {
+            return plcType == PlcType.iPlcLYJG || plcType == PlcType.plcGZgyy;
+        }
     }
 }

@@ -52,6 +52,7 @@ namespace Common
                 _client = new TcpClient();
                 _client.Connect(_ip, _port);
                 _stream = _client.GetStream();
+                TcpConnectionChange?.Invoke();
                 byte[] buffer = new byte[4096];
                 while (_run)
                 {
@@ -108,6 +109,27 @@ namespace Common
             stream?.Close();
             TcpClient client = _client;
             client?.Close();
+            if (stream != null)
+            {
+                TcpConnectionChange?.Invoke();
+            }
+        }
+
+        public delegate void ConnectionChange();
+
+        /// <summary>Raised when the link comes up and when it is closed.</summary>
+        public event ConnectionChange TcpConnectionChange;
+
+        /// <summary>The address this client connects to.</summary>
+        public string ip
+        {
+            get { return _ip; }
+        }
+
+        /// <summary>The port this client connects to.</summary>
+        public int port
+        {
+            get { return _port; }
         }
     }
 }

@@ -6,7 +6,6 @@ using Network;
 using Common.Log;
 using Common.AutoLinePlusConfig;
 using static Common.IniFile;
-using static Common.Static.IniFileSet;
 
 namespace AutoLineLogistics.Static
 {

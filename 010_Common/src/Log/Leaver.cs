@@ -124,5 +124,16 @@ namespace Common.Log
         INTERFACE = 1,
         IN50Project2 = 1,
         N12_12AutoLineComA = 1,
+        ProductionCapacity = 1,
+        ORG = 1,
+        MBTS = 1,
+        Service = 1,
+        NORMAL = 1,
+        ConfigInfo = 1,
+        MID = 1,
+        Notice = 1,
+        Log = 1,
+        Com = 1,
+        WARN = 2,
     }
 }

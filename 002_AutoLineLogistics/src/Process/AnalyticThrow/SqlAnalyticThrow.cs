@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static Common.AutoLinePlusConfig;
-using static Common.Log;
+using Common.AutoLinePlusConfig;
+using Common.Log;
 using static Common.Unit;
 
 namespace AutoLineLogistics.Process.AnalyticThrow

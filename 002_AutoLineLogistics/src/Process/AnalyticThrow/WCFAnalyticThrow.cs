@@ -16,11 +16,11 @@ using Common.Node;
 using Newtonsoft.Json;
 using AutoLineLogistics.Offer.OfferSql;
 using AutoLineLogistics.Offer.GetDevFixID;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.CommonRecData;
 using Common.Ndc;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 
 namespace AutoLineLogistics.Process.AnalyticThrow
 {

@@ -10,7 +10,7 @@ using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ExportData;
 using Common.Net.Protocol.BTS;
 using Common.Nda;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Ndc;
 using static AutoLineLogistics.Process.Export.StandardTemplatecs;
 using AutoLineLogistics.Process.CheckBarcodeFinish;

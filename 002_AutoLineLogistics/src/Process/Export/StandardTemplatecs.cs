@@ -12,7 +12,7 @@ using Common;
 using Common.AutoLinePlusConfig;
 using Common.Ndc;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 
 namespace AutoLineLogistics.Process.Export
 {

@@ -4,7 +4,7 @@ using Common.AutoLinePlusConfig;
 using Common.IoDirFile;
 using Common.Log;
 using Common.Resource;
-using Common.Unit;
+using static Common.Unit;
 using NPOI.HSSF.Util;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using BatMes.Service.SDK.Fc;
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.Log;
-using Common.Unit;
+using static Common.Unit;
 using NPOI.OpenXmlFormats.Dml.Chart;
 using System;
 

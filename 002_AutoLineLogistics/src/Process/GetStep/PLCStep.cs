@@ -3,7 +3,7 @@ using Common;
 using Common.AutoLinePlusConfig;
 using Common.IoDirFile;
 using Common.Log;
-using Common.PlcStatus;
+using static Common.PlcStatus;
 using System;
 using System.Diagnostics;
 

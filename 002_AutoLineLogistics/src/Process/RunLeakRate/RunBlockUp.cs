@@ -1,7 +1,7 @@
 using Common;
 using Interface.LeakRate;
 using System.Collections.Generic;
-using static Common.AutoLinePlusConfig;
+using Common.AutoLinePlusConfig;
 
 namespace AutoLineLogistics.Process.RunLeakRate
 {

@@ -10,7 +10,7 @@ using Common.AutoLinePlusConfig;
 using Common;
 using Common.Log;
 using Common.AutoLinePlusConfig.ConfigInterface;
-using Common.Device;
+using static Common.Device;
 using Common.Resource;
 using AutoLineLogistics.Offer.Plc;
 

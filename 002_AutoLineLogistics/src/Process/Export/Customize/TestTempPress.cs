@@ -4,7 +4,7 @@ using Common;
 using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ExportData;
 using Common.Net.Protocol.BTS;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Ndc;
 using Network.Accurate;
 

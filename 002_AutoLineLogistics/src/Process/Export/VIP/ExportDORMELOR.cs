@@ -9,7 +9,7 @@ using Common.CloseLink;
 using Common.Curve2;
 using Common.Log;
 using Common.Ndc;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Resource;
 using NPOI.XSSF.UserModel;
 using System;
