@@ -135,5 +135,6 @@ namespace Common.Log
         Log = 1,
         Com = 1,
         WARN = 2,
+        INF = 1,
     }
 }
