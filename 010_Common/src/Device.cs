@@ -202,6 +202,16 @@ namespace Common
         /// </summary>
         public class PLCWholeStatus
         {
+            /// <summary>
+            /// The inventory (PAN) state a device's PLC reports: no inventory, inventory OK, inventory NG.
+            /// </summary>
+            public enum Status
+            {
+                NOPan = 0,
+                PanOK = 1,
+                PanNG = 2,
+            }
+
             public int[] PanStatuss { get; set; }
 
             public int[] PlcBlowerStatus { get; set; }
@@ -448,7 +458,21 @@ namespace Common
 
         public string IP { get; set; } = "";
 
-        public byte DevStatus { get; set; }
+        private byte _devStatus;
+
+        /// <summary>
+        /// The device's status as the server reports it: 0 offline, 1 online, 2 online in build mode.
+        /// Setting it sets IsOnline.
+        /// </summary>
+        public byte DevStatus
+        {
+            get { return _devStatus; }
+            set
+            {
+                _devStatus = value;
+                IsOnline = value != 0;
+            }
+        }
 
         public ushort Version { get; set; }
 
