@@ -244,6 +244,13 @@ namespace Common.AutoLinePlusConfig
         [IniConventionalAttributes]
         public int FloorChlCount { get; set; } = 8;
 
+        /// <summary>
+        /// The channels a fixture holds: a fixture whose faulted, protected, stopped and not
+        /// started channels reach this count has nothing left running to wait for.
+        /// </summary>
+        [IniConventionalAttributes]
+        public int FixChlCount { get; set; } = 8;
+
         [IniConventionalAttributes]
         public MethodOfObta.GetBarcodeTheWay GetBarcodeMethodOfObta { get; set; }
 

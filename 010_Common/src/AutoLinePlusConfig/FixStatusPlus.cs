@@ -34,7 +34,7 @@ namespace Common.AutoLinePlusConfig
         public Dictionary<int, Channel> DicChls { get; set; } = new Dictionary<int, Channel>();
 
         /// <summary>The devices found running when the fixture was checked.</summary>
-        public HashSet<ushort> HsDevIsRuned { get; set; } = new HashSet<ushort>();
+        public HashSet<int> HsDevIsRuned { get; set; } = new HashSet<int>();
 
         public List<int> listRuningDev { get; set; } = new List<int>();
 

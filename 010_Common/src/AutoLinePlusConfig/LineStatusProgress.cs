@@ -63,7 +63,10 @@ namespace Common.AutoLinePlusConfig
             ExcuteStep,
             CheckStart,
             BarCode,
-            BlockUp
+            BlockUp,
+            等待启动,
+            预测开始,
+            获取条码
         }
 
         public static string Text(alStatusProgress p)
