@@ -9,7 +9,7 @@ namespace Common
     /// named by their interface strings (ListSignalStr) and, on the wire, by their global
     /// numbers (ListSignalGlobal) sent as a bit mask.
     /// </summary>
-    public class CustomVar
+    public partial class CustomVar
     {
         public string Name { get; set; } = "";
         public byte CusType { get; set; }

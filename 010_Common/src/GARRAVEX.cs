@@ -7,7 +7,7 @@ namespace Common
     /// One GARRAVEX (CAN DBC / RS485) package of a channel: its messages and signals and how they
     /// are sent.
     /// </summary>
-    public class GARRAVEX
+    public partial class GARRAVEX
     {
         /// <summary>
         /// Kind of package. The protocol's send type for a plain package is 0 for CAN and 1 for
@@ -16,7 +16,11 @@ namespace Common
         public enum Type
         {
             can = 0,
+            CAN = 0,
+            Can = 0,
             rs485 = 1,
+            RS485 = 1,
+            Rs485 = 1,
             canBin = 2,
             rs485Bin = 3,
             CanTxRate = 4,
@@ -52,6 +56,17 @@ namespace Common
             RADOnly = 0,
             WriteOnly = 1,
             ReadAndWrite = 2,
+            /// <summary>The names the editors use: a read-only signal (fed back) is also NONE (no write).</summary>
+            Read = RADOnly,
+            ReadOnly = RADOnly,
+            NONE = RADOnly,
+            Feedback = RADOnly,
+            Write = WriteOnly,
+            WRITE = WriteOnly,
+            WO = WriteOnly,
+            ReadWrite = ReadAndWrite,
+            READWRITE = ReadAndWrite,
+            Operate = ReadAndWrite,
         }
 
         /// <summary>

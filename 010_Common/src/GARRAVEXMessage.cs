@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// One message (frame) of a GARRAVEX package with its signals and send settings.
     /// </summary>
-    public class GARRAVEXMessage
+    public partial class GARRAVEXMessage
     {
         public uint nMessage_Id { get; set; }
         public string Name { get; set; } = "";

@@ -8,7 +8,7 @@ namespace Common
     /// One signal of a GARRAVEX message: where it lies in the frame and how its raw value becomes
     /// a physical one.
     /// </summary>
-    public class GARRAVEXSignal
+    public partial class GARRAVEXSignal
     {
         public string strName { get; set; } = "";
         public string strComment { get; set; } = "";

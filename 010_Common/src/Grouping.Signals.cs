@@ -5,6 +5,19 @@ namespace Common
     public partial class Grouping
     {
         /// <summary>
+        /// A copy whose custom variables are copies.
+        /// </summary>
+        public Grouping Clone()
+        {
+            Grouping copy = new Grouping();
+            foreach (CustomVar cusVar in ListCusGroup)
+            {
+                copy.ListCusGroup.Add(cusVar.Clone());
+            }
+            return copy;
+        }
+
+        /// <summary>
         /// The interface strings of the packages' signals whose direction is one of listRw.
         /// </summary>
         public static List<string> GetAllSignalIfStr(List<GARRAVEX> listGarravex, List<GARRAVEX.ReadWrite> listRw)
@@ -84,6 +97,27 @@ namespace Common
                 return cusVarGroups.ListCusGroup.Find(c => c.Name == strIfStr);
             }
             return null;
+        }
+
+        /// <summary>
+        /// The unit of what an interface string names (empty when it names nothing).
+        /// </summary>
+        public static string GetUnit(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        {
+            object item = GetSignalOrVar(strIfStr, listGarravex, smbus, cusVarGroups);
+            if (item is GARRAVEXSignal)
+            {
+                return ((GARRAVEXSignal)item).Unit;
+            }
+            if (item is BitRegister)
+            {
+                return ((BitRegister)item).Unit;
+            }
+            if (item is CustomVar)
+            {
+                return ((CustomVar)item).Unit;
+            }
+            return string.Empty;
         }
 
         /// <summary>

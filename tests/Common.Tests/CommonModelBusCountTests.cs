@@ -38,9 +38,9 @@ namespace Common.Tests
             List<GARRAVEX> list = new List<GARRAVEX> { pack };
             string sigName = Grouping.GetAllSignalIfStr(list, null)[0];
 
-            Assert.Equal("%", ((GARRAVEXSignal)Grouping.GetSignalOrVar(sigName, list, smbus, group)).Unit);
-            Assert.Equal("degC", ((BitRegister)Grouping.GetSignalOrVar("SMBUS1_BQ_Temp_T1", list, smbus, group)).Unit);
-            Assert.Equal("K", ((CustomVar)Grouping.GetSignalOrVar("MaxT", list, smbus, group)).Unit);
+            Assert.Equal("%", Grouping.GetUnit(sigName, list, smbus, group));
+            Assert.Equal("degC", Grouping.GetUnit("SMBUS1_BQ_Temp_T1", list, smbus, group));
+            Assert.Equal("K", Grouping.GetUnit("MaxT", list, smbus, group));
             Assert.Null(Grouping.GetSignalOrVar("none", list, smbus, group));
         }
     }
