@@ -12,6 +12,7 @@ namespace AutoLineTests
     /// The Plus line's MES barcode step: the tray's cells come from the MES (the BatMes stand-in),
     /// one a configured channel of the fixture, in channel order.
     /// </summary>
+    [Collection("ConfigVariable")]
     public class MesBarcodeTests
     {
         [Fact]
