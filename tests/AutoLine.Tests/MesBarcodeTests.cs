@@ -26,6 +26,7 @@ namespace AutoLineTests
             {
                 AutoLineConfigPlus cfg = new AutoLineConfigPlus();
                 cfg.currMesType = MethodOfObta.MESType.Restful;
+                cfg.BarcodeCntDetect = true;
                 for (int i = 0; i < 3; i++)
                 {
                     cfg.ListFixtureConfig.Add(new FixtureConfig { DevID = 1, UnitID = 1, ChlID = i + 1, Index = i, FixID = 1, Remark = "1-" + (i + 1) });
@@ -36,6 +37,8 @@ namespace AutoLineTests
                 FixStatusPlus fix = new FixStatusPlus { FixtureID = 1, TrayCode = "TRAY7" };
                 Assert.True(new MESBarcode().Run(fix));
                 Assert.Equal(new[] { "CELL-A", "", "CELL-C" }, fix.ListBarcode.Select(b => b.Barcode).ToArray());
+                // The empty place on the tray fails the barcode foolproof check that follows.
+                Assert.False(BarCodeFoolproof.BarcodeCntDetect(fix));
 
                 fix.TrayCode = "TRAY8";
                 Assert.False(new MESBarcode().Run(fix));
