@@ -122,7 +122,11 @@ namespace BTSDALib.Tests
             string name = Guid.NewGuid().ToString("N");
             DataFilterConfig config = new DataFilterConfig { IsFilterByTimeRange = false, FilterRecordCount = 3 };
 
-            Assert.True(DataFilter.FilterData(Source(src), null, config, dir, name));
+            // as the filter window does for an .ndax: the file through Ndax, filtered, closed
+            string err = string.Empty;
+            Common.Ndc.NdcFile ndc = Ndax.OpenFile(src, null, ref err);
+            Assert.True(DataFilter.FilterData(Source(Path.Combine(dir, "elsewhere.ndax")), ndc, config, dir, name));
+            Ndax.CloseFile(src, ndc);
 
             List<NdaFile.NdaData29> kept = ReadMain(Path.Combine(dir, name + ".ndax"));
             // each step of 5 records keeps its 1st, 4th (one in three) and 5th (last)
@@ -265,6 +269,14 @@ namespace BTSDALib.Tests
             Assert.True(data.Load());
             Assert.Equal(2, data.AllCycleList.Count);
             data.Dispose();
+        }
+
+        [Fact]
+        public void NdaxOpenFile_RefusesAMissingFile()
+        {
+            string err = string.Empty;
+            Assert.Null(Ndax.OpenFile(TestFiles.NewPath(".ndax"), null, ref err));
+            Assert.NotEmpty(err);
         }
     }
 }

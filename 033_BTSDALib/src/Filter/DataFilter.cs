@@ -38,7 +38,15 @@ namespace BTSDALib
         /// </summary>
         public static bool FilterData(ITestInfo testInfo, IBTSFile file, DataFilterConfig config, string strDir, string strName)
         {
-            string src = file != null && !string.IsNullOrEmpty(file.FilePath) ? file.FilePath : testInfo.NdaFilePath();
+            string src = testInfo.NdaFilePath();
+            if (file is NdaFile && !string.IsNullOrEmpty(((NdaFile)file).FilePath))
+            {
+                src = ((NdaFile)file).FilePath;
+            }
+            else if (file is Common.Ndc.NdcFile && !string.IsNullOrEmpty(((Common.Ndc.NdcFile)file).FullFilePathMain))
+            {
+                src = ((Common.Ndc.NdcFile)file).FullFilePathMain;
+            }
             return Filter(src, config, Path.Combine(strDir, strName + ".ndax"));
         }
 
