@@ -12,7 +12,7 @@ using BTSDALib.GITT;
 using Common;
 using WpfControl.Controls;
 using static Common.Nda.Curve;
-using static Common.Ndc.NdcFile;
+using Common.Ndc.NdcFile;
 using static Common.Unit;
 using Curve;
 using FontFamily = System.Windows.Media.FontFamily;
