@@ -305,44 +305,29 @@ namespace Common
         public static readonly List<CtrlType> DefaultCtlType = new List<CtrlType>((CtrlType[])Enum.GetValues(typeof(CtrlType)));
 
         /// <summary>
-        /// The VacuumStyle a new step starts with.
+        /// The vacuum styles the control step window offers, in number order.
         /// </summary>
-        public static VacuumStyle DefaultVacuumStype
-        {
-            get { return default(VacuumStyle); }
-        }
+        public static readonly List<VacuumStyle> DefaultVacuumStype = new List<VacuumStyle>((VacuumStyle[])Enum.GetValues(typeof(VacuumStyle)));
 
         /// <summary>
-        /// The VacuumType a new step starts with.
+        /// The vacuum pumps the control step window offers, in number order.
         /// </summary>
-        public static VacuumType DefaultVacuumType
-        {
-            get { return default(VacuumType); }
-        }
+        public static readonly List<VacuumType> DefaultVacuumType = new List<VacuumType>((VacuumType[])Enum.GetValues(typeof(VacuumType)));
 
         /// <summary>
-        /// The PolarStatusType a new step starts with.
+        /// The polarity states the control step window offers, in number order.
         /// </summary>
-        public static PolarStatusType DefaultPolarStatusType
-        {
-            get { return default(PolarStatusType); }
-        }
+        public static readonly List<PolarStatusType> DefaultPolarStatusType = new List<PolarStatusType>((PolarStatusType[])Enum.GetValues(typeof(PolarStatusType)));
 
         /// <summary>
-        /// The ThicknessAction a new step starts with.
+        /// The thickness actions the control step window offers, in number order.
         /// </summary>
-        public static ThicknessAction DefaultThicknessAction
-        {
-            get { return default(ThicknessAction); }
-        }
+        public static readonly List<ThicknessAction> DefaultThicknessAction = new List<ThicknessAction>((ThicknessAction[])Enum.GetValues(typeof(ThicknessAction)));
 
         /// <summary>
-        /// The ChlStatusType a new step starts with.
+        /// The channel states the control step window offers, in number order.
         /// </summary>
-        public static ChlStatusType DefaultChlStatusType
-        {
-            get { return default(ChlStatusType); }
-        }
+        public static readonly List<ChlStatusType> DefaultChlStatusType = new List<ChlStatusType>((ChlStatusType[])Enum.GetValues(typeof(ChlStatusType)));
 
         /// <summary>
         /// The control step as its tip shows it: the control type and the values that type uses, in the
@@ -406,9 +391,17 @@ namespace Common
         /// </summary>
         public string GetBmsCtrlStepText()
         {
+            return GetBmsCtrlStepText(ListBinGarravex, BinSmbus);
+        }
+
+        /// <summary>
+        /// As GetBmsCtrlStepText, of the packages and SMBus given (a window's working copies).
+        /// </summary>
+        public static string GetBmsCtrlStepText(List<GARRAVEX> ListBinGarravex, SMBUS BinSmbus)
+        {
             int nCan = 0;
             int nRs485 = 0;
-            foreach (GARRAVEX garravex in ListBinGarravex)
+            foreach (GARRAVEX garravex in ListBinGarravex ?? new List<GARRAVEX>())
             {
                 if (garravex.IsRs485())
                 {
@@ -429,8 +422,16 @@ namespace Common
         /// </summary>
         public string GetBmsCtrlStepTip()
         {
+            return GetBmsCtrlStepTip(ListBinGarravex, BinSmbus);
+        }
+
+        /// <summary>
+        /// As GetBmsCtrlStepTip, of the packages and SMBus given (a window's working copies).
+        /// </summary>
+        public static string GetBmsCtrlStepTip(List<GARRAVEX> ListBinGarravex, SMBUS BinSmbus)
+        {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (GARRAVEX garravex in ListBinGarravex)
+            foreach (GARRAVEX garravex in ListBinGarravex ?? new List<GARRAVEX>())
             {
                 List<string> names = new List<string>();
                 foreach (GARRAVEXMessage msg in garravex.messages)
@@ -447,6 +448,43 @@ namespace Common
                 }
             }
             return sb.ToString().TrimEnd();
+        }
+
+        /// <summary>
+        /// How many data frames the step sends: the messages of its packages and the written SMBus registers.
+        /// </summary>
+        public int GetBmsDataFrameCount()
+        {
+            return GetBmsDataFrameCount(ListBinGarravex, BinSmbus);
+        }
+
+        /// <summary>
+        /// How many data frames the packages and SMBus given send: their messages and the written registers.
+        /// </summary>
+        public static int GetBmsDataFrameCount(List<GARRAVEX> listGarravex, SMBUS smbus)
+        {
+            int nCount = 0;
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    nCount += garravex.messages.Count;
+                }
+            }
+            if (smbus != null)
+            {
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        if (reg.readWrite != SMBUS.RwType.eRead)
+                        {
+                            nCount++;
+                        }
+                    }
+                }
+            }
+            return nCount;
         }
     }
 }
