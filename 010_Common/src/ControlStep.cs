@@ -397,11 +397,11 @@ namespace Common
         /// <summary>
         /// As GetBmsCtrlStepText, of the packages and SMBus given (a window's working copies).
         /// </summary>
-        public static string GetBmsCtrlStepText(List<GARRAVEX> ListBinGarravex, SMBUS BinSmbus)
+        public static string GetBmsCtrlStepText(List<GARRAVEX> listGarravex, SMBUS smbus)
         {
             int nCan = 0;
             int nRs485 = 0;
-            foreach (GARRAVEX garravex in ListBinGarravex ?? new List<GARRAVEX>())
+            foreach (GARRAVEX garravex in listGarravex ?? new List<GARRAVEX>())
             {
                 if (garravex.IsRs485())
                 {
@@ -412,7 +412,7 @@ namespace Common
                     nCan++;
                 }
             }
-            int nSmbus = BinSmbus == null ? 0 : BinSmbus.listChip.Count;
+            int nSmbus = smbus == null ? 0 : smbus.listChip.Count;
             return string.Format("CAN:{0} RS485:{1} SMBUS:{2}", nCan, nRs485, nSmbus);
         }
 
@@ -428,10 +428,10 @@ namespace Common
         /// <summary>
         /// As GetBmsCtrlStepTip, of the packages and SMBus given (a window's working copies).
         /// </summary>
-        public static string GetBmsCtrlStepTip(List<GARRAVEX> ListBinGarravex, SMBUS BinSmbus)
+        public static string GetBmsCtrlStepTip(List<GARRAVEX> listGarravex, SMBUS smbus)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (GARRAVEX garravex in ListBinGarravex ?? new List<GARRAVEX>())
+            foreach (GARRAVEX garravex in listGarravex ?? new List<GARRAVEX>())
             {
                 List<string> names = new List<string>();
                 foreach (GARRAVEXMessage msg in garravex.messages)
@@ -440,11 +440,11 @@ namespace Common
                 }
                 sb.AppendLine(garravex.GetPrefix("") + ": " + string.Join(", ", names));
             }
-            if (BinSmbus != null)
+            if (smbus != null)
             {
-                foreach (Chip chip in BinSmbus.listChip)
+                foreach (Chip chip in smbus.listChip)
                 {
-                    sb.AppendLine(BinSmbus.GetPrefix() + ": " + chip.ChipName);
+                    sb.AppendLine(smbus.GetPrefix() + ": " + chip.ChipName);
                 }
             }
             return sb.ToString().TrimEnd();
