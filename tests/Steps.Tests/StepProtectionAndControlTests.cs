@@ -66,5 +66,25 @@ namespace Steps.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void SubRecordWindowReturnsTheChosenRecordKindWithItsBounds()
+        {
+            using (SubRecordWnd wnd = new SubRecordWnd())
+            {
+                wnd.EnableEdit = true;
+                wnd.Show();
+                Find<ComboBox>(wnd, "comboBoxType").Text = RecordStep.Text(RecordStep.recordType.分档MLC取整);
+                Find<TextBox>(wnd, "txtL").Text = "1";
+                Find<TextBox>(wnd, "txtH").Text = "5";
+                Find<TextBox>(wnd, "txtRecordTime").Text = "10";
+                Find<Button>(wnd, "btnOK").PerformClick();
+
+                Assert.Equal(DialogResult.OK, wnd.DialogResult);
+                Assert.Equal(RecordStep.type.分档MLC取整, wnd.Record.RecordType);
+                Assert.True(double.Parse(wnd.Record.Low) < double.Parse(wnd.Record.Upper));
+                Assert.NotNull(wnd.Record.TimeRecord);
+            }
+        }
     }
 }
