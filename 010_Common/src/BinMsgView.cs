@@ -1,6 +1,128 @@
+using System;
+using System.Collections.Generic;
+
 namespace Common
 {
+    /// <summary>
+    /// A row of the CAN bin editor's frame list (a GARRAVEXMessage sent as raw bytes): its name,
+    /// ID, bytes (hex text), frame type, how it is sent (0 a number of times, 1 over and over), the
+    /// count and the interval, and its data-increment rows.
+    /// </summary>
     public class BinMsgView
     {
+        public bool Select { get; set; }
+        public string Name { get; set; } = "";
+        public uint ID { get; set; }
+        public string strData { get; set; } = "";
+        /// <summary>0 standard, 1 extended frame.</summary>
+        public byte FrameType { get; set; }
+        public int SendType { get; set; }
+        public string FrameSend { get; set; } = "";
+        public string FrameInterval { get; set; } = "";
+        public List<DataAddView> ListDataAdd { get; set; } = new List<DataAddView>();
+
+        /// <summary>
+        /// bDefault: a new row as the editor adds it (8 zero bytes, sent once, 100 ms).
+        /// </summary>
+        public BinMsgView(bool bDefault)
+        {
+            if (bDefault)
+            {
+                strData = "00 00 00 00 00 00 00 00";
+                FrameSend = "1";
+                FrameInterval = "100";
+            }
+        }
+
+        public BinMsgView(GARRAVEXMessage msg)
+        {
+            Name = msg.Name;
+            ID = msg.nMessage_Id;
+            strData = GARRAVEXMessage.GetHexEmptyHexStr(BitConverter.ToString(msg.ListBinData.ToArray()));
+            FrameType = (byte)(msg.nFrame & 0x01);
+            SendType = (int)msg.SendType;
+            FrameSend = msg.SendNum.ToString();
+            FrameInterval = msg.Interval.ToString();
+            ListDataAdd = msg.ListDataAdd.ConvertAll(p => new DataAddView(p));
+        }
+
+        /// <summary>
+        /// The message the row stands for.
+        /// </summary>
+        public GARRAVEXMessage ToMessage()
+        {
+            GARRAVEXMessage msg = new GARRAVEXMessage();
+            msg.Name = Name;
+            msg.nMessage_Id = ID;
+            msg.ListBinData = GARRAVEXMessage.GetListData(strData);
+            msg.bSize = (byte)msg.ListBinData.Count;
+            msg.nFrame = FrameType;
+            msg.SendType = (GARRAVEX.SendMode)SendType;
+            uint nValue;
+            uint.TryParse(FrameSend, out nValue);
+            msg.SendNum = nValue;
+            uint.TryParse(FrameInterval, out nValue);
+            msg.Interval = nValue;
+            msg.ListDataAdd = ListDataAdd.ConvertAll(p => p.ToDataAdd());
+            return msg;
+        }
+
+        /// <summary>
+        /// Takes a cell of the frame grid (ID as hex, frame type and send kind by their texts).
+        /// </summary>
+        public void SetValue(GarravexView.ColType colType, object value)
+        {
+            string strValue = null == value ? string.Empty : value.ToString().Trim();
+            switch (colType)
+            {
+                case GarravexView.ColType.信息名称:
+                    Name = strValue;
+                    break;
+                case GarravexView.ColType.信息ID:
+                    ID = StrChg.HexStrToUInt(strValue);
+                    break;
+                case GarravexView.ColType.Data:
+                    strData = GARRAVEXMessage.GetHexEmptyHexStr(strValue);
+                    break;
+                case GarravexView.ColType.信息帧类型:
+                    FrameType = (byte)(strValue == Resource.Resource.ExtendFrame ? 1 : 0);
+                    break;
+                case GarravexView.ColType.SendType:
+                    SendType = strValue == Resource.Resource.CycleSend ? 1 : 0;
+                    break;
+                case GarravexView.ColType.FrameSend:
+                    FrameSend = strValue;
+                    break;
+                case GarravexView.ColType.FrameInterval:
+                    FrameInterval = strValue;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// A message is this row's when it has its name and ID; anything else compares as the same
+        /// object.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            GARRAVEXMessage msg = obj as GARRAVEXMessage;
+            if (null != msg)
+            {
+                return msg.Name == Name && msg.nMessage_Id == ID;
+            }
+            return base.Equals(obj);
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public BinMsgView Clone()
+        {
+            BinMsgView copy = (BinMsgView)MemberwiseClone();
+            copy.ListDataAdd = ListDataAdd.ConvertAll(p => p.Clone());
+            return copy;
+        }
     }
 }

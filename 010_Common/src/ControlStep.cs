@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// A control step: what it controls (pressure, temperature, vacuum ...) and where it jumps.
     /// </summary>
-    public class ControlStep
+    public partial class ControlStep
     {
         public SMBUS BinSmbus { get; set; } = new SMBUS();
 
@@ -305,44 +305,29 @@ namespace Common
         public static readonly List<CtrlType> DefaultCtlType = new List<CtrlType>((CtrlType[])Enum.GetValues(typeof(CtrlType)));
 
         /// <summary>
-        /// The VacuumStyle a new step starts with.
+        /// The VacuumStyle choices the control step window offers, in its order.
         /// </summary>
-        public static VacuumStyle DefaultVacuumStype
-        {
-            get { return default(VacuumStyle); }
-        }
+        public static readonly List<VacuumStyle> DefaultVacuumStype = new List<VacuumStyle>((VacuumStyle[])Enum.GetValues(typeof(VacuumStyle)));
 
         /// <summary>
-        /// The VacuumType a new step starts with.
+        /// The VacuumType choices the control step window offers, in its order.
         /// </summary>
-        public static VacuumType DefaultVacuumType
-        {
-            get { return default(VacuumType); }
-        }
+        public static readonly List<VacuumType> DefaultVacuumType = new List<VacuumType>((VacuumType[])Enum.GetValues(typeof(VacuumType)));
 
         /// <summary>
-        /// The PolarStatusType a new step starts with.
+        /// The PolarStatusType choices the control step window offers, in its order.
         /// </summary>
-        public static PolarStatusType DefaultPolarStatusType
-        {
-            get { return default(PolarStatusType); }
-        }
+        public static readonly List<PolarStatusType> DefaultPolarStatusType = new List<PolarStatusType>((PolarStatusType[])Enum.GetValues(typeof(PolarStatusType)));
 
         /// <summary>
-        /// The ThicknessAction a new step starts with.
+        /// The ThicknessAction choices the control step window offers, in its order.
         /// </summary>
-        public static ThicknessAction DefaultThicknessAction
-        {
-            get { return default(ThicknessAction); }
-        }
+        public static readonly List<ThicknessAction> DefaultThicknessAction = new List<ThicknessAction>((ThicknessAction[])Enum.GetValues(typeof(ThicknessAction)));
 
         /// <summary>
-        /// The ChlStatusType a new step starts with.
+        /// The ChlStatusType choices the control step window offers, in its order.
         /// </summary>
-        public static ChlStatusType DefaultChlStatusType
-        {
-            get { return default(ChlStatusType); }
-        }
+        public static readonly List<ChlStatusType> DefaultChlStatusType = new List<ChlStatusType>((ChlStatusType[])Enum.GetValues(typeof(ChlStatusType)));
 
         /// <summary>
         /// The control step as its tip shows it: the control type and the values that type uses, in the

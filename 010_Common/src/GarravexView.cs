@@ -36,8 +36,49 @@ namespace Common
             最大值,
             讯号单位,
             信号接收者,
-            注释
+            注释,
+            // The bin editors' columns: a frame's bytes, send kind and interval, an RS485 reply's
+            // head, tail and length, and the data-increment rows' columns.
+            Data,
+            SendType,
+            FrameInterval,
+            ResHead,
+            ResTail,
+            ResLen,
+            AddEnable,
+            AddOrder,
+            AddStart,
+            AddLen,
+            AddStep,
+            AddMax,
         }
+
+        /// <summary>
+        /// The columns of the CAN bin editor's frame grid (the last fills the row).
+        /// </summary>
+        public static readonly ColType[] BinSendMsgCol = new ColType[]
+        {
+            ColType.Index, ColType.TrueOrFalse, ColType.信息名称, ColType.信息ID, ColType.Data, ColType.信息帧类型,
+            ColType.SendType, ColType.FrameSend, ColType.FrameInterval,
+        };
+
+        /// <summary>
+        /// The columns of the RS485 bin editor's frame grid (the last fills the row).
+        /// </summary>
+        public static readonly ColType[] Rs485BinSendMsgCol = new ColType[]
+        {
+            ColType.Index, ColType.Check, ColType.信息名称, ColType.Data, ColType.SendType, ColType.SendNum,
+            ColType.FrameInterval, ColType.ResHead, ColType.ResTail, ColType.ResLen,
+        };
+
+        /// <summary>
+        /// The columns of the bin editors' data-increment grid (the last fills the row).
+        /// </summary>
+        public static readonly ColType[] BinSendDataAddCol = new ColType[]
+        {
+            ColType.Index, ColType.AddEnable, ColType.AddOrder, ColType.AddStart, ColType.AddLen, ColType.AddStep,
+            ColType.AddMax,
+        };
 
         /// <summary>
         /// The columns of the step editor's current-package list, in its column order.
@@ -136,6 +177,116 @@ namespace Common
                     return null == msg ? null : msg.MsgComment;
                 default:
                     return null;
+            }
+        }
+
+        /// <summary>
+        /// The frame rows of the CAN bin editor.
+        /// </summary>
+        public List<BinMsgView> ListBinMsgView { get; set; } = new List<BinMsgView>();
+
+        /// <summary>
+        /// The frame rows of the RS485 bin editor.
+        /// </summary>
+        public List<Rs485BinMsgView> ListRs485BinMsgView { get; set; } = new List<Rs485BinMsgView>();
+
+        /// <summary>
+        /// One CAN bin row per message of the package.
+        /// </summary>
+        public List<BinMsgView> GetBinMsgView(GARRAVEX garravex)
+        {
+            return null == garravex ? new List<BinMsgView>() : garravex.messages.ConvertAll(p => new BinMsgView(p));
+        }
+
+        /// <summary>
+        /// One RS485 bin row per message of the package.
+        /// </summary>
+        public List<Rs485BinMsgView> GetRs485BinMsgView(GARRAVEX garravex)
+        {
+            return null == garravex ? new List<Rs485BinMsgView>() : garravex.messages.ConvertAll(p => new Rs485BinMsgView(p));
+        }
+
+        /// <summary>
+        /// Puts the CAN bin rows into the package as its messages (bOnlySelect: the ticked ones).
+        /// </summary>
+        public void BinMsgViewSetGarravex(GARRAVEX garravex, bool bOnlySelect)
+        {
+            garravex.messages.Clear();
+            foreach (BinMsgView view in ListBinMsgView)
+            {
+                if (!bOnlySelect || view.Select)
+                {
+                    garravex.messages.Add(view.ToMessage());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts the RS485 bin rows into the package as its messages (bOnlySelect: the ticked ones).
+        /// </summary>
+        public void Rs485BinMsgViewSetGarravex(GARRAVEX garravex, bool bOnlySelect)
+        {
+            garravex.messages.Clear();
+            foreach (Rs485BinMsgView view in ListRs485BinMsgView)
+            {
+                if (!bOnlySelect || view.Select)
+                {
+                    garravex.messages.Add(view.ToMessage());
+                }
+            }
+        }
+
+        /// <summary>
+        /// The text of a CAN bin row in a column (ID in hex, frame type and send kind as texts).
+        /// </summary>
+        public static object GetValue(ColType colType, BinMsgView view)
+        {
+            switch (colType)
+            {
+                case ColType.信息名称: return view.Name;
+                case ColType.信息ID: return view.ID.ToString("X");
+                case ColType.Data: return view.strData;
+                case ColType.信息帧类型: return view.FrameType == 1 ? Resource.Resource.ExtendFrame : Resource.Resource.StandardFrame;
+                case ColType.SendType: return view.SendType == 1 ? Resource.Resource.CycleSend : Resource.Resource.ManySend;
+                case ColType.FrameSend: return view.FrameSend;
+                case ColType.FrameInterval: return view.FrameInterval;
+                default: return null;
+            }
+        }
+
+        /// <summary>
+        /// The text of an RS485 bin row in a column.
+        /// </summary>
+        public static object GetValue(ColType colType, Rs485BinMsgView view)
+        {
+            switch (colType)
+            {
+                case ColType.信息名称: return view.Name;
+                case ColType.Data: return view.strReqData;
+                case ColType.SendType: return view.SendType == 1 ? Resource.Resource.CycleSend : Resource.Resource.ManySend;
+                case ColType.SendNum: return view.SendNum;
+                case ColType.FrameInterval: return view.Interval;
+                case ColType.ResHead: return view.strResHead;
+                case ColType.ResTail: return view.strResTail;
+                case ColType.ResLen: return view.strResLen;
+                default: return null;
+            }
+        }
+
+        /// <summary>
+        /// The text of a data-increment row in a column (on as the yes/no text).
+        /// </summary>
+        public static object GetValue(ColType colType, DataAddView view)
+        {
+            switch (colType)
+            {
+                case ColType.AddEnable: return view.Enable ? Resource.Resource.yes : Resource.Resource.no;
+                case ColType.AddOrder: return view.Order;
+                case ColType.AddStart: return view.StartByte;
+                case ColType.AddLen: return view.Len;
+                case ColType.AddStep: return view.StepLen;
+                case ColType.AddMax: return view.Max;
+                default: return null;
             }
         }
     }

@@ -7,7 +7,7 @@ namespace Common
     /// One BMS signal limit of a step (StepLimitItem.BmsLimit): which kind of limit the signal sets,
     /// the signal (its GARRAVEX global ID, name, unit and message unit), and how it compares.
     /// </summary>
-    public class SignalLimit
+    public partial class SignalLimit
     {
         public FollowStep.FollowType LimitType { get; set; }
 
