@@ -23,7 +23,7 @@ namespace Common
         public uint AuxID { get; set; }
         public uint DataPos { get; set; }
         public List<string> ListCustomVar { get; set; } = new List<string>();
-            /// <summary>
+        /// <summary>
         /// How a bit field's value is shown (nFormat). A string field holds text, not a number.
         /// </summary>
         public enum FormatType

@@ -89,7 +89,8 @@ namespace Common
             }
             return false;
         }
-            /// <summary>
+
+        /// <summary>
         /// The name of a calculation type (1 maximum, 2 minimum, 3 average, 4 sum, 5 maximum minus
         /// minimum of the group's signals); 0 and others have none.
         /// </summary>
@@ -160,6 +161,5 @@ namespace Common
                     break;
             }
         }
-
     }
 }

@@ -31,7 +31,7 @@ namespace Common
         public string Transmitter { get; set; } = GARRAVEX.DefVector;
         /// <summary>Which signals of the source message were chosen: bit i for signal i.</summary>
         public ulong DataSigIndex { get; set; }
-            /// <summary>
+        /// <summary>
         /// Bit 0 of nFrame: standard (0) or extended (1) frame.
         /// </summary>
         public string GetFrameTypeStr()
@@ -79,7 +79,8 @@ namespace Common
         {
             return base.GetHashCode();
         }
-            /// <summary>
+
+        /// <summary>
         /// Sets the frame type (bit 0) or format (bit 1) of nFrame from the text a grid shows.
         /// </summary>
         public void SetFrame(string strFrame)
@@ -101,7 +102,8 @@ namespace Common
                 nFrame = (byte)(nFrame | 0x02);
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// Hex text as the byte boxes show it: the hex digits in pairs, one space between pairs
         /// ("1A2b3" gives "1A 2B 3"); anything else is dropped.
         /// </summary>

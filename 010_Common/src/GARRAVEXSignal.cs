@@ -45,7 +45,8 @@ namespace Common
         {
             return strPrefix + "_" + strName;
         }
-            /// <summary>
+
+        /// <summary>
         /// The physical value as the grids show it.
         /// </summary>
         public string GetValue()

@@ -1,3 +1,4 @@
+extern alias garravexnet;
 using Common;
 using Common.Resource;
 using CommonCtrl;
@@ -179,7 +180,7 @@ namespace Steps
 
                 List<Common.GARRAVEX> listGarravex = new List<Common.GARRAVEX>();
                 SMBUS smbus = new SMBUS();
-                GARRAVEX.Net.GARRAVEXDecode.DecodeBinData(item, listGarravex, smbus);
+                garravexnet::GARRAVEX.Net.GARRAVEXDecode.DecodeBinData(item, listGarravex, smbus);
                 RefreshBinData(listGarravex, smbus);
             }
             catch (Exception err)
@@ -274,7 +275,7 @@ namespace Steps
                         {
                             List<Common.GARRAVEX> listGarravex = new List<Common.GARRAVEX>();
                             SMBUS smbus = new SMBUS();
-                            GARRAVEX.Net.GARRAVEXDecode.DecodeBinData(listBinDataLog[0].BinData, listGarravex, smbus);
+                            garravexnet::GARRAVEX.Net.GARRAVEXDecode.DecodeBinData(listBinDataLog[0].BinData, listGarravex, smbus);
                             RefreshBinData(listGarravex, smbus);
                         }
 
