@@ -228,16 +228,22 @@ namespace Common
         }
 
         /// <summary>
-        /// Puts a signal given from outside (the one a step already holds) in the place of the
-        /// signal the row names.
+        /// Takes what a step already set for the signal a row names (its value, step, cycle time,
+        /// direction and custom variable groups) from the step's copy of the signal.
         /// </summary>
         public void InitSigFromInfo(DBCview.Info info, GARRAVEXSignal sig)
         {
-            int nMsg, nSig;
-            if (GetIndex(info, out nMsg, out nSig))
+            GARRAVEXSignal target = GetSignal(info);
+            if (null == target || null == sig)
             {
-                messages[nMsg].vSignals[nSig] = sig;
+                return;
             }
+            target.dValue = sig.dValue;
+            target.nRawValue = sig.nRawValue;
+            target.StepLength = sig.StepLength;
+            target.CycleTime = sig.CycleTime;
+            target.ReadWrite = sig.ReadWrite;
+            target.ListCustomVar = new List<string>(sig.ListCustomVar);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Steps
     /// Form that loads, edits, saves and selects signals of a GARRAVEX file. The grid runs in virtual
     /// mode over GARRAVEXView.listGARRAVEXViewInfo, and every edit is also written into GARRAVEXView.garravexData.
     /// </summary>
-    public class CanGarravexEdit : Form
+    public partial class CanGarravexEdit : Form
     {
         public bool isGarravexChanged
         {

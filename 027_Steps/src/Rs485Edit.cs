@@ -290,6 +290,24 @@ namespace Steps
         }
 
         /// <summary>
+        /// The RS485 bus of a package with messages must be set (a number, not 0); the reason of a
+        /// refusal is given in strMsg. On success the bus goes into the package.
+        /// </summary>
+        public static bool CheckRs485BusIndex(GARRAVEX garravex, string strBusIndex, ref string strMsg)
+        {
+            uint nBus;
+            bool bNumber = uint.TryParse((strBusIndex ?? string.Empty).Trim(), out nBus);
+            if ((!bNumber || 0 == nBus) && garravex.messages.Count > 0)
+            {
+                strMsg = string.Format("{0}: {1}", Common.Resource.Resource.RS485BusNumber, Common.Resource.Resource.NoSetBusIndex);
+                LogFile.LogHit(strMsg);
+                return false;
+            }
+            garravex.CanID = nBus;
+            return true;
+        }
+
+        /// <summary>
         /// The grid a context-menu item (or its menu) was opened on, or null.
         /// </summary>
         public static DataGridView GetDataGridView(object sender)

@@ -81,5 +81,37 @@ namespace Steps.Tests
             Assert.Equal(3u, reg.WData.Interval);
             Assert.Equal(new List<byte> { 0x1A, 0x0B }, reg.WData.ListData);
         }
+
+        [Fact]
+        public void CanEditorGivesBackThePackageWithTheTickedSignalsOnly()
+        {
+            Common.GARRAVEX garravex = new Common.GARRAVEX();
+            garravex.CanID = 2;
+            GARRAVEXMessage msg = new GARRAVEXMessage { Name = "BMS_1", nMessage_Id = 0x100 };
+            msg.vSignals.Add(new GARRAVEXSignal { strName = "Volt", iStartBit = 0, iLength = 16, Order = 1, dFactor = 0.001, dMaxinum = 65 });
+            msg.vSignals.Add(new GARRAVEXSignal { strName = "Temp", iStartBit = 16, iLength = 8, Order = 1, dOffset = -40, dMininum = -40, dMaxinum = 215 });
+            msg.vSignals.Add(new GARRAVEXSignal { strName = "Soc", iStartBit = 24, iLength = 8, Order = 1, dFactor = 0.4, dMaxinum = 100 });
+            garravex.messages.Add(msg);
+            // The package is kept in a file; the step holds Volt and Soc of it.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bms_" + System.Guid.NewGuid().ToString("N") + ".garravex");
+            garravex.GARRAVEXFilePath = path;
+            Assert.True(XmlGARRAVEX.SaveFile(garravex, "test", 0));
+            Common.GARRAVEX selected = garravex.Clone();
+            selected.messages[0].vSignals.RemoveAt(1);
+            selected.messages[0].vSignals[1].dValue = 80;
+
+            using (CanGarravexEdit edit = new CanGarravexEdit(new SysConfigParam(), selected, CanGarravexEdit.ShowMode.SendMode, new Grouping()))
+            {
+                Assert.True(edit.btnOk_Click());
+                Common.GARRAVEX sent = edit.SendDBCinfo;
+                Assert.Equal(2u, sent.CanID);
+                Assert.Single(sent.messages);
+                Assert.Equal(new[] { "Volt", "Soc" }, sent.messages[0].vSignals.ConvertAll(p => p.strName));
+                // Signals 0 and 2 of the source message were chosen.
+                Assert.Equal(5ul, sent.messages[0].DataSigIndex);
+                Assert.Equal(80, sent.messages[0].vSignals[1].dValue);
+            }
+            System.IO.File.Delete(path);
+        }
     }
 }
