@@ -113,5 +113,31 @@ namespace Steps.Tests
             }
             System.IO.File.Delete(path);
         }
+
+        [Fact]
+        public void BusWindowGivesBackTheRs485PackageWithItsBusNumber()
+        {
+            Common.GARRAVEX rs485 = new Common.GARRAVEX();
+            rs485.sendType = Common.GARRAVEX.Type.rs485;
+            rs485.CanID = 3;
+            GARRAVEXMessage msg = new GARRAVEXMessage { Name = "Query", ResLen = 7 };
+            msg.ListBinData.AddRange(new byte[] { 0x01, 0x03, 0x00, 0x10 });
+            rs485.messages.Add(msg);
+
+            using (NetCommItem item = new NetCommItem(new SysConfigParam()))
+            {
+                item.DicCount = new Dictionary<NetCommItem.Type, int> { { NetCommItem.Type.RS485, 1 } };
+                item.ListRs485 = new List<Common.GARRAVEX> { rs485 };
+                item.ShowType = CanGarravexEdit.ShowMode.EditMode;
+                item.Show();
+                Assert.True(item.btnOk_Click());
+                Common.GARRAVEX back = item.ListRs485[0];
+                // The RS485 editor of the tab worked on a copy and gave it back.
+                Assert.NotSame(rs485, back);
+                Assert.Equal(3u, back.CanID);
+                Assert.Equal(Common.GARRAVEX.Type.rs485, back.sendType);
+                Assert.Equal(new List<byte> { 0x01, 0x03, 0x00, 0x10 }, back.messages[0].ListBinData);
+            }
+        }
     }
 }
