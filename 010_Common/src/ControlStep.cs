@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// A control step: what it controls (pressure, temperature, vacuum ...) and where it jumps.
     /// </summary>
-    public class ControlStep
+    public partial class ControlStep
     {
         public SMBUS BinSmbus { get; set; } = new SMBUS();
 
