@@ -205,3 +205,15 @@ namespace Common
         }
     }
 }
+
+namespace Common
+{
+    public partial class BackupParam
+    {
+        /// <summary>
+        /// The custom report's settings, used when the task exports a custom report (filled in by
+        /// the backup settings window when missing).
+        /// </summary>
+        public CustomReportParam CustomReport { get; set; }
+    }
+}

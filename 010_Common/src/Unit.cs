@@ -847,5 +847,14 @@ namespace Common
                 return 0;
             return Math.Max(0, (int)Math.Ceiling(Math.Log10(baseScale / scale) - 1e-9));
         }
+
+        /// <summary>
+        /// A current range given as a whole number in the device's form, in whole A: a negative
+        /// (mA) range is divided by 1000, the fraction dropped.
+        /// </summary>
+        public static int GetCurrRange(int range)
+        {
+            return range < 0 ? -range / 1000 : range;
+        }
     }
 }

@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using Common;
 using Common.Resource;
 using Steps.TelletiaProtect;
+using TelletiaPrtCCChg = Common.TelletiaPrtCCChg;
+using TelletiaPrtCVChg = Common.TelletiaPrtCVChg;
+using TelletiaPrtCCDChg = Common.TelletiaPrtCCDChg;
+using TelletiaPrtLead = Common.TelletiaPrtLead;
 
 namespace Steps
 {
@@ -203,7 +207,7 @@ namespace Steps
                 int platCount = 0;
                 int rangeCount = 0;
 
-                foreach (Common.StepPrtParam item in _listStepPrt)
+                foreach (StepPrtParam item in _listStepPrt)
                 {
                     // Types hidden by the system configuration are left out of the summary, even
                     // though they may still be present in the list.

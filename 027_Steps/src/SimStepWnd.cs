@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Common;
+using Resource = Common.Resource;
 using DevComponents.DotNetBar;
 using System.Windows.Forms.DataVisualization.Charting;
 

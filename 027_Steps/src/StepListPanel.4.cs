@@ -235,7 +235,7 @@ namespace Steps
             wnd.BinSmbus = binSmbus;
             // The dialog gets the configured number of CAN and RS485 GARRAVEX entries, keyed by bus
             // type.
-            wnd.DicCount = new Dictionary<NetCommItem.Type, int> { { NetCommItem.Type.CAN, _sysConfig.sysSet.CanGarravexCount }, { NetCommItem.Type.RS485, _sysConfig.sysSet.Rs485Count } };
+            wnd.DicCount = new Dictionary<NetCommItem.Type, int> { { NetCommItem.Type.CAN, (int)_sysConfig.sysSet.CanGarravexCount }, { NetCommItem.Type.RS485, (int)_sysConfig.sysSet.Rs485Count } };
             if (wnd.ShowDialog() == DialogResult.OK)
             {
                 // A new BMS control step is built from the dialog result, so the jump mode, GARRAVEX

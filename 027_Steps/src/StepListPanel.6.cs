@@ -456,7 +456,7 @@ namespace Steps
                     }
                     foreach (DBCcndStep step in item.Limit.ListGARRAVEX)
                     {
-                        step.JumpLine = (int)GetHideCtrlStepID(step.JumpLine, func);
+                        step.JumpLine = GetHideCtrlStepID(step.JumpLine, func);
                     }
                     foreach (SmbusCnd step in item.Limit.ListSmbusCnd)
                     {
