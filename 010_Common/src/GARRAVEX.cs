@@ -247,20 +247,14 @@ namespace Common
         }
 
         /// <summary>
-        /// The row's selection changed: a signal that is no longer selected loses its custom
-        /// variable groups (they are shown again when it is selected).
+        /// The row's selection changed: the signal it names is marked chosen or not.
         /// </summary>
         public void SelectFromInfo(DBCview.Info info)
         {
             GARRAVEXSignal sig = GetSignal(info);
-            if (null == sig)
+            if (null != sig)
             {
-                return;
-            }
-            if (!info.Select)
-            {
-                sig.ListCustomVar.Clear();
-                info.strGroup = string.Empty;
+                sig.Selected = info.Select;
             }
         }
 

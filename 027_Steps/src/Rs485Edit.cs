@@ -260,30 +260,22 @@ namespace Steps
         }
 
         /// <summary>
-        /// Takes the bus ID and gives the package in Garravex485. False (nothing given) when the ID
-        /// is not a number or a message has no bytes to send and expects no reply.
+        /// Takes the bus number and gives the package in Garravex485. False (nothing given) when a
+        /// package with messages has no bus number (see CheckRs485BusIndex).
         /// </summary>
         public bool btnOk_Click()
         {
-            uint nID;
-            if (!uint.TryParse(this.txtBusID.Text.Trim(), out nID))
+            uint nOld = _garravex.CanID;
+            string strMsg = string.Empty;
+            if (!CheckRs485BusIndex(_garravex, this.txtBusID.Text, ref strMsg))
             {
-                MessageBox.Show(string.Format("ID: {0}", this.txtBusID.Text), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(strMsg, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            foreach (GARRAVEXMessage msg in _garravex.messages)
-            {
-                if (msg.ListBinData.Count == 0 && msg.ResLen == 0 && msg.vSignals.Count == 0)
-                {
-                    MessageBox.Show(msg.Name, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return false;
-                }
-            }
-            if (_garravex.CanID != nID)
+            if (_garravex.CanID != nOld)
             {
                 IsChanged = true;
             }
-            _garravex.CanID = nID;
             _garravex.GARRAVEXFilePath = _filePath;
             Garravex485 = _garravex;
             return true;
