@@ -90,19 +90,6 @@ namespace Common
         }
 
         /// <summary>
-        /// The bits the signal covers, least significant first.
-        /// </summary>
-        public List<int> GetBitPositions()
-        {
-            List<int> list = GetBitIndex().ConvertAll(p => (int)p);
-            if (Order != 1)
-            {
-                list.Reverse();
-            }
-            return list;
-        }
-
-        /// <summary>
         /// The custom variable groups (of all groups) this signal belongs to.
         /// </summary>
         public Grouping GetGrouping(Grouping groups)
@@ -116,62 +103,6 @@ namespace Common
                 }
             }
             return grouping;
-        }
-
-        /// <summary>
-        /// Writes the raw value of the physical value dValue into the frame's bytes.
-        /// </summary>
-        public void Encode(byte[] data)
-        {
-            ulong nRaw = GARRAVEX.GetRawValue(dValue, dFactor, dOffset, (int)iLength);
-            nRawValue = nRaw;
-            List<int> listBit = GetBitPositions();
-            for (int i = 0; i < listBit.Count; i++)
-            {
-                int nPos = listBit[i];
-                if (nPos / 8 >= data.Length)
-                {
-                    continue;
-                }
-                if (((nRaw >> i) & 1) == 1)
-                {
-                    data[nPos / 8] |= (byte)(1 << (nPos % 8));
-                }
-                else
-                {
-                    data[nPos / 8] &= (byte)~(1 << (nPos % 8));
-                }
-            }
-        }
-
-        /// <summary>
-        /// Reads the signal's raw value from the frame's bytes and sets nRawValue and the
-        /// physical value dValue (raw * factor + offset; a signed raw value in two's complement).
-        /// </summary>
-        public double Decode(byte[] data)
-        {
-            List<int> listBit = GetBitPositions();
-            ulong nRaw = 0;
-            for (int i = 0; i < listBit.Count; i++)
-            {
-                int nPos = listBit[i];
-                if (nPos / 8 < data.Length && ((data[nPos / 8] >> (nPos % 8)) & 1) == 1)
-                {
-                    nRaw |= 1UL << i;
-                }
-            }
-            nRawValue = nRaw;
-            double dRaw = nRaw;
-            if (IsSigned && iLength > 0 && iLength < 64 && ((nRaw >> ((int)iLength - 1)) & 1) == 1)
-            {
-                dRaw = (long)nRaw - (long)(1UL << (int)iLength);
-            }
-            else if (IsSigned && iLength == 64)
-            {
-                dRaw = (long)nRaw;
-            }
-            dValue = dRaw * dFactor + dOffset;
-            return dValue;
         }
     }
 }

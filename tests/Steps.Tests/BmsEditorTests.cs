@@ -7,14 +7,15 @@ using Xunit;
 namespace Steps.Tests
 {
     /// <summary>
-    /// The BMS message editors' models: a CAN signal's value typed into the CAN editor's grid goes
-    /// into a frame by the signal's DBC layout and comes back; an SMBus write register edited in
-    /// the write panel goes back into the bus.
+    /// The BMS message editors and their models: a CAN signal's value typed into the CAN editor's
+    /// grid goes into the signal with its raw value, within the signal's range; an SMBus write
+    /// register edited in the write panel goes back into the bus; the CAN and RS485 editors give
+    /// their packages back.
     /// </summary>
     public class BmsEditorTests
     {
         [Fact]
-        public void SignalValueTypedInTheCanGridIsEncodedIntoTheFrameAndDecodedBack()
+        public void SignalValueTypedInTheCanGridGoesIntoTheSignalAsRawValueWithinItsRange()
         {
             Common.GARRAVEX garravex = new Common.GARRAVEX();
             GARRAVEXMessage msg = new GARRAVEXMessage { Name = "BMS_1", nMessage_Id = 0x18FF50E5 };
@@ -42,19 +43,12 @@ namespace Steps.Tests
             Assert.False(garravex.ValueFromInfo(soc));
             Assert.Equal("80", soc.strValue);
 
-            byte[] frame = new byte[8];
-            foreach (GARRAVEXSignal sig in msg.vSignals)
-            {
-                sig.Encode(frame);
-            }
-            Assert.Equal(new byte[] { 0xFE, 0x70, 0xC8, 0, 0, 0, 0, 0 }, frame);
-
-            GARRAVEXSignal back = msg.vSignals[0].Clone();
-            GARRAVEXSignal backSoc = msg.vSignals[1].Clone();
-            back.dValue = 0;
-            backSoc.dValue = 0;
-            Assert.Equal(-12.5, back.Decode(frame));
-            Assert.Equal(80, backSoc.Decode(frame), 6);
+            // The layout grid draws the Motorola signal from its most significant bit down through
+            // byte 0 and on into the top of byte 1; the Intel one from bit 16 up.
+            Assert.Equal(new uint[] { 7, 6, 5, 4, 3, 2, 1, 0, 15, 14, 13, 12 }, msg.vSignals[0].GetBitIndex());
+            Assert.Equal(new uint[] { 16, 17, 18, 19, 20, 21, 22, 23 }, msg.vSignals[1].GetBitIndex());
+            Assert.Equal(-12.5, msg.vSignals[0].dValue);
+            Assert.Equal(200ul, msg.vSignals[1].nRawValue);
         }
 
         [Fact]
