@@ -123,26 +123,6 @@ namespace Common
         }
 
         /// <summary>
-        /// The value a custom variable's signals give it by its calculation type.
-        /// </summary>
-        public double Calculate(List<double> listValue)
-        {
-            if (listValue == null || listValue.Count == 0)
-            {
-                return 0;
-            }
-            switch (CusType)
-            {
-                case 1: return listValue.Max();
-                case 2: return listValue.Min();
-                case 3: return listValue.Average();
-                case 4: return listValue.Sum();
-                case 5: return listValue.Max() - listValue.Min();
-                default: return 0;
-            }
-        }
-
-        /// <summary>
         /// Takes a cell of the custom variable grid (name, calculation type name, unit).
         /// </summary>
         public void SetParamValue(Grouping.ColType colType, object value)

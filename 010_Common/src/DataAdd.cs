@@ -14,9 +14,5 @@ namespace Common
         public byte Order { get; set; }
         public long StepLen { get; set; } = 1;
         public long Max { get; set; }
-            public DataAdd Clone()
-        {
-            return (DataAdd)MemberwiseClone();
-        }
     }
 }
