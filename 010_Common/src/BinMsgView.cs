@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Common
@@ -38,7 +37,7 @@ namespace Common
         {
             Name = msg.Name;
             ID = msg.nMessage_Id;
-            strData = GARRAVEXMessage.GetHexEmptyHexStr(BitConverter.ToString(msg.ListBinData.ToArray()));
+            strData = StrChg.BufToStr16(msg.ListBinData);
             FrameType = (byte)(msg.nFrame & 0x01);
             SendType = (int)msg.SendType;
             FrameSend = msg.SendNum.ToString();

@@ -128,18 +128,12 @@ namespace Common
         }
 
         /// <summary>
-        /// The bytes of hex text (pairs of digits; a last single digit is one byte).
+        /// The bytes of hex text (pairs of digits; anything else is dropped, and so is a last single
+        /// digit).
         /// </summary>
         public static List<byte> GetListData(string strText)
         {
-            List<byte> list = new List<byte>();
-            string strHex = GetHexEmptyHexStr(strText).Replace(" ", string.Empty);
-            for (int i = 0; i < strHex.Length; i += 2)
-            {
-                int nLen = Math.Min(2, strHex.Length - i);
-                list.Add(Convert.ToByte(strHex.Substring(i, nLen), 16));
-            }
-            return list;
+            return StrChg.Str16ToBuf(GetHexEmptyHexStr(strText));
         }
     }
 }

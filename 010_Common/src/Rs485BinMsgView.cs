@@ -36,7 +36,7 @@ namespace Common
 
         private static string ToHex(List<byte> list)
         {
-            return GARRAVEXMessage.GetHexEmptyHexStr(BitConverter.ToString(list.ToArray()));
+            return StrChg.BufToStr16(list);
         }
 
         public Rs485BinMsgView(GARRAVEXMessage msg)
