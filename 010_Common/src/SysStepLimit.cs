@@ -512,7 +512,7 @@ namespace Common
             充电或搁置_步长类型 = 490,
             恒流_步长类型 = 491,
             恒流恒压_步长类型 = 492,
-            步骤名称 = 493,
+            步骤名称 = STEP_TYPE,
             limitTime = TIME,
             LimitTimeGoTo = COUNTER,
             LimitExpression1 = AUX_EXPRESSION,

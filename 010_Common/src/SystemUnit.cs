@@ -180,6 +180,12 @@ namespace Common
 
         public string ToBaseValueStr(string value, Unit.type t)
         {
+            // A value with no unit (counts, conditions, remarks: SysStepLimit.UnitType gives
+            // UNIT_MAX) is kept as written.
+            if (t == Unit.type.UNIT_MAX)
+            {
+                return value;
+            }
             return FormatNumber(ToBaseValue(value, t));
         }
 

@@ -120,6 +120,9 @@ namespace Steps
                 stepListPanelNormal.StartDev = _startDev;
                 stepListPanelNormal.SubStepLevel = SubStepLevel;
                 stepListPanelNormal.EnableEdit = _enableEdit;
+                stepListPanelNormal.SysConfig(_sysConfig);
+                stepListPanelNormal.ParentWnd(this);
+                stepListPanelNormal.InitListHead();
 
                 InitStepManager();
 
@@ -771,7 +774,8 @@ namespace Steps
                 stepListPanelNormal.MultCap = txtMultCap.Text;
                 stepListPanelNormal.BatteryMass = txtBatteryMass.Text;
                 stepListPanelNormal.RateMode = checkBoxRateMode.Checked;
-                stepListPanelNormal.SetStepLimit(step.ListStep ?? new List<StepItem>(), true, false);
+                stepListPanelNormal.StepList = step.ListStep ?? new List<StepItem>();
+                stepListPanelNormal.SetStepLimit(stepListPanelNormal.StepList, true, false);
                 _isStepChanged = false;
                 stepListPanelNormal.IsStepChanged = false;
             }
