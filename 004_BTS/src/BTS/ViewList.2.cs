@@ -10,7 +10,6 @@ using Common;
 using Common.Ndc;
 using Network;
 using Regedit;
-using Step;
 
 namespace BTS
 {

@@ -2,13 +2,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO.Ports;
 using Network;
-using Reg;
 using System.Linq;
 using System.Collections.Generic;
 using Common;
-using App;
-using Log;
-using BTSDB;
 
 namespace BTS
 {

@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using BTSDALib;
 using System.Linq;
 using System.Drawing.Drawing2D;
-using BTS.Staff;
-using Bramedor.BTS.Service.BLL.Enums;
 
 namespace BTS
 {
