@@ -8,7 +8,7 @@ using BTSPLUS;
 
 namespace BtsServer
 {
-    public class SimChannel
+    public partial class SimChannel
     {
         public uint ChlID;
         public uint RealChlID;
@@ -280,6 +280,7 @@ namespace BtsServer
             StepIndex = index;
             StepTime = 0;
             _stepCap = 0;
+            OnEnterStep();
         }
 
         private void Finish()

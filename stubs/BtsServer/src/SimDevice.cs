@@ -132,6 +132,7 @@ namespace BtsServer
                 main.ChgEnergy = c.ChgEnergy;
                 main.DchgEEnergy = c.DchgEnergy;
                 main.TestID = c.TestID;
+                c.FillReserve(main);
 
                 TProtoOneRt.Builder one = TProtoOneRt.CreateBuilder();
                 one.ChNo = c.ChlID;

@@ -12,7 +12,7 @@ using Network;
 
 namespace BtsServer
 {
-    public class SvrSession
+    public partial class SvrSession
     {
         private readonly BtsServer _server;
         private readonly TcpClient _tcp;
@@ -452,8 +452,8 @@ namespace BtsServer
                     return null;
                 default:
                     // Remarks, files, global protection, heartbeat, selection and the other settings
-                    // are taken as they come.
-                    return null;
+                    // are taken as they come (the channel menu's commands: SvrSession.RightMenu.cs).
+                    return OnPlusMenuMessage(req, cmd, payload, ref result);
             }
         }
 

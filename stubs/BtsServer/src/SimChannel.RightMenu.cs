@@ -1,0 +1,119 @@
+// Stands in for the BtsServer service (and the cabinet behind it): what the client's channel menu
+// sets on a test channel besides start, stop, continue and jump: the reserved pause (the channel
+// pauses when its test reaches the step, or the cycle, reserved) and the move of a test to another
+// channel (the test goes on there from where it stood).
+using BTSPLUS;
+
+namespace BtsServer
+{
+    public partial class SimChannel
+    {
+        /// <summary>
+        /// The reserved pause: the step number and cycle it waits for (0: any cycle), the time-out
+        /// and whether it was set as a preset time. Step 0 and cycle 0 both: none set.
+        /// </summary>
+        public uint ReserveStep;
+        public uint ReserveCycle;
+        public uint ReserveTimeOut;
+        public bool ReservePresetTime;
+
+        public bool HasReserve
+        {
+            get { return ReserveStep != 0 || ReserveCycle != 0; }
+        }
+
+        public void SetReserve(uint stepNo, uint cycleNo, uint timeOut, bool presetTime)
+        {
+            ReserveStep = stepNo;
+            ReserveCycle = cycleNo;
+            ReserveTimeOut = timeOut;
+            ReservePresetTime = presetTime;
+        }
+
+        public void ClearReserve()
+        {
+            SetReserve(0, 0, 0, false);
+        }
+
+        /// <summary>
+        /// A step begins: the reserved pause falls due when the test enters the reserved step (in
+        /// the reserved cycle, if one is named), or enters the reserved cycle when no step is named.
+        /// It is used up then.
+        /// </summary>
+        private void OnEnterStep()
+        {
+            SimStep step = CurrentStep;
+            if (!HasReserve || step == null || Status != TChStatus.esTesting)
+            {
+                return;
+            }
+            // 0xFFFE (step) and 0xFFFFFFFE (cycle) stand for "any", as 0 does.
+            bool stepDue = ReserveStep == 0 || ReserveStep == 0xFFFE || step.StepID == ReserveStep;
+            bool cycleDue = ReserveCycle == 0 || ReserveCycle == 0xFFFFFFFE || CycleNo >= ReserveCycle;
+            if (stepDue && cycleDue)
+            {
+                Status = TChStatus.esPauseReserve;
+                Current = 0;
+                ClearReserve();
+            }
+        }
+
+        /// <summary>
+        /// The reserve as the real-time data reports it: type 255 when none is set.
+        /// </summary>
+        public void FillReserve(TProtoMainRt.Builder main)
+        {
+            if (!HasReserve)
+            {
+                main.ReserveType = 255;
+                return;
+            }
+            main.ReserveType = ReservePresetTime ? 2u : 1u;
+            main.ReserveStepNo = ReserveStep;
+            main.ReserveCycle = ReserveCycle;
+            main.ReserveTimeOut = ReserveTimeOut;
+        }
+
+        /// <summary>
+        /// The test of a stopped or paused channel moves here: its steps, the step and cycle it
+        /// stood at, its times, counts and the cell itself. It waits here, stopped, for a continue;
+        /// the channel it came from is left idle.
+        /// </summary>
+        public bool TakeOver(SimChannel from)
+        {
+            if (from == this || from.Status == TChStatus.esTesting || from.TestID == 0
+                || Status == TChStatus.esTesting)
+            {
+                return false;
+            }
+            Steps = from.Steps;
+            TestID = from.TestID;
+            StepIndex = from.StepIndex;
+            CycleNo = from.CycleNo;
+            _loopsDone = from._loopsDone;
+            StepTime = from.StepTime;
+            TotalTime = from.TotalTime;
+            ChgCap = from.ChgCap;
+            DchgCap = from.DchgCap;
+            ChgEnergy = from.ChgEnergy;
+            DchgEnergy = from.DchgEnergy;
+            _stepCap = from._stepCap;
+            _charge = from._charge;
+            _capNom = from._capNom;
+            _vEmpty = from._vEmpty;
+            _vFull = from._vFull;
+            _iMax = from._iMax;
+            Voltage = from.Voltage;
+            Current = 0;
+            Status = TChStatus.esStop;
+
+            from.Steps = new System.Collections.Generic.List<SimStep>();
+            from._loopsDone = new System.Collections.Generic.Dictionary<int, uint>();
+            from.TestID = 0;
+            from.Current = 0;
+            from.Status = TChStatus.esIdle;
+            from.ClearReserve();
+            return true;
+        }
+    }
+}

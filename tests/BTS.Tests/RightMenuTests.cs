@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using System.Linq;
+using Common;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The channel menu's test control as its handlers send it (ChlViewRightMenu.5/.8: continue,
+    /// jump, move, reserve pause), through Network.Client to the BtsServer stand-in, each seen in the
+    /// channel's real-time data.
+    /// </summary>
+    public class RightMenuTests
+    {
+        private static List<Channel> Channels(StandIn s)
+        {
+            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+            return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
+        }
+
+        private static StepItem Item(int id, StepType.type type, string curr)
+        {
+            StepItem item = new StepItem();
+            item.StepID = id;
+            item.StepTypee = type;
+            item.Limit.limitCurr = curr;
+            item.Limit.cutoffVolt = type == StepType.type.CCChg ? "4200" : "2800";
+            item.Limit.limitTime = "3600";
+            return item;
+        }
+
+        /// <summary>A three-step test (charge, discharge, charge) started on the channel.</summary>
+        private static void StartTest(StandIn s, Channel chl)
+        {
+            Step step = new Step();
+            step.ListStep.Add(Item(1, StepType.type.CCChg, "1000"));
+            step.ListStep.Add(Item(2, StepType.type.CC_DChg, "1000"));
+            step.ListStep.Add(Item(3, StepType.type.CCChg, "500"));
+            BarcodeDefine barcode = new BarcodeDefine();
+            barcode.DevType = (byte)chl.DevType;
+            barcode.DevID = chl.DevID;
+            barcode.UnitID = chl.UnitID;
+            barcode.ChlID = chl.ChlID;
+            s.Client.SendStartStep(chl.DevType, chl.DevID, step, new List<BarcodeDefine> { barcode });
+            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.successSendStart));
+            SeeStatus(s, chl, BTSPLUS.TChStatus.esTesting);
+        }
+
+        private static void SeeStatus(StandIn s, Channel chl, BTSPLUS.TChStatus status)
+        {
+            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.WorkType == (uint)status));
+        }
+
+        [Fact]
+        public void AStoppedTestContinuesWhereItStood()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = Channels(s)[0];
+                StartTest(s, chl);
+                uint testID = chl.TestID;
+                s.Client.SendStop(new List<Channel> { chl }, false);
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esStop);
+
+                s.Client.SendContinue(new List<Channel> { chl });
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esTesting);
+                Assert.Equal(testID, chl.TestID);
+            }
+        }
+
+        [Fact]
+        public void AJumpTakesTheTestToTheStepChosen()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = Channels(s)[0];
+                StartTest(s, chl);
+                Assert.Equal(1u, chl.StepID);
+
+                s.Client.SendJump(new List<Channel> { chl }, new List<int> { 3 });
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID == 3));
+                Assert.Equal((uint)BTSPLUS.TChStatus.esTesting, chl.WorkType);
+            }
+        }
+
+        [Fact]
+        public void AReservedPauseShowsOnTheChannelAndPausesItAtTheReservedStep()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = Channels(s)[0];
+                StartTest(s, chl);
+                ReservePause reserve = new ReservePause();
+                reserve.ListReserveStepOrCycle.Add(new ReservePause.ReservePauseStepOrCycle { StepID = 2, CycleID = 0 });
+                s.Client.SendReservePause(new List<Channel> { chl }, reserve, ReservePause.Action.Rang);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.ReservePauseStep == 2));
+                Assert.Equal((uint)BTSPLUS.TChStatus.esTesting, chl.WorkType);
+
+                // The test reaches step 2: it pauses there, and the reserve is used up.
+                s.Client.SendJump(new List<Channel> { chl }, new List<int> { 2 });
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esPauseReserve);
+                Assert.Equal(2u, chl.StepID);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.ReservePauseType == 0));
+            }
+        }
+
+        [Fact]
+        public void AStoppedTestMovesToTheOtherChannelAndContinuesThere()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = Channels(s);
+                Channel from = chls[0];
+                Channel to = chls[1];
+                StartTest(s, from);
+                uint testID = from.TestID;
+                // A test moves from a stopped channel (WorkType.AllowMoveFrom).
+                s.Client.SendStop(new List<Channel> { from }, false);
+                SeeStatus(s, from, BTSPLUS.TChStatus.esStop);
+
+                s.Client.SendMoveChl(from, to, false);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                    && to.TestID == testID && from.WorkType == (uint)BTSPLUS.TChStatus.esIdle));
+                s.Client.SendContinue(new List<Channel> { to });
+                SeeStatus(s, to, BTSPLUS.TChStatus.esTesting);
+                Assert.Equal(testID, to.TestID);
+            }
+        }
+    }
+}
