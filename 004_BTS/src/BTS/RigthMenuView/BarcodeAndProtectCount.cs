@@ -18,6 +18,7 @@ namespace BTS.RigthMenuView {
     using Common.Resource;
     using DevComponents.DotNetBar.Controls;
     using static Common.DevLogItem;
+    using static Common.Version;
 
     #endregion
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Common;
+using Resource = Common.Resource;
 
 namespace BTS.RigthMenuView
 {
