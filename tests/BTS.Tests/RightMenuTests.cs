@@ -59,13 +59,14 @@ namespace BTS.Tests
             {
                 Channel chl = Channels(s)[0];
                 StartTest(s, chl);
-                uint testID = chl.TestID;
+                s.Client.SendJump(new List<Channel> { chl }, new List<int> { 2 });
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID == 2));
                 s.Client.SendStop(new List<Channel> { chl }, false);
                 SeeStatus(s, chl, BTSPLUS.TChStatus.esStop);
 
                 s.Client.SendContinue(new List<Channel> { chl });
                 SeeStatus(s, chl, BTSPLUS.TChStatus.esTesting);
-                Assert.Equal(testID, chl.TestID);
+                Assert.Equal(2u, chl.StepID);
             }
         }
 
@@ -114,17 +115,47 @@ namespace BTS.Tests
                 Channel from = chls[0];
                 Channel to = chls[1];
                 StartTest(s, from);
-                uint testID = from.TestID;
+                s.Client.SendJump(new List<Channel> { from }, new List<int> { 3 });
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && from.StepID == 3));
                 // A test moves from a stopped channel (WorkType.AllowMoveFrom).
                 s.Client.SendStop(new List<Channel> { from }, false);
                 SeeStatus(s, from, BTSPLUS.TChStatus.esStop);
 
                 s.Client.SendMoveChl(from, to, false);
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
-                    && to.TestID == testID && from.WorkType == (uint)BTSPLUS.TChStatus.esIdle));
+                    && from.WorkType == (uint)BTSPLUS.TChStatus.esIdle && to.WorkType == (uint)BTSPLUS.TChStatus.esStop));
                 s.Client.SendContinue(new List<Channel> { to });
                 SeeStatus(s, to, BTSPLUS.TChStatus.esTesting);
-                Assert.Equal(testID, to.TestID);
+                Assert.Equal(3u, to.StepID);
+            }
+        }
+
+        [Fact]
+        public void AHistoryContinueTakesTheTestUpAtTheLastRecordsStep()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = Channels(s)[2];
+                Step step = new Step();
+                step.ListStep.Add(Item(1, StepType.type.CCChg, "1000"));
+                step.ListStep.Add(Item(2, StepType.type.CC_DChg, "1000"));
+                step.ListStep.Add(Item(3, StepType.type.CCChg, "500"));
+                // The data file's last record, as OnMenuHisContinue builds it: the test stood in
+                // step 2 of cycle 1, 120 s into it.
+                BTSPLUS.TProtoOneDf.Builder lastDf = BTSPLUS.TProtoOneDf.CreateBuilder();
+                BTSPLUS.TProtoRunInfo.Builder run = BTSPLUS.TProtoRunInfo.CreateBuilder();
+                run.CycleNo = 1;
+                run.StepNoList.Add(2);
+                run.StepRunTime = 120;
+                run.AllRunTime = 3720;
+                lastDf.RunInfo = run.Build();
+                lastDf.MainData = BTSPLUS.TProtoMainData.CreateBuilder().SetChgCap(1.0).Build();
+
+                s.Client.SendHisContinue(chl, 42, chl, 41, new byte[] { 1, 2, 3, 4 }, lastDf, step);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                    && chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting));
+                Assert.Equal(2u, chl.StepID);
+                Assert.True(chl.TotalTime >= 3720, chl.TotalTime.ToString());
             }
         }
     }

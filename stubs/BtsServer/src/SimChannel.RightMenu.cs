@@ -115,5 +115,34 @@ namespace BtsServer
             from.ClearReserve();
             return true;
         }
+
+        /// <summary>
+        /// A history continue: the test just started here goes on from the data file's last record:
+        /// its step and cycle, its run times and capacities.
+        /// </summary>
+        public void TakeUp(TProtoOneDf df)
+        {
+            if (df.HasRunInfo)
+            {
+                TProtoRunInfo run = df.RunInfo;
+                uint stepNo = run.StepNoCount > 0 ? run.StepNoList[0] : 0;
+                int i = Steps.FindIndex(st => st.StepID == stepNo);
+                if (i >= 0)
+                {
+                    StepIndex = i;
+                }
+                CycleNo = run.CycleNo > 0 ? run.CycleNo : 1;
+                StepTime = run.StepRunTime;
+                TotalTime = run.AllRunTime;
+            }
+            if (df.HasMainData)
+            {
+                TProtoMainData main = df.MainData;
+                ChgCap = main.ChgCap;
+                DchgCap = main.DchgCap;
+                ChgEnergy = main.ChgEnergy;
+                DchgEnergy = main.DchgEnergy;
+            }
+        }
     }
 }

@@ -152,5 +152,9 @@ namespace BtsServer
         public TPacketStartInfo StartInfo;
         public TPacketStepData StepData;
         public uint TestID;
+        /// <summary>
+        /// A history continue's channel, test and last record (SvrSession.RightMenu.cs).
+        /// </summary>
+        public TPacketESFileInfo HisContinue;
     }
 }

@@ -1,6 +1,7 @@
 // Stands in for the BtsServer service: the Plus commands of the client's channel menu besides
-// start, stop, continue and jump: the reserved pause (set, cancel, read back) and the move of a
-// test from one channel to another. Other commands are taken as they come.
+// start, stop, continue and jump: the reserved pause (set, cancel, read back), the move of a
+// test from one channel to another and the history continue (a test taken up again from its data
+// file's last record). Other commands are taken as they come.
 using BTSPLUS;
 using Network;
 
@@ -71,9 +72,67 @@ namespace BtsServer
                         _server.Log("test {0} moved from channel {1} to {2}", to.TestID, from.ChlID, to.ChlID);
                         return TRespMove.DefaultInstance;
                     }
+                case NetSvrCmd.TPlusCmdHisContinue:
+                    {
+                        // The history continue's first stage: the channel, the test and the data
+                        // file's last record (where the test stood); the steps follow under the
+                        // same GUID, then a continue of type 5.
+                        TPacketESFileInfo es = TPacketESFileInfo.ParseFrom(payload);
+                        SimChannel c = Dev.FindChannel(es.ChNo);
+                        if (c == null || c.Status == TChStatus.esTesting)
+                        {
+                            result = (uint)Packet.TError.Busy;
+                            return null;
+                        }
+                        StartSession s = SessionOf(es.StartGuid);
+                        s.HisContinue = es;
+                        _server.Log("history continue {0}: channel {1}, test {2}", Hex(es.StartGuid), es.ChNo, es.TestID);
+                        return TRespESFileInfo.DefaultInstance;
+                    }
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// The continues that end a move or a history continue. Type 3 ends a move whose test is
+        /// not to run on (type 1 runs it on, as a plain continue): the moved test stays stopped.
+        /// Type 5 ends a history continue: the channel takes up the test with the steps sent, at
+        /// the step, cycle and times of the last record. False: a plain continue.
+        /// </summary>
+        private bool OnSpecialResume(byte[] payload, ref uint result)
+        {
+            TPacketResume resume = TPacketResume.ParseFrom(payload);
+            if (resume.Type == 3)
+            {
+                return true;
+            }
+            StartSession s;
+            if (resume.Type != 5 || !resume.HasGuid || !Dev.Starts.TryGetValue(Hex(resume.Guid), out s) || s.HisContinue == null)
+            {
+                return false;
+            }
+            Dev.Starts.Remove(Hex(resume.Guid));
+            TPacketESFileInfo es = s.HisContinue;
+            SimChannel c = Dev.FindChannel(es.ChNo);
+            if (c == null || s.StepData == null || s.StepData.StepInfoCount == 0)
+            {
+                result = (uint)Packet.TError.Failed;
+                return true;
+            }
+            System.Collections.Generic.List<SimStep> steps = new System.Collections.Generic.List<SimStep>();
+            foreach (TStepInfo info in s.StepData.StepInfoList)
+            {
+                steps.Add(SimStep.FromProto(info));
+            }
+            double nominal = s.StepData.HasNominalCap ? s.StepData.NominalCap.Value : 0;
+            c.Start(steps, s.StepData.StartStepID, nominal, es.TestID);
+            if (es.HasDF)
+            {
+                c.TakeUp(es.DF);
+            }
+            _server.Log("channel {0} continues test {1} from step {2}", c.ChlID, c.TestID, c.CurrentStep != null ? c.CurrentStep.StepID : 0);
+            return true;
         }
     }
 }

@@ -426,6 +426,7 @@ namespace BtsServer
                     }
                     return null;
                 case NetSvrCmd.TPlusCmdContinue:
+                    if (OnSpecialResume(payload, ref result)) return null;
                     foreach (uint ch in TPacketResume.ParseFrom(payload).ChNoList)
                     {
                         SimChannel c = Dev.FindChannel(ch);
