@@ -209,5 +209,23 @@ namespace Common
         /// The custom variable groups of the channel's test, decoded with ListGarravex.
         /// </summary>
         public Grouping CusVarGroup { get; set; } = new Grouping();
+
+        /// <summary>
+        /// A reserved pause is set on the channel: bit 0 of the reserve type the real-time data
+        /// reports (the channel view draws its marker on it).
+        /// </summary>
+        public bool HaveReservePause
+        {
+            get { return (ReservePauseType & 1) != 0; }
+        }
+
+        /// <summary>
+        /// The reserved pause was set as a preset time (the menu's pause pre-time): bit 1 of the
+        /// reserve type.
+        /// </summary>
+        public bool HaveReservePausePreTime
+        {
+            get { return (ReservePauseType & 2) != 0; }
+        }
     }
 }

@@ -96,13 +96,15 @@ namespace BTS.Tests
                 reserve.ListReserveStepOrCycle.Add(new ReservePause.ReservePauseStepOrCycle { StepID = 2, CycleID = 0 });
                 s.Client.SendReservePause(new List<Channel> { chl }, reserve, ReservePause.Action.Rang);
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.ReservePauseStep == 2));
+                Assert.True(chl.HaveReservePause);
+                Assert.False(chl.HaveReservePausePreTime);
                 Assert.Equal((uint)BTSPLUS.TChStatus.esTesting, chl.WorkType);
 
                 // The test reaches step 2: it pauses there, and the reserve is used up.
                 s.Client.SendJump(new List<Channel> { chl }, new List<int> { 2 });
                 SeeStatus(s, chl, BTSPLUS.TChStatus.esPauseReserve);
                 Assert.Equal(2u, chl.StepID);
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.ReservePauseType == 0));
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !chl.HaveReservePause));
             }
         }
 

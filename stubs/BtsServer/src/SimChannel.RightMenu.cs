@@ -59,7 +59,8 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// The reserve as the real-time data reports it: type 255 when none is set.
+        /// The reserve as the real-time data reports it: type 255 when none is set, else bit 0 (a
+        /// reserve set) and bit 1 (set as a preset time).
         /// </summary>
         public void FillReserve(TProtoMainRt.Builder main)
         {
@@ -68,7 +69,7 @@ namespace BtsServer
                 main.ReserveType = 255;
                 return;
             }
-            main.ReserveType = ReservePresetTime ? 2u : 1u;
+            main.ReserveType = ReservePresetTime ? 3u : 1u;
             main.ReserveStepNo = ReserveStep;
             main.ReserveCycle = ReserveCycle;
             main.ReserveTimeOut = ReserveTimeOut;
