@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AutoLine;
-using BTS.DownDialog;
 using GARRAVEX.Net;
 using Keyence.AutoID.SDK;
 using MySql.Data.MySqlClient;
@@ -14,15 +13,10 @@ using Proto;
 using BTS.RigthMenuView;
 using BTS.MiniCell352;
 using BTS.RigthMenuView.StepEditAndView;
-using Config;
-using BTS.StatusStrip;
 using BTS.Download;
-using BTS.RigthMenuView.StepEditAndView.Biaofeng;
-using BTSPlugIn;
 using Common;
 using Common.Resource;
 using Steps;
-using Steps.CtrlSteps;
 using Regedit;
 
 namespace BTS

@@ -7,20 +7,14 @@ using System.Windows.Forms;
 using Google.ProtocolBuffers;
 
 using BTSPLUS;
-using BTS.Steps;
-using BTS.Global;
 using BTS.CurrentView;
 using BTS.RigthMenuView;
 
 using Common;
-using Common.IO;
-using Common.MCBMatrix;
 using Common.Resource;
 using GARRAVEX.Net;
-using Drawing2D;
 using Network;
 using Proto;
-using Temperature;
 
 namespace BTS {
     // 通道相关的右键菜单的动作

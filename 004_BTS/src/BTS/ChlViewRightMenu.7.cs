@@ -11,7 +11,6 @@ using System.Drawing;
 using BTS.CurrentView;
 using BTS.RigthMenuView;
 using System.IO;
-using BTS.ClientCommandExtand;
 using GARRAVEX.Net;
 using Proto;
 

@@ -13,7 +13,6 @@ using Network;
 using AutoLine;
 using BTS.RigthMenuView;
 using BTSCS;
-using DataSimulated;
 namespace BTS
 {
     /// <summary>
