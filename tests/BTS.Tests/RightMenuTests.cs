@@ -160,5 +160,30 @@ namespace BTS.Tests
                 Assert.True(chl.TotalTime >= 3720, chl.TotalTime.ToString());
             }
         }
+
+        [Fact]
+        public void ChannelsSetToATemperatureBoxShowInTheDevicesMapUntilFreed()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = Channels(s).Take(2).ToList();
+                Device dev = s.Client.LookForDev((DevType.type)s.Options.DevType, s.Options.DevID);
+                // As OnMenuSetTempBox builds it: box 3, floor 2, one item per channel.
+                List<TempBoxMapItem> maps = chls.Select(c => new TempBoxMapItem
+                {
+                    UnitID = (int)c.UnitID,
+                    ChlID = c.ChlID,
+                    ThermostatID = 3,
+                    FloorID = 2
+                }).ToList();
+                s.Client.SendTempMap((byte)dev.DevType, dev.DevID, maps, TempBoxMap.Action.add);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.successSetTempMap));
+                Assert.Equal(chls.Select(c => c.ChlID), dev.TempMap.DicMap["3-2"].Select(m => m.ChlID));
+
+                s.Client.SendTempMap((byte)dev.DevType, dev.DevID, maps, TempBoxMap.Action.del);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.successSetTempMap));
+                Assert.False(dev.TempMap.DicMap.ContainsKey("3-2"));
+            }
+        }
     }
 }

@@ -8,7 +8,7 @@ using Google.ProtocolBuffers;
 
 namespace BtsServer
 {
-    public class SimDevice
+    public partial class SimDevice
     {
         public const int ChannelsPerUnit = 8;
 

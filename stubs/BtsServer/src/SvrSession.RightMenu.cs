@@ -1,7 +1,7 @@
 // Stands in for the BtsServer service: the Plus commands of the client's channel menu besides
 // start, stop, continue and jump: the reserved pause (set, cancel, read back), the move of a
-// test from one channel to another and the history continue (a test taken up again from its data
-// file's last record). Other commands are taken as they come.
+// test from one channel to another, the history continue (a test taken up again from its data
+// file's last record) and the temperature box map. Other commands are taken as they come.
 using BTSPLUS;
 using Network;
 
@@ -88,6 +88,18 @@ namespace BtsServer
                         s.HisContinue = es;
                         _server.Log("history continue {0}: channel {1}, test {2}", Hex(es.StartGuid), es.ChNo, es.TestID);
                         return TRespESFileInfo.DefaultInstance;
+                    }
+                case NetSvrCmd.TPlusCmdSendTempMap:
+                    {
+                        // The reply names the box, floor and channels: the client maps its
+                        // channels from it.
+                        TPacketThermostat temp = TPacketThermostat.ParseFrom(payload);
+                        if (!Dev.SetTempBox(temp.Operation, temp.Thermostat))
+                        {
+                            result = (uint)Packet.TError.Failed;
+                        }
+                        _server.Log("temperature box {0} floor {1}: operation {2}", temp.Thermostat.ThermostatID, temp.Thermostat.FloorID, temp.Operation);
+                        return TRespThermostat.CreateBuilder().SetOperation(temp.Operation).SetThermostat(temp.Thermostat).Build();
                     }
                 default:
                     return null;
