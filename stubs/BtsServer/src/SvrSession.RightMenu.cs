@@ -2,6 +2,7 @@
 // start, stop, continue and jump: the reserved pause (set, cancel, read back), the move of a
 // test from one channel to another, the history continue (a test taken up again from its data
 // file's last record) and the temperature box map. Other commands are taken as they come.
+using BTSCS;
 using BTSPLUS;
 using Network;
 
@@ -144,6 +145,36 @@ namespace BtsServer
                 c.TakeUp(es.DF);
             }
             _server.Log("channel {0} continues test {1} from step {2}", c.ChlID, c.TestID, c.CurrentStep != null ? c.CurrentStep.StepID : 0);
+            return true;
+        }
+
+        /// <summary>
+        /// The older (extended) requests of the channel menu: the BMS/CAN/RS485/SMBus frames a unit's
+        /// channels are to send (CmdSendGARRAVEX), and the stop of them (send types 8-11). They are
+        /// taken for the unit and answered. False: not one of them.
+        /// </summary>
+        private bool OnExtendedMenu(ushort cmdEx, byte[] data)
+        {
+            if (cmdEx != CmdSendGARRAVEX.CmdSend)
+            {
+                return false;
+            }
+            BTSCS.PacketProto req = new BTSCS.PacketProto(cmdEx, null);
+            if (req.Decode(data) < 0)
+            {
+                _server.Log("BMS frame packet refused");
+                return true;
+            }
+            ProtocSendGARRAVEX frames = ProtocSendGARRAVEX.ParseFrom(req.ProtoBuf);
+            ProtocSendGARRAVEXResp.Builder resp = ProtocSendGARRAVEXResp.CreateBuilder();
+            resp.DevType = frames.DevType;
+            resp.DevID = frames.DevID;
+            resp.UnitID = frames.UnitID;
+            bool ours = frames.DevType == Dev.DevType && frames.DevID == Dev.DevID;
+            resp.Result = ours ? 0 : (int)Packet.TError.DevOffline;
+            _server.Log("unit {0}: BMS send type {1}, {2} CAN, {3} RS485, {4} SMBus frames", frames.UnitID, frames.SnedType,
+                frames.GARRAVEXDataCount, frames.Rs485BinDataCount, frames.SmbusBinCount);
+            Send(new BTSCS.PacketProtoResp((ushort)(0x8000 | cmdEx), resp.Build()));
             return true;
         }
     }

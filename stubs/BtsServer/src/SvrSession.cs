@@ -241,6 +241,7 @@ namespace BtsServer
                         return;
                     }
             }
+            if (OnExtendedMenu(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
