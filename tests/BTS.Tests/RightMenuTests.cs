@@ -185,5 +185,24 @@ namespace BTS.Tests
                 Assert.False(dev.TempMap.DicMap.ContainsKey("3-2"));
             }
         }
+
+        [Fact]
+        public void ChannelsSetInParallelAreLinkedToTheMainChannelUntilFreed()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = Channels(s).Take(3).ToList();
+                Channel main = chls[0];
+                // As OnMenuParall sends it: the first channel is the main one.
+                s.Client.SendSetParalDB(chls);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && main.ParallChls.Count == 2));
+                Assert.Equal(new[] { chls[1], chls[2] }, main.ParallChls);
+                Assert.Same(main, chls[1].ParallMainChl);
+
+                s.Client.SendDelParalDB(main);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && main.ParallChls.Count == 0));
+                Assert.Null(chls[1].ParallMainChl);
+            }
+        }
     }
 }

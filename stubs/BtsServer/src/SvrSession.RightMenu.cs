@@ -1,7 +1,9 @@
 // Stands in for the BtsServer service: the Plus commands of the client's channel menu besides
 // start, stop, continue and jump: the reserved pause (set, cancel, read back), the move of a
 // test from one channel to another, the history continue (a test taken up again from its data
-// file's last record) and the temperature box map. Other commands are taken as they come.
+// file's last record), the temperature box map and the parallel channels. Other commands are taken
+// as they come.
+using System.Collections.Generic;
 using BTSCS;
 using BTSPLUS;
 using Network;
@@ -101,6 +103,21 @@ namespace BtsServer
                         }
                         _server.Log("temperature box {0} floor {1}: operation {2}", temp.Thermostat.ThermostatID, temp.Thermostat.FloorID, temp.Operation);
                         return TRespThermostat.CreateBuilder().SetOperation(temp.Operation).SetThermostat(temp.Thermostat).Build();
+                    }
+                case NetSvrCmd.TPlusCmdSetParalDbInfo:
+                    {
+                        // The reply names the main channel and its members: the client links its
+                        // channels from it.
+                        TPacketParallel paral = TPacketParallel.ParseFrom(payload);
+                        List<uint> group = Dev.SetParallel(paral.Operation, paral.Parallel.MainCh, paral.Parallel.ParallelChList);
+                        if (group == null)
+                        {
+                            result = (uint)Packet.TError.Failed;
+                            group = new List<uint>(paral.Parallel.ParallelChList);
+                        }
+                        _server.Log("parallel on main channel {0}: operation {1}, {2} members", paral.Parallel.MainCh, paral.Operation, group.Count);
+                        TParallelMap map = TParallelMap.CreateBuilder().SetMainCh(paral.Parallel.MainCh).AddRangeParallelCh(group).Build();
+                        return TRespParallel.CreateBuilder().SetOperation(paral.Operation).SetParallel(map).Build();
                     }
                 default:
                     return null;
