@@ -12,7 +12,7 @@ using Network;
 
 namespace BtsServer
 {
-    public class SvrSession
+    public partial class SvrSession
     {
         private readonly BtsServer _server;
         private readonly TcpClient _tcp;
@@ -241,6 +241,7 @@ namespace BtsServer
                         return;
                     }
             }
+            if (OnExtendedMenu(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
@@ -426,6 +427,7 @@ namespace BtsServer
                     }
                     return null;
                 case NetSvrCmd.TPlusCmdContinue:
+                    if (OnSpecialResume(payload, ref result)) return null;
                     foreach (uint ch in TPacketResume.ParseFrom(payload).ChNoList)
                     {
                         SimChannel c = Dev.FindChannel(ch);
@@ -452,8 +454,8 @@ namespace BtsServer
                     return null;
                 default:
                     // Remarks, files, global protection, heartbeat, selection and the other settings
-                    // are taken as they come.
-                    return null;
+                    // are taken as they come (the channel menu's commands: SvrSession.RightMenu.cs).
+                    return OnPlusMenuMessage(req, cmd, payload, ref result);
             }
         }
 
