@@ -222,7 +222,7 @@ namespace Network
             DecodeDfFailed = msg3,
             DfData = msg4,
             GetVersion = GetVersionInfo,
-            GetZwjSN = GetZwjSn,
+            GetZwjSN = GetZwjSnEx,
             GetXwjSN = GetXwjSn,
             RTData = RecRtData,
             TestIDStart = StartTestID,

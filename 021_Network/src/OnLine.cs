@@ -1000,5 +1000,13 @@ namespace Network
         #endregion
 
         public event NetMsg OnLineMsg;
+
+        /// <summary>
+        /// A queued event with a result and a message (DownloadClientNdc's replies).
+        /// </summary>
+        protected void SendMsgToParent(OnLine client, NetEvent.type t, byte btDevType, ushort sDevID, byte btUnitID, object obj1, object obj2)
+        {
+            SendMsgToParent(client, t, btDevType, sDevID, btUnitID, obj1, obj2, null);
+        }
     }
 }

@@ -31,6 +31,7 @@ namespace BtsServer
         {
             _options = options;
             Device = new SimDevice(options.DevType, options.DevID, options.Units);
+            Device.DataDir = options.DataDir;
         }
 
         public int Port

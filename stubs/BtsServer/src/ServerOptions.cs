@@ -1,5 +1,5 @@
 // Stands in for the BtsServer service: its settings (BtsServer.ini TCPPORT=8001 and the one
-// device it serves), taken from the command line.
+// device it serves, the folder of its data files), taken from the command line.
 using System;
 using System.Globalization;
 using System.Net;
@@ -28,6 +28,10 @@ namespace BtsServer
         /// Period of the real-time data push.
         /// </summary>
         public int RtPeriodMs = 1000;
+        /// <summary>
+        /// Folder of the tests' data files (.ndc), one a channel's test.
+        /// </summary>
+        public string DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BtsServer");
 
         public static ServerOptions Parse(string[] args)
         {
@@ -52,6 +56,7 @@ namespace BtsServer
                     case "--units": o.Units = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--speed": o.Speed = double.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--rt": o.RtPeriodMs = int.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--data": o.DataDir = value; break;
                     default: throw new ArgumentException("unknown option " + name);
                 }
             }

@@ -1,7 +1,7 @@
 // Stands in for the BtsServer service (and the cabinet behind it): one test channel. It runs the
 // steps the client started on it, step by step, and its time, voltage, current, capacity and
 // energy come from those steps and a plain cell model (open-circuit voltage rising with the charge
-// held, plus a resistive drop under current).
+// held, plus a resistive drop under current). Each run step's values are recorded in the test's data file.
 using System;
 using System.Collections.Generic;
 using BTSPLUS;
@@ -16,6 +16,10 @@ namespace BtsServer
 
         public TChStatus Status = TChStatus.esIdle;
         public uint TestID;
+        /// <summary>
+        /// The records of the test it runs (null: none started yet).
+        /// </summary>
+        public TestDataFile Data;
         public List<SimStep> Steps = new List<SimStep>();
         public int StepIndex;
         public uint CycleNo = 1;
@@ -84,6 +88,7 @@ namespace BtsServer
                 Status = TChStatus.esStop;
                 Current = 0;
                 Voltage = Ocv();
+                SaveData();
             }
         }
 
@@ -185,6 +190,10 @@ namespace BtsServer
             _stepCap += Math.Abs(q);
             Current = i;
             Voltage = v;
+            if (Data != null)
+            {
+                Data.Record(this);
+            }
 
             if (CutOff(step))
             {
@@ -287,6 +296,18 @@ namespace BtsServer
             Status = TChStatus.esStop;
             Current = 0;
             Voltage = Ocv();
+            SaveData();
+        }
+
+        /// <summary>
+        /// Writes the test's data file when the test stops or ends.
+        /// </summary>
+        private void SaveData()
+        {
+            if (Data != null)
+            {
+                Data.Save();
+            }
         }
 
         private double Ocv()

@@ -1,6 +1,6 @@
 // Stands in for the BtsServer service: the one cabinet (device) it serves, with its lower machines
 // (units) of 8 channels each, the channel map the client builds its channels from, and the start
-// sessions in progress.
+// sessions in progress, and the data of the tests run on it.
 using System;
 using System.Collections.Generic;
 using BTSPLUS;
@@ -15,6 +15,29 @@ namespace BtsServer
         public byte DevType;
         public ushort DevID;
         public ushort Version = 1;
+        public const string XwjSoftVersion = "1.0";
+
+        public string SoftVersion
+        {
+            get { return "BtsServer stand-in"; }
+        }
+
+        public string SN
+        {
+            get { return string.Format("SIM{0:D3}-{1:D3}", DevType, DevID); }
+        }
+
+        /// <summary>
+        /// The GUID of the middle machine (0) or of a lower machine (1 on), made from the device.
+        /// </summary>
+        public byte[] Guid(int board)
+        {
+            byte[] guid = new byte[16];
+            guid[0] = DevType;
+            BitConverter.GetBytes(DevID).CopyTo(guid, 1);
+            guid[3] = (byte)board;
+            return guid;
+        }
         public List<SimChannel> Channels = new List<SimChannel>();
         public int Units;
 
@@ -24,6 +47,16 @@ namespace BtsServer
         public Dictionary<string, StartSession> Starts = new Dictionary<string, StartSession>();
 
         private uint _nextTestID = 1;
+
+        /// <summary>
+        /// Folder of the tests' data files.
+        /// </summary>
+        public string DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BtsServer");
+
+        /// <summary>
+        /// The data of every test run, by channel and test.
+        /// </summary>
+        private readonly Dictionary<string, TestDataFile> _dataFiles = new Dictionary<string, TestDataFile>();
 
         public SimDevice(byte devType, ushort devID, int units)
         {
@@ -51,14 +84,46 @@ namespace BtsServer
         }
 
         /// <summary>
+        /// Starts test testID on a channel with its steps, recording its values in a new data file
+        /// (unit 0, as the channel map gives every channel).
+        /// </summary>
+        public void StartTest(SimChannel c, List<SimStep> steps, uint startStepID, double nominalCap, uint testID)
+        {
+            System.IO.Directory.CreateDirectory(DataDir);
+            string path = System.IO.Path.Combine(DataDir, string.Format("{0}-{1}-0-{2}-{3}.ndc", DevType, DevID, c.ChlID, testID));
+            c.Data = new TestDataFile(path, DevType, DevID, 0, (byte)c.ChlID, testID);
+            _dataFiles[DataKey(c.ChlID, testID)] = c.Data;
+            c.Start(steps, startStepID, nominalCap, testID);
+        }
+
+        /// <summary>
+        /// The data of a test run on this device (null: no such test).
+        /// </summary>
+        public TestDataFile FindData(byte devType, ushort devID, byte unitID, byte chlID, uint testID)
+        {
+            TestDataFile data;
+            if (devType != DevType || devID != DevID || unitID != 0
+                || !_dataFiles.TryGetValue(DataKey(chlID, testID), out data))
+            {
+                return null;
+            }
+            return data;
+        }
+
+        private static string DataKey(uint chlID, uint testID)
+        {
+            return chlID + "/" + testID;
+        }
+
+        /// <summary>
         /// The device information the client builds its channels from: one lower machine per unit,
         /// all 8 of its channels main channels (Q_MASTER), and the map of channel ID to real channel.
         /// </summary>
         public DevInfo83 BuildDevInfo83()
         {
             DevInfo83.Builder info = DevInfo83.CreateBuilder();
-            info.SoftVersion = ByteString.CopyFromUtf8("BtsServer stand-in");
-            info.SN = ByteString.CopyFromUtf8(string.Format("SIM{0:D3}-{1:D3}", DevType, DevID));
+            info.SoftVersion = ByteString.CopyFromUtf8(SoftVersion);
+            info.SN = ByteString.CopyFromUtf8(SN);
             for (int xwj = 1; xwj <= Units; xwj++)
             {
                 TProtoXwjInfo83.Builder x = TProtoXwjInfo83.CreateBuilder();
@@ -68,7 +133,7 @@ namespace BtsServer
                 x.VolRange = 5;
                 x.ChgRange = 10;
                 x.DChgRange = 10;
-                x.SoftVersion = ByteString.CopyFromUtf8("1.0");
+                x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
                 info.AddXwjInfo(x.Build());
             }
             foreach (SimChannel c in Channels)
@@ -92,8 +157,8 @@ namespace BtsServer
         public DevInfo BuildDevInfo()
         {
             DevInfo.Builder info = DevInfo.CreateBuilder();
-            info.SoftVersion = ByteString.CopyFromUtf8("BtsServer stand-in");
-            info.SN = ByteString.CopyFromUtf8(string.Format("SIM{0:D3}-{1:D3}", DevType, DevID));
+            info.SoftVersion = ByteString.CopyFromUtf8(SoftVersion);
+            info.SN = ByteString.CopyFromUtf8(SN);
             for (int xwj = 1; xwj <= Units; xwj++)
             {
                 TProtoXwjInfo.Builder x = TProtoXwjInfo.CreateBuilder();
@@ -103,7 +168,7 @@ namespace BtsServer
                 x.AddChgCurRange(10);
                 x.AddDchgCurRange(10);
                 x.VolRange = 5;
-                x.SoftVersion = ByteString.CopyFromUtf8("1.0");
+                x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
                 info.AddXwjInfo(x.Build());
             }
             return info.Build();

@@ -182,13 +182,116 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// The older (extended) requests a client sends for any device: the device list of a
-        /// type, the combined devices built on a type and the channel view.
+        /// The older (extended) requests a client sends for any device: the download session's
+        /// requests (DownloadService), the device list of a type, the combined devices built on a
+        /// type, the channel view, the middle machine's address, and the versions and serial numbers the download writes into the
+        /// data file.
         /// </summary>
         private void OnExtended(ushort cmdEx, byte[] data)
         {
+            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send))
+            {
+                return;
+            }
             switch (cmdEx)
             {
+                case PacketGetIP.CMD:
+                    {
+                        PacketGetIP req = new PacketGetIP();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetIPResp resp = new PacketGetIPResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        if (IsOurs(req))
+                        {
+                            // The middle machine answers on the server's own address.
+                            PacketGetIPResp.IPInfo ip = new PacketGetIPResp.IPInfo();
+                            ip.Ip1 = Common.StrChg.GetIpFromStr(_server.Options.IP);
+                            resp.ListIP.Add(ip);
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetVersionInfo.CMD:
+                    {
+                        PacketGetVersionInfo req = new PacketGetVersionInfo();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetVersionInfoResp resp = new PacketGetVersionInfoResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        resp.UnitID = req.UnitID;
+                        resp.ChlID = req.ChlID;
+                        resp.TestID = req.TestID;
+                        if (IsOurs(req))
+                        {
+                            resp.ServerVer = Ascii(SvrVersionText);
+                            resp.CurServerVer = Ascii(SvrVersionText);
+                            resp.ZwjVer = Ascii(Dev.SoftVersion);
+                            resp.ZwjSn = Ascii(Dev.SN);
+                            resp.MainXwjVer = Ascii(SimDevice.XwjSoftVersion);
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetZwjSnEx.CMD:
+                    {
+                        PacketGetZwjSnEx req = new PacketGetZwjSnEx();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetZwjSnExResp resp = new PacketGetZwjSnExResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        resp.UnitID = req.UnitID;
+                        resp.ChlID = req.ChlID;
+                        resp.TestID = req.TestID;
+                        if (IsOurs(req))
+                        {
+                            resp.ZwjSn.Guid = Dev.Guid(0);
+                            resp.ZwjSn.SN = Ascii(Dev.SN);
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetXwjSn.CMD:
+                    {
+                        PacketGetXwjSn req = new PacketGetXwjSn();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetXwjSnResp resp = new PacketGetXwjSnResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        resp.UnitID = req.UnitID;
+                        resp.ChlID = req.ChlID;
+                        resp.TestID = req.TestID;
+                        if (IsOurs(req))
+                        {
+                            // One record per lower machine, numbered from 0.
+                            for (int xwj = 1; xwj <= Dev.Units; xwj++)
+                            {
+                                PacketGetXwjSnResp.XwjSn sn = new PacketGetXwjSnResp.XwjSn();
+                                sn.XwjID = (byte)(xwj - 1);
+                                sn.Guid = Dev.Guid(xwj);
+                                sn.SN = Ascii(string.Format("X{0:D3}{1:D3}{2:D2}", Dev.DevType, Dev.DevID, xwj));
+                                resp.ListXwjSn.Add(sn);
+                            }
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
                 case PacketGetDevList612.CMD:
                     {
                         PacketGetDevList612 req = new PacketGetDevList612();
@@ -264,7 +367,7 @@ namespace BtsServer
 
             PacketGetSvrVer ver = new PacketGetSvrVer();
             ver.Version = ushort.MaxValue;
-            ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("BtsServer stand-in V2.048(2021.06.17)");
+            ver.SvrVer = Ascii(SvrVersionText);
             Send(ver);
             LoggedIn = true;
         }
@@ -322,6 +425,21 @@ namespace BtsServer
             resp.SubFlagg = PacketPlus.SubFlag.End;
             resp.ResultEx = result;
             return resp;
+        }
+
+        /// <summary>
+        /// The server's version text; the client reads the date in brackets.
+        /// </summary>
+        private const string SvrVersionText = "BtsServer stand-in V2.048(2021.06.17)";
+
+        private static byte[] Ascii(string text)
+        {
+            return System.Text.Encoding.ASCII.GetBytes(text);
+        }
+
+        private bool IsOurs(PacketSendEx req)
+        {
+            return req.DevType == Dev.DevType && req.DevID == Dev.DevID;
         }
 
         private SimDevice Dev
@@ -486,7 +604,7 @@ namespace BtsServer
                     {
                         steps.Add(SimStep.FromProto(info));
                     }
-                    c.Start(steps, s.StepData.StartStepID, nominal, s.TestID);
+                    Dev.StartTest(c, steps, s.StepData.StartStepID, nominal, s.TestID);
                     _server.Log("channel {0} started, test {1}, {2} steps", c.ChlID, s.TestID, steps.Count);
                 }
             }
