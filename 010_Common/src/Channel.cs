@@ -209,5 +209,24 @@ namespace Common
         /// The custom variable groups of the channel's test, decoded with ListGarravex.
         /// </summary>
         public Grouping CusVarGroup { get; set; } = new Grouping();
+
+        /// <summary>
+        /// Sets unit and channel from the numbers as the user counts them (from 1), the inverse
+        /// of UnitIDDisplay and ChlIDDisplay.
+        /// </summary>
+        public void SetDisplayUnitChl(int unitIDDisplay, int chlIDDisplay)
+        {
+            UnitID = (byte)(unitIDDisplay - 1);
+            ChlID = chlIDDisplay - 1;
+        }
+
+        /// <summary>
+        /// The channel as the user names it with its device's UID (type and number): UID, unit and
+        /// channel numbers counted from 1 for unit and channel.
+        /// </summary>
+        public string devUidUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", ValueValidate.MakeDevUid((byte)DevType, DevID), UnitIDDisplay, ChlIDDisplay);
+        }
     }
 }
