@@ -9,7 +9,6 @@ using System.IO.Pipes;
 using System.Security.Principal;
 using Common;
 using System.Threading;
-using ServerProto;
 using Network;
 
 namespace BTS.PipeAPI
