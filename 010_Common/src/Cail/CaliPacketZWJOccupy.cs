@@ -23,5 +23,15 @@ namespace Common.Cail
             EncodeDecodeBase.EncodeValue(data, Occupy);
             CaliPacketZWJCheckOccupyResp.EncodeFlags(data, SubDevChlID);
         }
+
+        /// <summary>
+        /// Reads the body as EncodeBody writes it: the occupy flag, then the channel flags.
+        /// </summary>
+        protected override int DecodeBody(List<byte> data, ref int index, int nEnd)
+        {
+            Occupy = EncodeDecodeBase.DecodeByte(data, ref index);
+            SubDevChlID = CaliPacketZWJCheckOccupyResp.DecodeFlags(data, ref index);
+            return 0;
+        }
     }
 }

@@ -49,6 +49,11 @@ namespace BtsServer
         private uint _nextTestID = 1;
 
         /// <summary>
+        /// Channels taken for calibration: per byte index, a bit for each of its 8 real channels.
+        /// </summary>
+        public Dictionary<int, byte> CaliOccupied = new Dictionary<int, byte>();
+
+        /// <summary>
         /// Folder of the tests' data files.
         /// </summary>
         public string DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BtsServer");

@@ -397,6 +397,11 @@ namespace BtsServer
             }
             byte[] payload = _subBuf[cmd].ToArray();
             _subBuf.Remove(cmd);
+            if (cmd == CmdSendCailMsg.CmdCaliPlus)
+            {
+                OnCali(req, payload);
+                return;
+            }
 
             uint result = 0;
             BTSPLUS.ProtoInterface reply = null;
@@ -413,6 +418,38 @@ namespace BtsServer
                 result = (uint)Packet.TError.Failed;
             }
             Send(NewResp(req, cmd, reply, result));
+        }
+
+        /// <summary>
+        /// A calibration frame (TPacketCali): answered with the extended reply 0x8220 when the
+        /// stand-in serves it (CaliService).
+        /// </summary>
+        private void OnCali(PacketPlus req, byte[] payload)
+        {
+            uint result;
+            byte[] answer;
+            try
+            {
+                byte[] frame = TPacketCali.ParseFrom(payload).Buf.ToByteArray();
+                lock (_server.Device)
+                {
+                    answer = CaliService.Handle(Dev, frame, out result);
+                }
+            }
+            catch (InvalidProtocolBufferException ex)
+            {
+                _server.Log("calibration message refused ({0})", ex.Message);
+                return;
+            }
+            if (answer == null)
+            {
+                _server.Log("calibration frame not served");
+                return;
+            }
+            PacketPlusResp resp = NewResp(req, CmdSendCailMsg.CmdCaliPlus,
+                TRespCali.CreateBuilder().SetBuf(ByteString.CopyFrom(answer)).Build(), result);
+            resp.Cmd = Packet.CMD_EX_RESP;
+            Send(resp);
         }
 
         private PacketPlusResp NewResp(PacketPlus req, ushort cmd, BTSPLUS.ProtoInterface proto, uint result)
