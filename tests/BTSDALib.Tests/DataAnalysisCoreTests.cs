@@ -44,6 +44,10 @@ namespace BTSDALib.Tests
             {
                 Assert.Equal(steps[i].FirstSeqID, seqs[data.ListStepDataSplit[i].FirstPos]);
             }
+            // the analysis windows read the file the test stays open on
+            Assert.Equal(data.AllCycleList.Count, data.File.CycleStatisticsEx(new Common.Ndc.NdcFile.CycleStatisticsCnd()).Count);
+            data.Dispose();
+            Assert.Null(data.File);
         }
 
         [Fact]
@@ -60,6 +64,7 @@ namespace BTSDALib.Tests
 
             Assert.True(finished);
             Assert.False(data.LoadResult);
+            Assert.Null(data.File);
         }
 
         [Fact]
@@ -117,7 +122,11 @@ namespace BTSDALib.Tests
             string name = Guid.NewGuid().ToString("N");
             DataFilterConfig config = new DataFilterConfig { IsFilterByTimeRange = false, FilterRecordCount = 3 };
 
-            Assert.True(DataFilter.FilterData(Source(src), null, config, dir, name));
+            // as the filter window does for an .ndax: the file through Ndax, filtered, closed
+            string err = string.Empty;
+            Common.Ndc.NdcFile ndc = Ndax.OpenFile(src, null, ref err);
+            Assert.True(DataFilter.FilterData(Source(Path.Combine(dir, "elsewhere.ndax")), ndc, config, dir, name));
+            Ndax.CloseFile(src, ndc);
 
             List<NdaFile.NdaData29> kept = ReadMain(Path.Combine(dir, name + ".ndax"));
             // each step of 5 records keeps its 1st, 4th (one in three) and 5th (last)
@@ -184,6 +193,90 @@ namespace BTSDALib.Tests
             Assert.Equal("01:02:03.500", DataFilter.ToDisplayTime(3723500));
             Assert.False(DataFilter.IsTimeValid("01:75:00"));
             Assert.Equal(0ul, DataFilter.ToBaseTime("abc"));
+        }
+
+        private static List<double> DrawnY(CurveDisplay display, int yIndex)
+        {
+            ValmeDex.LineItem line = (ValmeDex.LineItem)display.Curve.LookForCurver(display.CurverItem.YName[yIndex], "").Single();
+            if (line.IsDrawAllPoints)
+            {
+                List<double> list = new List<double>();
+                for (int i = 0; i < line.Points.Count; i++)
+                {
+                    list.Add(line.Points[i].Y);
+                }
+                return list;
+            }
+            return line.AllSubPointY.SelectMany(l => l).ToList();
+        }
+
+        [Fact]
+        public void DrawSingleLine_DrawsEachStepAndGoesOnWithTheCyclesCapacityWhenAccumulating()
+        {
+            BTSData data = new BTSData("1.0");
+            data.FilePathName = TestFiles.TwoCycles(".ndax");
+            Assert.True(data.Load());
+            Common.CurveParam param = new Common.CurveParam { XType = Common.Nda.Curve.AxisType.TestTime };
+            param.ListYLine.Add(new Common.CurveLineParam { AxisType = Common.Nda.Curve.AxisType.Volt });
+            param.ListYLine.Add(new Common.CurveLineParam { AxisType = Common.Nda.Curve.AxisType.Cap });
+            CurveDisplay display = new CurveDisplay(param, new Common.SystemUnit());
+            double chargeCap = data.StepList[0].Cap;
+
+            Assert.True(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 1, double.MinValue, 1, true));
+            List<double> y = DrawnY(display, 1);
+            Assert.Equal(30, y.Count);
+            // the rest after the charge holds no capacity of its own: it stands at the charge's
+            Assert.Equal(chargeCap, y[TestFiles.RecordsPerStep], 6);
+            // the next cycle starts from nothing again
+            Assert.Equal(data.ListCurveData.First(c => c.Line.AxisType == Common.Nda.Curve.AxisType.Cap).ListData[15], y[15], 6);
+
+            Assert.True(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 1, double.MinValue, 1, false));
+            Assert.Equal(0, DrawnY(display, 1)[TestFiles.RecordsPerStep], 6);
+        }
+
+        [Fact]
+        public void DrawSingleLine_DrawsNothingForATypeTheFileHasNoColumnFor()
+        {
+            BTSData data = new BTSData("1.0");
+            data.FilePathName = TestFiles.TwoCycles(".ndax");
+            Assert.True(data.Load());
+            Common.CurveParam param = new Common.CurveParam { XType = Common.Nda.Curve.AxisType.TestTime };
+            param.ListYLine.Add(new Common.CurveLineParam { AxisType = Common.Nda.Curve.AxisType.Power });
+            CurveDisplay display = new CurveDisplay(param, new Common.SystemUnit());
+
+            Assert.False(display.DrawSingleLine(data.ListCurveData, data.ListStepDataSplit, 0, double.MinValue, 1, true));
+            Assert.Empty(display.Curve.LookForCurver(display.CurverItem.YName[0], ""));
+        }
+
+        [Fact]
+        public void Load_CountsCyclesAsTheFilesOwnSettingsSayUntilTheyAreDropped()
+        {
+            BTSData data = new BTSData("1.0");
+            data.FilePathName = TestFiles.TwoCycles(".ndax");
+            data.SysConfig = new Common.SysConfigParam();
+            Assert.Null(data.GetNdaxConfig());
+            Assert.True(data.Load());
+            Assert.Equal(2, data.AllCycleList.Count);
+
+            // a cycle starting at each discharge: charge+rest, discharge+charge+rest, discharge
+            data.SaveNdaxConfig(new Common.XmlNdaxConfig { CycleMode = Common.Nda.Curve.CycleMode.DC_CC, BatteryMass = "1.5" });
+            Assert.True(data.Load());
+            Assert.Equal(3, data.AllCycleList.Count);
+            Assert.Equal("1.5", data.GetNdaxConfig().BatteryMass);
+
+            data.SaveNdaxConfig(null);
+            Assert.Null(data.GetNdaxConfig());
+            Assert.True(data.Load());
+            Assert.Equal(2, data.AllCycleList.Count);
+            data.Dispose();
+        }
+
+        [Fact]
+        public void NdaxOpenFile_RefusesAMissingFile()
+        {
+            string err = string.Empty;
+            Assert.Null(Ndax.OpenFile(TestFiles.NewPath(".ndax"), null, ref err));
+            Assert.NotEmpty(err);
         }
     }
 }
