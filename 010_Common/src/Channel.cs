@@ -211,6 +211,7 @@ namespace Common
         public Grouping CusVarGroup { get; set; } = new Grouping();
 
         /// <summary>
+<<<<<<< HEAD
         /// A reserved pause is set on the channel: bit 0 of the reserve type the real-time data
         /// reports (the channel view draws its marker on it).
         /// </summary>
@@ -226,6 +227,24 @@ namespace Common
         public bool HaveReservePausePreTime
         {
             get { return (ReservePauseType & 2) != 0; }
+=======
+        /// Sets unit and channel from the numbers as the user counts them (from 1), the inverse
+        /// of UnitIDDisplay and ChlIDDisplay.
+        /// </summary>
+        public void SetDisplayUnitChl(int unitIDDisplay, int chlIDDisplay)
+        {
+            UnitID = (byte)(unitIDDisplay - 1);
+            ChlID = chlIDDisplay - 1;
+        }
+
+        /// <summary>
+        /// The channel as the user names it with its device's UID (type and number): UID, unit and
+        /// channel numbers counted from 1 for unit and channel.
+        /// </summary>
+        public string devUidUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", ValueValidate.MakeDevUid((byte)DevType, DevID), UnitIDDisplay, ChlIDDisplay);
+>>>>>>> g3-server
         }
     }
 }
