@@ -211,7 +211,6 @@ namespace Common
         public Grouping CusVarGroup { get; set; } = new Grouping();
 
         /// <summary>
-<<<<<<< HEAD
         /// A reserved pause is set on the channel: bit 0 of the reserve type the real-time data
         /// reports (the channel view draws its marker on it).
         /// </summary>
@@ -227,7 +226,9 @@ namespace Common
         public bool HaveReservePausePreTime
         {
             get { return (ReservePauseType & 2) != 0; }
-=======
+        }
+
+        /// <summary>
         /// Sets unit and channel from the numbers as the user counts them (from 1), the inverse
         /// of UnitIDDisplay and ChlIDDisplay.
         /// </summary>
@@ -244,7 +245,6 @@ namespace Common
         public string devUidUnitChl_ID_ToString()
         {
             return string.Format("{0}-{1}-{2}", ValueValidate.MakeDevUid((byte)DevType, DevID), UnitIDDisplay, ChlIDDisplay);
->>>>>>> g3-server
         }
     }
 }
