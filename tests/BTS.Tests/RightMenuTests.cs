@@ -204,5 +204,21 @@ namespace BTS.Tests
                 Assert.Null(chls[1].ParallMainChl);
             }
         }
+
+        [Fact]
+        public void ClearingTheFlagOfAStoppedChannelLeavesItIdle()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = Channels(s)[0];
+                StartTest(s, chl);
+                s.Client.SendStop(new List<Channel> { chl }, false);
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esStop);
+
+                // OnMenuCLearFlag's send: the channel's finished state is cleared.
+                s.Client.SendResetChlStatus(new List<Channel> { chl });
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esIdle);
+            }
+        }
     }
 }
