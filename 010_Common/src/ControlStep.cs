@@ -14,7 +14,7 @@ namespace Common
 
         public ControlStep.CtrlType ControlType { get; set; }
 
-        public string CtrlJump { get; set; } = "";
+        public ControlStep.CtrlJumpType CtrlJump { get; set; }
 
         public ControlStepEnvironment Environment { get; set; } = new ControlStepEnvironment();
 
@@ -24,7 +24,7 @@ namespace Common
 
         public string HumidityValueF { get; set; } = "";
 
-        public string ListBinGarravex { get; set; } = "";
+        public List<GARRAVEX> ListBinGarravex { get; set; } = new List<GARRAVEX>();
 
         public ControlStep.ModeOpenCloseType ModeOpenClose { get; set; }
 
@@ -62,9 +62,13 @@ namespace Common
 
         public uint WaitTime { get; set; }
 
+        /// <summary>
+        /// What a BMS control step does once its data is sent: stay (notJump) or go on to the next step.
+        /// </summary>
         public enum CtrlJumpType
         {
             notJump = 0,
+            nextStep = 1,
         }
 
         public enum CtrlType
@@ -288,12 +292,12 @@ namespace Common
         }
 
         /// <summary>
-        /// The CtrlJumpType a new step starts with.
+        /// The jump choices a BMS control step offers, in the order its window lists them.
         /// </summary>
-        public static CtrlJumpType DefaultCtrlJumpType
+        public static readonly List<CtrlJumpType> DefaultCtrlJumpType = new List<CtrlJumpType>
         {
-            get { return default(CtrlJumpType); }
-        }
+            CtrlJumpType.notJump, CtrlJumpType.nextStep,
+        };
 
         /// <summary>
         /// The control types offered (settings and step editor list them in this order).
@@ -301,43 +305,186 @@ namespace Common
         public static readonly List<CtrlType> DefaultCtlType = new List<CtrlType>((CtrlType[])Enum.GetValues(typeof(CtrlType)));
 
         /// <summary>
-        /// The VacuumStyle a new step starts with.
+        /// The vacuum styles the control step window offers, in number order.
         /// </summary>
-        public static VacuumStyle DefaultVacuumStype
+        public static readonly List<VacuumStyle> DefaultVacuumStype = new List<VacuumStyle>((VacuumStyle[])Enum.GetValues(typeof(VacuumStyle)));
+
+        /// <summary>
+        /// The vacuum pumps the control step window offers, in number order.
+        /// </summary>
+        public static readonly List<VacuumType> DefaultVacuumType = new List<VacuumType>((VacuumType[])Enum.GetValues(typeof(VacuumType)));
+
+        /// <summary>
+        /// The polarity states the control step window offers, in number order.
+        /// </summary>
+        public static readonly List<PolarStatusType> DefaultPolarStatusType = new List<PolarStatusType>((PolarStatusType[])Enum.GetValues(typeof(PolarStatusType)));
+
+        /// <summary>
+        /// The thickness actions the control step window offers, in number order.
+        /// </summary>
+        public static readonly List<ThicknessAction> DefaultThicknessAction = new List<ThicknessAction>((ThicknessAction[])Enum.GetValues(typeof(ThicknessAction)));
+
+        /// <summary>
+        /// The channel states the control step window offers, in number order.
+        /// </summary>
+        public static readonly List<ChlStatusType> DefaultChlStatusType = new List<ChlStatusType>((ChlStatusType[])Enum.GetValues(typeof(ChlStatusType)));
+
+        /// <summary>
+        /// The control step as its tip shows it: the control type and the values that type uses, in the
+        /// display units of sysUnit.
+        /// </summary>
+        public string CtrlData(SystemUnit sysUnit)
         {
-            get { return default(VacuumStyle); }
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            sb.Append(Text(ControlType));
+            switch (ControlType)
+            {
+                case CtrlType.N_Relay:
+                case CtrlType.WaitTime:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayTimeStr(WaitTime), sysUnit.GetUnitStr(Unit.type.time));
+                    break;
+                case CtrlType.Vacuum:
+                case CtrlType.VacuumValue:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(VacuumValue, Unit.type.vacuum), sysUnit.GetUnitStr(Unit.type.vacuum));
+                    if (ControlType == CtrlType.Vacuum)
+                    {
+                        sb.AppendFormat(" {0} {1}", Text(VacuumTypee), Text(VacuumStylee));
+                    }
+                    break;
+                case CtrlType.PressChange:
+                case CtrlType.PressAdjust:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(PressChange, Unit.type.StepPressParam), sysUnit.GetUnitStr(Unit.type.StepPressParam));
+                    break;
+                case CtrlType.TemperatureControl:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(TempCtrl, Unit.type.temperature), sysUnit.GetUnitStr(Unit.type.temperature));
+                    break;
+                case CtrlType.TempPre:
+                    sb.AppendFormat(" {0}{1} {2}{3}", sysUnit.ToDisplayValue(PressChange, Unit.type.StepPressParam), sysUnit.GetUnitStr(Unit.type.StepPressParam),
+                        sysUnit.ToDisplayValue(TempCtrl, Unit.type.temperature), sysUnit.GetUnitStr(Unit.type.temperature));
+                    break;
+                case CtrlType.IRCT:
+                case CtrlType.CNR:
+                    sb.Append(" " + Text(ModeOpenClose));
+                    break;
+                case CtrlType.Polar:
+                    sb.Append(" " + Text(PolarStatusTypee));
+                    break;
+                case CtrlType.SetValue:
+                    sb.AppendFormat(" {0}%", sysUnit.ToDisplayValue(HumidityValue, Unit.type.Percentage));
+                    break;
+                case CtrlType.ConditionDirect:
+                    sb.Append(" " + Text(ThickAction));
+                    break;
+                case CtrlType.BMS:
+                    sb.Append(" " + Text(CtrlJump) + " " + GetBmsCtrlStepText());
+                    break;
+                case CtrlType.Water:
+                    sb.AppendFormat(" {0}{1}", sysUnit.ToDisplayValue(Flow, Unit.type.flow), sysUnit.GetUnitStr(Unit.type.flow));
+                    break;
+            }
+            return sb.ToString();
         }
 
         /// <summary>
-        /// The VacuumType a new step starts with.
+        /// The BMS data a control step sends, in short: how many CAN and RS485 packages and SMBus
+        /// chips it holds.
         /// </summary>
-        public static VacuumType DefaultVacuumType
+        public string GetBmsCtrlStepText()
         {
-            get { return default(VacuumType); }
+            return GetBmsCtrlStepText(ListBinGarravex, BinSmbus);
         }
 
         /// <summary>
-        /// The PolarStatusType a new step starts with.
+        /// As GetBmsCtrlStepText, of the packages and SMBus given (a window's working copies).
         /// </summary>
-        public static PolarStatusType DefaultPolarStatusType
+        public static string GetBmsCtrlStepText(List<GARRAVEX> listGarravex, SMBUS smbus)
         {
-            get { return default(PolarStatusType); }
+            int nCan = 0;
+            int nRs485 = 0;
+            foreach (GARRAVEX garravex in listGarravex ?? new List<GARRAVEX>())
+            {
+                if (garravex.IsRs485())
+                {
+                    nRs485++;
+                }
+                else
+                {
+                    nCan++;
+                }
+            }
+            int nSmbus = smbus == null ? 0 : smbus.listChip.Count;
+            return string.Format("CAN:{0} RS485:{1} SMBUS:{2}", nCan, nRs485, nSmbus);
         }
 
         /// <summary>
-        /// The ThicknessAction a new step starts with.
+        /// The BMS data a control step sends, one line a package (its bus and interface, then its
+        /// messages) and one a SMBus chip.
         /// </summary>
-        public static ThicknessAction DefaultThicknessAction
+        public string GetBmsCtrlStepTip()
         {
-            get { return default(ThicknessAction); }
+            return GetBmsCtrlStepTip(ListBinGarravex, BinSmbus);
         }
 
         /// <summary>
-        /// The ChlStatusType a new step starts with.
+        /// As GetBmsCtrlStepTip, of the packages and SMBus given (a window's working copies).
         /// </summary>
-        public static ChlStatusType DefaultChlStatusType
+        public static string GetBmsCtrlStepTip(List<GARRAVEX> listGarravex, SMBUS smbus)
         {
-            get { return default(ChlStatusType); }
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (GARRAVEX garravex in listGarravex ?? new List<GARRAVEX>())
+            {
+                List<string> names = new List<string>();
+                foreach (GARRAVEXMessage msg in garravex.messages)
+                {
+                    names.Add(msg.Name);
+                }
+                sb.AppendLine(garravex.GetPrefix("") + ": " + string.Join(", ", names));
+            }
+            if (smbus != null)
+            {
+                foreach (Chip chip in smbus.listChip)
+                {
+                    sb.AppendLine(smbus.GetPrefix() + ": " + chip.ChipName);
+                }
+            }
+            return sb.ToString().TrimEnd();
+        }
+
+        /// <summary>
+        /// How many data frames the step sends: the messages of its packages and the written SMBus registers.
+        /// </summary>
+        public int GetBmsDataFrameCount()
+        {
+            return GetBmsDataFrameCount(ListBinGarravex, BinSmbus);
+        }
+
+        /// <summary>
+        /// How many data frames the packages and SMBus given send: their messages and the written registers.
+        /// </summary>
+        public static int GetBmsDataFrameCount(List<GARRAVEX> listGarravex, SMBUS smbus)
+        {
+            int nCount = 0;
+            if (listGarravex != null)
+            {
+                foreach (GARRAVEX garravex in listGarravex)
+                {
+                    nCount += garravex.messages.Count;
+                }
+            }
+            if (smbus != null)
+            {
+                foreach (Chip chip in smbus.listChip)
+                {
+                    foreach (Register reg in chip.listReg)
+                    {
+                        if (reg.readWrite != SMBUS.RwType.eRead)
+                        {
+                            nCount++;
+                        }
+                    }
+                }
+            }
+            return nCount;
         }
     }
 }
