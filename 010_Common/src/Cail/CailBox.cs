@@ -162,5 +162,17 @@ namespace Common.Cail
 
         /// <summary>A board with a device test running on it (the relay reports the channels occupied).</summary>
         public bool haveDevWork { get; set; }
+
+        /// <summary>The box's address in its device, which the board messages carry (its index).</summary>
+        public int xwjID
+        {
+            get { return XwjIndex; }
+        }
+
+        /// <summary>The calibration type the box's fixture was last switched to.</summary>
+        public byte SwitchTool_caliType { get; set; }
+
+        /// <summary>The IP address of the multimeter connected to this box (a multimeter box).</summary>
+        public string conMultIP { get; set; } = "";
     }
 }

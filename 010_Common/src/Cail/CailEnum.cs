@@ -13,6 +13,10 @@ namespace Common.Cail
             Yes = 1,
             No = 2,
             Rep_Timeout = 3,
+            /// <summary>The board answered the command (acknowledged).</summary>
+            ack = Yes,
+            /// <summary>The board refused the command.</summary>
+            nack = No,
         }
 
         /// <summary>

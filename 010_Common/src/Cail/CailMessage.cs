@@ -33,5 +33,11 @@ namespace Common.Cail
 
         /// <summary>The board's result code.</summary>
         public uint Result { get; set; }
+
+        /// <summary>The calibration task that sent the message; its replies go back to that task.</summary>
+        public int taskID { get; set; }
+
+        /// <summary>The command within the task the message belongs to; its reply releases that command.</summary>
+        public int cmdID { get; set; }
     }
 }

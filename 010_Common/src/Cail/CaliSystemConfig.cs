@@ -63,5 +63,17 @@ namespace Common.Cail
 
         /// <summary>Check points of the tasks other than calibration, by task.</summary>
         public List<SubPrecisionPoint> listSubPrecisionPointCustom { get; set; } = new List<SubPrecisionPoint>();
+
+        /// <summary>Only the devices (middle machines) whose IP is in listZwjIP are calibrated.</summary>
+        public bool bOnlySpeciZwjIP { get; set; }
+
+        /// <summary>The IPs of the devices to calibrate when bOnlySpeciZwjIP is set.</summary>
+        public List<string> listZwjIP { get; set; } = new List<string>();
+
+        /// <summary>The multimeters found on line (their IPs).</summary>
+        public List<string> listOKMultIP { get; set; } = new List<string>();
+
+        /// <summary>The temperature calibration tools found on line (their IPs).</summary>
+        public List<string> listOKTempIP { get; set; } = new List<string>();
     }
 }
