@@ -9,7 +9,6 @@ namespace DorveMex.Methods
     /// </summary>
     public class DirectlyConnectMultNode : TreeNode
     {
-
         public override string ToString()
         {
             return "Multimeters";

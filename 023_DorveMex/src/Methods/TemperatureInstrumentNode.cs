@@ -9,7 +9,6 @@ namespace DorveMex.Methods
     /// </summary>
     public class TemperatureInstrumentNode : TreeNode
     {
-
         public override string ToString()
         {
             return "Temperature instruments";
