@@ -42,5 +42,10 @@ namespace Common.Cail
         {
             return string.Format("{0}-{1}", DevID, RealChlIndex + 1);
         }
+
+        /// <summary>
+        /// The channel's board was told to begin calibration (and not yet to end it).
+        /// </summary>
+        public bool IsStartCali { get; set; }
     }
 }

@@ -76,5 +76,34 @@ namespace Common.Cail.Calculate
         {
             return box.RangeType == CailEnum.eToolRangeType.MultiRange;
         }
+
+        /// <summary>
+        /// The mode the box's fixture is switched to for a calibration type in a range: the type's
+        /// own number, when the box has that range for the type (voltage types a voltage range,
+        /// discharge types a discharge or charge current range, the others a charge current range);
+        /// false when it has not.
+        /// </summary>
+        public static bool GetTypeFromMode(CailBox box, byte byCaliType, int nRangeIndex, ref byte genMode)
+        {
+            bool hasRange;
+            if (CaliType.IsVoltType(byCaliType))
+            {
+                hasRange = box.CVRangeHigh.ContainsKey(nRangeIndex);
+            }
+            else if (byCaliType == CaliType.CHG_BAT_CURR || byCaliType == CaliType.DCIR_DISCALI)
+            {
+                hasRange = box.DCRangeHigh.ContainsKey(nRangeIndex) || box.CCRangeHigh.ContainsKey(nRangeIndex);
+            }
+            else
+            {
+                hasRange = box.CCRangeHigh.ContainsKey(nRangeIndex);
+            }
+            if (!hasRange)
+            {
+                return false;
+            }
+            genMode = byCaliType;
+            return true;
+        }
     }
 }
