@@ -209,5 +209,42 @@ namespace Common
         /// The custom variable groups of the channel's test, decoded with ListGarravex.
         /// </summary>
         public Grouping CusVarGroup { get; set; } = new Grouping();
+
+        /// <summary>
+        /// A reserved pause is set on the channel: bit 0 of the reserve type the real-time data
+        /// reports (the channel view draws its marker on it).
+        /// </summary>
+        public bool HaveReservePause
+        {
+            get { return (ReservePauseType & 1) != 0; }
+        }
+
+        /// <summary>
+        /// The reserved pause was set as a preset time (the menu's pause pre-time): bit 1 of the
+        /// reserve type.
+        /// </summary>
+        public bool HaveReservePausePreTime
+        {
+            get { return (ReservePauseType & 2) != 0; }
+        }
+
+        /// <summary>
+        /// Sets unit and channel from the numbers as the user counts them (from 1), the inverse
+        /// of UnitIDDisplay and ChlIDDisplay.
+        /// </summary>
+        public void SetDisplayUnitChl(int unitIDDisplay, int chlIDDisplay)
+        {
+            UnitID = (byte)(unitIDDisplay - 1);
+            ChlID = chlIDDisplay - 1;
+        }
+
+        /// <summary>
+        /// The channel as the user names it with its device's UID (type and number): UID, unit and
+        /// channel numbers counted from 1 for unit and channel.
+        /// </summary>
+        public string devUidUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", ValueValidate.MakeDevUid((byte)DevType, DevID), UnitIDDisplay, ChlIDDisplay);
+        }
     }
 }
