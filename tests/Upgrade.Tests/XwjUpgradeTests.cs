@@ -83,5 +83,70 @@ namespace Upgrade.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AnUpgradeFileGoesInBlocksToTheLowerMachinesWhoseProgressEndsTheRun()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = FreePort();
+            options.Units = 1;
+            string dir = Path.Combine(Path.GetTempPath(), "xwjup" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                ManualResetEvent devList = new ManualResetEvent(false);
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.updateChlMap)
+                    {
+                        devList.Set();
+                    }
+                };
+                try
+                {
+                    client.Start();
+                    Assert.True(devList.WaitOne(20000));
+                    DevType.type devType = (DevType.type)options.DevType;
+
+                    using (XwjUpdateAll wnd = new XwjUpdateAll(client, devType, new List<ushort> { (ushort)options.DevID }))
+                    {
+                        DataGridView grid = wnd.Controls.OfType<DataGridView>().Single();
+                        grid.Rows[0].Cells["colCheck"].Value = true;
+                        EventUpgradeResult result = null;
+                        ManualResetEvent finished = new ManualResetEvent(false);
+                        wnd.OnUpgradeResult += (sender, e) =>
+                        {
+                            result = e;
+                            finished.Set();
+                        };
+
+                        // An image larger than one block, so it goes in several.
+                        byte[] image = Enumerable.Range(0, 8000).Select(i => (byte)(i * 7)).ToArray();
+                        wnd.UpgradeFilePath = Path.Combine(dir, "XWJ_V3.bin");
+                        File.WriteAllBytes(wnd.UpgradeFilePath, image);
+                        // What the Update button does: take the file, then send it.
+                        wnd.StartUpgrade();
+                        wnd.NextZwj();
+
+                        Assert.True(finished.WaitOne(20000));
+                        Assert.True(result.Success);
+                        Assert.False(wnd.IsFailed);
+                        lock (server.Device)
+                        {
+                            Assert.Equal(image, server.Device.XwjUpgrade.Image);
+                            Assert.NotEmpty(server.Device.XwjUpgrade.Upgraded);
+                        }
+                    }
+                }
+                finally
+                {
+                    client.Dispose();
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }

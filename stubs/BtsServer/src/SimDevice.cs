@@ -54,6 +54,11 @@ namespace BtsServer
         public Dictionary<int, byte> CaliOccupied = new Dictionary<int, byte>();
 
         /// <summary>
+        /// The upgrade of the lower machines' program.
+        /// </summary>
+        public XwjUpgrade XwjUpgrade = new XwjUpgrade();
+
+        /// <summary>
         /// Folder of the tests' data files.
         /// </summary>
         public string DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BtsServer");

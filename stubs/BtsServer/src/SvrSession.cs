@@ -418,7 +418,18 @@ namespace BtsServer
                 result = (uint)Packet.TError.Failed;
             }
             Send(NewResp(req, cmd, reply, result));
+            if (_afterReply != null)
+            {
+                Action after = _afterReply;
+                _afterReply = null;
+                after();
+            }
         }
+
+        /// <summary>
+        /// What the device does once a Plus command is answered (the lower machines' upgrade).
+        /// </summary>
+        private Action _afterReply;
 
         /// <summary>
         /// A calibration frame (TPacketCali): answered with the extended reply 0x8220 when the
@@ -595,6 +606,35 @@ namespace BtsServer
                         {
                             SimChannel c = Dev.FindChannel(ch);
                             if (c == null || !c.Jump(stepNo)) result = (uint)Packet.TError.Failed;
+                        }
+                        return null;
+                    }
+                case NetSvrCmd.TPlusCmdPutFile:
+                    {
+                        TPacketPutFile put = TPacketPutFile.ParseFrom(payload);
+                        if (put.FileType != XwjUpgrade.FileTypeXwj || !put.HasXwjUpgrade)
+                        {
+                            return null;
+                        }
+                        if (!Dev.XwjUpgrade.PutBlock(put))
+                        {
+                            result = (uint)Packet.TError.Failed;
+                            return null;
+                        }
+                        if (put.BlockIndex >= put.BlockCount)
+                        {
+                            _server.Log("lower machines {0} upgraded ({1} bytes)", string.Join(",", Dev.XwjUpgrade.Upgraded), Dev.XwjUpgrade.Image.Length);
+                            List<TPacketXwjUpdateState> states = Dev.XwjUpgrade.Progress();
+                            _afterReply = () =>
+                            {
+                                foreach (TPacketXwjUpdateState state in states)
+                                {
+                                    PacketPlus packet = new PacketPlus((ushort)NetSvrCmd.TPlusCmdUpdateXwjProgress, state);
+                                    packet.DevType = Dev.DevType;
+                                    packet.DevID = Dev.DevID;
+                                    Send(packet);
+                                }
+                            };
                         }
                         return null;
                     }
