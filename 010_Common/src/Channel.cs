@@ -211,6 +211,24 @@ namespace Common
         public Grouping CusVarGroup { get; set; } = new Grouping();
 
         /// <summary>
+        /// A reserved pause is set on the channel: bit 0 of the reserve type the real-time data
+        /// reports (the channel view draws its marker on it).
+        /// </summary>
+        public bool HaveReservePause
+        {
+            get { return (ReservePauseType & 1) != 0; }
+        }
+
+        /// <summary>
+        /// The reserved pause was set as a preset time (the menu's pause pre-time): bit 1 of the
+        /// reserve type.
+        /// </summary>
+        public bool HaveReservePausePreTime
+        {
+            get { return (ReservePauseType & 2) != 0; }
+        }
+
+        /// <summary>
         /// Sets unit and channel from the numbers as the user counts them (from 1), the inverse
         /// of UnitIDDisplay and ChlIDDisplay.
         /// </summary>

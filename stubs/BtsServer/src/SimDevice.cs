@@ -8,7 +8,7 @@ using Google.ProtocolBuffers;
 
 namespace BtsServer
 {
-    public class SimDevice
+    public partial class SimDevice
     {
         public const int ChannelsPerUnit = 8;
 
@@ -207,6 +207,7 @@ namespace BtsServer
                 main.ChgEnergy = c.ChgEnergy;
                 main.DchgEEnergy = c.DchgEnergy;
                 main.TestID = c.TestID;
+                c.FillReserve(main);
 
                 TProtoOneRt.Builder one = TProtoOneRt.CreateBuilder();
                 one.ChNo = c.ChlID;
@@ -226,5 +227,9 @@ namespace BtsServer
         public TPacketStartInfo StartInfo;
         public TPacketStepData StepData;
         public uint TestID;
+        /// <summary>
+        /// A history continue's channel, test and last record (SvrSession.RightMenu.cs).
+        /// </summary>
+        public TPacketESFileInfo HisContinue;
     }
 }
