@@ -52,5 +52,21 @@ namespace BTSPipeAPI.Tests
             Assert.Equal("pause", status[0].InnerText);
             Assert.Equal("false", status[1].InnerText);
         }
+
+        [Fact]
+        public void AChannelAskedForIsCountedFromOneInTheCommand()
+        {
+            PacketBase pack = new PacketBase();
+            pack.Decode("<?xml version=\"1.0\" encoding=\"UTF-8\"?><bts version=\"1.0\"><cmd>getchlstatus</cmd><list count=\"1\">"
+                + "<status ip=\"127.0.0.1\" devtype=\"202\" devid=\"1\" subdevid=\"1\" chlid=\"3\">true</status></list></bts>");
+            PacketGetChlStatus req = new PacketGetChlStatus(pack);
+            req.Decode();
+
+            Channel chl = req.ListChl[0].Item1;
+            Assert.Equal(0, chl.UnitID);
+            Assert.Equal(2, chl.ChlID);
+            // Named by the device's uid (type 202 above the low 16 bits, number 1) and the numbers counted from 1.
+            Assert.Equal("13238273-1-3", chl.devUidUnitChl_ID_ToString());
+        }
     }
 }
