@@ -1,0 +1,6 @@
+namespace Network
+{
+    public partial class Client : IClient
+    {
+    }
+}
