@@ -1,5 +1,6 @@
 using Common;
 using Common.BTSJudgOKNG;
+using static AutoLine.AutoLine;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

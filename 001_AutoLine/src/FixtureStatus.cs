@@ -2,9 +2,9 @@ using Common;
 using Common.Resource;
 using System;
 using System.Collections.Generic;
-using IFactory;
 using AutoLine.WebReference_GetSorting;
 using BatMes.Service.Model;
+using static AutoLine.AutoLine;
 
 namespace AutoLine
 {

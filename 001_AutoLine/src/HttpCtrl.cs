@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Text;
 using Common;
+using Common.Data;
 using Common.Helper;
 
 namespace AutoLine

@@ -1,0 +1,116 @@
+namespace AutoLine
+{
+    using Common;
+
+    /// <summary>
+    /// Types the engine's callers name as AutoLine.AutoLine.X (the line's config, the MiniCell
+    /// settings windows) that no file of the engine declares.
+    /// </summary>
+    public partial class AutoLine
+    {
+        /// <summary>
+        /// What a fixture (or the whole line) does: formation, capacity grading, or one of the
+        /// fixture layouts the settings choose from.
+        /// </summary>
+        public enum FORM_TYPE
+        {
+            FORM,
+            CAP,
+            FIX,
+            Long,
+            FORM_FORMTION,
+            C_FIXTURE_SINGLE,
+            C_FIXTURE_SINGLE_24,
+            // The settings window's names for FORM and CAP.
+            Form = FORM,
+            Capacity = CAP,
+        }
+
+        /// <summary>
+        /// How the MES address is set: one address or a prefix, for the whole line or per region,
+        /// or the customer's own forms.
+        /// </summary>
+        public enum MesUrlConfigType
+        {
+            urlPrefix,
+            urlDetailed,
+            regionUrlPrefix,
+            regionUrlDetailed,
+            HandWriting,
+            RegionalWriting,
+            RegionalPort,
+            RegionalDetailed,
+            mileren,
+            尼奥投光MES,
+            框体区域,
+            框体机台区域,
+        }
+
+        /// <summary>
+        /// The MES services whose addresses the line's config keeps (AutoLineSysConfig.DirSelectMesUrl).
+        /// </summary>
+        public enum MesUrlType
+        {
+            CellTestIntegration,
+            start,
+            postICResult,
+            miDataCollectForProcessLotForEach,
+            ctiGetSortingInfo,
+            MachineIntegration,
+            CtiGetProcessFilePathAndStepByTrayId,
+            CompleteProcess,
+            validate,
+            processLotStart,
+            getOCVValue,
+            getOCVTime,
+            getChannelStatus,
+            dataCollectForResource,
+            getCellListByTrayId,
+        }
+
+        /// <summary>
+        /// Lock state of a fixture's storage location (FixtureStatus.StorageLockStatus).
+        /// </summary>
+        public enum eLockStatus
+        {
+            None,
+            Normal,
+            正常,
+            NoLock,
+            unLock,
+            inLock,
+            outLock,
+            outInLock,
+        }
+
+        /// <summary>
+        /// What a process type posts to the MES: the operation (station) and the bits of the
+        /// parameters it needs (0 = none).
+        /// </summary>
+        public class MesPostStru
+        {
+            public MesPostStru()
+            {
+            mesOperator = string.Empty;
+            }
+
+            public MesPostStru(string mesOperator, long needParam)
+            {
+            this.mesOperator = mesOperator;
+            this.needParam = needParam;
+            }
+
+            /// <summary>
+            /// MES operation (station) name.
+            /// </summary>
+            [IniConventionalAttributes]
+            public string mesOperator { get; set; }
+
+            /// <summary>
+            /// Bits of the parameters posted.
+            /// </summary>
+            [IniConventionalAttributes]
+            public long needParam { get; set; }
+        }
+    }
+}

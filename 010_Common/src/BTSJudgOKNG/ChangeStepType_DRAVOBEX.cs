@@ -1,0 +1,20 @@
+namespace Common.BTSJudgOKNG
+{
+    /// <summary>
+    /// How a running fixture's step is changed (AutoLineSysConfig.changeStepConfig).
+    /// </summary>
+    public class ChangeStepType_DRAVOBEX
+    {
+        /// <summary>
+        /// Step change mode.
+        /// </summary>
+        public enum type
+        {
+            NoNeed,
+            Manual,
+            Timing,
+            TimingPause,
+            TimingEnd,
+        }
+    }
+}

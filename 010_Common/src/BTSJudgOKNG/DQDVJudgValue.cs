@@ -1,0 +1,18 @@
+namespace Common.BTSJudgOKNG
+{
+    /// <summary>
+    /// The values the dQ/dV judgement reads from the line's config (AutoLineSysConfig.DicDQDVValue).
+    /// </summary>
+    public class DQDVJudgValue
+    {
+        /// <summary>
+        /// dQ/dV value.
+        /// </summary>
+        public enum type
+        {
+            Start,
+            ChargeArea,
+            DisChargeArea,
+        }
+    }
+}
