@@ -228,33 +228,33 @@ namespace Common
         }
 
         /// <summary>
-        /// Puts a signal given from outside (the one a step already holds) in the place of the
-        /// signal the row names.
+        /// Takes what a step already set for the signal a row names (its value, step, cycle time,
+        /// direction and custom variable groups) from the step's copy of the signal.
         /// </summary>
         public void InitSigFromInfo(DBCview.Info info, GARRAVEXSignal sig)
         {
-            int nMsg, nSig;
-            if (GetIndex(info, out nMsg, out nSig))
+            GARRAVEXSignal target = GetSignal(info);
+            if (null == target || null == sig)
             {
-                messages[nMsg].vSignals[nSig] = sig;
+                return;
             }
+            target.dValue = sig.dValue;
+            target.nRawValue = sig.nRawValue;
+            target.StepLength = sig.StepLength;
+            target.CycleTime = sig.CycleTime;
+            target.ReadWrite = sig.ReadWrite;
+            target.ListCustomVar = new List<string>(sig.ListCustomVar);
         }
 
         /// <summary>
-        /// The row's selection changed: a signal that is no longer selected loses its custom
-        /// variable groups (they are shown again when it is selected).
+        /// The row's selection changed: the signal it names is marked chosen or not.
         /// </summary>
         public void SelectFromInfo(DBCview.Info info)
         {
             GARRAVEXSignal sig = GetSignal(info);
-            if (null == sig)
+            if (null != sig)
             {
-                return;
-            }
-            if (!info.Select)
-            {
-                sig.ListCustomVar.Clear();
-                info.strGroup = string.Empty;
+                sig.Selected = info.Select;
             }
         }
 
