@@ -3254,7 +3254,7 @@ namespace AutoLine
             set { _negaPressCaliWnd = value; }
         }
         
-        public NegativePressCali.SuctionNozzle SuctionNozzleWnd { get; set; } = null;
+        public SuctionNozzle SuctionNozzleWnd { get; set; } = null;
         #endregion
 
         #region MES共通

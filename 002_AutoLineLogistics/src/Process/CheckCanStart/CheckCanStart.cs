@@ -20,7 +20,7 @@ using AutoLineLogistics.Offer;
 using AutoLineLogistics.Offer.GetDevFixID;
 using Common.Log;
 using static Common.AutoLinePlusConfig.MethodOfObta;
-using Common.AutoLineConfigEnum;
+using static Common.AutoLineConfigEnum;
 
 namespace AutoLineLogistics.Process.CheckCanStart
 {

@@ -13,7 +13,7 @@ using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Offer;
 using BatMes.Service.SDK.Fc;
 using static Common.AutoLinePlusConfig.MethodOfObta;
-using Common.AutoLineConfigEnum;
+using static Common.AutoLineConfigEnum;
 
 namespace AutoLineLogistics.Process.CheckCanStart
 {

@@ -17,7 +17,7 @@ using AutoLineLogistics.Offer;
 using Common.DirectoryOpt;
 using BatMes.Service.SDK.Fc;
 using BatMes.Service.Model;
-using Common.AutoLineConfigEnum;
+using static Common.AutoLineConfigEnum;
 
 namespace AutoLineLogistics.Process.CheckCanStart
 {
