@@ -84,6 +84,57 @@ namespace AutoLine
         }
 
         /// <summary>
+        /// The MES operation a fixture's results are analysed and posted for.
+        /// </summary>
+        public enum eMesOpera
+        {
+            FORM,
+            FORM_3PT,
+            SOC,
+            N2,
+            CAPAC3,
+            CAPAC4,
+            CAPAC5,
+            AG_3PT_BASE,
+            DG_3PT_BASE,
+            C2_AG,
+            C2_BG,
+            C2_CG,
+            C2_DG,
+            L52_IC,
+            L52_AG,
+            L52_BG,
+            L52_CG,
+            L52_DG,
+            QH_FORM,
+            QH_AG,
+            QH_DG,
+            Shorting_IC,
+            Shorting_AG,
+            Shorting_BG,
+            Shorting_CG,
+            Shorting_DG,
+            FormationEquipment,
+            ApAgeGCELLsStep,
+            ApAgeGCELLsStepInGetBatIn,
+            ApAgeGCELLsStepInOutGetBatRes,
+            ApAgeGCELLsStepOut,
+            AutoLineAgeGetBatteryResFirstIn,
+            AutoLinePackTightnBatteryResFirstIn,
+            BackVacuumResFirstIn,
+            BackVacuumResFirstIn02,
+            BackVacuumResSelect,
+            GelMilDOBackVacuumResFirstIn01,
+            NewApAgeStepInFlow,
+            NewApAgeStepInGetBatInFlow,
+            NewApAgeStepInOut,
+            NewApAgeStepInOutGetBatRes,
+            PackPresureInCollectWayPointFlow,
+            PackTightnessStepInRes,
+            PackTightnessStepInResult,
+        }
+
+        /// <summary>
         /// What a process type posts to the MES: the operation (station) and the bits of the
         /// parameters it needs (0 = none).
         /// </summary>
