@@ -135,6 +135,53 @@ namespace AutoLine
         }
 
         /// <summary>
+        /// A message the engine (or a part it drives) raises for a fixture, with its log level.
+        /// </summary>
+        public class EventTip : System.EventArgs
+        {
+            public EventTip()
+            {
+            }
+
+            public EventTip(int fixID, Common.Log.Leaver tipLeaver, string msg)
+            {
+                FixID = fixID;
+                TipLeaver = tipLeaver;
+                Msg = msg;
+            }
+
+            /// <summary>
+            /// Fixture the message is about.
+            /// </summary>
+            public int FixID { get; set; }
+
+            /// <summary>
+            /// Log level.
+            /// </summary>
+            public Common.Log.Leaver TipLeaver { get; set; }
+
+            /// <summary>
+            /// Message text.
+            /// </summary>
+            public string Msg { get; set; }
+        }
+
+        /// <summary>
+        /// Handler of the engine's messages (Tip, MesTip, DplTip, FireAlarmInfoTip).
+        /// </summary>
+        public delegate void TipEventHandle(object sender, EventTip e);
+
+        /// <summary>
+        /// Whether the dispatch service reported a channel good to start.
+        /// </summary>
+        public enum chlStartStatus
+        {
+            Undefine,
+            Good,
+            Failed,
+        }
+
+        /// <summary>
         /// What a process type posts to the MES: the operation (station) and the bits of the
         /// parameters it needs (0 = none).
         /// </summary>
