@@ -182,6 +182,19 @@ namespace AutoLine
         }
 
         /// <summary>
+        /// Direction of the last capacity or energy step when capacities are added up across steps.
+        /// </summary>
+        public enum ChargeType
+        {
+            eUndef,
+            eCharge,
+            eDisCharge,
+            // The names an older copy of the adding-up code uses for the same two directions.
+            FORWARD = eCharge,
+            BACK = eDisCharge,
+        }
+
+        /// <summary>
         /// What a process type posts to the MES: the operation (station) and the bits of the
         /// parameters it needs (0 = none).
         /// </summary>
