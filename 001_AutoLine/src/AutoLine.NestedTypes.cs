@@ -195,6 +195,36 @@ namespace AutoLine
         }
 
         /// <summary>
+        /// A channel's finished-test result as it is reported to the dispatch service: the
+        /// configured result code, its text and the data sent as the channel's status.
+        /// </summary>
+        [System.Serializable]
+        public class chlTestResult
+        {
+            public chlTestResult(int resultStatus, string resultValue, object objData)
+            {
+                this.resultStatus = resultStatus;
+                this.resultValue = resultValue;
+                this.objData = objData;
+            }
+
+            /// <summary>
+            /// Result code (from AutoLineSysConfig.DicJudgResults).
+            /// </summary>
+            public int resultStatus { get; set; }
+
+            /// <summary>
+            /// Result text.
+            /// </summary>
+            public string resultValue { get; set; }
+
+            /// <summary>
+            /// Data sent as the channel's status ("1" marks invalid data).
+            /// </summary>
+            public object objData { get; set; }
+        }
+
+        /// <summary>
         /// What a process type posts to the MES: the operation (station) and the bits of the
         /// parameters it needs (0 = none).
         /// </summary>
