@@ -2,9 +2,9 @@ using Common;
 using Common.Resource;
 using System;
 using System.Collections.Generic;
-using IFactory;
 using AutoLine.WebReference_GetSorting;
 using BatMes.Service.Model;
+using static AutoLine.AutoLine;
 
 namespace AutoLine
 {
@@ -3254,7 +3254,7 @@ namespace AutoLine
             set { _negaPressCaliWnd = value; }
         }
         
-        public NegativePressCali.SuctionNozzle SuctionNozzleWnd { get; set; } = null;
+        public SuctionNozzle SuctionNozzleWnd { get; set; } = null;
         #endregion
 
         #region MES共通
