@@ -35,6 +35,12 @@ namespace BTSDALib
             SaveAsFailed,
             DownloadDataFailed,
             DownloadDataTimeout,
+            undefine,
+            waitcompensate,
+            pending = waitSave,
+            running = savingAs,
+            finished = SaveasComplete,
+            failed = SaveAsFailed,
         }
 
         private SysConfigParam _sysConfig;
@@ -119,6 +125,7 @@ namespace BTSDALib
         public SaveAsStatus SaveAsStatuss
         {
             get { return _saveAsStatus; }
+            set { _saveAsStatus = value; }
         }
 
         /// <summary>

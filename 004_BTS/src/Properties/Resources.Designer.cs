@@ -79,5 +79,12 @@ namespace BTS.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Icon download_icon {
+            get {
+                object obj = ResourceManager.GetObject("download_icon", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
     }
 }

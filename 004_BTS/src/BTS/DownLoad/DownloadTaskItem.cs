@@ -85,6 +85,7 @@ namespace BTS.DownLoad
             WaitExport = 7,
             Export = 8,
             finish = 9,
+            start = Main,
         }
 
         public event EventHandler ResetStatus = null;
