@@ -141,6 +141,7 @@ namespace Common.Nda
             SMBUS = 200000,
             VAR_1000 = 300000,
             CustomVar = 300000,
+            Voltage = 13,
         }
 
         /// <summary>
@@ -164,6 +165,7 @@ namespace Common.Nda
             DChgChg = 2,
             DChgFirst = 2,
             DCModeFirst = 2,
+            Each = 0,
         }
 
         /// <summary>
@@ -176,6 +178,7 @@ namespace Common.Nda
             Step = 1,
             CYCLE = 2,
             Cycle = 2,
+            CycleDetail = 3,
         }
 
         /// <summary>
