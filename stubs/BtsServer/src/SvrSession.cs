@@ -12,7 +12,7 @@ using Network;
 
 namespace BtsServer
 {
-    public class SvrSession
+    public partial class SvrSession
     {
         private readonly BtsServer _server;
         private readonly TcpClient _tcp;
@@ -182,13 +182,116 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// The older (extended) requests a client sends for any device: the device list of a
-        /// type, the combined devices built on a type and the channel view.
+        /// The older (extended) requests a client sends for any device: the download session's
+        /// requests (DownloadService), the device list of a type, the combined devices built on a
+        /// type, the channel view, the middle machine's address, and the versions and serial numbers the download writes into the
+        /// data file.
         /// </summary>
         private void OnExtended(ushort cmdEx, byte[] data)
         {
+            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send))
+            {
+                return;
+            }
             switch (cmdEx)
             {
+                case PacketGetIP.CMD:
+                    {
+                        PacketGetIP req = new PacketGetIP();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetIPResp resp = new PacketGetIPResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        if (IsOurs(req))
+                        {
+                            // The middle machine answers on the server's own address.
+                            PacketGetIPResp.IPInfo ip = new PacketGetIPResp.IPInfo();
+                            ip.Ip1 = Common.StrChg.GetIpFromStr(_server.Options.IP);
+                            resp.ListIP.Add(ip);
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetVersionInfo.CMD:
+                    {
+                        PacketGetVersionInfo req = new PacketGetVersionInfo();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetVersionInfoResp resp = new PacketGetVersionInfoResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        resp.UnitID = req.UnitID;
+                        resp.ChlID = req.ChlID;
+                        resp.TestID = req.TestID;
+                        if (IsOurs(req))
+                        {
+                            resp.ServerVer = Ascii(SvrVersionText);
+                            resp.CurServerVer = Ascii(SvrVersionText);
+                            resp.ZwjVer = Ascii(Dev.SoftVersion);
+                            resp.ZwjSn = Ascii(Dev.SN);
+                            resp.MainXwjVer = Ascii(SimDevice.XwjSoftVersion);
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetZwjSnEx.CMD:
+                    {
+                        PacketGetZwjSnEx req = new PacketGetZwjSnEx();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetZwjSnExResp resp = new PacketGetZwjSnExResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        resp.UnitID = req.UnitID;
+                        resp.ChlID = req.ChlID;
+                        resp.TestID = req.TestID;
+                        if (IsOurs(req))
+                        {
+                            resp.ZwjSn.Guid = Dev.Guid(0);
+                            resp.ZwjSn.SN = Ascii(Dev.SN);
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
+                case PacketGetXwjSn.CMD:
+                    {
+                        PacketGetXwjSn req = new PacketGetXwjSn();
+                        if (req.Decode(data) < 0) break;
+                        PacketGetXwjSnResp resp = new PacketGetXwjSnResp();
+                        resp.DevType = req.DevType;
+                        resp.DevID = req.DevID;
+                        resp.UnitID = req.UnitID;
+                        resp.ChlID = req.ChlID;
+                        resp.TestID = req.TestID;
+                        if (IsOurs(req))
+                        {
+                            // One record per lower machine, numbered from 0.
+                            for (int xwj = 1; xwj <= Dev.Units; xwj++)
+                            {
+                                PacketGetXwjSnResp.XwjSn sn = new PacketGetXwjSnResp.XwjSn();
+                                sn.XwjID = (byte)(xwj - 1);
+                                sn.Guid = Dev.Guid(xwj);
+                                sn.SN = Ascii(string.Format("X{0:D3}{1:D3}{2:D2}", Dev.DevType, Dev.DevID, xwj));
+                                resp.ListXwjSn.Add(sn);
+                            }
+                        }
+                        else
+                        {
+                            resp.Result = (uint)Packet.TError.DevOffline;
+                        }
+                        Send(resp);
+                        return;
+                    }
                 case PacketGetDevList612.CMD:
                     {
                         PacketGetDevList612 req = new PacketGetDevList612();
@@ -241,6 +344,7 @@ namespace BtsServer
                         return;
                     }
             }
+            if (OnExtendedMenu(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
@@ -264,7 +368,7 @@ namespace BtsServer
 
             PacketGetSvrVer ver = new PacketGetSvrVer();
             ver.Version = ushort.MaxValue;
-            ver.SvrVer = System.Text.Encoding.ASCII.GetBytes("BtsServer stand-in V2.048(2021.06.17)");
+            ver.SvrVer = Ascii(SvrVersionText);
             Send(ver);
             LoggedIn = true;
         }
@@ -294,6 +398,11 @@ namespace BtsServer
             }
             byte[] payload = _subBuf[cmd].ToArray();
             _subBuf.Remove(cmd);
+            if (cmd == CmdSendCailMsg.CmdCaliPlus)
+            {
+                OnCali(req, payload);
+                return;
+            }
 
             uint result = 0;
             BTSPLUS.ProtoInterface reply = null;
@@ -312,6 +421,38 @@ namespace BtsServer
             Send(NewResp(req, cmd, reply, result));
         }
 
+        /// <summary>
+        /// A calibration frame (TPacketCali): answered with the extended reply 0x8220 when the
+        /// stand-in serves it (CaliService).
+        /// </summary>
+        private void OnCali(PacketPlus req, byte[] payload)
+        {
+            uint result;
+            byte[] answer;
+            try
+            {
+                byte[] frame = TPacketCali.ParseFrom(payload).Buf.ToByteArray();
+                lock (_server.Device)
+                {
+                    answer = CaliService.Handle(Dev, frame, out result);
+                }
+            }
+            catch (InvalidProtocolBufferException ex)
+            {
+                _server.Log("calibration message refused ({0})", ex.Message);
+                return;
+            }
+            if (answer == null)
+            {
+                _server.Log("calibration frame not served");
+                return;
+            }
+            PacketPlusResp resp = NewResp(req, CmdSendCailMsg.CmdCaliPlus,
+                TRespCali.CreateBuilder().SetBuf(ByteString.CopyFrom(answer)).Build(), result);
+            resp.Cmd = Packet.CMD_EX_RESP;
+            Send(resp);
+        }
+
         private PacketPlusResp NewResp(PacketPlus req, ushort cmd, BTSPLUS.ProtoInterface proto, uint result)
         {
             PacketPlusResp resp = new PacketPlusResp((ushort)(0x8000 | cmd), proto);
@@ -322,6 +463,21 @@ namespace BtsServer
             resp.SubFlagg = PacketPlus.SubFlag.End;
             resp.ResultEx = result;
             return resp;
+        }
+
+        /// <summary>
+        /// The server's version text; the client reads the date in brackets.
+        /// </summary>
+        private const string SvrVersionText = "BtsServer stand-in V2.048(2021.06.17)";
+
+        private static byte[] Ascii(string text)
+        {
+            return System.Text.Encoding.ASCII.GetBytes(text);
+        }
+
+        private bool IsOurs(PacketSendEx req)
+        {
+            return req.DevType == Dev.DevType && req.DevID == Dev.DevID;
         }
 
         private SimDevice Dev
@@ -426,6 +582,7 @@ namespace BtsServer
                     }
                     return null;
                 case NetSvrCmd.TPlusCmdContinue:
+                    if (OnSpecialResume(payload, ref result)) return null;
                     foreach (uint ch in TPacketResume.ParseFrom(payload).ChNoList)
                     {
                         SimChannel c = Dev.FindChannel(ch);
@@ -452,8 +609,8 @@ namespace BtsServer
                     return null;
                 default:
                     // Remarks, files, global protection, heartbeat, selection and the other settings
-                    // are taken as they come.
-                    return null;
+                    // are taken as they come (the channel menu's commands: SvrSession.RightMenu.cs).
+                    return OnPlusMenuMessage(req, cmd, payload, ref result);
             }
         }
 
@@ -486,7 +643,7 @@ namespace BtsServer
                     {
                         steps.Add(SimStep.FromProto(info));
                     }
-                    c.Start(steps, s.StepData.StartStepID, nominal, s.TestID);
+                    Dev.StartTest(c, steps, s.StepData.StartStepID, nominal, s.TestID);
                     _server.Log("channel {0} started, test {1}, {2} steps", c.ChlID, s.TestID, steps.Count);
                 }
             }
