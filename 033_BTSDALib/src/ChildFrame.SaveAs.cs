@@ -34,6 +34,25 @@ namespace BTSDALib
         }
 
         /// <summary>
+        /// Whether the workbook gets the aux channels' records (the export's setting in SysConfig).
+        /// </summary>
+        public bool ExportAux
+        {
+            get { return _sysConfig != null && _sysConfig.SysDA.ExportAux; }
+            set { _sysConfig.SysDA.ExportAux = value; }
+        }
+
+        /// <summary>
+        /// Whether the aux channels' values stand beside the main records (the export's setting
+        /// in SysConfig).
+        /// </summary>
+        public bool ExportMainAuxMerge
+        {
+            get { return _sysConfig != null && _sysConfig.SysDA.ExportMainAuxMerge; }
+            set { _sysConfig.SysDA.ExportMainAuxMerge = value; }
+        }
+
+        /// <summary>
         /// Why the last save-as failed, in the current language; empty when it did not.
         /// </summary>
         public string SaveAsErrCode
