@@ -162,5 +162,15 @@ namespace Common.Nda
             }
             return new SYSTEMTIME();
         }
+
+        /// <summary>
+        /// The text of a lower machine's function word: the word itself, and the language its top
+        /// bit chooses (set: Chinese, clear: English, as the client reads it).
+        /// </summary>
+        public static string XwjFunction(uint function)
+        {
+            string language = (function & 0x80000000) == 0 ? "English" : "Chinese";
+            return string.Format("0x{0:X8} ({1})", function, language);
+        }
     }
 }
