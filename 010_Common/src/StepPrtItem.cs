@@ -56,7 +56,7 @@ namespace Common
 
         public string CycleIR { get; set; } = "";
 
-        public bool CycleIrCurrSectionn { get; set; }
+        public CycleIRCurrSection CycleIrCurrSectionn { get; set; }
 
         public string CycleIRDelay { get; set; } = "";
 
@@ -154,7 +154,7 @@ namespace Common
 
         public string TempBoxTempL { get; set; } = "";
 
-        public bool TempFloww { get; set; }
+        public TempFlow TempFloww { get; set; }
 
         public string voltInspect { get; set; } = "";
 

@@ -351,6 +351,7 @@ namespace Common
             电池容量005 = 50,
             电池能量006 = 66,
             负压 = 162,
+            TempRate = 0xFFF7,
         }
 
         /// <summary>
@@ -623,6 +624,7 @@ namespace Common
             { 0xFFF3, new KeyValuePair<string, double>("%", 1) },
             { 0xFFF4, new KeyValuePair<string, double>("cm3/s", 1) },
             { 0xFFF6, new KeyValuePair<string, double>("ppm", 1) },
+            { 0xFFF7, new KeyValuePair<string, double>("℃/min", 1) },
         };
 
         /// <summary>

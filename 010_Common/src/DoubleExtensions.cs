@@ -1,0 +1,19 @@
+namespace Common
+{
+    /// <summary>
+    /// A value read back in base units, made a whole number the way BTS does it (nearest, halves
+    /// away from zero, held to the range of the type).
+    /// </summary>
+    public static class DoubleExtensions
+    {
+        public static int ToInt32(this double value)
+        {
+            return BTS.ToInt32(value);
+        }
+
+        public static uint ToUInt32(this double value)
+        {
+            return BTS.ToUInt32(value);
+        }
+    }
+}
