@@ -8,7 +8,7 @@ namespace Common
     /// test state the server reports, its aux channels and the channels running in parallel
     /// with it.
     /// </summary>
-    public class Channel : ChlBase
+    public partial class Channel : ChlBase
     {
         public enum type
         {
