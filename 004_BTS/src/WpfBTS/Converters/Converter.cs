@@ -3,7 +3,6 @@ using Common.Resource;
 using System;
 using System.Windows;
 using System.Windows.Data;
-using WpfBTS.Common;
 using WpfCommon;
 using WpfCommon.Helpers;
 
