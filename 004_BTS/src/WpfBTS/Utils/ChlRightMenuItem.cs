@@ -45,7 +45,7 @@ namespace WpfBTS.Utils
         /// <summary>
         /// The channel tag a tag menu's child adds or removes; 0 for every other entry.
         /// </summary>
-        public int ChannelTagID { get; set; }
+        public long ChannelTagID { get; set; }
 
         /// <summary>
         /// The channel tag's name, shown as the child entry's text.
