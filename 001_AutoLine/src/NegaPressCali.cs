@@ -1,5 +1,4 @@
 using Common;
-using Interface.AutoLine;
 using Interface.LeakRate;
 using System;
 using System.Collections.Generic;
