@@ -663,6 +663,19 @@ namespace Interface.LeakRate
             /// 用户手动取消校准
             /// </summary>
             dcErrUserStopCali,
+
+            // The negative-pressure tooling's steps name the same codes by step number. A run
+            // that no step fails keeps ERR_1_START, so it is the success code.
+            ERR_1_START = dcSuccess,
+            ERR_0_NGNETWORK = dcErrCaliNet,
+            ERR_1_OPENBED = dcErrCaliBedOpen,
+            ERR_2_PRESSINGBED = dcErrCaliBedClose,
+            ERR_3_WORKSUPPLY = dcErrCaliPowerOn,
+            ERR_4_POWERREMOVAL = dcErrCaliPowerOff,
+            ERR_5_BLOCK = dcErrCaliBlock,
+            ERR_9_LOWVACCUM = dcErrCaliVACCUM,
+            ERR_10_LEAK = dcErrCaliLEAKRATE,
+            ERR_11_LEAKRATE = dcErrCaliLEAKRATE,
         }
         /// <summary>
         /// 负压校准界面命令自定义消息
