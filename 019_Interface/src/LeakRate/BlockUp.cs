@@ -12,9 +12,8 @@ namespace Interface.LeakRate
     public class BlockUp : PressTestWnd
     {
         public BlockUp(SystemSet.StartMode startMode)
-            : base(startMode)
+            : base(startMode, "测堵")
         {
-            Text = "测堵";
         }
 
         public int fixID

@@ -20,9 +20,8 @@ namespace Interface.LeakRate
         private const double PlcWaitSeconds = 60;
 
         public LeakRate(SystemSet.StartMode startMode)
-            : base(startMode)
+            : base(startMode, "测漏")
         {
-            Text = "测漏";
         }
 
         public int FixID

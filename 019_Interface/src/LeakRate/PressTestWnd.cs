@@ -24,9 +24,13 @@ namespace Interface.LeakRate
         protected readonly SystemSet.StartMode _startMode;
         protected int _fixID;
 
-        public PressTestWnd(SystemSet.StartMode startMode)
+        private readonly string _title;
+
+        public PressTestWnd(SystemSet.StartMode startMode, string title)
         {
             _startMode = startMode;
+            _title = title;
+            Text = title;
             Size = new Size(520, 360);
             StartPosition = FormStartPosition.CenterScreen;
             _lblProgress.Dock = DockStyle.Top;
@@ -280,7 +284,7 @@ namespace Interface.LeakRate
 
         private void ShowProgress()
         {
-            string text = string.Format("{0} {1}: {2} {3}", Text, _fixID, _currProgress, errCode);
+            string text = string.Format("{0} {1}: {2} {3}", _title, _fixID, _currProgress, errCode);
             if (IsHandleCreated)
             {
                 BeginInvoke(new Action(() => _lblProgress.Text = text));
