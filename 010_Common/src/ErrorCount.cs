@@ -8,7 +8,10 @@ namespace Common
     /// </summary>
     public class ErrorCount
     {
-        public List<byte> Count { get; set; } = new List<byte>();
+        /// <summary>
+        /// The counts of the three sections (grid rows, protocol entries); a new count holds three 0s.
+        /// </summary>
+        public List<byte> Count { get; set; } = new List<byte> { 0, 0, 0 };
 
         /// <summary>
         /// Whether no error count is set (the list is empty or all its counts are 0).

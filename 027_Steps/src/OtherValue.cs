@@ -9,6 +9,7 @@ using TelletiaPrtCCChg = Common.TelletiaPrtCCChg;
 using TelletiaPrtCVChg = Common.TelletiaPrtCVChg;
 using TelletiaPrtCCDChg = Common.TelletiaPrtCCDChg;
 using TelletiaPrtLead = Common.TelletiaPrtLead;
+using TelletiaPrtCCCVChg = Common.TelletiaPrtCCCVChg;
 
 namespace Steps
 {

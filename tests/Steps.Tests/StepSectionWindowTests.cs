@@ -71,5 +71,27 @@ namespace Steps.Tests
                 Assert.Equal("30", wnd.Value.Time);
             }
         }
+
+        [Fact]
+        public void TelletiaCCCVPageTakesTheChargeTimeAndRefusesAZeroTime()
+        {
+            using (Steps.TelletiaProtect.TelletiaPrtCCCVChg page = new Steps.TelletiaProtect.TelletiaPrtCCCVChg())
+            {
+                foreach (Control grid in page.Controls.Find("dataGridViewCVChgCurrWave", true))
+                    ((DataGridView)grid).RowCount = 3;
+                foreach (string name in new[] { "dataGridViewCCChgVoltRise", "dataGridViewCCChgVoltWave" })
+                    foreach (Control grid in page.Controls.Find(name, true))
+                        ((DataGridView)grid).RowCount = 3;
+                Common.TelletiaPrtCCCVChg prt = new Common.TelletiaPrtCCCVChg();
+                Find<Control>(page, "txtCCChgMin").Text = "2";
+                Find<Control>(page, "txtCCChgSec").Text = "30";
+                page.GetCCCVChg(prt);
+                Assert.Equal("150000", prt.chg_time);
+
+                Find<Control>(page, "txtCCChgMin").Text = "0";
+                Find<Control>(page, "txtCCChgSec").Text = "0";
+                Assert.ThrowsAny<System.Exception>(() => { page.GetCCCVChg(new Common.TelletiaPrtCCCVChg()); });
+            }
+        }
     }
 }
