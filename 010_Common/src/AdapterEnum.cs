@@ -7,7 +7,7 @@ namespace Common
     /// Enumerations of the external adapter settings (protocol, data content, endianness,
     /// element, logic ...).
     /// </summary>
-    public class AdapterEnum
+    public partial class AdapterEnum
     {
         public enum CalcTypes
         {
@@ -99,6 +99,14 @@ namespace Common
         public enum FunTypes
         {
             None = 0,
+            ReadCoils = 1,
+            ReadDiscreteInputs = 2,
+            ReadHoldingRegisters = 3,
+            ReadInputRegisters = 4,
+            WriteSingleCoil = 5,
+            WriteSingleRegister = 6,
+            WriteMultipleCoils = 15,
+            WriteMultipleRegisters = 16,
         }
 
         public enum HeadJumpTypes

@@ -14,7 +14,7 @@ namespace Common
 
         public string LevSyncTimeout { get; set; } = "";
 
-        public List<string> ListPlc { get; set; } = new List<string>();
+        public List<AdapterPlc> ListPlc { get; set; } = new List<AdapterPlc>();
 
         public string ListProtectItem { get; set; } = "";
 

@@ -20,7 +20,7 @@ namespace Common
 
         public string Ip { get; set; } = "";
 
-        public string Led { get; set; } = "";
+        public AdapterLed Led { get; set; } = new AdapterLed();
 
         public AdapterPlcPlcRead PlcRead { get; set; } = new AdapterPlcPlcRead();
 
