@@ -92,5 +92,37 @@ namespace Common
         {
             return IsMultiWriteFunType(oldType) && !IsMultiWriteFunType(newType);
         }
+
+        /// <summary>
+        /// Whether a data type holds a fraction (written as IEEE float or double).
+        /// </summary>
+        public static bool IsFloat(DataTypes t)
+        {
+            return t == DataTypes.Float || t == DataTypes.Double;
+        }
+
+        /// <summary>
+        /// Whether a data type is a whole number.
+        /// </summary>
+        public static bool IsInteger(DataTypes t)
+        {
+            return t != DataTypes.None && !IsFloat(t);
+        }
+
+        /// <summary>
+        /// Whether a data type can hold a negative value.
+        /// </summary>
+        public static bool IsSigned(DataTypes t)
+        {
+            return t == DataTypes.Int16 || t == DataTypes.Int32 || t == DataTypes.Int64 || IsFloat(t);
+        }
+
+        /// <summary>
+        /// Whether bytes of this byte order are written low byte first.
+        /// </summary>
+        public static bool IsLowByteFirst(EndianTypes t)
+        {
+            return t != EndianTypes.BigEndian;
+        }
     }
 }

@@ -75,6 +75,14 @@ namespace Common
         public enum DataTypes
         {
             None = 0,
+            Int16 = 1,
+            UInt16 = 2,
+            Int32 = 3,
+            UInt32 = 4,
+            Float = 5,
+            Int64 = 6,
+            UInt64 = 7,
+            Double = 8,
         }
 
         public enum ElementTypes

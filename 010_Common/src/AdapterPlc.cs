@@ -24,7 +24,7 @@ namespace Common
 
         public AdapterPlcPlcRead PlcRead { get; set; } = new AdapterPlcPlcRead();
 
-        public string PlcWrite { get; set; } = "";
+        public AdapterPlcWrite PlcWrite { get; set; } = new AdapterPlcWrite();
 
         public string Port { get; set; } = "";
 
