@@ -27,6 +27,15 @@ namespace Common
         };
 
         /// <summary>
+        /// The special byte orders offered for 64-bit values (only the plain order, which leaves
+        /// the choice to EndianType).
+        /// </summary>
+        public static readonly SpecialEndianTypes[] DefaultSpecialEndianTypes64 = new SpecialEndianTypes[]
+        {
+            SpecialEndianTypes.DEFAULT
+        };
+
+        /// <summary>
         /// The read (bRead) or write codes a protocol type offers.
         /// </summary>
         public static List<FunTypes> GetAllFunTypes(ProtoTypes protoType, bool bRead)
