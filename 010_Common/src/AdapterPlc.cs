@@ -34,7 +34,7 @@ namespace Common
 
         public string RepeatReadNum { get; set; } = "";
 
-        public string TempFollow { get; set; } = "";
+        public AdapterTempFollow TempFollow { get; set; } = new AdapterTempFollow();
 
         public string Type { get; set; } = "";
 
