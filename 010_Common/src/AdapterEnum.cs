@@ -7,7 +7,7 @@ namespace Common
     /// Enumerations of the external adapter settings (protocol, data content, endianness,
     /// element, logic ...).
     /// </summary>
-    public class AdapterEnum
+    public partial class AdapterEnum
     {
         public enum CalcTypes
         {
@@ -75,6 +75,14 @@ namespace Common
         public enum DataTypes
         {
             None = 0,
+            Int16 = 1,
+            UInt16 = 2,
+            Int32 = 3,
+            UInt32 = 4,
+            Float = 5,
+            Int64 = 6,
+            UInt64 = 7,
+            Double = 8,
         }
 
         public enum ElementTypes
@@ -99,6 +107,14 @@ namespace Common
         public enum FunTypes
         {
             None = 0,
+            ReadCoils = 1,
+            ReadDiscreteInputs = 2,
+            ReadHoldingRegisters = 3,
+            ReadInputRegisters = 4,
+            WriteSingleCoil = 5,
+            WriteSingleRegister = 6,
+            WriteMultipleCoils = 15,
+            WriteMultipleRegisters = 16,
         }
 
         public enum HeadJumpTypes

@@ -20,11 +20,11 @@ namespace Common
 
         public string Ip { get; set; } = "";
 
-        public string Led { get; set; } = "";
+        public AdapterLed Led { get; set; } = new AdapterLed();
 
         public AdapterPlcPlcRead PlcRead { get; set; } = new AdapterPlcPlcRead();
 
-        public string PlcWrite { get; set; } = "";
+        public AdapterPlcWrite PlcWrite { get; set; } = new AdapterPlcWrite();
 
         public string Port { get; set; } = "";
 
@@ -34,7 +34,7 @@ namespace Common
 
         public string RepeatReadNum { get; set; } = "";
 
-        public string TempFollow { get; set; } = "";
+        public AdapterTempFollow TempFollow { get; set; } = new AdapterTempFollow();
 
         public string Type { get; set; } = "";
 
