@@ -18,7 +18,7 @@ namespace Common
     /// with the Plus start in stages) next; MBPlusLow, from which the Plus commands are used, is
     /// DevTypeMin.
     /// </summary>
-    public class DevType
+    public partial class DevType
     {
         public enum type : int
         {

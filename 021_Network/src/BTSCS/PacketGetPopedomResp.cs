@@ -42,6 +42,21 @@ namespace BTSCS
                 Chl_id = chl;
                 return iPos - iStart;
             }
+
+            /// <summary>
+            /// The group's rights on this channel (a bit per right) and the group's name, as the
+            /// authority database gives them (UserLogin fills them from chl_group).
+            /// </summary>
+            public byte[] Popedom { get; set; } = new byte[0];
+            public byte[] UserGroup { get; set; } = new byte[0];
+
+            /// <summary>
+            /// The server address as text; empty stands for every server.
+            /// </summary>
+            public string strServer_IP
+            {
+                get { return Common.StrChg.ByteToStr(Server_IP, true).TrimEnd('\0'); }
+            }
         }
 
         /// <summary>
@@ -108,6 +123,11 @@ namespace BTSCS
             {
                 get { return Common.StrChg.ByteToStr(User, true).TrimEnd('\0'); }
             }
+
+            /// <summary>
+            /// The user's remark.
+            /// </summary>
+            public byte[] Mark { get; set; } = new byte[0];
         }
 
         private endFlag _endFlag = endFlag.totallyEnd;
