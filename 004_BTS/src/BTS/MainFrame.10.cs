@@ -26,7 +26,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
 using WCFManager;
-using Common.CAD;
 using Merry_BurninIn.Service;
 using Common.Helper;
 using System.Web.Services;

@@ -1,5 +1,4 @@
 using BTS.ChlMap;
-using Common.UserManager;
 using Network;
 using System;
 using System.Collections.Generic;

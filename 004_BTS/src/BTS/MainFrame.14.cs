@@ -8,16 +8,9 @@ using System.Windows.Forms;
 
 using BTS.MiniCell352;
 
-using BTS.Chls.Standard_16CH.ChlView;
-using BTS.MultiChlList.System;
-using BTS.User;
 using Common;
-using Common.SysConfig;
 using DevComponents.AdvTree;
 using Network;
-using Common.Define;
-using ExternalInterface;
-using ExternalInterface.Query.Builder;
 
 using Version = System.Version;
 
@@ -25,15 +18,7 @@ using DevComponents.Editors;
 using DevComponents.DotNetBar;
 
 
-using BTS.ZwjSelectPanel;
-using Common.ConfigInterface;
 using System.Collections;
-using BTS.Gas;
-using BTS.Global.Log;
-using BTS.Global.Operation;
-using BTS.Global.Security;
-using BTS.Global.Forms.Query;
-using BTS.Global.Approval;
 using static Common.SysSet;
 
 

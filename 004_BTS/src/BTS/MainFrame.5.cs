@@ -18,8 +18,6 @@ using Tftp.Net;
 
 using CommonCtrl;
 using BTS.Download;
-using BTS.Upgrade;
-using BTSDAL;
 using BTS.MiniCell352;
 using BTS.CurrentView;
 using BTS.MenuBarView;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using CommonCtrl;
-using StepData;
 using System.IO;
 using System.IO.Pipes;
 using DevComponents.AdvTree;

@@ -10,8 +10,6 @@ using Network;
 using System.Collections.Concurrent;
 using BTS.MenuBarView;
 using System.Drawing;
-using UpgradeServer;
-using MyUpdateInfo;
 
 namespace BTS
 {
