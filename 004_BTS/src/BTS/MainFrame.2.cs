@@ -9,7 +9,6 @@ using System.Linq;
 using System.IO;
 using System.Net.Http;
 using System.Runtime.Serialization.Json;
-using Step;
 using Curve;
 using System.Net;
 using System.Net.Sockets;

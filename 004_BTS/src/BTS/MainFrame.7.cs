@@ -5,7 +5,6 @@ using System.IO;
 using System.Diagnostics;
 using DevComponents.AdvTree;
 using Common;
-using Step;
 using Network;
 using System.Collections.Concurrent;
 using BTS.MenuBarView;

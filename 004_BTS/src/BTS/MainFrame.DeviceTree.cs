@@ -7,7 +7,6 @@ using Common.Resource;
 using Network;
 using Common;
 using System.Diagnostics;
-using GARRAVEX.NET;
 using MySql.Data.MySqlClient;
 using System.Linq;
 using BTS.ChlView;
