@@ -657,7 +657,7 @@ namespace BTS
         {
             List<SortResult> listResult = new List<SortResult>();
             //最后剩下的全是C类
-            var newtable = from table in listSortRange group table by table.SortGrade into newtable select newtable;
+            var newtable = from table in listSortRange group table by table.SortGrade into grade select grade;
             foreach (var lists in newtable)
             {
                 List<SortRangeItem> rangeList = lists.ToList<SortRangeItem>();
