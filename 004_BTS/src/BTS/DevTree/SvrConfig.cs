@@ -10,6 +10,8 @@ using System.Threading;
 using System.IO;
 using System.Runtime.InteropServices;
 using Common.Ndc;
+using Ndc = Common.Ndc;
+using Resource = Common.Resource;
 
 namespace BTS.DevTree
 {
