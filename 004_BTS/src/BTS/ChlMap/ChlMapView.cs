@@ -398,17 +398,17 @@ namespace BTS.ChlMap
             // MapUnitID * 10000 + MapChlID as the key. For example, unit 2 and channel 5 give
             // 20005. Keys stay distinct only while MapChlID is below 10000.
             foreach (IGrouping<uint, MapNodeChl> grouping in _listMap.Where(table =>
-                table.IsMaped && table.ChannelType != BTS.Common.ChlType.type.Main).
+                table.IsMaped && table.ChannelType != Common.ChlType.type.Main).
                 GroupBy(table => table.MapChannel.MapUnitID * 10000 + table.MapChannel.MapChlID,
                 newTable => newTable))
             {
                 var mychl = grouping.ToList();
                 // Unkonw marks that no type has been seen yet. The first node in the group sets
                 // the reference, and any later node that differs ends the scan.
-                BTS.Common.ChlType.type type = BTS.Common.ChlType.type.Unkonw;
+                Common.ChlType.type type = Common.ChlType.type.Unkonw;
                 foreach (MapNodeChl nodeChl in mychl)
                 {
-                    if (type == BTS.Common.ChlType.type.Unkonw)
+                    if (type == Common.ChlType.type.Unkonw)
                     {
                         type = nodeChl.ChannelType;
                     }
@@ -453,7 +453,7 @@ namespace BTS.ChlMap
                 // The keys must match the names given to imageList1 in the designer: main1/aux1
                 // for unmapped and main2/aux2 for mapped. An unknown key yields null, and nothing
                 // is drawn.
-                if (nodeChl.ChannelType == BTS.Common.ChlType.type.Main)
+                if (nodeChl.ChannelType == Common.ChlType.type.Main)
                 {
                     if (nodeChl.IsMaped)
                     {
@@ -504,7 +504,7 @@ namespace BTS.ChlMap
 
             // Main channels can be picked up only while unmapped. If a press leaves nothing
             // selected, the later mouse-up passes an empty selection to the panel.
-            if (nodeChl.ChannelType == BTS.Common.ChlType.type.Main)
+            if (nodeChl.ChannelType == Common.ChlType.type.Main)
             {
                 if (!nodeChl.IsMaped)
                 {
