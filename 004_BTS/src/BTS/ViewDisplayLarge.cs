@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using CommonCtrl;
-using Step;
 
 namespace BTS
 {
