@@ -4,8 +4,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-using BTS.UI;
-using BTSDAL.DataOper;
 using CommonCtrl;
 using Newtonsoft.Json;
 using Common;

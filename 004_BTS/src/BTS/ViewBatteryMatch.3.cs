@@ -6,7 +6,6 @@ using System.Linq;
 using CommonCtrl;
 using System.Data;
 using Common;
-using Step;
 using Common.Resource;
 namespace BTS
 {

@@ -4,15 +4,11 @@ using System.IO;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using BTS.Base;
 using System.Data;
 using System.Threading;
 using System.Net.Sockets;
-using BTS.Forms;
-using Network.Remoting;
 using Network;
 using Upgrade;
-using Step;
 using BTSDALib;
 
 using System.Linq;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using BTS.Algorithm;
-using BTS.Classify;
 using CommonCtrl;
 using CommonCtrl.NwCtrlEx;
 using DevComponents.AdvTree;
