@@ -540,5 +540,15 @@ namespace Common.Cail
             NotSupport = 0,
             Support = 1,
         }
+
+        /// <summary>
+        /// How an auto-line calibration task ended, as the line reports it with the fixture's status.
+        /// </summary>
+        public enum autolineCaliCode
+        {
+            NO_ERROR = 0,
+            None = 0,
+            error = 1,
+        }
     }
 }
