@@ -9,7 +9,7 @@ namespace Common
     /// in the same list as its channels (a Channel record with the device's type, number, server
     /// and online state), telling them apart by their exact type.
     /// </summary>
-    public class Device : Channel
+    public partial class Device : Channel
     {
         /// <summary>
         /// The PLC models a device can be served by.
@@ -97,12 +97,13 @@ namespace Common
         /// <summary>
         /// What every PLC status has: whether the PLC is connected.
         /// </summary>
-        public class PlcBase
+        public partial class PlcBase
         {
             public enum ConnectType
             {
-                OK = 0,
+                DisConnect = 0,
                 Connect = 1,
+                OK = 1,
             }
 
             public ConnectType ConnectStatus { get; set; }
@@ -111,7 +112,7 @@ namespace Common
         /// <summary>
         /// Plain PLC status words, and the named words of the line PLC.
         /// </summary>
-        public class PlcStatus : PlcBase
+        public partial class PlcStatus : PlcBase
         {
             public ushort[] PlcStatuss { get; set; } = new ushort[0];
 
@@ -159,7 +160,7 @@ namespace Common
         /// <summary>
         /// Status words of the MTW PLC, by lower machine.
         /// </summary>
-        public class PlcStatusMTW : PlcBase
+        public partial class PlcStatusMTW : PlcBase
         {
             public Dictionary<int, List<uint>> PlcStatuss { get; set; } = new Dictionary<int, List<uint>>();
         }
@@ -167,7 +168,7 @@ namespace Common
         /// <summary>
         /// Status of the TSC432 PLC.
         /// </summary>
-        public class PlcTSC42Status : PlcBase
+        public partial class PlcTSC42Status : PlcBase
         {
             public uint[] PlcStatuss { get; set; } = new uint[0];
         }
@@ -184,7 +185,7 @@ namespace Common
         /// Status of the N2 (nitrogen) PLC: per chamber negative pressure, positive pressure
         /// control and fire alarm temperature.
         /// </summary>
-        public class PlcN2Status : PlcBase
+        public partial class PlcN2Status : PlcBase
         {
             public uint Status { get; set; }
 
@@ -233,7 +234,7 @@ namespace Common
         /// <summary>
         /// Status of the M2AU (hot and cold press) PLC.
         /// </summary>
-        public class PlcM2AU : PlcBase
+        public partial class PlcM2AU : PlcBase
         {
             public List<PlcM2AUCool> ListCoolStatus { get; set; } = new List<PlcM2AUCool>();
 
@@ -304,7 +305,7 @@ namespace Common
         /// <summary>
         /// Status of the MiniCell PLC.
         /// </summary>
-        public class PlcMiniCell : PlcBase
+        public partial class PlcMiniCell : PlcBase
         {
             public short[] ListStatus { get; set; } = new short[128];
 
@@ -323,7 +324,7 @@ namespace Common
             public short[] ListPressSetting6 { get; set; } = new short[16];
         }
 
-        public class PlcLY3PTItem
+        public partial class PlcLY3PTItem
         {
             public uint Status { get; set; }
 
@@ -353,7 +354,7 @@ namespace Common
         /// <summary>
         /// Status of the 3PT PLC, per chamber.
         /// </summary>
-        public class PlcLY3PT : PlcBase
+        public partial class PlcLY3PT : PlcBase
         {
             public uint WholeStatus { get; set; }
 
@@ -388,7 +389,7 @@ namespace Common
         /// <summary>
         /// Status of the TFE PLC: three beds (upper, middle, lower) of four trays each.
         /// </summary>
-        public class PlcTFE : PlcBase
+        public partial class PlcTFE : PlcBase
         {
             public enum TrayStatusType
             {

@@ -1,0 +1,760 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Common
+{
+    /// <summary>
+    /// What the auto line reads from a device's PLC status: each status name is the number of its bit
+    /// in the status words the server relays (one variant's names count from 0 in the order its
+    /// status view lists them), the backups the line compares each new status with, and whether the
+    /// PLC is online.
+    /// </summary>
+    public partial class Device
+    {
+        public PlcN2Status PlcStatusN2Backup { get; set; } = new PlcN2Status();
+
+        public PlcM2AU PlcM2AUBackup { get; set; } = new PlcM2AU();
+
+        public Plc10PPM Plc10PPMBackup { get; set; } = new Plc10PPM();
+
+        public PlcLY3PT Plc3PTBackup { get; set; } = new PlcLY3PT();
+
+        public PlcMiniCell PlcMiniCellBackup { get; set; } = new PlcMiniCell();
+
+        public PlcTFE plcStatusTFEBackup { get; set; } = new PlcTFE();
+
+        /// <summary>
+        /// Bit n of a list of status words, the first word holding bits 0 to bitsPerWord-1.
+        /// </summary>
+        internal static bool Bit(IList<uint> words, int first, int bit, int bitsPerWord = 32)
+        {
+            if (bit < 0 || words == null)
+            {
+                return false;
+            }
+            int index = first + bit / bitsPerWord;
+            if (index < 0 || index >= words.Count)
+            {
+                return false;
+            }
+            return ((words[index] >> (bit % bitsPerWord)) & 1) == 1;
+        }
+
+        public partial class PlcBase
+        {
+            public bool IsOnline()
+            {
+                return ConnectStatus == ConnectType.Connect;
+            }
+
+            public string ConnectStatusStr
+            {
+                get { return IsOnline() ? "Connect" : "DisConnect"; }
+            }
+        }
+
+        /// <summary>
+        /// The 64 status bits of the N2 (24 channel) PLC: four fixtures a controller, each of the
+        /// blocks of four bits holding one status for fixtures A to D (block start + fixture index).
+        /// </summary>
+        public class PlcStatus24Ch
+        {
+            public enum StatusType
+            {
+                Status1 = 0,
+                Status2 = 1,
+                Status3 = 2,
+                Status4 = 3,
+                Status5 = 4,
+                Status6 = 5,
+                Status7 = 6,
+                Status8 = 7,
+                Status9 = 8,
+                Status10 = 9,
+                Status11 = 10,
+                Status12 = 11,
+                Status13 = 12,
+                Status14 = 13,
+                Status15 = 14,
+                Status16 = 15,
+                Status17 = 16,
+                Status18 = 17,
+                Status19 = 18,
+                Status20 = 19,
+                Status21 = 20,
+                Status22 = 21,
+                Status23 = 22,
+                Status24 = 23,
+                Status25 = 24,
+                Status26 = 25,
+                Status27 = 26,
+                Status28 = 27,
+                Status29 = 28,
+                Status30 = 29,
+                Status31 = 30,
+                Status32 = 31,
+                Status33 = 32,
+                Status34 = 33,
+                Status35 = 34,
+                Status36 = 35,
+                Status37 = 36,
+                Status38 = 37,
+                Status39 = 38,
+                Status40 = 39,
+                Status41 = 40,
+                Status42 = 41,
+                Status43 = 42,
+                Status44 = 43,
+                Status45 = 44,
+                Status46 = 45,
+                Status47 = 46,
+                Status48 = 47,
+                Status49 = 48,
+                Status50 = 49,
+                Status51 = 50,
+                Status52 = 51,
+                Status53 = 52,
+                Status54 = 53,
+                Status55 = 54,
+                Status56 = 55,
+                Status57 = 56,
+                Status58 = 57,
+                Status59 = 58,
+                Status60 = 59,
+                Status61 = 60,
+                Status62 = 61,
+                Status63 = 62,
+                Status64 = 63,
+                LayerTrayIn = 0,
+                夹紧A = 4,
+                BedUpPosOK1 = 4,
+                LayerLiftPositionIn = 4,
+                闭合拉杆传感器1_1 = 8,
+                BedDownPosOK1 = 8,
+                LayerLiftInPlace = 8,
+                正压A = 16,
+                低真空A = 20,
+                高真空A = 24,
+                关闭高真空2点状态或者开关1 = 28,
+                SmokeDetectorIn = 48,
+                DoorMutiRemoteCtr2 = 52,
+                Connect_PCReq = 57,
+                n2IsWork = 63,
+            }
+        }
+
+        public partial class PlcN2Status
+        {
+            /// <summary>
+            /// A status bit: bits 0-31 are the status word, bits 32 on the parameter words.
+            /// </summary>
+            public bool GetStatus(PlcStatus24Ch.StatusType type)
+            {
+                int bit = (int)type;
+                if (bit < 32)
+                {
+                    return ((Status >> bit) & 1) == 1;
+                }
+                return Bit(Param, 0, bit - 32);
+            }
+
+            /// <summary>
+            /// The pressure control of a fixture (0-3) by name.
+            /// </summary>
+            public string GetCtrlType(int index)
+            {
+                if (CtrlType == null || index < 0 || index >= CtrlType.Length)
+                {
+                    return string.Empty;
+                }
+                return ((Common.PlcStatus.CtrlType)CtrlType[index]).ToString();
+            }
+
+            /// <summary>
+            /// Whether a fixture's view is the same in both: the status bits, and the fixture's
+            /// pressure, pressure control and fire alarm temperature.
+            /// </summary>
+            public bool Equal(PlcN2Status other, int index, SystemSet.StartMode mode)
+            {
+                if (other == null)
+                {
+                    return false;
+                }
+                return ConnectStatus == other.ConnectStatus
+                    && Status == other.Status
+                    && (Param ?? new uint[0]).SequenceEqual(other.Param ?? new uint[0])
+                    && At(Press, index) == At(other.Press, index)
+                    && At(CtrlType, index) == At(other.CtrlType, index)
+                    && At(FireTemp, index) == At(other.FireTemp, index);
+            }
+
+            public void Clone(PlcN2Status src)
+            {
+                ConnectStatus = src.ConnectStatus;
+                Status = src.Status;
+                Press = (short[])src.Press.Clone();
+                CtrlType = (uint[])src.CtrlType.Clone();
+                FireTemp = (uint[])src.FireTemp.Clone();
+                Param = (uint[])src.Param.Clone();
+            }
+
+            private static long At<T>(T[] values, int index) where T : IConvertible
+            {
+                if (values == null || index < 0 || index >= values.Length)
+                {
+                    return long.MinValue;
+                }
+                return values[index].ToInt64(null);
+            }
+        }
+
+        public partial class PlcMiniCell
+        {
+            /// <summary>
+            /// The status names of a fixture slot; the slot's status bits are 8 status words
+            /// (ListStatus[slot * 8] on, 16 bits each).
+            /// </summary>
+            public enum type
+            {
+                Cap_FLg_Cur = 0,
+                ClampFlag = 1,
+                TrayFlag = 2,
+                StartedFlag = 3,
+                BigLYCtrlRunning1 = 4,
+                BigLYCtrlRunning2 = 5,
+                BigLYCtrlRunning3 = 6,
+                BigLYCtrlRunning4 = 7,
+                BigLYCtrlRunning5 = 8,
+                BigLYCtrlRunning6 = 9,
+                HaveTransplan1 = 10,
+                HaveTransplan21 = 11,
+                HaveTransplan22 = 12,
+                HaveTransplan23 = 13,
+                HaveTransplan24 = 14,
+                HaveTransplan25 = 15,
+                HaveTransplan26 = 16,
+                FixtureHandMode = 17,
+                FixtureHomeState = 18,
+                FixtureAlarmTempOutOfRange = 19,
+                MixConnect1 = 20,
+                MixConnect2 = 21,
+                MixConnect3 = 22,
+                MixConnect4 = 23,
+                MixConnect5 = 24,
+                MixConnect6 = 25,
+                WorkDoorStateConnect1 = 26,
+                WorkDoorStateConnect2 = 27,
+                WorkDoorStateConnect3 = 28,
+                WorkDoorStateConnect4 = 29,
+                WorkDoorStateConnect5 = 30,
+                WorkDoorStateConnect6 = 31,
+                EmeStop = 32,
+                SignalTower = 33,
+                FixtureAlarm = 34,
+                ShieldSensor1 = 35,
+                ShieldSensor2 = 36,
+                ShieldSensor3 = 37,
+                ShieldSensor4 = 38,
+                ShieldSensor5 = 39,
+                ShieldSensor6 = 40,
+                ShieldSensor7 = 41,
+                ShieldSensor8 = 42,
+                Smoke = 43,
+                TemperatureAlarm = 44,
+                CoolFixStatus = 45,
+                close = 46,
+                haveMaterial = 47,
+                req = 48,
+                pretest = 49,
+                NO_IC_AG_LCD = 50,
+                BigWeChatIR_Flag = 51,
+                Move_2 = 52,
+                Move1_1 = 53,
+                Move1_2 = 54,
+                Material2 = 55,
+                Material1 = 56,
+                RecheckMask = 57,
+                out_pres_1 = 58,
+                rolling_press1 = 59,
+                press_state1_1 = 60,
+                rolling_press2 = 61,
+                finish_1 = 62,
+                rolling_finish = 63,
+                FormStatus = 64,
+                MoveType = 65,
+                HalfPress = 66,
+                FixFinish = 67,
+                EmeStatus = 68,
+                c_bFormState = 69,
+                group1腔绝对舱压报警状态 = 70,
+                fTotalChlVoltageAlarm = 71,
+                fFanChlSel = 72,
+                PushCylinder = 73,
+                NTCClampingStatus1 = 74,
+                ReqClampStatus = 75,
+                start = 76,
+                formK = 77,
+                pnlLeftAndRightPressureStatus = 78,
+                pnlTempTooHigh = 79,
+                pnlTempTooLow = 80,
+                pnlAllReady = 81,
+                pnlAnyError = 82,
+                pnlAnyExceptPOError = 83,
+                pnlVacuumErr = 84,
+                pnlIsAleardyTrans = 85,
+                pnlIsAleardyPOTrans = 86,
+                pnlIsPosOffset = 87,
+                pnlIsNotOut = 88,
+                pnlIsCollingHasNoCylinder = 89,
+                pnlIsCollingCoverToPos = 90,
+                pnlIsCollingCoverToPOPos = 91,
+                pnlisPowerDataErr = 92,
+                pnlisPowerDataErrPO = 93,
+                pnlIsPoweroff = 94,
+                pnlIsDataTime_Error = 95,
+            }
+
+            private const int StatusWordsEachSlot = 8;
+            private const int PressuresEachSlot = 4;
+
+            public bool GetPlcStatus(type t, int slot)
+            {
+                int bit = (int)t;
+                int index = slot * StatusWordsEachSlot + bit / 16;
+                if (slot < 0 || bit >= StatusWordsEachSlot * 16 || index >= ListStatus.Length)
+                {
+                    return false;
+                }
+                return ((ListStatus[index] >> (bit % 16)) & 1) == 1;
+            }
+
+            /// <summary>
+            /// Pressure n (0-3) of a fixture slot.
+            /// </summary>
+            public short GetPressure(int n, int slot)
+            {
+                int index = slot * PressuresEachSlot + n;
+                if (slot < 0 || n < 0 || n >= PressuresEachSlot || index >= ListPressure.Length)
+                {
+                    return 0;
+                }
+                return ListPressure[index];
+            }
+
+            /// <summary>
+            /// Whether a slot looks the same in both: connection, status words and pressures.
+            /// </summary>
+            public bool Equal(PlcMiniCell other, int slot)
+            {
+                if (other == null || ConnectStatus != other.ConnectStatus)
+                {
+                    return false;
+                }
+                for (int i = 0; i < StatusWordsEachSlot; i++)
+                {
+                    if (Word(ListStatus, slot * StatusWordsEachSlot + i) != Word(other.ListStatus, slot * StatusWordsEachSlot + i))
+                    {
+                        return false;
+                    }
+                }
+                for (int i = 0; i < PressuresEachSlot; i++)
+                {
+                    if (Word(ListPressure, slot * PressuresEachSlot + i) != Word(other.ListPressure, slot * PressuresEachSlot + i))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+
+            public void Clone(PlcMiniCell src)
+            {
+                ConnectStatus = src.ConnectStatus;
+                ListStatus = (short[])src.ListStatus.Clone();
+                ListPressure = (short[])src.ListPressure.Clone();
+                ListPressSetting1 = (short[])src.ListPressSetting1.Clone();
+                ListPressSetting2 = (short[])src.ListPressSetting2.Clone();
+                ListPressSetting3 = (short[])src.ListPressSetting3.Clone();
+                ListPressSetting4 = (short[])src.ListPressSetting4.Clone();
+                ListPressSetting5 = (short[])src.ListPressSetting5.Clone();
+                ListPressSetting6 = (short[])src.ListPressSetting6.Clone();
+            }
+
+            private static int Word(short[] values, int index)
+            {
+                return values != null && index >= 0 && index < values.Length ? values[index] : int.MinValue;
+            }
+        }
+
+        public partial class PlcLY3PTItem
+        {
+            /// <summary>
+            /// The status bits of a chamber (bit numbers of Status); each PLC variant's names
+            /// count from 0.
+            /// </summary>
+            public enum type
+            {
+                WorkDoorStateConnect = 0,
+                MixConnect = 1,
+                IsolateState = 2,
+                IsolateVOn = 3,
+                PressInPlace = 4,
+                PressDown = 5,
+                SmokeIsAlarm = 6,
+                SmokeClose = 7,
+                EmergencyStop = 8,
+                SecurityGrating = 9,
+                PressInPlace2 = 10,
+                PressDown2 = 11,
+                EmergencyStop2 = 12,
+                PressDown3 = 13,
+                FireAlarm = 14,
+                isCommunicateOK = 0,
+                isCMDBedClosed = 1,
+                isVacuumTvVClosed = 2,
+                isVacuumTvCClosed = 3,
+                isPositivePressValveClosed = 4,
+                炉内床脱开 = 0,
+                炉外床脱开 = 1,
+                炉门SW在跑前炉A = 2,
+                合盖动作OK = 0,
+                合盖压差OK = 1,
+                posCover3 = 0,
+                posInPlace3 = 1,
+                posCover4 = 2,
+                posInPlace4 = 3,
+                LiftPosInPlace1 = 4,
+                LiftPosInPlace2 = 5,
+                posClamp1 = 6,
+                posClamp2 = 7,
+                posSmokeDetectorAlarm1 = 8,
+                posSmokeDetectorAlarm2 = 9,
+                posFireDoor = 10,
+                posSolenoid = 11,
+                auto = 12,
+                pressBedClose = 0,
+                pressBedOpen = 1,
+                highVacuum = 2,
+                lowerVacuum = 3,
+                positivepressure = 4,
+                BedClose = 0,
+                BedOpen = 1,
+                TrayCheck1 = 2,
+                TrayCheck2 = 3,
+                TrayArrive1 = 4,
+                TrayArrive2 = 5,
+                TrayCheck3 = 6,
+                TrayCheck4 = 7,
+                TRAY_3 = 0,
+                TRAY_4 = 1,
+                GRATING_STATUS = 2,
+                TRAY_POS_CYLINDER = 3,
+                TRAY_POS_DETECTION = 4,
+                ARRIVE_RIGHT = 5,
+                ARRIVE_LEFT = 6,
+                ALLOW_COVER_AIR_OPEN = 7,
+                COVER_AIR_OPENED = 8,
+                HIGH_VACUUM_OPEN = 9,
+                LOW_VACUUM_OPEN = 10,
+                SLIGHT_VACUUM_OPEN = 11,
+                InPosLeft = 0,
+                InPosRight = 1,
+                CH1PosLeft = 2,
+                CH1PosRight = 3,
+                Closure = 4,
+                Stretch = 5,
+                rSmokeParticles = 6,
+                rSmokeSensitiveConcentration = 7,
+                aAlarms = 8,
+                PressSvState = 9,
+                Warn = 10,
+                LowVacuum = 11,
+                HighVacuum = 12,
+                TrayUpDown = 13,
+                Auto = 14,
+            }
+
+            public bool Enable(type t)
+            {
+                int bit = (int)t;
+                return bit < 32 && ((Status >> bit) & 1) == 1;
+            }
+
+            public bool Equal(PlcLY3PTItem other)
+            {
+                return other != null
+                    && Status == other.Status
+                    && CtrlType == other.CtrlType
+                    && ErrCode == other.ErrCode
+                    && AirPressure == other.AirPressure
+                    && EvnTempLeft == other.EvnTempLeft
+                    && EvnTempRight == other.EvnTempRight
+                    && EvnTemp3 == other.EvnTemp3
+                    && EvnTemp4 == other.EvnTemp4
+                    && EvnTemp5 == other.EvnTemp5
+                    && EvnTemp6 == other.EvnTemp6
+                    && EvnTemp7 == other.EvnTemp7
+                    && EvnTemp8 == other.EvnTemp8;
+            }
+
+            public PlcLY3PTItem Copy()
+            {
+                return (PlcLY3PTItem)MemberwiseClone();
+            }
+        }
+
+        public partial class PlcLY3PT
+        {
+            public void Clone(PlcLY3PT src)
+            {
+                ConnectStatus = src.ConnectStatus;
+                WholeStatus = src.WholeStatus;
+                GeneralStatus = src.GeneralStatus;
+                ListStatus = src.ListStatus.Select(i => i.Copy()).ToList();
+            }
+        }
+
+        public partial class PlcM2AU
+        {
+            /// <summary>
+            /// Whether two hot press status words are the same.
+            /// </summary>
+            public bool Equal(uint status, uint backup, SystemSet.StartMode mode)
+            {
+                return status == backup;
+            }
+        }
+
+        public partial class PlcStatusMTW
+        {
+            /// <summary>
+            /// The status words of a lower machine's position: one word a name, the position's
+            /// words following each other (position * the number of names + the name).
+            /// </summary>
+            public enum type
+            {
+                close = 0,
+                haveMaterial = 1,
+                req = 2,
+                MeasurementPressure = 3,
+                pretest = 4,
+                checkStart = 5,
+                result = 6,
+                Move2 = 7,
+                PretestMask = 8,
+                MaterialExists = 9,
+                ClampStatus = 10,
+                Request = 11,
+                Automatic = 12,
+                Shield = 13,
+                TestPressAlarm = 14,
+                CalibrationStart = 15,
+                CalibrationFinish = 16,
+                Pressure = 17,
+                Smog = 18,
+                Temp = 19,
+                HaveClamp = 20,
+                CheckStart = 21,
+                CheckResult = 22,
+                InitoutCheckrun = 23,
+                OvenStatus = 24,
+                PolarStatus = 25,
+                Move1_1 = 26,
+                Move1_2 = 27,
+                Move1_3 = 28,
+                Move1_4 = 29,
+            }
+
+            private static readonly int TypeCount = Enum.GetValues(typeof(type)).Length;
+
+            public uint GetStatus(type t, int nXwj, int nPos)
+            {
+                List<uint> words;
+                if (!PlcStatuss.TryGetValue(nXwj, out words) || nPos < 0)
+                {
+                    return 0;
+                }
+                int index = nPos * TypeCount + (int)t;
+                return index < words.Count ? words[index] : 0;
+            }
+
+            public bool GetPlcStatus(type t, int nXwj, int nPos)
+            {
+                return GetStatus(t, nXwj, nPos) != 0;
+            }
+
+            public uint GetPressure(type t, int nXwj, int nPos)
+            {
+                return GetStatus(t, nXwj, nPos);
+            }
+
+            /// <summary>
+            /// The move word of the n-th device (0-3) of a fixture.
+            /// </summary>
+            public type GetMoveStatus(int n)
+            {
+                return (type)((int)type.Move1_1 + Math.Max(0, Math.Min(3, n)));
+            }
+        }
+
+        public partial class PlcTSC42Status
+        {
+            /// <summary>
+            /// The status bits of a TSC position (bit numbers in the position's word).
+            /// </summary>
+            public enum type
+            {
+                close = 0,
+                haveMaterial = 1,
+                req = 2,
+                clampStatus = 3,
+                cellExistStatus = 4,
+                testOKOrNGStatus = 5,
+                fixCarStatus = 6,
+                testStatus = 7,
+                coverStatus = 8,
+                tempOutofRange = 9,
+                testBoardV = 10,
+                bDoorClose = 11,
+                bTestSelfCheck = 12,
+                Have_Material = 13,
+                Open_Or_Close = 14,
+                Request = 15,
+                Form_Status = 16,
+                MoveState = 17,
+                Have_Signal = 18,
+            }
+
+            public bool GetPlcStatus(type t, int nPos)
+            {
+                if (PlcStatuss == null || nPos < 0 || nPos >= PlcStatuss.Length)
+                {
+                    return false;
+                }
+                return ((PlcStatuss[nPos] >> (int)t) & 1) == 1;
+            }
+        }
+
+        public partial class PlcStatus
+        {
+            /// <summary>
+            /// The request bit of a position (its status word's bit 0).
+            /// </summary>
+            public bool GetReq1(int nPos)
+            {
+                return WordBit(nPos, 0);
+            }
+
+            /// <summary>
+            /// The check start bit of a position (its status word's bit 1).
+            /// </summary>
+            public bool GetCheckStart(int nPos)
+            {
+                return WordBit(nPos, 1);
+            }
+
+            /// <summary>
+            /// Whether a position's status word (1-based) is the same in both.
+            /// </summary>
+            public bool Equal(PlcStatus other, int nPos, SystemSet.StartMode mode)
+            {
+                if (other == null || ConnectStatus != other.ConnectStatus)
+                {
+                    return false;
+                }
+                int index = nPos - 1;
+                ushort a = index >= 0 && index < PlcStatuss.Length ? PlcStatuss[index] : (ushort)0;
+                ushort b = index >= 0 && index < other.PlcStatuss.Length ? other.PlcStatuss[index] : (ushort)0;
+                return a == b && PlcStatuss.Length == other.PlcStatuss.Length;
+            }
+
+            public void Clone(PlcStatus src)
+            {
+                ConnectStatus = src.ConnectStatus;
+                PlcStatuss = (ushort[])src.PlcStatuss.Clone();
+                BarcodeIndex = (ushort[])src.BarcodeIndex.Clone();
+            }
+
+            private bool WordBit(int nPos, int bit)
+            {
+                return nPos >= 0 && nPos < PlcStatuss.Length && ((PlcStatuss[nPos] >> bit) & 1) == 1;
+            }
+        }
+
+        public partial class PlcTFE
+        {
+            /// <summary>
+            /// A bed (1 upper, 2 middle, 3 lower) may be driven only while the PLC is online and
+            /// automatic, the safe door is closed and no smoke is reported for the bed.
+            /// </summary>
+            public bool AllowBedCtrl(int nPosID, ref string strReason)
+            {
+                if (!IsOnline())
+                {
+                    strReason = "PLC offline";
+                    return false;
+                }
+                if (Auto != AutoType.Automatic)
+                {
+                    strReason = "PLC not automatic";
+                    return false;
+                }
+                if (SafeDoor != SafeDoorType.Close)
+                {
+                    strReason = "safe door open";
+                    return false;
+                }
+                int bed = nPosID - 1;
+                if (SmokeAny == SmokeType.Alarm || (bed >= 0 && bed < Smoke.Length && Smoke[bed] == SmokeType.Alarm))
+                {
+                    strReason = "smoke alarm";
+                    return false;
+                }
+                strReason = string.Empty;
+                return true;
+            }
+
+            /// <summary>
+            /// Whether a bed (0-2) looks the same in both: connection, mode, door, smoke, the bed's
+            /// state, trays, pressures and vacuums.
+            /// </summary>
+            public bool Equal(PlcTFE other, int bed)
+            {
+                if (other == null || ConnectStatus != other.ConnectStatus || Auto != other.Auto || SafeDoor != other.SafeDoor
+                    || SmokeAny != other.SmokeAny || TempAlarm != other.TempAlarm || bed < 0 || bed >= BedSttus.Length)
+                {
+                    return false;
+                }
+                if (BedSttus[bed] != other.BedSttus[bed] || Smoke[bed] != other.Smoke[bed]
+                    || HighVacuum[bed] != other.HighVacuum[bed] || LowVacuum[bed] != other.LowVacuum[bed])
+                {
+                    return false;
+                }
+                for (int j = 0; j < TrayStatus.GetLength(1); j++)
+                {
+                    if (TrayStatus[bed, j] != other.TrayStatus[bed, j] || Pressure[bed, j] != other.Pressure[bed, j])
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+
+            public void Clone(PlcTFE src)
+            {
+                ConnectStatus = src.ConnectStatus;
+                BedSttus = (BedStatusType[])src.BedSttus.Clone();
+                Auto = src.Auto;
+                SafeDoor = src.SafeDoor;
+                SmokeAny = src.SmokeAny;
+                Smoke = (SmokeType[])src.Smoke.Clone();
+                TrayStatus = (TrayStatusType[,])src.TrayStatus.Clone();
+                Pressure = (float[,])src.Pressure.Clone();
+                TempAlarm = src.TempAlarm;
+                HighVacuum = (float[])src.HighVacuum.Clone();
+                LowVacuum = (float[])src.LowVacuum.Clone();
+            }
+        }
+    }
+}
