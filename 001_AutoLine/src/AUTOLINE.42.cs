@@ -1,7 +1,6 @@
 using BatMes.Service.Model;
 using BatMes.Service.SDK;
 
-using BTSZipSharp;
 
 using Common;
 using Common.Log;

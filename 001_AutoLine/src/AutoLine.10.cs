@@ -8,16 +8,12 @@ using System.Timers;
 using System.Web.Script.Serialization;
 
 using Common;
-using Ports;
 using ZwjList;
-using EasyModbus;
 using CommonMySql;
 using CommonCtrl;
 using Upgrade;
 using Keyence.AutoID.SDK;
-using BTSZipSharp;
 using Bramedor.BTS.Service;
-using Common.ACIM845X;
 using System.Collections.Concurrent;
 using Common.Resource;
 using Common.BTSJudgOKNG;

@@ -1,24 +1,11 @@
-using AutoLogicLib;
 using BatMes.Service.SDK;
 using Common;
-using Common.Ctrl;
-using Common.DataBase;
-using Common.I;
 using Common.Resource;
-using Com.ATL.PIEF;
-using DW.MES.Data.MD;
-using DW.VD.Data.MD;
-using Log;
-using MerryYiDian;
-using MES.CellTest.SDK;
 using Bramedor.BTS.Service;
 using Network;
-using NewNdc;
-using NewpCal;
 using Newtonsoft.Json;
 using NPOI.SS.Formula.Functions;
 using NPOI.XSSF.UserModel;
-using Spring.Http;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;
@@ -31,16 +18,8 @@ using System.Web;
 using System.Windows;
 using System.Windows.Forms;
 using ZwjList;
-using DataEventDef;
-using ConfigSetting;
-using FtpSDK.Ftp;
 using Thread = System.Threading.Thread;
-using DW.SDK.DWMESProcess;
-using Kel.IFactory.Mqtt.Client;
-using Kel.IFactory.Mqtt.Client.SDK;
 using Upgrade;
-using CATL.MES.Mini.Cell.DataService.Model;
-using CATL.MES.Mini.Cell.DataService.SDK;
 
 namespace AutoLine
 {

@@ -1,13 +1,8 @@
 using Common;
 using Common.DBF;
-using Common.DUT;
-using Common.JSon;
 using Common.Log;
 using Common.Ndc;
 using Common.Resource;
-using Common.Step;
-using Hd.Lib;
-using HttpLib;
 using Network;
 using System;
 using System.Collections.Generic;

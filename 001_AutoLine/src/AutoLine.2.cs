@@ -1,9 +1,8 @@
 using Common;
 using Common.Log;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using CommonMySql;
-using Device;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,7 +4,6 @@ using System.Data;
 using Network;
 using System.Net.Sockets;
 using System.IO;
-using Log;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Script.Serialization;
@@ -17,7 +16,6 @@ using Interface.LeakRate;
 using Common.Log;
 using Common.Resource;
 using Common.BramedorCalculation;
-using Cmd = Network.Cmd;
 
 namespace AutoLine
 {

@@ -1,12 +1,8 @@
 namespace AutoLine
 {
     using Common;
-    using Common.Model;
     using Common.Resource;
-    using Common.Wcf;
     using Interface.LeakRate;
-    using Interface.WccaService;
-    using NwCali;
     using System;
     using System.Data;
     using System.Threading;

@@ -9,22 +9,13 @@ using System.IO;
 using System.Data;
 using System.Diagnostics;
 using Network;
-using Bramedor.Interface.BTSClass;
-using CATL.MES.CellTest;
-using CATL.MES.CellTest.ProductConfig;
 using Newtonsoft.Json;
-using MES.CellTest.WebServices;
 using Keyence.AutoID.SDK;
 using NwCaliUI;
-using NwCali;
 using System.Windows;
 using BatMes;
 using BatMes.Service.Model;
-using MES.CellTest.WebServices.HMI;
 using BatMes.Service.SDK;
-using EquipmentAgent51;
-using Kel.IFactory.Mqtt.Client;
-using NwServer.Upgrade;
 using StartMode = Common.SystemSet.StartMode;
 
 namespace AutoLine

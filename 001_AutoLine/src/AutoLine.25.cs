@@ -1,7 +1,5 @@
 using Common;
-using Common.DataBase;
 using Common.Log;
-using Common.Merge;
 using System;
 using System.IO;
 using Network;
@@ -10,10 +8,7 @@ using Common.Resource;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using IWCFLib;
-using Common.Ini;
 using System.Data;
-using Interface.Components;
 using System.Diagnostics;
 using System.Windows.Forms;
 using static Common.SystemSet;

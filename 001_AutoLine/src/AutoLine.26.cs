@@ -1,9 +1,7 @@
 namespace AutoLine
 {
     using global::AutoLine.PowerCalibration;
-    using CATL.MES.CellTest;
     using Common;
-    using Interface.RelayPowerSupply;
     using Network;
     using Newtonsoft.Json;
     using NPOI.HSSF.UserModel;

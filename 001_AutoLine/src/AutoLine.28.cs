@@ -6,14 +6,13 @@ using System.Threading;
 using Common.Log;
 using Common.Resource;
 using Newtonsoft.Json;
-using Common.Device;
+using static Common.Device;
 using CommonCtrl;
 using System.Data;
 using System.Linq;
 using Bramedor.BTS.Service;
 using System.IO;
 using WCFManager;
-using AutoLine.RespectFactory;
 using BTSData;
 using StartMode = Common.SystemSet.StartMode;
 

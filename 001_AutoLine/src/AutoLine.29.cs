@@ -10,12 +10,7 @@ using Bramedor.BTS.Service;
 using BatMes.Service;
 using Newtonsoft.Json;
 
-using CATL.MES.CellTest.WebCall426.Server;
-using KelCloud.Core;
-using KelCloud.Message.CommonDevice;
-using Kel.IFactory.Mqtt.Client;
 
-using CATL.MES.CellTest;
 using System.ServiceModel.Channels;
 using Newtonsoft.Json.Linq;
 using System.Timers;

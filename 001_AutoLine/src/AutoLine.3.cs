@@ -4,7 +4,6 @@ using AutoLine;
 using Common;
 using Common.Log;
 using Common.Resource;
-using Network.Http;
 using Newtonsoft.Json;
 
 namespace AutoLine

@@ -19,14 +19,12 @@ using Timer = System.Timers.Timer;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using static Common.SystemSet;
-using MqttSubscribe;
 using System.Security.Cryptography;
 using System.Security;
 using BatMes.Service.Model;
 using BatMes;
 using System.ServiceModel;
 using BatMes.Service.SDK;
-using BTSZipSharp;
 using System.Runtime.InteropServices;
 
 namespace AutoLine

@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Network;
-using AutoLineInterface;
 using System.Threading;
 using Common;
-using NwCali;
-using Com.ATL.PIEF.Types;
-using AutoLine.FTS_Oper;
 using System.Linq;
-using AutoLine.ASRS_OPer;
-using Common.SQLResult;
 namespace AutoLine
 {
     public partial class AutoLine

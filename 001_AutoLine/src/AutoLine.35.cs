@@ -8,7 +8,6 @@ using System.ServiceModel;
 
 using System.Windows.Forms;//DataGridView
 using System.Net; //IPAddress
-using Merry_BurninIn;
 using Kel.IFactory.Mqtt.Client;
 using Keyence.AutoID.SDK;
 

@@ -1,5 +1,4 @@
 using Common;
-using EasyModbus;
 using Keyence.AutoID.SDK;
 using NPOI.HSSF.Util;
 using NPOI.SS.Formula;
@@ -13,20 +12,13 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using AutoLine;
-using Common.JsonHelper;
 using Network;
 using BatMes.Service.SDK;
 using BatMes.Service.Model;
-using NwCali;
 using WCFManager;
-using Com.ATL.PIEF;
-using Log;
-using Kel.IFactory;
 using Kel.IFactory.Mqtt.Client;
 using Newtonsoft.Json;
-using Common.BarTender;
 using Bramedor.BTS.Service;
-using CATL.MES.CellTest;
 using CommonMySql;
 
 

@@ -12,7 +12,6 @@ using ZwjList;
 using BatMes;
 using BTSData;
 using BatMes.Service.Model;
-using Com.ATL.PIEF;
 using System.Linq.Expressions;
 using CommonCtrl;
 using Newtonsoft.Json;
@@ -22,7 +21,6 @@ using NPOI.HSSF.UserModel;
 using System.Net.Sockets;
 using Bramedor.BTS.Service;
 using BatMes.Service.SDK;
-using Kel.IFactory.Mqtt.Client;
 using System.Data;
 
 #region 结构体

@@ -1,10 +1,8 @@
 using Common;
-using Common.FixtureSet;
 using Common.Log;
 using Common.Resource;
-using Common.SysSet;
+using static Common.SysSet;
 using CommonCtrl;
-using Network.Client;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
 using NPOI.OpenXmlFormats;

@@ -7,23 +7,15 @@ using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Common;
 using Common.Resource;
-using ch.Auto.Keyence;
-using ch.Auto.Com;
-using AutoLine.ASPlugin;
-using Common.BTSDefine;
 using System.Xml;
 using NetworkBase;
 using System.Runtime.InteropServices;
-using CellFtp;
 using BTSData;
-using Common.CellVerify;
 using Common.Log;
-using AutoLineInterface;
 using Newtonsoft.Json;
-using Common.BTSTester;
 using Common.BTSJudgOKNG;
 namespace AutoLine
 {

@@ -1,5 +1,5 @@
 using Common;
-using Common.Device;
+using static Common.Device;
 using Common.BTSJudgOKNG;
 using System;
 using System.Collections.Generic;

@@ -4,8 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using AutoLine.WebReference_postDCR;
-using Common.CATLMES;
-using Common.SystemSet;
+using static Common.SystemSet;
 
 namespace AutoLine
 {

@@ -10,11 +10,8 @@ using Network;
 using Interface;
 using Bramedor.BTS;
 using ZwjList;
-using CATL.MES.CellTest;
 using System.Security.Cryptography;
-using Common.Model.BarCodeRule;
 using Common.Resource;
-using Com.ATL.PIEF;
 
 namespace AutoLine
 {

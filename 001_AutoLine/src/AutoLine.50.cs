@@ -1,25 +1,13 @@
 using Common;
-using Common.Common;
-using Common.DataStruct.ServiceContracts;
-using Common.IMessageInterface;
 using Common.Log;
-using Common.Log.Err;
-using Common.ProductDevice;
-using Common.ProductProcess;
 using Common.Resource;
-using Common.SystemSet;
-using Common.Tool;
-using Common.Unit;
 using Interface;
 using Keyence.AutoID.SDK;
-using NwCali;
-using Synchronization;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.ServiceModel;
 using Network;
-using Merry_BurninIn;
 
 namespace AutoLine
 {

@@ -13,7 +13,6 @@ using System.Web.UI;
 
 using Newtonsoft.Json;
 
-using Com.ATL.PIEF;
 
 using System.Runtime.InteropServices;
 
@@ -21,13 +20,9 @@ using WCFManager;
 
 using Network;
 using Upgrade;
-using CONVERT = Network.CONVERT;
 
 using Common;
-using TestResultData;
 
-using AutoLine.DevInfo;
-using AutoLine.Protocol;
 
 using ZwjList;
 
@@ -35,9 +30,6 @@ using Bramedor.BTS.Service;
 
 using NetworkBase;
 
-using EasyModbus;
-using BTSZipSharp;
-using Merry_BurninIn;
 using ThirdParty.Json.LitJson;
 using System.Diagnostics;
 using DorveMex;
@@ -46,11 +38,8 @@ using NPOI.SS.Formula.Functions;
 
 using AutoLine;
 
-using BatMesServcice;
 using Keyence.AutoID.SDK;
 
-using NWPHelper;
-using AutoLineInterface;
 
 
 

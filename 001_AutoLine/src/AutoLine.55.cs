@@ -1,18 +1,9 @@
 using Common;
 using Common.Log;
-using Common.MySql;
 using Common.Resource;
-using Common.RpcDataCtrl;
-using Common.Sql;
-using Config;
-using Formation.FormationStorage.Data.Processes;
-using Formation.FormationStorage.Shared.Mqtt;
 using Interface;
 using Keyence.AutoID.SDK;
 using Bramedor;
-using Bramedor.BATS;
-using Bramedor.BATS.Dict;
-using Bramedor.Datas;
 
 using Network;
 using Newtonsoft.Json;
@@ -25,8 +16,6 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using ZwjList;
-using static BatMes.Service.MesUpLoadService;
-using static Config.ChangeRecord;
 
 namespace AutoLine
 {

@@ -1,13 +1,10 @@
-using BaseDataPage;
 using BatMes;
-using BTSZipSharp;
 using Common;
 using Common.Ndc;
 using Common.Resource;
 using CommonCtrl;
 using CommonMySql;
 using Interface;
-using Log;
 using System;
 using System.Collections.Generic;
 using AutoLine;
@@ -21,20 +18,15 @@ using ZwjList;
 using WCFManager;
 using System.Text;
 using Common.DBF;
-using AutoLineInterface;
-using Common.MBD;
 using Newtonsoft.Json;
 using Network;
 using System.ServiceModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
-using Kel.IFactory.Mqtt.Client;
-using System.ServiceModel.Web;
 using NPOI.HPSF;
 using NPOI.XWPF.UserModel;
 using Keyence.AutoID.SDK;
-using Keyence.AR.Communication;
 using StartMode = Common.SystemSet.StartMode;
 
 namespace AutoLine

@@ -1,13 +1,9 @@
 using CATL.MES.CellTest;
 using Common;
 using Common.Log;
-using Common.Mqtt;
-using Common.Mqtt.Data;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Interface;
-using Log;
 using Bramedor.BTS.Service;
-using Bramedor.BTS.Service.WCF;
 using NPOI.SS.UserModel;
 using System;
 using System.Collections.Generic;

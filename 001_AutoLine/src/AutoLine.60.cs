@@ -1,21 +1,13 @@
-using Autoline;
 using BTSZip;
-using CellTest;
 using Common;
 using Common.Ndc;
 using Common.Resource;
-using Common.SdbReader;
-using Common.SdbReader.Filter3;
-using Com.ATL.PIEF;
 using Interface;
-using Log;
 using Network;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Upgrade;
 using ZwjList;
-using Merry_BurninIn;
-using MerryApi;
 using System;
 using System.Collections.Generic;
 using System.Data.Odbc;
@@ -25,15 +17,10 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using Config = Common.Config;
-using Interface.Mqtt;
-using Network.ServerHandle;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using CATL.MES.CellTest;
 using System.Security.Claims;
 using System.Collections.Concurrent;
-using static Common.SystemSet.NdcLog;
 
 namespace AutoLine
 {

@@ -4,14 +4,9 @@ namespace AutoLine
     using Common.BTSJudgOKNG;
     using Common.DBF;
     using Common.Log;
-    using Common.ModelPara;
     using Common.Ndc;
     using Common.Resource;
-    using Common.SPCMOD;
-    using Common.StepXml;
     using Interface;
-    using Interface.Mainboard;
-    using New;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -2,14 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MyNetwork;
 using Common;
 using static Common.LogFile;
-using Common.SystemSet;
-using Common.MES;
+using static Common.SystemSet;
 using Common.Log;
-using Common.IvTest;
-using Common.Protocol;
 
 namespace AutoLine
 {

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using System.Web.Services;
 using AutoLine;
 using Common.Log;
-using Common.SystemSet;
-using Common.MesSystem;
+using static Common.SystemSet;
 using Common;
 using CATL.MES.CellTest;
-using NwAutoLineInterface;
 using System.IO;
 using System.Web;
-using Common.Equip;
-using static Common.SysConfig.OEM_Parameter;
 namespace AutoLine
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web.Script.Serialization;
 using Common;
 using Common.Log;
-using ALDETOR.MES.CellTest;
 using AutoLine.WebReference_postIC;
 
 namespace AutoLine

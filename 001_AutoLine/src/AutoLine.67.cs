@@ -15,12 +15,9 @@ using Common.Log;
 using Common.Resource;
 
 
-using ChlCfgCheck;
 
-using Mysqlcenter;
 using NetworkBase;
 
-using LightInter.VisSDK;
 
 using AutoLine.WebReference;
 using AutoLine.WebReference_CapStep;
@@ -30,9 +27,6 @@ using Newtonsoft.Json;
 using System.Diagnostics.Eventing.Reader;
 using Newtonsoft.Json.Linq;
 using AutoLine;
-using WebReferenceCapStep = AutoLine.WebReference_CapStep;
-using WebReferenceGetOCV = AutoLine.WebReference_GetOCV;
-using WebReferenceGetVolumeTime = AutoLine.WebReference_GetVolumeTime;
 
 namespace AutoLine
 {

@@ -1,15 +1,8 @@
 using BatMes;
-using BatMesClient;
-using BTSService.Model;
 using Common;
 using Common.Log;
-using DTS;
-using IBLL;
-using IBLL_Tool;
 using Interface;
-using NewLine;
 using Newtonsoft.Json;
-using PIEF;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

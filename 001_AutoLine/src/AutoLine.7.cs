@@ -12,29 +12,18 @@ using Newtonsoft.Json;
 
 using Common;
 using Common.Log;
-using Common.SQL;
 using Common.Data;
-using Common.Property;
 
 using Network;
 using WCFManager;
 
-using common;
-using common.CommonDefine;
-using common.CommonOper;
-using common.commonrv30;
-using common.localbara;
-using Common.SystemSet;
+using static Common.SystemSet;
 
-using WCFServiceLibrary;
 using System.Linq.Expressions;
 
 using System.ServiceModel.Configuration;
 using CATL.MES.CellTest;
 using BatMes.Service.Model;
-using BatMes.Service.Client;
-using Merry_BurninIn;
-using Common.SqlCell;
 
 namespace AutoLine
 {

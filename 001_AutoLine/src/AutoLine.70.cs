@@ -1,11 +1,7 @@
-using BatCenter.ModeFileGen.Infrastructure;
 using BatMes.Service.Model;
 using Common;
 using Common.Log;
-using Common.sql;
-using Interface8;
 using Keyence.AutoID.SDK;
-using Kel.IFactory.Mqtt.Client;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -16,19 +12,14 @@ using System.ServiceModel;
 using System.Timers;
 using Common.Ndc;
 using Common.Resource;
-using Common.TestSimu;
 using Bramedor.BTS.Service;
 using System.Web;
 using Newtonsoft.Json;
 using System.Net.Sockets;
 using Upgrade;
-using Common.Resource.Lan;
-using Common.ICCmdCreate;
 using Interface;
 using Common.BTSJudgOKNG;
 using System.Windows.Forms;
-using Common.Resource.KBA141;
-using CATL.MES.CellTest;
 using AutoLine;
 
 namespace AutoLine

@@ -8,7 +8,6 @@ using Common;
 using Common.Log;
 using Common.Resource;
 using TextXmlStep;
-using DTS;
 using System.Threading;
 using Network;
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using Merry_BurninIn.Protocol;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;

@@ -4,9 +4,7 @@ using Common.Resource;
 using Resource = Common.Resource;
 
 using System.Net.NetworkInformation;
-using Monitor = Common.Monitor;
 using Common.Data;
-using Interface.BatMes;
 using Newtonsoft.Json;
 using System.Collections.Concurrent;
 

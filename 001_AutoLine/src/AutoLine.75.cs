@@ -9,11 +9,8 @@ using NPOI.SS.UserModel;
 using System.Collections.Generic;
 using Common;
 using Network;
-using AutoLineInterface;
 using Upgrade;
-using TextXmlStep;
 using System.Threading.Tasks;
-using Kel.IFactory.Mqtt.Client.Service;
 using System.ServiceModel;
 
 namespace AutoLine

@@ -1,12 +1,7 @@
 using Common;
-using Common.Config;
-using Common.DevType;
-using Common.i18n;
 using Common.Log;
 using Common.Resource;
-using Common.StatisticsData;
-using Common.SystemSet;
-using Common.SystemSet.Language;
+using static Common.SystemSet;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -15,22 +10,10 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Windows.Forms;
 using WCFManager;
-using AutoLineInterface;
 using System.Net.Sockets;
-using Common.SystemSet.StepFlow;
 using System.Net.NetworkInformation;
-using Common.InterfaceManager;
 using Keyence.AutoID.SDK;
-using KeyenceBarcodeReader;
-using Common.NetWork.UDPTransmitAlikeBramedor;
-using Common.HvCabinet;
 using System.Security.Cryptography;
-using AutoLine.Hsm;
-using CATL.MES.CellTest.Service;
-using AutoLine.Services.DataProcess;
-using Common.Security;
-using Common.Services;
-using Common.Services.Connections;
 
 namespace AutoLine
 {

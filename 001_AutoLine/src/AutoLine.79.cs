@@ -8,7 +8,6 @@ using System.Linq;
 
 using Interface;
 using System.Windows.Forms;
-using BTSData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO;
@@ -19,7 +18,6 @@ using WCFManager;
 using System.Data.SqlClient;
 using BatMes.Service;
 using Keyence.AutoID.SDK;
-using CATL.MES.CellTest;
 using System.Media;
 using ZwjList;
 using static Network.NetEvent;

@@ -7,8 +7,6 @@ using WCFManager;
 using System.IO;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
-using AutoLineInterface;
-using ZwjList.ClassFile;
 using Common.Log;
 using StartMode = Common.SystemSet.StartMode;
 using Common.Resource;

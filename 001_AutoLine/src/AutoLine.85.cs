@@ -14,16 +14,12 @@ using System.ServiceModel.Channels;
 
 using System.ServiceModel.Description;
 using System.ServiceModel.Configuration;
-using ZhnClassLibrary.ZhnCommand;
 
 using CATL.MES.CellTest;
 using Common;
-using Kel.IFactory.Mqtt.Client;
 
-using AutoLine.Upgrade;
 using DorveMex;
 using AutoLine;
-using cn.catl.NetComm;
 
 using System.Net.Sockets;
 

@@ -1,27 +1,14 @@
 using Common;
 using CommonCtrl;
-using MES;
-using Bramedor.BTS.Data;
-using Network.RemoteControl;
 using System;
 using System.Linq;
 using System.Timers;
 using CommonMySql;
 using Keyence.AutoID.SDK;
 using System.Windows.Forms;
-using AutoLineInterface;
-using WCFManager = AutoLine.Operators.WCFManager;
-using ALDETOR.MES.CellTest;
-using Interface.Global;
-using Interface.MES;
 using Upgrade;
-using AutoLine.Properties;
-using BatMes.Service.Model.Enum;
-using Microsoft.ServiceModel.Environment;
-using AutoLine.Operators;
 using Bramedor;
 using ZwjList;
-using Ins.Common.Model;
 
 namespace AutoLine
 {

@@ -1,21 +1,17 @@
 using Common;
 using Common.Ndc;
-using Common.NwDevice;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Windows.Forms;
-using AutoLine.Properties;
 using Network;
 using System.IO;
 using Common.Log;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using Common.Resource;
-using Common.MesProjectDt;
 using Newtonsoft.Json;
-using CATL.MES.CellTest;
 using System.Web.Script.Serialization;
 using WCFManager;
 

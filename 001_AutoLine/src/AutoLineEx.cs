@@ -1,7 +1,7 @@
 using Common;
 using Common.Log;
 using Common.Ndc;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Resource;
 using System;
 using System.Collections.Generic;

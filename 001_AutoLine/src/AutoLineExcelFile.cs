@@ -1,20 +1,8 @@
 namespace AutoLine
 {
-    using AutoLine.Properties;
-    using AutoLineInterface;
     using Common;
-    using Common.DeltaItems;
-    using Common.ExportExcelData;
-    using Common.GbytChannel;
     using Common.Log;
-    using Common.LtChannel;
-    using Common.MasterChannel;
     using Common.Resource;
-    using Common.ScanerChannel;
-    using Common.SondersChannel;
-    using Common.StepItems;
-    using Common.ZhjChannel;
-    using Common.BtChannel;
     using Network;
     using NPOI.HSSF.UserModel;
     using NPOI.OpenXmlFormats;
@@ -22,7 +10,6 @@ namespace AutoLine
     using NPOI.OpenXmlFormats.Dml.Spreadsheet;
     using NPOI.OpenXmlFormats.Spreadsheet;
     using NPOI.OpenXmlFormats.Vml.Spreadsheet;
-    using NPOI.OpenXmlFormats.Vml.Spreadsheet.HvmlSchema;
     using NPOI.SS.UserModel;
     using NPOI.SS.Util;
     using NPOI.XSSF.Model;

@@ -8,9 +8,8 @@ using AutoLine.WebReference_CollectForProcess;
 
 using Common;
 using Common.Log;
-using Common.SystemSet;
+using static Common.SystemSet;
 using Common.Resource;
-using AutoLineInterface;
 
 namespace AutoLine
 {

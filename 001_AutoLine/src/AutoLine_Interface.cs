@@ -1,17 +1,10 @@
-using AutoLineInterface;
-using BatProcess;
-using BatProcess.Service;
 using Common;
 using Common.Log;
 using CommonMySql;
-using CommonMySql.SimpleJSON;
-using MES;
 using Network;
 using Bramedor.BTS.Service;
-using Bramedor.BTS.Service.Model;
 using Newtonsoft.Json;
 using NPOI.HSSF.Record;
-using NwCali;
 using NwCaliUI;
 using System;
 using System.Collections.Generic;

@@ -7,21 +7,12 @@ using Network;
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Log;
 using Bramedor.BTS.Service;
 using WCFManager;
 using Newtonsoft.Json;
-using Common.MySql;
-using Common.Udp;
-using AutoLine.WcfApiBramedor;
 using Common.Resource;
-using Bramedor.BTS.DbExchangeServer;
-using Common.Ndc.Hrsp;
-using Common.Ndc.Hrcp;
-using Common.Encrypt;
-using CF2000;
-using Common.Procedure;
 
 namespace AutoLine
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Bramedor.BTS.Service.WXA123;
 using Common.Cail;
-using Common.Cail.Step;
-using Common.Cail.Setting;
 using Newtonsoft.Json;
 
 namespace AutoLine

@@ -3,7 +3,6 @@ using System.Linq;
 
 using AutoLine.WebReference_postIC;
 
-using Log;
 using CATL.MES.CellTest;
 
 
