@@ -14,7 +14,6 @@ using System.Timers;
 using AutoLine.WebReference_StartProcess;
 using System.Net;
 using System.Reflection;
-using AutoLine.WebReference_CallProcess;
 using Timer = System.Timers.Timer;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;

@@ -18,7 +18,6 @@ using NPOI.OpenXmlFormats.Spreadsheet;
 using AutoLine.WebReference;
 using Bramedor.BTS.Service;
 using System.ServiceModel;
-using AutoLine.WebReferenceV2_9;
 using System.Reflection;
 using System.Data.SqlTypes;
 using System.Net.NetworkInformation;

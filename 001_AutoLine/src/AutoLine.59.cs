@@ -6,7 +6,6 @@ using System.Threading;
 using Common;
 using Common.Resource;
 using static Common.SystemSet;
-using Log = Common.Log;
 using NdcFile = Common.Ndc.NdcFile;
 using type = Common.Unit.type;
 using UnitIndex = Common.Unit.UnitIndex;
