@@ -25,6 +25,7 @@ using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using static Common.XlsxStreamWriter;
 using static Common.Expression;
+using Common.BTSJudgOKNG;
 
 namespace AutoLine
 {

@@ -13,6 +13,7 @@ using NPOI.SS.UserModel;
 using DorveMex;
 using Upgrade;
 using ZwjList;
+using static Common.Unit;
 
 namespace AutoLine
 {

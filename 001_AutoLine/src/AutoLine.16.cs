@@ -9,6 +9,8 @@ using Common;
 using Common.Ndc;
 using Newtonsoft.Json;
 using Common.Log;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
+using Resource = Common.Resource;
 
 namespace AutoLine
 {

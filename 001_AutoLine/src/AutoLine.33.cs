@@ -5,6 +5,7 @@ using Interface.LeakRate;
 using System;
 using System.Linq;
 using ZwjList;
+using static Common.SystemSet;
 
 namespace AutoLine
 {

@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using WCFManager;
+using Resource = Common.Resource;
 
 namespace AutoLine
 {

@@ -22,6 +22,8 @@ using System.Net.Sockets;
 using Bramedor.BTS.Service;
 using BatMes.Service.SDK;
 using System.Data;
+using static Common.SystemSet;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 #region 结构体
 

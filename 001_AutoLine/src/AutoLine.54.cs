@@ -39,6 +39,7 @@ using NPOI.SS.Formula.Functions;
 using AutoLine;
 
 using Keyence.AutoID.SDK;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 
 

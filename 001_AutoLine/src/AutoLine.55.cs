@@ -16,6 +16,7 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using ZwjList;
+using static Common.SystemSet;
 
 namespace AutoLine
 {

@@ -21,6 +21,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.Security.Claims;
 using System.Collections.Concurrent;
+using static Common.SystemSet;
 
 namespace AutoLine
 {

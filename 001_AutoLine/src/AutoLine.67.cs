@@ -27,6 +27,7 @@ using Newtonsoft.Json;
 using System.Diagnostics.Eventing.Reader;
 using Newtonsoft.Json.Linq;
 using AutoLine;
+using static Common.DevLogItem;
 
 namespace AutoLine
 {

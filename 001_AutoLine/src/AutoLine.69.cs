@@ -8,6 +8,7 @@ using static Common.SystemSet;
 using AutoLine.WebReference;
 using AutoLine.WebReference_complete;
 using Resource = Common.Resource;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 
 namespace AutoLine

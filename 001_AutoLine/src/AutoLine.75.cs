@@ -12,6 +12,7 @@ using Network;
 using Upgrade;
 using System.Threading.Tasks;
 using System.ServiceModel;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 namespace AutoLine
 {

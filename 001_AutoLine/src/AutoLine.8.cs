@@ -10,6 +10,8 @@ using Network;
 using Interface;
 using Interface.LeakRate;
 using ZwjList;
+using static Common.SystemSet;
+using Resource = Common.Resource;
 
 namespace AutoLine
 {

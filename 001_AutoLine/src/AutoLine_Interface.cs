@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WCFManager;
+using Resource = Common.Resource;
 namespace AutoLine
 {
     public partial class AutoLine
