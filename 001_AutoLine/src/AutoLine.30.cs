@@ -14,19 +14,16 @@ using System.Timers;
 using AutoLine.WebReference_StartProcess;
 using System.Net;
 using System.Reflection;
-using AutoLine.WebReference_CallProcess;
 using Timer = System.Timers.Timer;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using static Common.SystemSet;
-using MqttSubscribe;
 using System.Security.Cryptography;
 using System.Security;
 using BatMes.Service.Model;
 using BatMes;
 using System.ServiceModel;
 using BatMes.Service.SDK;
-using BTSZipSharp;
 using System.Runtime.InteropServices;
 
 namespace AutoLine

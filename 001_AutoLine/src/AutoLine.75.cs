@@ -9,12 +9,10 @@ using NPOI.SS.UserModel;
 using System.Collections.Generic;
 using Common;
 using Network;
-using AutoLineInterface;
 using Upgrade;
-using TextXmlStep;
 using System.Threading.Tasks;
-using Kel.IFactory.Mqtt.Client.Service;
 using System.ServiceModel;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 namespace AutoLine
 {
