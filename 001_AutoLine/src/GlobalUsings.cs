@@ -2,3 +2,4 @@
 // in the namespace Common.Log, which a using of Common does not bring in.
 global using Log = Common.Log;
 global using Common.Log;
+global using Cail = Common.Cail;

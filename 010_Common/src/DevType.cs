@@ -336,5 +336,21 @@ namespace Common
                 return list;
             }
         }
+
+        /// <summary>
+        /// The type's name as a device's serial number starts with it.
+        /// </summary>
+        public static string TypeToStr(int t)
+        {
+            return Text((type)t);
+        }
+
+        /// <summary>
+        /// The same for the HNS line, which writes it in capitals.
+        /// </summary>
+        public static string TypeToStrHNS(int t)
+        {
+            return Text((type)t).ToUpperInvariant();
+        }
     }
 }

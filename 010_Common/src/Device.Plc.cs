@@ -756,5 +756,186 @@ namespace Common
                 LowVacuum = (float[])src.LowVacuum.Clone();
             }
         }
+        public partial class PlcM2AU
+        {
+            /// <summary>
+            /// The bits of an M2AU status word; each variant's names count from 0.
+            /// </summary>
+            public enum type
+            {
+                CoolOpen = 0,
+                m2haveMaterial = 0,
+                m2req = 1,
+                m2close1 = 2,
+                m2Auto = 3,
+                work = 0,
+                request = 1,
+                finish = 2,
+                hostage = 3,
+                foam = 4,
+                coaxe = 5,
+                Cylinder = 6,
+                valve = 7,
+                NG = 8,
+                top = 9,
+                overshoot = 10,
+                Invalid = 11,
+                Auto = 12,
+                CurIndex = 13,
+                Bypass = 14,
+                Shield = 15,
+                HighTAlarm = 16,
+                Lock = 17,
+                WithinRange = 18,
+                DO_status = 19,
+                Reserve = 20,
+                FireExtinguishingSystem = 21,
+                ExhaustFan24x24 = 22,
+                ExhaustFan24x48 = 23,
+                AirState = 24,
+                FireExtinguishingSystem1 = 25,
+                HotWorking = 0,
+                HotAllowIn = 1,
+                HotStart = 2,
+                HotAllowOut = 3,
+                HotStatus = 4,
+                HotClose = 5,
+                HotTrayStatus = 6,
+                HotHight = 7,
+                PowerWorking_Cell = 0,
+                Req_Cell = 1,
+                OpenOrClose_Cell = 2,
+                ALL_COL_NG = 3,
+                FireAlarm = 4,
+                MES_Fire_Alarm = 5,
+                SafeDoor = 6,
+                heatTempCtrlMaodian1bit = 0,
+                SoftInterlock = 1,
+                mistake5V = 2,
+                manualAutomated1bit = 3,
+                shieldBit = 4,
+                reqBit = 5,
+                DirectPressureSelectTransformWorkingBit = 6,
+                completeBits = 7,
+                AllowMoveBit = 8,
+                unexpected = 9,
+                opening = 10,
+                haveMaterialBit = 11,
+                IfInTemperatureRangeBit = 12,
+                M2AU_FIXTURE_IS_OPEN = 0,
+                M3PT_COOL_REQ = 1,
+                M3PT_COOL_POWER_WORKING = 2,
+                M3PT_COOL_SMOKE = 3,
+                M3PT_COOL_SMOKE2 = 4,
+                M3PT_SMOKE2 = 5,
+                M3PT_COOL_FIXTURE_CLAMP_OR_RELEASE = 6,
+                M3PT_COOL_ALLCOLNG = 7,
+                M3PT_COOL_FIRE_ALARM = 8,
+                M3PT_COOL_MES_FIRE_ALARM = 9,
+                M3PT_COOL_DOOR_OPEN_OR_CLOSE = 10,
+                M3PT_COOL_IS_OPEN = 11,
+            }
+
+            public static bool GetPlcStatus(uint status, type t)
+            {
+                int bit = (int)t;
+                return bit < 32 && ((status >> bit) & 1) == 1;
+            }
+        }
+
+        public partial class Plc10PPM
+        {
+            /// <summary>
+            /// The bits of a 10PPM status word; each variant's names count from 0.
+            /// </summary>
+            public enum type
+            {
+                close = 0,
+                haveMaterial = 1,
+                req = 2,
+                senddone = 3,
+                Request_Logout_Table_pos = 4,
+                locattype = 5,
+                UnderWork = 0,
+                Clamp = 0,
+                Material1 = 1,
+                Move1_1 = 2,
+                Complete = 3,
+                Checking = 4,
+                Auto = 5,
+                Shield = 6,
+                Fix_Temp_Normal = 7,
+                MitTmpHot = 8,
+                StepFinish = 9,
+                Invalid = 10,
+                Move1_2 = 11,
+                MitTmpCool = 12,
+                StepSegment = 13,
+                DCR2FTWIN = 0,
+                RecheckMask = 0,
+                out_stuSt = 0,
+                out_finished = 1,
+                out_request = 2,
+                out_pres = 3,
+                form_auto = 4,
+                form_guard = 5,
+                form_tempSt = 6,
+                form_mode = 7,
+                mater_pres = 8,
+                press_state1 = 9,
+                finish = 10,
+                ng = 11,
+                blow = 12,
+                ColdIn = 0,
+                HotOut = 1,
+                Clip = 2,
+                HaveTray = 3,
+                ASK = 4,
+                BUG1 = 5,
+                AM = 6,
+                PD = 7,
+                TemCon = 8,
+                Chop300 = 9,
+                BUG2 = 10,
+                Ppressure = 11,
+                TestFinish = 12,
+                Ringing = 13,
+                Fume = 14,
+            }
+
+            public static bool GetPlcStatus(uint status, type t)
+            {
+                int bit = (int)t;
+                return bit < 32 && ((status >> bit) & 1) == 1;
+            }
+        }
+
+        public partial class PlcTFE
+        {
+            public static string Text(BedStatusType t)
+            {
+                return t.ToString();
+            }
+
+            public static string Text(SmokeType t)
+            {
+                return t.ToString();
+            }
+
+            public static string Text(AutoType t)
+            {
+                return t.ToString();
+            }
+
+            public static string Text(SafeDoorType t)
+            {
+                return t.ToString();
+            }
+
+            public static string Text(TrayStatusType t)
+            {
+                return t.ToString();
+            }
+        }
     }
 }

@@ -295,7 +295,7 @@ namespace Common
         /// <summary>
         /// Status of the 10PPM PLC.
         /// </summary>
-        public class Plc10PPM : PlcBase
+        public partial class Plc10PPM : PlcBase
         {
             public List<Plc10PPMCool> ListCoolStatus { get; set; } = new List<Plc10PPMCool>();
 

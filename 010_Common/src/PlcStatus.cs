@@ -659,6 +659,7 @@ namespace Common
             mainVacuumTvValve = 9,
             miniPositivePress = 10,
             pressValve = 11,
+            打开闭合 = 12,
         }
     }
 }

@@ -72,6 +72,9 @@ namespace Common
             Japanese = 4,
             Russian = 5,
             Germany = 6,
+            简体中文 = 0,
+            繁体中文 = 2,
+            汉语 = 0,
         }
 
         private Language_Tpye _language = Language_Tpye.Chinese_Pingti;

@@ -32,6 +32,11 @@ namespace Common
             UsingBarcode = 18,
             XML = 19,
             eCellFile = 20,
+            POINT = 21,
+            BTS = 22,
+            TXT = 16,
+            Xml = 19,
+            XML_conf = 23,
         }
 
         /// <summary>
@@ -143,6 +148,20 @@ namespace Common
             Mes = 8,
             漏率信息上抛MES系统 = 9,
             获取通道状态 = 10,
+            PostStationFileTest = 11,
+            RB10ppmCool = 12,
+            RBN2Nc = 13,
+            InterfaceDCResult = 14,
+            InterfaceException = 15,
+            MESComplete = 16,
+            MyMsgType_SQLType = 17,
+            Step1 = 18,
+            Step2 = 19,
+            Step3 = 20,
+            Step4 = 21,
+            TestStart = 22,
+            post_get_shortBarCode = 23,
+            预留1 = 24,
         }
 
         /// <summary>

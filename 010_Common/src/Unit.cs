@@ -352,6 +352,17 @@ namespace Common
             电池能量006 = 66,
             负压 = 162,
             TempRate = 0xFFF7,
+            Capacity_mAh = 51,
+            Energy_mWh = 67,
+            IDX_VOLTAGE_UV = 20,
+            Current_mA = 35,
+            IDX_CC_DISCHARG_TIME_IN_MSEC = 4,
+            IDX_CC_CHARGE_TIME_IN_MSEC = 4,
+            IDX_CURRENT_UA = 36,
+            IDX_CAPACITY = 50,
+            IDX_WORK_TIME = 3,
+            IDX_STEP_TOTAL_CAP = 50,
+            Temperature5 = 113,
         }
 
         /// <summary>

@@ -14,5 +14,13 @@ namespace Common.BramedorCalculation
         {
             return Math.Abs(a - b) < 1e-9;
         }
+
+        /// <summary>
+        /// Whether a value lies in a range, both bounds included.
+        /// </summary>
+        public static bool RangeInside_LR(double value, double min, double max)
+        {
+            return value >= min && value <= max;
+        }
     }
 }

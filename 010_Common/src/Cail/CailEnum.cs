@@ -550,5 +550,13 @@ namespace Common.Cail
             None = 0,
             error = 1,
         }
+
+        /// <summary>
+        /// How an auto-line calibration ended, as the fixture's error text says it.
+        /// </summary>
+        public static string Text(autolineCaliCode code)
+        {
+            return code == autolineCaliCode.NO_ERROR ? string.Empty : "calibration " + code.ToString();
+        }
     }
 }

@@ -110,5 +110,17 @@ namespace Common.Cail
                     return type.ToString();
             }
         }
+
+        /// <summary>
+        /// A reading as it is shown: discharge current readings (negative) are shown by their size.
+        /// </summary>
+        public static double byCaliTypeDisplayValue(byte byCaliType, double value)
+        {
+            if (byCaliType == CHG_BAT_CURR || byCaliType == DCIR_DISCALI)
+            {
+                return System.Math.Abs(value);
+            }
+            return value;
+        }
     }
 }

@@ -166,6 +166,10 @@ namespace Common.Nda
             DChgFirst = 2,
             DCModeFirst = 2,
             Each = 0,
+            OneCyleChargeAndDisCharge = 1,
+            by_ONE = 0,
+            ELoopEnd = 0,
+            EStd = 0,
         }
 
         /// <summary>
