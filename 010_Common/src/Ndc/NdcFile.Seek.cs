@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+
+namespace Common.Ndc
+{
+    public partial class NdcFile
+    {
+        /// <summary>
+        /// Whether the main data file is a packed (zip) archive.
+        /// </summary>
+        public bool IsCompressed
+        {
+            get { return string.Equals(Path.GetExtension(_filePathMain), ".zip", StringComparison.OrdinalIgnoreCase); }
+        }
+
+        /// <summary>
+        /// Moves the cursor to the nSeq-th record (from 1) of the main channel (0) or an aux channel.
+        /// </summary>
+        public void Seek(int auxID, long nSeq)
+        {
+            Seek(auxID, nSeq < 0 ? 0u : (uint)nSeq, 0, 0);
+        }
+
+        /// <summary>
+        /// The record's absolute time, "yyyy-MM-dd HH:mm:ss".
+        /// </summary>
+        public string ATimeStr()
+        {
+            return string.Format("{0:D4}-{1:D2}-{2:D2} {3:D2}:{4:D2}:{5:D2}", ATimeYear(), ATimeMonth(), ATimeDay(), ATimeHour(), ATimeMin(), ATimeSec());
+        }
+
+        /// <summary>
+        /// The record's test time in the unit given, as text.
+        /// </summary>
+        public string TestTimeStr(Unit.UnitIndex u)
+        {
+            return TestTime(u).ToString();
+        }
+
+        /// <summary>
+        /// Moves the cursor to the record a DCIR condition names in its step (StepID): the first,
+        /// the last (also for the step itself), the N-th record of the step, or the first record at
+        /// or after N seconds of the step. False when the step has no such record.
+        /// </summary>
+        public bool SeekDCIR(SysSet.DcrCndParam cnd)
+        {
+            if (cnd == null)
+            {
+                return false;
+            }
+            uint count = DataCount(0, 0, 0, 0);
+            long first = -1;
+            long last = -1;
+            long nth = -1;
+            long timed = -1;
+            uint inStep = 0;
+            for (uint seq = 1; seq <= count; seq++)
+            {
+                Seek(0, seq, 0, 0);
+                if (!IsOK() || StepID() != cnd.StepID)
+                {
+                    if (first >= 0)
+                    {
+                        break;
+                    }
+                    continue;
+                }
+                inStep++;
+                if (first < 0)
+                {
+                    first = seq;
+                }
+                last = seq;
+                if (inStep == cnd.N && nth < 0)
+                {
+                    nth = seq;
+                }
+                if (timed < 0 && TestTime(Unit.UnitIndex.Sec) >= cnd.N)
+                {
+                    timed = seq;
+                }
+            }
+            long target;
+            switch (cnd.T)
+            {
+                case SysSet.DcrCndParam.type.First:
+                case SysSet.DcrCndParam.type.FirstRecord:
+                case SysSet.DcrCndParam.type.first:
+                case SysSet.DcrCndParam.type.fisrt:
+                case SysSet.DcrCndParam.type.首笔:
+                    target = first;
+                    break;
+                case SysSet.DcrCndParam.type.Nth:
+                case SysSet.DcrCndParam.type.NTh:
+                case SysSet.DcrCndParam.type.Seq:
+                case SysSet.DcrCndParam.type.sequence:
+                case SysSet.DcrCndParam.type.执行序号:
+                    target = nth;
+                    break;
+                case SysSet.DcrCndParam.type.Time:
+                case SysSet.DcrCndParam.type.NTime:
+                case SysSet.DcrCndParam.type.time:
+                case SysSet.DcrCndParam.type.TYPE_TIME:
+                case SysSet.DcrCndParam.type.执行时间:
+                    target = timed;
+                    break;
+                default:
+                    target = last;
+                    break;
+            }
+            if (target < 0)
+            {
+                return false;
+            }
+            Seek(0, (uint)target, 0, 0);
+            return IsOK();
+        }
+    }
+}
