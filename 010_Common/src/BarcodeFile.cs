@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -120,6 +121,130 @@ namespace Common
         private static string Clean(string text)
         {
             return (text ?? "").Replace('\t', ' ').Replace('\r', ' ').Replace('\n', ' ');
+        }
+
+        /// <summary>
+        /// The barcodes of a barcode file. For a workbook (Excel, POINT: path is the workbook, name
+        /// its sheet) each row of the sheet is read; for the text kinds the file is name (with .csv
+        /// for the CSV kinds, else .txt) in the folder path, or path itself when it is a file. A row
+        /// "unit, channel, barcode[, remark]" places its barcode; a row of one barcode (the last
+        /// field) goes to the next channel, countEachUnit channels to a unit. Empty barcodes are
+        /// kept (the channel has none); a missing file gives no barcodes (told in the log when bTip).
+        /// </summary>
+        public static List<BarcodeDefine> LoadBarcode(SystemSet.BarcodeFileType type, string path, string name, int countEachUnit, bool bTip = true)
+        {
+            List<BarcodeDefine> list = new List<BarcodeDefine>();
+            try
+            {
+                List<string[]> rows = type == SystemSet.BarcodeFileType.Excel || type == SystemSet.BarcodeFileType.POINT
+                    ? ReadSheetRows(path, name)
+                    : ReadTextRows(BarcodeFilePath(type, path, name));
+                if (rows == null)
+                {
+                    if (bTip)
+                    {
+                        LogFile.LogErr(string.Format("LoadBarcode: no barcode file {0} {1}", path, name));
+                    }
+                    return list;
+                }
+                int each = countEachUnit > 0 ? countEachUnit : 1;
+                foreach (string[] fields in rows)
+                {
+                    BarcodeDefine bc = new BarcodeDefine();
+                    int unit;
+                    int chl;
+                    if (fields.Length >= 3 && int.TryParse(fields[0].Trim(), out unit) && int.TryParse(fields[1].Trim(), out chl))
+                    {
+                        bc.UnitID = (byte)unit;
+                        bc.ChlID = chl;
+                        bc.Barcode = fields[2].Trim();
+                        bc.Remark = fields.Length > 3 ? fields[3].Trim() : "";
+                    }
+                    else
+                    {
+                        int index = list.Count;
+                        bc.UnitID = (byte)(index / each + 1);
+                        bc.ChlID = index % each + 1;
+                        bc.Barcode = fields.Length > 0 ? fields[fields.Length - 1].Trim() : "";
+                    }
+                    list.Add(bc);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (bTip)
+                {
+                    LogFile.LogErr("LoadBarcode " + ex.ToString());
+                }
+                list.Clear();
+            }
+            return list;
+        }
+
+        private static string BarcodeFilePath(SystemSet.BarcodeFileType type, string path, string name)
+        {
+            if (File.Exists(path))
+            {
+                return path;
+            }
+            string ext = type == SystemSet.BarcodeFileType.CSV || type == SystemSet.BarcodeFileType.Csv ? ".csv" : ".txt";
+            string file = Path.Combine(path ?? "", name ?? "");
+            return string.IsNullOrEmpty(Path.GetExtension(file)) ? file + ext : file;
+        }
+
+        private static List<string[]> ReadTextRows(string file)
+        {
+            if (!File.Exists(file))
+            {
+                return null;
+            }
+            List<string[]> rows = new List<string[]>();
+            foreach (string line in File.ReadAllLines(file, Encoding.Default))
+            {
+                if (line.Trim().Length > 0)
+                {
+                    rows.Add(line.Split(new[] { ',', '\t', ';' }));
+                }
+            }
+            return rows;
+        }
+
+        private static List<string[]> ReadSheetRows(string workbook, string sheetName)
+        {
+            if (!File.Exists(workbook))
+            {
+                return null;
+            }
+            using (FileStream fs = new FileStream(workbook, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                NPOI.SS.UserModel.IWorkbook book = NPOI.SS.UserModel.WorkbookFactory.Create(fs);
+                NPOI.SS.UserModel.ISheet sheet = book.GetSheet(sheetName);
+                if (sheet == null)
+                {
+                    return null;
+                }
+                NPOI.SS.UserModel.DataFormatter format = new NPOI.SS.UserModel.DataFormatter();
+                List<string[]> rows = new List<string[]>();
+                for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
+                {
+                    NPOI.SS.UserModel.IRow row = sheet.GetRow(r);
+                    if (row == null || row.LastCellNum <= 0)
+                    {
+                        continue;
+                    }
+                    string[] fields = new string[row.LastCellNum];
+                    for (int c = 0; c < fields.Length; c++)
+                    {
+                        NPOI.SS.UserModel.ICell cell = row.GetCell(c);
+                        fields[c] = cell == null ? "" : format.FormatCellValue(cell);
+                    }
+                    if (fields.Any(f => f.Trim().Length > 0))
+                    {
+                        rows.Add(fields);
+                    }
+                }
+                return rows;
+            }
         }
     }
 }
