@@ -677,7 +677,7 @@ namespace AutoLine
                 {
                     if (!NdcOpen(fix, nextFixCfg, ndcFile))
                     {
-                        if (fix.Modee == ExportUploadMode.智能执行)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             return null;
 
@@ -825,7 +825,7 @@ namespace AutoLine
                 {
                     // In 智能执行 mode, a missing finish note stops the export. In other modes the
                     // export goes on and the forced export is logged.
-                    if (fix.Modee == ExportUploadMode.智能执行)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         return;
                     }

@@ -539,7 +539,7 @@ namespace AutoLine
 				}
 				// A failed finish check blocks export only in normal mode; any other mode carries
 				// on, raising a warning tip instead of the success tip.
-				if (!Ok && fix.Modee == FixtureStatus.Mode.normal)
+				if (!Ok && fix.Modee == FixtureStatus.Mode.production)
 				{
 					fix.ExportErrCnt++;
 					return false;

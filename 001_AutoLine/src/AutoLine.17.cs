@@ -293,7 +293,7 @@ namespace AutoLine
             //正常模式
             if (!GetNoExportDataChl(fix))//获取不导数据通道信息
             {
-                if (fix.Modee == ModeType.Normal)
+                if (fix.Modee == FixtureStatus.Mode.production)
                 {
                     SendTip(fix.FixtureID, Leaver.Error, "<==GetNoExportDataChl() 获取不导数据通道信息失败!!!");
                     fix.ExportErrCnt++;
@@ -349,7 +349,7 @@ namespace AutoLine
 
             // A failed upload is counted only in Normal mode. In any other mode control falls
             // through and success is reported.
-            if (!bRet&&fix.Modee == ModeType.Normal)
+            if (!bRet&&fix.Modee == FixtureStatus.Mode.production)
             {
                 SendTip(fix.FixtureID, Leaver.Error, Common.Resource.Resource.MinCell3520Send7);
                 fix.ExportErrCnt++;
@@ -636,7 +636,7 @@ namespace AutoLine
                         // other modes the channel is skipped.
                         if (!NdcOpen(fix, chl.Index, ndc))
                         {
-                            if (fix.Modee == ModeType.Normal)
+                            if (fix.Modee == FixtureStatus.Mode.production)
                             {
                                 return false;
                             }

@@ -596,7 +596,7 @@ namespace AutoLine
                 {
                     // Auto fixtures that have the N2 progress error flag stay blocked until the
                     // operator recovers them by hand. Any other call clears the flag.
-                    if (fix.Modee == WorkMode.Auto && fix.bN2ProgressErrorr)
+                    if (fix.Modee == FixtureStatus.Mode.production && fix.bN2ProgressErrorr)
                     {
                         fix.BlockUpWnd.errCode = "重启客户端或者修改设置调度参数，请手动恢复";
                         return;
@@ -717,7 +717,7 @@ namespace AutoLine
         {
             if (StartMode.N2Normal == StartModee || SystemSet.IsQHAutoProject(StartModee) || StartMode.N2_6310_YK == StartModee || StartMode.N2_6310 == StartModee)
             {
-                if (fix.Modee == WorkMode.Auto && fix.bN2ProgressErrorr)
+                if (fix.Modee == FixtureStatus.Mode.production && fix.bN2ProgressErrorr)
                 {
                     fix.LeakRateWnd.errCode = "重启客户端或者修改设置调度参数，请手动恢复";
                     return;

@@ -747,7 +747,7 @@ namespace AutoLine
                     }
                     // A missing finish flag blocks export only in Main mode. Other modes export
                     // with a warning.
-                    if (!bExport && (fix.Modee == FixtureStatus.WorkModee.Main))
+                    if (!bExport && (fix.Modee == FixtureStatus.Mode.production))
                     {
                         fix.ExportErrCnt++;
                     }
@@ -774,13 +774,13 @@ namespace AutoLine
                                 lock (this)
                                 {
                                     this.CompressCellNameAndSchedule(fix);
-                                    if (!this.ExportScheduleTable(fix) && (fix.Modee == FixtureStatus.WorkModee.Main))
+                                    if (!this.ExportScheduleTable(fix) && (fix.Modee == FixtureStatus.Mode.production))
                                     {
                                         this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineErr, Common.Resource.Resource.Export0Send8);
                                         fix.ExportErrCnt++;
                                         return;
                                     }
-                                    if (!this.ExportCellNameTable(fix) && (fix.Modee == FixtureStatus.WorkModee.Main))
+                                    if (!this.ExportCellNameTable(fix) && (fix.Modee == FixtureStatus.Mode.production))
                                     {
                                         this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineErr, Common.Resource.Resource.Export0Send9);
                                         fix.ExportErrCnt++;
@@ -789,7 +789,7 @@ namespace AutoLine
                                 }
                                 // Outside Main mode, a failed base-data export does not stop the
                                 // data being sent to Bis.
-                                if (this.ExportFTWBaseData(fix) || (fix.Modee != FixtureStatus.WorkModee.Main))
+                                if (this.ExportFTWBaseData(fix) || (fix.Modee != FixtureStatus.Mode.production))
                                 {
                                     if (this.ExportDataToBis(fix))
                                     {

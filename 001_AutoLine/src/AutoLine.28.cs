@@ -161,7 +161,7 @@ namespace AutoLine
         {
             // The failure only counts when the fixture is in normal working mode; in other modes
             // the export continues.
-            if (!GetNoExportDataChl(fix) && fix.Modee == WorkMode.正常工作模式)  //正常工作模式获取不导数据通道
+            if (!GetNoExportDataChl(fix) && fix.Modee == FixtureStatus.Mode.production)  //正常工作模式获取不导数据通道
             {
                 SendTip(fix.FixtureID, Leaver.系统日志, "<==GetNoExportDataChl() 获取不导数据通道信息失败!!!");
                 fix.ExportErrCnt++;

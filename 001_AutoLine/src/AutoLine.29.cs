@@ -83,7 +83,7 @@ namespace AutoLine
                                     // continues.
                                     if (!NdcOpen(fix, cell.Index, file))
                                     {
-                                        if (fix.Modee == FixtureStatus.RunMode.IPC)
+                                        if (fix.Modee == FixtureStatus.Mode.production)
                                         {
                                             return false;
                                         }
@@ -465,7 +465,7 @@ namespace AutoLine
                 //如果是OneZwjSomeFix模式 和 取完成标志数 失败，IPC模式下退出
                 if (_config.OneZwjSomeFix && !CheckSingleFixAllChlWriteTestNote(fix, lstConfig))
                 {
-                    if (fix.Modee == FixtureStatus.RunMode.IPC)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         return;
                     }
@@ -487,7 +487,7 @@ namespace AutoLine
 
                 // A missing finish flag stops the export only in IPC mode. Otherwise a warning is
                 // shown and the export goes on.
-                if (!bRst && fix.Modee == FixtureStatus.RunMode.IPC)
+                if (!bRst && fix.Modee == FixtureStatus.Mode.production)
                 {
                     fix.ExportErrCnt++;
                     return;
@@ -525,7 +525,7 @@ namespace AutoLine
 
                     if (!ExportScheduleTable(fix))
                     {
-                        if (fix.Modee == FixtureStatus.RunMode.IPC)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Common.Log.Leaver.error, Common.Resource.Resource.Export0Send8);
                             fix.ExportErrCnt++;
@@ -534,7 +534,7 @@ namespace AutoLine
                     }
                     if (!ExportCellNameTable(fix))
                     {
-                        if (fix.Modee == FixtureStatus.RunMode.IPC)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Common.Log.Leaver.error, Common.Resource.Resource.Export0Send9);
                             fix.ExportErrCnt++;

@@ -661,7 +661,7 @@ namespace AutoLine
                         {
                             // A file that cannot be opened discards the whole tier in manual mode.
                             // In other modes only that channel is skipped.
-                            if (fix.Modee == RunMode.Manual) { return new List<MqttDbfData>(); }
+                            if (fix.Modee == FixtureStatus.Mode.debug) { return new List<MqttDbfData>(); }
                             continue;
                         }
                         int TYPE = 0;

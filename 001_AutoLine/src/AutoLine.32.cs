@@ -213,7 +213,7 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Leaver.W, "已勾选---打印上抛详细信息，导出对接IFactory出问题时可勾选分析;正常做货时，建议不要勾选，会导致日志量很大");
                 }
                 // A failure to load the no-export channels is only fatal in Normal run mode.
-                if (GetNoExportDataChl(fix) == false && fix.Modee == FixtureStatus.RunMode.Normal)
+                if (GetNoExportDataChl(fix) == false && fix.Modee == FixtureStatus.Mode.production)
                 {
                     SendTip(fix.FixtureID, Leaver.E, "<==GetNoExportDataChl() 获取不导数据通道信息失败!!!");
                     fix.ExportErrCnt++;
@@ -245,7 +245,7 @@ namespace AutoLine
                 }
                 // ExportErrCnt is counted only in Normal mode. In other modes a false result still
                 // reaches the final tip and is returned.
-                if (result == false && fix.Modee == FixtureStatus.RunMode.Normal)
+                if (result == false && fix.Modee == FixtureStatus.Mode.production)
                 {
                     SendTip(fix.FixtureID, Leaver.S, Common.Resource.Resource.Export0Send22);
                     fix.ExportErrCnt++;

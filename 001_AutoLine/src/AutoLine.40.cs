@@ -466,7 +466,7 @@ namespace AutoLine
             if (!XWDUploadResult(fix, testResult))
             {
                 //增加错误处理 
-                if (fix.Modee == FixtureRunMode.EnumRun.Run)
+                if (fix.Modee == FixtureStatus.Mode.production)
                 {
                     // Upload failures are counted only in Run mode.
                     fix.ExportErrCnt++;		//如果XWDUploadResult返回假，错误计数器加1						
@@ -503,7 +503,7 @@ namespace AutoLine
                 }
                 // A missing finish flag blocks the export only in Run mode; other modes warn the
                 // process admin and go on.
-                if (!bIsOk && fix.Modee == FixtureRunMode.EnumRun.Run)		//说明未查询到完成标记
+                if (!bIsOk && fix.Modee == FixtureStatus.Mode.production)		//说明未查询到完成标记
                 {
                     fix.ExportErrCnt++;
                     return false;

@@ -216,7 +216,7 @@ namespace AutoLine
                         // Series mode writes two files per channel, positions 1 and 2.
                         for (int i = 1; i <= 2; i++)
                         {
-                            if (!ExportSingleDBFData(fix, item, strDir, i) && fix.Modee == DeviceWorkMode.Normal)
+                            if (!ExportSingleDBFData(fix, item, strDir, i) && fix.Modee == FixtureStatus.Mode.production)
                             {
                                 fix.Errorr = string.Format("通道{0}导出数据失败", item.Remark);
                                 LogFile.LogErr(fix.Errorr);
@@ -227,7 +227,7 @@ namespace AutoLine
                     }
                     else
                     {
-                        if (!ExportSingleDBFData(fix, item, strDir) && fix.Modee == DeviceWorkMode.Normal)
+                        if (!ExportSingleDBFData(fix, item, strDir) && fix.Modee == FixtureStatus.Mode.production)
                         {
                             fix.Errorr = string.Format("通道{0}导出数据失败", item.Remark);
                             LogFile.LogErr(fix.Errorr);

@@ -41,7 +41,7 @@ namespace AutoLine
                 {
                     // Outside Normal mode a failed barcode backup is ignored and the
                     // temperature/pressure backup still runs.
-                    if (fix.Modee == AutoLineMode.Normal)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send36);
                         fix.ExportErrCnt++;
@@ -65,7 +65,7 @@ namespace AutoLine
                     // The backup call is on the left of &&, so it always runs; only the failure
                     // handling depends on the mode. Swapping the operands would skip the backup
                     // whenever the fixture is not in Normal mode.
-                    if (!BackUpMiniCellTemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                    if (!BackUpMiniCellTemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                         fix.ExportErrCnt++;
@@ -75,7 +75,7 @@ namespace AutoLine
                 // 10PPM容量文件备份
                 else if (StartModee == StartMode.TEN_PPM)
                 {
-                    if (!BackUp10PPMCapTemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                    if (!BackUp10PPMCapTemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                         fix.ExportErrCnt++;
@@ -85,7 +85,7 @@ namespace AutoLine
                 // 10PPM化成文件备份
                 else if (StartModee == StartMode.TEN_PPM_Form)
                 {
-                    if (!BackUp10PPMFormTemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                    if (!BackUp10PPMFormTemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                         fix.ExportErrCnt++;
@@ -99,7 +99,7 @@ namespace AutoLine
                     // The LY3Pt check inside this branch can only matter if IsQHAutoProject or
                     // IsL52AutoProject can be true for an LY3Pt mode; that is the only way this
                     // branch picks the LY3Pt-specific error text.
-                    if (!BackUpN2TemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                    if (!BackUpN2TemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         if (IsLY3PtProj(StartModee))
                         {
@@ -119,7 +119,7 @@ namespace AutoLine
                          StartModee == StartMode.MiniBaji || StartModee == StartMode.FTW_1XGS ||
                          StartModee == StartMode.FTW_Form)
                 {
-                    if (!BackUp6_1TemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                    if (!BackUp6_1TemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                         fix.ExportErrCnt++;
@@ -129,7 +129,7 @@ namespace AutoLine
                 // TSC432备份数据
                 else if (StartModee == StartMode.DORBERIO_TSC432)
                 {
-                    if (!BackUpTSC432Tem(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                    if (!BackUpTSC432Tem(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                         fix.ExportErrCnt++;
@@ -140,7 +140,7 @@ namespace AutoLine
                 {
                     if (IsFTW(StartModee))
                     {
-                        if (!BackUpFTWTemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                        if (!BackUpFTWTemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                             fix.ExportErrCnt++;
@@ -149,7 +149,7 @@ namespace AutoLine
                     }
                     else if (StartModee == StartMode.PIEF_2_6)
                     {
-                        if (!BackUpPIEF_2_6_MESTemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                        if (!BackUpPIEF_2_6_MESTemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                             fix.ExportErrCnt++;
@@ -158,7 +158,7 @@ namespace AutoLine
                     }
                     else if (StartModee == StartMode.FFD || StartModee == StartMode.MJ1)
                     {
-                        if (!BackUpCC_1200TemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                        if (!BackUpCC_1200TemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                             fix.ExportErrCnt++;
@@ -166,7 +166,7 @@ namespace AutoLine
                         }
                     }else if(StartModee==StartMode.MTW_SCH_5|| StartModee == StartMode.MTW_FDC_5|| StartModee == StartMode.MTW || StartModee == StartMode.PRIRALOR_5 || StartModee == StartMode.AITO  )
                     {
-                        if (!BackUpMTW_5TemPress(fix, listFixtureConfig) && fix.Modee == AutoLineMode.Normal)
+                        if (!BackUpMTW_5TemPress(fix, listFixtureConfig) && fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send44);
                             fix.ExportErrCnt++;
@@ -409,7 +409,7 @@ namespace AutoLine
                 {
                     // Only an AITO fixture wired in series uses the per-cell export. All other
                     // ATL-family cases use the Mini export.
-                    if (!ExportT_CellBaseData(fix) && fix.Modee == AutoLineMode.Normal)
+                    if (!ExportT_CellBaseData(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendErrCodeToPLC(fix, AutoLine.ErrorCode.ExportChlDataFail);
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send39);
@@ -419,7 +419,7 @@ namespace AutoLine
                 }
                 else
                 {
-                    if (!ExportMiniBaseData(fix) && fix.Modee == AutoLineMode.Normal)
+                    if (!ExportMiniBaseData(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendErrCodeToPLC(fix, AutoLine.ErrorCode.ExportChlDataFail);
                         SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send39);
@@ -431,7 +431,7 @@ namespace AutoLine
             else if (StartModee == StartMode.ShortCircuit || fix.Progres == FixtureStatus.Progress.ExportDCR)
             {
                 //影子协议备份
-                if (!Export10PPMBaseData_DCR(fix) && fix.Modee == AutoLineMode.Normal)
+                if (!Export10PPMBaseData_DCR(fix) && fix.Modee == FixtureStatus.Mode.production)
                 {
                     SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send39);
                     fix.ExportErrCnt++;
@@ -440,7 +440,7 @@ namespace AutoLine
             }
             else if (IsCATL(StartModee))
             {
-                if (!Export10PPMBaseData(fix) && fix.Modee == AutoLineMode.Normal)
+                if (!Export10PPMBaseData(fix) && fix.Modee == FixtureStatus.Mode.production)
                 {
                     SendTip(fix.FixtureID, Log.Leaver.Error, Resource.Export0Send39);
                     fix.ExportErrCnt++;
@@ -896,7 +896,7 @@ namespace AutoLine
                                     //打开错误(为0 返回false)
                                     if (!NdcOpen(fix, conf.Index, ndc))
                                     {
-                                        if (fix.Modee == AutoLineMode.Normal)
+                                        if (fix.Modee == FixtureStatus.Mode.production)
                                         {
                                             SendTip(fix.FixtureID, Log.Leaver.Error,string.Format(Resource1.Priralor8CH1Send3, i + 1));
                                             // In Normal mode one unreadable NDC file fails the

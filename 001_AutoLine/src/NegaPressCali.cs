@@ -740,7 +740,7 @@ namespace AutoLine
                 // The mode comes from Modee, set from outside. Production (normal) locks the
                 // manual controls and counts as a run; any other mode unlocks them. A post happens
                 // only on a change, or once at start.
-                if (_mode == FixtureStatus.Mode.normal)
+                if (_mode == FixtureStatus.Mode.production)
                 {
                     if ((!bCurrAutoTestState) || bTheFirstTime)
                     {
@@ -1116,7 +1116,7 @@ namespace AutoLine
             try
             {
                 //自动模式不执行
-                if (_mode == FixtureStatus.Mode.normal)
+                if (_mode == FixtureStatus.Mode.production)
                 {
                     // In production the press is opened outside this window, so the step is
                     // recorded as passed.
@@ -1234,7 +1234,7 @@ namespace AutoLine
             {
              
                 //自动模式不执行
-                if (_mode == FixtureStatus.Mode.normal)
+                if (_mode == FixtureStatus.Mode.production)
                 {
                     // In production the press is closed outside this window.
                     this.UpdataStorageState(STEP_NO.PressingPress, "ok@" + this.GetTime() + "自动模式下由外部闭合压床，跳过该步骤");
@@ -1671,7 +1671,7 @@ namespace AutoLine
                     OutPrintStr("没有连接负压工装");
                     // Only production and full manual runs record the failure and move to power
                     // removal; a manual leak or single reading only prints.
-                    if (_mode == FixtureStatus.Mode.normal || this.bManualTestAll)
+                    if (_mode == FixtureStatus.Mode.production || this.bManualTestAll)
                     {
                         this.UpdataStorageState(this.currentState, "ng@" + this.GetTime() + "没有连接负压工装");
                         this.currentState = STEP_NO.PowerRemoval;
