@@ -355,7 +355,7 @@ namespace AutoLine
                     if (!GetNDCFilePath(chlNo, testID, ref mainndcFilePath, ref testResultFolder))
                     {
                         fix.Errorr = string.Format("通道{0},获取NDC路径失败", chlNo);
-                        SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                        SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                         return false;
                     }
                     ndcMain.FilePathMain = mainndcFilePath;
@@ -367,7 +367,7 @@ namespace AutoLine
                 if (string.IsNullOrWhiteSpace(ndcMain.FilePathMain))
                 {
                     fix.Errorr = "获取电池结果前，请先导出数据";
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
                 #endregion
@@ -376,7 +376,7 @@ namespace AutoLine
                 if (!ndcMain.OpenFile())
                 {
                     fix.Errorr = string.Format(("BTS自动判断结果，获取电池工步数据时,通道{0}打开ndc数据失败"), chlItem.Remark);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     LogFile.LogErr(fix.Errorr);
                     return false;
                 }
@@ -466,7 +466,7 @@ namespace AutoLine
             bool isDebug = true;
             if (Common.SystemSet.IsLY3PtProj(StartModee) && isDebug) return;
 
-            SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send70);
+            SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send70);
 
             // Simulated results come from a comma-separated list with one entry per channel, in
             // channel order.
@@ -556,9 +556,9 @@ namespace AutoLine
             }
             catch (Exception ex)
             {
-                SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send71 + ex.Message);
+                SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send71 + ex.Message);
             }
-            SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send72);
+            SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send72);
         }
         #endregion
 
@@ -571,7 +571,7 @@ namespace AutoLine
         {
             try
             {
-                SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send70);
+                SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send70);
                 // This path always uses the full channel count, with no double-sided halving.
                 int _resultCount =  _config.TotalChlCountEachFix; 
                 fix.Result = new int[_resultCount];
@@ -612,7 +612,7 @@ namespace AutoLine
                     Channel chlNo = LookForChl(fix.FixtureID, chlItem);
                     if (chlNo == null)
                     {
-                        SendTip(fix.FixtureID, SendTipType.Error, string.Format(Resource1.KBAuto1Send2, chlItem.Remark));
+                        SendTip(fix.FixtureID, Leaver.Error, string.Format(Resource1.KBAuto1Send2, chlItem.Remark));
                         return;
                     }
                     // Only OK and capacity-timeout end states count as 1; every other work state
@@ -638,9 +638,9 @@ namespace AutoLine
             }
             catch (Exception ex)
             {
-                SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send71 + ex.Message);
+                SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send71 + ex.Message);
             }
-            SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send72);
+            SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send72);
         }
         #endregion 
 
@@ -659,7 +659,7 @@ namespace AutoLine
                 if (string.IsNullOrWhiteSpace(Config.UrlConfig))
                 {
                     fix.Errorr = string.Format(Resource.IFactory0Send73);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
 
@@ -675,7 +675,7 @@ namespace AutoLine
                 if (listBarCode.Count == 0)
                 {
                     fix.Errorr = string.Format(Resource.IFactory0Send74);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
                 string[] barCode = listBarCode.ToArray();
@@ -706,7 +706,7 @@ namespace AutoLine
                     if (resultTable.Rows.Count != fix.ListBarcode.Count)
                     {
                         fix.Errorr = string.Format(Resource.IFactory0Send77);
-                        SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                        SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                         return false;
                     }
                     string barCodeRet;
@@ -721,7 +721,7 @@ namespace AutoLine
                             if (string.IsNullOrWhiteSpace(strJudgResult))
                             {
                                 fix.Errorr = string.Format(Resource1.IFactory1Send55, i + 1);
-                                SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                                SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                                 return false;
                             }
                             // Column 1 holds the verdict: OK maps to 0, NG maps to 1, and anything
@@ -744,7 +744,7 @@ namespace AutoLine
                         else
                         {
                             fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, fix.ListBarcode[i].Barcode);
-                            SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                            SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                             return false;
                         }
                     }
@@ -778,7 +778,7 @@ namespace AutoLine
                 if (string.IsNullOrWhiteSpace(Config.UrlConfig))
                 {
                     fix.Errorr = string.Format(Resource.IFactory0Send76);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
 
@@ -792,7 +792,7 @@ namespace AutoLine
                 if (listBarCode.Count == 0)
                 {
                     fix.Errorr = string.Format("电芯条码为空，调用获取化成结果的接口：GetICResult 失败！");
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
                 // "AG" goes last, after the real barcodes, so it never shifts their positions.
@@ -821,7 +821,7 @@ namespace AutoLine
                     if (resultTable.Rows.Count != fix.ListBarcode.Count)
                     {
                         fix.Errorr = string.Format(Resource.IFactory0Send77);
-                        SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                        SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                         return false;
                     }
                     string barCodeRet;
@@ -838,7 +838,7 @@ namespace AutoLine
                             if (string.IsNullOrWhiteSpace(strJudgResult))
                             {
                                 fix.Errorr = string.Format(Resource1.IFactory1Send55, i + 2);
-                                SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                                SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                                 return false;
                             }
                             intJudgResult = int.Parse(strJudgResult);
@@ -847,7 +847,7 @@ namespace AutoLine
                         else
                         {
                             fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, fix.ListBarcode[i].Barcode);
-                            SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                            SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                             return false;
                         }
                     }
@@ -890,7 +890,7 @@ namespace AutoLine
             if (!ret)
             {
                 fix.Errorr = string.Format(Resource.IFactory0Send78);
-                SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                 return false;
             }
             return true;
