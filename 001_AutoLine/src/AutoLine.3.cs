@@ -68,7 +68,7 @@ namespace AutoLine
                     {"containerCode", tCode},   //托盘号
                 });
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = $"http://{Config.FTSServerIp}/{Config.FTSAppName}/api/v1/fts/startSfc";
                 bool isSuc = false;
                 // Debug mode skips the network and builds a statusCode 0 reply. That reply goes
@@ -228,7 +228,7 @@ namespace AutoLine
                     {"user", user} // 可执行该工序的工程师
                 });
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = methodReqUrl;
 
                 // A timeout of zero or less in the config falls back to 50000.
@@ -351,7 +351,7 @@ namespace AutoLine
                     {"applyList", infoList},
                 });
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = methodReqUrl;
                 httpClient.TimeOut = Config.FTSTimeOut > 0 ? Config.FTSTimeOut : 50000;
                 bool isSuc = false;
@@ -524,7 +524,7 @@ namespace AutoLine
                     {"containerCode", trayCode},
                 });
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = methodReqUrl;
                 httpClient.TimeOut = Config.FTSTimeOut > 0 ? Config.FTSTimeOut : 50000;
                 bool isSuc = false;
@@ -655,7 +655,7 @@ namespace AutoLine
                     {"containerCode", tCode},
                 });
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = methodReqUrl;
                 httpClient.TimeOut = Config.FTSTimeOut > 0 ? Config.FTSTimeOut : 50000;
                 bool isSuc = false;
@@ -874,7 +874,7 @@ namespace AutoLine
                 // sent.
                 LogDplHit(fix.FixtureID, Leaver.PubMsg, $"jsonReq: {jsonData}");
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = methodReqUrl;
                 httpClient.TimeOut = Config.FTSTimeOut > 0 ? Config.FTSTimeOut : 50000;
                 bool isSuc = false;
@@ -999,7 +999,7 @@ namespace AutoLine
                     {"toolType", toolType},
                 });
                 // 初始化http客户端
-                Network.Http.HttpCtrl httpClient = new Network.Http.HttpCtrl();
+                HttpCtrl httpClient = new HttpCtrl();
                 httpClient.DestIPAddr = methodReqUrl;
                 httpClient.TimeOut = Config.FTSTimeOut > 0 ? Config.FTSTimeOut : 50000;
                 bool isSuc = false;

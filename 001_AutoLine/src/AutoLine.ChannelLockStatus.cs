@@ -1,0 +1,16 @@
+namespace AutoLine
+{
+    public partial class AutoLine
+    {
+        /// <summary>
+        /// A channel's lock state in an FTS answer: the channel number (as text) and its status
+        /// ("0" = not locked).
+        /// </summary>
+        public class ChannelLockStatus
+        {
+            public string channel { get; set; }
+
+            public string status { get; set; }
+        }
+    }
+}
