@@ -931,7 +931,7 @@ namespace AutoLine
                 if (_config.OneZwjSomeFix && (StartModee != SystemSet.StartMode.SAIC)
                   && !CheckSingleFixAllChlWriteTestNote(fix, listFixtureConfig))
                 {
-                    if (fix.Modee == FixtureStatus.eMode.eManual)
+                    if (fix.Modee == FixtureStatus.Mode.debug)
                     {
                         return false;
                     }
@@ -967,7 +967,7 @@ namespace AutoLine
                     CompressCellNameAndSchedule(fix);
                     if (!ExportScheduleTable(fix))
                     {
-                        if (fix.Modee == FixtureStatus.eMode.eManual)
+                        if (fix.Modee == FixtureStatus.Mode.debug)
                         {
                             SendTip(fix.FixtureID, Log.Leaver.Main, Common.Resource.Resource.Export0Send8);
                             fix.ExportErrCnt++;
@@ -976,7 +976,7 @@ namespace AutoLine
                     }
                     if (!ExportCellNameTable(fix))
                     {
-                        if (fix.Modee == FixtureStatus.eMode.eManual)
+                        if (fix.Modee == FixtureStatus.Mode.debug)
                         {
                             SendTip(fix.FixtureID, Log.Leaver.Main, Common.Resource.Resource.Export0Send9);
                             fix.ExportErrCnt++;
@@ -1005,7 +1005,7 @@ namespace AutoLine
                     {
                         if (!SaveCellNameTableToDBF())
                         {
-                            if (fix.Modee == FixtureStatus.eMode.eManual)
+                            if (fix.Modee == FixtureStatus.Mode.debug)
                             {
                                 SendTip(fix.FixtureID, Log.Leaver.Main, Common.Resource.Resource.Export0Send9);
                                 fix.ExportErrCnt++;
@@ -1019,7 +1019,7 @@ namespace AutoLine
                         }
                         if (!SaveScheduleTableToDBF())
                         {
-                            if (fix.Modee == FixtureStatus.eMode.eManual)
+                            if (fix.Modee == FixtureStatus.Mode.debug)
                             {
                                 SendTip(fix.FixtureID, Log.Leaver.Main, Common.Resource.Resource.Export0Send8);
                                 fix.ExportErrCnt++;
@@ -1038,7 +1038,7 @@ namespace AutoLine
                 SendTip(fix.FixtureID, Log.Leaver.Thread0, Common.Resource.Resource.Export0Send12);
                 if (!CalcDcrResultAndBackUpData(listDcrRst, fix))
                 {
-                    if (fix.Modee == FixtureStatus.eMode.eManual)
+                    if (fix.Modee == FixtureStatus.Mode.debug)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Main, Common.Resource.Resource.Export0Send13);
                         fix.ExportErrCnt++;
@@ -1048,7 +1048,7 @@ namespace AutoLine
 
                 if (!PostDcrTestResult(listDcrRst, fix))
                 {
-                    if (fix.Modee == FixtureStatus.eMode.eManual)
+                    if (fix.Modee == FixtureStatus.Mode.debug)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.Main, Common.Resource.Resource.Export0Send14);
                         fix.ExportErrCnt++;

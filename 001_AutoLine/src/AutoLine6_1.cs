@@ -644,7 +644,7 @@ namespace AutoLine
                     {
                         // Automatic mode waits and retries later. Any other mode logs the event
                         // and exports anyway.
-                        if (fix.Modee == FixtureStatus.mode.AutoMatic) return;
+                        if (fix.Modee == FixtureStatus.Mode.production) return;
                         Common.LogFile.LogErr(string.Format("夹具{0} 强制导出数据，不判断完成标志数量",fix.FixtureID));
                     }
                 }

@@ -53,5 +53,15 @@ namespace AutoLine
         public byte _unitID;
 
         public int _chlID;
+
+        /// <summary>
+        /// The channel's cell barcode.
+        /// </summary>
+        public string Barcode { get; set; }
+
+        /// <summary>
+        /// The channel's row of the DFD export by time.
+        /// </summary>
+        public AutoLine.DFDdcrExportByTime DFDExportData { get; set; }
     }
 }

@@ -67,5 +67,10 @@ namespace AutoLine
         /// Record's warning code ("254" marks a record that does not count).
         /// </summary>
         public string caveat { get; set; }
+
+        /// <summary>
+        /// Record's absolute time.
+        /// </summary>
+        public System.DateTime AbsTime { get; set; }
     }
 }
