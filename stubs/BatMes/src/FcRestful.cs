@@ -2,7 +2,8 @@
 // CompleteTesting records what it is sent for a cell at an operation; Result answers, for each
 // cell sent that was completed at that operation, the grade "0" (the grade the auto line's own
 // simulated docking gives a cell) and leaves out cells never completed there; ProcessFile
-// answers the step file the MES keeps for the operation and warranty.
+// answers the step file the MES keeps for the operation and warranty; CompleteCalibration records a
+// cell's calibration result for a tooling.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -73,6 +74,34 @@ namespace BatMes.Service.SDK.Fc
             result.Code = ServiceResultCode.Ok;
             result.Data = cellCode;
             return result;
+        }
+
+        public ServiceResult<bool> CompleteCalibration(string cellMakerCode, string toolingCode, FcCellCaliResult result, bool isRetry, string[] resultFiles, int userId)
+        {
+            ServiceResult<bool> reply = new ServiceResult<bool>();
+            if (string.IsNullOrWhiteSpace(cellMakerCode) || string.IsNullOrWhiteSpace(toolingCode))
+            {
+                reply.Code = ServiceResultCode.Error;
+                reply.Message = "no cell or tooling code";
+                return reply;
+            }
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("result=" + result);
+            sb.AppendLine("retry=" + isRetry);
+            sb.AppendLine("user=" + userId.ToString(CultureInfo.InvariantCulture));
+            if (resultFiles != null)
+            {
+                foreach (string f in resultFiles)
+                {
+                    sb.AppendLine("file=" + f);
+                }
+            }
+            string file = MesStore.CalibrationFile(cellMakerCode, toolingCode);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, sb.ToString());
+            reply.Code = ServiceResultCode.Ok;
+            reply.Data = true;
+            return reply;
         }
     }
 }

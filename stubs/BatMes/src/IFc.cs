@@ -13,5 +13,7 @@ namespace BatMes.Service.SDK.Fc
         ServiceResult<Dictionary<string, string>> Result(int operationId, string[] cellCodes);
 
         ServiceResult<string> CompleteTesting(string cellCode, int operationId, int pedestal, Dictionary<BatteryFcResultParameter, decimal> parameters, string resultFile, int userId);
+
+        ServiceResult<bool> CompleteCalibration(string cellMakerCode, string toolingCode, FcCellCaliResult result, bool isRetry, string[] resultFiles, int userId);
     }
 }

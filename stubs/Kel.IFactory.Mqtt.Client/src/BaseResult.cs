@@ -15,6 +15,13 @@ namespace Kel.IFactory.Mqtt.Client
         /// <summary>Reply data: the JSON the server sent (an object or array), or a text set by the caller.</summary>
         public object data { get; set; }
 
+        /// <summary>True when the server answered success (code 0).</summary>
+        [JsonIgnore]
+        public bool IsSuccess
+        {
+            get { return code == 0; }
+        }
+
         public override string ToString()
         {
             return JsonConvert.SerializeObject(this);
