@@ -3,13 +3,15 @@
 // cell sent that was completed at that operation, the grade "0" (the grade the auto line's own
 // simulated docking gives a cell) and leaves out cells never completed there; ProcessFile
 // answers the step file the MES keeps for the operation and warranty; CompleteCalibration records a
-// cell's calibration result for a tooling.
+// cell's calibration result for a tooling; ChannelStatus answers the channel states the MES holds for a
+// fixture.
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
 using BatMes.Enums;
 using BatMes.Service.Model;
+using BatMes.Utils.NetworkProtocolAbout;
 
 namespace BatMes.Service.SDK.Fc
 {
@@ -74,6 +76,36 @@ namespace BatMes.Service.SDK.Fc
             result.Code = ServiceResultCode.Ok;
             result.Data = cellCode;
             return result;
+        }
+
+        public ServiceResult<Dictionary<int, ChannelStatus>> ChannelStatus(string fixtureName)
+        {
+            ServiceResult<Dictionary<int, ChannelStatus>> reply = new ServiceResult<Dictionary<int, ChannelStatus>>();
+            if (string.IsNullOrWhiteSpace(fixtureName))
+            {
+                reply.Code = ServiceResultCode.Error;
+                reply.Message = "no fixture name";
+                return reply;
+            }
+            Dictionary<int, ChannelStatus> statuses = new Dictionary<int, ChannelStatus>();
+            string file = MesStore.ChannelFile(fixtureName);
+            if (File.Exists(file))
+            {
+                foreach (string line in File.ReadAllLines(file))
+                {
+                    string[] kv = line.Split('=');
+                    int channel;
+                    ChannelStatus status;
+                    if (kv.Length == 2 && int.TryParse(kv[0].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out channel)
+                        && System.Enum.TryParse(kv[1].Trim(), true, out status))
+                    {
+                        statuses[channel] = status;
+                    }
+                }
+            }
+            reply.Code = ServiceResultCode.Ok;
+            reply.Data = statuses;
+            return reply;
         }
 
         public ServiceResult<bool> CompleteCalibration(string cellMakerCode, string toolingCode, FcCellCaliResult result, bool isRetry, string[] resultFiles, int userId)

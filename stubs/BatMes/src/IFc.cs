@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using BatMes.Enums;
 using BatMes.Service.Model;
+using BatMes.Utils.NetworkProtocolAbout;
 
 namespace BatMes.Service.SDK.Fc
 {
@@ -13,6 +14,8 @@ namespace BatMes.Service.SDK.Fc
         ServiceResult<Dictionary<string, string>> Result(int operationId, string[] cellCodes);
 
         ServiceResult<string> CompleteTesting(string cellCode, int operationId, int pedestal, Dictionary<BatteryFcResultParameter, decimal> parameters, string resultFile, int userId);
+
+        ServiceResult<Dictionary<int, ChannelStatus>> ChannelStatus(string fixtureName);
 
         ServiceResult<bool> CompleteCalibration(string cellMakerCode, string toolingCode, FcCellCaliResult result, bool isRetry, string[] resultFiles, int userId);
     }

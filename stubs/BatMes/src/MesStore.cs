@@ -2,7 +2,9 @@
 // files in the folder BatMes beside the program (or BATMES_STANDIN_DIR): trays/<tray>.txt holds
 // the cells bound to a tray, one barcode a line in channel order; results/<operation>/<cell>.txt
 // holds what CompleteTesting sent for a cell at an operation; process/<operation>-<warranty>.*
-// is the step file of an operation; calibration/<cell>/<tooling>.txt holds what CompleteCalibration sent.
+// is the step file of an operation; calibration/<cell>/<tooling>.txt holds what CompleteCalibration sent;
+// channels/<fixture>.txt holds "channel=status" lines (Normal, InUse, Repairing, Scrapped), channels not
+// listed being Normal.
 using System;
 using System.IO;
 
@@ -31,6 +33,11 @@ namespace BatMes.Service.SDK
         public static string ResultFile(int operationId, string cellCode)
         {
             return Path.Combine(Path.Combine(Path.Combine(Root, "results"), operationId.ToString()), cellCode + ".txt");
+        }
+
+        public static string ChannelFile(string fixtureName)
+        {
+            return Path.Combine(Path.Combine(Root, "channels"), fixtureName + ".txt");
         }
 
         public static string CalibrationFile(string cellMakerCode, string toolingCode)
