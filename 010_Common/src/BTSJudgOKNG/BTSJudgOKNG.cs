@@ -90,5 +90,26 @@ namespace Common.BTSJudgOKNG
             能量q2,
             能量q3,
         }
+
+        /// <summary>
+        /// The name an item is shown and saved by.
+        /// </summary>
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
+
+        /// <summary>
+        /// The item a name shown by Text stands for; None for a name no item has.
+        /// </summary>
+        public static type TextToType(string text)
+        {
+            type t;
+            if (!string.IsNullOrWhiteSpace(text) && System.Enum.TryParse(text.Trim(), false, out t))
+            {
+                return t;
+            }
+            return type.None;
+        }
     }
 }
