@@ -24,7 +24,6 @@ using static Common.Unit;
 using ZwjList;
 using CommonMySql;
 using NwCali.BaseManager;
-using NwCali.InstrumentManage;
 using AutoLine.PowerCalibration;
 using StepType = Bramedor.BTS.Service.StepType;
 
