@@ -62,5 +62,22 @@ namespace AutoLine
 
             return chl;
         }
+
+        /// <summary>
+        /// The live channel of the fixture's configured channel with the given Index (0-based
+        /// position in the fixture's channel config); null when the config has no such channel.
+        /// </summary>
+        public Channel LookForChannel(int nFixID, int nIndex)
+        {
+            foreach (FixtureConfig item in _config.GetChlConfig(nFixID - 1))
+            {
+                if (item.Index == nIndex)
+                {
+                    return LookForChl(nFixID, item);
+                }
+            }
+
+            return null;
+        }
     }
 }

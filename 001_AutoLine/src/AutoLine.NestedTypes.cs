@@ -14,7 +14,7 @@ namespace AutoLine
         /// </summary>
         public enum FORM_TYPE
         {
-            FORM,
+            FORM = 1,
             CAP,
             FIX,
             Long,
