@@ -38,5 +38,10 @@ namespace Common
         {
             get { return ValueValidate.MakeDevUid(DevType, DevID); }
         }
+
+        /// <summary>
+        /// The cell's place in the tray, from 1.
+        /// </summary>
+        public int Index { get; set; }
     }
 }

@@ -167,6 +167,7 @@ namespace Common
                         bc.ChlID = index % each + 1;
                         bc.Barcode = fields.Length > 0 ? fields[fields.Length - 1].Trim() : "";
                     }
+                    bc.Index = list.Count + 1;
                     list.Add(bc);
                 }
             }

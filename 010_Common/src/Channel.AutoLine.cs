@@ -22,5 +22,15 @@ namespace Common
         /// The flow the auto line last took the channel's cell through.
         /// </summary>
         public FixtureFlow.FixturFlowType FlowType { get; set; }
+
+        /// <summary>
+        /// The channel's DCIR the auto line judged last (null when none).
+        /// </summary>
+        public ChlDcrInfo DcrInfo { get; set; }
+
+        /// <summary>
+        /// The channel's name on its fixture (the fixture config's remark).
+        /// </summary>
+        public string Remark { get; set; } = "";
     }
 }

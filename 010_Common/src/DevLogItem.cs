@@ -144,5 +144,10 @@ namespace Common
         public string N2WebRENRIRANumber { get; set; } = "";
 
         public string WXErrorCode { get; set; } = "";
+
+        /// <summary>
+        /// The protection code the WX line's dispatch system knows the log by.
+        /// </summary>
+        public string WXPrtCode { get; set; } = "";
     }
 }

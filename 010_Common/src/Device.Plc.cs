@@ -639,46 +639,198 @@ namespace Common
         public partial class PlcStatus
         {
             /// <summary>
-            /// The request bit of a position (its status word's bit 0).
+            /// The status words of the line PLC by name: PlcStatuss[name] holds one bit a position.
+            /// </summary>
+            public enum type
+            {
+                close = 0,
+                Clamp = 1,
+                Material = 2,
+                Move1 = 3,
+                Complete = 4,
+                Move_2 = 5,
+                Cap = 6,
+                Plc6 = 7,
+                OpenOrClose = 8,
+                HaveMaterial = 9,
+                Req = 10,
+                Move2 = 11,
+                FormStatus = 12,
+                Have_Material = 13,
+                Open_Or_Close = 14,
+                Request = 15,
+                Form_Status = 16,
+                CloseOrOpen = 17,
+                Takeout = 18,
+                StartCheck = 19,
+                FormOrCap = 20,
+            }
+
+            /// <summary>
+            /// The kind of line PLC the words come from.
+            /// </summary>
+            public PlcType PlcTypee { get; set; }
+
+            public bool GetPlcStatus(type t, int nPos)
+            {
+                int index = (int)t;
+                return index < PlcStatuss.Length && Bit16(PlcStatuss[index], nPos);
+            }
+
+            /// <summary>
+            /// The request bit of a position (the Req word).
             /// </summary>
             public bool GetReq1(int nPos)
             {
-                return WordBit(nPos, 0);
+                return GetPlcStatus(type.Req, nPos);
+            }
+
+            public bool AutoStatus(int nPos)
+            {
+                return GetAuto(nPos);
             }
 
             /// <summary>
-            /// The check start bit of a position (its status word's bit 1).
+            /// The barcode index the PLC gives a position.
             /// </summary>
+            public ushort GetBarcodeIndex(int nPos)
+            {
+                return nPos >= 0 && nPos < BarcodeIndex.Length ? BarcodeIndex[nPos] : (ushort)0;
+            }
+
+            public bool GetAuto(int nPos)
+            {
+                return Bit16(Auto, nPos);
+            }
+
+            public bool GetAllNg(int nPos)
+            {
+                return Bit16(AllNg, nPos);
+            }
+
+            public bool GetBarcodeInvalid(int nPos)
+            {
+                return Bit16(BarcodeInvalid, nPos);
+            }
+
+            public bool GetCheckResult(int nPos)
+            {
+                return Bit16(CheckResult, nPos);
+            }
+
+            public bool GetCheckRuning(int nPos)
+            {
+                return Bit16(CheckRuning, nPos);
+            }
+
+            public bool GetFixtureShield(int nPos)
+            {
+                return Bit16(FixtureShield, nPos);
+            }
+
+            public bool GetFixtureTemp(int nPos)
+            {
+                return Bit16(FixtureTemp, nPos);
+            }
+
+            public bool GetIcOrAg(int nPos)
+            {
+                return Bit16(IcOrAg, nPos);
+            }
+
+            public bool GetMaterial2(int nPos)
+            {
+                return Bit16(Material2, nPos);
+            }
+
+            public bool GetMove1_2(int nPos)
+            {
+                return Bit16(Move1_2, nPos);
+            }
+
+            public bool GetMove2_2(int nPos)
+            {
+                return Bit16(Move2_2, nPos);
+            }
+
+            public bool GetPolarity(int nPos)
+            {
+                return Bit16(Polarity, nPos);
+            }
+
+            public bool GetPreChl5VErr(int nPos)
+            {
+                return Bit16(PreChl5VErr, nPos);
+            }
+
+            public bool GetPreFinish(int nPos)
+            {
+                return Bit16(PreFinish, nPos);
+            }
+
+            public bool GetPrePressErr(int nPos)
+            {
+                return Bit16(PrePressErr, nPos);
+            }
+
+            public bool GetPreTempHeatingSwitch(int nPos)
+            {
+                return Bit16(PreTempHeatingSwitch, nPos);
+            }
+
+            public bool GetPressureChange(int nPos)
+            {
+                return Bit16(PressureChange, nPos);
+            }
+
+            public bool GetStepFinish(int nPos)
+            {
+                return Bit16(StepFinish, nPos);
+            }
+
             public bool GetCheckStart(int nPos)
             {
-                return WordBit(nPos, 1);
+                return Bit16(CheckStart, nPos);
             }
 
             /// <summary>
-            /// Whether a position's status word (1-based) is the same in both.
+            /// Whether a position's status (1-based) is the same in both: its bit in every word.
             /// </summary>
             public bool Equal(PlcStatus other, int nPos, SystemSet.StartMode mode)
             {
-                if (other == null || ConnectStatus != other.ConnectStatus)
+                if (other == null || ConnectStatus != other.ConnectStatus || PlcStatuss.Length != other.PlcStatuss.Length)
                 {
                     return false;
                 }
-                int index = nPos - 1;
-                ushort a = index >= 0 && index < PlcStatuss.Length ? PlcStatuss[index] : (ushort)0;
-                ushort b = index >= 0 && index < other.PlcStatuss.Length ? other.PlcStatuss[index] : (ushort)0;
-                return a == b && PlcStatuss.Length == other.PlcStatuss.Length;
+                int bit = nPos - 1;
+                for (int i = 0; i < PlcStatuss.Length; i++)
+                {
+                    if (Bit16(PlcStatuss[i], bit) != Bit16(other.PlcStatuss[i], bit))
+                    {
+                        return false;
+                    }
+                }
+                return GetBarcodeIndex(bit) == other.GetBarcodeIndex(bit);
             }
 
             public void Clone(PlcStatus src)
             {
                 ConnectStatus = src.ConnectStatus;
+                PlcTypee = src.PlcTypee;
                 PlcStatuss = (ushort[])src.PlcStatuss.Clone();
                 BarcodeIndex = (ushort[])src.BarcodeIndex.Clone();
+                foreach (System.Reflection.PropertyInfo p in typeof(PlcStatus).GetProperties())
+                {
+                    if (p.PropertyType == typeof(ushort) && p.CanWrite)
+                    {
+                        p.SetValue(this, p.GetValue(src));
+                    }
+                }
             }
 
-            private bool WordBit(int nPos, int bit)
+            private static bool Bit16(ushort word, int bit)
             {
-                return nPos >= 0 && nPos < PlcStatuss.Length && ((PlcStatuss[nPos] >> bit) & 1) == 1;
+                return bit >= 0 && bit < 16 && ((word >> bit) & 1) == 1;
             }
         }
 
@@ -935,6 +1087,110 @@ namespace Common
             public static string Text(TrayStatusType t)
             {
                 return t.ToString();
+            }
+        }
+
+        /// <summary>
+        /// What a tooling supply command powers (the byte the command carries).
+        /// </summary>
+        public enum WorkSupplyType
+        {
+            NEGA_PRESS_CALI = 32,
+        }
+
+        public partial class JNDcrItem
+        {
+            /// <summary>
+            /// The bits of a JN DCR position's status word.
+            /// </summary>
+            public enum type
+            {
+                ReqTest = 0,
+                RackException = 1,
+                SecondPlace = 2,
+                PortClamping = 3,
+                TransplantCylinderLocation = 4,
+                TransplantIDPlate = 5,
+                BdStatus0Cylinder0 = 6,
+                BdStatus0Cylinder1 = 7,
+                BdStatus0Cylinder2 = 8,
+                BdStatus0Cylinder3 = 9,
+                BdStatus0Cylinder4 = 10,
+                BdStatus0Cylinder5 = 11,
+                BdStatus0Cylinder6 = 12,
+                BdStatus0Cylinder7 = 13,
+                BdStatus0Cylinder8 = 14,
+                ClampOpenAbnormal = 15,
+                ClampAbnormalClosure = 16,
+                BarcodeReadingException = 17,
+                ServoWarning = 18,
+                EmergencyStop = 19,
+                STDClampPosition = 20,
+                ForkBackStatus = 21,
+                ContactPosition = 22,
+                FixedPlate = 23,
+                TransferClamping = 24,
+                TransplantCylinderUP = 25,
+                FixedClampingBack = 26,
+                ForkUPAndDown = 27,
+                ForkIDPlate = 28,
+            }
+
+            public bool Enable(type t)
+            {
+                int bit = (int)t;
+                return bit < 32 && ((Status >> bit) & 1) == 1;
+            }
+        }
+
+        public partial class PlcLY3PT
+        {
+            /// <summary>
+            /// The bits of the 3PT PLC's general status word.
+            /// </summary>
+            public enum GeneralStatusType
+            {
+                Remote = 0,
+                FIRE_DOOR_ALARM = 1,
+                XLBAR_WARNING = 2,
+                DRAWER_SIGNAL = 3,
+                ALIVE_SIGNAL = 4,
+                AUTO_BUTTON = 5,
+            }
+
+            /// <summary>
+            /// The bits of the 3PT PLC's whole-machine status word.
+            /// </summary>
+            public enum WholeStatusType
+            {
+                ALL_PROT_STATUS = 0,
+                MC_ON_OFF_STATUS = 1,
+                MC_MODE_STATUS = 2,
+                RESET_ALARM_INTERLOCK = 3,
+                MC_ON_LINE_STATUS = 4,
+            }
+
+            public bool GeneralStatusEnable(GeneralStatusType t)
+            {
+                int bit = (int)t;
+                return bit < 32 && ((GeneralStatus >> bit) & 1) == 1;
+            }
+
+            public bool WholeStatusEnable(WholeStatusType t)
+            {
+                int bit = (int)t;
+                return bit < 32 && ((WholeStatus >> bit) & 1) == 1;
+            }
+        }
+
+        public partial class PlcMiniCell
+        {
+            /// <summary>
+            /// The k-th (0-5) formation-running status of a MiniCell slot.
+            /// </summary>
+            public type GetFormStatus(int k)
+            {
+                return (type)((int)type.BigLYCtrlRunning1 + Math.Max(0, Math.Min(5, k)));
             }
         }
     }

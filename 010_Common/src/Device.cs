@@ -363,7 +363,7 @@ namespace Common
             public List<PlcLY3PTItem> ListStatus { get; set; } = new List<PlcLY3PTItem>();
         }
 
-        public class JNDcrItem
+        public partial class JNDcrItem
         {
             public uint Status { get; set; }
 

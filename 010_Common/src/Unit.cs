@@ -580,6 +580,10 @@ namespace Common
             无 = 0xFFFF,
             电压 = 16,
             电流 = 32,
+            T_Current_Charg = 1,
+            T_Current_Discrg = 2,
+            Count_ = 3,
+            TotalCapacity = 49,
         }
 
         /// <summary>
@@ -868,6 +872,14 @@ namespace Common
         public static int GetCurrRange(int range)
         {
             return range < 0 ? -range / 1000 : range;
+        }
+
+        /// <summary>
+        /// The unit kinds by the number Unit.type gives their family.
+        /// </summary>
+        public enum Str
+        {
+            Temp = 112,
         }
     }
 }

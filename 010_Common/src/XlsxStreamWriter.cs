@@ -45,7 +45,7 @@ namespace Common
             if (!_dicSheet.TryGetValue(sheetName, out sheet))
             {
                 ISheet s = _workbook.GetSheet(sheetName) ?? _workbook.CreateSheet(sheetName);
-                sheet = new UseSheet(s);
+                sheet = new UseSheet(s, this);
                 _dicSheet[sheetName] = sheet;
             }
             return sheet;
@@ -65,15 +65,61 @@ namespace Common
         }
 
         /// <summary>
+        /// The workbook being written, for styles and fonts of the caller's own.
+        /// </summary>
+        public XSSFWorkbook _workbook2007
+        {
+            get { return _workbook; }
+        }
+
+        private readonly Dictionary<string, ICellStyle> _dicStyle = new Dictionary<string, ICellStyle>();
+
+        private ICellStyle Style(string name, Func<ICellStyle> make)
+        {
+            ICellStyle style;
+            if (!_dicStyle.TryGetValue(name, out style))
+            {
+                style = make();
+                _dicStyle[name] = style;
+            }
+            return style;
+        }
+
+        private ICellStyle MakeStyle(bool bold, HorizontalAlignment align, byte[] rgb)
+        {
+            XSSFCellStyle style = (XSSFCellStyle)_workbook.CreateCellStyle();
+            style.Alignment = align;
+            style.VerticalAlignment = VerticalAlignment.Center;
+            style.BorderTop = BorderStyle.Thin;
+            style.BorderBottom = BorderStyle.Thin;
+            style.BorderLeft = BorderStyle.Thin;
+            style.BorderRight = BorderStyle.Thin;
+            if (bold)
+            {
+                IFont font = _workbook.CreateFont();
+                font.IsBold = true;
+                style.SetFont(font);
+            }
+            if (rgb != null)
+            {
+                style.SetFillForegroundColor(new XSSFColor(rgb));
+                style.FillPattern = FillPattern.SolidForeground;
+            }
+            return style;
+        }
+
+        /// <summary>
         /// One sheet of the workbook; rows and columns count from 1.
         /// </summary>
         public class UseSheet
         {
             private readonly ISheet _sheet;
+            private readonly XlsxStreamWriter _owner;
 
-            internal UseSheet(ISheet sheet)
+            internal UseSheet(ISheet sheet, XlsxStreamWriter owner)
             {
                 _sheet = sheet;
+                _owner = owner;
             }
 
             public UseCell this[int row, int col]
@@ -92,6 +138,59 @@ namespace Common
             public void SetColumnWidth(int col, double width)
             {
                 _sheet.SetColumnWidth(col - 1, (int)Math.Round(width * 256));
+            }
+
+            /// <summary>
+            /// Joins the cells of rows row1-row2 and columns col1-col2 (from 1) into one.
+            /// </summary>
+            public void MergeCells(int row1, int row2, int col1, int col2)
+            {
+                _sheet.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(row1 - 1, row2 - 1, col1 - 1, col2 - 1));
+            }
+
+            /// <summary>
+            /// A header cell's style: bold, centred, thin borders (one per workbook).
+            /// </summary>
+            public ICellStyle TitleStyle()
+            {
+                return _owner.Style("Title", () => _owner.MakeStyle(true, HorizontalAlignment.Center, null));
+            }
+
+            /// <summary>
+            /// The header style of the alternate header blocks: bold, centred, on grey.
+            /// </summary>
+            public ICellStyle TitleStyle3()
+            {
+                return _owner.Style("Title3", () => _owner.MakeStyle(true, HorizontalAlignment.Center, new byte[] { 0xC0, 0xC0, 0xC0 }));
+            }
+
+            /// <summary>
+            /// The header style on red (FF8080), centred.
+            /// </summary>
+            public ICellStyle TitleStyle_FF8080_Center()
+            {
+                return _owner.Style("TitleFF8080", () => _owner.MakeStyle(true, HorizontalAlignment.Center, new byte[] { 0xFF, 0x80, 0x80 }));
+            }
+
+            /// <summary>
+            /// A data cell's style: centred, thin borders (one per workbook).
+            /// </summary>
+            public ICellStyle DefaultStyle()
+            {
+                return _owner.Style("Default", () => _owner.MakeStyle(false, HorizontalAlignment.Center, null));
+            }
+
+            public ICellStyle DefaultStyleLeft()
+            {
+                return _owner.Style("DefaultLeft", () => _owner.MakeStyle(false, HorizontalAlignment.Left, null));
+            }
+
+            /// <summary>
+            /// A new plain style, for the caller to change.
+            /// </summary>
+            public ICellStyle OriginalStyle()
+            {
+                return _owner._workbook.CreateCellStyle();
             }
         }
 
@@ -117,6 +216,12 @@ namespace Common
             {
                 get { return _cell.NumericCellValue; }
                 set { _cell.SetCellValue(value); }
+            }
+
+            public ICellStyle CellStyle
+            {
+                get { return _cell.CellStyle; }
+                set { _cell.CellStyle = value; }
             }
         }
     }

@@ -96,5 +96,13 @@ namespace Common.BTSJudgOKNG
             终检_电压NG,
             老化NG,
         }
+
+        /// <summary>
+        /// The name a result is shown by.
+        /// </summary>
+        public static string Text(type t)
+        {
+            return t.ToString();
+        }
     }
 }

@@ -24,5 +24,18 @@ namespace Common.Cail
         public double ShowValue { get; set; }
 
         public double MeterValue { get; set; }
+
+        /// <summary>
+        /// The reading is out of tolerance (set by the accuracy check).
+        /// </summary>
+        public bool bError { get; set; }
+
+        /// <summary>
+        /// The channel the row belongs to, as text (rows are grouped by it).
+        /// </summary>
+        public string CaliGridDateText()
+        {
+            return caliChl == null ? string.Empty : caliChl.ToString();
+        }
     }
 }

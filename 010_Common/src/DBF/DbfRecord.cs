@@ -23,6 +23,12 @@ namespace Common.DBF
 
         public bool AllowDecimalTruncate { get; set; }
 
+        /// <summary>
+        /// A number too wide for its field is cut to fit (fewer decimals, then the widest value the
+        /// field holds) instead of refused.
+        /// </summary>
+        public bool AllowIntegerTruncate { get; set; }
+
         public bool IsDeleted { get; set; }
 
         public DbfHeader Header
@@ -91,11 +97,30 @@ namespace Common.DBF
                 }
                 text = Truncate(number, column.DecimalCount).ToString("F" + column.DecimalCount, CultureInfo.InvariantCulture);
             }
+            if (text.Length > column.Length && AllowIntegerTruncate)
+            {
+                text = FitWidth(number, column);
+            }
             if (text.Length > column.Length)
             {
                 throw new ArgumentException(string.Format("{0} is wider than the DBF field {1} ({2})", value, column.Name, column.Length));
             }
             return text;
+        }
+
+        private static string FitWidth(decimal number, DbfColumn column)
+        {
+            for (int decimals = column.DecimalCount; decimals >= 0; decimals--)
+            {
+                string text = Truncate(number, decimals).ToString("F" + decimals, CultureInfo.InvariantCulture);
+                if (text.Length <= column.Length)
+                {
+                    return text;
+                }
+            }
+            int digits = number < 0 ? column.Length - 1 : column.Length;
+            string nines = new string('9', Math.Max(1, digits));
+            return number < 0 ? "-" + nines : nines;
         }
 
         private static decimal Truncate(decimal number, int decimals)

@@ -205,5 +205,8 @@ namespace Common.Log
         Undef = 1,
         TEST = 1,
         General = 1,
+        但愿服务器 = 1,
+        tip = 1,
+        Exporter = 1,
     }
 }

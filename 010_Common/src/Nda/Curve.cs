@@ -170,6 +170,9 @@ namespace Common.Nda
             by_ONE = 0,
             ELoopEnd = 0,
             EStd = 0,
+            Cycle = 0,
+            Free = 0,
+            StepID = 0,
         }
 
         /// <summary>
@@ -270,6 +273,19 @@ namespace Common.Nda
             public double TotalTime;
             public DateTime StartAbsTime;
             public DateTime EndAbsTime;
+
+            /// <summary>
+            /// The absolute times of the step's first and last record (the auto line's names).
+            /// </summary>
+            public DateTime StartATime
+            {
+                get { return StartAbsTime; }
+            }
+
+            public DateTime EndATime
+            {
+                get { return EndAbsTime; }
+            }
         }
 
         /// <summary>

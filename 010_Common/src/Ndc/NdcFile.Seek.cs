@@ -115,5 +115,44 @@ namespace Common.Ndc
             Seek(0, (uint)target, 0, 0);
             return IsOK();
         }
+
+        /// <summary>
+        /// The record's absolute time (DateTime.MinValue when the record holds none).
+        /// </summary>
+        public DateTime ATime()
+        {
+            try
+            {
+                return new DateTime(ATimeYear(), ATimeMonth(), ATimeDay(), ATimeHour(), ATimeMin(), ATimeSec());
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return DateTime.MinValue;
+            }
+        }
+
+        /// <summary>
+        /// The record's capacity: its charge and discharge capacity together (a step has one of them).
+        /// </summary>
+        public long Cap()
+        {
+            return CCap() + DCap();
+        }
+
+        /// <summary>
+        /// The record's energy: its charge and discharge energy together.
+        /// </summary>
+        public long Eng()
+        {
+            return CEng() + DEng();
+        }
+
+        /// <summary>
+        /// The record's test time as the file holds it (ms).
+        /// </summary>
+        public ulong TotalTime()
+        {
+            return TestTime();
+        }
     }
 }

@@ -16,4 +16,12 @@ public enum CaliStepType
     DV = 3, //放压
     [EnumMember]
     DC = 4, //放流
+    [EnumMember]
+    StepVolt = 5,
+    [EnumMember]
+    StepCurr = 6,
+    [EnumMember]
+    StepBoxTemp = 7,
+    [EnumMember]
+    StepBoxValue = 8,
 }

@@ -167,6 +167,34 @@ namespace Interface.LeakRate
             /// calibration failure message.
             /// </summary>
             NegaCaliErr = 60,
+            停止 = 100,
+            Off = 101,
+            Process = 102,
+            NgExport = 103,
+            Ready = 104,
+            Ok = 105,
+            Ng = 106,
+            Idle = 107,
+            WaitPress = 108,
+            InstrError = 109,
+            InitError = 110,
+            Purge = 111,
+            ConfigError = 112,
+            WantNegaPressCali = 113,
+            IngNegaPressCali = 114,
+            LeakRateCali = 115,
+            Reinstall = 116,
+            Losing = 117,
+            WaitTest = 118,
+            StartPump = 119,
+            Clearing = 120,
+            StablePump = 121,
+            Pressurize = 122,
+            Balance = 123,
+            ClosePositionArrived = 124,
+            OpenPositionArrived = 125,
+            FLOOR_ENABLE = 126,
+            FLOOR_OPEN_ERR = 127,
         }
         
         /// <summary>
@@ -196,6 +224,10 @@ namespace Interface.LeakRate
             ForbitGet,
             AllowPut,
             ForbitPut,
+            CanGetPut = 1,
+            CanPutPut = 3,
+            CanPutPutNot = 4,
+            IsBusy = 5,
         }
         #endregion
 
@@ -470,6 +502,13 @@ namespace Interface.LeakRate
             /// 数量
             /// </summary>
             Count,
+            Cailing = 1,
+            CaliIng = 1,
+            Running = 1,
+            Finish = 2,
+            FINISH = 2,
+            CaliFinish = 2,
+            MODULED = 9,
         }
         /// <summary>
         /// 负压校准结果枚举
@@ -676,6 +715,7 @@ namespace Interface.LeakRate
             ERR_9_LOWVACCUM = dcErrCaliVACCUM,
             ERR_10_LEAK = dcErrCaliLEAKRATE,
             ERR_11_LEAKRATE = dcErrCaliLEAKRATE,
+            DPL_CALI_ERR_CODE_CAILING_OVERTIME = 101,
         }
         /// <summary>
         /// 负压校准界面命令自定义消息
@@ -687,7 +727,10 @@ namespace Interface.LeakRate
             /// </summary>
             originalState = 0,
             reqPressClose = 1,
-            reqPressOpen
+            reqPressOpen,
+            None = 0,
+            OpenBed = 2,
+            InsertMaintenance = 3,
         };
 
         /// <summary>
