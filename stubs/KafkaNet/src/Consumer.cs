@@ -17,6 +17,7 @@ namespace KafkaNet
         public Consumer(ConsumerOptions options)
         {
             _options = options;
+            NativeLibrary.Load();
             ConsumerConfig config = new ConsumerConfig
             {
                 BootstrapServers = options.Router.Options.BootstrapServers,

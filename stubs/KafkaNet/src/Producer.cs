@@ -16,6 +16,7 @@ namespace KafkaNet
         public Producer(IBrokerRouter brokerRouter)
         {
             BrokerRouter = brokerRouter;
+            NativeLibrary.Load();
             ProducerConfig config = new ProducerConfig { BootstrapServers = brokerRouter.Options.BootstrapServers };
             _producer = new ProducerBuilder<byte[], byte[]>(config).Build();
         }
