@@ -70,6 +70,11 @@ namespace Kel.IFactory.Mqtt.Client
                 if (key == "name") name = value;
                 else if (key == "password") password = value;
             }
+            // A text without name=/password= pairs (the line passes its device group ID) is the user name.
+            if (name == null && password == null && !string.IsNullOrWhiteSpace(sConnectText) && sConnectText.IndexOf('=') < 0)
+            {
+                name = sConnectText.Trim();
+            }
             Dictionary<string, string> settings = ReadSettings();
             string host = settings.ContainsKey("host") ? settings["host"] : "127.0.0.1";
             int port;

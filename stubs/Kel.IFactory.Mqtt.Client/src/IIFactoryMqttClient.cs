@@ -12,7 +12,7 @@ namespace Kel.IFactory.Mqtt.Client
         /// <summary>Raised for each reply of the server that answers a request of this client.</summary>
         event ReceiveResultEventHandler OnReceiveResult;
 
-        /// <summary>Connects; sConnectText is "name=XXXX;password=XXXXXXXX".</summary>
+        /// <summary>Connects; sConnectText is "name=XXXX;password=XXXXXXXX", or just a name (the line passes its device group ID).</summary>
         void Connect(string sConnectText);
 
         void Close();
