@@ -1008,5 +1008,13 @@ namespace Network
         {
             SendMsgToParent(client, t, btDevType, sDevID, btUnitID, obj1, obj2, null);
         }
+
+        /// <summary>
+        /// A queued event with one message (UpgradeZwjClient's decoded replies).
+        /// </summary>
+        protected void SendMsgToParent(OnLine client, NetEvent.type t, byte btDevType, ushort sDevID, byte btUnitID, object obj1)
+        {
+            SendMsgToParent(client, t, btDevType, sDevID, btUnitID, obj1, null, null);
+        }
     }
 }

@@ -1,5 +1,4 @@
 using Common;
-using Log;
 using System;
 using System.Collections.Generic;
 
@@ -51,51 +50,51 @@ namespace Network
         {
             switch (btCmd)
             {
-                case Proto.I1025.PacketType.CMD_CONNECT_RESP:
+                case PacketConnectResp.CMD_CONNECT_RESP:
                     OnRespSendLogin(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_HEART_BEAT_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_HEART_BEAT_RESP:
                     OnRespHeartBeat(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SET_DEV_INFO_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SET_DEV_INFO_RESP:
                     OnRespSetDevInfo(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_GET_ZWJ_SN_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_GET_ZWJ_SN_RESP:
                     OnRespGetZwjSn(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_GET_ZWJ_BACKUP_FILENAME_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_GET_ZWJ_BACKUP_FILENAME_RESP:
                     OnRespGetBackupFileName(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_GET_ZWJ_BACKUP_FILE_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_GET_ZWJ_BACKUP_FILE_RESP:
                     OnRespGetZwjBackupFile(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SET_ZWJ_UPGRADE_FILE_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SET_ZWJ_UPGRADE_FILE_RESP:
                     OnRespSetUpgradeFile(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_GET_SVR_BACKUP_FILE_FROM_SVR_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_GET_SVR_BACKUP_FILE_FROM_SVR_RESP:
                     OnRespGetSvrBaclupFile(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SET_ZWJ_BACKUP_FILE_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SET_ZWJ_BACKUP_FILE_RESP:
                     OnRespSetZwjBackupFile(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SYNC_TEST_ID_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SYNC_TEST_ID_RESP:
                     OnRespSyncTestID(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_GET_SVR_FILE_VERSION_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_GET_SVR_FILE_VERSION_RESP:
                     OnRespGetSvrFileVersion(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SET_CUR_SVR_FILE_VERSION_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SET_CUR_SVR_FILE_VERSION_RESP:
                     OnRespSetCurSvrFileVersion(listRecBuf);
                     break;
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_GET_SVR_BACKUP_FILENAME_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_GET_SVR_BACKUP_FILENAME_RESP:
                     OnRespGetSvrBackupFileName(listRecBuf);
                     break;
 
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SET_REMARK_INFO_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SET_REMARK_INFO_RESP:
                     OnRespSetRemarkInfo(listRecBuf);
                     break;
 
-                case Proto.UPGRADE_ZWJ.PacketType.CMD_SET_CHL_MOVE_RESP:
+                case UPGRADE_ZWJ.PacketType.CMD_SET_CHL_MOVE_RESP:
                     OnRespSetChlMove(listRecBuf);
                     break;
                 
@@ -143,7 +142,7 @@ namespace Network
         protected override void SendCmdHeartBeat()
         {
             // The heartbeat carries no fields, and its reply is only checked for decoding.
-            Proto.UPGRADE_ZWJ.PacketHeartBeat packet = new Proto.UPGRADE_ZWJ.PacketHeartBeat();
+            UPGRADE_ZWJ.PacketHeartBeat packet = new UPGRADE_ZWJ.PacketHeartBeat();
             SendCmd(packet);
         }
 
@@ -151,7 +150,7 @@ namespace Network
         protected virtual void SendLogin()
         {
             LogHit("UpgradeZwjClient 发送登录");
-            Proto.PacketConnect packet = new Proto.PacketConnect();
+            PacketConnect packet = new PacketConnect();
             // The cast to Byte keeps only the low 8 bits of the enum value.
             packet.ClientType = (Byte)DevType.type.ANDROID_UPGRADE_ZWJ_TOP_5043_TCP;
             packet.Version = _version;
@@ -164,7 +163,7 @@ namespace Network
             LogHit("UpgradeZwjClient 登录回应");
             // Only decoding is checked here; no field of the reply decides between online and
             // offline.
-            if (new Proto.PacketConnectResp().Decode(data.ToArray()) < 0)
+            if (new PacketConnectResp().Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("登录回应解包失败"));
                 SendMsgToParent(this, NetEvent.type.svrOffline, 0, 0, 0);
@@ -177,7 +176,7 @@ namespace Network
         // 回应客户端发送的心跳
         private void OnRespHeartBeat(List<Byte> data)
         {
-            if (new Proto.UPGRADE_ZWJ.PacketHeartBeatResp().Decode(data.ToArray()) < 0)
+            if (new UPGRADE_ZWJ.PacketHeartBeatResp().Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("心跳回应解包失败"));
             }
@@ -185,7 +184,7 @@ namespace Network
 
         private void OnRespSetDevInfo(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSetDevInfoResp packet = new Proto.UPGRADE_ZWJ.PacketSetDevInfoResp();
+            UPGRADE_ZWJ.PacketSetDevInfoResp packet = new UPGRADE_ZWJ.PacketSetDevInfoResp();
             // A decode failure is only logged. The packet is still passed on as msg1, so the
             // parent can receive one that did not decode. The handlers below all work the same
             // way.
@@ -198,7 +197,7 @@ namespace Network
 
         private void OnRespGetZwjSn(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketGetZwjSnResp packet = new Proto.UPGRADE_ZWJ.PacketGetZwjSnResp();
+            UPGRADE_ZWJ.PacketGetZwjSnResp packet = new UPGRADE_ZWJ.PacketGetZwjSnResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("获取中位机序列号回应解包失败"));
@@ -208,7 +207,7 @@ namespace Network
 
         private void OnRespGetBackupFileName(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketGetBackupFileNameResp packet = new Proto.UPGRADE_ZWJ.PacketGetBackupFileNameResp();
+            UPGRADE_ZWJ.PacketGetBackupFileNameResp packet = new UPGRADE_ZWJ.PacketGetBackupFileNameResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("获取中位机文件名称回应解包失败"));
@@ -218,7 +217,7 @@ namespace Network
 
         private void OnRespGetZwjBackupFile(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketGetZwjBackupFileResp packet = new Proto.UPGRADE_ZWJ.PacketGetZwjBackupFileResp();
+            UPGRADE_ZWJ.PacketGetZwjBackupFileResp packet = new UPGRADE_ZWJ.PacketGetZwjBackupFileResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("获取中位机文件回应解包失败"));
@@ -228,7 +227,7 @@ namespace Network
 
         private void OnRespSetUpgradeFile(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSetUpgradeFileResp packet = new Proto.UPGRADE_ZWJ.PacketSetUpgradeFileResp();
+            UPGRADE_ZWJ.PacketSetUpgradeFileResp packet = new UPGRADE_ZWJ.PacketSetUpgradeFileResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("发送升级文件回应解包失败"));
@@ -238,7 +237,7 @@ namespace Network
 
         private void OnRespGetSvrBaclupFile(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketGetSvrBackupFileResp packet = new Proto.UPGRADE_ZWJ.PacketGetSvrBackupFileResp();
+            UPGRADE_ZWJ.PacketGetSvrBackupFileResp packet = new UPGRADE_ZWJ.PacketGetSvrBackupFileResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("客户端从服务器获取备份文件回应解包失败"));
@@ -248,7 +247,7 @@ namespace Network
 
         private void OnRespSetZwjBackupFile(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSetZwjBackupFileResp packet = new Proto.UPGRADE_ZWJ.PacketSetZwjBackupFileResp();
+            UPGRADE_ZWJ.PacketSetZwjBackupFileResp packet = new UPGRADE_ZWJ.PacketSetZwjBackupFileResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("将备份文件结构转换后发送到中位机回应解包失败"));
@@ -258,7 +257,7 @@ namespace Network
 
         private void OnRespSyncTestID(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSyncTestIDResp packet = new Proto.UPGRADE_ZWJ.PacketSyncTestIDResp();
+            UPGRADE_ZWJ.PacketSyncTestIDResp packet = new UPGRADE_ZWJ.PacketSyncTestIDResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("同步测试ID回应解包失败"));
@@ -268,7 +267,7 @@ namespace Network
         
         private void OnRespGetSvrFileVersion(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketGetSvrFileVersionResp packet = new Proto.UPGRADE_ZWJ.PacketGetSvrFileVersionResp();
+            UPGRADE_ZWJ.PacketGetSvrFileVersionResp packet = new UPGRADE_ZWJ.PacketGetSvrFileVersionResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("从服务器中获取备份文件的版本回应解包失败"));
@@ -278,7 +277,7 @@ namespace Network
 
         private void OnRespSetCurSvrFileVersion(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSetCurSvrFileVersionResp packet = new Proto.UPGRADE_ZWJ.PacketSetCurSvrFileVersionResp();
+            UPGRADE_ZWJ.PacketSetCurSvrFileVersionResp packet = new UPGRADE_ZWJ.PacketSetCurSvrFileVersionResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("设置当前要恢复的文件版本回应解包失败"));
@@ -288,7 +287,7 @@ namespace Network
 
         private void OnRespGetSvrBackupFileName(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketGetSvrBackupFileNameResp packet = new Proto.UPGRADE_ZWJ.PacketGetSvrBackupFileNameResp();
+            UPGRADE_ZWJ.PacketGetSvrBackupFileNameResp packet = new UPGRADE_ZWJ.PacketGetSvrBackupFileNameResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("从服务器获取备份文件的名称回应解包失败"));
@@ -297,7 +296,7 @@ namespace Network
         }
         private void OnRespSetRemarkInfo(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSetRemarkInfoResp packet = new Proto.UPGRADE_ZWJ.PacketSetRemarkInfoResp();
+            UPGRADE_ZWJ.PacketSetRemarkInfoResp packet = new UPGRADE_ZWJ.PacketSetRemarkInfoResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("发送升级备注信息回应解包失败"));
@@ -308,7 +307,7 @@ namespace Network
 
         private void OnRespSetChlMove(List<Byte> data)
         {
-            Proto.UPGRADE_ZWJ.PacketSetChlMoveResp packet = new Proto.UPGRADE_ZWJ.PacketSetChlMoveResp();
+            UPGRADE_ZWJ.PacketSetChlMoveResp packet = new UPGRADE_ZWJ.PacketSetChlMoveResp();
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("客户端通知服务器做迁移操作回应解包失败"));

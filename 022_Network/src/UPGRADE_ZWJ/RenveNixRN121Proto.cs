@@ -147,7 +147,9 @@ namespace UPGRADE_ZWJ {
             /// <summary>
             /// 文件数据CRC32值
             /// </summary>
-            CRC32Data = 1
+            CRC32Data = 1,
+            // the names the upgrade windows give the same values
+            NONE = FileData, ORIGINAL = FileData, CRC32 = CRC32Data
         }
 
         /// <summary>
@@ -165,7 +167,9 @@ namespace UPGRADE_ZWJ {
             /// <summary>
             /// 有数据结束
             /// </summary>
-            TotalEnd = 2
+            TotalEnd = 2,
+            // the names the upgrade windows give the same values
+            ING = Data, HEAD = Data, PACKAGE_CONTINUE = Data, END = CurrEnd, BODY = CurrEnd, ALL_END = TotalEnd, FINSH = TotalEnd
         }
 
         /// <summary>
@@ -216,7 +220,7 @@ namespace UPGRADE_ZWJ {
     /// Packs the device ID the same way as PacketSend. Keep the two in step so requests and
     /// responses agree.
     /// </summary>
-    public abstract class PacketResp : Network.PacketResp {
+    public abstract partial class PacketResp : Network.PacketResp {
         /// <summary>
         /// 设备ID需要特殊处理 单片机
         /// </summary>
