@@ -175,7 +175,7 @@ namespace BtsServer
             {
                 OnPlus(data);
             }
-            else
+            else if (!OnUpgradeZwj(cmd, data))
             {
                 _server.Log("command 0x{0:X2} not served", cmd);
             }
@@ -361,6 +361,7 @@ namespace BtsServer
                 return;
             }
             _server.Log("login: client type {0}, version 0x{1:X}", req.ClientType, req.Version);
+            _clientType = req.ClientType;
             PacketConnectResp resp = new PacketConnectResp();
             resp.DevType = req.DevType;
             resp.DevID = req.DevID;
