@@ -130,5 +130,64 @@ namespace Upgrade.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheDirectUpgradeSendsTheImageInBlocksReportingEachBlocksProgress()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = FreePort();
+            options.Units = 1;
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                ManualResetEvent devList = new ManualResetEvent(false);
+                ManualResetEvent done = new ManualResetEvent(false);
+                List<int> progress = new List<int>();
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.updateChlMap)
+                    {
+                        devList.Set();
+                    }
+                    else if (e.MsgType == NetEvent.type.SendUpdateZwj)
+                    {
+                        Assert.Equal(0u, Convert.ToUInt32(e.Msg1));
+                        progress.Add(Convert.ToInt32(e.Msg2));
+                        if (Convert.ToInt32(e.Msg2) >= Convert.ToInt32(e.Msg3))
+                        {
+                            done.Set();
+                        }
+                    }
+                };
+                try
+                {
+                    client.Start();
+                    Assert.True(devList.WaitOne(20000));
+                    byte[] image = Enumerable.Range(0, 2500).Select(i => (byte)(i * 3)).ToArray();
+                    client.SendUpdateZwj((byte)options.DevType, (ushort)options.DevID, image);
+
+                    Assert.True(done.WaitOne(20000));
+                    // Three blocks of at most 1000 bytes, then the end, which the server answers
+                    // by giving the middle machine the whole image.
+                    Assert.Equal(new List<int> { 0, 1, 2, 3 }, progress.Take(4));
+                    byte[] given = null;
+                    for (int i = 0; i < 50 && given == null; i++)
+                    {
+                        Thread.Sleep(100);
+                        lock (server.Device)
+                        {
+                            given = server.Device.ZwjUpgrade.Image;
+                        }
+                    }
+                    Assert.Equal(image, given);
+                }
+                finally
+                {
+                    client.Dispose();
+                }
+            }
+        }
     }
 }

@@ -1,6 +1,8 @@
 // Stands in for the BtsServer service: the requests of the middle machine's upgrade client
 // (Network.UpgradeZwjClient, logged in as ANDROID_UPGRADE_ZWJ_TOP_5043_TCP), plain commands 0x01-0x0e
-// of the UPGRADE_ZWJ packets, each answered with its reply packet from the device's ZwjUpgrade.
+// of the UPGRADE_ZWJ packets, each answered with its reply packet from the device's ZwjUpgrade; and
+// the direct upgrade of the middle machine's program that Network.Client sends (CmdUpdateZwj,
+// extended command 0x4E: ask to update, the image in numbered blocks, end).
 using System.Text;
 using Common;
 using UPGRADE_ZWJ;
@@ -179,6 +181,41 @@ namespace BtsServer
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// The direct upgrade (BTSCS.PacketUpdateZwj): each request is answered with its step and
+        /// block; a block out of order, or an end after one, fails. False for another command.
+        /// </summary>
+        private bool OnUpdateZwj(ushort cmdEx, byte[] data)
+        {
+            if (cmdEx != BTSCS.PacketUpdateZwj.CMD)
+            {
+                return false;
+            }
+            BTSCS.PacketUpdateZwj req = new BTSCS.PacketUpdateZwj();
+            if (req.Decode(data) < 0)
+            {
+                return true;
+            }
+            BTSCS.PacketUpdateZwjResp resp = new BTSCS.PacketUpdateZwjResp();
+            resp.DevType = req.DevType;
+            resp.DevID = req.DevID;
+            resp.UnitID = req.UnitID;
+            resp.UpdateCmdType = req.UpdateCmdType;
+            resp.PacketIndex = req.PacketIndex;
+            CmdDefine.SendStatus status = req.UpdateCmdType == BTSCS.PacketUpdateZwj.type.requestUpdate ? CmdDefine.SendStatus.Start
+                : req.UpdateCmdType == BTSCS.PacketUpdateZwj.type.updateData ? CmdDefine.SendStatus.UpdateData : CmdDefine.SendStatus.Stop;
+            if (req.DevType != Dev.DevType || req.DevID != Dev.DevID)
+            {
+                resp.Result = (uint)Network.Packet.TError.DevOffline;
+            }
+            else if (!Dev.ZwjUpgrade.PutImage(status, req.PacketIndex, req.Data))
+            {
+                resp.Result = (uint)Network.Packet.TError.Failed;
+            }
+            Send(resp);
+            return true;
         }
 
         /// <summary>
