@@ -411,7 +411,7 @@ namespace BTS.PipeAPI
                 _client.OnLineMsg += new NetMsg(_client_OnLineMsg);
 
                 string strUdpIp = string.Empty;
-                string iniFileName = BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
+                string iniFileName = Common.BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
 
                 foreach (var p in from p in _client.LookForAllChls(DevType.type._5V_200A) select p)
                 {
@@ -1088,7 +1088,7 @@ namespace BTS.PipeAPI
                     LogFile.LogHit(string.Format("TryStartChl 通道{0} FlowGuid:{1}", flowGuid.ToString(), new string(pk.FlowGuid)));
                 }
 
-                string iniFileName = BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
+                string iniFileName = Common.BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
 
                 lock (_mutexReadFile)
                 {
@@ -1177,7 +1177,7 @@ namespace BTS.PipeAPI
         {
             Client client = (Client)e.Client;
 
-            string iniFileName = BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
+            string iniFileName = Common.BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
 
             foreach (var p in from p in client.LookForAllChls(DevType.type._5V_200A) select p)
             {
@@ -1951,7 +1951,7 @@ namespace BTS.PipeAPI
             try
             {
                 //连接后创建socket
-                string iniFileName = BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
+                string iniFileName = Common.BTS.ConfigDir() + "\\" + "CLabApi_" + "Chnl2Guid" + ".ini";
 
                 string strespipe = ((IPEndPoint)so.RemoteEndPoint).Address.ToString();
 

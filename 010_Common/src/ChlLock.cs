@@ -35,19 +35,33 @@ namespace Common
 
         /// <summary>
         /// The saved locks of a device by unit and channel (ValueValidate.MakeUint32(unit,
-        /// channel)): locked, reason.
+        /// channel)), each whole (005 sets it as Channel.LockInfo); callers that keep only
+        /// locked and reason take it as Dictionary&lt;uint, Tuple&lt;bool, string&gt;&gt; or read
+        /// Item1/Item2.
         /// </summary>
-        public static Dictionary<uint, Tuple<bool, string>> LoadLockedDic(string strSvrIP, byte btDevType, ushort sDevID)
+        public static ChlLockDic LoadLockedDic(string strSvrIP, byte btDevType, ushort sDevID)
         {
-            Dictionary<uint, Tuple<bool, string>> dic = new Dictionary<uint, Tuple<bool, string>>();
+            ChlLockDic dic = new ChlLockDic();
             lock (_lock)
             {
-                foreach (ChlLock item in Load(GetFile(strSvrIP, btDevType, sDevID)).Values)
+                foreach (KeyValuePair<uint, ChlLock> item in Load(GetFile(strSvrIP, btDevType, sDevID)))
                 {
-                    dic[ValueValidate.MakeUint32(item.UnitID, (ushort)item.ChlID)] = Tuple.Create(item.Locked, item.LockReason);
+                    dic[item.Key] = item.Value;
                 }
             }
             return dic;
+        }
+
+        /// <summary>Locked (the first of the locked/reason pair some callers read).</summary>
+        public bool Item1
+        {
+            get { return Locked; }
+        }
+
+        /// <summary>The lock reason (the second of the pair).</summary>
+        public string Item2
+        {
+            get { return LockReason; }
         }
 
         /// <summary>

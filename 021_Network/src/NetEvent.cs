@@ -6,7 +6,7 @@ namespace Network
     //************************************************
     // Feature : NetEvent类（网络通讯，事件数据类型）       *
     //************************************************
-    public class NetEvent : EventArgs
+    public partial class NetEvent : EventArgs
     {
         /// <summary>
         /// 事件集合
