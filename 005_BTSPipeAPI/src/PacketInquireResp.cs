@@ -100,7 +100,7 @@ namespace BTS.PipeAPI
                                     SetAttribute(_xmlDoc, nodeChl, "auxvol", Common.SystemUnit.ToDisplayValueStr(aux.VoltF, Common.Unit.UnitIndex.UI_V, range));
                                 }
                                 // Only bit 0 of IR is reported, giving "1" or "0".
-                                SetAttribute(_xmlDoc, nodeChl, "open_or_close", ((chl.IR & 1) != 0) ? "1" : "0");
+                                SetAttribute(_xmlDoc, nodeChl, "open_or_close", (((long)chl.IR & 1) != 0) ? "1" : "0");
                                 SetAttribute(_xmlDoc, nodeChl, "log_code", chl.PrtCode.ToString());
                                 // GARRAVEX, SMBus and custom fields are added only to main-channel
                                 // entries.
@@ -133,6 +133,7 @@ namespace BTS.PipeAPI
 
         private void EncodeAux(Common.AuxChl aux, XmlNode nodeChl)
         {
+            ulong auxCCap = (ulong)(long)aux.CCap, auxDCap = (ulong)(long)aux.DCap, auxCEng = (ulong)(long)aux.CEng, auxDEng = (ulong)(long)aux.DEng;
             if (Common.ChlType.VoltAuxType.Contains(aux.ChlType))
             {
                 SetAttribute(_xmlDoc, nodeChl, String.Format("V{0}", aux.AuxID), Common.SystemUnit.ToDisplayValue(aux.VoltF, Common.Unit.UnitIndex.UI_V).ToString());
@@ -188,36 +189,36 @@ namespace BTS.PipeAPI
                 // Two signed 32-bit temperatures are packed into CEng: the low half is FT1 and the
                 // high half is FT2.
                 SetAttribute(_xmlDoc, nodeChl, "FT1", Common.SystemUnit.ToDisplayValue((Int32)((ulong)aux.CEng), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "FT2", Common.SystemUnit.ToDisplayValue((Int32)(aux.CEng >> 32), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "FT2", Common.SystemUnit.ToDisplayValue((Int32)(auxCEng >> 32), Common.Unit.UnitIndex.UI_Deg_C).ToString());
             }
 
             // Each of the 64-bit fields CCap, DCap and CEng holds two signed 32-bit readings, low
             // half first.
             if (Common.ChlType.type.T_FIRE_PRESSURE == aux.ChlType)
             {
-                SetAttribute(_xmlDoc, nodeChl, "T11", Common.SystemUnit.ToDisplayValue((Int32)(aux.CCap & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "T12", Common.SystemUnit.ToDisplayValue((Int32)(aux.CCap >> 32), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "T21", Common.SystemUnit.ToDisplayValue((Int32)(aux.DCap & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "T22", Common.SystemUnit.ToDisplayValue((Int32)(aux.DCap >> 32), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TP1", Common.SystemUnit.ToDisplayValue((Int32)(aux.CEng & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TP2", Common.SystemUnit.ToDisplayValue((Int32)(aux.CEng >> 32), Common.Unit.UnitIndex.UI_KG).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "T11", Common.SystemUnit.ToDisplayValue((Int32)(auxCCap & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "T12", Common.SystemUnit.ToDisplayValue((Int32)(auxCCap >> 32), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "T21", Common.SystemUnit.ToDisplayValue((Int32)(auxDCap & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "T22", Common.SystemUnit.ToDisplayValue((Int32)(auxDCap >> 32), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TP1", Common.SystemUnit.ToDisplayValue((Int32)(auxCEng & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TP2", Common.SystemUnit.ToDisplayValue((Int32)(auxCEng >> 32), Common.Unit.UnitIndex.UI_KG).ToString());
             }
             else if (Common.ChlType.type.T_FIRE_PRESSURE_GROUP == aux.ChlType)
             {
                 // Each 64-bit field holds four signed 16-bit readings in the order L, R, U, D,
                 // from bit 0 upward.
-                SetAttribute(_xmlDoc, nodeChl, "TL1", Common.SystemUnit.ToDisplayValue((Int16)(aux.CCap & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TR1", Common.SystemUnit.ToDisplayValue((Int16)((aux.CCap >> 16) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TU1", Common.SystemUnit.ToDisplayValue((Int16)((aux.CCap >> 32) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TD1", Common.SystemUnit.ToDisplayValue((Int16)((aux.CCap >> 48) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TL1", Common.SystemUnit.ToDisplayValue((Int16)(auxCCap & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TR1", Common.SystemUnit.ToDisplayValue((Int16)((auxCCap >> 16) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TU1", Common.SystemUnit.ToDisplayValue((Int16)((auxCCap >> 32) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TD1", Common.SystemUnit.ToDisplayValue((Int16)((auxCCap >> 48) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
 
-                SetAttribute(_xmlDoc, nodeChl, "TL2", Common.SystemUnit.ToDisplayValue((Int16)(aux.DCap & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TR2", Common.SystemUnit.ToDisplayValue((Int16)((aux.DCap >> 16) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TU2", Common.SystemUnit.ToDisplayValue((Int16)((aux.DCap >> 32) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "TD2", Common.SystemUnit.ToDisplayValue((Int16)((aux.DCap >> 48) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TL2", Common.SystemUnit.ToDisplayValue((Int16)(auxDCap & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TR2", Common.SystemUnit.ToDisplayValue((Int16)((auxDCap >> 16) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TU2", Common.SystemUnit.ToDisplayValue((Int16)((auxDCap >> 32) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "TD2", Common.SystemUnit.ToDisplayValue((Int16)((auxDCap >> 48) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
 
-                SetAttribute(_xmlDoc, nodeChl, "P1", Common.SystemUnit.ToDisplayValue((Int32)(aux.CEng & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "P2", Common.SystemUnit.ToDisplayValue((Int32)((aux.CEng >> 32) & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "P1", Common.SystemUnit.ToDisplayValue((Int32)(auxCEng & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "P2", Common.SystemUnit.ToDisplayValue((Int32)((auxCEng >> 32) & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
             }
             else if (Common.ChlType.type.T_COMPLEX_DATA == aux.ChlType)
             {
@@ -282,19 +283,19 @@ namespace BTS.PipeAPI
                     ulong valueTmp = 0;
                     if (i <= 4)
                     {
-                        valueTmp = aux.CCap;
+                        valueTmp = auxCCap;
                     }else if(i > 4 && i<= 8){
-                        valueTmp = aux.DCap;
+                        valueTmp = auxDCap;
                     }else{
-                        valueTmp = aux.CEng;
+                        valueTmp = auxCEng;
                     }
                     strTmpName[i - 1] = string.Format("T{0}", i);
                     SetAttribute(_xmlDoc, nodeChl, strTmpName[i - 1], Common.SystemUnit.ToDisplayValue((Int16)((valueTmp >> (((i - 1) % 4)) * 16) & 0xFFFF), Common.Unit.UnitIndex.UI_Deg_C).ToString());
                 }
 
                 // The two pressures are the low and high signed 32-bit halves of DEng.
-                SetAttribute(_xmlDoc, nodeChl, "P1", Common.SystemUnit.ToDisplayValue((Int32)(aux.DEng & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
-                SetAttribute(_xmlDoc, nodeChl, "P2", Common.SystemUnit.ToDisplayValue((Int32)((aux.DEng >> 32) & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "P1", Common.SystemUnit.ToDisplayValue((Int32)(auxDEng & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
+                SetAttribute(_xmlDoc, nodeChl, "P2", Common.SystemUnit.ToDisplayValue((Int32)((auxDEng >> 32) & 0xFFFFFFFF), Common.Unit.UnitIndex.UI_KG).ToString());
                 #endregion
             }
         }

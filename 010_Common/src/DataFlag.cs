@@ -5,7 +5,7 @@ namespace Common
     /// custom values (ListCustomDataType), the float custom values with a unit (CustomValid13-16,
     /// ListCustomDDataType), and the verdict codes of a KB test.
     /// </summary>
-    public static class DataFlag
+    public static partial class DataFlag
     {
         /// <summary>
         /// The type code of a 16-bit custom aux value; Empty ends the list.
@@ -19,6 +19,9 @@ namespace Common
             Humidity = 4,
             CSAux_UShort = 5,
             CUsAux_UShort = 6,
+            // A plain 16-bit value and a pulse count, both shown unsigned.
+            U16 = 7,
+            P16 = 8,
         }
 
         /// <summary>

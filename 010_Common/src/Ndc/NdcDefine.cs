@@ -8,7 +8,7 @@ namespace Common.Ndc
     /// The values the server may write into the data files of 79-series devices (the server
     /// configuration picks which, BtsServer.ini DF_MAIN_TYPE_79 / DF_AUX_TYPE_79, by number).
     /// </summary>
-    public static class NdcDefine
+    public static partial class NdcDefine
     {
         /// <summary>
         /// A value of a data record; None (0) is no value (MergeCap/MergeEng when nothing merges).

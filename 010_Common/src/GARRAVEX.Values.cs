@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+
+namespace Common
+{
+    public partial class GARRAVEX
+    {
+        /// <summary>
+        /// How a signal's value is shown, numbered as BitRegister.FormatType (an SMBus bit field's
+        /// nFormat): a string field holds text, not a number.
+        /// </summary>
+        public enum DataFormat
+        {
+            dec = 0,
+            hex = 1,
+            bin = 2,
+            Float = 3,
+            STRING = 10,
+        }
+
+        /// <summary>
+        /// The signal data types GARRAVEXSignal.DataType holds: an integer of the signal's length,
+        /// or an IEEE float (32 bits) or double (64 bits).
+        /// </summary>
+        public const byte DataTypeInt = 0;
+        public const byte DataTypeFloat = 1;
+        public const byte DataTypeDouble = 2;
+
+        /// <summary>
+        /// The raw value of a field of a virtual aux channel's data: nLength bits from bit nPos,
+        /// little-endian (Intel order); bits past the data count as 0.
+        /// </summary>
+        public static ulong GetRawValue(List<byte> listData, int nPos, int nLength)
+        {
+            ulong nRaw = 0;
+            if (listData == null || nPos < 0)
+            {
+                return nRaw;
+            }
+            nLength = Math.Min(Math.Max(nLength, 0), 64);
+            for (int i = 0; i < nLength; i++)
+            {
+                int nBit = nPos + i;
+                int nByte = nBit / 8;
+                if (nByte >= listData.Count)
+                {
+                    break;
+                }
+                if ((listData[nByte] & (1 << (nBit % 8))) != 0)
+                {
+                    nRaw |= 1UL << i;
+                }
+            }
+            return nRaw;
+        }
+
+        /// <summary>
+        /// The physical value of a signal's raw value: a float or double taken as it is stored,
+        /// else the integer of nLength bits (sign-extended when signed); then raw * factor +
+        /// offset. strValue is the value as the format shows it (hex and binary show the raw value).
+        /// </summary>
+        public static double GetValue(ulong nRaw, double dFactor, double dOffset, bool bSigned, int nLength, out string strValue, byte btDataType, DataFormat format)
+        {
+            double dRaw;
+            if (btDataType == DataTypeFloat)
+            {
+                dRaw = BitConverter.ToSingle(BitConverter.GetBytes((uint)nRaw), 0);
+            }
+            else if (btDataType == DataTypeDouble)
+            {
+                dRaw = BitConverter.Int64BitsToDouble((long)nRaw);
+            }
+            else
+            {
+                dRaw = ToInteger(nRaw, nLength, bSigned);
+            }
+            double dValue = dRaw * dFactor + dOffset;
+            if (format == DataFormat.hex)
+            {
+                strValue = "0x" + nRaw.ToString("X");
+            }
+            else if (format == DataFormat.bin)
+            {
+                strValue = Convert.ToString((long)nRaw, 2);
+            }
+            else
+            {
+                strValue = dValue.ToString();
+            }
+            return dValue;
+        }
+
+        /// <summary>
+        /// The physical value of an SMBus bit field (nFormat as BitRegister.FormatType): a float
+        /// field is taken as stored, any other as an unsigned integer; then raw * factor + offset.
+        /// </summary>
+        public static double GetValue(ulong nRaw, uint nFormat, int nLength, double dFactor, double dOffset)
+        {
+            double dRaw = nFormat == (uint)DataFormat.Float
+                ? BitConverter.ToSingle(BitConverter.GetBytes((uint)nRaw), 0)
+                : ToInteger(nRaw, nLength, false);
+            return dRaw * dFactor + dOffset;
+        }
+
+        private static double ToInteger(ulong nRaw, int nLength, bool bSigned)
+        {
+            if (nLength <= 0 || nLength >= 64)
+            {
+                return bSigned ? (double)(long)nRaw : (double)nRaw;
+            }
+            ulong mask = (1UL << nLength) - 1;
+            nRaw &= mask;
+            if (bSigned && (nRaw & (1UL << (nLength - 1))) != 0)
+            {
+                return (double)(long)(nRaw | ~mask);
+            }
+            return nRaw;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+namespace Common
+{
+    public partial class Grouping
+    {
+        /// <summary>
+        /// Whether a channel's bus definitions still have to be read from the database (its
+        /// GARRAVEX packages hold no message and its SMBus no chip yet).
+        /// </summary>
+        public static bool QueryDecodeGarravexSmbus(List<GARRAVEX> listGarravex, SMBUS smbus)
+        {
+            bool bGarravex = listGarravex == null || listGarravex.TrueForAll(p => p.messages.Count == 0);
+            bool bSmbus = smbus == null || smbus.listChip.Count == 0;
+            return bGarravex && bSmbus;
+        }
+    }
+}
