@@ -1187,7 +1187,7 @@ namespace BTS.PipeAPI
         /// <param name="step"></param>
         /// <param name="client"></param>
         /// <param name="channel"></param>
-        public string CheckStep(Step step, StepAtlPrt prt, Client client, Channel channel, BackupParam back, bool bStepReset)
+        public string CheckStep(Step step, StepAtlPrt prt, Client client, Channel channel, BackupParam back, bool bStepReset = false)
         {
             if (Common.DevType.Is4SNormal(channel.DevType))
             {

@@ -386,6 +386,7 @@ namespace BTS.PipeAPI
         public enum ParallCmdType
         {
             SetParall = 0,
+            SetParal = SetParall,
             FreeParall,
         }
 

@@ -87,5 +87,43 @@ namespace Common
             data.AddRange(BitConverter.GetBytes(_timeOut));
             data.Add(PreTime ? (byte)1 : (byte)0);
         }
+
+        /// <summary>
+        /// Reads what Encode wrote, from nIndex on, and moves nIndex past it; a buffer that ends
+        /// early leaves what was read and returns false.
+        /// </summary>
+        public bool Decode(List<byte> data, ref int nIndex)
+        {
+            byte[] buf = data.ToArray();
+            if (nIndex + 2 > buf.Length)
+            {
+                return false;
+            }
+            int count = BitConverter.ToUInt16(buf, nIndex);
+            nIndex += 2;
+            ListReserveStepOrCycle.Clear();
+            for (int i = 0; i < count; i++)
+            {
+                if (nIndex + 6 > buf.Length)
+                {
+                    return false;
+                }
+                ReservePauseStepOrCycle item = new ReservePauseStepOrCycle();
+                item.CycleID = BitConverter.ToUInt32(buf, nIndex);
+                item.StepID = BitConverter.ToUInt16(buf, nIndex + 4);
+                nIndex += 6;
+                ListReserveStepOrCycle.Add(item);
+            }
+            if (nIndex + 6 > buf.Length)
+            {
+                return false;
+            }
+            bool bTimeOut = buf[nIndex] == 1;
+            _timeOut = BitConverter.ToUInt32(buf, nIndex + 1);
+            HaveTimeOut = bTimeOut;
+            PreTime = buf[nIndex + 5] == 1;
+            nIndex += 6;
+            return true;
+        }
     }
 }

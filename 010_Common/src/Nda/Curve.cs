@@ -9,7 +9,7 @@ namespace Common.Nda
     /// columns, step and cycle statistics, bands for bus and custom values), the ways records are
     /// grouped into cycles, and the step and cycle statistics themselves.
     /// </summary>
-    public class Curve
+    public partial class Curve
     {
         /// <summary>
         /// A value a chart axis or a table column shows. Record values first, then step (AT...)
@@ -231,7 +231,7 @@ namespace Common.Nda
         /// One step run of a data file: the records from a change of step to the next.
         /// </summary>
         [Serializable]
-        public class StepParam
+        public partial class StepParam
         {
             public uint CycleID;
             /// <summary>Running number of the step run in the file, from 1.</summary>

@@ -1,0 +1,55 @@
+namespace Common.Ndc
+{
+    public partial class NdcFile
+    {
+        /// <summary>
+        /// Opens the file; bExtract allows a packed file to be unpacked first (the files read
+        /// here are never packed, so it is opened as it is).
+        /// </summary>
+        public bool OpenFile(bool bReadOnly, bool bExtract)
+        {
+            return OpenFile(bReadOnly);
+        }
+
+        /// <summary>
+        /// Records of the main channel (auxID 0) or of an aux channel.
+        /// </summary>
+        public uint DataCount(int auxID, int a)
+        {
+            return DataCount(auxID, a, 0, 0);
+        }
+
+        /// <summary>
+        /// Moves the cursor to the nSeq-th record (from 1) of the main channel (auxID 0) or an aux
+        /// channel.
+        /// </summary>
+        public void Seek(int auxID, uint nSeq)
+        {
+            Seek(auxID, nSeq, 0, 0);
+        }
+
+        /// <summary>
+        /// The step number of the record as shown (the records here hold no sub steps).
+        /// </summary>
+        public string StepIDStr()
+        {
+            return StepID().ToString();
+        }
+
+        /// <summary>
+        /// Capacity of the record: charge and discharge, as Channel.Cap.
+        /// </summary>
+        public double Cap(Unit.UnitIndex u)
+        {
+            return CCap(u) + DCap(u);
+        }
+
+        /// <summary>
+        /// Energy of the record: charge and discharge, as Channel.Eng.
+        /// </summary>
+        public double Eng(Unit.UnitIndex u)
+        {
+            return CEng(u) + DEng(u);
+        }
+    }
+}
