@@ -5,13 +5,13 @@ namespace Common
     public partial class CustomVar
     {
         /// <summary>
-        /// The variable's value as the device computed it: the 32-bit float at DataPos (in bits)
+        /// The variable's value as the device computed it: the 32-bit float at byte DataPos
         /// of the virtual aux channel AuxID; empty while that channel has no data.
         /// </summary>
         public string GetValue(List<VirtualAuxChl> listVirtualAuxChl)
         {
             VirtualAuxChl aux = listVirtualAuxChl == null ? null : listVirtualAuxChl.Find(p => p.AuxID == AuxID);
-            if (aux == null || aux.ListData.Count * 8 < DataPos + 32)
+            if (aux == null || aux.ListData.Count < DataPos + 4)
             {
                 return string.Empty;
             }

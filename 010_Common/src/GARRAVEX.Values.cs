@@ -27,29 +27,21 @@ namespace Common
         public const byte DataTypeDouble = 2;
 
         /// <summary>
-        /// The raw value of a field of a virtual aux channel's data: nLength bits from bit nPos,
-        /// little-endian (Intel order); bits past the data count as 0.
+        /// The raw value of a field of a virtual aux channel's data: the whole bytes that hold
+        /// nLength bits, from byte nPos on, little-endian (as 005's ServerManager reads its thrown
+        /// parameters); 0 when the data is shorter.
         /// </summary>
         public static ulong GetRawValue(List<byte> listData, int nPos, int nLength)
         {
-            ulong nRaw = 0;
-            if (listData == null || nPos < 0)
+            int nByteLen = Math.Min(((Math.Max(nLength, 1) - 1) / 8) + 1, 8);
+            if (listData == null || nPos < 0 || nPos + nByteLen > listData.Count)
             {
-                return nRaw;
+                return 0;
             }
-            nLength = Math.Min(Math.Max(nLength, 0), 64);
-            for (int i = 0; i < nLength; i++)
+            ulong nRaw = 0;
+            for (int i = nByteLen; i > 0; i--)
             {
-                int nBit = nPos + i;
-                int nByte = nBit / 8;
-                if (nByte >= listData.Count)
-                {
-                    break;
-                }
-                if ((listData[nByte] & (1 << (nBit % 8))) != 0)
-                {
-                    nRaw |= 1UL << i;
-                }
+                nRaw = (nRaw << 8) + listData[nPos + i - 1];
             }
             return nRaw;
         }
