@@ -238,7 +238,7 @@ namespace BTS.PipeAPI
                                                     Common.Ndc.NdcFile.CycleStatisticsCnd cnd = new Common.Ndc.NdcFile.CycleStatisticsCnd();
                                                     cnd.Aux = false;
                                                     cnd.CycleMode = new SysCycleMode();
-                                                    cnd.CycleMode.CycleMode = Nda.Curve.CycleMode.PerCycle;
+                                                    cnd.CycleMode.CycleMode = Common.Nda.Curve.CycleMode.PerCycle;
                                                     var listCy = ndcFile.CycleStatisticsEx(cnd);
                                                     foreach (Common.Nda.Curve.CycleParam v in listCy)
                                                     {

@@ -166,6 +166,7 @@ namespace Common.Nda
             DChgFirst = 2,
             DCModeFirst = 2,
             Each = 0,
+            PerCycle = 0,
         }
 
         /// <summary>
