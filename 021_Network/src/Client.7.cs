@@ -39,7 +39,7 @@ namespace Network
 
         #region 发送命令   S6.66 获取预约暂停
         //S6.66 获取预约暂停
-        public void SendGetReservePause(Channel chl)
+        public void SendGetReservePause(Channel chl, object parent = null)
         {
             // Device types at or above MBPlusLow use the Plus protocol; this ordering of DevType
             // values is relied on by every branch of this form in the file.
@@ -49,6 +49,7 @@ namespace Network
                 return;
             }
             CmdGetReservePause cmd = new CmdGetReservePause(this);
+            cmd.Parent = parent;
             ProtocGetReserveStop82.Builder bu = ((ProtocGetReserveStop82)cmd.Cmd.Proto).ToBuilder();
             bu.DevType = (int)chl.DevType;
             bu.DevID = chl.DevID;
@@ -84,7 +85,7 @@ namespace Network
             if (cmd is CmdGetReservePause)
                 SendMsgToParent(this, NetEvent.type.getReservePause,
                      packet.DevType, packet.DevID, packet.UnitID, packet.Result,
-                     null, packet.Proto);
+                     ((CmdGetReservePause)cmd).Parent, packet.Proto);
         }
         #endregion
 

@@ -42,13 +42,5 @@ namespace Network
         {
             SendResetStep(chl, step);
         }
-
-        /// <summary>
-        /// Asks for the channel's reserved pause on behalf of the parent given.
-        /// </summary>
-        public void SendGetReservePause(Channel chl, object parent)
-        {
-            SendGetReservePause(chl);
-        }
     }
 }

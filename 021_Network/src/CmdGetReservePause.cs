@@ -16,6 +16,11 @@ namespace Network
             set { _cmd = value; }
         }
 
+        /// <summary>
+        /// Whoever asked (the API manager that waits for the answer); handed back with the reply.
+        /// </summary>
+        public object Parent { get; set; }
+
         public CmdGetReservePause(OnLineInterface netWork)
             : base(netWork)
         {
