@@ -9,7 +9,7 @@ namespace Common
     /// point 1 is taken from the first step and point 2 from the second, each where its condition
     /// (SysSet.DcrCndParam) says, and DCIR = (V2 - V1) / (I2 - I1).
     /// </summary>
-    public static class DcirCalculation
+    public static partial class DcirCalculation
     {
         /// <summary>
         /// The DCIR of step1 to step2 (they may be one step). A step with no records leaves its

@@ -26,8 +26,9 @@ namespace Network
         }
 
         /// <summary>
-        /// Starts the channels with the step; the caller's bus-index-map setting travels with
-        /// the client's own sysConfig, so the start is the one of SendStartStep(listChl, step, parent).
+        /// Starts the channels with the step as SendStartStep(listChl, step, parent) does; the
+        /// caller's bus-index-map setting (SystemSet.IsBusIndexMap) changes nothing here, as this
+        /// client's start commands carry no bus-index map.
         /// </summary>
         public void SendStartStep(List<Channel> listChl, Step step, object parent, bool bBusIndexMap)
         {
@@ -35,8 +36,9 @@ namespace Network
         }
 
         /// <summary>
-        /// Resets the channel's step (the API and the WPF view pass their parent, the bus-index-map
-        /// setting and true); the reset sent is the one of SendResetStep(chl, step).
+        /// Resets the channel's step as SendResetStep(chl, step) does (the API and the WPF view
+        /// pass their parent, the bus-index-map setting and true). The reset replies do not come
+        /// back to the parent yet: this client raises no ResetStepRep (NetEventResetStep).
         /// </summary>
         public void SendResetStep(Channel chl, Step step, object parent, bool bBusIndexMap, bool bReset)
         {

@@ -3,6 +3,14 @@ namespace Common.Ndc
     public partial class NdcFile
     {
         /// <summary>
+        /// The data file the server's file is kept as (null while closed).
+        /// </summary>
+        internal Nda.NdaFile DataFile
+        {
+            get { return _file; }
+        }
+
+        /// <summary>
         /// Opens the file; bExtract allows a packed file to be unpacked first (the files read
         /// here are never packed, so it is opened as it is).
         /// </summary>
