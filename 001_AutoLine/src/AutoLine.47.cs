@@ -22,6 +22,7 @@ using AutoLine.WebReference_complete;
 using AutoLine.WebReference_start;
 using AutoLine.WebReference_postIC;
 using AutoLine.WebReference;
+using CATL.MES.CellTest;
 
 namespace AutoLine
 {

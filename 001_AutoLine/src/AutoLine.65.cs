@@ -6,6 +6,7 @@ using System.Web.Script.Serialization;
 using Common;
 using Common.Log;
 using AutoLine.WebReference_postIC;
+using CATL.MES.CellTest;
 
 namespace AutoLine
 {

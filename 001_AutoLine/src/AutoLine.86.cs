@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Upgrade;
 using Bramedor;
 using ZwjList;
+using CATL.MES.CellTest;
 
 namespace AutoLine
 {
