@@ -270,7 +270,7 @@ namespace AutoLine
                     #endregion
 
                     // 解析容量文件 用就的容量文件路径
-                    ALDETOR.MES.CellTest.CellAGTestParams mesFormInfo = new ALDETOR.MES.CellTest.CellAGTestParams();
+                    CATL.MES.CellTest.CellAGTestParams mesFormInfo = new CATL.MES.CellTest.CellAGTestParams();
                     Common.LogFile.LogHit(string.Format("开始调用解析容量文件接口： ParseAGLogFile 解析文件: {0}", fileFullName));
                     // The parse result is not checked; its messages are only logged, and the post
                     // below goes ahead with whatever mesFormInfo holds.
@@ -528,7 +528,7 @@ namespace AutoLine
                 mesInfo.BackupPath = destPath;//备份路径
                 mesInfo.CapPath = fileFullName.Substring(0, fileFullName.Length - fileNameOrigin.Length);//文件路径
                 // 解析容量文件 用就的容量文件路径
-                ALDETOR.MES.CellTest.CellBGTestParams mesFormInfo = new ALDETOR.MES.CellTest.CellBGTestParams();
+                CATL.MES.CellTest.CellBGTestParams mesFormInfo = new CATL.MES.CellTest.CellBGTestParams();
                 Common.LogFile.LogHit(string.Format("开始调用解析容量文件接口： ParseBGLogFile 解析文件: {0}", fileFullName));
                 // The parse result is not checked; its messages are only logged before the post.
                 AnalysisCapFile_BG(fileFullName, destFilePath, processStep, ref mesFormInfo, out strErrorMSG, out strExMessage);
