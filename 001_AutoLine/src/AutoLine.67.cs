@@ -28,6 +28,9 @@ using System.Diagnostics.Eventing.Reader;
 using Newtonsoft.Json.Linq;
 using AutoLine;
 using static Common.DevLogItem;
+using WebReferenceCapStep = AutoLine.WebReference_CapStep;
+using WebReferenceGetOCV = AutoLine.WebReference_GetOCV;
+using WebReferenceGetVolumeTime = AutoLine.WebReference_GetVolumeTime;
 
 namespace AutoLine
 {
