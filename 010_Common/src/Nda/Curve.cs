@@ -282,11 +282,6 @@ namespace Common.Nda
             {
                 get { return StartAbsTime; }
             }
-
-            public DateTime EndATime
-            {
-                get { return EndAbsTime; }
-            }
         }
 
         /// <summary>
