@@ -19,9 +19,9 @@ namespace Common
         public bool MailRemind { get; set; }
 
         /// <summary>
-        /// The flow the auto line last took the channel's cell through.
+        /// The flow the auto line last took the channel's cell through (FixtureFlow.FixturFlowType).
         /// </summary>
-        public FixtureFlow.FixturFlowType FlowType { get; set; }
+        public int FlowType { get; set; }
 
         /// <summary>
         /// The channel's DCIR the auto line judged last (null when none).

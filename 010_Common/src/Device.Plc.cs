@@ -685,6 +685,14 @@ namespace Common
                 return GetPlcStatus(type.Req, nPos);
             }
 
+            /// <summary>
+            /// The line runs automatic (any position's auto bit).
+            /// </summary>
+            public bool GetAuto()
+            {
+                return Auto != 0;
+            }
+
             public bool AutoStatus(int nPos)
             {
                 return GetAuto(nPos);

@@ -1,17 +1,19 @@
 namespace Common
 {
     /// <summary>
-    /// The flows a fixture's cells go through on the auto line.
+    /// The flows a fixture's cells go through on the auto line; a channel keeps the number of its
+    /// last flow (Channel.FlowType: 0 none, 2 exported for the XWD line ...).
     /// </summary>
     public class FixtureFlow
     {
-        public enum FixturFlowType
+        public static class FixturFlowType
         {
-            None = 0,
+            public const int None = 0;
+
             /// <summary>
             /// Exported for the XWD line (DCR judged).
             /// </summary>
-            eXWDExport = 1,
+            public const int eXWDExport = 2;
         }
     }
 }

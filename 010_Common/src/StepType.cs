@@ -542,5 +542,13 @@ namespace Common
         {
             return (int)t > 0 && (int)t < 30;
         }
+
+        /// <summary>
+        /// The step type a data record's step type byte stands for.
+        /// </summary>
+        public static type ToType(byte b)
+        {
+            return (type)b;
+        }
     }
 }

@@ -311,5 +311,10 @@ namespace Common
             }
             return false;
         }
+
+        public static uint MakeDevUid(DevType.type devType, int devID)
+        {
+            return MakeDevUid((byte)devType, devID);
+        }
     }
 }

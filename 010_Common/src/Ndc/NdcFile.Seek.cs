@@ -154,5 +154,19 @@ namespace Common.Ndc
         {
             return TestTime();
         }
+
+        /// <summary>
+        /// Moves the cursor to the nSeq-th record (from 1) of a table: the main channel's records
+        /// or the (first) aux channel's.
+        /// </summary>
+        public void Seek(TableType table, long nSeq, int a, int b)
+        {
+            Seek((int)table, nSeq < 0 ? 0u : (uint)nSeq, a, b);
+        }
+
+        public uint DataCount(int auxID, int a, int b)
+        {
+            return DataCount(auxID, a, b, 0);
+        }
     }
 }
