@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Common.BTSJudgOKNG
 {
     /// <summary>
@@ -89,6 +91,26 @@ namespace Common.BTSJudgOKNG
             能量q1,
             能量q2,
             能量q3,
+            CapGrade1,
+            CapGrade2,
+            CapGrade3,
+            CapGrade4,
+            CapGrade5,
+            VoltGrade1,
+            VoltGrade2,
+            VoltGrade3,
+            VoltGrade4,
+            VoltGrade5,
+            EndCapGrade1,
+            EndCapGrade2,
+            EndCapGrade3,
+            EndCapGrade4,
+            EndCapGrade5,
+            EndEngGrade1,
+            EndEngGrade2,
+            EndEngGrade3,
+            EndEngGrade4,
+            EndEngGrade5,
         }
 
         /// <summary>
@@ -110,6 +132,36 @@ namespace Common.BTSJudgOKNG
                 return t;
             }
             return type.None;
+        }
+
+        /// <summary>
+        /// The graded items: each (capacity, voltage, end capacity, end voltage) has grades 1 to 5,
+        /// each judged by its own range on its own step; the dictionaries give an item's grade.
+        /// </summary>
+        public static readonly List<type> AllCapGrade = new List<type> { type.CapGrade1, type.CapGrade2, type.CapGrade3, type.CapGrade4, type.CapGrade5 };
+
+        public static readonly List<type> AllVoltGrade = new List<type> { type.VoltGrade1, type.VoltGrade2, type.VoltGrade3, type.VoltGrade4, type.VoltGrade5 };
+
+        public static readonly List<type> AllEndCap = new List<type> { type.EndCapGrade1, type.EndCapGrade2, type.EndCapGrade3, type.EndCapGrade4, type.EndCapGrade5 };
+
+        public static readonly List<type> AllEndEng = new List<type> { type.EndEngGrade1, type.EndEngGrade2, type.EndEngGrade3, type.EndEngGrade4, type.EndEngGrade5 };
+
+        public static readonly Dictionary<type, int> DicCapGrade = Grades(AllCapGrade);
+
+        public static readonly Dictionary<type, int> DicVoltGrade = Grades(AllVoltGrade);
+
+        public static readonly Dictionary<type, int> DicEndCap = Grades(AllEndCap);
+
+        public static readonly Dictionary<type, int> DicEndEng = Grades(AllEndEng);
+
+        private static Dictionary<type, int> Grades(List<type> items)
+        {
+            Dictionary<type, int> dic = new Dictionary<type, int>();
+            for (int i = 0; i < items.Count; i++)
+            {
+                dic.Add(items[i], i + 1);
+            }
+            return dic;
         }
     }
 }

@@ -95,6 +95,11 @@ namespace Common.BTSJudgOKNG
             终检_工步NG,
             终检_电压NG,
             老化NG,
+            CapGrade1,
+            CapGrade2,
+            CapGrade3,
+            CapGrade4,
+            CapGrade5,
         }
 
         /// <summary>
@@ -104,5 +109,17 @@ namespace Common.BTSJudgOKNG
         {
             return t.ToString();
         }
+
+        /// <summary>
+        /// The result a capacity grade (1 to 5) gives.
+        /// </summary>
+        public static readonly System.Collections.Generic.Dictionary<int, type> DicCapGrade = new System.Collections.Generic.Dictionary<int, type>
+        {
+            { 1, type.CapGrade1 },
+            { 2, type.CapGrade2 },
+            { 3, type.CapGrade3 },
+            { 4, type.CapGrade4 },
+            { 5, type.CapGrade5 },
+        };
     }
 }
