@@ -15,5 +15,13 @@ namespace Common
         {
             return BTS.ToUInt32(value);
         }
+
+        /// <summary>
+        /// The value (in base units) in the unit given, as SystemUnit shows it.
+        /// </summary>
+        public static double ToDisplayValue(this double value, Unit.UnitIndex u)
+        {
+            return SystemUnit.ToDisplayValue(value, u);
+        }
     }
 }
