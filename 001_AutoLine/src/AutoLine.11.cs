@@ -26,6 +26,7 @@ using System.Runtime.InteropServices;
 using static Common.XlsxStreamWriter;
 using static Common.Expression;
 using Common.BTSJudgOKNG;
+using static Common.SysSet;
 
 namespace AutoLine
 {

@@ -243,7 +243,7 @@ namespace AutoLine
                 }
                 // Only Normal mode rejects an unfinished tray and counts the failure. Other modes
                 // export anyway with an OK-level tip.
-                if (!bFinished && Mode.Normal == fix.Modee)
+                if (!bFinished && FixtureStatus.Mode.production == fix.Modee)
                 {
                     fix.ExportErrCnt++;
                     return false;
