@@ -13,6 +13,7 @@ using Bramedor.BTS.Service;
 using WCFManager;
 using Newtonsoft.Json;
 using Common.Resource;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 namespace AutoLine
 {
