@@ -20,6 +20,7 @@ namespace AutoLine
     using System.Linq;
     using System.Runtime.InteropServices;
     using System.Diagnostics.Contracts;
+    using BTSJudgOKNG = Common.BTSJudgOKNG;
     //主要定义一些Excel数据格式，以及单个Excel格式信息，以及导出数据流程
 
     partial class AutoLine
