@@ -164,6 +164,11 @@ namespace AutoLine
             /// Message text.
             /// </summary>
             public string Msg { get; set; }
+
+            /// <summary>
+            /// Whether the message also goes to the common log (the DPL and fire-alarm tips set it).
+            /// </summary>
+            public bool CommonLog { get; set; }
         }
 
         /// <summary>
