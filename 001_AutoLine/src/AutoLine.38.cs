@@ -20,6 +20,8 @@ using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
 using Upgrade;
 using WCFManager;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace AutoLine
 {
