@@ -18,7 +18,7 @@ namespace AutoLine
     /// 产线配置
     /// </summary>
     [System.Serializable]
-    public class AutoLineSysConfig
+    public partial class AutoLineSysConfig
     {
         #region 数据库
         /// <summary>
