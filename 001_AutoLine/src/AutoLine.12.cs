@@ -26,6 +26,7 @@ using CommonMySql;
 using NwCali.BaseManager;
 using AutoLine.PowerCalibration;
 using StepType = Bramedor.BTS.Service.StepType;
+using static Common.Cail.CailEnum;
 
 namespace AutoLine
 {

@@ -55,5 +55,20 @@ namespace AutoLine
 
             return 0;
         }
+
+        /// <summary>
+        /// A protection value kept as text in the step (StepPrtItem) as a number; 0 when the text
+        /// is empty or not a whole number.
+        /// </summary>
+        private int StrConversionint(string strValue)
+        {
+            int nValue;
+            if (int.TryParse(strValue, out nValue))
+            {
+                return nValue;
+            }
+
+            return 0;
+        }
     }
 }
