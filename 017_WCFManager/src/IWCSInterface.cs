@@ -469,7 +469,7 @@ namespace WCFManager
                     WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("fnTestFinishWithAtlMes"))
                     {
-                        wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.TestFinishWithAtlMes(testResult)));
+                        wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.TestFinishWithTelletiaMes(testResult)));
                     }
                 }
                 else
@@ -601,7 +601,7 @@ namespace WCFManager
                         // FileSet is overwritten with the returned Data whatever the result code,
                         // so on failure it may become null. On an exception or an empty address it
                         // is left as the caller passed it.
-                        wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.TestFileWithAtlMes(cell)), ref FileSet);
+                        wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.TestFileWithTelletiaMes(cell)), ref FileSet);
                     }
                 }
                 else
