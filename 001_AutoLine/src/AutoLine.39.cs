@@ -850,7 +850,7 @@ namespace AutoLine
                 // Debug mode fakes a successful reply without calling the dispatch service.
                 if (_config.DebugMode)
                 {
-                    result.resultCode = IWCSInterface.ResultCodeType.Ok;
+                    result.resultCode = IWCSInterface.ResultCodeType.Success;
                     result.resultMessage = "Success";
                     SendTip(fix.FixtureID, Log.Leaver.Prompt, string.Format("模拟 接口fnGetFinishTest数据上传"));
                 }

@@ -48,7 +48,7 @@ namespace AutoLine
                     if (_config.DebugMode)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.LEG_CONTROLLER, "模拟调度获取条码");
-                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.SUCCESS;
+                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.Success;
                         dicTrayBatteries = new Dictionary<int, string>();
                         int totalChlCount = Config.TotalChlCountEachFix;
                         for (int i = 0; i < totalChlCount; i++)//愚人节内测版本不支持移位
@@ -72,7 +72,7 @@ namespace AutoLine
                 }
                 // A failed result code is reported and returns false. An exception is only logged,
                 // and also returns false.
-                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.SUCCESS)
+                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.Success)
                 {
                     SendTip(fix.FixtureID, Log.Leaver.LEG_CATL_BARSCANNER, string.Format(Resource2.Minicell2LogDPT1, wcfReturnResult.resultCode,wcfReturnResult.resultMessage));
                     return false;
@@ -103,7 +103,7 @@ namespace AutoLine
                     if (_config.DebugMode)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.LEG_CONTROLLER, "模拟调度获取工步");
-                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.SUCCESS;
+                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.Success;
                         string strCSVName = "";
                         string strCSVPath = Config.StepFolder;
                         // In cavity mode, fixtures 1 and 2 read step files from their own folders.
@@ -138,7 +138,7 @@ namespace AutoLine
                 {
                     LogFile.LogHit(string.Format("调用TestFileWithBatmesResult接口返回的fileSetting为{0}", Newtonsoft.Json.JsonConvert.SerializeObject(fileSetting)));
                 }
-                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.SUCCESS)
+                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.Success)
                 {
                     SendTip(fix.FixtureID, Log.Leaver.LEG_CATL_BARSCANNER, string.Format(Resource2.Minicell2LogDPT1, wcfReturnResult.resultCode, wcfReturnResult.resultMessage));
                     return null;
@@ -256,7 +256,7 @@ namespace AutoLine
                     if (_config.DebugMode)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.LEG_CONTROLLER, "模拟调度获取锁定通道");
-                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.SUCCESS;
+                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.Success;
                         dicChannelStatus = new Dictionary<int, Bramedor.BTS.Service.ChannelStatus>();
                         int totalChlCount = Config.TotalChlCountEachFix;
                         for (int i = 0; i < totalChlCount; i++)//愚人节内测版本不支持移位
@@ -282,7 +282,7 @@ namespace AutoLine
                 {
                     LogFile.LogHit(string.Format("调用ChannelStatusWithBatmesResult接口返回的dicChannelStatus为{0}", Newtonsoft.Json.JsonConvert.SerializeObject(dicChannelStatus)));
                 }
-                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.SUCCESS)
+                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.Success)
                 {
                     SendTip(fix.FixtureID, Log.Leaver.LEG_CATL_BARSCANNER, string.Format(Resource2.Minicell2LogDPT1, wcfReturnResult.resultCode, wcfReturnResult.resultMessage));
                     return false;
@@ -384,14 +384,14 @@ namespace AutoLine
                     if (_config.DebugMode)
                     {
                         SendTip(fix.FixtureID, Log.Leaver.LEG_CONTROLLER, "模拟上抛调度的测试完成数据");
-                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.SUCCESS;
+                        wcfReturnResult.resultCode = WCFManager.IWCSInterface.ResultCodeType.Success;
                     }
                     else
                     {
                         wcfReturnResult = scanner.fnGetFinishTest(testResult, _config.WCFDispatchServiceAddress, _config.TransferMode);
                     }
                 }
-                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.SUCCESS)
+                if (wcfReturnResult.resultCode != WCFManager.IWCSInterface.ResultCodeType.Success)
                 {
                     SendTip(fix.FixtureID, Log.Leaver.LEG_CATL_BARSCANNER, string.Format(Resource2.Minicell2LogDPT1, wcfReturnResult.resultCode, wcfReturnResult.resultMessage));
                     return false;

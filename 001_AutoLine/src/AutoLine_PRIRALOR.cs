@@ -254,7 +254,7 @@ namespace AutoLine
                 // 若为调试模式 则直接生成假条码
                 if (_config.DebugMode)
                 {
-                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.成功;
+                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.Success;
                     trayInfo.TrayCode = string.Format("VirTrayCode{0}", DateTime.Now.ToString("yyyyMMddHHmmss"));
                     trayInfo.Batteries = new Dictionary<int, string>();
                     foreach (var item in _config.GetChlConfig(fix.FixtureID - 1))
@@ -277,7 +277,7 @@ namespace AutoLine
             }
 
             // Barcodes are mapped only after the result code reads success.
-            if (wcfReturnResult.resultCode != IWCSInterface.ResultCodeType.成功)
+            if (wcfReturnResult.resultCode != IWCSInterface.ResultCodeType.Success)
             {
                 SendTip(fix.FixtureID, Leaver.Error, string.Format("错误代码:{0},错误消息:{1}", wcfReturnResult.resultCode, wcfReturnResult.resultMessage));
                 return false;
@@ -841,7 +841,7 @@ namespace AutoLine
             {
                 if (_config.DebugMode)
                 {
-                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.成功;
+                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.Success;
                     wcfReturnResult.resultMessage = "Success";
                     SendTip(fix.FixtureID, Leaver.Info, string.Format("模拟 接口fnGetFinishTest数据上传"));
                 }
