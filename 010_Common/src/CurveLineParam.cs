@@ -32,5 +32,10 @@ namespace Common
         {
             return (CurveLineParam)MemberwiseClone();
         }
+
+        /// <summary>
+        /// The Y axis the line is drawn against.
+        /// </summary>
+        public Curve.YAxisType YAxisType { get; set; }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Resource;
-using DataGridViewCommon;
 
 namespace Steps
 {

@@ -5,10 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
-using NWNetwork;
 using Common.Resource;
-using Steps.提示消息窗口;
-using Steps.PLC执行器子窗口;
 
 namespace Steps
 {

@@ -401,5 +401,17 @@ namespace Common.Nda
                 Line = line;
             }
         }
+
+        /// <summary>
+        /// The Y axis a curve line is drawn against: a chart has up to four, Y1 being the first
+        /// (the line at index i of a curve goes on axis Y(i + 1)).
+        /// </summary>
+        public enum YAxisType
+        {
+            Y1 = 0,
+            Y2 = 1,
+            Y3 = 2,
+            Y4 = 3,
+        }
     }
 }
