@@ -18,7 +18,7 @@ namespace Common
 
         public string ListProtectItem { get; set; } = "";
 
-        public string ListReadElement { get; set; } = "";
+        public List<AdapterReadElement> ListReadElement { get; set; } = new List<AdapterReadElement>();
 
         public string ListUploadInfo { get; set; } = "";
 

@@ -31,6 +31,10 @@ namespace Common
             CPLT = Less,
             ctSmall = Less,
             TIME_LESS = Less,
+            // A limit pair's check (TelletiaPrtWhole): the base it is compared against, the lower
+            // limit, is the larger, as a number or as entered; CompareValue(upper, lower) gives Less.
+            BaseNumberLarge = Less,
+            BaseLiteralLarge = Less,
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using TelletiaPrtCVChg = Common.TelletiaPrtCVChg;
 using TelletiaPrtCCDChg = Common.TelletiaPrtCCDChg;
 using TelletiaPrtLead = Common.TelletiaPrtLead;
 using TelletiaPrtCCCVChg = Common.TelletiaPrtCCCVChg;
+using TelletiaPrtWhole = Common.TelletiaPrtWhole;
 
 namespace Steps
 {

@@ -93,5 +93,22 @@ namespace Steps.Tests
                 Assert.ThrowsAny<System.Exception>(() => { page.GetCCCVChg(new Common.TelletiaPrtCCCVChg()); });
             }
         }
+
+        [Fact]
+        public void TheWholePageRefusesAnUpperVoltageBelowTheLower()
+        {
+            using (Steps.TelletiaProtect.TelletiaPrtWhole page = new Steps.TelletiaProtect.TelletiaPrtWhole())
+            {
+                Find<Control>(page, "txtWholeVoltH").Text = "3";
+                Find<Control>(page, "txtWholeVoltL").Text = "4";
+                Assert.ThrowsAny<System.Exception>(() => { page.GetWhole(new Common.TelletiaPrtWhole()); });
+
+                Find<Control>(page, "txtWholeVoltH").Text = "4";
+                Find<Control>(page, "txtWholeVoltL").Text = "3";
+                Common.TelletiaPrtWhole whole = new Common.TelletiaPrtWhole();
+                page.GetWhole(whole);
+                Assert.True(double.Parse(whole.prtVoltH) > double.Parse(whole.prtVoltL));
+            }
+        }
     }
 }

@@ -64,7 +64,7 @@ namespace Steps.TelletiaProtect
                 this.txtStablePressureTime.Enabled = false;
             }
         }
-        public void SetBed(TelletiaPrtWhole whole, int nCurrRange)
+        public void SetBed(Common.TelletiaPrtWhole whole, int nCurrRange)
         {
             // The display factor -0.1 and the save factor -10 in GetBed are reciprocals, so a
             // value read back unchanged saves as it was loaded. Because the factor is negative,
@@ -91,7 +91,7 @@ namespace Steps.TelletiaProtect
         /// <summary>
         /// Copies the boxes back into whole. A blank or whitespace box leaves its field unchanged.
         /// </summary>
-        public void GetBed(TelletiaPrtWhole whole)
+        public void GetBed(Common.TelletiaPrtWhole whole)
         {
             if (!string.IsNullOrWhiteSpace(txtBedVaccumL.Text))
                 whole.prtPressureH = TelletiaPrtData.TextValue(this.txtBedVaccumL.Text, -10);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Common.Debug;
 
 namespace Steps.TelletiaProtect
 {

@@ -22,6 +22,8 @@ namespace DevComponents.DotNetBar
 
         public bool AntiAlias { get; set; }
 
+        public eDotNetBarStyle Style { get; set; }
+
         public StringAlignment TextAlignment
         {
             get { return _textAlignment; }
