@@ -14,7 +14,14 @@ namespace Common
 
         public string CutoffDeviation { get; set; } = "";
 
-        public string DefaultBmsLimitType { get; set; } = "";
+        /// <summary>
+        /// The limit kinds the BMS charge/discharge limit window offers a step that is not narrowed to
+        /// one (a CC step limits Ie, a CV step Vdm, a dynamic CC step Ic).
+        /// </summary>
+        public static readonly List<FollowType> DefaultBmsLimitType = new List<FollowType>
+        {
+            FollowType.Ic, FollowType.Ie, FollowType.Vdm,
+        };
 
         public FollowStep.FollowType FolType { get; set; }
 

@@ -2267,5 +2267,187 @@ namespace Common
             return global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(strValue);
         }
         #endregion
+
+        #region 总线序号映射 / 辅助CAN采样点映射
+        // The bus index map and the aux CAN sampling map are kept per channel in two tables of the
+        // server's database; the lists are held as comma-joined numbers ("1,2"), the sampling
+        // points per CAN bus as "bus:point,point;bus:point".
+
+        /// <summary>
+        /// Creates the bus index map table (bus_index_map) when the server's database lacks it.
+        /// </summary>
+        public static void CreateBusIndexMapTable(string strIp)
+        {
+            string strQuery = "CREATE TABLE IF NOT EXISTS bus_index_map "
+                + "( `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',"
+                + "`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,"
+                + "`chl_id` smallint(5) unsigned NOT NULL DEFAULT '0' ,"
+                + "`can_bus` varchar(64) NOT NULL DEFAULT '',"
+                + "`msg_chl` varchar(64) NOT NULL DEFAULT '',"
+                + "`rs485_bus` varchar(64) NOT NULL DEFAULT '',"
+                + "PRIMARY KEY(`dev_uid`,`unit_id`,`chl_id`)) ENGINE = InnoDB;";
+            MySqlHelper.ExecuteNonQuery(strIp, strQuery);
+        }
+
+        /// <summary>
+        /// The bus index map of each channel given, in their order: what the table holds for it,
+        /// or empty lists.
+        /// </summary>
+        public static List<BusIndexMap> GetAllListBusIndexMap(string strIp, List<Channel> listChl)
+        {
+            List<BusIndexMap> list = new List<BusIndexMap>();
+            Dictionary<uint, DataView> rowsByDev = new Dictionary<uint, DataView>();
+            foreach (Channel chl in listChl)
+            {
+                BusIndexMap map = new BusIndexMap();
+                map.DevType = chl.DevType;
+                map.DevID = chl.DevID;
+                map.UnitID = chl.UnitID;
+                map.ChlID = chl.ChlID;
+                DataRowView row = FindMapRow(strIp, "bus_index_map", map.DevUid, map.UnitID, map.ChlID, rowsByDev);
+                if (row != null)
+                {
+                    map.ListCanBusIndex = ParseByteList(row["can_bus"].ToString());
+                    map.ListMsgChl = ParseByteList(row["msg_chl"].ToString());
+                    map.ListRs485BusIndex = ParseByteList(row["rs485_bus"].ToString());
+                }
+                list.Add(map);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Writes each channel's bus index map over what the table held for it.
+        /// </summary>
+        public static void UpdateBusIndex(string strIp, List<BusIndexMap> list)
+        {
+            foreach (BusIndexMap map in list)
+            {
+                MySqlHelper.GetDataSet(strIp,
+                    "REPLACE INTO bus_index_map (dev_uid, unit_id, chl_id, can_bus, msg_chl, rs485_bus) VALUES (@uid, @unit, @chl, @can, @msg, @rs485)",
+                    new MySqlParameter("@uid", map.DevUid), new MySqlParameter("@unit", map.UnitID), new MySqlParameter("@chl", map.ChlID),
+                    new MySqlParameter("@can", string.Join(",", map.ListCanBusIndex)), new MySqlParameter("@msg", string.Join(",", map.ListMsgChl)),
+                    new MySqlParameter("@rs485", string.Join(",", map.ListRs485BusIndex)));
+            }
+        }
+
+        /// <summary>
+        /// Creates the aux CAN sampling map table (aux_can_bus_index_map) when the server's database
+        /// lacks it.
+        /// </summary>
+        public static void CreateAuxCANBusIndexMapTable(string strIp)
+        {
+            string strQuery = "CREATE TABLE IF NOT EXISTS aux_can_bus_index_map "
+                + "( `dev_uid` int(10) unsigned NOT NULL DEFAULT '0',"
+                + "`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,"
+                + "`chl_id` smallint(5) unsigned NOT NULL DEFAULT '0' ,"
+                + "`can_bus` varchar(64) NOT NULL DEFAULT '',"
+                + "`sampling` varchar(1024) NOT NULL DEFAULT '',"
+                + "PRIMARY KEY(`dev_uid`,`unit_id`,`chl_id`)) ENGINE = InnoDB;";
+            MySqlHelper.ExecuteNonQuery(strIp, strQuery);
+        }
+
+        /// <summary>
+        /// The aux CAN sampling map of each channel given, in their order: what the table holds for
+        /// it, or empty lists.
+        /// </summary>
+        public static List<AuxCanIndexMap> GetAllListAuxCANBusIndexMap(string strIp, List<Channel> listChl)
+        {
+            List<AuxCanIndexMap> list = new List<AuxCanIndexMap>();
+            Dictionary<uint, DataView> rowsByDev = new Dictionary<uint, DataView>();
+            foreach (Channel chl in listChl)
+            {
+                AuxCanIndexMap map = new AuxCanIndexMap();
+                map.DevType = chl.DevType;
+                map.DevID = chl.DevID;
+                map.UnitID = chl.UnitID;
+                map.ChlID = chl.ChlID;
+                DataRowView row = FindMapRow(strIp, "aux_can_bus_index_map", map.DevUid, map.UnitID, map.ChlID, rowsByDev);
+                if (row != null)
+                {
+                    map.ListCanBusIndex = ParseByteList(row["can_bus"].ToString()).ConvertAll(b => (int)b);
+                    foreach (string strBus in row["sampling"].ToString().Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] parts = strBus.Split(':');
+                        int nBus;
+                        if (parts.Length == 2 && int.TryParse(parts[0], out nBus))
+                        {
+                            List<int> points = new List<int>();
+                            foreach (string strPoint in parts[1].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                            {
+                                int nPoint;
+                                if (int.TryParse(strPoint, out nPoint))
+                                {
+                                    points.Add(nPoint);
+                                }
+                            }
+                            map.ListCanSamplingIndex.Add(new Tuple<int, List<int>>(nBus, points));
+                        }
+                    }
+                }
+                list.Add(map);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Writes each channel's aux CAN sampling map over what the table held for it.
+        /// </summary>
+        public static void UpdateAuxCANBusIndex(string strIp, List<AuxCanIndexMap> list)
+        {
+            foreach (AuxCanIndexMap map in list)
+            {
+                List<string> sampling = new List<string>();
+                foreach (Tuple<int, List<int>> item in map.ListCanSamplingIndex)
+                {
+                    sampling.Add(item.Item1 + ":" + string.Join(",", item.Item2));
+                }
+                MySqlHelper.GetDataSet(strIp,
+                    "REPLACE INTO aux_can_bus_index_map (dev_uid, unit_id, chl_id, can_bus, sampling) VALUES (@uid, @unit, @chl, @can, @sampling)",
+                    new MySqlParameter("@uid", map.DevUid), new MySqlParameter("@unit", map.UnitID), new MySqlParameter("@chl", map.ChlID),
+                    new MySqlParameter("@can", string.Join(",", map.ListCanBusIndex)), new MySqlParameter("@sampling", string.Join(";", sampling)));
+            }
+        }
+
+        /// <summary>
+        /// A channel's row of a map table, the device's rows read once (by its UID) and kept in
+        /// rowsByDev; null when the table has none.
+        /// </summary>
+        private static DataRowView FindMapRow(string strIp, string strTable, uint nDevUid, byte nUnitID, int nChlID, Dictionary<uint, DataView> rowsByDev)
+        {
+            DataView rows;
+            if (!rowsByDev.TryGetValue(nDevUid, out rows))
+            {
+                DataSet ds = MySqlHelper.GetDataSet(strIp, "SELECT * FROM " + strTable + " WHERE dev_uid = @uid", new MySqlParameter("@uid", nDevUid));
+                rows = (ds != null && ds.Tables.Count > 0) ? ds.Tables[0].DefaultView : new DataView();
+                rowsByDev[nDevUid] = rows;
+            }
+            foreach (DataRowView row in rows)
+            {
+                if (Convert.ToInt32(row["unit_id"]) == nUnitID && Convert.ToInt32(row["chl_id"]) == nChlID)
+                {
+                    return row;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Comma-joined numbers as a list; what is not a number in 0-255 is left out.
+        /// </summary>
+        private static List<byte> ParseByteList(string strValue)
+        {
+            List<byte> list = new List<byte>();
+            foreach (string str in (strValue ?? "").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                byte b;
+                if (byte.TryParse(str.Trim(), out b))
+                {
+                    list.Add(b);
+                }
+            }
+            return list;
+        }
+        #endregion
     }
 }

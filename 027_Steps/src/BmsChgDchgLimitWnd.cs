@@ -75,7 +75,7 @@ namespace Steps
         private List<GARRAVEX> _listGarravex = new List<GARRAVEX>();
         private Grouping _cusVarGroup = new Grouping();
         private SMBUS _smbus = new SMBUS();
-        private StepType.type _stepType = StepType.type.Cycle;
+        private StepType.type _stepType = Common.StepType.type.Cycle;
         private ComboBox comboBoxType;
         private ComboBox comboBoxSig;
         private ComboBox comboBoxAbs;
@@ -123,15 +123,15 @@ namespace Steps
                 // The signal types on offer are narrowed by step type. CC steps offer only Ie, CV
                 // steps only Vdm, and dynamic CC steps only Ic. Other step types get the full
                 // default list.
-                if (_stepType == StepType.type.CC_Chg || _stepType == StepType.type.CC_DChg)
+                if (_stepType == Common.StepType.type.CC_Chg || _stepType == Common.StepType.type.CC_DChg)
                 {
                     colType.Items.Add(FollowStep.Text(FollowStep.FollowType.Ie));
                 }
-                else if (_stepType == StepType.type.CV_Chg || _stepType == StepType.type.Dynamic_CV_Chg)
+                else if (_stepType == Common.StepType.type.CV_Chg || _stepType == Common.StepType.type.Dynamic_CV_Chg)
                 {
                     colType.Items.Add(FollowStep.Text(FollowStep.FollowType.Vdm));
                 }
-                else if (_stepType == StepType.type.Dynamic_CC_DChg || _stepType == StepType.type.Dynamic_CC_Chg)
+                else if (_stepType == Common.StepType.type.Dynamic_CC_DChg || _stepType == Common.StepType.type.Dynamic_CC_Chg)
                 {
                     colType.Items.Add(FollowStep.Text(FollowStep.FollowType.Ic));
                 }
@@ -147,12 +147,12 @@ namespace Steps
                 // Charge steps get the plain upper and lower modes and discharge steps get the
                 // negative ones, matching the tip that output is positive when charging and
                 // negative when discharging.
-                if (StepType.IsCharge(_stepType))
+                if (Common.StepType.IsCharge(_stepType))
                 {
                     colLimitType.Items.Add(ChgDchgSigLimit.Text(ChgDchgSigLimit.LimitModes.UpperLimit));
                     colLimitType.Items.Add(ChgDchgSigLimit.Text(ChgDchgSigLimit.LimitModes.LowerLimit));
                 }
-                else if (StepType.IsDisCharge(_stepType))
+                else if (Common.StepType.IsDisCharge(_stepType))
                 {
                     colLimitType.Items.Add(ChgDchgSigLimit.Text(ChgDchgSigLimit.LimitModes.UpperLimitNegative));
                     colLimitType.Items.Add(ChgDchgSigLimit.Text(ChgDchgSigLimit.LimitModes.LowerLimitNegative));
