@@ -2449,5 +2449,41 @@ namespace Common
             return list;
         }
         #endregion
+
+        /// <summary>
+        /// The creator of a channel's test (its file name, as the start dialogs record it); test 0 is
+        /// the channel's current test. Empty when the server has no such test.
+        /// </summary>
+        public static string GetCreator(Channel chl, uint nTestID)
+        {
+            string strCreator = string.Empty;
+            if (nTestID == 0)
+            {
+                nTestID = GetCurrTestID(chl);
+            }
+            Version.ServerVersion svrVer = GetSvrVersion(chl.SvrIP);
+            string strSql;
+            if (svrVer >= Version.ServerVersion.XNDSFQ_150)
+            {
+                string historyTestTableName = LookForTableName(chl.SvrIP, chl, nTestID);
+                if (string.IsNullOrWhiteSpace(historyTestTableName))
+                {
+                    return strCreator;
+                }
+                strSql = "select * from h_test" + historyTestTableName + " where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test";
+            }
+            else
+            {
+                strSql = "select * from test_note where dev_uid = @uid and unit_id = @unit and chl_id = @chl and test_id = @test order by pair_id desc limit 1";
+            }
+            DataSet ds = MySqlHelper.GetDataSet(chl.SvrIP, strSql, new MySqlParameter("@uid", chl.DevUid), new MySqlParameter("@unit", chl.UnitID),
+                new MySqlParameter("@chl", chl.ChlID), new MySqlParameter("@test", nTestID));
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].DefaultView.Count > 0)
+            {
+                strCreator = Sql.ParseStr(ds.Tables[0].DefaultView, 0, "creator");
+                strCreator = Utf8ToUnicode(strCreator, svrVer);
+            }
+            return strCreator;
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Resource = Common.Resource;
 
 namespace Steps
 {
