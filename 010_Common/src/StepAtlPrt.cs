@@ -9,5 +9,14 @@ namespace Common
     public class StepAtlPrt
     {
         public StepAtlPrtItem Atl { get; set; } = new StepAtlPrtItem();
+
+        /// <summary>
+        /// Adds to list each protection value that differs between this setting (the original) and
+        /// other (the modified one).
+        /// </summary>
+        public void FindDifference(StepAtlPrt other, ref List<ChangeInfoPrt> list)
+        {
+            Atl.FindDifference(other == null ? null : other.Atl, ref list);
+        }
     }
 }
