@@ -14,13 +14,13 @@ namespace Common
 
         public int AuxID { get; set; }
 
-        public bool BmsSendSignal { get; set; }
+        public BmsTriggerSendSignal BmsSendSignal { get; set; }
 
         public CompareBase.compareType CompareType { get; set; }
 
         public ConditionStep.type ConditionType { get; set; }
 
-        public bool Environment { get; set; }
+        public ControlStepEnvironment Environment { get; set; }
 
         public string Expression { get; set; } = "";
 
@@ -50,19 +50,19 @@ namespace Common
 
         public string N2GotoStrTip { get; set; } = "";
 
-        public bool PlcCnd { get; set; }
+        public AutoPlcCondition PlcCnd { get; set; }
 
-        public bool PressRate { get; set; }
+        public ConditionRate PressRate { get; set; }
 
-        public bool TempRate { get; set; }
+        public ConditionRate TempRate { get; set; }
 
         public bool TimeGoTo { get; set; }
 
         public double Value { get; set; }
 
-        public bool VoltRate { get; set; }
+        public ConditionRate VoltRate { get; set; }
 
-        public bool WaterParamm { get; set; }
+        public WaterCoolerParam WaterParamm { get; set; }
 
         public enum type
         {

@@ -14,8 +14,16 @@ namespace Common
 
         public string Flow { get; set; } = "";
 
-        public int Press { get; set; }
+        public string Press { get; set; } = "";
 
-        public double Temp { get; set; }
+        public string Temp { get; set; } = "";
+
+        /// <summary>
+        /// The settings as a change list shows them ("name:value" in declared order).
+        /// </summary>
+        public override string ToString()
+        {
+            return "AirPress:" + AirPress + ", Bar:" + Bar + ", Flow:" + Flow + ", Press:" + Press + ", Temp:" + Temp;
+        }
     }
 }

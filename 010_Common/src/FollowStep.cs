@@ -49,7 +49,10 @@ namespace Common
 
         public string SigName { get; set; } = "";
 
-        public string SigType { get; set; } = "";
+        /// <summary>
+        /// The kind of the signal followed (Current, Power, Voltage, Ic, Ie, Vdm).
+        /// </summary>
+        public FollowStep.FollowType SigType { get; set; }
 
         public string SigUnit { get; set; } = "";
 

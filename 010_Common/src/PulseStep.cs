@@ -31,5 +31,27 @@ namespace Common
         {
             return t.ToString();
         }
+
+        /// <summary>
+        /// The pulse as its tip shows it: type, cycle count and each pulse's value (current or
+        /// power, in the display unit for the current range given) and time.
+        /// </summary>
+        public string ToolTip(SystemUnit sysUnit, int currRange)
+        {
+            Unit.type t = PulseType == type.Power ? Unit.type.Power : Unit.type.Cur;
+            List<string> list = new List<string>();
+            list.Add(Text(PulseType) + ", Cycle:" + Cycle);
+            for (int i = 0; i < ListPulse.Count; i++)
+            {
+                PulseStepItem item = ListPulse[i];
+                string value = sysUnit == null ? item.Value.ToString() : sysUnit.ToDisplayValueStr(item.Value, t, currRange) + sysUnit.GetUnitStr(t);
+                list.Add(string.Format("{0}: {1}, {2}", i + 1, value, item.PulseTime));
+            }
+            if (!string.IsNullOrWhiteSpace(VoltH) || !string.IsNullOrWhiteSpace(VoltL))
+            {
+                list.Add("VoltH:" + VoltH + ", VoltL:" + VoltL);
+            }
+            return string.Join("; ", list);
+        }
     }
 }

@@ -27,5 +27,24 @@ namespace Common
         {
             return t.ToString();
         }
+
+        /// <summary>
+        /// The slope as its tip shows it: type, cycle count and each segment's start and end value
+        /// (current or voltage, in the display unit for the current range given) and time.
+        /// </summary>
+        public string ToolTip(SystemUnit sysUnit, int currRange)
+        {
+            Unit.type t = (SlopeType == type.Volt || SlopeType == type.Voltage) ? Unit.type.Volt : Unit.type.Cur;
+            List<string> list = new List<string>();
+            list.Add(Text(SlopeType) + ", Cycle:" + Cycle);
+            for (int i = 0; i < ListSlopeItem.Count; i++)
+            {
+                SlopeStepItem item = ListSlopeItem[i];
+                string start = sysUnit == null ? item.StartValue.ToString() : sysUnit.ToDisplayValueStr(item.StartValue, t, currRange) + sysUnit.GetUnitStr(t);
+                string end = sysUnit == null ? item.EndValue.ToString() : sysUnit.ToDisplayValueStr(item.EndValue, t, currRange) + sysUnit.GetUnitStr(t);
+                list.Add(string.Format("{0}: {1} - {2}, {3}", i + 1, start, end, item.Time));
+            }
+            return string.Join("; ", list);
+        }
     }
 }

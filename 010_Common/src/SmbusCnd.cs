@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class SmbusCnd : ICloneable
     {
-        public bool BmsSendSignal { get; set; }
+        public BmsTriggerSendSignal BmsSendSignal { get; set; }
 
         public string Comment { get; set; } = "";
 
@@ -32,5 +32,10 @@ namespace Common
         {
             return MemberwiseClone();
         }
+
+        /// <summary>
+        /// The global variable the condition's value is set from (as ConditionStep.GlobleVarUserID).
+        /// </summary>
+        public Expression.ValueType GlobleVarUserID { get; set; }
     }
 }

@@ -36,7 +36,7 @@ namespace Common
 
         public ControlStep ctrlValue { get; set; } = new ControlStep();
 
-        public bool CutoffAbsTime { get; set; }
+        public string CutoffAbsTime { get; set; } = "";
 
         public string cutoffCurr { get; set; } = "";
 
@@ -52,9 +52,9 @@ namespace Common
 
         public Dictionary<string, byte[]> DicConditionBuf { get; set; } = new Dictionary<string, byte[]>();
 
-        public bool dVdtValue { get; set; }
+        public string dVdtValue { get; set; } = "";
 
-        public bool Environment { get; set; }
+        public ControlStepEnvironment Environment { get; set; }
 
         public FollowStep followValue { get; set; } = new FollowStep();
 

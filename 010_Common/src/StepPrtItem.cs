@@ -94,7 +94,7 @@ namespace Common
 
         public string PresetReserveTimePause { get; set; } = "";
 
-        public bool PressRate { get; set; }
+        public ConditionRate PressRate { get; set; }
 
         public string prtBfgsTime { get; set; } = "";
 

@@ -29,5 +29,10 @@ namespace Common
                 SysUnit.ToDisplayValueStr(Temp, Unit.type.temperature), SysUnit.GetUnitStr(Unit.type.temperature),
                 SysUnit.ToDisplayValueStr(Flow, Unit.type.flow), SysUnit.GetUnitStr(Unit.type.flow));
         }
+
+        public override string ToString()
+        {
+            return Text();
+        }
     }
 }

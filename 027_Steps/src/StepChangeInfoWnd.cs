@@ -1151,26 +1151,26 @@ namespace Steps
                             curStepItem.Limit.ctrlValue != null ? _sysConfig.SysUnit.ToDisplayValue(curStepItem.Limit.ctrlValue.Environment.Flow, Unit.type.DisplayFlowUnit).ToString() : "");
                     }
 
-                    string curEnvironmentPress = curStepItem.Limit.ctrlValue.Environment.Press ?? string.Empty;
+                    string curCtrlEnvironmentPress = curStepItem.Limit.ctrlValue.Environment.Press ?? string.Empty;
                     string lastEnvironmentPress = lastStepItem.Limit.ctrlValue.Environment.Press ?? string.Empty;
-                    if (curEnvironmentPress != lastEnvironmentPress)
+                    if (curCtrlEnvironmentPress != lastEnvironmentPress)
                     {
                         AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.environment + Common.Resource.Resource.press,
                             lastStepItem.Limit.ctrlValue != null ? _sysConfig.SysUnit.ToDisplayValue(lastStepItem.Limit.ctrlValue.Environment.Press, Unit.type.BarUnit).ToString() : "",
                             curStepItem.Limit.ctrlValue != null ? _sysConfig.SysUnit.ToDisplayValue(curStepItem.Limit.ctrlValue.Environment.Press, Unit.type.BarUnit).ToString() : "");
                     }
 
-                    string curEnvironmentAirPressure = curStepItem.Limit.ctrlValue.Environment.AirPress ?? string.Empty;
+                    string curCtrlEnvironmentAirPressure = curStepItem.Limit.ctrlValue.Environment.AirPress ?? string.Empty;
                     string lastEnvironmentAirPressure = lastStepItem.Limit.ctrlValue.Environment.AirPress ?? string.Empty;
-                    if (curEnvironmentAirPressure != lastEnvironmentAirPressure)
+                    if (curCtrlEnvironmentAirPressure != lastEnvironmentAirPressure)
                     {
                         AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.environment + Common.Resource.Resource.airPressure,
                             lastStepItem.Limit.ctrlValue != null ? SystemUnit.ToDisplayValue(lastStepItem.Limit.ctrlValue.Environment.AirPress, UnitIndex.AirPressurekPak).ToString() : "",
                             curStepItem.Limit.ctrlValue != null ? SystemUnit.ToDisplayValue(curStepItem.Limit.ctrlValue.Environment.AirPress, UnitIndex.AirPressurekPak).ToString() : "");
                     }
-                    string curEnvironmentbar = curStepItem.Limit.ctrlValue.Environment.Bar ?? string.Empty;
+                    string curCtrlEnvironmentbar = curStepItem.Limit.ctrlValue.Environment.Bar ?? string.Empty;
                     string lastEnvironmentbar = lastStepItem.Limit.ctrlValue.Environment.Bar ?? string.Empty;
-                    if (curEnvironmentbar != lastEnvironmentbar)
+                    if (curCtrlEnvironmentbar != lastEnvironmentbar)
                     {
                         AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.environment + Common.Resource.Resource.PressureBar,
                             lastStepItem.Limit.ctrlValue != null ? SystemUnit.ToDisplayValue(lastStepItem.Limit.ctrlValue.Environment.Bar, UnitIndex.UsrDefine).ToString() : "",

@@ -22,5 +22,23 @@ namespace Steps.Tests
             Assert.True((int)TStepType.stCRCVC < (int)StepType.type.STSetEx);
             Assert.Equal(StepType.type.CtrlSlcdCap, StepType.type.STSetEx + 1);
         }
+
+        [Fact]
+        public void HiddenControlStepsTakeNoStepNumber()
+        {
+            using (StepChangeInfoWnd wnd = new StepChangeInfoWnd())
+            {
+                wnd.SysConfig.sysSet.HideCtrlStepID = true;
+                System.Collections.Generic.List<StepItem> items = new System.Collections.Generic.List<StepItem>();
+                foreach (StepType.type t in new[] { StepType.type.CC, StepType.type.STIPCtrl, StepType.type.Rest, StepType.type.CtrlSlcdCap, StepType.type.End })
+                {
+                    StepItem item = new StepItem();
+                    item.StepTypee = t;
+                    items.Add(item);
+                }
+                wnd.RefreshStepID(items);
+                Assert.Equal(new[] { 1, 0, 2, 0, 3 }, items.ConvertAll(i => i.StepID).ToArray());
+            }
+        }
     }
 }
