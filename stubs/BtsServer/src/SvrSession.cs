@@ -175,7 +175,7 @@ namespace BtsServer
             {
                 OnPlus(data);
             }
-            else
+            else if (!OnUpgradeZwj(cmd, data))
             {
                 _server.Log("command 0x{0:X2} not served", cmd);
             }
@@ -189,7 +189,7 @@ namespace BtsServer
         /// </summary>
         private void OnExtended(ushort cmdEx, byte[] data)
         {
-            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send))
+            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send) || OnUpdateZwj(cmdEx, data))
             {
                 return;
             }
@@ -361,6 +361,7 @@ namespace BtsServer
                 return;
             }
             _server.Log("login: client type {0}, version 0x{1:X}", req.ClientType, req.Version);
+            _clientType = req.ClientType;
             PacketConnectResp resp = new PacketConnectResp();
             resp.DevType = req.DevType;
             resp.DevID = req.DevID;
