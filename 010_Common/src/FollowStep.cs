@@ -14,7 +14,14 @@ namespace Common
 
         public string CutoffDeviation { get; set; } = "";
 
-        public string DefaultBmsLimitType { get; set; } = "";
+        /// <summary>
+        /// The limit kinds the BMS charge/discharge limit window offers a step that is not narrowed to
+        /// one (a CC step limits Ie, a CV step Vdm, a dynamic CC step Ic).
+        /// </summary>
+        public static readonly List<FollowType> DefaultBmsLimitType = new List<FollowType>
+        {
+            FollowType.Ic, FollowType.Ie, FollowType.Vdm,
+        };
 
         public FollowStep.FollowType FolType { get; set; }
 
@@ -42,7 +49,10 @@ namespace Common
 
         public string SigName { get; set; } = "";
 
-        public string SigType { get; set; } = "";
+        /// <summary>
+        /// The kind of the signal followed (Current, Power, Voltage, Ic, Ie, Vdm).
+        /// </summary>
+        public FollowStep.FollowType SigType { get; set; }
 
         public string SigUnit { get; set; } = "";
 
