@@ -596,5 +596,11 @@ namespace Common
         {
             return plcType == PlcType.iPlcLYJG || plcType == PlcType.plcGZgyy;
         }
+
+        /// <summary>
+        /// The device reports a reserved pause time as an absolute time (seconds since 1970)
+        /// rather than as a duration; a function of its firmware.
+        /// </summary>
+        public bool EnableFreeTime { get; set; }
     }
 }

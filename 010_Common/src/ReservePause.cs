@@ -45,6 +45,15 @@ namespace Common
                 get { return StepID.ToString(); }
                 set { StepID = uint.Parse(value.Trim()); }
             }
+
+            /// <summary>
+            /// The cycle as the views show it: the "any" cycle (0xFFFFFFFE) as the word for the
+            /// current one, else its number.
+            /// </summary>
+            public string CycleIDDisplay
+            {
+                get { return CycleID == 0xFFFFFFFE ? Resource.Resource.current : CycleID.ToString(); }
+            }
         }
 
         private uint _timeOut;

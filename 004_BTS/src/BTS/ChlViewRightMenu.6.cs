@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Common;
 using Network;
-using Step;
 using Proto;
 using Curve;
 using AutoLine;

@@ -958,6 +958,15 @@ namespace BTS
             }
         }
         #endregion
+
+        /// <summary>
+        /// Device types a node may stand for beyond the real ones: __All is the node of all
+        /// devices together (device type 255).
+        /// </summary>
+        public static class devType
+        {
+            public const DevType.type __All = (DevType.type)255;
+        }
     }
     /// <summary>
     /// Orders nodes by server IP, then online before offline, then fixture ID, device type and

@@ -154,7 +154,7 @@ namespace BTS
         private string GetTableName(string strSvrIP, Channel chl, uint nTestID)
         {
             string strTbaleName = "";
-            byte bySvrVersion = Common.MySql.GetSvrVersion(strSvrIP, false);
+            Common.Version.ServerVersion bySvrVersion = Common.MySql.GetSvrVersion(strSvrIP, false);
             // Older servers have no per-test table suffix. An empty name leaves callers querying
             // the plain "cap_step" table.
             if (((int)bySvrVersion) < 0x800)

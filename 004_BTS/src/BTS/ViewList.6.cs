@@ -11,6 +11,7 @@ using System.Drawing;
 using CommonCtrl;
 using ValmeDex;
 using Bramedor.BTS.Service;
+using StepType = Common.StepType;
 using Proto;
 
 namespace BTS

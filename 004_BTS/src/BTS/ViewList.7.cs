@@ -1,4 +1,5 @@
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using Network;
 using Regedit;

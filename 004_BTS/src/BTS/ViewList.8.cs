@@ -9,6 +9,7 @@ namespace BTS
   using System.Text;
   using System.Windows.Forms;
   using Common;
+  using Resource = Common.Resource;
   using CommonCtrl;
   using Network;
   using Steps;

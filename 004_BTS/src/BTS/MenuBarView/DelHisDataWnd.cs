@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Data;
 using Common;
+using Resource = Common.Resource;
 using static Common.Version;
 
 namespace BTS.MenuBarView

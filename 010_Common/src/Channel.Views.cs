@@ -1,0 +1,20 @@
+namespace Common
+{
+    public partial class Channel
+    {
+        /// <summary>
+        /// A reserved pause with a time-out is counting down on the channel (the real-time data
+        /// reports the time left in ReservePauseTimeOut).
+        /// </summary>
+        public bool IsReservePauseTimeOut
+        {
+            get { return ReservePauseTimeOut > 0; }
+        }
+
+        /// <summary>
+        /// A note carried with the channel by the history windows (the history list puts a test's
+        /// start time here for the deletion that follows).
+        /// </summary>
+        public string Remark { get; set; } = "";
+    }
+}
