@@ -34,6 +34,41 @@ namespace Common
             STDDEV = 14,
             CapacityDcir = 15,
             CapacityVcir = 16,
+            /// <summary>The share of weak cells (the battery match view's criterion).</summary>
+            WeakPerc = 17,
+
+            // The names the battery match view (ViewBatteryMatch) gives the same values.
+            DchgCap = DcapAh,
+            DChgCap = DcapAh,
+            Dchgcap = DcapAh,
+            dischargeCap = DcapAh,
+            DchgTime = DcapS,
+            DChgTime = DcapS,
+            DchTime = DcapS,
+            dischargeTime = DcapS,
+            PlatCap1 = P1capAh,
+            plat1 = P1capAh,
+            PlatCap2 = P2capAh,
+            plat2 = P2capAh,
+            PlatCap3 = P3capAh,
+            plat3 = P3capAh,
+            PlatTime1 = P1STime,
+            PlatTime2 = P2STime,
+            PlatTime3 = P3STime,
+            OpenVolt = VOpen,
+            OCV = VOpen,
+            MidVolt = VOff,
+            midVoltage = VOff,
+            CcchgTime = CONSTIME,
+            ChgdchgEfficiency = CCD,
+            chgdchgEff = CCD,
+            DcrEff = CCD,
+            RecveryVolt = VOC,
+            EndVolt = VCV,
+            endVoltage = VCV,
+            StdDev = STDDEV,
+            stdDev = STDDEV,
+            weakPercent = WeakPerc,
         }
 
         private static readonly Dictionary<type, string> _text = new Dictionary<type, string>
@@ -55,6 +90,7 @@ namespace Common
             { type.STDDEV, "Std Dev" },
             { type.CapacityDcir, "Capacity Dcir" },
             { type.CapacityVcir, "Capacity Vcir" },
+            { type.WeakPerc, "Weak Perc" },
         };
 
         /// <summary>
@@ -145,5 +181,16 @@ namespace Common
         {
             return t == type.CapacityDcir || t == type.CapacityVcir || t == type.StartVol || t == type.EndVol;
         }
+
+        /// <summary>
+        /// The values the battery match view (ViewBatteryMatch) shows, one result column each, in
+        /// column order.
+        /// </summary>
+        public static readonly List<type> BatteryMatchTypes = new List<type>
+        {
+            type.DcapAh, type.DcapS, type.P1capAh, type.P2capAh, type.P3capAh,
+            type.P1STime, type.P2STime, type.P3STime, type.VOpen, type.VOff,
+            type.CONSTIME, type.CCD, type.STDDEV, type.VCV,
+        };
     }
 }

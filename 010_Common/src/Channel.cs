@@ -13,7 +13,12 @@ namespace Common
         public enum type
         {
             online = 1,
-            moduleSimple = 2,
+            /// <summary>
+            /// The entry that stands for a whole device in a client's channel list: its ChlType
+            /// number is int.MaxValue (the channel lists and the sort views leave it out or take it
+            /// as the device by that number).
+            /// </summary>
+            moduleSimple = int.MaxValue,
         }
 
         /// <summary>

@@ -50,5 +50,14 @@ namespace Common
         public double CcchgTime { get; set; }
         public double ChgdchgEfficiency { get; set; }
         public double StdDev { get; set; }
+
+        /// <summary>
+        /// The channel as the user names it: device, unit and channel numbers, unit and channel
+        /// counted from 1 (as Channel.devUnitChl_ID_ToString).
+        /// </summary>
+        public string devUnitChl_ID_ToString()
+        {
+            return string.Format("{0}-{1}-{2}", DevID, UnitID + 1, ChlID + 1);
+        }
     }
 }

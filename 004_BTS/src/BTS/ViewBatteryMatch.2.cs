@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CommonCtrl;
 using Newtonsoft.Json;
 using Common;
-using static Common.ChannelQuery;
 using Resource = Common.Resource;
 
 namespace BTS

@@ -13,7 +13,6 @@ using BTSDALib;
 
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using static Common.BatteryMatch;
 
 
 namespace BTS

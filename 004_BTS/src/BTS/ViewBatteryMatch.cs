@@ -226,7 +226,7 @@ namespace BTS
 
             // Only module-level channels of the current device type become device nodes; each one
             // stands for a whole device, whose channels are gathered again in InitDevNode.
-            List<Channel> listDev = _listChl.Where(table => table.ChlType == Common.Channel.type.moduleSimple && table.DevType == _currDevType).ToList();
+            List<Channel> listDev = _listChl.Where(table => (int)table.ChlType == (int)Common.Channel.type.moduleSimple && table.DevType == _currDevType).ToList();
             // With no matching device the tree keeps only the type node, so no device is
             // pre-checked and nothing is sorted.
             if (listDev == null || listDev.Count == 0) return;
