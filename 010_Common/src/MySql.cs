@@ -2267,5 +2267,26 @@ namespace Common
             return global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(strValue);
         }
         #endregion
+
+        // The same queries with the device type given as an int (as the right menu passes it).
+        public static uint GetCurrTestID(string strSvrIP, int nDevType, int nDevID, int btUnitID, int nChlID)
+        {
+            return GetCurrTestID(strSvrIP, (byte)nDevType, nDevID, btUnitID, nChlID);
+        }
+
+        public static List<SqlStep> GetStepInfo(string strSvrIP, int nDevType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID = 0)
+        {
+            return GetStepInfo(strSvrIP, (byte)nDevType, sDevID, btUnitID, nChlID, nTestID);
+        }
+
+        public static Step GetStepChlInfo(string strSvrIP, int nDevType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID = 0, int nModifyIndex = -1)
+        {
+            return GetStepChlInfo(strSvrIP, (byte)nDevType, sDevID, btUnitID, nChlID, nTestID, nModifyIndex);
+        }
+
+        public static TestNoteChlInfo GetTestNoteChlInfo(string strSvrIP, int nDevType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID = 0, int nModifyIndex = -1)
+        {
+            return GetTestNoteChlInfo(strSvrIP, (byte)nDevType, sDevID, btUnitID, nChlID, nTestID, nModifyIndex);
+        }
     }
 }

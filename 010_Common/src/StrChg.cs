@@ -261,5 +261,13 @@ namespace Common
             }
             return BitConverter.ToUInt32(b, 0);
         }
+
+        /// <summary>
+        /// The text of a byte buffer as the client keeps user names (UTF-8, up to the first zero).
+        /// </summary>
+        public static string StrFromByte(this byte[] buf)
+        {
+            return ByteToStr(buf, true);
+        }
     }
 }

@@ -906,5 +906,13 @@ namespace GARRAVEX.Net
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// GetChlDBCdata with the device type given as an int (as the right menu passes it).
+        /// </summary>
+        public static bool GetChlDBCdata(string strSvrIP, int nDevType, ushort sDevID, byte btUnitID, int nChlID, List<GARRAVEX> listGarravex, SMBUS Smbus, Grouping cusVarGroups, uint nTestID = 0, int nModifyIndex = -1)
+        {
+            return GetChlDBCdata(strSvrIP, (byte)nDevType, sDevID, btUnitID, nChlID, listGarravex, Smbus, cusVarGroups, nTestID, nModifyIndex);
+        }
     }
 }

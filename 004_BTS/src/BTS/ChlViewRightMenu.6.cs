@@ -65,7 +65,6 @@ namespace BTS
                 ClientVersion = MainFrame.Title,
                 UserName = client.UserInfo.UserStr,
                 ListChl = client.LookForChls(currNode.DeviceType, currNode.DevID),
-                CurrChl = chl,
             };
 
             // The round trip through ToString and float.Parse turns the unit value into a float.

@@ -172,6 +172,8 @@ namespace BTSPLUS
         /// 1000, so MAIN (1) has no external twin.
         /// </summary>
         NONE = 0,
+        /// <summary>No measured kind: the entry of a lower machine's main channel board, as the client names it.</summary>
+        DataUnknow = NONE,
         MAIN = 1,
         /// <summary>
         /// The main channel data of a lower machine, as the client names it.
