@@ -17,6 +17,8 @@ using Network;
 using Proto;
 
 namespace BTS {
+    using MySql = Common.MySql;
+    using StepEdit = Steps.StepEdit;
     // 通道相关的右键菜单的动作
     partial class ChlViewRightMenu {
 
