@@ -15,6 +15,7 @@ using BTS.RigthMenuView;
 using BTSCS;
 namespace BTS
 {
+    using GARRAVEX = Common.GARRAVEX;
     /// <summary>
     /// 通道视野右键菜单相关函数
     /// </summary>
