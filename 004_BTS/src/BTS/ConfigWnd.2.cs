@@ -2,19 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using BTS.Helpers;
 
 using Common;
 using SysSet = Common.SysSet;
 using FormsTimer = System.Windows.Forms.Timer;
-using NwUtils = Common.Utils;
-using Log = Common.Utils.Log;
-using Sql = MySqlExtension.MySqlHelper;
-using MySqlExtension;
-using AutoLine.Helpers;
-using NewAdd;
-using Common.Serialize;
-using Mysoft.Map.Extensions;
 
 
 namespace BTS

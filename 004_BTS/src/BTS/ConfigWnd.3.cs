@@ -2,32 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using CommonForms;
 using BTSDALib;
 using Common;
 using Proto;
 using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.IO.Ports;
-using CurveLib;
 using AutoLine;
 using CommonCtrl;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
-using Common.Zwj;
 using ThoughtWorks.QRCode.Codec;
 using System.Drawing.Drawing2D;
 using System.Web;
 using NPOI.HSSF.UserModel;
 using MySql.Data.MySqlClient;
-using BTSData.Socket;
-using BTSData.Entity;
-using BTSData.Data;
 using System.Media;
 using Bramedor.BTS.Service;
-using BTSCommon.WorkOrder.Contract;
-using BTSCommon.WorkOrder;
-using BTSUpgrade;
 
 namespace BTS
 {

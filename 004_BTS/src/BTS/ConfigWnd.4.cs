@@ -9,9 +9,6 @@ using CommonCtrl;
 using Network;
 using System.Data.Common;
 using Merry_BurninIn;
-using BTS.WindowFrame;
-using WCF;
-using Bramedor.Log;
 
 namespace BTS
 {

@@ -1,6 +1,5 @@
 using Common;
 using Common.Log;
-using NWDEV;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Common;
+using UpdateForm;
 using CommonCtrl;
 using Network;
 using System.Threading;
@@ -28,6 +29,7 @@ using Newtonsoft.Json.Linq;
 using WCFManager;
 using Merry_BurninIn.Service;
 using Common.Helper;
+using Common.Data;
 using System.Web.Services;
 using Microsoft.Win32;
 

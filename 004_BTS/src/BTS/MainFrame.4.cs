@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Common;
 using Network;
 using CommonCtrl;
-using Bramedor.AutoLine.hostCommon;
 using AutoLine;
 using NwCaliUI;
 using BTS.HistoryView;

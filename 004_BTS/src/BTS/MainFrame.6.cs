@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using System.IO;
 using System.IO.Pipes;

@@ -5,6 +5,7 @@ using System.IO;
 using System.Diagnostics;
 using DevComponents.AdvTree;
 using Common;
+using UpdateForm;
 using Network;
 using System.Collections.Concurrent;
 using BTS.MenuBarView;

@@ -31,7 +31,6 @@ namespace BTS
     using Network;
     using r = Common.Resource.Resource;
     using Common.Resource;
-    using Common;
     using AutoLine;
     using Newtonsoft.Json;
     using static AutoLine.WebServiceCaller;
@@ -48,7 +47,6 @@ namespace BTS
     using System.Runtime.Remoting;
     using Common.Resource;
     using BTS.Manual.TJ_Space;
-    using Common;
 
     /// <summary>
     /// 主窗体
@@ -107,7 +105,7 @@ namespace BTS
                 nIndex++;
                 if (nIndex >= _list.Count)
                 {
-                    Tip.Tip tip = new Tip.Tip() { TipMsg = r.firstChl };
+                    Tip tip = new Tip() { TipMsg = r.firstChl };
                     tip.Show();
                     return;
                 }
@@ -120,7 +118,7 @@ namespace BTS
                 nIndex--;
                 if (nIndex < 0)
                 {
-                    Tip.Tip tip = new Tip.Tip() { TipMsg = r.lastChl };
+                    Tip tip = new Tip() { TipMsg = r.lastChl };
                     tip.Show();
                     return;
                 }

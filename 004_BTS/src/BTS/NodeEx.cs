@@ -74,6 +74,16 @@ namespace BTS
             /// 表明该设备非法的节点
             /// </summary>
             AbnormalDev = 7,
+            /// <summary>
+            /// The server node, as the main frame's files name it (same value as service)
+            /// </summary>
+            Svr = service,
+            server = service,
+            svr = service,
+            /// <summary>
+            /// A device-type node (a category of devices under a server), as the upgrade menus name it
+            /// </summary>
+            svrList = deviceType,
         }
 
         private type _nodeType = type.service;

@@ -19,7 +19,6 @@ using Curve;
 
 using Network;
 using Timer = System.Timers.Timer;
-using BTS.ProductMannage.Product;
 
 namespace BTS.ChlView
 {
