@@ -208,5 +208,13 @@ namespace Common
             }
             GetInstance().Write("ACT", sb.ToString());
         }
+
+        /// <summary>
+        /// Writes one action with no detail: its type and the user (the main frame's log-off).
+        /// </summary>
+        public static void WriteLine(LogType type, string strUser)
+        {
+            WriteLine(type, strUser, string.Empty);
+        }
     }
 }

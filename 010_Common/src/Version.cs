@@ -100,12 +100,13 @@ namespace Common
         }
 
         /// <summary>
-        /// Server system generations.
+        /// Server system generations, as the server versions they begin with: the main frame
+        /// compares a server node's version (a ServerVersion) with them.
         /// </summary>
-        public enum SvrVersion
+        public static class SvrVersion
         {
-            三代SVR系统_主系统 = 3,
-            SV_VERSION_BTS_8_0_0 = 8,
+            public static readonly ServerVersion 三代SVR系统_主系统 = ServerVersion.ServerVersion_300;
+            public static readonly ServerVersion SV_VERSION_BTS_8_0_0 = ServerVersion.Ver8_0_0;
         }
 
         /// <summary>

@@ -388,7 +388,7 @@ namespace BTS
                 VersionInfoModel info = JsonConvert.DeserializeObject<VersionInfoModel>(jo["response"].ToString());
                 if (info == null)
                     return false;
-                if (btsUpdaterInfo == null || Version.Parse(btsUpdaterInfo.ProductVersion) < Version.Parse(info.Version))
+                if (btsUpdaterInfo == null || System.Version.Parse(btsUpdaterInfo.ProductVersion) < System.Version.Parse(info.Version))
                 {
                     string url = string.Format($"http://{config.ServerIp}:{config.Port}/api/Version/Download?fileName={info.FileName}");
                     string zipName = Path.GetFileName(info.FileName ?? string.Empty);

@@ -701,7 +701,7 @@ namespace BTS
                             {
                                 // Locks when the current sign is opposite to the step type: DCC
                                 // with negative current or DCD with positive current.
-                                if ((chl.StepType == StepType.type.DCC && chl.Curr < 0) || (chl.StepType == StepType.type.DCD && chl.Curr > 0))
+                                if ((chl.StepType == Common.StepType.type.DCC && chl.Curr < 0) || (chl.StepType == Common.StepType.type.DCD && chl.Curr > 0))
                                 {
                                     List<ChlLock> chlListLockReason_LJ = new List<ChlLock>();
                                     // The in-memory channel is marked locked before SaveLock
@@ -728,7 +728,7 @@ namespace BTS
 
                             //工艺要求电压脱落锁通道勾选
                             if (_miniCellWnd!=null && _miniCellWnd.AutoLinee.StartModee == SystemSet.StartMode.QhNormalHXBTS
-                                && _miniCellWnd.AutoLineConfig.IsDCVoltValueLockChl && chl.StepType == StepType.type.DCD && (chl.Volt> -1 && chl.Volt <1000) 
+                                && _miniCellWnd.AutoLineConfig.IsDCVoltValueLockChl && chl.StepType == Common.StepType.type.DCD && (chl.Volt> -1 && chl.Volt <1000) 
                                 && _miniCellWnd.JudgeFixtureClampStatusByChlInfo(chl))
                             {
                                 // This lock needs all of: the QhNormalHXBTS start mode, the config

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Common;
+using AutoLinePlusConfig = Common.AutoLinePlusConfig;
 using Network;
 using CommonCtrl;
 using AutoLine;

@@ -368,7 +368,7 @@ namespace BTS
             }
             catch (ThreadAbortException)
             {
-                LogFile.GetInstance().WriteLine(Log.Leaver.D, "退出刷新通道线程");
+                LogFile.GetInstance().WriteLine(Common.Log.Leaver.D, "退出刷新通道线程");
             }
             catch (System.Exception ex)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace BTS
 {
@@ -15,6 +16,15 @@ namespace BTS
         /// resumes from where it stopped.
         /// </summary>
         private string BRIROREN_SPathFile = Path.Combine(Common.BTS.ConfigDir(), "BRIROREN_ConfigInfo.config");
+
+        /// <summary>
+        /// The update check the start runs: as the timed check does, its window shown without
+        /// blocking.
+        /// </summary>
+        private Task<bool> CheckVersion()
+        {
+            return CheckVersion(false);
+        }
 
         /// <summary>
         /// OnShowFrom re-entered on the UI thread through Invoke.

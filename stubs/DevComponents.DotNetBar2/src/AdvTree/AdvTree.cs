@@ -233,6 +233,11 @@ namespace DevComponents.AdvTree
             {
                 node.OnNodeClick();
                 NodeClick?.Invoke(this, new TreeNodeMouseEventArgs(node, e.X, e.Y));
+                ContextMenuStrip menu = node.ContextMenu as ContextMenuStrip;
+                if (e.Button == MouseButtons.Right && menu != null)
+                {
+                    menu.Show(this, e.Location);
+                }
             }
         }
 

@@ -36,6 +36,9 @@ namespace DevComponents.AdvTree
 
         public string Name { get; set; }
 
+        /// <summary>The menu shown when the node is clicked with the right button (a ContextMenuStrip).</summary>
+        public object ContextMenu { get; set; }
+
         public bool Enabled { get; set; } = true;
 
         public eNodeExpandVisibility ExpandVisibility { get; set; }
