@@ -69,6 +69,15 @@ namespace BTS.ChlMap
         }
 
         /// <summary>
+        /// A super-table channel from a channel's displayed unit and channel numbers (Channel.UnitIDDisplay,
+        /// ChlIDDisplay), as the main frame's combined-device windows list them.
+        /// </summary>
+        public MapNodeChl(DevType.type devType, uint devID, int unitID, int chlID)
+            : this(devType, devID, (uint)unitID, (uint)chlID)
+        {
+        }
+
+        /// <summary>
         /// 超表设备类型的转换
         /// </summary>
         /// <param name="devType"></param>

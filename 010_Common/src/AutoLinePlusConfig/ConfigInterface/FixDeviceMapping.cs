@@ -17,5 +17,15 @@ namespace Common.AutoLinePlusConfig.ConfigInterface
         public int DevID { get; set; }
 
         public int ExtensionName { get; set; } = 1;
+
+        /// <summary>
+        /// DevID as the main frame's fixture check spells it; not saved apart.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore, Newtonsoft.Json.JsonIgnore]
+        public int DevId
+        {
+            get { return DevID; }
+            set { DevID = value; }
+        }
     }
 }
