@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Common;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 using BTS.MenuBarView.Config;
 using AutoLine;
 using CommonCtrl;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Common;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 
 
 namespace BTS

@@ -4,9 +4,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Common;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 using Common.AutoLinePlusConfig;
 using CommonCtrl;
 using AutoLine;
+using FixtureConfig = AutoLine.FixtureConfig;
 namespace BTS
 {
     public partial class ConfigWnd : Form
