@@ -502,6 +502,15 @@ namespace BTS.ChlView
             // + 4 + 2 + 32 = X + 38.
             return new Rectangle(_rect.X + _panelChlView.BlankWidth + 2 + _panelChlView.CellValueHeight * nPos, _rect.Y + _panelChlView.BlackHeight + _panelChlView.BulgeHeight + 2, _panelChlView.CellValueHeight, _panelChlView.CellValueHeight);
         }
+
+        /// <summary>
+        /// The first status square (slot 0), where the panel looks for a click on the formation mark
+        /// and for a protected channel's alarm.
+        /// </summary>
+        public Rectangle GetStatusFlashRect()
+        {
+            return GetStatusFlashRect(0);
+        }
         protected void DrawBatteryBackground(Graphics g, Rectangle rect, int iBulge)
         {
             Color colorTag = _systemConfig.sysSet.ChlColorInfo.GetBlackColor(_channel);

@@ -1,4 +1,5 @@
 using Common;
+using Resource = Common.Resource;
 using System;
 using System.Drawing;
 namespace BTS.ChlView
