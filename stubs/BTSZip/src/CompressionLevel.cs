@@ -1,4 +1,4 @@
-// Stand-in for BTSZip.CompressionLevel (SevenZipSharp's CompressionLevel): how hard an archive is packed.
+// Stand-in for BTSZip.CompressionLevel (SevenZipSharp's CompressionLevel): how hard SevenZipCompressor packs.
 namespace BTSZip
 {
     public enum CompressionLevel
@@ -8,6 +8,6 @@ namespace BTSZip
         Low,
         Normal,
         High,
-        Ultra,
+        Ultra
     }
 }
