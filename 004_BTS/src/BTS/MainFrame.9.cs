@@ -17,7 +17,6 @@ using System.Runtime.Remoting.Contexts;
 using System.Media;
 using Merry_BurninIn;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using static Merry_BurninIn.FormUnitBurning;
 using NPOI.SS.Formula.Functions;
 using NPOI.HSSF.Record;
 using Org.BouncyCastle.Asn1.Cms;
