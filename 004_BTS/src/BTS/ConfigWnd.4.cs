@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Common;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
 using BTS.MenuBarView.Config;
 using AutoLine;
 using CommonCtrl;
 using Network;
 using System.Data.Common;
 using Merry_BurninIn;
-using BTS.WindowFrame;
-using WCF;
-using Bramedor.Log;
 
 namespace BTS
 {

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Common;
+using UpdateForm;
 using CommonCtrl;
 using Network;
 using System.Threading;
@@ -17,7 +18,6 @@ using AutoLine;
 using AutoLineLogistics;
 using System.IO.Ports;
 using System.Diagnostics;
-using AutoLineLogistics.Module;
 using Bramedor.BTS.Service;
 using System.Net;
 using Newtonsoft.Json;
@@ -26,8 +26,8 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
 using WCFManager;
-using Merry_BurninIn.Service;
 using Common.Helper;
+using Common.Data;
 using System.Web.Services;
 using Microsoft.Win32;
 
@@ -386,7 +386,7 @@ namespace BTS
                 VersionInfoModel info = JsonConvert.DeserializeObject<VersionInfoModel>(jo["response"].ToString());
                 if (info == null)
                     return false;
-                if (btsUpdaterInfo == null || Version.Parse(btsUpdaterInfo.ProductVersion) < Version.Parse(info.Version))
+                if (btsUpdaterInfo == null || System.Version.Parse(btsUpdaterInfo.ProductVersion) < System.Version.Parse(info.Version))
                 {
                     string url = string.Format($"http://{config.ServerIp}:{config.Port}/api/Version/Download?fileName={info.FileName}");
                     string zipName = Path.GetFileName(info.FileName ?? string.Empty);
