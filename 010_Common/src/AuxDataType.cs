@@ -8,7 +8,7 @@ namespace Common
     /// (1 voltage, 2 temperature, 3 humidity, 4 pressure, 5 GPS altitude, 6 vehicle speed); the
     /// numbers below 1000 name data that is not an aux channel's.
     /// </summary>
-    public class AuxDataType
+    public partial class AuxDataType
     {
         /// <summary>
         /// The first aux channel kind: type - AuxBase is the aux channel type of the data file.

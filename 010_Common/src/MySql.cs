@@ -12,7 +12,7 @@ using MySql.Data.MySqlClient;
 
 namespace Common
 {
-    public class MySql
+    public partial class MySql
     {
         /// <summary>
         /// Device types at or above this value read batch_no from test_note. Lower types read the

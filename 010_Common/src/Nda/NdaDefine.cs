@@ -9,7 +9,7 @@ namespace Common.Nda
     /// the middle machine (ZWJ) and the lower machines (XWJ), and their serial records. The client
     /// fills them from the server's replies and hands them on to the views.
     /// </summary>
-    public static class NdaDefine
+    public static partial class NdaDefine
     {
         /// <summary>
         /// A time as the devices keep it (the Win32 SYSTEMTIME layout).

@@ -130,6 +130,7 @@ namespace Common.Ndc
         public void Seek(int auxID, uint nSeq, int a, int b)
         {
             _ok = false;
+            _seekSeq = nSeq;
             if (_file == null || auxID < 0)
             {
                 return;

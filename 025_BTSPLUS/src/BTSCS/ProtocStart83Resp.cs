@@ -106,9 +106,9 @@ namespace BTSCS {
 
     public const int StartChlInfoFieldNumber = 5;
 
-    private pbc::PopsicleList<global::BTSCS.StartChlInfo> startChlInfo_ = new pbc::PopsicleList<global::BTSCS.StartChlInfo>();
+    private pbc::PopsicleList<global::UnitChlStartInfo> startChlInfo_ = new pbc::PopsicleList<global::UnitChlStartInfo>();
 
-    public scg::IList<global::BTSCS.StartChlInfo> StartChlInfoList {
+    public scg::IList<global::UnitChlStartInfo> StartChlInfoList {
       get { return pbc::Lists.AsReadOnly(startChlInfo_); }
     }
 
@@ -116,7 +116,7 @@ namespace BTSCS {
       get { return startChlInfo_.Count; }
     }
 
-    public global::BTSCS.StartChlInfo GetStartChlInfo(int index) {
+    public global::UnitChlStartInfo GetStartChlInfo(int index) {
       return startChlInfo_[index];
     }
 
@@ -174,7 +174,7 @@ namespace BTSCS {
       if (hasResult) {
         size += pb::CodedOutputStream.ComputeInt32Size(4, Result);
       }
-      foreach (global::BTSCS.StartChlInfo element in StartChlInfoList) {
+      foreach (global::UnitChlStartInfo element in StartChlInfoList) {
         size += pb::CodedOutputStream.ComputeMessageSize(5, element);
       }
       size += UnknownFields.SerializedSize;
@@ -393,7 +393,7 @@ namespace BTSCS {
               break;
             }
             case 42: {
-              input.ReadMessageArray(tag, field_name, result.startChlInfo_, global::BTSCS.StartChlInfo.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.startChlInfo_, global::UnitChlStartInfo.DefaultInstance, extensionRegistry);
               break;
             }
           }
@@ -497,7 +497,7 @@ namespace BTSCS {
         return this;
       }
 
-      public pbc::IPopsicleList<global::BTSCS.StartChlInfo> StartChlInfoList {
+      public pbc::IPopsicleList<global::UnitChlStartInfo> StartChlInfoList {
         get { return PrepareBuilder().startChlInfo_; }
       }
 
@@ -505,39 +505,39 @@ namespace BTSCS {
         get { return result.StartChlInfoCount; }
       }
 
-      public global::BTSCS.StartChlInfo GetStartChlInfo(int index) {
+      public global::UnitChlStartInfo GetStartChlInfo(int index) {
         return result.GetStartChlInfo(index);
       }
 
-      public Builder SetStartChlInfo(int index, global::BTSCS.StartChlInfo value) {
+      public Builder SetStartChlInfo(int index, global::UnitChlStartInfo value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.startChlInfo_[index] = value;
         return this;
       }
 
-      public Builder SetStartChlInfo(int index, global::BTSCS.StartChlInfo.Builder builderForValue) {
+      public Builder SetStartChlInfo(int index, global::UnitChlStartInfo.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.startChlInfo_[index] = builderForValue.Build();
         return this;
       }
 
-      public Builder AddStartChlInfo(global::BTSCS.StartChlInfo value) {
+      public Builder AddStartChlInfo(global::UnitChlStartInfo value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.startChlInfo_.Add(value);
         return this;
       }
 
-      public Builder AddStartChlInfo(global::BTSCS.StartChlInfo.Builder builderForValue) {
+      public Builder AddStartChlInfo(global::UnitChlStartInfo.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.startChlInfo_.Add(builderForValue.Build());
         return this;
       }
 
-      public Builder AddRangeStartChlInfo(scg::IEnumerable<global::BTSCS.StartChlInfo> values) {
+      public Builder AddRangeStartChlInfo(scg::IEnumerable<global::UnitChlStartInfo> values) {
         PrepareBuilder();
         result.startChlInfo_.Add(values);
         return this;

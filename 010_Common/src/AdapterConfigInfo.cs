@@ -1,0 +1,42 @@
+using System;
+
+namespace Common
+{
+    /// <summary>
+    /// An adapter's settings as a test runs with them: the adapter (AdapterInfo) a start file or
+    /// the database gives, taken as it is or as a copy.
+    /// </summary>
+    public class AdapterConfigInfo
+    {
+        public AdapterInfo Info { get; set; } = new AdapterInfo();
+
+        public string GUID
+        {
+            get { return Info == null ? string.Empty : Info.GUID; }
+        }
+
+        public AdapterInfoWriteFuns WriteFuns
+        {
+            get { return Info == null ? null : Info.WriteFuns; }
+        }
+
+        /// <summary>
+        /// The settings of info (null: none); bCopy takes a copy, so later changes to info do not
+        /// reach them; a guid given names the adapter where info names none.
+        /// </summary>
+        public static AdapterConfigInfo ConvertThis(AdapterInfo info, bool bCopy, string guid)
+        {
+            if (info == null)
+            {
+                return null;
+            }
+            AdapterConfigInfo config = new AdapterConfigInfo();
+            config.Info = bCopy ? info.Clone() : info;
+            if (string.IsNullOrWhiteSpace(config.Info.GUID) && !string.IsNullOrWhiteSpace(guid))
+            {
+                config.Info.GUID = guid;
+            }
+            return config;
+        }
+    }
+}

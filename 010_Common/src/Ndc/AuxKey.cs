@@ -1,0 +1,27 @@
+using System;
+
+namespace Common.Ndc
+{
+    /// <summary>
+    /// The keys a data file's values are sought by (NdcFile.Seek's first argument): 0 the main
+    /// channel, an aux channel its aux ID, a bus value (virtual aux channel) GarravexKeyBase and
+    /// its aux ID above it.
+    /// </summary>
+    public static class AuxKey
+    {
+        public const int GarravexKeyBase = 0x10000;
+
+        public static int GetGARRAVEXKey(int auxID)
+        {
+            return GarravexKeyBase + auxID;
+        }
+
+        /// <summary>
+        /// The kind of record a key seeks: 0 a channel's data record, 1 a bus value.
+        /// </summary>
+        public static int GetNdcDataType(int key)
+        {
+            return key >= GarravexKeyBase ? 1 : 0;
+        }
+    }
+}
