@@ -407,9 +407,9 @@ namespace BTS
             if (_btsRegedit.StartMode.Contains((int)Common.SystemSet.StartMode.WindInLine_Ready2Charge))
             {
                 _apiPipe = new PipeAPI.PipeApiManager();
-                _apiPipe.Start(this);
+                _apiPipe.Start(DicClient, _sysConfig);
                 _apiWCF = new PipeAPI.WCFApiManager();
-                _apiWCF.Start(this);
+                _apiWCF.Start(DicClient, _sysConfig);
             }
 
             InitRightMenu();
@@ -457,7 +457,7 @@ namespace BTS
             if (_btsRegedit.StartMode.Contains((int)Common.SystemSet.StartMode.MM352_CAPI))
             {
                 _apiServer = new PipeAPI.ServerManager();
-                _apiServer.Start(this);
+                _apiServer.Start(DicClient, _sysConfig, ProductVersion);
             }
 
             if (false == _isConfigExist)
