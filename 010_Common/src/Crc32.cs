@@ -63,5 +63,13 @@ namespace Common
         {
             return _crc ^ 0xFFFFFFFF;
         }
+
+        /// <summary>
+        /// Adds the whole of buf.
+        /// </summary>
+        public void CalcCrc32(byte[] buf)
+        {
+            CalcCrc32(buf, 0);
+        }
     }
 }

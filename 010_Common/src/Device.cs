@@ -9,7 +9,7 @@ namespace Common
     /// in the same list as its channels (a Channel record with the device's type, number, server
     /// and online state), telling them apart by their exact type.
     /// </summary>
-    public class Device : Channel
+    public partial class Device : Channel
     {
         /// <summary>
         /// The PLC models a device can be served by.

@@ -39,7 +39,10 @@ namespace Network
         }
 
         /// <summary>
-        /// -1 while asking to update, then the block on the wire, PacketCount when ending.
+        /// -1 while asking to update, then the block on the wire, PacketCount when ending, and
+        /// PacketCount + 2 once the end is answered (the request, every block and the end: all
+        /// PacketCount + 2 packets answered), which the upgrade windows wait for (index above
+        /// PacketCount + 1).
         /// </summary>
         private int _packetIndex = -1;
         public int PacketIndex
@@ -101,6 +104,7 @@ namespace Network
         {
             if (_packetIndex >= PacketCount)
             {
+                _packetIndex = PacketCount + 2;
                 return false;
             }
             _packetIndex++;

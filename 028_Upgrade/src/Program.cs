@@ -16,6 +16,9 @@ namespace Upgrade
         /// <summary>
         /// Sentinel far above the real generations, leaving room for new ones.
         /// </summary>
-        ZWJ_4S_N = 10000
+        ZWJ_4S_N = 10000,
+        ZWJ_Unknow = ZWJ_4S_1X,
+        UnKnow = ZWJ_4S_1X,
+        VER_2X = ZWJ_4S_2X,
     }
 }

@@ -19,6 +19,9 @@ namespace Upgrade
             ChlRunning,                 // 关闭检测
             ChlWorking,                 // 停止所有通道
             Wait,                       // 等待设备重启
+            RunMode,
+            SetUpgradeMode,
+            RestartZwj,
             OldZwjInfo,                 // 设备信息
             Remark,                     // 发送保存备注
             OldZwjPN,                   // 查询老设备SN
@@ -26,6 +29,7 @@ namespace Upgrade
             GetZwjFile,                 // 请求下载主控文件
             SetTftp,                    // 设置tftp
             SendFile,                   // 发送升级文件
+            SendUpdatePacket,
             WaitRestart,                // 等待重启
             WaitChangeZwj,              // 等待设备更换为三系列
             NewZwjInfo,                 // 请求设备信息
@@ -40,6 +44,8 @@ namespace Upgrade
             SendMap,                    // 发送映射
             TempMap,                    // 设置温度箱
             Move,                       // 移动测试数据
+            Ret,
+            WaitExit,
             Finish,                     // 完成
             Failed                      //失败
         }

@@ -107,7 +107,7 @@ namespace Upgrade
 
         private void RunSendSingleTempMap(List<TempBoxMapItem> listMap)
         {
-            _client.SendTempMap(_newDevType, (byte)listMap[0].DevID, listMap, TempBoxMap.Action.Send);
+            _client.SendTempMap((byte)_newDevType, (byte)listMap[0].DevID, listMap, TempBoxMap.Action.Send);
         }
 
         /// <summary>
@@ -206,9 +206,9 @@ namespace Upgrade
         {
             // The channel range is loaded first because the step conversion below reads
             // ChgCurrRange.
-            MySql.GetChlRange(_client.SvrIP, chl);
-            List<SqlStep> listStep = MySql.GetStepInfo(_client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
-            Step ltStepChannel = MySql.GetStepChlInfo(_client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0, -1);
+            Common.MySql.GetChlRange(_client.SvrIP, chl);
+            List<SqlStep> listStep = Common.MySql.GetStepInfo(_client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
+            Step ltStepChannel = Common.MySql.GetStepChlInfo(_client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0, -1);
             // Converts the stored steps into ltStepChannel, which is what gets sent, so it must
             // run before SendUpgradeMove.
             Proto.ProtoStep.StepFromProto(listStep, chl.ChgCurrRange, chl.DevType, ltStepChannel, true);
@@ -403,6 +403,11 @@ namespace Upgrade
             reserveWait = 6,
             reserveRunning = 7,
             reserveFinish = 8,
+            Normal = UpgradeDirect,
+            UPdate = UpgradeDirect,
+            reserveZwj41toZwj41 = reserve,
+            reserveOver = reserveWait,
+            Zwj45 = -2,
         }
 
         /// <summary>
@@ -435,6 +440,12 @@ namespace Upgrade
         /// </summary>
         /// <param name="row"></param>
         /// <param name="t"></param>
+        private void SetStatus(DataGridViewRow row, UpdateZwjStatus.type t)
+        {
+            // A step with no detail: the row's tooltip is cleared.
+            SetStatus(row, t, string.Empty);
+        }
+
         private void SetStatus(DataGridViewRow row, UpdateZwjStatus.type t, string strToolTip)
         {
             // Any stage after RunMode is refused while no upgrade is running, so late callbacks

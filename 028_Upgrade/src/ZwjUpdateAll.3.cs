@@ -841,7 +841,7 @@ namespace Upgrade
 
         private void OnUpgradeClientResp(NetEvent e)
         {
-            PacketResp resp = e.Msg1 as PacketResp;
+            UPGRADE_ZWJ.PacketResp resp = e.Msg1 as UPGRADE_ZWJ.PacketResp;
             if (resp == null)
             {
                 if (e.Msg1 != null)

@@ -11,6 +11,7 @@ using Google.ProtocolBuffers;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
 using BTSPLUS;
+using Resource = Common.Resource;
 
 namespace Upgrade
 {
@@ -195,7 +196,7 @@ namespace Upgrade
                     return;
                 }
                 SetStatus(row, UpdateZwjStatus.type.OldZwjPN, "");
-                OnAfterGetSn(row, sDevID, dev.DevInfoPlus.DeviceInfo.SN.ToStringUtf8());
+                OnAfterGetSn(row, sDevID, ((TRespGetDeviceInfo)dev.DevInfoPlus).DeviceInfo.SN.ToStringUtf8());
                 return;
             }
 

@@ -621,7 +621,7 @@ namespace Upgrade
                     }
                     Device dev = (Device)row.Cells[colDevID.Index].Value;
                     String str = row.Cells[colOldVer.Index].Value.ToString();
-                    Common.ZWjVersion version = GetZwjVer(str);
+                    ZWjVersion version = GetZwjVer(str);
                     int binSubVer = GetBinSubVer(str);
                     // 4S 2X firmware below sub-version 11 cannot back up or restore data; the
                     // check uses the version text shown in the old-version column.
@@ -688,7 +688,7 @@ namespace Upgrade
                     }
                     Device dev = (Device)row.Cells[colDevID.Index].Value;
                     String str = row.Cells[colOldVer.Index].Value.ToString();
-                    Common.ZWjVersion version = GetZwjVer(str);
+                    ZWjVersion version = GetZwjVer(str);
                     int binSubVer = GetBinSubVer(str);
                     if (version == ZWjVersion.ZWJ_4S_2X && binSubVer < 11)
                     {

@@ -1954,7 +1954,7 @@ namespace Upgrade
 
         void OnUpgradeClientResp(NetEvent e)
         {
-            if (!(e.Msg1 is PacketResp pResp))
+            if (!(e.Msg1 is UPGRADE_ZWJ.PacketResp pResp))
             {
                 LogFile.LogErr(e.Msg1 != null
                     ? $"OnUpgradeClientResp e.Msg1 is not Packet:{e.Msg1}"
@@ -2091,7 +2091,7 @@ namespace Upgrade
                         SetStatus(row, UpdateZwjStatus.type.OldZwjPN);
                     else
                         SetStatus(row, UpdateZwjStatus.type.NewZwjPN);
-                    OnAfterGetSn(row, sDevID, dev.DevInfoPlus.DeviceInfo.SN.ToStringUtf8());
+                    OnAfterGetSn(row, sDevID, ((TRespGetDeviceInfo)dev.DevInfoPlus).DeviceInfo.SN.ToStringUtf8());
                 }
                 else
                 {
@@ -2113,7 +2113,7 @@ namespace Upgrade
             else
                 SetStatus(row, UpdateZwjStatus.type.NewZwjPN);
             LogFile.LogHit($@"设备{sDevID}平滑升级发送获取中位机序列号");
-            var req = new PacketGetZwjSn((byte)GetUpdateInfo(row).OldDevType) { DevID = sDevID };//发送中位机序列号之前 需要发送设置设备信息
+            var req = new UPGRADE_ZWJ.PacketGetZwjSn((byte)GetUpdateInfo(row).OldDevType) { DevID = sDevID };//发送中位机序列号之前 需要发送设置设备信息
             GetUpdateInfo(row).ClientUpgrade.SendCmd(req);
         }
         void OnRespGetZwjSn(NetEvent e, UInt16 sDevID)
@@ -2131,7 +2131,7 @@ namespace Upgrade
                 return;
             }
 
-            if (!(e.Msg1 is PacketGetZwjSnResp respZWJSN))
+            if (!(e.Msg1 is UPGRADE_ZWJ.PacketGetZwjSnResp respZWJSN))
             {
                 LogFile.LogErr(e.Msg1 != null
                     ? $"设备{sDevID} OnRespGetZwjSn e.Msg1 is not Packet:{e.Msg1}"
@@ -3506,7 +3506,7 @@ namespace Upgrade
                     return;
                 }
                 SetStatus(row, UpdateZwjStatus.type.OldZwjPN);
-                OnAfterGetSn(row, sDevID, dev.DevInfoPlus.DeviceInfo.SN.ToStringUtf8());
+                OnAfterGetSn(row, sDevID, ((TRespGetDeviceInfo)dev.DevInfoPlus).DeviceInfo.SN.ToStringUtf8());
             }
             else
             {

@@ -25,6 +25,15 @@ namespace BTSCS
             set { _packetIndex = value; }
         }
 
+        /// <summary>
+        /// The result as the upgrade windows take it: a byte (0 = success).
+        /// </summary>
+        public new byte Result
+        {
+            get { return (byte)_result; }
+            set { _result = value; }
+        }
+
         public PacketUpdateZwjResp()
         {
             _cmdEx = CMD;

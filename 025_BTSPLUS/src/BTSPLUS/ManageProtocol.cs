@@ -329,6 +329,22 @@ namespace BTSPLUS
         /// The 1200-based block is full up to index 98, so the next signal would be 1299.
         /// </summary>
         AutoPlcOnlineDetection = 1298, //BMS下发在线检测心跳 98
+        /// <summary>
+        /// The aux data kinds an upgraded device's channel types map to (ZwjUpdateAll's aux
+        /// map): voltage, current and pressure are the local kinds above; the others are local
+        /// kinds numbered on from Newton (18).
+        /// </summary>
+        AAUX_VOLTAGE = AUXVOL,
+        AAUX_CURRENT = AUXCUR,
+        AAUX_KPA = BAR,
+        AAUX_INPUT = 19,
+        AAUX_LCL = 20,
+        AAUX_SOH = 21,
+        AAUX_LINE_SOLIDER = 22,
+        AAUX_RT_SOH = 23,
+        AAUX_RT_LCL = 24,
+        AAUX_RT_GPS = 25,
+        AAUX_KPA_STABLE = 26,
     }
 
     /// <summary>

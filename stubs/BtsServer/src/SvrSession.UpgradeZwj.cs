@@ -208,11 +208,11 @@ namespace BtsServer
                 : req.UpdateCmdType == BTSCS.PacketUpdateZwj.type.updateData ? CmdDefine.SendStatus.UpdateData : CmdDefine.SendStatus.Stop;
             if (req.DevType != Dev.DevType || req.DevID != Dev.DevID)
             {
-                resp.Result = (uint)Network.Packet.TError.DevOffline;
+                resp.Result = (byte)Network.Packet.TError.DevOffline;
             }
             else if (!Dev.ZwjUpgrade.PutImage(status, req.PacketIndex, req.Data))
             {
-                resp.Result = (uint)Network.Packet.TError.Failed;
+                resp.Result = (byte)Network.Packet.TError.Failed;
             }
             Send(resp);
             return true;
