@@ -10,11 +10,5 @@ namespace Common
         {
             get { return ReservePauseTimeOut > 0; }
         }
-
-        /// <summary>
-        /// A note carried with the channel by the history windows (the history list puts a test's
-        /// start time here for the deletion that follows).
-        /// </summary>
-        public string Remark { get; set; } = "";
     }
 }

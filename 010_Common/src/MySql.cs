@@ -2484,6 +2484,8 @@ namespace Common
                 strCreator = Utf8ToUnicode(strCreator, svrVer);
             }
             return strCreator;
+        }
+
         // The same queries with the device type given as an int (as the right menu passes it).
         public static uint GetCurrTestID(string strSvrIP, int nDevType, int nDevID, int btUnitID, int nChlID)
         {
