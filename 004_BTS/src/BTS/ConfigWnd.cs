@@ -124,7 +124,7 @@ namespace BTS {
                     SetDefaultPxQaConfig(systemSet);
                     break;
                 case StartModeEnum.BydDCR8ChAutoLine:
-                    SetDefaultBydDcr8chConfig(systemSet);
+                    SetDefaultPriralorDcr8chConfig(systemSet);
                     break;
                 case StartModeEnum.FTWForm32ChAutoLine:
                     SetDefaultFTWFormConfig(systemSet);
@@ -136,10 +136,10 @@ namespace BTS {
                     SetDefaultFTWSocConfig(systemSet);
                     break;
                 case StartModeEnum.BydDCR256ChAutoLine:
-                    SetDefaultBydDcr256chConfig(systemSet);
+                    SetDefaultPriralorDcr256chConfig(systemSet);
                     break;
                 case StartModeEnum.XwdDCR256ChAutoLine:
-                    SetDefaultXwdDcr256chConfig(systemSet);
+                    SetDefaultMelvofenDcr256chConfig(systemSet);
                     break;
                 case StartModeEnum.WXVformAutoLine:
                 case StartModeEnum.WXVcapAutoLine:
@@ -171,10 +171,10 @@ namespace BTS {
                     SetDefaultQHManualCapConfig(systemSet);
                     break;
                 case StartModeEnum.JNDCRAutoLine:
-                    SetDefaultJNDCRConfig(systemSet);
+                    SetDefaultBRITEVANConfig(systemSet);
                     break;
                 case StartModeEnum.XJTNAutoLine:
-                    SetDefaultXJTNConfig(systemSet);
+                    SetDefaultNORNENIAConfig(systemSet);
                     break;
                 case StartModeEnum.DSAutoLine:
                     SetDefaultDSConfig(systemSet);
@@ -198,7 +198,7 @@ namespace BTS {
                     SetDefaultJQDcirConfig(systemSet);
                     break;
                 case StartModeEnum.Pief216_MESAutoLine:
-                    SetDefaultPief2_6_MESConfig(systemSet);
+                    SetDefaultSolnovel2_6_MESConfig(systemSet);
                     break;
                 case StartModeEnum.MLCapAutoLine:
                     SetDefaultMLConfig(systemSet);
@@ -210,7 +210,7 @@ namespace BTS {
                     SetDefaultC2CapConfig(systemSet);
                     break;
                 case StartModeEnum.XWD112AutoLine:
-                    SetDefaultXWD_112Config(systemSet);
+                    SetDefaultMELVOFEN_112Config(systemSet);
                     break;
                 case StartModeEnum.DALRONO256AutoLine:
                     SetDefaultDALRONO_256Config(systemSet);
@@ -219,7 +219,7 @@ namespace BTS {
                     SetDefaultC2generalConfig(systemSet);
                     break;
                 case StartModeEnum.Pief144AutoLine:
-                    SetDefaultPief144Config(systemSet);
+                    SetDefaultSolnovel144Config(systemSet);
                     break;
                 case StartModeEnum.Pief216AutoLine:
                 case StartModeEnum.SevenSenses:
@@ -296,7 +296,7 @@ namespace BTS {
                     break;
 
                 case StartModeEnum.HNSS_OCVAutoLine:
-                    SetDefault_HNSS_OCV_Config(systemSet);
+                    SetDefault_EVVIVIO_OCV_Config(systemSet);
                     break;
                 case StartModeEnum.KX_FromSoftConfig:
                     SetDefaultKX_FromSoftConfig(systemSet);
@@ -317,19 +317,19 @@ namespace BTS {
                     SetDefaultC_LabApi_Config(systemSet);
                     break;
                 case StartModeEnum.BYD_DCIR_AutoLine:
-                    SetDefaultBYD_DCIR_SoftConfig(systemSet);
+                    SetDefaultPRIRALOR_DCIR_SoftConfig(systemSet);
                     break;
                 case StartModeEnum.BYDFormAutoLine:
-                    SetDefaultBYD_FormConfig(systemSet);
+                    SetDefaultPRIRALOR_FormConfig(systemSet);
                     break;
                 case StartModeEnum.BYDCapAutoLine:
-                    SetDefaultBYD_CapConfig(systemSet);
+                    SetDefaultPRIRALOR_CapConfig(systemSet);
                     break;
                 case StartModeEnum.HZHP144AutoLine:
-                    SetDefaultHZHP144Config(systemSet);
+                    SetDefaultWELNOTRO144Config(systemSet);
                     break;
                 case StartModeEnum.GLST_DCIRAutoLine:
-                    SetDefaulGLST_DCIRConfig(systemSet);
+                    SetDefaulBRIMEVIK_DCIRConfig(systemSet);
                     break;
                 case StartModeEnum.TCellAutoFormAutoLine:
                     SetDefaultT_CellConfig(systemSet);
