@@ -39,7 +39,7 @@ namespace BTS
 
         private Dictionary<string, string> DicWorkType = new Dictionary<string, string>();
 
-        private string SHBYD_SPathFile = Path.Combine(Common.BTS.ConfigDir(), "SHBYD_ConfigInfo.config");
+        private string BRIROREN_SPathFile = Path.Combine(Common.BTS.ConfigDir(), "SHBYD_ConfigInfo.config");
         private DevType.type DeviceType = DevType.CPV35_8_5;
 
         private ChlHisStatus chlStatus1 = new ChlHisStatus();

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Threading.Tasks;
 
 namespace BTS
@@ -10,13 +9,6 @@ namespace BTS
     /// </summary>
     public partial class MainFrame
     {
-        /// <summary>
-        /// Where the upload thread (RunTimmeSendDataSH / UpDataChlData) keeps chlStatus1 between
-        /// runs: each channel's read position, last upload time and completion flag, so a restart
-        /// resumes from where it stopped.
-        /// </summary>
-        private string BRIROREN_SPathFile = Path.Combine(Common.BTS.ConfigDir(), "BRIROREN_ConfigInfo.config");
-
         /// <summary>
         /// The update check the start runs: as the timed check does, its window shown without
         /// blocking.
