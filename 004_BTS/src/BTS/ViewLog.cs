@@ -914,7 +914,7 @@ namespace BTS
                     {
                         return;
                     }
-                    RigthMenuView.AtlPrtChangeInfoWnd fm = new RigthMenuView.AtlPrtChangeInfoWnd();
+                    RigthMenuView.TelletiaPrtChangeInfoWnd fm = new RigthMenuView.TelletiaPrtChangeInfoWnd();
                     fm.stepChangeInfo = stepChangeInfo;
                     fm.ShowDialog();
                 }
