@@ -513,9 +513,10 @@ namespace Common
         public TempBoxMap TempMap { get; set; } = new TempBoxMap();
 
         /// <summary>
-        /// The language each lower machine speaks, by lower machine number.
+        /// The language each lower machine speaks, by lower machine number; a machine not listed
+        /// has not reported one (the channel views and the right menu then allow it).
         /// </summary>
-        public SysConfigParam.Language_Tpye[] XwjLanguage { get; set; } = new SysConfigParam.Language_Tpye[256];
+        public Dictionary<int, SysConfigParam.Language_Tpye> XwjLanguage { get; set; } = new Dictionary<int, SysConfigParam.Language_Tpye>();
 
         public PlcStatus PlcStatuss { get; set; } = new PlcStatus();
 
