@@ -21,6 +21,7 @@ using Regedit;
 
 namespace BTS
 {
+    using Dev = Common.Device;
     partial class ChlViewRightMenu
     {
         #region 开工
