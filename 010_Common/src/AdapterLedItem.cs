@@ -9,5 +9,10 @@ namespace Common
     public class AdapterLedItem
     {
         public List<LedSpecifyInfo> ListLedSpecifyInfo { get; set; } = new List<LedSpecifyInfo>();
+
+        /// <summary>
+        /// The LED's states in the user-defined (custom) protocol, one request frame a state.
+        /// </summary>
+        public List<LedCustomInfo> ListLedCustomInfo { get; set; } = new List<LedCustomInfo>();
     }
 }
