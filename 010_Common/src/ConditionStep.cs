@@ -44,8 +44,6 @@ namespace Common
 
         public ConditionStep.LimitConditionType LimitExpressionType { get; set; }
 
-        public string ListN2Goto { get; set; } = "";
-
         public string N2GotoStr { get; set; } = "";
 
         public string N2GotoStrTip { get; set; } = "";
@@ -313,6 +311,42 @@ namespace Common
         public static class FunctionID
         {
             public const FuncType 无 = FuncType.None;
+        }
+
+        /// <summary>
+        /// The actions an N2 / 10PPM group expression runs when it is met.
+        /// </summary>
+        public List<ExpressionN2Group.GotoType> ListN2Goto { get; set; } = new List<ExpressionN2Group.GotoType>();
+
+        /// <summary>
+        /// The actions a comma-joined text names ("A1, A3"); text that names no action is left out.
+        /// </summary>
+        public static List<ExpressionN2Group.GotoType> GetGotoList(string text)
+        {
+            List<ExpressionN2Group.GotoType> list = new List<ExpressionN2Group.GotoType>();
+            foreach (string str in (text ?? string.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                ExpressionN2Group.GotoType t = ExpressionN2Group.TextToGotoType(str);
+                if (t != ExpressionN2Group.GotoType.Error)
+                {
+                    list.Add(t);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// A group expression as its tip shows it: its name, the expression and the actions it runs
+        /// ("name: V1>0&amp;T1>0 -> A1,A3").
+        /// </summary>
+        public string ToolTip()
+        {
+            string str = string.Format("{0}: {1}", ExpressionName, Expression);
+            if (ListN2Goto != null && ListN2Goto.Count > 0)
+            {
+                str += " -> " + string.Join(",", ListN2Goto.ConvertAll(t => ExpressionN2Group.Text(t)));
+            }
+            return str;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupFP1.
     /// </summary>
-    public class SecondGroupFP1
+    public class SecondGroupFP1 : SecondGroupBase
     {
         public int PressH { get; set; }
 
@@ -17,7 +17,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "PressH:" + PressH + ", " + "PressL:" + PressL + ", " + "Time:" + Time;
         }

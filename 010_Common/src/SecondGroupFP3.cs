@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupFP3.
     /// </summary>
-    public class SecondGroupFP3
+    public class SecondGroupFP3 : SecondGroupBase
     {
         public int DP { get; set; }
 
@@ -17,7 +17,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "DP:" + DP + ", " + "ErrCount:" + ErrCount + ", " + "Time:" + Time;
         }

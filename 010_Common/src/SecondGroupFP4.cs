@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupFP4.
     /// </summary>
-    public class SecondGroupFP4
+    public class SecondGroupFP4 : SecondGroupBase
     {
         public int Press { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "Press:" + Press + ", " + "Time:" + Time;
         }

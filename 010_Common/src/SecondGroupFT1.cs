@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupFT1.
     /// </summary>
-    public class SecondGroupFT1
+    public class SecondGroupFT1 : SecondGroupBase
     {
         public int TempH { get; set; }
 
@@ -17,7 +17,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "TempH:" + TempH + ", " + "TempL:" + TempL + ", " + "Time:" + Time;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupFT4.
     /// </summary>
-    public class SecondGroupFT4
+    public class SecondGroupFT4 : SecondGroupBase
     {
         public double Temp { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "Temp:" + Temp + ", " + "Time:" + Time;
         }

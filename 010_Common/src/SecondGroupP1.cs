@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupP1.
     /// </summary>
-    public class SecondGroupP1
+    public class SecondGroupP1 : SecondGroupBase
     {
         public int PressH { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "PressH:" + PressH + ", " + "Time:" + Time;
         }

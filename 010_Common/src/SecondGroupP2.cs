@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupP2.
     /// </summary>
-    public class SecondGroupP2
+    public class SecondGroupP2 : SecondGroupBase
     {
         public uint PressRise { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "PressRise:" + PressRise + ", " + "Time:" + Time;
         }

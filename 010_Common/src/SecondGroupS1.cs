@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupS1.
     /// </summary>
-    public class SecondGroupS1
+    public class SecondGroupS1 : SecondGroupBase
     {
         public ushort SmokeCount { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "SmokeCount:" + SmokeCount + ", " + "Time:" + Time;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupT1.
     /// </summary>
-    public class SecondGroupT1
+    public class SecondGroupT1 : SecondGroupBase
     {
         public int DT { get; set; }
 
@@ -17,7 +17,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "DT:" + DT + ", " + "ErrCount:" + ErrCount + ", " + "Time:" + Time;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupT2.
     /// </summary>
-    public class SecondGroupT2
+    public class SecondGroupT2 : SecondGroupBase
     {
         public int TempRise { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "TempRise:" + TempRise + ", " + "Time:" + Time;
         }

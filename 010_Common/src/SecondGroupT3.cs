@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupT3.
     /// </summary>
-    public class SecondGroupT3
+    public class SecondGroupT3 : SecondGroupBase
     {
         public int AuxTempH { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "AuxTempH:" + AuxTempH + ", " + "Time:" + Time;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupV1.
     /// </summary>
-    public class SecondGroupV1
+    public class SecondGroupV1 : SecondGroupBase
     {
         public int DV { get; set; }
 
@@ -17,7 +17,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "DV:" + DV + ", " + "ErrCount:" + ErrCount + ", " + "Time:" + Time;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupV3.
     /// </summary>
-    public class SecondGroupV3
+    public class SecondGroupV3 : SecondGroupBase
     {
         public ulong CapH { get; set; }
 
@@ -21,7 +21,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "CapH:" + CapH + ", " + "CapL:" + CapL + ", " + "DV:" + DV + ", " + "ErrCount:" + ErrCount + ", " + "Time:" + Time;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupV5.
     /// </summary>
-    public class SecondGroupV5
+    public class SecondGroupV5 : SecondGroupBase
     {
         public uint Delay { get; set; }
 
@@ -21,7 +21,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "Delay:" + Delay + ", " + "Map:" + Map + ", " + "TimeInterval:" + TimeInterval + ", " + "VoltDrop:" + VoltDrop + ", " + "VoltRise:" + VoltRise;
         }

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupV6.
     /// </summary>
-    public class SecondGroupV6
+    public class SecondGroupV6 : SecondGroupBase
     {
         public uint Time { get; set; }
 
@@ -15,7 +15,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "Time:" + Time + ", " + "VoltJump:" + VoltJump;
         }

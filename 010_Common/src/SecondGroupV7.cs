@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Settings of a step file: SecondGroupV7.
     /// </summary>
-    public class SecondGroupV7
+    public class SecondGroupV7 : SecondGroupBase
     {
         public uint Time { get; set; }
 
@@ -17,7 +17,7 @@ namespace Common
         /// <summary>
         /// The condition's values as its tip shows them ("name:value", in declared order).
         /// </summary>
-        public string ToolTip()
+        public override string ToolTip()
         {
             return "Time:" + Time + ", " + "VoltDiffAbs:" + VoltDiffAbs + ", " + "VoltDiffPercent:" + VoltDiffPercent;
         }
