@@ -340,7 +340,7 @@ namespace AutoLine
                 {
                     if (!CheckSingleFixAllChlWriteTestNote(fix,listFixtureConfig))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             return;
                         }
@@ -385,14 +385,14 @@ namespace AutoLine
                 {
                     SendTip(fix.FixtureID, Leaver.Export, Resource.Export0Send7);
                     CompressCellNameAndSchedule(fix);
-                    if (!ExportScheduleTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportScheduleTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendErrCodeToPLC(fix, ErrorCode.ExportScheduleTablFail);
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send8);
                         ++(fix.ExportErrCnt);
                         return;
                     }
-                    if (!ExportCellNameTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportCellNameTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendErrCodeToPLC(fix, ErrorCode.ExportCellNameTablelFail);
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send9);
@@ -423,7 +423,7 @@ namespace AutoLine
                     {
                         if (!SaveCellNameTableToDBF())
                         {
-                            if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                            if (fix.Modee == FixtureStatus.Mode.production)
                             {
                                 SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send9);
                                 ++(fix.ExportErrCnt);
@@ -436,7 +436,7 @@ namespace AutoLine
                         }
                         if (!SaveScheduleTableToDBF())
                         {
-                            if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                            if (fix.Modee == FixtureStatus.Mode.production)
                             {
                                 SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send8);
                                 ++(fix.ExportErrCnt);
@@ -495,7 +495,7 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Leaver.Export, Resource.Export0Send12);
                     if (!CalcDcrResultAndBackUpData(info, fix))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send13);
                             ++(fix.ExportErrCnt);
@@ -504,7 +504,7 @@ namespace AutoLine
                     }
                     if (!PostDcrTestResult(info, fix))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send14);
                             ++(fix.ExportErrCnt);
@@ -703,13 +703,13 @@ namespace AutoLine
                 lock (this)
                 {
                     CompressCellNameAndSchedule(fix);
-                    if (!ExportScheduleTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportScheduleTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send8);
                         ++(fix.ExportErrCnt);
                         return;
                     }
-                    if (!ExportCellNameTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportCellNameTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send9);
                         ++(fix.ExportErrCnt);
@@ -834,7 +834,7 @@ namespace AutoLine
                     }
                     else if (!CheckSingleChlDataUpload(fix, chl, ref strLogFinishChl, true))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             bFinish = false; return;
                         }
