@@ -27,7 +27,7 @@ using Newtonsoft.Json;
 using System.Diagnostics.Eventing.Reader;
 using Newtonsoft.Json.Linq;
 using AutoLine;
-using static Common.DevLogItem;
+using LogLeaver = Common.Log.Leaver;
 using WebReferenceCapStep = AutoLine.WebReference_CapStep;
 using WebReferenceGetOCV = AutoLine.WebReference_GetOCV;
 using WebReferenceGetVolumeTime = AutoLine.WebReference_GetVolumeTime;
