@@ -20,6 +20,7 @@ using Common.BTSJudgOKNG;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
+using StepType = Common.StepType;
 
 #endregion Using Directives
 

@@ -27,6 +27,7 @@ using static Common.XlsxStreamWriter;
 using static Common.Expression;
 using Common.BTSJudgOKNG;
 using static Common.SysSet;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {

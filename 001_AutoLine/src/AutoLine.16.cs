@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using Common.Log;
 using BTSJudgOKNG = Common.BTSJudgOKNG;
 using Resource = Common.Resource;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {

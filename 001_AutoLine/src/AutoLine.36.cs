@@ -20,6 +20,7 @@ using Kel.IFactory.Mqtt.Client;
 using Newtonsoft.Json;
 using Bramedor.BTS.Service;
 using CommonMySql;
+using StepType = Common.StepType;
 
 
 namespace AutoLine

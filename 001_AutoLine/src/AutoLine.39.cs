@@ -11,6 +11,7 @@ using System.Linq;
 using System.Text;
 using WCFManager;
 using Resource = Common.Resource;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {

@@ -24,6 +24,7 @@ using BatMes.Service.SDK;
 using System.Data;
 using static Common.SystemSet;
 using BTSJudgOKNG = Common.BTSJudgOKNG;
+using StepType = Common.StepType;
 
 #region 结构体
 

@@ -21,6 +21,7 @@ using Interface;
 using Common.BTSJudgOKNG;
 using System.Windows.Forms;
 using AutoLine;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {

@@ -14,6 +14,7 @@ using WCFManager;
 using Newtonsoft.Json;
 using Common.Resource;
 using BTSJudgOKNG = Common.BTSJudgOKNG;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {
