@@ -14,6 +14,7 @@ using System.Threading;
 using System.Windows.Forms;
 using static Common.Device;
 using static Common.SystemSet;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace AutoLine
 {

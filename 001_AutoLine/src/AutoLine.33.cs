@@ -6,6 +6,7 @@ using System;
 using System.Linq;
 using ZwjList;
 using static Common.SystemSet;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace AutoLine
 {

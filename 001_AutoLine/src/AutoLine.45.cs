@@ -9,6 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Common.Resource;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace AutoLine
 {
