@@ -22,6 +22,7 @@ using System.Media;
 using ZwjList;
 using static Network.NetEvent;
 using Resource = Common.Resource;
+using type = Network.NetEvent.type;
 
 namespace AutoLine
 {
