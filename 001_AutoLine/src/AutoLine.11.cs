@@ -24,7 +24,6 @@ using System.ServiceModel;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using static Common.XlsxStreamWriter;
-using static Common.Expression;
 using Common.BTSJudgOKNG;
 using static Common.SysSet;
 using StepType = Common.StepType;
