@@ -23,5 +23,10 @@ namespace Common
         {
             return SystemUnit.ToDisplayValue(value, u);
         }
+
+        public static double ToDisplayValue(this float value, Unit.UnitIndex u)
+        {
+            return SystemUnit.ToDisplayValue(value, u);
+        }
     }
 }

@@ -21,6 +21,14 @@ namespace Common.DBF
             Int = 4
         }
 
+        /// <summary>
+        /// A field without decimals.
+        /// </summary>
+        public DbfColumn(string name, DbfColumnType type, int length)
+            : this(name, type, length, 0)
+        {
+        }
+
         public DbfColumn(string name, DbfColumnType type, int length, int decimalCount)
         {
             if (string.IsNullOrEmpty(name))

@@ -168,5 +168,13 @@ namespace Common.Ndc
         {
             return DataCount(auxID, a, b, 0);
         }
+
+        /// <summary>
+        /// Moves the cursor to the nSeq-th record (from 1) of a record stream.
+        /// </summary>
+        public void Seek(NdcCmd.DataType_t stream, long nSeq, int a, int b)
+        {
+            Seek((int)stream, nSeq < 0 ? 0u : (uint)nSeq, a, b);
+        }
     }
 }

@@ -1,0 +1,39 @@
+namespace Common
+{
+    /// <summary>
+    /// The log of the MES web service calls, each line tagged with the interface it went through.
+    /// </summary>
+    public class LogMES : LogFile
+    {
+        private static LogMES _instance;
+        private static readonly object _instanceLock = new object();
+
+        public static new LogMES GetInstance()
+        {
+            if (null == _instance)
+            {
+                lock (_instanceLock)
+                {
+                    if (null == _instance)
+                    {
+                        _instance = new LogMES();
+                    }
+                }
+            }
+            return _instance;
+        }
+
+        /// <summary>
+        /// The program log's name followed by "MES", while this log was not opened itself.
+        /// </summary>
+        protected override string DefaultName
+        {
+            get { return LogFile.GetInstance().LogFileName + "MES"; }
+        }
+
+        public static void LogHit(SystemSet.InterfaceType flag, string strMsg)
+        {
+            GetInstance().Write("HIT", string.Format("[{0}] {1}", flag, strMsg));
+        }
+    }
+}
