@@ -17,6 +17,11 @@ namespace AutoLine
         private readonly object syncLockPLC = new object();
 
         /// <summary>
+        /// Whether the engine has started its WCF service for the dispatcher (MiddleNotify).
+        /// </summary>
+        private bool IsWCFStartServer = false;
+
+        /// <summary>
         /// Name of the current month's result table last checked (the check runs once a month).
         /// </summary>
         private string CurrMonth = string.Empty;
