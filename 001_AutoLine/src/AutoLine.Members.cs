@@ -75,5 +75,14 @@ namespace AutoLine
 
             return 0;
         }
+
+        /// <summary>
+        /// Whether the fixture exports a formation from the history (a formation name to query is
+        /// set), rather than its current test.
+        /// </summary>
+        private bool IsExportHistoryData(FixtureStatus fix)
+        {
+            return !string.IsNullOrWhiteSpace(fix.QueryFormationName);
+        }
     }
 }
