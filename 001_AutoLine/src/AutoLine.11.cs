@@ -24,9 +24,9 @@ using System.ServiceModel;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using static Common.XlsxStreamWriter;
-using static Common.Expression;
 using Common.BTSJudgOKNG;
 using static Common.SysSet;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {
