@@ -664,6 +664,11 @@ namespace Common
                 Takeout = 18,
                 StartCheck = 19,
                 FormOrCap = 20,
+                haveMaterial = 21,
+                req = 22,
+                movDone = 23,
+                flag0 = 24,
+                CoolOpen = 25,
             }
 
             /// <summary>

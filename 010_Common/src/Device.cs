@@ -92,6 +92,8 @@ namespace Common
             plcNormeLio = 73,
             plcPIEF_112 = 74,
             zhishuo3PTSdl = 75,
+            None = 76,
+            Status = 77,
         }
 
         /// <summary>

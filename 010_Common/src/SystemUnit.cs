@@ -686,5 +686,13 @@ namespace Common
         /// </summary>
         [IniConventionalAttributes]
         public int StepEditTime { get; set; } = HmsUnit;
+
+        /// <summary>
+        /// A value read as an object (a number, or its text), in the unit given.
+        /// </summary>
+        public static double ToDisplayValue(object value, Unit.UnitIndex u)
+        {
+            return Unit.ToUnit(System.Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture), u);
+        }
     }
 }

@@ -176,5 +176,23 @@ namespace Common.Ndc
         {
             Seek((int)stream, nSeq < 0 ? 0u : (uint)nSeq, a, b);
         }
+
+        /// <summary>
+        /// What the channel was doing at the record, as its step type tells: charging,
+        /// discharging or resting.
+        /// </summary>
+        public uint WorkType()
+        {
+            Common.StepType.type t = (Common.StepType.type)StepType();
+            if (Common.StepType.IsCharge(t))
+            {
+                return (uint)Common.WorkType.type.Charge;
+            }
+            if (Common.StepType.IsDisCharge(t))
+            {
+                return (uint)Common.WorkType.type.DisCharge;
+            }
+            return (uint)Common.WorkType.type.Rest;
+        }
     }
 }
