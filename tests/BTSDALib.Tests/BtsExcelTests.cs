@@ -87,5 +87,40 @@ namespace BTSDALib.Tests
                     + "<row r=\"1\"><c r=\"AB1\"><v>2.35</v></c></row>", xml);
             }
         }
+
+        [Fact]
+        public void RowsStreamedBySheetDataHandlerFollowTheSheetsOwnRows()
+        {
+            BtsExcel excel = new BtsExcel();
+            XSSFWorkbook workbook = excel.CreateWorkBook("BTS", "t");
+            XSSFSheet sheet = excel.CreateSheet(workbook, "Data", 1);
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("Title");
+            int seenIndex = -1;
+            sheet.GetCTWorksheet().sheetData.OnWriteSheet += (sender, e) =>
+            {
+                seenIndex = e.SheetIndex;
+                excel.AddRow(e.stream, 2, 2, new[] { "1", "x" }, 0u, new[] { true, false });
+                excel.AddRow(e.stream, 3, 2, new[] { "2", "y" }, 0u, new[] { true, false });
+            };
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                excel.SaveExcel(workbook, path);
+                Assert.Equal(1, seenIndex);
+                using (FileStream fs = File.OpenRead(path))
+                {
+                    ISheet back = new XSSFWorkbook(fs).GetSheet("Data");
+                    Assert.Equal("Title", back.GetRow(0).GetCell(0).StringCellValue);
+                    Assert.Equal(2.0, back.GetRow(2).GetCell(0).NumericCellValue);
+                    Assert.Equal("y", back.GetRow(2).GetCell(1).StringCellValue);
+                    Assert.Equal(1.0, back.GetRow(1).GetCell(0).NumericCellValue);
+                    Assert.Equal(2, back.LastRowNum);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }

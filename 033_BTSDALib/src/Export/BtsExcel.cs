@@ -81,6 +81,11 @@ namespace BTSDALib.Export
             {
                 sheet.CreateFreezePane(0, 1);
             }
+            // The sheet data's write hook tells its handlers this sheet and the index it was asked for.
+            CT_SheetData sheetData = sheet.GetCTWorksheet().sheetData;
+            sheetData.Sheet = sheet;
+            sheetData.SheetName = sheet.SheetName;
+            sheetData.SheetIndex = nSheetIndex;
             return sheet;
         }
 
@@ -427,7 +432,7 @@ namespace BTSDALib.Export
         /// <summary>
         /// Opens row rowIndex (from 0); a height above 0 (points) is set on the row.
         /// </summary>
-        public void AddRowHead(StreamWriter sw, int rowIndex, int height)
+        public void AddRowHead(StreamWriter sw, int rowIndex, int height = 0)
         {
             if (height > 0)
             {
