@@ -516,9 +516,10 @@ namespace Common
         public TempBoxMap TempMap { get; set; } = new TempBoxMap();
 
         /// <summary>
-        /// The language each lower machine speaks, by lower machine number.
+        /// The language each lower machine speaks, by lower machine number; a machine not listed
+        /// has not reported one (the channel views and the right menu then allow it).
         /// </summary>
-        public SysConfigParam.Language_Tpye[] XwjLanguage { get; set; } = new SysConfigParam.Language_Tpye[256];
+        public Dictionary<int, SysConfigParam.Language_Tpye> XwjLanguage { get; set; } = new Dictionary<int, SysConfigParam.Language_Tpye>();
 
         public PlcStatus PlcStatuss { get; set; } = new PlcStatus();
 
@@ -599,5 +600,11 @@ namespace Common
         {
             return plcType == PlcType.iPlcLYJG || plcType == PlcType.plcGZgyy;
         }
+
+        /// <summary>
+        /// The device reports a reserved pause time as an absolute time (seconds since 1970)
+        /// rather than as a duration; a function of its firmware.
+        /// </summary>
+        public bool EnableFreeTime { get; set; }
     }
 }
