@@ -219,6 +219,7 @@ namespace Common
             BTS9000 = 181,
             BTS9000_Series = 182,
             eBTS9000 = 183,
+            CPV35_8_5 = 184,
             DevTypeMin = 200,
             MBPlusLow = DevTypeMin,
             PCWLPlus = 201,

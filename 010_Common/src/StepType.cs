@@ -40,7 +40,7 @@ namespace Common
             cc_chg = 1,
             CCD = 2,
             CCDC = 2,
-            CCD_DISCHARGE = 2,
+            CCD_DISCHARGE = 20,
             CCDch = 2,
             CC_DCHG = 2,
             CC_DChg = 2,

@@ -571,7 +571,7 @@ namespace BTS
                 chl.DevType = (DevType.type)chlInfo.DevType;
                 chl.DevID = (ushort)chlInfo.DevID;
                 chl.UnitID = (byte)chlInfo.UnitID;
-                chl.ChlID = chlInfo.ChlID;
+                chl.ChlID = (int)chlInfo.ChlID;
                 if (chlInfo.LastDfTime == 0)
                 {
                     var des = string.Format(ResourceN.chlNoDf, e.SvrIP, chl.ToString());

@@ -291,7 +291,7 @@ namespace BTS
                 // those has its channel list refreshed as well.
                 if (e.DevType != (byte)DevType.type.UnDefine)
                 {
-                    List<int> lstDevID = _dicClient[e.SvrIP].LookForCombDevIDByRealDevID((int)e.DevType, (ushort)e.DevID);
+                    List<int> lstDevID = _dicClient[e.SvrIP].LookForCombDevIDByRealDevID((byte)e.DevType, (ushort)e.DevID);
                     for (int i = 0; i < lstDevID.Count; i++)
                     {
                         NodeEx ndcomb = LookForDev(e.SvrIP, DevType.type.UnDefine, (byte)lstDevID[i]);

@@ -559,7 +559,7 @@ namespace BTS
                     }
                     AutoLine.FixtureStatus status = LookForFixStatus(item);
 
-                    if (status == null || status.Modee != AutoLine.FixtureStatus.Mode.Production)
+                    if (status == null || status.Modee != AutoLine.FixtureStatus.Mode.production)
                     {
                         continue;
                     }

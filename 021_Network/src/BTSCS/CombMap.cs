@@ -13,7 +13,7 @@ namespace BTSCS
         public ushort DevID { get; set; }
         public byte CombUnitID { get; set; }
         public int CombChlID { get; set; }
-        public ushort RealDevID { get; set; }
+        public byte RealDevID { get; set; }
         public byte RealUnitID { get; set; }
         public int RealChlID { get; set; }
 
@@ -50,7 +50,7 @@ namespace BTSCS
             DevID = devID;
             CombUnitID = combUnitID;
             CombChlID = combChlID;
-            RealDevID = realDevID;
+            RealDevID = (byte)realDevID;
             RealUnitID = realUnitID;
             RealChlID = realChlID;
             return iPos - iStart;
