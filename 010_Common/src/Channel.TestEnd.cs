@@ -8,5 +8,11 @@ namespace Common
         /// once because the watch then takes the new work type here.
         /// </summary>
         public WorkType.type BeforeWorkTypee { get; set; }
+
+        /// <summary>
+        /// The watch saw the channel's test finish (BeforeWorkTypee); cleared once the finish has
+        /// been reported.
+        /// </summary>
+        public bool TestFinish { get; set; }
     }
 }

@@ -3,7 +3,6 @@ using BatMes.Service.SDK;
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using BatMes.Service.Model;
 using Bramedor.BTS.Service;
 using BatMes.Service.Device.Fc;
 

@@ -1078,5 +1078,14 @@ namespace Network
                 LogFile.LogErr(string.Format("DownloadAllFinish:{0}", ex.ToString()));
             }
         }
+
+        /// <summary>
+        /// A manager with no window to tell: the caller starts the download (RunDownLoadStepCnd)
+        /// and waits for DownloadFinish.
+        /// </summary>
+        public DownloadStepGuidFileManager(Common.Step step, Channel chl)
+            : this(step, chl, null, 0)
+        {
+        }
     }
 }

@@ -181,8 +181,10 @@ namespace BTSDALib
                 string saveFile = SaveAsFileName();
                 LogFile.LogHit(string.Format("export {0} {1} -> {2}", _exportType, _filePathName, saveFile));
                 NdaReport report = new NdaReport(file, _sysConfig, _clientVersion);
+                report.MinSeqID = ExportMinSeqID;
                 report.Progress += new Action<int>(this.OnExportProgress);
                 report.Save(_exportType, saveFile);
+                MaxSeqID = Math.Max(ExportMinSeqID, report.MaxSeqID);
                 SetStatus(SaveAsStatus.SaveasComplete);
             }
             catch (Exception ex)
@@ -231,5 +233,25 @@ namespace BTSDALib
             }
             return file;
         }
+
+        /// <summary>
+        /// The custom report's columns (the export's setting in SysConfig).
+        /// </summary>
+        public CustomReportParam CustomReport
+        {
+            get { return _sysConfig.SysDA.CustomReport; }
+            set { _sysConfig.SysDA.CustomReport = value; }
+        }
+
+        /// <summary>
+        /// The workbook takes only the records after this sequence number (0: all).
+        /// </summary>
+        public uint ExportMinSeqID { get; set; }
+
+        /// <summary>
+        /// The largest sequence number the last workbook took: the next export of the same test
+        /// starts after it.
+        /// </summary>
+        public uint MaxSeqID { get; private set; }
     }
 }

@@ -212,10 +212,11 @@ namespace BTSDALib.Export
                     row = 1;
                 }
                 _file.Seek(0, i + 1, 0, 0);
-                if (!_file.IsOK())
+                if (!_file.IsOK() || _file.SeqID(true) <= MinSeqID)
                 {
                     continue;
                 }
+                MaxSeqID = Math.Max(MaxSeqID, _file.SeqID(true));
                 SetRow(sheet, row++, _file.SeqID(true), _file.CycleID(), _file.StepID(), StepType.Text((StepType.type)_file.StepType()),
                     _file.TestTime(Unit.UnitIndex.S), _file.Volt(uVolt), _file.Curr(uCurr),
                     _file.CCap(uCap), _file.DCap(uCap), _file.CEng(uEng), _file.DEng(uEng),
@@ -339,5 +340,16 @@ namespace BTSDALib.Export
                 }
             }
         }
+
+        /// <summary>
+        /// The records sheet takes only the records after this sequence number (0: all), so a
+        /// backup repeated on one test writes only the records added since the last one.
+        /// </summary>
+        public uint MinSeqID { get; set; }
+
+        /// <summary>
+        /// The largest sequence number the records sheet took (0 when it took none).
+        /// </summary>
+        public uint MaxSeqID { get; private set; }
     }
 }
