@@ -22,5 +22,207 @@ namespace AutoLine
         {
             return status.ToString();
         }
+
+        #region JMYW / HLNY / HNSS dispatch (WCF start orders)
+        // The BRANEMEX_fn* members (AutoLine.16) are the one body of this flow: they keep the start
+        // orders in m_dicStartTestInfo, saved to "JMYW_StartTestInfo.config" (m_strPathFile,
+        // AutoLine.51), and the results in m_dicFinishTestInfo. Nothing calls them under their
+        // own name; the JMYW, HLNY and HNSS start modes call the flow under these names, so each
+        // hands on to its BRANEMEX step.
+
+        /// <summary>
+        /// Reloads the saved start orders at start-up (吉马打码产线 mode).
+        /// </summary>
+        void JMYW_fnLoadStartTestInfo()
+        {
+            BRANEMEX_fnLoadStartTestInfo();
+        }
+
+        /// <summary>
+        /// Reloads the saved start orders at start-up (滑梯牛眼 mode).
+        /// </summary>
+        void HLNY_fnLoadStartTestInfo()
+        {
+            BRANEMEX_fnLoadStartTestInfo();
+        }
+
+        /// <summary>
+        /// Blanks the barcodes of the channels the start orders do not mark Good (JM_燕王_双线程).
+        /// </summary>
+        public void JMYW_fnStartingChl(FixtureStatus fix)
+        {
+            BRANEMEX_fnStartingChl(fix);
+        }
+
+        /// <summary>
+        /// Blanks the barcodes of the channels the start orders do not mark Good (HL_华莱_三线程).
+        /// </summary>
+        public void HLNY_fnStartingChl(FixtureStatus fix)
+        {
+            BRANEMEX_fnStartingChl(fix);
+        }
+
+        /// <summary>
+        /// Exports the tray's channel data and stores each channel's result (JMYW mode).
+        /// </summary>
+        public void JMYW_fnExportDataChl(FixtureStatus fix)
+        {
+            BRANEMEX_fnExportDataChl(fix);
+        }
+
+        /// <summary>
+        /// Exports the tray's channel data and stores each channel's result (HLNY mode).
+        /// </summary>
+        public void HLNY_fnExportDataChl(FixtureStatus fix)
+        {
+            BRANEMEX_fnExportDataChl(fix);
+        }
+
+        /// <summary>
+        /// Exports the tray's channel data and stores each channel's result (HNSS mode).
+        /// </summary>
+        public void HNSS_fnExportDataChl(FixtureStatus fix)
+        {
+            BRANEMEX_fnExportDataChl(fix);
+        }
+
+        /// <summary>
+        /// Lists the stored channel results in fix.ListTestResult (JY2020UPSHanWha).
+        /// </summary>
+        public void JMYW_fnGetResultInfo(FixtureStatus fix)
+        {
+            BRANEMEX_fnGetResultInfo(fix);
+        }
+
+        /// <summary>
+        /// Lists the stored channel results in fix.ListTestResult (Hunan_Smart).
+        /// </summary>
+        public void HLNY_fnGetResultInfo(FixtureStatus fix)
+        {
+            BRANEMEX_fnGetResultInfo(fix);
+        }
+
+        /// <summary>
+        /// Lists the stored channel results in fix.ListTestResult (KeNiu_ZhongYi).
+        /// </summary>
+        public void HNSS_fnGetResultInfo(FixtureStatus fix)
+        {
+            BRANEMEX_fnGetResultInfo(fix);
+        }
+        #endregion
+
+        #region XWD112 / MELVOFEN112
+        // The XWD112 and MELVOFEN112 members are one customer's line under two names: the bodies
+        // that nobody calls by name (MELVOFEN112SendResultToSQL, JudgeMELVOFEN112ResultIsNG,
+        // CompressXWD112Data_D) are the ones the callers reach under the other name.
+
+        /// <summary>
+        /// Writes the tray's results back to the line database (Start_FDXWD112).
+        /// </summary>
+        private void XWD112SendResultToSQL(FixtureStatus fix)
+        {
+            MELVOFEN112SendResultToSQL(fix);
+        }
+
+        /// <summary>
+        /// Checks the formation results of a capacity tray; false keeps the tray from starting
+        /// (BDR_博电).
+        /// </summary>
+        private bool JudgeXWD112ResultIsNG(FixtureStatus fix)
+        {
+            return JudgeMELVOFEN112ResultIsNG(fix);
+        }
+
+        /// <summary>
+        /// Compresses the formation and the grading backup folders (MELVOFEN112).
+        /// </summary>
+        private void CompressMELVOFEN112Data_D(int nTimeInterval)
+        {
+            CompressXWD112Data_D(nTimeInterval);
+        }
+        #endregion
+
+        /// <summary>
+        /// Writes the tray's channel results ("r1,r2,...") and its test time to the STF table of
+        /// the dispatch database (Start_Mini1200), as WriteBackRsultToDB does for one tray in the
+        /// FTW modes. The tray code is fetched from dispatch when the fixture has none.
+        /// </summary>
+        private void STFSendResultToSQL(FixtureStatus fix)
+        {
+            if (fix.Result.Length == 0)
+            {
+                fix.Errorr = string.Format(Common.Resource.Resource.Thread0Send26);
+                SendTip(fix.FixtureID, Common.Log.Leaver.System, fix.Errorr);
+                return;
+            }
+            string result = string.Join(",", fix.Result.Select(r => r.ToString()).ToArray());
+            if (string.IsNullOrWhiteSpace(fix.TrayCode) && !_iFactory.GetTrayBarcodeFromDispatch(fix, false, false))
+            {
+                fix.Errorr = string.Format($"回写化成结果,到调度数据库失败，原因：从调度通过夹具号得到托盘号失败");
+                SendTip(fix.FixtureID, Common.Log.Leaver.System, fix.Errorr);
+                return;
+            }
+            UpdteStfResult(fix.TrayCode, result, fix);
+            UpdteStfTestTime(fix.TrayCode, fix);
+        }
+
+        /// <summary>
+        /// The fixture a WX storage cell is mapped to (DicFixMapCellNew: fixture id -> cell), or -1
+        /// when no fixture maps to it.
+        /// </summary>
+        private int GetFixMapID(string strCell)
+        {
+            if (_config.DicFixMapCellNew != null)
+            {
+                foreach (KeyValuePair<int, string> kv in _config.DicFixMapCellNew)
+                {
+                    if (kv.Value == strCell)
+                    {
+                        return kv.Key;
+                    }
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// The number of the fixture's channels in protection (work type Formation or
+        /// Preset_Formation) or stopped (UnUseFormation), counted as the export watch in
+        /// AutoLine.79 counts them; channels not found are not counted.
+        /// </summary>
+        private int GetChlProtectAndStopCount(FixtureStatus fix, List<FixtureConfig> listFixtureConfig)
+        {
+            int nCount = 0;
+            foreach (FixtureConfig chlCfg in listFixtureConfig)
+            {
+                Channel chl = LookForChl(fix.FixtureID, chlCfg, false);
+                if (chl == null)
+                {
+                    continue;
+                }
+                if (chl.WorkTypee == WorkType.type.Formation || chl.WorkTypee == WorkType.type.Preset_Formation
+                    || chl.WorkTypee == WorkType.type.UnUseFormation)
+                {
+                    nCount++;
+                }
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// The IP of the mid-level machine a fixture's device hangs on (the device's IP, as the
+        /// calibration task of AutoLine.8 records it in strDevIP), or empty when the device is not
+        /// known; CheckCanStartCali compares it with the running calibration tasks.
+        /// </summary>
+        private string GetWXDevIP(int fixtureID)
+        {
+            int nDevNo = ((fixtureID - 1) / Config.FixCountEachDev) + 1;
+            Device dev = Client.LookForDev(DeviceType, (byte)nDevNo);
+            if (dev == null)
+            {
+                return string.Empty;
+            }
+            return dev.IP;
+        }
     }
 }
