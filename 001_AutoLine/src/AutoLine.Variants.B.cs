@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using Common;
 using Common.Log;
-using Common.SystemSet;
+using Network;
 
 namespace AutoLine
 {
