@@ -224,5 +224,18 @@ namespace AutoLine
             }
             return dev.IP;
         }
+
+        /// <summary>
+        /// Asks the MES for the tray's locked channels before an M2 start (GetChannelStatus marks
+        /// them mesLocked and records them for the fixture). False when the request did not
+        /// succeed; GetChannelStatus has then put the reason on the fixture.
+        /// </summary>
+        private bool ChannelStatusFromMes(FixtureStatus fix)
+        {
+            List<int> listLockChlNo = new List<int>();
+            fix.GetMesChannelStatusIsOK = false;
+            GetChannelStatus(fix, ref listLockChlNo);
+            return fix.GetMesChannelStatusIsOK;
+        }
     }
 }

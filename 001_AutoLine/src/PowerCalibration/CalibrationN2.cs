@@ -1,3 +1,4 @@
+using Common;
 using Common.Log;
 using Interface.LeakRate;
 using System;
