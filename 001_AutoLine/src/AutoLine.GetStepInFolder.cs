@@ -11,10 +11,24 @@ namespace AutoLine
         /// <summary>
         /// The step (recipe) in the step file strFilePath, with the file's name as its
         /// StepFileName; null, with the fixture's error set and shown, when the file is missing or
-        /// does not load.
+        /// does not load. When strFilePath is a folder (the local step folders GetLocalStep
+        /// passes), the fixture's file in it is taken (GetLocalStepFilePath). The path loaded is
+        /// kept on the fixture (StepFilePath).
         /// </summary>
         public Step GetStepInFolder(FixtureStatus fix, string strFilePath)
         {
+            if (!string.IsNullOrWhiteSpace(strFilePath) && Directory.Exists(strFilePath))
+            {
+                string strMsg = string.Empty;
+                string strFile = GetLocalStepFilePath(fix, strFilePath, ref strMsg);
+                if (string.IsNullOrWhiteSpace(strFile))
+                {
+                    fix.Errorr = string.Format("{0}: {1}", Common.Resource.Resource.FailedGetStepNotExist, strMsg);
+                    SendTip(fix.FixtureID, Common.Log.Leaver.Error, fix.Errorr);
+                    return null;
+                }
+                strFilePath = strFile;
+            }
             if (string.IsNullOrWhiteSpace(strFilePath) || !File.Exists(strFilePath))
             {
                 fix.Errorr = string.Format("{0}: {1}", Common.Resource.Resource.FailedGetStepNotExist, strFilePath);
@@ -31,6 +45,7 @@ namespace AutoLine
             }
 
             step.StepFileName = Path.GetFileName(strFilePath);
+            fix.StepFilePath = strFilePath;
             return step;
         }
 

@@ -237,5 +237,90 @@ namespace AutoLine
             GetChannelStatus(fix, ref listLockChlNo);
             return fix.GetMesChannelStatusIsOK;
         }
+
+        /// <summary>
+        /// Makes sure the test's data folder (DefaultFormPath + the fixture's formation name)
+        /// exists before the export writes its Cell-NNN.DBF files into it. A failure is logged; the
+        /// export then reports the file it cannot write.
+        /// </summary>
+        private void CreateTestNameDir(FixtureStatus fix)
+        {
+            try
+            {
+                string strDir = string.Concat(DefaultFormPath, fix.FormationName);
+                if (!Directory.Exists(strDir))
+                {
+                    Directory.CreateDirectory(strDir);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr("CreateTestNameDir:" + ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// 重设化成名: gives the fixture a new formation (test) name once its step is loaded, as
+        /// the logistics engine's ResetFormationName (002 CheckCanStart) does:
+        /// formation-of-the-step - computer id + fixture - YYMMDD - index of the start that day
+        /// (e.g. "F-PC3-240305-2", "R" added for a retest). A name whose data folder exists
+        /// already takes the next index; the folder is created, and the name, the start time and
+        /// the index are saved for the fixture (FormationName{id} is what a restart reads back).
+        /// </summary>
+        private void ResetFormationName(FixtureStatus fix)
+        {
+            // Only the calendar day counts: the first start of a new day begins again at 1.
+            if (DateTime.Now.Year == fix.LastStartDate.Year && DateTime.Now.Month == fix.LastStartDate.Month && DateTime.Now.Day == fix.LastStartDate.Day)
+            {
+                fix.LastStartIndex++;
+            }
+            else
+            {
+                fix.LastStartIndex = 1;
+            }
+
+            while (true)
+            {
+                fix.FormationName = string.Format("{0}-{1}{2}-{3}{4:00}{5:00}-{6}",
+                   Step.GetFormationByStepName(fix.Step.StepFileName),
+                   ComputerName.GetAtlComID(false),
+                   fix.FixtureID,
+                   DateTime.Now.Year - 2000,
+                   DateTime.Now.Month,
+                   DateTime.Now.Day,
+                   fix.LastStartIndex);
+                if (fix.Retest)
+                {
+                    fix.FormationName += "R";
+                }
+                string dir = DefaultFormPath + fix.FormationName;
+                if (!Directory.Exists(dir))
+                {
+                    DirectoryInfo dirinfo = new DirectoryInfo(dir);
+                    dirinfo.Create();
+                    if (Directory.Exists(dir))
+                    {
+                        SendTip(fix.FixtureID, Leaver.Tip, string.Format(Common.Resource.Resource1.Thread1Send5, dir));
+                        break;
+                    }
+                    else
+                    {
+                        SendTip(fix.FixtureID, Leaver.Error, string.Format(Common.Resource.Resource1.FormationNameCreateFailed, dir));
+                    }
+                }
+                else
+                {
+                    SendTip(fix.FixtureID, Leaver.Warn, string.Format(Common.Resource.Resource1.Thread1Send6, dir));
+                    fix.LastStartIndex++;
+                }
+            }
+
+            fix.LastStartDate = DateTime.Now;
+            WriteIni(string.Format("FormationName{0}", fix.FixtureID), fix.FormationName);
+            WriteIni(string.Format("LastStartTime{0}", fix.FixtureID), fix.LastStartDate.ToString());
+            WriteIni(string.Format("LastStartIndex{0}", fix.FixtureID), fix.LastStartIndex.ToString());
+
+            fix.Step.TestName = fix.FormationName;
+        }
     }
 }
