@@ -174,5 +174,11 @@ namespace Common.Cail
 
         /// <summary>The IP address of the multimeter connected to this box (a multimeter box).</summary>
         public string conMultIP { get; set; } = "";
+
+        /// <summary>The tool channel a calibrated channel is wired to (set per channel before it is taken).</summary>
+        public int toolTempChlID { get; set; }
+
+        /// <summary>The temperature calibration tool's IP.</summary>
+        public string conTempIP { get; set; } = "";
     }
 }

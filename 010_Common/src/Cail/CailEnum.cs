@@ -117,12 +117,16 @@ namespace Common.Cail
         public enum MultType
         {
             VOLT = 0,
-            CURRENT,
-            DCMult,
-            CurrMult,
-            DV,
-            VOLT_TYPE,
-            CURR_TYPE,
+            CURRENT = 1,
+            /// <summary>The DC voltage function (CaliType.GetMultType gives it to the voltage types).</summary>
+            DCMult = VOLT,
+            /// <summary>A current read as the shunt's voltage.</summary>
+            CurrMult = CURRENT,
+            DV = VOLT,
+            VOLT_TYPE = VOLT,
+            /// <summary>The voltage function as MultimeterImp names it.</summary>
+            k = VOLT,
+            CURR_TYPE = CURRENT,
         }
 
         /// <summary>
@@ -142,16 +146,16 @@ namespace Common.Cail
         /// </summary>
         public static CaliStype GetCaliStype(byte byCaliType)
         {
-            switch (CaliType.GetType(byCaliType))
+            switch (Cail.CaliType.GetType(byCaliType))
             {
-                case CaliType.eStepType.ConstVoltageCharge:
+                case Cail.CaliType.eStepType.ConstVoltageCharge:
                     return CaliStype.CV;
-                case CaliType.eStepType.ConstCurrentCharge:
+                case Cail.CaliType.eStepType.ConstCurrentCharge:
                     return CaliStype.CC;
-                case CaliType.eStepType.ConstCurrentDisCharge:
+                case Cail.CaliType.eStepType.ConstCurrentDisCharge:
                     return CaliStype.DC;
                 default:
-                    return CaliType.IsVoltType(byCaliType) ? CaliStype.DV : CaliStype.CC;
+                    return Cail.CaliType.IsVoltType(byCaliType) ? CaliStype.DV : CaliStype.CC;
             }
         }
 
@@ -177,6 +181,10 @@ namespace Common.Cail
         {
             Default = 0,
             Custom,
+            /// <summary>The fixed points (the defaults).</summary>
+            MANUAL = Default,
+            /// <summary>The points of the settings (the custom list).</summary>
+            SETTINGS = Custom,
         }
 
         /// <summary>
@@ -557,6 +565,115 @@ namespace Common.Cail
         public static string Text(autolineCaliCode code)
         {
             return code == autolineCaliCode.NO_ERROR ? string.Empty : "calibration " + code.ToString();
+        }
+
+        /// <summary>
+        /// The multimeter's DC voltage ranges, lowest first. GetValue gives the range in volts, the
+        /// figure the meter is sent (CONF:VOLT:DC / FUNC DCV); the range picked for a reading is the
+        /// first one, in the order of defMeterVolRange, at least as large as the voltage expected.
+        /// </summary>
+        public enum MeterVolRange
+        {
+            METER_RANGE_1 = 0,
+            METER_RANGE_2 = 1,
+            METER_RANGE_3 = 2,
+            METER_RANGE_4 = 3,
+            METER_RANGE_5 = 4,
+            /// <summary>The lowest range, as MultimeterImp names it.</summary>
+            range1000uV = METER_RANGE_1,
+        }
+
+        /// <summary>
+        /// The ranges a reading may be taken on, in rising order.
+        /// </summary>
+        public static readonly MeterVolRange[] defMeterVolRange =
+        {
+            MeterVolRange.METER_RANGE_1,
+            MeterVolRange.METER_RANGE_2,
+            MeterVolRange.METER_RANGE_3,
+            MeterVolRange.METER_RANGE_4,
+            MeterVolRange.METER_RANGE_5,
+        };
+
+        /// <summary>
+        /// A range's full scale in volts: 0.1, 1, 10, 100, 1000.
+        /// </summary>
+        public static double GetValue(MeterVolRange range)
+        {
+            switch (range)
+            {
+                case MeterVolRange.METER_RANGE_1:
+                    return 0.1;
+                case MeterVolRange.METER_RANGE_2:
+                    return 1;
+                case MeterVolRange.METER_RANGE_3:
+                    return 10;
+                case MeterVolRange.METER_RANGE_4:
+                    return 100;
+                default:
+                    return 1000;
+            }
+        }
+
+        /// <summary>
+        /// The meter's integration time a reading, named by its length at 50 Hz. The longer it is,
+        /// the longer a reading is waited for (7000 ms, 2000 ms, else 1200 ms).
+        /// </summary>
+        public enum MeterPrecision
+        {
+            M20ms = 0,
+            M100ms = 1,
+            M500ms = 2,
+            /// <summary>The slowest setting, as DireConnMutl names it (waited for like M500ms).</summary>
+            METER_PREC_100us = M500ms,
+            /// <summary>The middle setting, as DireConnMutl names it (waited for like M100ms).</summary>
+            METER_PREC_1M = M100ms,
+        }
+
+        /// <summary>
+        /// A precision's integration time in power line cycles (NPLC) at 50 Hz: 1, 5, 25.
+        /// </summary>
+        public static double GetValue(MeterPrecision precision)
+        {
+            switch (precision)
+            {
+                case MeterPrecision.M500ms:
+                    return 25;
+                case MeterPrecision.M100ms:
+                    return 5;
+                default:
+                    return 1;
+            }
+        }
+
+        /// <summary>
+        /// What supplies the voltage an aux box's voltage channel is calibrated with: the main
+        /// channel of the same device (charging at constant voltage), or the tool's own output.
+        /// </summary>
+        public enum AuxAutoCali
+        {
+            CaliMasterChannel = 0,
+            IndependentPowerSupply = 1,
+            /// <summary>The main channel supplies it (it is occupied and shut with the aux channel).</summary>
+            Auxiliary = CaliMasterChannel,
+            AUTO = CaliMasterChannel,
+            UUT = CaliMasterChannel,
+            /// <summary>The tool outputs it.</summary>
+            MANUAL = IndependentPowerSupply,
+            Voltage = IndependentPowerSupply,
+        }
+
+        /// <summary>
+        /// Calibration types by number, where the tool's mode is chosen by type (see CaliType).
+        /// </summary>
+        public enum CaliType : byte
+        {
+            /// <summary>Battery voltage.</summary>
+            DV = Cail.CaliType.CHG_BAT_VOLT,
+            /// <summary>Aux voltage.</summary>
+            DCAUX = Cail.CaliType.AUX_BAT_CURR,
+            /// <summary>The second aux voltage type.</summary>
+            DCAUX_Lasing = Cail.CaliType.CONT,
         }
     }
 }

@@ -20,5 +20,71 @@ namespace Common.Cail
         {
             return CaliType.IsVoltType(byCaliType) ? config.voltagePrecisSegRange : config.currentPrecisSegRange;
         }
+
+        /// <summary>
+        /// A channel's calibration of a type in a range, as the log names it.
+        /// </summary>
+        public static string EquiCaliPrint(CaliChannel caliChl, byte byCaliType, byte nRangeIndex)
+        {
+            return string.Format("{0} {1} R{2}", caliChl, CaliType.Text(CaliType.GetType(byCaliType)), nRangeIndex + 1);
+        }
+
+        /// <summary>
+        /// A segment of a channel's calibration, as the log names it.
+        /// </summary>
+        public static string EquiAdjustPrint(CaliChannel caliChl, byte byCaliType, byte nRangeIndex, byte segIndex)
+        {
+            return string.Format("{0} S{1}", EquiCaliPrint(caliChl, byCaliType, nRangeIndex), segIndex + 1);
+        }
+
+        /// <summary>
+        /// A check point of a channel's accuracy check, as the log names it.
+        /// </summary>
+        public static string CaliAccuPrint(CaliChannel caliChl, byte byCaliType, byte nRangeIndex, int precIndex)
+        {
+            return string.Format("{0} P{1}", EquiCaliPrint(caliChl, byCaliType, nRangeIndex), precIndex + 1);
+        }
+
+        /// <summary>
+        /// A new row for a point: the channel, the boxes it is taken through, the type, range and
+        /// point, and the value set (also the value the channel is set to).
+        /// </summary>
+        public static CaliGridDate GetInitCaliDate(CaliChannel caliChl, CailBox toolBox, CailBox multiBox, int nRangeIndex, int precIndex, byte byCaliType, double setValue)
+        {
+            CaliGridDate cgd = GetInitCaliDate(caliChl, toolBox, nRangeIndex, precIndex, byCaliType, setValue);
+            cgd.multiBox = multiBox;
+            return cgd;
+        }
+
+        public static CaliGridDate GetInitCaliDate(CaliChannel caliChl, CailBox toolBox, int nRangeIndex, int precIndex, byte byCaliType, double setValue)
+        {
+            CaliGridDate cgd = new CaliGridDate();
+            cgd.caliChl = caliChl;
+            cgd.toolBox = toolBox;
+            cgd.nRangeIndex = nRangeIndex;
+            cgd.segIndex = precIndex;
+            cgd.precIndex = precIndex;
+            cgd.byCaliType = byCaliType;
+            cgd.SetValue = setValue;
+            cgd.ActualReleaseValue = setValue;
+            CaliWorkType.GetStepAndMeterMode(ref cgd);
+            return cgd;
+        }
+
+        /// <summary>
+        /// A worker thread shows its texts in the language the program runs in.
+        /// </summary>
+        public static void ThreadUpdateLanguage(System.Threading.Thread thread, CaliSystemConfig config)
+        {
+            if (thread == null)
+            {
+                return;
+            }
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture;
+            if (culture != null)
+            {
+                thread.CurrentUICulture = culture;
+            }
+        }
     }
 }

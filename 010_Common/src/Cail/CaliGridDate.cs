@@ -37,5 +37,47 @@ namespace Common.Cail
         {
             return caliChl == null ? string.Empty : caliChl.ToString();
         }
+
+        /// <summary>The multimeter box the reading was taken through.</summary>
+        public CailBox multiBox { get; set; }
+
+        /// <summary>The check point's index (accuracy check).</summary>
+        public int precIndex { get; set; }
+
+        /// <summary>The work the channel is set to for the point (set from the type).</summary>
+        public CaliWorkType.WorkProcessType cmdMode { get; set; }
+
+        /// <summary>The value the channel is actually set to (the set value unless it is limited).</summary>
+        public double ActualReleaseValue { get; set; }
+
+        public System.DateTime StartTime { get; set; }
+
+        public System.DateTime EndTime { get; set; }
+
+        /// <summary>Why the point failed ("" when it passed).</summary>
+        public string strErr { get; set; } = "";
+
+        /// <summary>Every reading of the point: the channel's and the meter's.</summary>
+        public System.Collections.Generic.List<double> listshowValue { get; set; } = new System.Collections.Generic.List<double>();
+
+        public System.Collections.Generic.List<double> listMeterValue { get; set; } = new System.Collections.Generic.List<double>();
+
+        /// <summary>The channel's voltage, aux voltage and current as sampled (wiring checks).</summary>
+        public double VolSampleValue { get; set; }
+
+        public double AuxVolSampleValue { get; set; }
+
+        public double CurrSampleValue { get; set; }
+
+        /// <summary>The voltage sampled on each channel of the box, by channel ID.</summary>
+        public System.Collections.Generic.Dictionary<int, double> DicChlId2Value { get; set; } = new System.Collections.Generic.Dictionary<int, double>();
+
+        /// <summary>
+        /// The point as a key: channel, type, range and check point (a point measured again keeps its row).
+        /// </summary>
+        public string AutoPrecToString()
+        {
+            return string.Format("{0}|{1}|{2}|{3}", CaliGridDateText(), byCaliType, nRangeIndex, precIndex);
+        }
     }
 }

@@ -75,5 +75,68 @@ namespace Common.Cail
 
         /// <summary>The temperature calibration tools found on line (their IPs).</summary>
         public List<string> listOKTempIP { get; set; } = new List<string>();
+
+        /// <summary>The multimeter's integration time a reading.</summary>
+        public CailEnum.MeterPrecision DVPrecision { get; set; } = CailEnum.MeterPrecision.M20ms;
+
+        /// <summary>The VISA interface the 3458A multimeter is reached through (resource "ID::Address::INSTR").</summary>
+        public string VISA_InterfaceID { get; set; } = "TCPIP0";
+
+        /// <summary>The 3458A multimeter's address on the VISA interface.</summary>
+        public string VISA_Address { get; set; } = "127.0.0.1";
+
+        /// <summary>What supplies an aux box's voltage channel while it is calibrated.</summary>
+        public CailEnum.AuxAutoCali AuxEquipAdjustMode { get; set; } = CailEnum.AuxAutoCali.CaliMasterChannel;
+
+        /// <summary>Calibration (equipment adjust) runs every set the box has, not the CaliTypeSel ones only.</summary>
+        public bool CalTypeDefault { get; set; } = true;
+
+        /// <summary>The sets calibrated when CalTypeDefault is not set.</summary>
+        public CaliTypeSelect CaliTypeSel { get; set; } = new CaliTypeSelect();
+
+        /// <summary>The accuracy check runs every set the box has, not the PrecTypeSel ones only.</summary>
+        public bool PrecisDefault { get; set; } = true;
+
+        /// <summary>The sets checked when PrecisDefault is not set (the aux temperature only by it).</summary>
+        public CaliTypeSelect PrecTypeSel { get; set; } = new CaliTypeSelect();
+
+        /// <summary>The current ranges (1 for the first) the accuracy check runs on.</summary>
+        public List<int> listCaliAccuNeedCaliRange { get; set; } = new List<int> { 1, 2, 3, 4, 5, 6, 7, 8 };
+
+        /// <summary>The current ranges (1 for the first) the calibration runs on.</summary>
+        public List<int> listEquipAdjustNeedCaliRange { get; set; } = new List<int> { 1, 2, 3, 4, 5, 6, 7, 8 };
+
+        /// <summary>Battery voltage is skipped where the tool cannot supply it.</summary>
+        public bool IgnoreDV { get; set; }
+
+        /// <summary>Readings taken at most for one point.</summary>
+        public int MaxRetestCount { get; set; } = 3;
+
+        /// <summary>Wait between two readings of a point that failed, and for the temperature to settle (ms).</summary>
+        public int RetestWaitTimeInter { get; set; } = 1000;
+
+        /// <summary>Readings in a row that must pass before a point is taken as passed.</summary>
+        public int nTestOKCount { get; set; } = 1;
+
+        /// <summary>Wait between two readings of a point that passed (ms).</summary>
+        public int nTestOKInterval { get; set; } = 150;
+
+        /// <summary>Rounds the points out of tolerance are checked again after the run.</summary>
+        public int nCranialCount { get; set; } = 1;
+
+        /// <summary>Temperature accuracy: largest difference between set and shown value (degree C).</summary>
+        public double TemperaturePrecisRange { get; set; } = 1;
+
+        /// <summary>The tool's voltage wiring is checked before the calibration.</summary>
+        public bool ToolRelayVoltWireCheck { get; set; }
+
+        /// <summary>The multimeters and temperature tools are found through the server.</summary>
+        public bool bMSeverIP { get; set; }
+
+        /// <summary>The multimeters configured (their IPs).</summary>
+        public List<string> listMultIP { get; set; } = new List<string>();
+
+        /// <summary>The temperature calibration tools configured (their IPs).</summary>
+        public List<string> listTempIP { get; set; } = new List<string>();
     }
 }

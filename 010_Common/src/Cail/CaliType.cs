@@ -122,5 +122,39 @@ namespace Common.Cail
             }
             return value;
         }
+
+        /// <summary>Charge voltage, as the accuracy check names it.</summary>
+        public const byte byCV = CHG_VOLT;
+        /// <summary>Charge current.</summary>
+        public const byte byCC = CHG_CURR;
+        /// <summary>Battery voltage.</summary>
+        public const byte byDV = CHG_BAT_VOLT;
+        /// <summary>Discharge current.</summary>
+        public const byte byDC = CHG_BAT_CURR;
+        /// <summary>Aux voltage.</summary>
+        public const byte byAuxV = AUX_BAT_CURR;
+        /// <summary>Battery voltage of a box without DV support (checked as DV).</summary>
+        public const byte byFixedDV = DCIR_CALI;
+        /// <summary>Aux temperature, set through the temperature calibration tool.</summary>
+        public const byte byTEMP = 36;
+
+        /// <summary>
+        /// The type calibrates a charge (CV or CC charge), not a discharge.
+        /// </summary>
+        public static bool IsRecharge(byte byCaliType)
+        {
+            eStepType type = GetType(byCaliType);
+            return type == eStepType.ConstVoltageCharge || type == eStepType.ConstCurrentCharge;
+        }
+
+        /// <summary>
+        /// A value as it is shown, with its unit: V for the voltage types, degree C for the
+        /// temperature, else A.
+        /// </summary>
+        public static string byCaliTypeDisplayValue_Unit(byte byCaliType, double value)
+        {
+            string unit = byCaliType == byTEMP ? "\u2103" : (IsVoltType(byCaliType) ? "V" : "A");
+            return byCaliTypeDisplayValue(byCaliType, value).ToString("0.######") + unit;
+        }
     }
 }

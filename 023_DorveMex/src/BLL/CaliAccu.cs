@@ -8,8 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using static Common.Cail.CaliType;
 using Common.Resource;
-using Common.Cail.CaliPeriodExpand;
-using Common.Cail.CaliErrorSegment;
 using System.Threading;
 using static DorveMex.Methods.CaliMethodsEx;
 namespace DorveMex.BLL
@@ -546,7 +544,7 @@ namespace DorveMex.BLL
                         // In AUTO mode the aux voltage comes from the matching main channel's
                         // charge setpoint. If no main channel is found, the method returns with an
                         // empty error, so the point counts as passed.
-                        var chlMain = _listClient.GetClient(caliChl.Box.dev.SvrIP).GetMainChl(caliChl, _logInfo);
+                        var chlMain = Oter.GetMainChl(ClientSelect.GetClient(_listClient, caliChl.Box.dev.SvrIP), caliChl, _logInfo);
                         if (chlMain == null)
                         {
                             return;

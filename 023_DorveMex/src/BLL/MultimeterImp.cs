@@ -106,13 +106,13 @@ namespace DorveMex.BLL
             if (dMultValue == 0) return 0;
             //电压不处理
             if (CaliType.GetMultType(byCaliType) == CailEnum.MultType.k)
-                return SystemUnit.ToBaseValue(dMultValue, UnitIndex.mV);
+                return SystemUnit.ToBaseValue(dMultValue, UnitIndex.BOX_VOLT_RANGE);
             //万用表单位统一转成A
             //T9 ggd mini T8 测试柜箱用mA DA用A
             double dToolSplitFlow = GetSplitFlow(toolBox,multiBox,nToolRangeIndex);
             // Current = shunt voltage / shunt value: e.g. 50 mV over a split flow shown as 0.5 mΩ
             // gives 100, taken as A.
-            return SystemUnit.ToBaseValue(dMultValue / SystemUnit.ToDisplayValue(dToolSplitFlow, UnitIndex.mA), UnitIndex.A);
+            return SystemUnit.ToBaseValue(dMultValue / SystemUnit.ToDisplayValue(dToolSplitFlow, UnitIndex.BOX_SPLIT_FLOW), UnitIndex.A);
 
         }
 
@@ -154,7 +154,7 @@ namespace DorveMex.BLL
         /// <returns></returns>
         protected CailEnum.MeterVolRange GetAppropMeterVoltRange(double nVoltRangeValue)
         {
-            double dVoltWant = SystemUnit.ToDisplayValue(nVoltRangeValue, UnitIndex.mV);
+            double dVoltWant = SystemUnit.ToDisplayValue(nVoltRangeValue, UnitIndex.BOX_VOLT_RANGE);
             // Falls back to the lowest range when nothing matches, including when the wanted value
             // exceeds every range.
             CailEnum.MeterVolRange MeterVolRangeLast = CailEnum.MeterVolRange.range1000uV;
@@ -178,7 +178,7 @@ namespace DorveMex.BLL
         {
             // Expected shunt voltage = current × split flow, in display units, for picking the
             // meter range.
-            double myValue = SystemUnit.ToDisplayValue(nCurrRangeValue, UnitIndex.A) * SystemUnit.ToDisplayValue(fSplitFlow, UnitIndex.mA);
+            double myValue = SystemUnit.ToDisplayValue(nCurrRangeValue, UnitIndex.A) * SystemUnit.ToDisplayValue(fSplitFlow, UnitIndex.BOX_SPLIT_FLOW);
             CailEnum.MeterVolRange MeterVolRangeLast = CailEnum.MeterVolRange.range1000uV;
             foreach (CailEnum.MeterVolRange meterVolRange in CailEnum.defMeterVolRange)
             {

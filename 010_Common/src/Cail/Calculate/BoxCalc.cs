@@ -105,5 +105,54 @@ namespace Common.Cail.Calculate
             genMode = byCaliType;
             return true;
         }
+
+        /// <summary>
+        /// The shunt of a multi-range tool's range; the tool's single shunt when the range has none.
+        /// </summary>
+        public static double GetSplitFlowMr(CailBox toolBox, int nToolRangeIndex)
+        {
+            if (nToolRangeIndex >= 0 && nToolRangeIndex < toolBox.SplitFlowList.Length && toolBox.SplitFlowList[nToolRangeIndex] != 0)
+            {
+                return toolBox.SplitFlowList[nToolRangeIndex];
+            }
+            return toolBox.SplitFlow;
+        }
+
+        /// <summary>
+        /// The tool range a current is taken through: the first of a multi-range tool's current ranges
+        /// (by index) large enough for it, else its largest; 0 for a single-range tool and for the
+        /// voltage types.
+        /// </summary>
+        public static int GetUserRange(CailBox toolBox, byte byCaliType, double range)
+        {
+            if (!IsMultRangeTool(toolBox) || CaliType.IsVoltType(byCaliType) || toolBox.CCRangeHigh.Count == 0)
+            {
+                return 0;
+            }
+            foreach (var item in toolBox.CCRangeHigh.OrderBy(f => f.Key))
+            {
+                if (range <= item.Value)
+                {
+                    return item.Key;
+                }
+            }
+            return toolBox.CCRangeHigh.OrderBy(f => f.Value).Last().Key;
+        }
+
+        /// <summary>
+        /// Battery voltage (DV) can be taken on the box: the box measures it itself.
+        /// </summary>
+        public static bool JudgeDVSuport(CailBox box, CailBox toolBox, byte byCaliType)
+        {
+            return DVSupport(box);
+        }
+
+        /// <summary>
+        /// The box's kind as text.
+        /// </summary>
+        public static string GetBoxTypeStr(CailBox box)
+        {
+            return box.boxType.ToString();
+        }
     }
 }

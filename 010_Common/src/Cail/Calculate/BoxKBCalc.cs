@@ -224,5 +224,31 @@ namespace Common.Cail.Calculate
         {
             box.CurrPeriodNumber = Math.Max(1, nSegCount);
         }
+
+        /// <summary>
+        /// Converter codes of the range back to a value in the range's units (the inverse of
+        /// CurrentFloatToLong).
+        /// </summary>
+        public static double CurrentLongToFloat(CailBox box, double code, double rangeVal, CailEnum.DA_ADType type)
+        {
+            long fullScale = (1L << GetBitNum(box, type)) - 1;
+            return code / fullScale * rangeVal;
+        }
+
+        /// <summary>
+        /// Converter codes of a voltage range back to a voltage.
+        /// </summary>
+        public static double VoltageLongToFloat(CailBox box, double code, double rangeVal, CailEnum.DA_ADType type)
+        {
+            return CurrentLongToFloat(box, code, rangeVal, type);
+        }
+
+        /// <summary>
+        /// Converter codes of the temperature range back to a temperature.
+        /// </summary>
+        public static double TempValueLongToDouble(CailBox box, int code, double rangeVal)
+        {
+            return CurrentLongToFloat(box, code, rangeVal, CailEnum.DA_ADType.AD);
+        }
     }
 }
