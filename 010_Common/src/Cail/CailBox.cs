@@ -180,5 +180,13 @@ namespace Common.Cail
 
         /// <summary>The temperature calibration tool's IP.</summary>
         public string conTempIP { get; set; } = "";
+
+        /// <summary>The board's serial number (from the saved serials, by GUID).</summary>
+        public string SerialNumber { get; set; } = "";
+
+        /// <summary>The board was found in order; else AbnormalString says why.</summary>
+        public bool NormalFlag { get; set; } = true;
+
+        public string AbnormalString { get; set; } = "";
     }
 }

@@ -86,5 +86,15 @@ namespace Common.Cail
                 thread.CurrentUICulture = culture;
             }
         }
+
+        /// <summary>
+        /// A new row for a calibration segment's low or high point.
+        /// </summary>
+        public static CaliGridDate GetInitCaliDate(CaliChannel caliChl, CailBox toolBox, CailBox multiBox, int nRangeIndex, int segIndex, byte byCaliType, CailEnum.PointLoc loc, double setValue)
+        {
+            CaliGridDate cgd = GetInitCaliDate(caliChl, toolBox, multiBox, nRangeIndex, segIndex, byCaliType, setValue);
+            cgd.loc = loc;
+            return cgd;
+        }
     }
 }

@@ -79,5 +79,27 @@ namespace Common.Cail
         {
             return string.Format("{0}|{1}|{2}|{3}", CaliGridDateText(), byCaliType, nRangeIndex, precIndex);
         }
+
+        /// <summary>The point of a two-point calibration segment the row is (calibration).</summary>
+        public CailEnum.PointLoc loc { get; set; }
+
+        /// <summary>The segment's low point set value, held by its high point row.</summary>
+        public double SetValue_Low { get; set; }
+
+        /// <summary>
+        /// The segment as a key: channel, type, range and segment (its low and high rows share it).
+        /// </summary>
+        public string EquipAdjustToString()
+        {
+            return string.Format("{0}|{1}|{2}|{3}", CaliGridDateText(), byCaliType, nRangeIndex, segIndex);
+        }
+
+        /// <summary>
+        /// The point of a segment as a key (a point measured again keeps its row).
+        /// </summary>
+        public string EquipAdjustToString_PointLoc()
+        {
+            return EquipAdjustToString() + "|" + loc;
+        }
     }
 }

@@ -138,5 +138,16 @@ namespace Common.Cail
 
         /// <summary>The temperature calibration tools configured (their IPs).</summary>
         public List<string> listTempIP { get; set; } = new List<string>();
+
+        /// <summary>Wiring sequence check: how far (percent of the set value) the channel's current is expected below it.</summary>
+        public double WireSeqOutPutCurrPerc2 { get; set; } = 0;
+
+        /// <summary>Wiring sequence check: the tolerance (percent of the set value) around the expected current.</summary>
+        public double SeqCurrJudgePerc2 { get; set; } = 5;
+
+        /// <summary>Wiring sequence check: the window the channel's voltage must lie in (V).</summary>
+        public double ProtVoltMin2 { get; set; } = 0;
+
+        public double ProtVoltMax2 { get; set; } = 5;
     }
 }

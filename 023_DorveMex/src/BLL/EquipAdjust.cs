@@ -342,7 +342,7 @@ namespace DorveMex.BLL
                     Thread.Sleep((int)ToolWaitTime.GetVoltOutputWait(_configCali));
 
                     // Samples as type 17 on range 0, whatever type was just adjusted.
-                    _sample.mireRaDoSampleMr(caliChl, 17, 0, ref dotime);//采集工装读数
+                    _sample.nwCaliDoSampleMr(caliChl, 17, 0, ref dotime);//采集工装读数
                     dotime = Common.SystemUnit.ToDisplayValue(dotime, Common.Unit.UnitIndex.T_V_Begin);
 
                     // A reading close to the 2 V output shows that the relay or voltage wire is

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Common;
 using Common.Cail;
 using Common.Cail.Calculate;
-using Common.CaliPub;
-using Common.TPCPub;
 using Network;
 using static DorveMex.Methods.CaliMethodsEx;
 using Common.Resource;

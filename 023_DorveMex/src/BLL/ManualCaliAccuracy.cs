@@ -8,7 +8,6 @@ using Common.Cail.Calculate;
 using Common.Log;
 using Common.Resource;
 using Network;
-using Network.Methods;
 
 namespace DorveMex.BLL
 {
