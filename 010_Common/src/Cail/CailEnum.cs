@@ -109,6 +109,16 @@ namespace Common.Cail
             StepADType_BipolarReducedCurr,
             StepADType_Volt_net,
             StepADType_Curr_net,
+            /// <summary>The segments of a multimeter box's voltage (meter, second meter), simulated and calibrated voltage.</summary>
+            MeterU,
+            MeterU1,
+            SimulateU,
+            CalU,
+            /// <summary>The segments of a box's current (meter, second meter), simulated and calibrated current.</summary>
+            MeterI,
+            MeterI2,
+            SimulateI,
+            CalI,
         }
 
         /// <summary>
@@ -674,6 +684,21 @@ namespace Common.Cail
             DCAUX = Cail.CaliType.AUX_BAT_CURR,
             /// <summary>The second aux voltage type.</summary>
             DCAUX_Lasing = Cail.CaliType.CONT,
+        }
+
+        /// <summary>
+        /// The items of a box's configuration that can be rewritten on the box (ModifyBoxInfo).
+        /// </summary>
+        public enum eboxConfig
+        {
+            BoxID = 0,
+            VoltRange,
+            CurrRange,
+            CurrEffectiveRangeNumber,
+            ChlVoltSegmOffsSectionNum,
+            ChlCurrSegmOffsSectionNum,
+            XWJAttribute,
+            AuxTemperType,
         }
     }
 }

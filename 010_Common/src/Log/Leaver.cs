@@ -208,5 +208,7 @@ namespace Common.Log
         但愿服务器 = 1,
         tip = 1,
         Exporter = 1,
+        /// <summary>A setting written to a box (shown as information).</summary>
+        Light = 1,
     }
 }

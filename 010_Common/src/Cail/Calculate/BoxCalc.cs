@@ -154,5 +154,13 @@ namespace Common.Cail.Calculate
         {
             return box.boxType.ToString();
         }
+
+        /// <summary>
+        /// The box's voltage range (its first).
+        /// </summary>
+        public static double GetBoxVoltRangeVal(CailBox box)
+        {
+            return GetBoxVoltRangeVal(box, 0);
+        }
     }
 }
