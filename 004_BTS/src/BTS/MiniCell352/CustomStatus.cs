@@ -5,7 +5,7 @@ using CommonCtrl;
 using Common;
 using Network;
 using Common.Resource;
-using UserType = BTS.MiniCell352.UserManager.type;
+using UserType = BTS.UserManager.type;
 using System.Data;
 using AutoLine;
 

@@ -1,14 +1,12 @@
-using BTS.MiniCell352.form;
 using CommonCtrl;
 using Common;
-using Common.SystemSet;
+using static Common.SystemSet;
 using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Common.WCFManager;
 using AutoLine;
 using GARRAVEX.Net;
 

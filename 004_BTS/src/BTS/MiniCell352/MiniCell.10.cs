@@ -1,18 +1,9 @@
 using AutoLine;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.BarCode;
 using Common.Log;
 using Common.Resource;
-using CyveVio.BTS.ControlBoard;
-using CyveVio.SmogService;
 using Newtonsoft.Json;
-using CyveVio.SmogInterface;
-using Step;
-using Step.StepLog;
-using Step.StepPreject;
-using Step.StepPreject.Script;
-using Step.StepPreject.Script.CSScripting;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,8 +12,6 @@ using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using BTS.MiniCell352;
-using BTSProto;
-using BTSProto.ProtoGraph;
 using Google.ProtocolBuffers;
 using MySql.Data.MySqlClient;
 using Bramedor.BTS.Service;
@@ -31,20 +20,11 @@ using Upgrade;
 using ZwjList;
 using Proto;
 using System.IO.Compression;
-using BTSGlobalVariable;
 using System.Net.Http;
-using BTSZipSharp;
-using BTSZipSharp.Extensions;
-using BTS.DAL.BtsMysql;
-using BTS.WpfView;
-using BTS.UI;
-using BTS.WpfViewModel;
 using ThoughtWorks.QRCode.Codec;
 using System.Diagnostics.Eventing.Reader;
 using Merry_BurninIn;
 using static Common.SysConfigParam;
-using Common.BarCode.Fluke;
-using BTS.BurnInModule;
 
 namespace BTS.MiniCell352
 {

@@ -19,14 +19,9 @@ using Bramedor.BTS.Service;
 
 using Common.Resource;
 
-using BTS.API;
-using BTS.Core.Param;
-using Log;
-using Log.BatchLog;
 
 using System.Windows;
 using Keyence.AutoID.SDK;
-using NewIndustrialProtocol;
 
 
 

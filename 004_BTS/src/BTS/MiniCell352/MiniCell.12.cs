@@ -1,15 +1,8 @@
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.Data;
-using Common.Devices;
 using Common.Resource;
-using CommonControl;
-using DB;
-using NBC;
 using Network;
-using NewStep.Common;
-using Protocol.RequestPacket;
-using Protocol.ResponsePacket;
 using Regedit;
 using System;
 using System.Windows.Forms;

@@ -1,10 +1,8 @@
 using System;
 using AutoLine;
-using BTS.MiniCell.Dlg.ChannelInfoClasses;
 using Common;
-using Common.DevType;
+using static Common.DevType;
 using Common.Resource;
-using BTS.MiniCell.DataGridViewFormView;
 
 namespace BTS.MiniCell352
 {

@@ -11,7 +11,6 @@ using System.Globalization;
 using System.Resources;
 using CommonCtrl;
 using AutoLineProject;
-using AutoLineLogistics.DataGridViewFixTips;
 using System.Xml.XPath;
 using BTS;
 using System.Linq.Expressions;

@@ -4,11 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.IniFile;
+using static Common.IniFile;
 using Common.Log;
 using Network;
 using NwCaliUI;
-using Step;
 
 namespace BTS.MiniCell352
 {

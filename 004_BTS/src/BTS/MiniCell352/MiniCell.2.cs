@@ -2,14 +2,8 @@ using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AutoLine;
-using BTS.ControlEx;
-using BTS.Model;
-using BTS.Property;
-using BTS.SelfCheckEx;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.EntityFixture;
-using Log;
 using Resource = global::Common.Resource.Resource;
 
 namespace BTS.MiniCell352

@@ -1,29 +1,14 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BTS.MiniCell352.form;
 using BTS.MiniCell352.FireAlarm1230;
 using Common;
-using CommonElement;
 using AutoLine;
-using AutoLineLogistics.Dispatcher;
 using System.Net.Sockets;
-using Bramedor.BTS.Service.Common.Types;
-using Bramedor.BTS.Service.Common;
-using Bramedor.BTS.Service.WorkflowManager;
-using Bramedor.BTS.Service.Common.Entity;
 using Common.Log;
-using static Common.AutoLinePlusConfig;
+using Common.AutoLinePlusConfig;
 using Bramedor.BTS.Service;
-using Jove.Soft;
-using Common.Inner;
 using Newtonsoft.Json;
-using log4net.Core;
-using Common.Auth;
-using IWshRuntimeLibrary;
-using Log4NetTool;
-using Common.DryContactRelay;
-using Common.Infrared;
 
 
 namespace BTS.MiniCell352

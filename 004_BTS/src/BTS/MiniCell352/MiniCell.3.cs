@@ -1,14 +1,7 @@
 using AutoLine;
-using AutoLine.TrayTransferModeNS;
-using BTS.Module.Logic;
-using BTS.Net.Eq.Pipe;
-using BTS.UILogic.Port.SubUIEm;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.Elements;
 using Common.Resource;
-using Common.ScanCodeNS;
-using CommonMySqlNS;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -3,34 +3,22 @@ using System.Windows.Forms;
 using AutoLine;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.DbUtils;
-using Common.Function;
 using CommonCtrl;
 using Network;
 using Regedit;
-using Step;
 using Proto;
-using CaliUI;
-using MCommon;
 using Tftp.Net;
 using System.ServiceModel;
-using Common.FtpUtility;
-using Common.ImsSystem;
 using Upgrade;
 using System.Net.Sockets;
-using TsUtility.XMemory;
-using WCFContract;
 using WpfCommon;
 using WCFManager;
 using System.Collections.Concurrent;
 using Common.Data;
 using Common.Resource;
-using Log;
 using Bramedor.BTS.Service;
 using BTSDALib;
 using System.Runtime.Serialization.Json;
-using BTSService;
-using SelfMachine;
 
 namespace BTS.MiniCell352
 {

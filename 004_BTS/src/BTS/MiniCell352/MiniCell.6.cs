@@ -1,13 +1,9 @@
 using AutoLine;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.BlueFoxClient;
-using Common.Device;
-using Common.DevInterface;
-using Common.Enums;
-using Common.Interface;
+using static Common.Device;
 using Common.Resource;
-using Common.SystemSet;
+using static Common.SystemSet;
 using CommonCtrl;
 using FireWall;
 using Merry_BurninIn;
@@ -21,8 +17,7 @@ using Keyence.AutoID.SDK;
 using System.Web;
 using System.Data.Common;
 using Enum = System.Enum;
-using Keyence.AutoID.SDK.Extension;
-using Common.Device;
+using static Common.Device;
 
 namespace BTS.MiniCell352
 {

@@ -6,22 +6,12 @@ using System.Windows.Forms;
 using AutoLine;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.CMDEnum;
-using Common.Device;
-using Common.PipelineBean;
+using static Common.Device;
 using Common.Resource;
-using DeviceUI.Controller;
-using MiniCell.Args;
 using MySql.Data.MySqlClient;
 using Network;
 using Newtonsoft.Json;
-using PackGroup.Group;
-using BTS.Forms;
-using BTS.RestService;
-using BTS.RestService.RestM;
-using BTS.RestService.ServiceIF;
 using BTS.Properties;
-using BTS.RestService.RestP;
 
 namespace BTS.MiniCell352
 {

@@ -1,10 +1,8 @@
 using AutoLine;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.Device;
-using Common.GlobalSettings;
+using static Common.Device;
 using Common.Resource;
-using Common.UILinkPosForm;
 using System;
 using System.Linq;
 using System.Net.Sockets;

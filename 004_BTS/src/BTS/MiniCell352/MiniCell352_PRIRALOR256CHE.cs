@@ -6,12 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
-using Common.Device;
-using Common.callParent;
-using Network.MessageCenter;
+using static Common.Device;
 using Common.AutoLinePlusConfig;
 using AutoLine;
-using Common.SelectBackUpFilePath;
 
 namespace BTS.MiniCell352
 {

@@ -1,9 +1,7 @@
 using AutoLine;
 using Common;
-using Common.Device;
+using static Common.Device;
 using Common.Resource;
-using Common.Service.DataStruct;
-using NetswraePublicPart;
 using Network;
 using System;
 using System.Linq;
@@ -11,9 +9,6 @@ using System.Windows.Forms;
 using Common.AutoLinePlusConfig;
 using static AutoLine.AutoLine;
 using System.Net.NetworkInformation;
-using Common.UI;
-using Common.Service;
-using NetWorkpublicPart;
 
 namespace BTS.MiniCell352
 {

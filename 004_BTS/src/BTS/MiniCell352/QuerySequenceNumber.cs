@@ -7,7 +7,7 @@ using Common;
 using Common.Resource;
 using BTSDALib;
 using CommonCtrl;
-using Common.Version;
+using static Common.Version;
 using DevComponents.DotNetBar.Controls;
 
 namespace BTS.MiniCell352

@@ -1,8 +1,8 @@
 using Common;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Resource;
-using Common.SysSet;
-using Common.Unit;
+using static Common.SysSet;
+using static Common.Unit;
 using Curve;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BTS.MiniCell352.SysConfig;
 using Common;
 using Common.BTSJudgOKNG;
 using Common.Resource;

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using BTS.Service.BTSDALib;
 using Common;
 using System.Data;
-using BTS.MiniCell352.Step;
 using CommonCtrl;
 using Common.Resource;
 

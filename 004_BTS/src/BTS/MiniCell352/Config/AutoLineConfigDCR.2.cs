@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CommonCtrl;
-using Config;
 using DevComponents.DotNetBar;
 using Common.Resource;
 using System.IO;

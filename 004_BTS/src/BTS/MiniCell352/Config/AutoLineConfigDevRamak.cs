@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
 using System.Text.RegularExpressions;
-using Common.AutoLineConfig;
 using static Common.MiniCellConfig;
 
 namespace BTS.MiniCell352.Config

@@ -1,6 +1,4 @@
-using BTS.MiniCell352.IO;
 using Common;
-using Common.Logic;
 using Common.Resource;
 using CommonCtrl;
 using System;

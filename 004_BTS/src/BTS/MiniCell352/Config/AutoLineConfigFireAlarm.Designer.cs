@@ -1,7 +1,5 @@
 using Common;
-using Common.ConfigParam;
 using Common.Resource;
-using Common.SysConfigParams;
 using CommonCtrl;
 using Newtonsoft.Json;
 using System;

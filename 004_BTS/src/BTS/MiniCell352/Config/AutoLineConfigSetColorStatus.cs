@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using Common;
 using CommonCtrl;
-using Common.AutoLineConfig;
 using Common.Resource;
 
 namespace BTS.MiniCell352.Config

@@ -13,7 +13,6 @@ using CommonMySql;
 using NwCaliUI;
 using MySql.Data.MySqlClient;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using BTS.Forms.Config;
 
 namespace BTS.MiniCell352.Config
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Common;
-using Common.SysSet;
+using static Common.SysSet;
 using DevComponents.DotNetBar.Controls;
 
 namespace BTS.MiniCell352.Config

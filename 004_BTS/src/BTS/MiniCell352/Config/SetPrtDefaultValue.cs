@@ -1,4 +1,4 @@
-using Common.Unit;
+using static Common.Unit;
 using System;
 using System.Text;
 using System.Windows.Forms;

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using AutoLine;
 using Common;
 using Common.Resource;
-using Common.Statistics;
-using Common.Table;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using NPOI.HSSF.UserModel;
