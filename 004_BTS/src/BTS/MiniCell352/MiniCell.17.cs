@@ -98,7 +98,7 @@ namespace BTS.MiniCell352
 
 		#region 异常输出
 
-		private void SplitResourceFloor(Log.Leaver leaver, int nFixID, string strMsg)
+		private void SplitResourceFloor(Common.Log.Leaver leaver, int nFixID, string strMsg)
 		{
 			try
 			{
@@ -163,7 +163,7 @@ namespace BTS.MiniCell352
 			}
 		}
 
-		private void OutPut(int nFixID, string str, Log.Leaver leaver)
+		private void OutPut(int nFixID, string str, Common.Log.Leaver leaver)
 		{
 			try
 			{
@@ -181,7 +181,7 @@ namespace BTS.MiniCell352
 				// fatp展示界面信息
 				if (nFixID != 0 && _isAutoLinePlus)
 				{
-					if (leaver == Log.Leaver.Error)
+					if (leaver == Common.Log.Leaver.Error)
 					{
 						ConfigVariable.Instance.ListFixStatusPlus[nFixID - 1].Errorr = str;
 					}
@@ -192,7 +192,7 @@ namespace BTS.MiniCell352
 				}
 
 				// 界面显示
-				if (leaver == Log.Leaver.Error)
+				if (leaver == Common.Log.Leaver.Error)
 				{
 					LogError(strLog, richTextBoxOutput, nFixID);
 
@@ -212,7 +212,7 @@ namespace BTS.MiniCell352
 						LogError(strLog, richTextBoxAbnormalInfo, nFixID);
 					}
 				}
-				else if (leaver == Log.Leaver.Warning)
+				else if (leaver == Common.Log.Leaver.Warning)
 				{
 					LogWarning(strLog, richTextBoxOutput, nFixID);
 				}
@@ -348,7 +348,7 @@ namespace BTS.MiniCell352
 
 		#region MES交互输出
 
-		private void OutPutMes(int nFixID, string str, Log.Leaver leaver)
+		private void OutPutMes(int nFixID, string str, Common.Log.Leaver leaver)
 		{
 			string strLogPrefix = string.Empty;
 			if (!GetFixPrefix(nFixID, out strLogPrefix))
@@ -358,11 +358,11 @@ namespace BTS.MiniCell352
 
 			string strLog = strLogPrefix + " " + str;
 			LogFile.GetInstance().WriteLine(leaver, strLog);
-			if (leaver == Log.Leaver.Error)
+			if (leaver == Common.Log.Leaver.Error)
 			{
 				LogError(strLog, richTextBoxMES, nFixID);
 			}
-			else if (leaver == Log.Leaver.Warning)
+			else if (leaver == Common.Log.Leaver.Warning)
 			{
 				LogWarning(strLog, richTextBoxMES, nFixID);
 			}
@@ -380,7 +380,7 @@ namespace BTS.MiniCell352
 
 		#region DPL交互输出
 
-		private void OutPutDpl(int nFixID, string str, Log.Leaver leaver, bool bCommonLog)
+		private void OutPutDpl(int nFixID, string str, Common.Log.Leaver leaver, bool bCommonLog)
 		{
 			string strLogPrefix = string.Empty;
 			if (!GetFixPrefix(nFixID, out strLogPrefix))
@@ -396,11 +396,11 @@ namespace BTS.MiniCell352
 				LogFile.GetInstance().WriteLine(leaver, strLog);
 			}
 
-			if (leaver == Log.Leaver.Error)
+			if (leaver == Common.Log.Leaver.Error)
 			{
 				LogError(strLog, richTextBoxDpl, nFixID);
 			}
-			else if (leaver == Log.Leaver.Warning)
+			else if (leaver == Common.Log.Leaver.Warning)
 			{
 				LogWarning(strLog, richTextBoxDpl, nFixID);
 			}
@@ -417,7 +417,7 @@ namespace BTS.MiniCell352
 		#endregion
 
 		#region 1230消防交互输出
-		private void OutPutFireAlarmInfo(int nFixID, string str, Log.Leaver leaver, bool bCommonLog)
+		private void OutPutFireAlarmInfo(int nFixID, string str, Common.Log.Leaver leaver, bool bCommonLog)
 		{
 			string strLogPrefix = string.Empty;
 			if (!GetFixPrefix(nFixID, out strLogPrefix))
@@ -431,11 +431,11 @@ namespace BTS.MiniCell352
 				LogFile.GetInstance().WriteLine(leaver, strLog);
 			}
 
-			if (leaver == Log.Leaver.Error)
+			if (leaver == Common.Log.Leaver.Error)
 			{
 				LogError(strLog, richTextBoxFire, nFixID);
 			}
-			else if (leaver == Log.Leaver.Warning)
+			else if (leaver == Common.Log.Leaver.Warning)
 			{
 				LogWarning(strLog, richTextBoxFire, nFixID);
 			}

@@ -1080,7 +1080,7 @@ namespace BTS.MiniCell352
                 // selected fixture.
                 if (!_autoLine.IsFixOnLine((fix.FixtureID - 1)))
                 {
-                    OutPut(fix.FixtureID, String.Format(Common.Resource.Resource.OpenPressFailed), Log.Leaver.BusinessLayer);
+                    OutPut(fix.FixtureID, String.Format(Common.Resource.Resource.OpenPressFailed), Common.Log.Leaver.BusinessLayer);
                     continue;
                 }
 
@@ -1119,7 +1119,7 @@ namespace BTS.MiniCell352
                                 // The message is logged against this fixture and names its ID and
                                 // the scaled pressure, so the operator can see which one to
                                 // release first.
-                                OutPut(fix.FixtureID, $"夹具{fix.FixtureID}负压值{press}过高，请泄压后继续操作", Log.Leaver.BusinessLayer);
+                                OutPut(fix.FixtureID, $"夹具{fix.FixtureID}负压值{press}过高，请泄压后继续操作", Common.Log.Leaver.BusinessLayer);
                                 // This returns rather than continues, so one fixture over the
                                 // pressure limit stops the open commands for every fixture after
                                 // it in the selection.
@@ -1134,7 +1134,7 @@ namespace BTS.MiniCell352
                             // The tray number in this log is trayIndex / 2 + 1, so indices 0 and 1
                             // both report as 1, while the command on the next line uses trayIndex
                             // + 1.
-                            OutPut(fix.FixtureID, String.Format(Resource1.SdOpPressCom, trayIndex / 2 + 1), Log.Leaver.SafeVerify);
+                            OutPut(fix.FixtureID, String.Format(Resource1.SdOpPressCom, trayIndex / 2 + 1), Common.Log.Leaver.SafeVerify);
                             // The controller's tray numbering is 1-based, so tray index 0 is sent
                             // as tray 1. The true argument asks for the bed to open.
                             _autoLine.Client.SendBedOpenClose(DeviceType, devIndex, (byte)(trayIndex + 1), true);
@@ -1144,13 +1144,13 @@ namespace BTS.MiniCell352
                         {
                             // The cover already reports opened and opening is not allowed, so no
                             // command is sent.
-                            OutPut(fix.FixtureID, String.Format(Common.Resource.Resource.OpenNoSendOpCommand), Log.Leaver.BusinessLayer);
+                            OutPut(fix.FixtureID, String.Format(Common.Resource.Resource.OpenNoSendOpCommand), Common.Log.Leaver.BusinessLayer);
                         }
                         else
                         {
                             // The remaining cases are both flags set or both clear. The state
                             // cannot be decided, so no command is sent.
-                            OutPut(fix.FixtureID, String.Format(Common.Resource.Resource.StartNoSendOpCommand), Log.Leaver.BusinessLayer);
+                            OutPut(fix.FixtureID, String.Format(Common.Resource.Resource.StartNoSendOpCommand), Common.Log.Leaver.BusinessLayer);
                         }
                     }
                 }

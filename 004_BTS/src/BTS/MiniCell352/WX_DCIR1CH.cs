@@ -322,7 +322,7 @@ namespace BTS.MiniCell352
             // rebuild and the grid stays empty.
             _autoLine.Config.SaveDCRFinished = false;
             AutoLinee.ListDCResult.Clear();
-            AutoLinee.SendTip(1, Log.Leaver.F, Resource.ClearTestResultsSuccess);
+            AutoLinee.SendTip(1, Common.Log.Leaver.F, Resource.ClearTestResultsSuccess);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace BTS.MiniCell352
             // while the text box keeps the typed text.
             if (_sysConfig.sysSet.BarcodeLength != 0 && (uint)limitTextBoxBarCode.Text.Length > _sysConfig.sysSet.BarcodeLength)
             {
-                AutoLinee.SendTip(1, Log.Leaver.E, string.Format("条码{0}超过设定长度{1}", limitTextBoxBarCode.Text, _sysConfig.sysSet.BarcodeLength));
+                AutoLinee.SendTip(1, Common.Log.Leaver.E, string.Format("条码{0}超过设定长度{1}", limitTextBoxBarCode.Text, _sysConfig.sysSet.BarcodeLength));
                 return;
             }
             else
@@ -677,7 +677,7 @@ namespace BTS.MiniCell352
                     if (dataGridViewDCIR.Rows.Count == 1000)
                     {
                         //提醒客户显示的结果超过1000条，可能会影响出数据的速度
-                        AutoLinee.SendTip(1, Log.Leaver.W, Resource.ShowMoreThanTenResults);
+                        AutoLinee.SendTip(1, Common.Log.Leaver.W, Resource.ShowMoreThanTenResults);
                     }
                     // The flag is cleared before the rebuild. A failure part way through is not
                     // retried on the next tick unless the flag is set true again.
@@ -1205,7 +1205,7 @@ namespace BTS.MiniCell352
                 workBook.Write(fileStream);
                 fileStream.Close();
                 ClearMemory.Clear();
-                AutoLinee.SendTip(1, Log.Leaver.F, Resource.ExportTestResultsSuccess);
+                AutoLinee.SendTip(1, Common.Log.Leaver.F, Resource.ExportTestResultsSuccess);
             }
             catch (Exception ex)
             {

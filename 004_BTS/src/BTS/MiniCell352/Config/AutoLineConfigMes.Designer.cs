@@ -1,6 +1,6 @@
 namespace BTS.MiniCell352.Config
 {
-    public partial class AutoLineConfigMes : AutoLine.AutoLineConfigForm
+    public partial class AutoLineConfigMes : AutoLineConfigForm
     {
         private System.ComponentModel.IContainer components = null;
 
