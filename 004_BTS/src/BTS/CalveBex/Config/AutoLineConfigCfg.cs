@@ -5,7 +5,7 @@ using Common.Resource;
 using System;
 using System.Windows.Forms;
 
-namespace BTS.CalveBex.Config
+namespace BTS.MiniCell352.Config
 {
     public partial class AutoLineConfigCfg : AutoLineConfigForm
     {

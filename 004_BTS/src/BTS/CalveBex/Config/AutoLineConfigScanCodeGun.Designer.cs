@@ -1,6 +1,6 @@
 using System;
 
-namespace BTS.CalveBex.Config
+namespace BTS.MiniCell352.Config
 {
     partial class AutoLineConfigScanCodeGun
     {

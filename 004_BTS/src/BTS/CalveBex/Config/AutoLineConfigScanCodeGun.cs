@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace BTS.CalveBex.Config
+namespace BTS.MiniCell352.Config
 {
     /// <summary>
     /// 扫码枪配置

@@ -1,4 +1,4 @@
-namespace BTS.CalveBex.Config {
+namespace BTS.MiniCell352.Config {
     partial class AutoLineConfigSupCap {
         /// <summary> 
         /// 必需的设计器变量。

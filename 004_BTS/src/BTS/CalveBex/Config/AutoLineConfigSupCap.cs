@@ -6,7 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using System;
 using System.Windows.Forms;
 
-namespace BTS.CalveBex.Config
+namespace BTS.MiniCell352.Config
 {
     public partial class AutoLineConfigSupCap : AutoLineConfigForm
     {

@@ -1,4 +1,4 @@
-namespace BTS.CalveBex.FireAlarm1230
+namespace BTS.MiniCell352.FireAlarm1230
 {
     partial class ManualSprayWnd
     {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace BTS.CalveBex.FireAlarm1230
+namespace BTS.MiniCell352.FireAlarm1230
 {
     public partial class ManualSprayWnd : Form
     {

@@ -14,7 +14,7 @@ using System.Data;
 using System.Drawing;
 using Common.Resource;
 
-namespace BTS.CalveBex.LineAllLog
+namespace BTS.MiniCell352.LineAllLog
 {
     public class AutoLineLog : Form
     {

@@ -7,7 +7,7 @@ using AutoLine;
 
 namespace BTS.MiniCell352.FireAlarm1230
 {
-    public partial class AutoSprayWnd : FormPack
+    public partial class AutoSprayWnd : NWControl.FormPack
     {
         public string ManualSprayTip { get; set; }//手动喷淋中文描述
 
