@@ -188,7 +188,7 @@ namespace BTS.CalveBex
                 ckBoxV4.Text = " V3辅-V1辅  >";
             }
         }
-        void _client_OnLineMsg(NetEvent e)
+        void _client_OnLineMsg(Network.NetEvent e)
         {
             if (this.IsDisposed)
             {
