@@ -3,7 +3,7 @@ namespace Common.BTSJudgOKNG
     /// <summary>
     /// How a running fixture's step is changed (AutoLineSysConfig.changeStepConfig).
     /// </summary>
-    public class ChangeStepType_DRAVOBEX
+    public partial class ChangeStepType_DRAVOBEX
     {
         /// <summary>
         /// Step change mode.

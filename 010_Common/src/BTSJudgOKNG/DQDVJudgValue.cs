@@ -3,7 +3,7 @@ namespace Common.BTSJudgOKNG
     /// <summary>
     /// The values the dQ/dV judgement reads from the line's config (AutoLineSysConfig.DicDQDVValue).
     /// </summary>
-    public class DQDVJudgValue
+    public partial class DQDVJudgValue
     {
         /// <summary>
         /// dQ/dV value.

@@ -3,7 +3,7 @@ namespace Common.BTSJudgOKNG
     /// <summary>
     /// The items a pretest judges a cell by (AutoLineSysConfig.PretestJudg).
     /// </summary>
-    public class PretestJudg
+    public partial class PretestJudg
     {
         /// <summary>
         /// Pretest item.

@@ -1,4 +1,4 @@
-namespace BTS.CalveBex.ExportHistory
+namespace BTS.MiniCell352.ExportHistory
 {
     partial class ExportHistoryWnd
     {

@@ -9,7 +9,7 @@ using AutoLine;
 using Network;
 using Common;
 
-namespace BTS.CalveBex.ExportHistory
+namespace BTS.MiniCell352.ExportHistory
 {
     public partial class ExportHistoryWnd : Form
     {

@@ -194,32 +194,32 @@ namespace BTS.MiniCell352.Config
                 // means a different count in each mode.
                 if (radioButtonOneFixSomeZwj.Checked)
                 {
-                    System.Windows.Forms.MessageBox.Show(Resource.Resource.EqparaFixzwj, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.EqparaFixzwj, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    System.Windows.Forms.MessageBox.Show(Resource.Resource.EqparazwjFix, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.EqparazwjFix, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 return false;
             }
             if (string.IsNullOrWhiteSpace(txtFixtureCount.Text))
             {
-                System.Windows.Forms.MessageBox.Show(Resource.Resource.EqparaPLCFix, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.EqparaPLCFix, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             if (string.IsNullOrWhiteSpace(txtPlcCount.Text))
             {
-                System.Windows.Forms.MessageBox.Show(Resource.Resource.EqparaPLCCout, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.EqparaPLCCout, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             if (string.IsNullOrWhiteSpace(txtFloorChlCount.Text))
             {
-                System.Windows.Forms.MessageBox.Show(Resource.Resource.EqparaChlNum, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.EqparaChlNum, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             if (string.IsNullOrWhiteSpace(txtFloorCount.Text))
             {
-                System.Windows.Forms.MessageBox.Show(Resource.Resource.EqparaFixNum, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.EqparaFixNum, Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             return true;
@@ -328,8 +328,8 @@ namespace BTS.MiniCell352.Config
             if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.L52Color || SystemSet.IsQHAutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsL52AutoProject(_sysConfigParam.sysSet.StartModee)||SystemSet.IsC2AutoProject(_sysConfigParam.sysSet.StartModee) || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.MiDian || _sysConfigParam.sysSet.StartModee == SystemSet.StartMode.BiPanGuan)
             {
                 txtFloorChlCount.ReadOnly = true;
-                lblFloorCount.Text = Resource.Resource.NumChlPress;
-                toolTip1.SetToolTip(lblFloorCount, Resource.Resource.FixturesToCorresT);
+                lblFloorCount.Text = Common.Resource.Resource.NumChlPress;
+                toolTip1.SetToolTip(lblFloorCount, Common.Resource.Resource.FixturesToCorresT);
             }
             else if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.EvsVM)
             {
@@ -424,14 +424,14 @@ namespace BTS.MiniCell352.Config
         {
             if (radioButtonOneFixSomeZwj.Checked)
             {
-                lblZwjOrFixCount.Text = Resource.Resource.NumMediFixT;
-                lblFixCount.Text = Resource.Resource.NumUnitFixT;
+                lblZwjOrFixCount.Text = Common.Resource.Resource.NumMediFixT;
+                lblFixCount.Text = Common.Resource.Resource.NumUnitFixT;
                 // Skipped while SetConfig is loading. Otherwise setting the radios from saved
                 // config would wipe the layout just loaded.
                 if (!_loading)
                 {
                     _listFixtureConfig.Clear();
-                    MessageBox.Show(Resource.Resource.PlesConfigChl);
+                    MessageBox.Show(Common.Resource.Resource.PlesConfigChl);
                 }
             }
         }
@@ -446,18 +446,18 @@ namespace BTS.MiniCell352.Config
             {
                 if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.L52Color || SystemSet.IsQHAutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsL52AutoProject(_sysConfigParam.sysSet.StartModee) || SystemSet.IsC2AutoProject(_sysConfigParam.sysSet.StartModee))
                 {
-                    lblZwjOrFixCount.Text = Resource.Resource.NumzwjPressT;
+                    lblZwjOrFixCount.Text = Common.Resource.Resource.NumzwjPressT;
                 }
                 else
                 {
-                    lblZwjOrFixCount.Text = Resource.Resource.NumzwjFixT;
+                    lblZwjOrFixCount.Text = Common.Resource.Resource.NumzwjFixT;
                 }
-                lblFixCount.Text = Resource.Resource.NumUnitzwjT;
+                lblFixCount.Text = Common.Resource.Resource.NumUnitzwjT;
                 // Skipped while SetConfig is loading, for the same reason as in the other handler.
                 if (!_loading)
                 {
                     _listFixtureConfig.Clear();
-                    MessageBox.Show(Resource.Resource.PlesConfigChl);
+                    MessageBox.Show(Common.Resource.Resource.PlesConfigChl);
                 }
             }
         }
@@ -469,32 +469,32 @@ namespace BTS.MiniCell352.Config
         /// </summary>
         private void RefreshLanguage()
         {
-            lblFixCountEachLibrary.Text = Resource.Resource.GeFix;
-            lblDevCountEachLibrary.Text = Resource.Resource.Gezwj;
-            lblEachLibrary.Text = Resource.Resource.EachwareLocation;
-            labStartDevID.Text = Resource.Resource.StartDeviceNum;
-            lblLastZwjFixCountInPlc.Text = Resource.Resource.EverLastzwjFixCout;
-            lblLastZwjFixCount.Text = Resource.Resource.LastzwjFixCout;
-            checkBoxFormToCap.Text = Resource.Resource.FormaConverCap;
-            lblFloorCount.Text = Resource.Resource.NumLayersClampT;
-            lblFloorChlCount.Text = Resource.Resource.SplintChlCoutT;
-            lblDevType.Text = Resource.Resource.devType + ":";//设备类型
-            lblCoolCount.Text = Resource.Resource.ColdPressNum;
-            btnChlSet.Text = Resource.Resource.ChannelConfiguration;
-            lblZwjOrFixCount.Text = Resource.Resource.NumMediFixT;
-            radioButtonOneZwjSomeFix.Text = Resource.Resource.CorresToFixtures;
-            lblFixCount.Text = Resource.Resource.NumUnitFixT;
-            lblPlcCount.Text = Resource.Resource.unit_lg + " " + Resource.Resource.Number + ":";
-            radioButtonOneFixSomeZwj.Text = Resource.Resource.FixturesToCorresT;
-            lblFanCount.Text = Resource.Resource.FanNum;
-            lblBlowerCount.Text = Resource.Resource.BlowerNum;
+            lblFixCountEachLibrary.Text = Common.Resource.Resource.GeFix;
+            lblDevCountEachLibrary.Text = Common.Resource.Resource.Gezwj;
+            lblEachLibrary.Text = Common.Resource.Resource.EachwareLocation;
+            labStartDevID.Text = Common.Resource.Resource.StartDeviceNum;
+            lblLastZwjFixCountInPlc.Text = Common.Resource.Resource.EverLastzwjFixCout;
+            lblLastZwjFixCount.Text = Common.Resource.Resource.LastzwjFixCout;
+            checkBoxFormToCap.Text = Common.Resource.Resource.FormaConverCap;
+            lblFloorCount.Text = Common.Resource.Resource.NumLayersClampT;
+            lblFloorChlCount.Text = Common.Resource.Resource.SplintChlCoutT;
+            lblDevType.Text = Common.Resource.Resource.devType + ":";//设备类型
+            lblCoolCount.Text = Common.Resource.Resource.ColdPressNum;
+            btnChlSet.Text = Common.Resource.Resource.ChannelConfiguration;
+            lblZwjOrFixCount.Text = Common.Resource.Resource.NumMediFixT;
+            radioButtonOneZwjSomeFix.Text = Common.Resource.Resource.CorresToFixtures;
+            lblFixCount.Text = Common.Resource.Resource.NumUnitFixT;
+            lblPlcCount.Text = Common.Resource.Resource.unit_lg + " " + Common.Resource.Resource.Number + ":";
+            radioButtonOneFixSomeZwj.Text = Common.Resource.Resource.FixturesToCorresT;
+            lblFanCount.Text = Common.Resource.Resource.FanNum;
+            lblBlowerCount.Text = Common.Resource.Resource.BlowerNum;
             if (SystemSet.IsTJ_Space(_sysConfigParam.sysSet.StartModee))
             {
-                labCellTempCount.Text = Resource.Resource.EnvironmentTempCount;
+                labCellTempCount.Text = Common.Resource.Resource.EnvironmentTempCount;
             }
             else
             {
-                labCellTempCount.Text = Resource.Resource.CellTempCount;
+                labCellTempCount.Text = Common.Resource.Resource.CellTempCount;
             }
             
         }

@@ -232,7 +232,7 @@ namespace BTS.MiniCell352.Config
             RefreshLanguage();
             InitShow();
             SetCtrlEnable();
-            AutoLineConfigForm.InitHideAutomaticLayout(this);
+            base.InitHideAutomaticLayout(this);
 
             // _loading is set while the grids are refilled so that handlers can tell programmatic
             // changes apart from user edits. It is reset after the catch, so an exception does not

@@ -41,7 +41,7 @@ namespace BTS.MiniCell352.Config
             // DialogResult.Cancel.
             if (!(SystemSet.IsLY3PtProj(mode) || mode == SystemSet.StartMode.PackTestUpLine_DOCV || mode == SystemSet.StartMode.BurninLine3 || mode == SystemSet.StartMode.NewQLQAgingMachine || mode == SystemSet.StartMode.GCELL || SystemSet.IsQHAutoProject_Cap(mode)))
             {
-                System.Windows.Forms.MessageBox.Show(Resource.Resource.Select10PPMShow1);
+                System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.Select10PPMShow1);
                 OnCancle();
             }
         }
@@ -57,15 +57,15 @@ namespace BTS.MiniCell352.Config
         }
         private void RefreshLanguage()
         {
-            this.colProcessCode.HeaderText = Resource.Resource.processCode;
-            this.colOperator.HeaderText = Resource.Resource.OperationStation;
-            this.colSetParam.HeaderText = Resource.Resource.paramSet;
+            this.colProcessCode.HeaderText = Common.Resource.Resource.processCode;
+            this.colOperator.HeaderText = Common.Resource.Resource.OperationStation;
+            this.colSetParam.HeaderText = Common.Resource.Resource.paramSet;
 
-            btnXCancle.Text = Resource.Resource.cancel;
-            btnXOK.Text = Resource.Resource.ok;
-            btnXRestDef.Text = Resource.Resource.RestDefault;
+            btnXCancle.Text = Common.Resource.Resource.cancel;
+            btnXOK.Text = Common.Resource.Resource.ok;
+            btnXRestDef.Text = Common.Resource.Resource.RestDefault;
 
-            this.Text = Resource.Resource.Select10PPMText2;
+            this.Text = Common.Resource.Resource.Select10PPMText2;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace BTS.MiniCell352.Config
             {
                 // The column is matched by header text, which RefreshLanguage sets to
                 // Resource.paramSet. RowIndex >= 0 ignores clicks on the header row.
-                if(this.dGViewSelectParam.Columns[e.ColumnIndex].HeaderText == Resource.Resource.paramSet && e.RowIndex >= 0)
+                if(this.dGViewSelectParam.Columns[e.ColumnIndex].HeaderText == Common.Resource.Resource.paramSet && e.RowIndex >= 0)
                 {
                     object objButton = this.dGViewSelectParam.Columns[e.ColumnIndex];
                     string strProName = (string)this.dGViewSelectParam.Rows[e.RowIndex].Cells[0].Value;
@@ -256,7 +256,7 @@ namespace BTS.MiniCell352.Config
         {
             // Restoring defaults discards every row in the grid, so it asks for confirmation
             // first.
-            if (MessageBox.Show(Resource.Resource.Select10PPMShow2, Resource.Resource.tipMsg, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show(Common.Resource.Resource.Select10PPMShow2, Common.Resource.Resource.tipMsg, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 AutoLine.AutoLine.FactoryMiPost factoryMipost = new AutoLine.AutoLine.FactoryMiPost();
                 // Each branch clears the grid and refills it with the mode's default rows. A mode
