@@ -8,22 +8,19 @@ using System.Timers;
 using System.Web.Script.Serialization;
 
 using Common;
-using Ports;
 using ZwjList;
-using EasyModbus;
 using CommonMySql;
 using CommonCtrl;
 using Upgrade;
 using Keyence.AutoID.SDK;
-using BTSZipSharp;
 using Bramedor.BTS.Service;
-using Common.ACIM845X;
 using System.Collections.Concurrent;
 using Common.Resource;
 using Common.BTSJudgOKNG;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
+using StepType = Common.StepType;
 
 #endregion Using Directives
 
@@ -681,7 +678,7 @@ namespace AutoLine
                 {
                     if (!NdcOpen(fix, nextFixCfg, ndcFile))
                     {
-                        if (fix.Modee == ExportUploadMode.智能执行)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             return null;
 
@@ -829,7 +826,7 @@ namespace AutoLine
                 {
                     // In 智能执行 mode, a missing finish note stops the export. In other modes the
                     // export goes on and the forced export is logged.
-                    if (fix.Modee == ExportUploadMode.智能执行)
+                    if (fix.Modee == FixtureStatus.Mode.production)
                     {
                         return;
                     }

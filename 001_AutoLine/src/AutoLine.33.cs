@@ -1,10 +1,12 @@
 using Common;
-using Common.Device;
+using static Common.Device;
 using Common.Resource;
 using Interface.LeakRate;
 using System;
 using System.Linq;
 using ZwjList;
+using static Common.SystemSet;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace AutoLine
 {

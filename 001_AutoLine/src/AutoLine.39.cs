@@ -10,6 +10,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using WCFManager;
+using Resource = Common.Resource;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {
@@ -849,7 +851,7 @@ namespace AutoLine
                 // Debug mode fakes a successful reply without calling the dispatch service.
                 if (_config.DebugMode)
                 {
-                    result.resultCode = IWCSInterface.ResultCodeType.Ok;
+                    result.resultCode = IWCSInterface.ResultCodeType.Success;
                     result.resultMessage = "Success";
                     SendTip(fix.FixtureID, Log.Leaver.Prompt, string.Format("模拟 接口fnGetFinishTest数据上传"));
                 }

@@ -5,34 +5,24 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Common.Const;
-using Common.DATADEAL;
-using Common.CamBRExcel;
 using Common.Log;
 using static Common.SystemSet;
-using Network.Protocol;
-using BTS.Service.SDK;
 using WCFManager;
 using CommonMySql;
-using CommonMySql.SQLHelper;
-using Common.Algorithm;
-using Common.Gather;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Network;
-using AutoIDManager.Core.Data;
 using BatMes.Service.SDK;
 using NPOI.SS.Formula.Functions;
 using Interface;
-using WCFInterface;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Kel.IFactory.Mqtt.Client;
 using AutoLine.WebReference_complete;
 using AutoLine.WebReference_start;
 using AutoLine.WebReference_postIC;
 using AutoLine.WebReference;
+using CATL.MES.CellTest;
 
 namespace AutoLine
 {

@@ -7,21 +7,14 @@ using Network;
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Log;
 using Bramedor.BTS.Service;
 using WCFManager;
 using Newtonsoft.Json;
-using Common.MySql;
-using Common.Udp;
-using AutoLine.WcfApiBramedor;
 using Common.Resource;
-using Bramedor.BTS.DbExchangeServer;
-using Common.Ndc.Hrsp;
-using Common.Ndc.Hrcp;
-using Common.Encrypt;
-using CF2000;
-using Common.Procedure;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {
@@ -262,7 +255,7 @@ namespace AutoLine
                 // 若为调试模式 则直接生成假条码
                 if (_config.DebugMode)
                 {
-                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.成功;
+                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.Success;
                     trayInfo.TrayCode = string.Format("VirTrayCode{0}", DateTime.Now.ToString("yyyyMMddHHmmss"));
                     trayInfo.Batteries = new Dictionary<int, string>();
                     foreach (var item in _config.GetChlConfig(fix.FixtureID - 1))
@@ -285,7 +278,7 @@ namespace AutoLine
             }
 
             // Barcodes are mapped only after the result code reads success.
-            if (wcfReturnResult.resultCode != IWCSInterface.ResultCodeType.成功)
+            if (wcfReturnResult.resultCode != IWCSInterface.ResultCodeType.Success)
             {
                 SendTip(fix.FixtureID, Leaver.Error, string.Format("错误代码:{0},错误消息:{1}", wcfReturnResult.resultCode, wcfReturnResult.resultMessage));
                 return false;
@@ -849,7 +842,7 @@ namespace AutoLine
             {
                 if (_config.DebugMode)
                 {
-                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.成功;
+                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.Success;
                     wcfReturnResult.resultMessage = "Success";
                     SendTip(fix.FixtureID, Leaver.Info, string.Format("模拟 接口fnGetFinishTest数据上传"));
                 }

@@ -14,13 +14,13 @@ namespace Common
 
         public int AuxID { get; set; }
 
-        public bool BmsSendSignal { get; set; }
+        public BmsTriggerSendSignal BmsSendSignal { get; set; }
 
         public CompareBase.compareType CompareType { get; set; }
 
         public ConditionStep.type ConditionType { get; set; }
 
-        public bool Environment { get; set; }
+        public ControlStepEnvironment Environment { get; set; }
 
         public string Expression { get; set; } = "";
 
@@ -44,25 +44,23 @@ namespace Common
 
         public ConditionStep.LimitConditionType LimitExpressionType { get; set; }
 
-        public string ListN2Goto { get; set; } = "";
-
         public string N2GotoStr { get; set; } = "";
 
         public string N2GotoStrTip { get; set; } = "";
 
-        public bool PlcCnd { get; set; }
+        public AutoPlcCondition PlcCnd { get; set; }
 
-        public bool PressRate { get; set; }
+        public ConditionRate PressRate { get; set; }
 
-        public bool TempRate { get; set; }
+        public ConditionRate TempRate { get; set; }
 
         public bool TimeGoTo { get; set; }
 
         public double Value { get; set; }
 
-        public bool VoltRate { get; set; }
+        public ConditionRate VoltRate { get; set; }
 
-        public bool WaterParamm { get; set; }
+        public WaterCoolerParam WaterParamm { get; set; }
 
         public enum type
         {
@@ -313,6 +311,42 @@ namespace Common
         public static class FunctionID
         {
             public const FuncType 无 = FuncType.None;
+        }
+
+        /// <summary>
+        /// The actions an N2 / 10PPM group expression runs when it is met.
+        /// </summary>
+        public List<ExpressionN2Group.GotoType> ListN2Goto { get; set; } = new List<ExpressionN2Group.GotoType>();
+
+        /// <summary>
+        /// The actions a comma-joined text names ("A1, A3"); text that names no action is left out.
+        /// </summary>
+        public static List<ExpressionN2Group.GotoType> GetGotoList(string text)
+        {
+            List<ExpressionN2Group.GotoType> list = new List<ExpressionN2Group.GotoType>();
+            foreach (string str in (text ?? string.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                ExpressionN2Group.GotoType t = ExpressionN2Group.TextToGotoType(str);
+                if (t != ExpressionN2Group.GotoType.Error)
+                {
+                    list.Add(t);
+                }
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// A group expression as its tip shows it: its name, the expression and the actions it runs
+        /// ("name: V1>0&amp;T1>0 -> A1,A3").
+        /// </summary>
+        public string ToolTip()
+        {
+            string str = string.Format("{0}: {1}", ExpressionName, Expression);
+            if (ListN2Goto != null && ListN2Goto.Count > 0)
+            {
+                str += " -> " + string.Join(",", ListN2Goto.ConvertAll(t => ExpressionN2Group.Text(t)));
+            }
+            return str;
         }
     }
 }

@@ -17,7 +17,6 @@ using System.Runtime.Remoting.Contexts;
 using System.Media;
 using Merry_BurninIn;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using static Merry_BurninIn.FormUnitBurning;
 using NPOI.SS.Formula.Functions;
 using NPOI.HSSF.Record;
 using Org.BouncyCastle.Asn1.Cms;
@@ -31,7 +30,6 @@ namespace BTS
     using Network;
     using r = Common.Resource.Resource;
     using Common.Resource;
-    using Common;
     using AutoLine;
     using Newtonsoft.Json;
     using static AutoLine.WebServiceCaller;
@@ -48,7 +46,6 @@ namespace BTS
     using System.Runtime.Remoting;
     using Common.Resource;
     using BTS.Manual.TJ_Space;
-    using Common;
 
     /// <summary>
     /// 主窗体
@@ -107,7 +104,7 @@ namespace BTS
                 nIndex++;
                 if (nIndex >= _list.Count)
                 {
-                    Tip.Tip tip = new Tip.Tip() { TipMsg = r.firstChl };
+                    Tip tip = new Tip() { TipMsg = r.firstChl };
                     tip.Show();
                     return;
                 }
@@ -120,7 +117,7 @@ namespace BTS
                 nIndex--;
                 if (nIndex < 0)
                 {
-                    Tip.Tip tip = new Tip.Tip() { TipMsg = r.lastChl };
+                    Tip tip = new Tip() { TipMsg = r.lastChl };
                     tip.Show();
                     return;
                 }
