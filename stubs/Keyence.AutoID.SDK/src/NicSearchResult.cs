@@ -2,7 +2,7 @@
 // this computer that readers can be searched on.
 namespace Keyence.AutoID.SDK
 {
-    public class NicSearchResult
+    public partial class NicSearchResult
     {
         public NicSearchResult(string nicName, string nicIpAddr)
         {

@@ -157,7 +157,7 @@ namespace BTS.MiniCell352.Config
 
                             // The row number is 1-based for the message. The second argument is
                             // always 3.
-                            MessageBox.Show(string.Format(Resource.Resource2.ParamSetErr, i + 1, 3));
+                            MessageBox.Show(string.Format(Common.Resource.Resource2.ParamSetErr, i + 1, 3));
                             return false;
                         }
                         objRow[j] = Convert.ToString(this.dGViewSelectParam.Rows[i].Cells[j].Value);
@@ -168,7 +168,7 @@ namespace BTS.MiniCell352.Config
                     Int64.TryParse(Convert.ToString(this.dGViewSelectParam.Rows[i].Cells[(int)eColName.eMipostData].Value), out postData);
                     if (postData == 0)
                     {
-                        MessageBox.Show(string.Format(Resource.Resource1.RowNotSetPostParam, i + 1));
+                        MessageBox.Show(string.Format(Common.Resource.Resource1.RowNotSetPostParam, i + 1));
                         return false;
                     }
                     objRow[2] = postData;
