@@ -178,7 +178,7 @@ namespace Common
         /// <summary>
         /// Status of the shorting machine PLC (64 status bits).
         /// </summary>
-        public class PlcStatusshortingM : PlcBase
+        public partial class PlcStatusshortingM : PlcBase
         {
             public ulong Status { get; set; }
         }
