@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// Status a PLC reports for a device.
     /// </summary>
-    public class PlcStatus
+    public partial class PlcStatus
     {
         public enum type
         {
