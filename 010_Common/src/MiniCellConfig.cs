@@ -6,7 +6,7 @@ namespace Common
     /// Settings types of the MiniCell auto-line window: the BIS (MES) interface the line talks
     /// through and the interfaces a device remark names.
     /// </summary>
-    public class MiniCellConfig
+    public partial class MiniCellConfig
     {
         /// <summary>
         /// The interface the line sends its results to the BIS/MES through.
@@ -37,6 +37,10 @@ namespace Common
         /// </summary>
         public enum DevRemark
         {
+            ACTBarcodesQuery,
+            ACTLoadFlow,
+            ACTResultData,
+            ACTResultQuery,
         }
 
         /// <summary>
@@ -47,6 +51,7 @@ namespace Common
             CTEGroupTest,
             产品过站服务,
             离线抛数据服务,
+            CheckUserDo,
         }
 
         /// <summary>
