@@ -7,13 +7,13 @@ namespace Common
     /// Settings types shared by the configuration windows: the conditions DCIR and super-capacitor
     /// values are taken at, and the update service.
     /// </summary>
-    public class SysSet
+    public partial class SysSet
     {
         /// <summary>
         /// Where a DCIR voltage or current is taken: which record of which step (and cycle).
         /// </summary>
         [Serializable]
-        public class DcrCndParam
+        public partial class DcrCndParam
         {
             public enum type
             {
