@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Common
 {
@@ -15,7 +16,7 @@ namespace Common
             get { return Info == null ? string.Empty : Info.GUID; }
         }
 
-        public AdapterInfoWriteFuns WriteFuns
+        public WriteFunCollection WriteFuns
         {
             get { return Info == null ? null : Info.WriteFuns; }
         }
@@ -37,6 +38,37 @@ namespace Common
                 config.Info.GUID = guid;
             }
             return config;
+        }
+
+        /// <summary>
+        /// The protocol of each of the adapter's PLCs, by PLC index: the custom protocol for a
+        /// custom PLC, the adapter (register) protocol otherwise.
+        /// </summary>
+        public List<AdapterEnum.ProtocolTypes> ListProtoType
+        {
+            get
+            {
+                List<AdapterEnum.ProtocolTypes> list = new List<AdapterEnum.ProtocolTypes>();
+                if (Info == null)
+                {
+                    return list;
+                }
+                foreach (AdapterPlc plc in Info.ListPlc)
+                {
+                    list.Add(plc.ProtoType == AdapterEnum.ProtoTypes.Custom ? AdapterEnum.ProtocolTypes.Custom : AdapterEnum.ProtocolTypes.AdapterProtocol);
+                }
+                return list;
+            }
+        }
+
+        public List<string> LookLevelIndex(int plcIndex)
+        {
+            return Info == null ? new List<string>() : Info.LookLevelIndex(plcIndex);
+        }
+
+        public List<AdapterWriteElement> GetListWriteElement(int plcIndex, bool bOnlyNoValue)
+        {
+            return Info == null ? new List<AdapterWriteElement>() : Info.GetListWriteElement(plcIndex, bOnlyNoValue);
         }
     }
 }

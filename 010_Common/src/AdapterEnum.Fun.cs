@@ -133,5 +133,26 @@ namespace Common
         {
             return t != EndianTypes.BigEndian;
         }
+
+        /// <summary>
+        /// The read (bRead) or write codes a PLC of the given protocol offers (a control step
+        /// names its PLC's protocol this way); every protocol offers the Modbus codes.
+        /// </summary>
+        public static List<FunTypes> GetAllFunTypes(ProtocolTypes protoType, bool bRead)
+        {
+            return (bRead ? DefaultModbusTcpReadFunTypes : DefaultModbusTcpWriteFunTypes).ToList();
+        }
+
+        public static FunTypes GetFunTypesFromTipText(string text, ProtocolTypes protoType)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return FunTypes.None;
+            foreach (FunTypes t in GetAllFunTypes(protoType, true).Concat(GetAllFunTypes(protoType, false)))
+            {
+                if (TipText(t).Equals(text.Trim()))
+                    return t;
+            }
+            return FunTypes.None;
+        }
     }
 }

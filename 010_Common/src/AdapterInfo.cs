@@ -24,9 +24,9 @@ namespace Common
 
         public string ListWriteElement { get; set; } = "";
 
-        public AdapterInfoReadFuns ReadFuns { get; set; } = new AdapterInfoReadFuns();
+        public ReadFunCollection ReadFuns { get; set; } = new ReadFunCollection();
 
-        public AdapterInfoWriteFuns WriteFuns { get; set; } = new AdapterInfoWriteFuns();
+        public WriteFunCollection WriteFuns { get; set; } = new WriteFunCollection();
 
         /// <summary>
         /// A deep copy, made through the object's step file (XML) form.
@@ -34,6 +34,111 @@ namespace Common
         public AdapterInfo Clone()
         {
             return StepXml.FromElement<AdapterInfo>(StepXml.ToElement("AdapterInfo", this));
+        }
+
+        /// <summary>
+        /// The messages the PLC (0-based index) writes, specified and custom, as write elements;
+        /// bOnlyNoValue keeps only those sent as they are (no values filled in), the ones that
+        /// can follow another message as an extra action. An unknown index gives none.
+        /// </summary>
+        public List<AdapterWriteElement> GetListWriteElement(int plcIndex, bool bOnlyNoValue)
+        {
+            List<AdapterWriteElement> list = new List<AdapterWriteElement>();
+            if (ListPlc == null || plcIndex < 0 || plcIndex >= ListPlc.Count || ListPlc[plcIndex] == null)
+            {
+                return list;
+            }
+            AdapterPlcWrite write = ListPlc[plcIndex].PlcWrite;
+            if (write == null)
+            {
+                return list;
+            }
+            foreach (WriteSpecifyMsg msg in write.ListSpecifyMsg)
+            {
+                AddWriteElement(list, plcIndex, msg.Name, msg.LevelIndex, msg.ListValue, bOnlyNoValue);
+            }
+            foreach (WriteCustomMsg msg in write.ListCustomMsg)
+            {
+                AddWriteElement(list, plcIndex, msg.Name, msg.LevelIndex, msg.ListValue, bOnlyNoValue);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The PLCs whose write messages the given PLC's items may send as extra actions, in the
+        /// adapter's order so a PLC's position stays its index: with bOnlySelf every other PLC
+        /// stands as an empty PLC (no messages). A PLC not in the adapter gives none.
+        /// </summary>
+        public List<AdapterPlc> GetListWriteElement(AdapterPlc plc, bool bOnlySelf)
+        {
+            List<AdapterPlc> list = new List<AdapterPlc>();
+            if (plc == null || ListPlc == null || !ListPlc.Contains(plc))
+            {
+                return list;
+            }
+            foreach (AdapterPlc item in ListPlc)
+            {
+                list.Add(!bOnlySelf || item == plc ? item : new AdapterPlc());
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// The layers (floor numbers, as typed) the PLC's read and write messages name, each once,
+        /// in number order.
+        /// </summary>
+        public List<string> LookLevelIndex(int plcIndex)
+        {
+            List<string> list = new List<string>();
+            if (ListPlc == null || plcIndex < 0 || plcIndex >= ListPlc.Count || ListPlc[plcIndex] == null)
+            {
+                return list;
+            }
+            foreach (AdapterReadElement item in ListReadElement)
+            {
+                if (item.PlcIndex == plcIndex)
+                {
+                    AddLevel(list, item.LevelIndex.ToString());
+                }
+            }
+            foreach (AdapterWriteElement item in GetListWriteElement(plcIndex, false))
+            {
+                AddLevel(list, item.LevelIndex.ToString());
+            }
+            list.Sort((a, b) => int.Parse(a).CompareTo(int.Parse(b)));
+            return list;
+        }
+
+        private static void AddLevel(List<string> list, string level)
+        {
+            int n;
+            if (int.TryParse(level, out n) && n > 0 && !list.Contains(n.ToString()))
+            {
+                list.Add(n.ToString());
+            }
+        }
+
+        private static void AddWriteElement(List<AdapterWriteElement> list, int plcIndex, string name, string levelIndex,
+            List<SingleDataWrite> listValue, bool bOnlyNoValue)
+        {
+            if (bOnlyNoValue && listValue != null && listValue.Count > 0)
+            {
+                return;
+            }
+            int level;
+            int.TryParse(levelIndex, out level);
+            AdapterWriteElement element = new AdapterWriteElement();
+            element.PlcIndex = plcIndex;
+            element.LevelIndex = level;
+            element.Name = name;
+            if (listValue != null)
+            {
+                foreach (SingleDataWrite value in listValue)
+                {
+                    element.ListValue.Add(value.Clone());
+                }
+            }
+            list.Add(element);
         }
     }
 }

@@ -9,5 +9,10 @@ namespace Common
     public class AdapterPlcWrite
     {
         public List<WriteSpecifyMsg> ListSpecifyMsg { get; set; } = new List<WriteSpecifyMsg>();
+
+        /// <summary>
+        /// The write messages of the user-defined (custom) protocol.
+        /// </summary>
+        public List<WriteCustomMsg> ListCustomMsg { get; set; } = new List<WriteCustomMsg>();
     }
 }

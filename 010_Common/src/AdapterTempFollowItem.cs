@@ -10,5 +10,10 @@ namespace Common
     public class AdapterTempFollowItem
     {
         public List<TempFollowSpecifyInfo> ListTempFollowSpecifyInfo { get; set; } = new List<TempFollowSpecifyInfo>();
+
+        /// <summary>
+        /// The frames (user-defined protocol) that send the temperature.
+        /// </summary>
+        public List<TempFollowCustomInfo> ListTempFollowCustomInfo { get; set; } = new List<TempFollowCustomInfo>();
     }
 }

@@ -45,5 +45,15 @@ namespace Common
         {
             return StepXml.FromElement<TempFollowSpecifyInfo>(StepXml.ToElement("TempFollowSpecifyInfo", this));
         }
+
+        /// <summary>
+        /// The write elements sent after this write.
+        /// </summary>
+        public List<AdapterWriteElement> ListExtraAction { get; set; } = new List<AdapterWriteElement>();
+
+        public string GetExtraActionStr()
+        {
+            return AdapterWriteElement.GetExtraActionStr(ListExtraAction);
+        }
     }
 }
