@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public class AdapterInfo
     {
-        public bool ExportParam { get; set; }
+        public AdapterDataExport ExportParam { get; set; } = new AdapterDataExport();
 
         public string GUID { get; set; } = "";
 
@@ -16,13 +16,13 @@ namespace Common
 
         public List<AdapterPlc> ListPlc { get; set; } = new List<AdapterPlc>();
 
-        public string ListProtectItem { get; set; } = "";
+        public List<AssociationProtect> ListProtectItem { get; set; } = new List<AssociationProtect>();
 
         public List<AdapterReadElement> ListReadElement { get; set; } = new List<AdapterReadElement>();
 
-        public string ListUploadInfo { get; set; } = "";
+        public List<AdapterUploadInfo> ListUploadInfo { get; set; } = new List<AdapterUploadInfo>();
 
-        public string ListWriteElement { get; set; } = "";
+        public List<AdapterWriteElement> ListWriteElement { get; set; } = new List<AdapterWriteElement>();
 
         public ReadFunCollection ReadFuns { get; set; } = new ReadFunCollection();
 

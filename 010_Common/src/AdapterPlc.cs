@@ -14,7 +14,7 @@ namespace Common
 
         public string DevAddr { get; set; } = "";
 
-        public string ErrJudgeLogic { get; set; } = "";
+        public CommErrJudgeLogic ErrJudgeLogic { get; set; } = new CommErrJudgeLogic();
 
         public string FrameCommInterval { get; set; } = "";
 

@@ -4,12 +4,12 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// Settings of a step file: AdapterPlcPlcRead.
+    /// The read messages of an external PLC: custom-protocol frames and register reads.
     /// </summary>
     public class AdapterPlcPlcRead
     {
-        public List<string> ListCustomMsg { get; set; } = new List<string>();
+        public List<ReadCustomMsg> ListCustomMsg { get; set; } = new List<ReadCustomMsg>();
 
-        public List<string> ListSpecifyMsg { get; set; } = new List<string>();
+        public List<ReadSpecifyMsg> ListSpecifyMsg { get; set; } = new List<ReadSpecifyMsg>();
     }
 }
