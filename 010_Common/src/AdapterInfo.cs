@@ -140,5 +140,82 @@ namespace Common
             }
             list.Add(element);
         }
+
+        /// <summary>
+        /// Rebuilds the adapter's read and write elements from its PLCs' messages: the read
+        /// values numbered in PLC and message order (GloIndex), the write messages as they are.
+        /// </summary>
+        public void GetElement()
+        {
+            List<AdapterReadElement> read = new List<AdapterReadElement>();
+            List<AdapterWriteElement> write = new List<AdapterWriteElement>();
+            for (int i = 0; i < ListPlc.Count; i++)
+            {
+                if (ListPlc[i] == null)
+                {
+                    continue;
+                }
+                read.AddRange(ListPlc[i].GetReadElements(i));
+                write.AddRange(GetListWriteElement(i, false));
+            }
+            for (int i = 0; i < read.Count; i++)
+            {
+                read[i].GloIndex = i;
+            }
+            ListReadElement = read;
+            ListWriteElement = write;
+        }
+
+        /// <summary>
+        /// Rebuilds the elements and brings the read and write functions and the data export up
+        /// to date with them.
+        /// </summary>
+        public void GetAndRefreshElementInfo()
+        {
+            GetElement();
+            if (ReadFuns != null)
+            {
+                ReadFuns.RefreshElementInfo(ListReadElement);
+            }
+            if (WriteFuns != null)
+            {
+                WriteFuns.RefreshElementInfo(ListWriteElement);
+            }
+            if (ExportParam != null)
+            {
+                ExportParam.RefreshElementInfo(ListReadElement);
+            }
+        }
+
+        /// <summary>
+        /// How each PLC is reached (IP, port, device address), in PLC order.
+        /// </summary>
+        public List<ExternalAdapter.AdapterPlcComm> GetAdapterPlcComm()
+        {
+            List<ExternalAdapter.AdapterPlcComm> list = new List<ExternalAdapter.AdapterPlcComm>();
+            foreach (AdapterPlc plc in ListPlc)
+            {
+                list.Add(new ExternalAdapter.AdapterPlcComm { Ip = plc.Ip, Port = plc.Port, DevAddr = plc.DevAddr });
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Takes each PLC's IP, port and device address from the list (by PLC order); PLCs past
+        /// the list's end keep theirs.
+        /// </summary>
+        public void SetAdapterPlcComm(List<ExternalAdapter.AdapterPlcComm> list)
+        {
+            if (list == null)
+            {
+                return;
+            }
+            for (int i = 0; i < ListPlc.Count && i < list.Count; i++)
+            {
+                ListPlc[i].Ip = list[i].Ip;
+                ListPlc[i].Port = list[i].Port;
+                ListPlc[i].DevAddr = list[i].DevAddr;
+            }
+        }
     }
 }

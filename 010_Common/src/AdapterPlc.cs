@@ -10,7 +10,7 @@ namespace Common
     {
         public string CommTimeout { get; set; } = "";
 
-        public string CommType { get; set; } = "";
+        public AdapterEnum.CommTypes CommType { get; set; }
 
         public string DevAddr { get; set; } = "";
 
@@ -36,7 +36,7 @@ namespace Common
 
         public AdapterTempFollow TempFollow { get; set; } = new AdapterTempFollow();
 
-        public string Type { get; set; } = "";
+        public AdapterEnum.Types Type { get; set; }
 
         /// <summary>
         /// A deep copy, made through the object's step file (XML) form.
@@ -44,6 +44,75 @@ namespace Common
         public AdapterPlc Clone()
         {
             return StepXml.FromElement<AdapterPlc>(StepXml.ToElement("AdapterPlc", this));
+        }
+
+        /// <summary>
+        /// How many read messages the PLC has under its protocol.
+        /// </summary>
+        public int GetPlcReadMsgCount()
+        {
+            return PlcRead == null ? 0 : PlcRead.GetMsgCount(ProtoType);
+        }
+
+        /// <summary>
+        /// The PLC's name in the tree: "PLC1" for position 0.
+        /// </summary>
+        public string GetTextName(int index)
+        {
+            return string.Format("PLC{0}", index + 1);
+        }
+
+        /// <summary>
+        /// The PLC's tooltip: its address (IP:port), device address and remark, one a line.
+        /// </summary>
+        public string GetToolTipText()
+        {
+            List<string> lines = new List<string>();
+            lines.Add(string.Format("{0}:{1}", Ip, Port));
+            if (!string.IsNullOrWhiteSpace(DevAddr))
+            {
+                lines.Add(DevAddr);
+            }
+            if (!string.IsNullOrWhiteSpace(Remark))
+            {
+                lines.Add(Remark);
+            }
+            return string.Join(Environment.NewLine, lines);
+        }
+
+        /// <summary>
+        /// The read values of the PLC (0-based index), one per signal of its read messages under
+        /// its protocol, in message order.
+        /// </summary>
+        public List<AdapterReadElement> GetReadElements(int plcIndex)
+        {
+            List<AdapterReadElement> list = new List<AdapterReadElement>();
+            if (PlcRead == null)
+            {
+                return list;
+            }
+            List<AdapterSignal> signals = new List<AdapterSignal>();
+            if (ProtoType == AdapterEnum.ProtoTypes.Custom)
+            {
+                foreach (ReadCustomMsg msg in PlcRead.ListCustomMsg)
+                {
+                    signals.AddRange(msg.ListSignal);
+                }
+            }
+            else
+            {
+                foreach (ReadSpecifyMsg msg in PlcRead.ListSpecifyMsg)
+                {
+                    signals.AddRange(msg.ListSignal);
+                }
+            }
+            foreach (AdapterSignal signal in signals)
+            {
+                int level;
+                int.TryParse(signal.LevelIndex, out level);
+                list.Add(new AdapterReadElement { PlcIndex = plcIndex, LevelIndex = level, Name = signal.Name, Unit = signal.Unit });
+            }
+            return list;
         }
     }
 }

@@ -11,5 +11,14 @@ namespace Common
         public List<ReadCustomMsg> ListCustomMsg { get; set; } = new List<ReadCustomMsg>();
 
         public List<ReadSpecifyMsg> ListSpecifyMsg { get; set; } = new List<ReadSpecifyMsg>();
+
+        /// <summary>
+        /// How many read messages a PLC of the protocol has: its custom frames for the custom
+        /// protocol, its register reads otherwise.
+        /// </summary>
+        public int GetMsgCount(AdapterEnum.ProtoTypes protoType)
+        {
+            return protoType == AdapterEnum.ProtoTypes.Custom ? ListCustomMsg.Count : ListSpecifyMsg.Count;
+        }
     }
 }

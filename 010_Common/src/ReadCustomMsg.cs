@@ -24,6 +24,8 @@ namespace Common
 
         public AdapterEnum.InputTypes InputType { get; set; }
 
+        public string Name { get; set; } = "";
+
         public List<AdapterSignal> ListSignal { get; set; } = new List<AdapterSignal>();
 
         public AdapterSpecialPackage SpecialPackage { get; set; } = new AdapterSpecialPackage();

@@ -31,6 +31,8 @@ namespace Common
 
         public string RegCount { get; set; } = "";
 
+        public string Name { get; set; } = "";
+
         public List<AdapterSignal> ListSignal { get; set; } = new List<AdapterSignal>();
 
         /// <summary>
