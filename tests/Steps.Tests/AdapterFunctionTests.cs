@@ -80,5 +80,39 @@ namespace Steps.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void ReadValuesAreNumberedAcrossPlcsAndFunctionsFollowThem()
+        {
+            AdapterInfo info = new AdapterInfo();
+            AdapterPlc custom = new AdapterPlc { ProtoType = AdapterEnum.ProtoTypes.Custom };
+            ReadCustomMsg frame = new ReadCustomMsg();
+            frame.ListSignal.Add(new AdapterSignal { Name = "volt", LevelIndex = "1", Unit = "V" });
+            custom.PlcRead.ListCustomMsg.Add(frame);
+            AdapterPlc registers = new AdapterPlc { ProtoType = AdapterEnum.ProtoTypes.Userdefine };
+            ReadSpecifyMsg read = new ReadSpecifyMsg(AdapterEnum.ProtoTypes.Userdefine);
+            read.ListSignal.Add(new AdapterSignal { Name = "temp", LevelIndex = "3", Unit = "C" });
+            read.ListSignal.Add(new AdapterSignal { Name = "press", LevelIndex = "3", Unit = "kPa" });
+            registers.PlcRead.ListSpecifyMsg.Add(read);
+            info.ListPlc.Add(custom);
+            info.ListPlc.Add(registers);
+
+            info.GetElement();
+            Assert.Equal(new[] { "volt", "temp", "press" }, info.ListReadElement.ConvertAll(p => p.Name));
+            Assert.Equal(new[] { 0, 1, 2 }, info.ListReadElement.ConvertAll(p => p.GloIndex));
+            Assert.Equal(1, info.ListReadElement[2].PlcIndex);
+            Assert.Equal(3, info.ListReadElement[2].LevelIndex);
+
+            ReadFunItems fun = new ReadFunItems { FunName = "env" };
+            fun.ListReadItem.Add(info.ListReadElement[1].Clone());
+            fun.ListReadItem.Add(info.ListReadElement[2].Clone());
+            info.ReadFuns.ListReadFunItem.Add(fun);
+            read.ListSignal.RemoveAt(0);
+
+            info.GetAndRefreshElementInfo();
+            AdapterReadElement left = Assert.Single(fun.ListReadItem);
+            Assert.Equal("press", left.Name);
+            Assert.Equal(1, left.GloIndex);
+        }
     }
 }
