@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
+using Common;
 
 namespace AutoLine
 {
     /// <summary>
     /// Customer-variant members the engine files (AutoLine.1x-4x) call and no file declares. Where
     /// a variant is another customer's copy under a new name, the member hands on to that copy:
-    /// the XWD 256-channel DCR export is the MELVOFEN one (same data, same sheets, same upload).
+    /// the XWD 256-channel DCR export is the MELVOFEN one (same data, same sheets, same upload), the
+    /// MSGN and Zgdzxny summary files are the DORVEREL and Valreria ones.
     /// </summary>
     public partial class AutoLine
     {
@@ -108,6 +110,24 @@ namespace AutoLine
         private List<SingleChlStepData> XWDGetStepData(Informationone AllinNdc, Dictionary<int, List<Tuple<byte, double>>> dicAllTemp, string strTrayCode, int iChlID)
         {
             return MELVOFENGetStepData(AllinNdc, dicAllTemp, strTrayCode, iChlID);
+        }
+
+        /// <summary>
+        /// MSGN: the summary workbook (Info, Cycle and Statis sheets in the formation folder's
+        /// SumFile.xlsx) is the DORVEREL one.
+        /// </summary>
+        private bool ExportSummaryFile_MSGN_Form(List<FixtureConfig> listFixtureConfig, FixtureStatus fix)
+        {
+            return ExportSummaryFile_DORVEREL_Form(listFixtureConfig, fix);
+        }
+
+        /// <summary>
+        /// DischargeRecording (Zgdzxny): the SumFile sheet (one row per channel with its steps'
+        /// times, voltages and currents) is the Valreria one.
+        /// </summary>
+        private void Zgdzxny_WriteSheet_SumFile(List<FixtureConfig> listFixtureConfig, FixtureStatus fix, XlsxStreamWriter.UseSheet sumFile)
+        {
+            Valreria_WriteSheet_SumFile(listFixtureConfig, fix, sumFile);
         }
     }
 }
