@@ -95,5 +95,44 @@ namespace AutoLine
         {
             return ExportTMHResultData(fix);
         }
+
+        /// <summary>
+        /// Pressure-control parameters of the pressure-deviation lines (N2 pressure deviation,
+        /// ElraVex, PRIRALOR, Charge, EnergyStorage), from their settings: the control wait time,
+        /// the forced deviation of the press and the delay before the high press opens. A setting
+        /// left empty keeps 0 and is named in the returned message (the last one missing); a
+        /// malformed number throws, as for the other lines' settings.
+        /// </summary>
+        public string CheckPressCtrlStepConfig(ref uint nCtrlWaitTime, ref double dPreDeviation, ref double dPressPrtDelayTime)
+        {
+            string err = string.Empty;
+            if (!string.IsNullOrWhiteSpace(_config.CtrlWaitTime))
+            {
+                nCtrlWaitTime = uint.Parse(_config.CtrlWaitTime);
+            }
+            else
+            {
+                err = Common.Resource.Resource.IFactory0Send100;
+            }
+
+            if (!string.IsNullOrWhiteSpace(_config.CtrlDeviation))
+            {
+                dPreDeviation = double.Parse(_config.CtrlDeviation);
+            }
+            else
+            {
+                err = "压合同步强制偏置未设置";
+            }
+
+            if (!string.IsNullOrWhiteSpace(_config.PressPrtDelayTime))
+            {
+                dPressPrtDelayTime = double.Parse(_config.PressPrtDelayTime);
+            }
+            else
+            {
+                err = "液压合高打开延迟未设置";
+            }
+            return err;
+        }
     }
 }
