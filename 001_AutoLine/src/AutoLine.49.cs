@@ -624,7 +624,7 @@ namespace AutoLine {
         /// <param name="locatInfo"></param>
         /// <param name="locatPutTrayInfo"></param>
         /// <returns></returns>
-        private bool GetCompletePutTrayInfo(int nFixID, LocationRequestInfo locatInfo, ref LocationPutTrayInfo locatPutTrayInfo) {
+        private bool GetCompletePutTrayInfo(int nFixID, LocationRequestInfo locatInfo, ref WebReference_wuliu.LocationPutTrayInfo locatPutTrayInfo) {
             try {
                 HCService service = new HCService();
                 LogDplHit(nFixID, Leaver.Tec, string.Format(ResourceN.A1099MLogNLogDPT1, locatInfo.Zone, locatInfo.RowNo, locatInfo.ColNo, locatInfo.LayerNo));
@@ -636,8 +636,8 @@ namespace AutoLine {
                 }
                 else {
                     SendTip(nFixID, Leaver.Warn, Resource.PPMLogis0Send1);
-                    locatPutTrayInfo.TrayInfo = new TrayInfo();
-                    locatPutTrayInfo.Status = new Status();
+                    locatPutTrayInfo.TrayInfo = new WebReference_wuliu.TrayInfo();
+                    locatPutTrayInfo.Status = new WebReference_wuliu.Status();
                     locatPutTrayInfo.TrayInfo.oprationType = "11";
                     // The debug tray code ends in the fixture ID padded to two digits, so fixture
                     // 7 gives HX49A0007.
