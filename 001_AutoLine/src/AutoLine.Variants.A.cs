@@ -129,5 +129,16 @@ namespace AutoLine
         {
             Valreria_WriteSheet_SumFile(listFixtureConfig, fix, sumFile);
         }
+
+        /// <summary>
+        /// N2, shorting, KX and Lw112 lines: the base test data (one DBF record per filtered record
+        /// of each started channel, with added capacity and energy, "n+1" files of
+        /// BaseDataFileCellCount channels) is the STF base-data export beside its caller
+        /// (ExportShortingData), which no other line calls.
+        /// </summary>
+        private bool ExportN2BaseData(FixtureStatus fix)
+        {
+            return ExportMiniBaseDataSTF(fix);
+        }
     }
 }
