@@ -140,5 +140,32 @@ namespace AutoLine
         {
             return ExportMiniBaseDataSTF(fix);
         }
+
+        /// <summary>
+        /// MELVOFEN112: the checks before a 112 export, as the Lw112 export makes them: the data
+        /// files exist under the formation name, every channel wrote its completion note when one
+        /// machine serves several fixtures (a forced export goes on without), the test finished,
+        /// and its formation/capacity type is known. False stops the export.
+        /// </summary>
+        private bool ExportPretreatment(List<FixtureConfig> listFixtureConfig, FixtureStatus fix)
+        {
+            if (!CheckFormationName(fix))
+            {
+                return false;
+            }
+            if (_config.OneZwjSomeFix && !CheckSingleFixAllChlWriteTestNote(fix, listFixtureConfig))
+            {
+                if (0 == fix.Modee)
+                {
+                    return false;
+                }
+                LogFile.LogErr(string.Format("夹具{0} 强制导出数据，不判断完成标志数量", fix.FixtureID));
+            }
+            if (!CheckFinsh(fix, listFixtureConfig))
+            {
+                return false;
+            }
+            return CheckFormOrCap(fix);
+        }
     }
 }
