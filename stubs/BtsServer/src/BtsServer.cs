@@ -22,6 +22,11 @@ namespace BtsServer
         /// </summary>
         public SimDevice Device { get; private set; }
 
+        /// <summary>
+        /// The users and user groups; lock it while reading or changing it.
+        /// </summary>
+        public UserStore Users { get; private set; }
+
         public ServerOptions Options
         {
             get { return _options; }
@@ -32,6 +37,7 @@ namespace BtsServer
             _options = options;
             Device = new SimDevice(options.DevType, options.DevID, options.Units);
             Device.DataDir = options.DataDir;
+            Users = new UserStore(options.AdminUser, options.AdminPwd);
         }
 
         public int Port

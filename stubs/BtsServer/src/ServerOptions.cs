@@ -33,6 +33,12 @@ namespace BtsServer
         /// </summary>
         public string DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BtsServer");
 
+        /// <summary>
+        /// The administrator the server starts with (its group has the same name).
+        /// </summary>
+        public string AdminUser = "admin";
+        public string AdminPwd = "admin";
+
         public static ServerOptions Parse(string[] args)
         {
             ServerOptions o = new ServerOptions();
@@ -57,6 +63,8 @@ namespace BtsServer
                     case "--speed": o.Speed = double.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--rt": o.RtPeriodMs = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--data": o.DataDir = value; break;
+                    case "--admin": o.AdminUser = value; break;
+                    case "--admin-pwd": o.AdminPwd = value; break;
                     default: throw new ArgumentException("unknown option " + name);
                 }
             }
