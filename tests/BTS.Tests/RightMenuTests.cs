@@ -62,7 +62,8 @@ namespace BTS.Tests
                 s.Client.SendJump(new List<Channel> { chl }, new List<int> { 2 });
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID == 2));
                 s.Client.SendStop(new List<Channel> { chl }, false);
-                SeeStatus(s, chl, BTSPLUS.TChStatus.esStop);
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esPause);
+                Assert.True(WorkType.AllowContinue(chl.WorkTypee));
 
                 s.Client.SendContinue(new List<Channel> { chl });
                 SeeStatus(s, chl, BTSPLUS.TChStatus.esTesting);
@@ -121,7 +122,7 @@ namespace BTS.Tests
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && from.StepID == 3));
                 // A test moves from a stopped channel (WorkType.AllowMoveFrom).
                 s.Client.SendStop(new List<Channel> { from }, false);
-                SeeStatus(s, from, BTSPLUS.TChStatus.esStop);
+                SeeStatus(s, from, BTSPLUS.TChStatus.esPause);
 
                 s.Client.SendMoveChl(from, to, false);
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
@@ -213,7 +214,7 @@ namespace BTS.Tests
                 Channel chl = Channels(s)[0];
                 StartTest(s, chl);
                 s.Client.SendStop(new List<Channel> { chl }, false);
-                SeeStatus(s, chl, BTSPLUS.TChStatus.esStop);
+                SeeStatus(s, chl, BTSPLUS.TChStatus.esPause);
 
                 // OnMenuCLearFlag's send: the channel's finished state is cleared.
                 s.Client.SendResetChlStatus(new List<Channel> { chl });

@@ -84,7 +84,7 @@ namespace Network.Tests
 
                     client.SendStop(new List<Channel> { chl }, false);
                     Assert.NotNull(WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
-                        && chl.WorkType == (uint)BTSPLUS.TChStatus.esStop, 20000));
+                        && chl.WorkType == (uint)BTSPLUS.TChStatus.esPause, 20000));
                 }
                 finally
                 {

@@ -85,7 +85,9 @@ namespace BtsServer
         {
             if (Status == TChStatus.esTesting || Status == TChStatus.esPause || Status == TChStatus.esPauseReserve)
             {
-                Status = TChStatus.esStop;
+                // A running test pauses, where the menu's Continue takes it up (WorkType.AllowContinue);
+                // a paused one (AllowStopWhenPause) is stopped for good.
+                Status = Status == TChStatus.esPause ? TChStatus.esStop : TChStatus.esPause;
                 Current = 0;
                 Voltage = Ocv();
                 SaveData();
