@@ -87,6 +87,26 @@ namespace AutoLine
         {
             return BackUpFTWTemPress(fix, listFixtureConfig);
         }
+
+        /// <summary>
+        /// Capacity scatter of the fixture's cells once its capacity rows are written (ATL output
+        /// thread, AutoLine.54): hands on to the engine's capacity sigma calculation over the
+        /// step_vol_data tables (GetStepSigma, which nothing else calls) and shows each step's
+        /// mean and sigma.
+        /// </summary>
+        private void CapacityScatterCalculat(FixtureStatus fix)
+        {
+            Dictionary<int, Tuple<double, double>> dicCapSigma = new Dictionary<int, Tuple<double, double>>();
+            Dictionary<int, double> dicCap = new Dictionary<int, double>();
+            if (!GetStepSigma(fix, dicCapSigma, dicCap))
+            {
+                return;
+            }
+            foreach (KeyValuePair<int, Tuple<double, double>> item in dicCapSigma)
+            {
+                SendTip(fix.FixtureID, Leaver.CA, string.Format("夹具{0} 工步{1} 容量均值:{2} 散差(σ):{3}", fix.FixtureID, item.Key, item.Value.Item1, item.Value.Item2));
+            }
+        }
         #endregion
 
         #region Results read back (AutoLine.69)
@@ -309,6 +329,28 @@ namespace AutoLine
             SendResultToPlc(fix);
             return true;
         }
+
+        /// <summary>
+        /// Writes one PLC status word of the fixture (ATL_HX4 ClearReq: the request flag, the
+        /// "forming" signal): hands on to the PLC word write the same line's PLC thread uses
+        /// (WritePLCData); the stored status takes the value once it is written. False when the
+        /// value is no byte or the write fails.
+        /// </summary>
+        private bool SetPlcStatusValue(FixtureStatus fix, PlcStatus.type type, string strValue)
+        {
+            byte data = 0;
+            if (!byte.TryParse(strValue, out data))
+            {
+                LogFile.LogErr(string.Format("SetPlcStatusValue: 夹具{0} {1} 值无效:{2}", fix.FixtureID, type, strValue));
+                return false;
+            }
+            if (!WritePLCData(type, data))
+            {
+                return false;
+            }
+            fix.DicPlcStatus[type] = data;
+            return true;
+        }
         #endregion
 
         #region PLC status handlers (OnPlcData, AutoLine.73/.74)
@@ -361,6 +403,50 @@ namespace AutoLine
         #endregion
 
         #region WX
+
+        /// <summary>
+        /// The barcodes of a predictive (pretest) tray: those dispatch sent with the tray's start
+        /// info, as GetBarcodeByWX takes them, but for every channel allowed to start, since no
+        /// predictive result exists before the pretest. An empty barcode keeps each channel's
+        /// place; a tray without any barcode is alarmed (CheckIsNullBarcodeAlarm).
+        /// </summary>
+        private void GetPreBarcodeByWX(FixtureStatus fix)
+        {
+            try
+            {
+                fix.ListBarcode.Clear();
+                string csCellOrRack = string.Empty;
+                if (!CheckTestSetting(fix, out csCellOrRack))
+                {
+                    fix.GetBarcodeFinished = false;
+                    return;
+                }
+                List<BarcodeDefine> listBarcode = new List<BarcodeDefine>();
+                foreach (FixtureConfig chlItem in GetlistFixtureConfig(fix.FixtureID - 1))
+                {
+                    BarcodeDefine barcode = new BarcodeDefine();
+                    if (EliminationNoStartChl(fix, chlItem) && WxStatusInfo[csCellOrRack].BatteryCodes.ContainsKey(chlItem.Index + 1))
+                    {
+                        barcode.Barcode = WxStatusInfo[csCellOrRack].BatteryCodes[chlItem.Index + 1];
+                    }
+                    listBarcode.Add(barcode);
+                }
+                fix.TrayCode = WxStatusInfo[csCellOrRack].TrayCode;
+                if (CheckIsNullBarcodeAlarm(fix, listBarcode))
+                {
+                    return;
+                }
+                fix.ListBarcode = listBarcode;
+                SetFixBarcode(fix, listBarcode);
+                fix.GetBarcodeFinished = true;
+                SendTip(fix.FixtureID, Leaver.FORM, "获取预测条码完成");
+            }
+            catch (Exception e)
+            {
+                SendTip(fix.FixtureID, Leaver.Alarm, "获取条码失败!" + e.ToString());
+                LogFile.LogErr(string.Format("GetPreBarcodeByWX 函数异常。异常代码:{0}", e.ToString()));
+            }
+        }
 
         /// <summary>
         /// The temperatures of a channel's auxiliary channels, at most nCount (the cell's
