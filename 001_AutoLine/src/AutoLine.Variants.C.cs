@@ -405,6 +405,49 @@ namespace AutoLine
         #region WX
 
         /// <summary>
+        /// BatMes reports a tray placed (BatMesHelper.PutTrayFinishedEvent, WX modes): the fixture
+        /// holding that tray (the cell whose start info carries the tray code, else the fixture's
+        /// own tray code) is marked placed, as the logistics location query marks it
+        /// (RunProWaitPutTrayFinish: PutTryFinish and its tip).
+        /// </summary>
+        private void PutTrayFinishedInfo(BatMes.Enums.TrayAttr trayAttr, string trayCode, string cellMakerCode, int opsID, int times)
+        {
+            try
+            {
+                LogFile.LogHit(string.Format("收到放盘完成: 托盘{0} 类型{1} 工序{2} 次数{3}", trayCode, trayAttr, opsID, times));
+                if (string.IsNullOrWhiteSpace(trayCode))
+                {
+                    return;
+                }
+                FixtureStatus fix = null;
+                foreach (var item in WxStatusInfo)
+                {
+                    if (item.Value != null && item.Value.TrayCode == trayCode)
+                    {
+                        int nFixID = GetFixMapID(item.Key);
+                        fix = _listFistureStatus.Find(p => p.FixtureID == nFixID);
+                        break;
+                    }
+                }
+                if (fix == null)
+                {
+                    fix = _listFistureStatus.Find(p => p.TrayCode == trayCode);
+                }
+                if (fix == null)
+                {
+                    LogFile.LogHit(string.Format("放盘完成的托盘{0}没有对应的夹具", trayCode));
+                    return;
+                }
+                fix.PutTryFinish = true;
+                SendTip(fix.FixtureID, Leaver.DPT, string.Format(Common.Resource.Resource.RunProgress0Send1));
+            }
+            catch (Exception e)
+            {
+                LogFile.LogErr(string.Format("PutTrayFinishedInfo 函数异常。异常代码:{0}", e.ToString()));
+            }
+        }
+
+        /// <summary>
         /// The barcodes of a predictive (pretest) tray: those dispatch sent with the tray's start
         /// info, as GetBarcodeByWX takes them, but for every channel allowed to start, since no
         /// predictive result exists before the pretest. An empty barcode keeps each channel's
