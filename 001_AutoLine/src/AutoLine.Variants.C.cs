@@ -405,6 +405,19 @@ namespace AutoLine
         #region WX
 
         /// <summary>
+        /// Readies the fixture for the tray coming in (StartUpReqWx, before its tray type is
+        /// decided), as AnalysisInterface readies a fixture for a new tray: the tray's test data
+        /// are not yet recorded (so they can be uploaded later), the last tray's predictive results
+        /// are dropped and the predictive process is taken up again (GetStartProcess).
+        /// </summary>
+        private void InitStatusInfo(FixtureStatus fix)
+        {
+            this._bTestDataRecode[fix.FixtureID] = false;
+            fix.PredictiveVQual.Clear();
+            GetStartProcess(fix);
+        }
+
+        /// <summary>
         /// BatMes reports a tray placed (BatMesHelper.PutTrayFinishedEvent, WX modes): the fixture
         /// holding that tray (the cell whose start info carries the tray code, else the fixture's
         /// own tray code) is marked placed, as the logistics location query marks it
