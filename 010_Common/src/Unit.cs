@@ -363,6 +363,16 @@ namespace Common
             IDX_WORK_TIME = 3,
             IDX_STEP_TOTAL_CAP = 50,
             Temperature5 = 113,
+            // The WCF service's units (017's CFunctionInterface, on 014's contracts): degree C, mAh,
+            // s, mV, mA, mW, mOhm; Default converts nothing.
+            Default = 0,
+            U1 = 113,
+            U2 = 51,
+            U3 = 3,
+            U4 = 19,
+            U7 = 35,
+            U9 = 84,
+            U10 = 100,
         }
 
         /// <summary>

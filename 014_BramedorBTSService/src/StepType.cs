@@ -76,4 +76,6 @@ public enum StepType
     Step_Reserv9 = 117,
     [EnumMember]
     Step_Reserv10 = 118,
+    // The name 017's btsTestSetting gives the step a missing type defaults to.
+    Standby = Rest,
 }

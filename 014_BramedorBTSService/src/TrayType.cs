@@ -15,5 +15,8 @@ public enum TrayType
     Calibration,//校准箱
     
     [EnumMember]
-    Clean//通道清理箱
+    Clean,//通道清理箱
+
+    // The name 017's btsTestSetting gives the default tray type.
+    Standard = Normal
 }

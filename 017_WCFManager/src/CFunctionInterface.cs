@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using BatMes.Enums;
 using Bramedor.BTS.Service;
 using Bramedor.BTS.Service.WXA123;
-using Common.Unit;
+using StepType = Bramedor.BTS.Service.StepType;
+using static Common.Unit;
 using Common;
 using System.ServiceModel.Configuration;
 
@@ -27,7 +28,7 @@ namespace WCFManager
             Dictionary<int, btsChannelStatus> btsChannel = new Dictionary<int, btsChannelStatus>();
             foreach (var pair in channel)
             {
-                btsChannel[pair.Key] = pair.Value;
+                btsChannel[pair.Key] = (btsChannelStatus)pair.Value;
             }
             return btsChannel;
         }

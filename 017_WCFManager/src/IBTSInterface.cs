@@ -95,7 +95,7 @@ namespace WCFManager
         /// </summary>
         /// <param name="mesResult"></param>
         /// <returns></returns>
-        public ServiceResult TestResultWithAtlMes(Bramedor.BTS.Service.TELLETIA.MesResult mesResult)
+        public ServiceResult TestResultWithTelletiaMes(Bramedor.BTS.Service.TELLETIA.MesResult mesResult)
         {
             try
             {

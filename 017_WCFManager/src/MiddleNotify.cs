@@ -7,12 +7,7 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using BatMes;
 using BatMes.Service.Device.Fc;
-using Bramedor.BTS.Service.Struct.ChartStruct;
-using Bramedor.BTS.Service.Struct.Transfer;
-using Bramedor.BTS.Service.Struct.Defintion;
-using Bramedor.BTS.Service.MachineApi;
 using Newtonsoft.Json;
-using Bramedor.BTS.Service.MachineApi.Callback;
 using BatMes.Service.SDK;
 
 namespace WCFManager

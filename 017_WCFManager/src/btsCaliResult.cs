@@ -4,7 +4,7 @@ using System.Text;
 using Bramedor.BTS.Service.WXA123;
 using Common;
 using Bramedor.BTS.Service;
-using Common.Unit;
+using static Common.Unit;
 
 namespace WCFManager
 {
@@ -100,7 +100,7 @@ namespace WCFManager
                     csr.StepNo = p.StepNo;
                     // Type is assigned with no conversion, so this relies on the service type
                     // accepting btsCaliStepType as it is.
-                    csr.Type = p.Type;
+                    csr.Type = (CaliStepType)p.Type;
                     csr.ValueSet = p.ValueSet;
                     cr.StepResult.Add(csr);
                 }

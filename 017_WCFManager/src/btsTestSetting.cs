@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Bramedor.BTS.Service;
+using StepType = Bramedor.BTS.Service.StepType;
 using Common;
-using Common.Unit;
+using static Common.Unit;
 
 namespace WCFManager
 {
