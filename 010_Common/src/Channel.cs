@@ -28,7 +28,7 @@ namespace Common
 
         public bool IsOnline { get; set; }
 
-        public bool IsAuxOnline { get; set; }
+        public bool IsAuxOnline { get; set; } = true;
 
         public uint Cycle { get; set; }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Common;
 
 namespace Network
@@ -27,12 +28,40 @@ namespace Network
 
         /// <summary>
         /// Starts the channels with the step as SendStartStep(listChl, step, parent) does; the
-        /// caller's bus-index-map setting (SystemSet.IsBusIndexMap) changes nothing here, as this
-        /// client's start commands carry no bus-index map.
+        /// channels of a Plus device, which that start does not send, go by their device's start
+        /// (SendStartStep(devType, devID, step, barcodes, null, parent)). The caller's
+        /// bus-index-map setting (SystemSet.IsBusIndexMap) changes nothing here, as this client's
+        /// start commands carry no bus-index map.
         /// </summary>
         public void SendStartStep(List<Channel> listChl, Step step, object parent, bool bBusIndexMap)
         {
-            SendStartStep(listChl, step, parent);
+            List<Channel> others = new List<Channel>();
+            foreach (var dev in listChl.GroupBy(c => new { c.DevType, c.DevID }))
+            {
+                if (!DevType.IsPlus(dev.Key.DevType))
+                {
+                    others.AddRange(dev);
+                    continue;
+                }
+                List<BarcodeDefine> listBarcode = new List<BarcodeDefine>();
+                foreach (Channel chl in dev)
+                {
+                    BarcodeDefine define = new BarcodeDefine();
+                    define.DevType = (byte)chl.DevType;
+                    define.DevID = chl.DevID;
+                    define.UnitID = chl.UnitID;
+                    define.ChlID = chl.ChlID;
+                    define.Barcode = chl.Barcode;
+                    define.Remark = chl.StartRemark;
+                    define.BdmsBarcode = chl.BdmsBarcode;
+                    listBarcode.Add(define);
+                }
+                SendStartStep(dev.Key.DevType, dev.Key.DevID, step, listBarcode, null, parent);
+            }
+            if (others.Count > 0)
+            {
+                SendStartStep(others, step, parent);
+            }
         }
 
         /// <summary>
