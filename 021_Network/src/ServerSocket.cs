@@ -17,7 +17,7 @@ namespace Network
         // 每个连接各自的分包拼接缓存及已收到的分包个数
         private Dictionary<Socket, List<byte>> _PassBufDic = new Dictionary<Socket, List<byte>>();
         private Dictionary<Socket, int> _PassPcsDic = new Dictionary<Socket, int>();
-        public ServerSocket(string port)
+        public ServerSocket(string port) : base(port)
         {
             this._port = port;
         }

@@ -49,6 +49,16 @@ namespace Network
             ConnectSocket();
         }
 
+        /// <summary>
+        /// Listens on the port given (the parameterless form listens before a derived class can
+        /// set _port, so on the default port).
+        /// </summary>
+        protected SocketBase(string port)
+        {
+            _port = port;
+            ConnectSocket();
+        }
+
         private void RunThreadRecv(object obj)
         {
             try

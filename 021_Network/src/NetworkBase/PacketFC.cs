@@ -9,7 +9,8 @@ namespace NetworkBase
     /// A message of the TCP API that other programs reach the client by (Network.ServerSocket):
     /// the payload ServerSocket frames (8 x 0xEF, 0x00, index, UInt16 length, part count, part
     /// number ... 0xEE 0xEE) and hands on through SocketBase.actionDealResp. It starts with its
-    /// 16-bit command (little-endian), then the fields of the message; a reply is the request's
+    /// 16-bit command (in network order, as ServerManager reads it), then the fields of the
+    /// message (little-endian); a reply is the request's
     /// message with its results filled in, under the same command.
     /// </summary>
     public abstract class PacketFC
@@ -35,7 +36,7 @@ namespace NetworkBase
             byte[] buf = data.ToArray();
             int iPos = 0;
             ushort cmd = 0;
-            int iRead = Packet.DecodeValue(buf, iPos, ref cmd, false);
+            int iRead = Packet.DecodeValue(buf, iPos, ref cmd, true);
             if (iRead == 0)
             {
                 return -1;
@@ -52,7 +53,7 @@ namespace NetworkBase
 
         protected void EncodeCmd(List<byte> data)
         {
-            Packet.EncodeValue(data, _cmd, false);
+            Packet.EncodeValue(data, _cmd, true);
         }
 
         /// <summary>
