@@ -4,23 +4,16 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using Common;
-using Common.DBQueryCondition;
-using Common.Manager;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Ndc;
-using Common.Pef.Result;
-using Common.Pef.Result.Cycle;
-using Common.Pef.Result.Statis;
-using Common.Pef.Result.Step;
 using Common.Resource;
-using Common.XlsxStreamWriter;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NPOI.SS.UserModel;
-using NwCali;
 using DorveMex;
 using Upgrade;
 using ZwjList;
+using static Common.Unit;
 
 namespace AutoLine
 {

@@ -9,6 +9,9 @@ using Common;
 using Common.Ndc;
 using Newtonsoft.Json;
 using Common.Log;
+using BTSJudgOKNG = Common.BTSJudgOKNG;
+using Resource = Common.Resource;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {

@@ -4,28 +4,18 @@ using System.Linq;
 using System.Threading;
 using System.Net.Sockets;
 using Common;
-using Common.ClsWIP;
 using Network;
 using System.IO;
 using System.Xml;
 using Common.Log;
-using Common.Config;
 using ZwjList;
 using System.ServiceModel;
-using Common.DataModel;
 using Common.Resource;
-using Common.Ali;
 using Common.Ndc;
-using NwCali;
 using System.IO.Compression;
-using Common.BasisData;
-using BTSZipSharp;
 using System.Data;
 using CommonMySql;
-using CommonMySql.Step;
 using Newtonsoft.Json;
-using Com.ATL.PIEF;
-using static Com.ATL.PIEF.ComATLPIEF;
 
 using System.Data.SqlClient;
 using System.Data.Common;
@@ -303,7 +293,7 @@ namespace AutoLine
             //正常模式
             if (!GetNoExportDataChl(fix))//获取不导数据通道信息
             {
-                if (fix.Modee == ModeType.Normal)
+                if (fix.Modee == FixtureStatus.Mode.production)
                 {
                     SendTip(fix.FixtureID, Leaver.Error, "<==GetNoExportDataChl() 获取不导数据通道信息失败!!!");
                     fix.ExportErrCnt++;
@@ -359,7 +349,7 @@ namespace AutoLine
 
             // A failed upload is counted only in Normal mode. In any other mode control falls
             // through and success is reported.
-            if (!bRet&&fix.Modee == ModeType.Normal)
+            if (!bRet&&fix.Modee == FixtureStatus.Mode.production)
             {
                 SendTip(fix.FixtureID, Leaver.Error, Common.Resource.Resource.MinCell3520Send7);
                 fix.ExportErrCnt++;
@@ -646,7 +636,7 @@ namespace AutoLine
                         // other modes the channel is skipped.
                         if (!NdcOpen(fix, chl.Index, ndc))
                         {
-                            if (fix.Modee == ModeType.Normal)
+                            if (fix.Modee == FixtureStatus.Mode.production)
                             {
                                 return false;
                             }

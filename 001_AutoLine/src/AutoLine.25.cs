@@ -1,7 +1,5 @@
 using Common;
-using Common.DataBase;
 using Common.Log;
-using Common.Merge;
 using System;
 using System.IO;
 using Network;
@@ -10,10 +8,7 @@ using Common.Resource;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using IWCFLib;
-using Common.Ini;
 using System.Data;
-using Interface.Components;
 using System.Diagnostics;
 using System.Windows.Forms;
 using static Common.SystemSet;
@@ -601,7 +596,7 @@ namespace AutoLine
                 {
                     // Auto fixtures that have the N2 progress error flag stay blocked until the
                     // operator recovers them by hand. Any other call clears the flag.
-                    if (fix.Modee == WorkMode.Auto && fix.bN2ProgressErrorr)
+                    if (fix.Modee == FixtureStatus.Mode.production && fix.bN2ProgressErrorr)
                     {
                         fix.BlockUpWnd.errCode = "重启客户端或者修改设置调度参数，请手动恢复";
                         return;
@@ -722,7 +717,7 @@ namespace AutoLine
         {
             if (StartMode.N2Normal == StartModee || SystemSet.IsQHAutoProject(StartModee) || StartMode.N2_6310_YK == StartModee || StartMode.N2_6310 == StartModee)
             {
-                if (fix.Modee == WorkMode.Auto && fix.bN2ProgressErrorr)
+                if (fix.Modee == FixtureStatus.Mode.production && fix.bN2ProgressErrorr)
                 {
                     fix.LeakRateWnd.errCode = "重启客户端或者修改设置调度参数，请手动恢复";
                     return;

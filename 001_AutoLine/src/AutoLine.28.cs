@@ -6,14 +6,13 @@ using System.Threading;
 using Common.Log;
 using Common.Resource;
 using Newtonsoft.Json;
-using Common.Device;
+using static Common.Device;
 using CommonCtrl;
 using System.Data;
 using System.Linq;
 using Bramedor.BTS.Service;
 using System.IO;
 using WCFManager;
-using AutoLine.RespectFactory;
 using BTSData;
 using StartMode = Common.SystemSet.StartMode;
 
@@ -162,7 +161,7 @@ namespace AutoLine
         {
             // The failure only counts when the fixture is in normal working mode; in other modes
             // the export continues.
-            if (!GetNoExportDataChl(fix) && fix.Modee == WorkMode.正常工作模式)  //正常工作模式获取不导数据通道
+            if (!GetNoExportDataChl(fix) && fix.Modee == FixtureStatus.Mode.production)  //正常工作模式获取不导数据通道
             {
                 SendTip(fix.FixtureID, Leaver.系统日志, "<==GetNoExportDataChl() 获取不导数据通道信息失败!!!");
                 fix.ExportErrCnt++;

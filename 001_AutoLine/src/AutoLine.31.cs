@@ -1,14 +1,9 @@
 using Common;
 using Common.DBF;
-using Common.Device;
-using Common.AutoLine;
-using Common.Definition.Base;
-using Common.Extension;
 using Common.Log;
 using Common.Ndc;
 using Common.Resource;
-using Common.SystemSet;
-using Common.Utility;
+using static Common.SystemSet;
 using CommonMySql;
 using NPOI.HSSF.UserModel;
 using System;
@@ -19,7 +14,6 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
-using AutoLineInterface;
 using System.Text;
 using System.Web;
 using System.Web.Services;
@@ -27,15 +21,9 @@ using System.Diagnostics;
 using NPOI.XSSF.UserModel;
 using ZwjList;
 using Interface;
-using Common.CellInfo;
-using Common.Auxdata;
 using System.Drawing.Imaging;
-using Common.Electron;
 using System.Windows.Forms;
-using TextXmlStep;
 using Kel.IFactory.Mqtt.Client;
-using Kel.IFactory.Mqtt.Client.SpecificModel;
-using Common.CellTest;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 
@@ -673,7 +661,7 @@ namespace AutoLine
                         {
                             // A file that cannot be opened discards the whole tier in manual mode.
                             // In other modes only that channel is skipped.
-                            if (fix.Modee == RunMode.Manual) { return new List<MqttDbfData>(); }
+                            if (fix.Modee == FixtureStatus.Mode.debug) { return new List<MqttDbfData>(); }
                             continue;
                         }
                         int TYPE = 0;

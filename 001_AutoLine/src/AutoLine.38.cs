@@ -10,9 +10,7 @@ using Common;
 using Common.BTSJudgOKNG;
 using Common.Log;
 using Common.Ndc;
-using Common.Ndc.NdcDefine;
 using Common.Resource;
-using EasyModbus;
 using Network;
 using Newtonsoft.Json;
 using NPOI.HSSF.UserModel;
@@ -22,6 +20,8 @@ using NPOI.XSSF.Model;
 using NPOI.XSSF.UserModel;
 using Upgrade;
 using WCFManager;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace AutoLine
 {

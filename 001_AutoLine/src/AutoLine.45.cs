@@ -1,5 +1,5 @@
 using Common;
-using Common.Device;
+using static Common.Device;
 using Common.BTSJudgOKNG;
 using System;
 using System.Collections.Generic;
@@ -9,6 +9,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Common.Resource;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace AutoLine
 {

@@ -1,18 +1,9 @@
 using Common;
 using Common.Log;
-using Common.MySql;
 using Common.Resource;
-using Common.RpcDataCtrl;
-using Common.Sql;
-using Config;
-using Formation.FormationStorage.Data.Processes;
-using Formation.FormationStorage.Shared.Mqtt;
 using Interface;
 using Keyence.AutoID.SDK;
 using Bramedor;
-using Bramedor.BATS;
-using Bramedor.BATS.Dict;
-using Bramedor.Datas;
 
 using Network;
 using Newtonsoft.Json;
@@ -25,8 +16,7 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using ZwjList;
-using static BatMes.Service.MesUpLoadService;
-using static Config.ChangeRecord;
+using static Common.SystemSet;
 
 namespace AutoLine
 {
@@ -350,7 +340,7 @@ namespace AutoLine
                 {
                     if (!CheckSingleFixAllChlWriteTestNote(fix,listFixtureConfig))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             return;
                         }
@@ -395,14 +385,14 @@ namespace AutoLine
                 {
                     SendTip(fix.FixtureID, Leaver.Export, Resource.Export0Send7);
                     CompressCellNameAndSchedule(fix);
-                    if (!ExportScheduleTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportScheduleTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendErrCodeToPLC(fix, ErrorCode.ExportScheduleTablFail);
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send8);
                         ++(fix.ExportErrCnt);
                         return;
                     }
-                    if (!ExportCellNameTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportCellNameTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendErrCodeToPLC(fix, ErrorCode.ExportCellNameTablelFail);
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send9);
@@ -433,7 +423,7 @@ namespace AutoLine
                     {
                         if (!SaveCellNameTableToDBF())
                         {
-                            if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                            if (fix.Modee == FixtureStatus.Mode.production)
                             {
                                 SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send9);
                                 ++(fix.ExportErrCnt);
@@ -446,7 +436,7 @@ namespace AutoLine
                         }
                         if (!SaveScheduleTableToDBF())
                         {
-                            if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                            if (fix.Modee == FixtureStatus.Mode.production)
                             {
                                 SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send8);
                                 ++(fix.ExportErrCnt);
@@ -505,7 +495,7 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Leaver.Export, Resource.Export0Send12);
                     if (!CalcDcrResultAndBackUpData(info, fix))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send13);
                             ++(fix.ExportErrCnt);
@@ -514,7 +504,7 @@ namespace AutoLine
                     }
                     if (!PostDcrTestResult(info, fix))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send14);
                             ++(fix.ExportErrCnt);
@@ -713,13 +703,13 @@ namespace AutoLine
                 lock (this)
                 {
                     CompressCellNameAndSchedule(fix);
-                    if (!ExportScheduleTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportScheduleTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send8);
                         ++(fix.ExportErrCnt);
                         return;
                     }
-                    if (!ExportCellNameTable(fix) && fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                    if (!ExportCellNameTable(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         SendTip(fix.FixtureID, Leaver.Error, Resource.Export0Send9);
                         ++(fix.ExportErrCnt);
@@ -844,7 +834,7 @@ namespace AutoLine
                     }
                     else if (!CheckSingleChlDataUpload(fix, chl, ref strLogFinishChl, true))
                     {
-                        if (fix.Modee == AutoLine.FixtureStatus.ExportMode.Automatic)
+                        if (fix.Modee == FixtureStatus.Mode.production)
                         {
                             bFinish = false; return;
                         }

@@ -5,8 +5,8 @@ using System.Linq;
 using System.Web.Script.Serialization;
 using Common;
 using Common.Log;
-using ALDETOR.MES.CellTest;
 using AutoLine.WebReference_postIC;
+using CATL.MES.CellTest;
 
 namespace AutoLine
 {

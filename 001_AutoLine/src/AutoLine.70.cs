@@ -1,11 +1,7 @@
-using BatCenter.ModeFileGen.Infrastructure;
 using BatMes.Service.Model;
 using Common;
 using Common.Log;
-using Common.sql;
-using Interface8;
 using Keyence.AutoID.SDK;
-using Kel.IFactory.Mqtt.Client;
 using Network;
 using System;
 using System.Collections.Generic;
@@ -16,20 +12,16 @@ using System.ServiceModel;
 using System.Timers;
 using Common.Ndc;
 using Common.Resource;
-using Common.TestSimu;
 using Bramedor.BTS.Service;
 using System.Web;
 using Newtonsoft.Json;
 using System.Net.Sockets;
 using Upgrade;
-using Common.Resource.Lan;
-using Common.ICCmdCreate;
 using Interface;
 using Common.BTSJudgOKNG;
 using System.Windows.Forms;
-using Common.Resource.KBA141;
-using CATL.MES.CellTest;
 using AutoLine;
+using StepType = Common.StepType;
 
 namespace AutoLine
 {
@@ -364,7 +356,7 @@ namespace AutoLine
                     if (!GetNDCFilePath(chlNo, testID, ref mainndcFilePath, ref testResultFolder))
                     {
                         fix.Errorr = string.Format("通道{0},获取NDC路径失败", chlNo);
-                        SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                        SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                         return false;
                     }
                     ndcMain.FilePathMain = mainndcFilePath;
@@ -376,7 +368,7 @@ namespace AutoLine
                 if (string.IsNullOrWhiteSpace(ndcMain.FilePathMain))
                 {
                     fix.Errorr = "获取电池结果前，请先导出数据";
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
                 #endregion
@@ -385,7 +377,7 @@ namespace AutoLine
                 if (!ndcMain.OpenFile())
                 {
                     fix.Errorr = string.Format(("BTS自动判断结果，获取电池工步数据时,通道{0}打开ndc数据失败"), chlItem.Remark);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     LogFile.LogErr(fix.Errorr);
                     return false;
                 }
@@ -475,7 +467,7 @@ namespace AutoLine
             bool isDebug = true;
             if (Common.SystemSet.IsLY3PtProj(StartModee) && isDebug) return;
 
-            SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send70);
+            SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send70);
 
             // Simulated results come from a comma-separated list with one entry per channel, in
             // channel order.
@@ -565,9 +557,9 @@ namespace AutoLine
             }
             catch (Exception ex)
             {
-                SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send71 + ex.Message);
+                SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send71 + ex.Message);
             }
-            SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send72);
+            SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send72);
         }
         #endregion
 
@@ -580,7 +572,7 @@ namespace AutoLine
         {
             try
             {
-                SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send70);
+                SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send70);
                 // This path always uses the full channel count, with no double-sided halving.
                 int _resultCount =  _config.TotalChlCountEachFix; 
                 fix.Result = new int[_resultCount];
@@ -621,7 +613,7 @@ namespace AutoLine
                     Channel chlNo = LookForChl(fix.FixtureID, chlItem);
                     if (chlNo == null)
                     {
-                        SendTip(fix.FixtureID, SendTipType.Error, string.Format(Resource1.KBAuto1Send2, chlItem.Remark));
+                        SendTip(fix.FixtureID, Leaver.Error, string.Format(Resource1.KBAuto1Send2, chlItem.Remark));
                         return;
                     }
                     // Only OK and capacity-timeout end states count as 1; every other work state
@@ -647,9 +639,9 @@ namespace AutoLine
             }
             catch (Exception ex)
             {
-                SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send71 + ex.Message);
+                SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send71 + ex.Message);
             }
-            SendTip(fix.FixtureID, SendTipType.Send, Resource.IFactory0Send72);
+            SendTip(fix.FixtureID, Leaver.Send, Resource.IFactory0Send72);
         }
         #endregion 
 
@@ -668,7 +660,7 @@ namespace AutoLine
                 if (string.IsNullOrWhiteSpace(Config.UrlConfig))
                 {
                     fix.Errorr = string.Format(Resource.IFactory0Send73);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
 
@@ -684,7 +676,7 @@ namespace AutoLine
                 if (listBarCode.Count == 0)
                 {
                     fix.Errorr = string.Format(Resource.IFactory0Send74);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
                 string[] barCode = listBarCode.ToArray();
@@ -715,7 +707,7 @@ namespace AutoLine
                     if (resultTable.Rows.Count != fix.ListBarcode.Count)
                     {
                         fix.Errorr = string.Format(Resource.IFactory0Send77);
-                        SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                        SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                         return false;
                     }
                     string barCodeRet;
@@ -730,7 +722,7 @@ namespace AutoLine
                             if (string.IsNullOrWhiteSpace(strJudgResult))
                             {
                                 fix.Errorr = string.Format(Resource1.IFactory1Send55, i + 1);
-                                SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                                SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                                 return false;
                             }
                             // Column 1 holds the verdict: OK maps to 0, NG maps to 1, and anything
@@ -753,7 +745,7 @@ namespace AutoLine
                         else
                         {
                             fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, fix.ListBarcode[i].Barcode);
-                            SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                            SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                             return false;
                         }
                     }
@@ -787,7 +779,7 @@ namespace AutoLine
                 if (string.IsNullOrWhiteSpace(Config.UrlConfig))
                 {
                     fix.Errorr = string.Format(Resource.IFactory0Send76);
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
 
@@ -801,7 +793,7 @@ namespace AutoLine
                 if (listBarCode.Count == 0)
                 {
                     fix.Errorr = string.Format("电芯条码为空，调用获取化成结果的接口：GetICResult 失败！");
-                    SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                    SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
                 // "AG" goes last, after the real barcodes, so it never shifts their positions.
@@ -830,7 +822,7 @@ namespace AutoLine
                     if (resultTable.Rows.Count != fix.ListBarcode.Count)
                     {
                         fix.Errorr = string.Format(Resource.IFactory0Send77);
-                        SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                        SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                         return false;
                     }
                     string barCodeRet;
@@ -847,7 +839,7 @@ namespace AutoLine
                             if (string.IsNullOrWhiteSpace(strJudgResult))
                             {
                                 fix.Errorr = string.Format(Resource1.IFactory1Send55, i + 2);
-                                SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                                SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                                 return false;
                             }
                             intJudgResult = int.Parse(strJudgResult);
@@ -856,7 +848,7 @@ namespace AutoLine
                         else
                         {
                             fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, fix.ListBarcode[i].Barcode);
-                            SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                            SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                             return false;
                         }
                     }
@@ -899,7 +891,7 @@ namespace AutoLine
             if (!ret)
             {
                 fix.Errorr = string.Format(Resource.IFactory0Send78);
-                SendTip(fix.FixtureID, SendTipType.Error, fix.Errorr);
+                SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                 return false;
             }
             return true;

@@ -14,7 +14,7 @@ namespace AutoLine
         /// </summary>
         public enum FORM_TYPE
         {
-            FORM,
+            FORM = 1,
             CAP,
             FIX,
             Long,
@@ -164,6 +164,11 @@ namespace AutoLine
             /// Message text.
             /// </summary>
             public string Msg { get; set; }
+
+            /// <summary>
+            /// Whether the message also goes to the common log (the DPL and fire-alarm tips set it).
+            /// </summary>
+            public bool CommonLog { get; set; }
         }
 
         /// <summary>

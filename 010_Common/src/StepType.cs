@@ -138,6 +138,8 @@ namespace Common
             StepSim = 17,
             StepTypeSim = 17,
             sim = 17,
+            // the step editor's names of the same steps (StepListPanel reads a SimStepParam for it, as for sim)
+            STSimulationStart = 17,
             simulation = 17,
             PCCCV = 18,
             PCC_CV_CHG = 18,
@@ -160,9 +162,13 @@ namespace Common
             CTRL = 21,
             Ctrl = 21,
             control = 21,
+            // the control step; a control row is STIPCtrl or above STSetEx, as a control step is Ctrl or from CtrlSlcdCap up (RefreshStepID, ProtoStep)
+            STIPCtrl = 21,
             OCV = 22,
             SUB_STEP = 23,
             _SubStep = 23,
+            // the sub-step row (StepListPanel reads a SubStepParam for it)
+            STCSubStart = 23,
             FOLLOW = 24,
             Follow = 24,
             STFollow = 24,
@@ -303,7 +309,6 @@ namespace Common
             SIM_CC = 153,
             SIM_PV = 154,
             STATIC = 155,
-            STCSubStart = 156,
             STCutoffConti = 157,
             STEP_CHG = 158,
             STEP_CHGTODCHG = 159,
@@ -317,11 +322,8 @@ namespace Common
             STEP_WAIT_TRIGGER = 167,
             STGotoAux = 168,
             STIDLE = 169,
-            STIPCtrl = 170,
             STJump = 171,
             STOutputAux = 172,
-            STSetEx = 173,
-            STSimulationStart = 174,
             STWaitAux = 175,
             STWaitCV = 176,
             STWaitDCCV = 177,
@@ -403,6 +405,8 @@ namespace Common
             wait = 253,
             waitTemperature = 254,
             wx_cal = 255,
+            // the last type that is not a control step: the newest control steps follow it
+            STSetEx = 999,
             CtrlSlcdCap = 1000,
             CCCV充电 = 7,
             CC充电 = 1,
@@ -541,6 +545,14 @@ namespace Common
         public static bool IsZwjStep(type t)
         {
             return (int)t > 0 && (int)t < 30;
+        }
+
+        /// <summary>
+        /// The step type a data record's step type byte stands for.
+        /// </summary>
+        public static type ToType(byte b)
+        {
+            return (type)b;
         }
     }
 }

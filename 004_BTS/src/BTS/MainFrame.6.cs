@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common;
+using Resource = Common.Resource;
 using CommonCtrl;
 using System.IO;
 using System.IO.Pipes;
@@ -367,7 +368,7 @@ namespace BTS
             }
             catch (ThreadAbortException)
             {
-                LogFile.GetInstance().WriteLine(Log.Leaver.D, "退出刷新通道线程");
+                LogFile.GetInstance().WriteLine(Common.Log.Leaver.D, "退出刷新通道线程");
             }
             catch (System.Exception ex)
             {

@@ -166,6 +166,13 @@ namespace Common.Nda
             DChgFirst = 2,
             DCModeFirst = 2,
             Each = 0,
+            OneCyleChargeAndDisCharge = 1,
+            by_ONE = 0,
+            ELoopEnd = 0,
+            EStd = 0,
+            Cycle = 0,
+            Free = 0,
+            StepID = 0,
             PerCycle = 0,
         }
 
@@ -267,6 +274,14 @@ namespace Common.Nda
             public double TotalTime;
             public DateTime StartAbsTime;
             public DateTime EndAbsTime;
+
+            /// <summary>
+            /// The absolute times of the step's first and last record (the auto line's names).
+            /// </summary>
+            public DateTime StartATime
+            {
+                get { return StartAbsTime; }
+            }
         }
 
         /// <summary>
@@ -401,6 +416,18 @@ namespace Common.Nda
             {
                 Line = line;
             }
+        }
+
+        /// <summary>
+        /// The Y axis a curve line is drawn against: a chart has up to four, Y1 being the first
+        /// (the line at index i of a curve goes on axis Y(i + 1)).
+        /// </summary>
+        public enum YAxisType
+        {
+            Y1 = 0,
+            Y2 = 1,
+            Y3 = 2,
+            Y4 = 3,
         }
     }
 }
