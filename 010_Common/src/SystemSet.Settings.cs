@@ -106,7 +106,7 @@ namespace Common
             StepPrt = 24,
             Undefined = 25,
             both = 26,
-            none = 27,
+            none = AdvancedNone,
             safe = 28,
             unload = 29,
             Select = 30,

@@ -28,8 +28,8 @@ namespace Network
 
         /// <summary>
         /// Starts the channels with the step as SendStartStep(listChl, step, parent) does; the
-        /// channels of a Plus device, which that start does not send, go by their device's start
-        /// (SendStartStep(devType, devID, step, barcodes, null, parent)). The caller's
+        /// channels of a Plus or 9S device (which speak the Plus messages), which that start does
+        /// not send, go by the Plus start (SendStart85, per device). The caller's
         /// bus-index-map setting (SystemSet.IsBusIndexMap) changes nothing here, as this client's
         /// start commands carry no bus-index map.
         /// </summary>
@@ -38,7 +38,7 @@ namespace Network
             List<Channel> others = new List<Channel>();
             foreach (var dev in listChl.GroupBy(c => new { c.DevType, c.DevID }))
             {
-                if (!DevType.IsPlus(dev.Key.DevType))
+                if (!DevType.IsPlus(dev.Key.DevType) && !DevType.Is9S(dev.Key.DevType))
                 {
                     others.AddRange(dev);
                     continue;
@@ -56,7 +56,11 @@ namespace Network
                     define.BdmsBarcode = chl.BdmsBarcode;
                     listBarcode.Add(define);
                 }
-                SendStartStep(dev.Key.DevType, dev.Key.DevID, step, listBarcode, null, parent);
+                foreach (StepItem item in step.ListStep)
+                {
+                    item.ListEncodeCndBuf.Clear();
+                }
+                SendStart85(dev.ToList(), step, listBarcode, null, parent);
             }
             if (others.Count > 0)
             {
