@@ -16,8 +16,8 @@ namespace BTSPipeAPI.Tests
     /// <summary>
     /// A program talking to the running client over the TCP API (ServerManager on PortTCP): its
     /// device query is answered from the client's devices on the BtsServer stand-in, a channel is
-    /// started with a step file and stopped; a frame that is not one is dropped and the connection
-    /// still answers.
+    /// started with a step file, its real-time data come by UDP, and it is stopped; a frame that is
+    /// not one is dropped and the connection still answers.
     /// </summary>
     public class TcpServerTests
     {
@@ -94,6 +94,18 @@ namespace BTSPipeAPI.Tests
             return answer;
         }
 
+        static byte[] WaitDatagram(UdpClient udp)
+        {
+            DateTime until = DateTime.Now.AddSeconds(15);
+            while (udp.Available == 0 && DateTime.Now < until)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.True(udp.Available > 0, "no datagram");
+            IPEndPoint from = null;
+            return udp.Receive(ref from);
+        }
+
         static void WaitData(NetworkStream stream)
         {
             DateTime until = DateTime.Now.AddSeconds(10);
@@ -147,6 +159,7 @@ namespace BTSPipeAPI.Tests
                     ServerManager api = new ServerManager();
                     api.Start(new Dictionary<string, Client> { { "127.0.0.1", client } }, config, "8.1.2.3");
 
+                    using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, config.sysSet.PortUDP)))
                     using (TcpClient tcp = new TcpClient())
                     {
                         tcp.Connect(IPAddress.Loopback, config.sysSet.PortTCP);
@@ -192,6 +205,12 @@ namespace BTSPipeAPI.Tests
                         Assert.Single(started.ListChnlmes);
                         Assert.True(WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
                             && chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting, 20000) != null, "not testing: " + chl.WorkType);
+
+                        // While it runs, its real-time data go by UDP to the program's address, with the
+                        // flow the start named.
+                        byte[] datagram = WaitDatagram(udp);
+                        Assert.Equal(ServerSocket.hear, datagram.Take(8).ToArray());
+                        Assert.Contains("flow1", System.Text.Encoding.UTF8.GetString(datagram));
 
                         DevStopPacket stop = new DevStopPacket();
                         stop.Ip = start.Ip;
