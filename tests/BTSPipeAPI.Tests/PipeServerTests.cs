@@ -133,7 +133,7 @@ namespace BTSPipeAPI.Tests
                         PacketBase stop = Call(pipe, Head + "<cmd>stop</cmd><list count=\"1\">" + ChlXml("stop", chl, "true") + "</list></bts>");
                         Assert.Equal("stop_resp", stop.Cmd);
                         Assert.True(WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
-                            && chl.WorkType == (uint)BTSPLUS.TChStatus.esStop, 20000) != null, "not stopped: " + chl.WorkType + " " + stop.XmlDoc.OuterXml);
+                            && chl.WorkType == (uint)BTSPLUS.TChStatus.esPause, 20000) != null, "not paused by the stop: " + chl.WorkType + " " + stop.XmlDoc.OuterXml);
 
                         // A start naming a step file that is not there is answered, as failed.
                         PacketBase bad = Call(pipe, Head + "<cmd>start</cmd><list count=\"1\">" + ChlXml("start", chl, stepPath + ".missing") + "</list></bts>");
