@@ -94,6 +94,9 @@ namespace Common
             zhishuo3PTSdl = 75,
             None = 76,
             Status = 77,
+            Plc_WXDZ = 78,
+            SR_HJ = 79,
+            YJY = 80,
         }
 
         /// <summary>

@@ -643,6 +643,7 @@ namespace Common
             设置阳极下加热温度到达设定值 = 629,
             设置阴极右下加热到达设定值 = 630,
             通道ID = 631,
+            S1_1 = 632,
         }
 
         public enum CtrlType

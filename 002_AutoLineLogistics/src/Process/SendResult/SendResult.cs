@@ -13,6 +13,7 @@ using Common.AutoLinePlusConfig.ConfigInterface;
 using static Common.Device;
 using Common.Resource;
 using AutoLineLogistics.Offer.Plc;
+using MitsubiShiPLC = AutoLineLogistics.Offer.Plc.MitsubiShiPLC;
 
 /*
  * @日期:20181023
