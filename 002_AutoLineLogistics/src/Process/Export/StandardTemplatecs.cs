@@ -6,7 +6,6 @@ using AutoLineLogistics.Offer;
 using AutoLineLogistics.Offer.GetDevFixID;
 using AutoLineLogistics.Offer.OfferSql;
 using AutoLineLogistics.Process.CheckBarcodeFinish;
-using AutoLineLogistics.Process.InfoUpdate;
 using AutoLineLogistics.Static;
 using Common;
 using Common.AutoLinePlusConfig;

@@ -5,7 +5,7 @@ using Common.Ndc;
 using Common.Resource;
 using System.Collections.Generic;
 using System.Linq;
-using static StandardTemplatecs;
+using static AutoLineLogistics.Process.Export.StandardTemplatecs;
 
 namespace AutoLineLogistics.Process.Export.Customize
 {

@@ -4,7 +4,7 @@ using Common.Log;
 using Common.Ndc;
 using Common.Resource;
 using System.Collections.Generic;
-using static StandardTemplatecs;
+using static AutoLineLogistics.Process.Export.StandardTemplatecs;
 
 namespace AutoLineLogistics.Process.Export.Customize
 {
