@@ -1,12 +1,9 @@
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ConfigInterface;
-using Common.BtsNetworkSystem;
-using Common.DataManagement.Xml;
 using Common.Log;
 using Common.Resource;
 using Interface;
-using Interface.AutoScanGun;
 using Interface.LeakRate;
 using System;
 using System.Collections.Generic;
