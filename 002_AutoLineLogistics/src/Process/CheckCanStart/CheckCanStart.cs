@@ -15,7 +15,6 @@ using Common.Resource;
 using AutoLineLogistics.Static;
 using Common.AutoLinePlusConfig;
 using AutoLineLogistics.Offer.Other;
-using Common.DirectoryOpt;
 using AutoLineLogistics.Offer;
 using AutoLineLogistics.Offer.GetDevFixID;
 using Common.Log;

@@ -14,7 +14,6 @@ using AutoLineLogistics.Static;
 using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Offer.GetDevFixID;
 using AutoLineLogistics.Offer;
-using Common.DirectoryOpt;
 using BatMes.Service.SDK.Fc;
 using BatMes.Service.Model;
 using static Common.AutoLineConfigEnum;
