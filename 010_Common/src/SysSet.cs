@@ -135,7 +135,7 @@ namespace Common
         /// The update service the client asks for new versions (one for the program).
         /// </summary>
         [Serializable]
-        public class UpdateConfig
+        public partial class UpdateConfig
         {
             private static readonly UpdateConfig _instance = new UpdateConfig();
 

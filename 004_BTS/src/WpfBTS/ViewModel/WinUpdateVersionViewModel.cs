@@ -2,7 +2,7 @@ using BTSBusinessControls.ViewModels;
 using Common;
 using Common.Helper;
 using Common.Resource;
-using Common.SysSet;
+using static Common.SysSet;
 using Infrastructure.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
