@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows;
-using WpfBTS.UserCtrl;
 using WpfBTSDALib.Models;
 using WpfCommon;
 using WpfControl.Utils;
