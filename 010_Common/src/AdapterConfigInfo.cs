@@ -41,8 +41,7 @@ namespace Common
         }
 
         /// <summary>
-        /// The protocol of each of the adapter's PLCs, by PLC index: the custom protocol for a
-        /// custom PLC, the adapter (register) protocol otherwise.
+        /// The protocol of each of the adapter's PLCs, by PLC index.
         /// </summary>
         public List<AdapterEnum.ProtocolTypes> ListProtoType
         {
@@ -55,7 +54,7 @@ namespace Common
                 }
                 foreach (AdapterPlc plc in Info.ListPlc)
                 {
-                    list.Add(plc.ProtoType == AdapterEnum.ProtoTypes.Custom ? AdapterEnum.ProtocolTypes.Custom : AdapterEnum.ProtocolTypes.AdapterProtocol);
+                    list.Add((AdapterEnum.ProtocolTypes)plc.ProtoType);
                 }
                 return list;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Common
 {
@@ -150,10 +151,17 @@ namespace Common
             PauseComm = 3,
         }
 
+        // ProtoTypes and ProtocolTypes are one set under two names (callers list DefaultProtoTypes as
+        // ProtocolTypes and store GetProtocolTypes in AdapterPlc.ProtoType): same members, same numbers.
+        // Userdefine and PhLrc are the PLC editor's names for Custom (its custom-message panels).
         public enum ProtoTypes
         {
-            Custom = 0,
-            Userdefine = 1,
+            NO = 0,
+            AdapterProtocol = 1,
+            Custom = 2,
+            TCP = 3,
+            Userdefine = Custom,
+            PhLrc = Custom,
         }
 
         public enum ProtocolTypes
@@ -162,6 +170,8 @@ namespace Common
             AdapterProtocol = 1,
             Custom = 2,
             TCP = 3,
+            Userdefine = Custom,
+            PhLrc = Custom,
         }
 
         public enum SendDataTypes
@@ -607,11 +617,11 @@ namespace Common
         /// <summary>
         /// The ProtoTypes offered for choice, in number order.
         /// </summary>
-        public static readonly ProtoTypes[] DefaultProtoTypes = (ProtoTypes[])Enum.GetValues(typeof(ProtoTypes));
+        public static readonly ProtoTypes[] DefaultProtoTypes = ((ProtoTypes[])Enum.GetValues(typeof(ProtoTypes))).Distinct().ToArray();
 
         public static string Text(ProtoTypes t)
         {
-            return t.ToString();
+            return t == ProtoTypes.Custom ? "Custom" : t.ToString();
         }
 
         /// <summary>
@@ -634,11 +644,11 @@ namespace Common
         /// <summary>
         /// The ProtocolTypes offered for choice, in number order.
         /// </summary>
-        public static readonly ProtocolTypes[] DefaultProtocolTypes = (ProtocolTypes[])Enum.GetValues(typeof(ProtocolTypes));
+        public static readonly ProtocolTypes[] DefaultProtocolTypes = ((ProtocolTypes[])Enum.GetValues(typeof(ProtocolTypes))).Distinct().ToArray();
 
         public static string Text(ProtocolTypes t)
         {
-            return t.ToString();
+            return t == ProtocolTypes.Custom ? "Custom" : t.ToString();
         }
 
         /// <summary>
@@ -707,9 +717,13 @@ namespace Common
             return DefaultSpecialEndianTypes.Length > 0 ? DefaultSpecialEndianTypes[0] : default(SpecialEndianTypes);
         }
 
-        public static SpecialEndianTypes GetSpecialEndianTypes(int n)
+        /// <summary>
+        /// The names of the special byte orders a value of the given bit length may take (the
+        /// 64-bit ones for 64 bits); none for other lengths.
+        /// </summary>
+        public static List<string> GetSpecialEndianTypes(int bitLen)
         {
-            return (SpecialEndianTypes)n;
+            return bitLen == 64 ? DefaultSpecialEndianTypes64.Select(p => Text(p)).ToList() : new List<string>();
         }
 
         /// <summary>

@@ -217,5 +217,46 @@ namespace Common
                 ListPlc[i].DevAddr = list[i].DevAddr;
             }
         }
+
+        /// <summary>
+        /// Checks each PLC's connection settings the way the add-PLC dialog refuses them (IP empty
+        /// or not an IP address, port empty); each fault goes into listErr with the PLC's index.
+        /// Returns false when the check itself fails.
+        /// </summary>
+        public bool CheckingParam(List<AdapterErr> listErr)
+        {
+            try
+            {
+                for (int i = 0; i < ListPlc.Count; i++)
+                {
+                    AdapterPlc plc = ListPlc[i];
+                    string err = null;
+                    if (string.IsNullOrWhiteSpace(plc.Ip))
+                    {
+                        err = Resource.Resource.ipEmpty;
+                    }
+                    else if (!ValueValidate.IsIP(plc.Ip))
+                    {
+                        err = Resource.Resource.ipFormatErr;
+                    }
+                    else if (string.IsNullOrWhiteSpace(plc.Port))
+                    {
+                        err = string.Format(Resource.Resource1.empty, Resource.Resource.Port);
+                    }
+                    if (err != null)
+                    {
+                        AdapterErr item = new AdapterErr(err);
+                        item.ListSubIndex.Add(i);
+                        listErr.Add(item);
+                    }
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+                return false;
+            }
+        }
     }
 }

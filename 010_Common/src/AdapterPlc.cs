@@ -114,5 +114,79 @@ namespace Common
             }
             return list;
         }
+
+        /// <summary>
+        /// Whether changing to the given protocol crosses between the custom (frame) protocol and
+        /// the function-code protocols, whose messages are kept in different lists.
+        /// </summary>
+        public bool IsCustomChange(AdapterEnum.ProtoTypes protoType)
+        {
+            return (ProtoType == AdapterEnum.ProtoTypes.Custom) != (protoType == AdapterEnum.ProtoTypes.Custom);
+        }
+
+        /// <summary>
+        /// After a change across custom and function-code protocols: the lists the new protocol
+        /// does not use are cleared (read and write messages, LED and temperature-follow infos).
+        /// </summary>
+        public void CustomChange(AdapterEnum.ProtoTypes protoType)
+        {
+            bool bCustom = protoType == AdapterEnum.ProtoTypes.Custom;
+            if (bCustom)
+            {
+                PlcRead.ListSpecifyMsg.Clear();
+                PlcWrite.ListSpecifyMsg.Clear();
+            }
+            else
+            {
+                PlcRead.ListCustomMsg.Clear();
+                PlcWrite.ListCustomMsg.Clear();
+            }
+            foreach (AdapterLedItem item in Led.ListLedItem)
+            {
+                if (bCustom)
+                {
+                    item.ListLedSpecifyInfo.Clear();
+                }
+                else
+                {
+                    item.ListLedCustomInfo.Clear();
+                }
+            }
+            foreach (AdapterTempFollowItem item in TempFollow.ListTempFollowItem)
+            {
+                if (bCustom)
+                {
+                    item.ListTempFollowSpecifyInfo.Clear();
+                }
+                else
+                {
+                    item.ListTempFollowCustomInfo.Clear();
+                }
+            }
+        }
+
+        /// <summary>
+        /// After a change between function-code protocols: a read or write message whose function
+        /// code the new protocol does not offer takes the first code it offers.
+        /// </summary>
+        public void FunTypeChange(AdapterEnum.ProtoTypes protoType)
+        {
+            List<AdapterEnum.FunTypes> listRead = AdapterEnum.GetAllFunTypes(protoType, true);
+            List<AdapterEnum.FunTypes> listWrite = AdapterEnum.GetAllFunTypes(protoType, false);
+            foreach (ReadSpecifyMsg msg in PlcRead.ListSpecifyMsg)
+            {
+                if (!listRead.Contains(msg.FunType) && listRead.Count > 0)
+                {
+                    msg.FunType = listRead[0];
+                }
+            }
+            foreach (WriteSpecifyMsg msg in PlcWrite.ListSpecifyMsg)
+            {
+                if (!listWrite.Contains(msg.FunType) && listWrite.Count > 0)
+                {
+                    msg.FunType = listWrite[0];
+                }
+            }
+        }
     }
 }

@@ -33,5 +33,13 @@ namespace Common
         {
             return StepXml.FromElement<SingleDataWrite>(StepXml.ToElement("SingleDataWrite", this));
         }
+
+        /// <summary>
+        /// A value written in the format of the message's content type.
+        /// </summary>
+        public SingleDataWrite(AdapterEnum.DataContentTypes contentType)
+        {
+            InsertFormat = new InsertDataFormat(contentType);
+        }
     }
 }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Resource;
+using PlcProtocolType = Common.AdapterEnum.ProtoTypes;
 
 namespace Steps
 {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 using Common;
 using Common.Resource;
+using EquipProtoType = Common.AdapterEnum.ProtoTypes;
 using CommonCtrl;
 using CommonMySql;
 using NWControl;

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Common;
+using ePlcProtoType = Common.AdapterEnum.ProtoTypes;
 
 namespace Steps
 {

@@ -287,7 +287,7 @@ namespace Steps
                 _plc = new AdapterPlc();
                 // Combo texts map back to enum values through AdapterEnum.Get*, the reverse of the
                 // AdapterEnum.Text calls that filled the lists.
-                _plc.ProtoType = AdapterEnum.GetProtocolTypes(comboBoxProtoType.Text);
+                _plc.ProtoType = (AdapterEnum.ProtoTypes)AdapterEnum.GetProtocolTypes(comboBoxProtoType.Text);
                 _plc.CommType = AdapterEnum.GetCommTypes(comboBoxComType.Text);
                 _plc.Type = AdapterEnum.GetTypes(comboBoxCSType.Text);
                 _plc.Ip = txtIP.Text;

@@ -24,7 +24,7 @@ namespace Steps
             try
             {
                 if (_currPlc == null) return;
-                _currPlcNode.Plc.ProtoType = AdapterEnum.GetProtocolTypes(comboBoxProtoType.Text);
+                _currPlcNode.Plc.ProtoType = (AdapterEnum.ProtoTypes)AdapterEnum.GetProtocolTypes(comboBoxProtoType.Text);
                 _currPlcNode.Plc.CommType = AdapterEnum.GetCommTypes(comboBoxComType.Text);
                 _currPlcNode.Plc.Type = AdapterEnum.GetTypes(comboBoxCSType.Text);
                 _currPlcNode.Plc.Ip = txtIP.Text;
@@ -52,7 +52,7 @@ namespace Steps
             {
                 if (_currPlcNode == null) return;
 
-                AdapterEnum.ProtocolTypes protoType = AdapterEnum.GetProtocolTypes(comboBoxProtoType.Text);
+                AdapterEnum.ProtoTypes protoType = (AdapterEnum.ProtoTypes)AdapterEnum.GetProtocolTypes(comboBoxProtoType.Text);
 
                 // Nothing happens unless the chosen protocol differs from the stored one.
                 if (protoType != _currPlcNode.Plc.ProtoType)

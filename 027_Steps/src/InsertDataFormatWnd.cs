@@ -94,6 +94,8 @@ namespace Steps
             format.IntegerLen = txtIntegerLen.Text.Trim();
             format.DecimalLen = txtDecimalLen.Text.Trim();
             format.IsContainNegativeSign = checkBoxContain.Checked;
+            if (_dataContentType.HasValue)
+                format.DataContentType = _dataContentType.Value;
             string strError;
             if (!format.CheckDataType(out strError))
             {
@@ -104,6 +106,17 @@ namespace Steps
             _insertFormat = format;
             DialogResult = DialogResult.OK;
             Close();
+        }
+
+        private AdapterEnum.DataContentTypes? _dataContentType;
+
+        /// <summary>
+        /// The content type of the message the value goes into; the format taken on OK carries it.
+        /// </summary>
+        public AdapterEnum.DataContentTypes DataContentType
+        {
+            get { return _dataContentType ?? _insertFormat.DataContentType; }
+            set { _dataContentType = value; }
         }
     }
 }

@@ -992,7 +992,7 @@ namespace Steps
                     // Same pattern as the check dialog: a clone is edited, and the result is kept
                     // on OK. The dialog is given the message's data type so it can offer matching
                     // formats.
-                    wnd.InsertFormat = cell.InsertFormat.Clone() as Common.InsertFormat;
+                    wnd.InsertFormat = cell.InsertFormat.Clone() as Common.InsertDataFormat;
                     if(wnd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                         cell.InsertFormat = wnd.InsertFormat;

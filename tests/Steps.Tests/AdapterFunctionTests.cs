@@ -89,8 +89,8 @@ namespace Steps.Tests
             ReadCustomMsg frame = new ReadCustomMsg();
             frame.ListSignal.Add(new AdapterSignal { Name = "volt", LevelIndex = "1", Unit = "V" });
             custom.PlcRead.ListCustomMsg.Add(frame);
-            AdapterPlc registers = new AdapterPlc { ProtoType = AdapterEnum.ProtoTypes.Userdefine };
-            ReadSpecifyMsg read = new ReadSpecifyMsg(AdapterEnum.ProtoTypes.Userdefine);
+            AdapterPlc registers = new AdapterPlc { ProtoType = AdapterEnum.ProtoTypes.AdapterProtocol };
+            ReadSpecifyMsg read = new ReadSpecifyMsg(AdapterEnum.ProtoTypes.AdapterProtocol);
             read.ListSignal.Add(new AdapterSignal { Name = "temp", LevelIndex = "3", Unit = "C" });
             read.ListSignal.Add(new AdapterSignal { Name = "press", LevelIndex = "3", Unit = "kPa" });
             registers.PlcRead.ListSpecifyMsg.Add(read);
