@@ -473,6 +473,26 @@ namespace Common
                 HighVacuum = 12,
                 TrayUpDown = 13,
                 Auto = 14,
+                ff_iSystem_Stop_Left = 0,
+                ff_iSystem_Stop_Right = 1,
+                ff_iSystem_Alarm_Left = 2,
+                ff_iSystem_Alarm_Right = 3,
+                ff_iSystem_IsCanHeat_Left = 4,
+                ff_iSystem_IsCanHeat_Right = 5,
+                ff_iSystem_TempTooLow_Left = 6,
+                ff_iSystem_TempTooLow_Right = 7,
+                ff_iSystem_TempReady_Left = 8,
+                ff_iSystem_TempReady_Right = 9,
+                ff_iSystem_TempError_Left = 10,
+                ff_iSystem_TempError_Right = 11,
+                ff_iSystem_AirPressureNotOk = 12,
+                ff_iSystem_IsHeating = 13,
+                ff_iSystem_IsColling = 14,
+                ff_iSystem_Temp_WarnningMaxTemp_Left = 15,
+                ff_iSystem_Temp_WarnningMaxTemp_Right = 16,
+                ff_iSystem_Temp_WarnningMinTemp_Left = 17,
+                ff_iSystem_Temp_WarnningMinTemp_Right = 18,
+                ff_iSystem_AllReady = 19,
             }
 
             public bool Enable(type t)
@@ -669,6 +689,12 @@ namespace Common
                 movDone = 23,
                 flag0 = 24,
                 CoolOpen = 25,
+                Collingplc = 0,
+                Readyplc = 1,
+                Hasnoplc = 2,
+                InPlace = 3,
+                Transplc = 4,
+                Errplc = 5,
             }
 
             /// <summary>
@@ -1169,6 +1195,11 @@ namespace Common
                 DRAWER_SIGNAL = 3,
                 ALIVE_SIGNAL = 4,
                 AUTO_BUTTON = 5,
+                ff_iSys_Heat = 0,
+                ff_iSys_Cool = 1,
+                ff_iSys_Circulation = 2,
+                ff_iSys_ModuleA = 3,
+                ff_iSys_ModuleB = 4,
             }
 
             /// <summary>
@@ -1181,6 +1212,11 @@ namespace Common
                 MC_MODE_STATUS = 2,
                 RESET_ALARM_INTERLOCK = 3,
                 MC_ON_LINE_STATUS = 4,
+                pnlComputerEnable = 0,
+                pnlComputerHeatingAllReady = 1,
+                pnlComputerHeating = 2,
+                pnlComputerColling = 3,
+                pnlComputerCollingAllReady = 4,
             }
 
             public bool GeneralStatusEnable(GeneralStatusType t)

@@ -250,12 +250,12 @@ namespace Common
             public List<List<string>> ListBarcode { get; set; } = new List<List<string>>();
         }
 
-        public class PlcM2AUCool_Plus : PlcM2AUCool
+        public partial class PlcM2AUCool_Plus : PlcM2AUCool
         {
             public uint BatterySerialNumber { get; set; }
         }
 
-        public class PlcM2AUHeat_Plus
+        public partial class PlcM2AUHeat_Plus
         {
             public uint Status { get; set; }
 
@@ -271,7 +271,7 @@ namespace Common
         /// <summary>
         /// Status of the M2AU PLC as the Plus protocol reports it (with battery numbers).
         /// </summary>
-        public class PlcM2AU_Plus : PlcBase
+        public partial class PlcM2AU_Plus : PlcBase
         {
             public bool IsBatterySerialNumber { get; set; }
 

@@ -44,7 +44,7 @@ namespace Common.AutoLinePlusConfig
         public PlcConnectState PlcState { get; set; } = new PlcConnectState();
 
         /// <summary>The PLC status words last read, and the same joined as text (the change key).</summary>
-        public int[] PlcStatePoint { get; set; } = new int[0];
+        public string[] PlcStatePoint { get; set; } = new string[0];
 
         public string PlcStateAllPoint { get; set; } = string.Empty;
         #endregion

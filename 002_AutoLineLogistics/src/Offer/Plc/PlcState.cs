@@ -902,9 +902,9 @@ namespace AutoLineLogistics.Offer.Plc
                         // These are raw pressure values, the setpoint and the measured value, not
                         // 0/1 flags.
                         ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[coolIndex][PlcStatus.type.Pressure热压左阴极压力] =
-                            dev.PlcM2AUStatus_Plus.ListCoolStatus[coolIndex].PressSet;
+                            (int)dev.PlcM2AUStatus_Plus.ListCoolStatus[coolIndex].PressSet;
                         ConfigVariable.Instance.dicCoolFixIndex_dicPlcStatus_Cool[coolIndex][PlcStatus.type.Pressure热压右阴极压力] =
-                            dev.PlcM2AUStatus_Plus.ListCoolStatus[coolIndex].Press;
+                            (int)dev.PlcM2AUStatus_Plus.ListCoolStatus[coolIndex].Press;
                         // 仅当PLC状态改变时，才打印log日志
                         if (dev.PlcM2AUBackup_Plus.ListCoolStatus.Count <= coolIndex ||
                             !dev.PlcM2AUBackup_Plus.ListCoolStatus[coolIndex].Equal(dev.PlcM2AUStatus_Plus.ListCoolStatus[coolIndex]))
@@ -1066,8 +1066,8 @@ namespace AutoLineLogistics.Offer.Plc
                     ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.Temp左加热温度值] = dev.Plc3PT.ListStatus[fixChannel].EvnTempLeft;
                     ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.Temp右加热温度值] = dev.Plc3PT.ListStatus[fixChannel].EvnTempRight;
 
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.Temp加热开关控制参数] = dev.Plc3PT.ListStatus[fixChannel].CtrlType;
-                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.Temp三盘温度机故障代码] = dev.Plc3PT.ListStatus[fixChannel].ErrCode;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.Temp加热开关控制参数] = (int)dev.Plc3PT.ListStatus[fixChannel].CtrlType;
+                    ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.Temp三盘温度机故障代码] = (int)dev.Plc3PT.ListStatus[fixChannel].ErrCode;
 
                     // Always 1 for 3PT, so this signal never changes and never triggers a log.
                     ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[FixDeviceMapping.nIndex][PlcStatus.type.AllReady烘烤中] = 1;
