@@ -27,5 +27,16 @@ namespace Common
         {
             return StepXml.FromElement<AtlPrtCCChg>(StepXml.ToElement("AtlPrtCCChg", this));
         }
+
+        public string prtAtlVoltH { get; set; } = "";
+
+        public string prtAtlVoltL { get; set; } = "";
+
+        public string chg_time { get; set; } = "";
+
+        /// <summary>
+        /// The voltage rise-speed check; none until a test setting asks for one.
+        /// </summary>
+        public AtlVoltSectionPrt chgVoltRiseSpeed1 { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace Common
 
         public TelletiaWaveSectionPrt currWaveBias3 { get; set; } = new TelletiaWaveSectionPrt();
 
-        public List<TelletiaCurrSectionPrt> ListCurrRiseSpeed { get; set; } = new List<TelletiaCurrSectionPrt>();
+        public List<AtlCurrSectionPrt> ListCurrRiseSpeed { get; set; } = new List<AtlCurrSectionPrt>();
 
         public string P2Press { get; set; } = "";
 

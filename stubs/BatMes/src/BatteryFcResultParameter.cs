@@ -6,5 +6,7 @@ namespace BatMes.Enums
     {
         OCV,
         ACRINT,
+        TerCapacity,
+        FiVoltage,
     }
 }
