@@ -64,32 +64,9 @@ namespace Common
         public void Save(string fileName)
         {
             _fileName = fileName;
-            int lastRow = 0;
-            foreach (int row in _rows.Keys)
-            {
-                lastRow = row;
-            }
             using (StreamWriter sw = new StreamWriter(fileName, false, Encoding.Default))
             {
-                for (int row = 1; row <= lastRow; row++)
-                {
-                    StringBuilder line = new StringBuilder();
-                    SortedDictionary<int, string> cells;
-                    if (_rows.TryGetValue(row, out cells))
-                    {
-                        int col = 1;
-                        foreach (KeyValuePair<int, string> cell in cells)
-                        {
-                            for (; col < cell.Key; col++)
-                            {
-                                line.Append(',');
-                            }
-                            line.Append(Quote(cell.Value));
-                            col = cell.Key;
-                        }
-                    }
-                    sw.WriteLine(line.ToString());
-                }
+                Save(sw);
             }
         }
 
@@ -128,6 +105,37 @@ namespace Common
             {
                 File.Delete(tmp);
                 _fileName = fileName;
+            }
+        }
+
+        /// <summary>
+        /// Writes the table's lines to a writer the caller opened (and closes).
+        /// </summary>
+        public void Save(StreamWriter sw)
+        {
+            int lastRow = 0;
+            foreach (int row in _rows.Keys)
+            {
+                lastRow = row;
+            }
+            for (int row = 1; row <= lastRow; row++)
+            {
+                StringBuilder line = new StringBuilder();
+                SortedDictionary<int, string> cells;
+                if (_rows.TryGetValue(row, out cells))
+                {
+                    int col = 1;
+                    foreach (KeyValuePair<int, string> cell in cells)
+                    {
+                        for (; col < cell.Key; col++)
+                        {
+                            line.Append(',');
+                        }
+                        line.Append(Quote(cell.Value));
+                        col = cell.Key;
+                    }
+                }
+                sw.WriteLine(line.ToString());
             }
         }
     }

@@ -59,5 +59,22 @@ namespace Common.Ndc
         {
             return CEng(u) + DEng(u);
         }
+
+        /// <summary>
+        /// Records of the main channel.
+        /// </summary>
+        public uint DataCount()
+        {
+            return DataCount(0, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// Moves the cursor to the nSeq-th record (from 1) of the main channel (auxID 0) or an aux
+        /// channel, for callers that count records in ulong and pass the reserved words unsigned.
+        /// </summary>
+        public void Seek(int auxID, ulong nSeq, uint a, uint b)
+        {
+            Seek(auxID, (uint)nSeq, (int)a, (int)b);
+        }
     }
 }

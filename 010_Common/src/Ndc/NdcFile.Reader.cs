@@ -114,13 +114,13 @@ namespace Common.Ndc
         /// <summary>
         /// Records of the main channel (auxID 0) or of an aux channel; the log stream (-1) has none.
         /// </summary>
-        public uint DataCount(int auxID, int a, int b, int c)
+        public uint DataCount(int auxID, int a, int b, uint c)
         {
             if (_file == null || auxID < 0)
             {
                 return 0;
             }
-            return _file.DataCount(auxID, a, b, c);
+            return _file.DataCount(auxID, a, b, (int)c);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace Common.Ndc
         public byte ATimeHour() { return _raw.btATimeHour; }
         public byte ATimeMin() { return _raw.btATimeMin; }
         public byte ATimeSec() { return _raw.btATimeSec; }
-        public uint CurStepRange() { return _raw.dwCurStepRange; }
+        public ushort CurStepRange() { return (ushort)_raw.dwCurStepRange; }
         #endregion
 
         #region the record at the cursor, in units

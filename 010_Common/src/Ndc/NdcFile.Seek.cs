@@ -181,18 +181,18 @@ namespace Common.Ndc
         /// What the channel was doing at the record, as its step type tells: charging,
         /// discharging or resting.
         /// </summary>
-        public uint WorkType()
+        public int WorkType()
         {
             Common.StepType.type t = (Common.StepType.type)StepType();
             if (Common.StepType.IsCharge(t))
             {
-                return (uint)Common.WorkType.type.Charge;
+                return (int)Common.WorkType.type.Charge;
             }
             if (Common.StepType.IsDisCharge(t))
             {
-                return (uint)Common.WorkType.type.DisCharge;
+                return (int)Common.WorkType.type.DisCharge;
             }
-            return (uint)Common.WorkType.type.Rest;
+            return (int)Common.WorkType.type.Rest;
         }
     }
 }
