@@ -153,5 +153,7 @@ namespace Common
         {
             return ListN2Group != null && ListN2Group.Count > 0;
         }
+
+        public string auxPrtTempUpperFree { get; set; } = "";
     }
 }

@@ -19,5 +19,13 @@ namespace Common
         {
             return StepXml.FromElement<AtlPrtWhole>(StepXml.ToElement("AtlPrtWhole", this));
         }
+
+        public string auxPrtTempH { get; set; } = "";
+
+        public string capMult { get; set; } = "";
+
+        public string capMultH { get; set; } = "";
+
+        public string capMultL { get; set; } = "";
     }
 }

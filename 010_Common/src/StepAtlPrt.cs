@@ -18,5 +18,10 @@ namespace Common
         {
             Atl.FindDifference(other == null ? null : other.Atl, ref list);
         }
+
+        /// <summary>
+        /// The procedure types (flows) a step file may be used for.
+        /// </summary>
+        public List<string> ListFlow { get; set; } = new List<string>();
     }
 }

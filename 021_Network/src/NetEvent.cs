@@ -339,6 +339,11 @@ namespace Network
             StartSuccess = 11054,
             TemperatureBoxCtrlFailed = 11055,
             WaterCabinetCtrlFailed = 11056,
+            FTSInform_BC_NG = 11057,
+            FTSInform_MAP_NG = 11058,
+            FTSInform_SI_NG = 11059,
+            FTSInform_EP_NG = 11060,
+            FTSInform_ST_NG = 11061,
         }
         //类型
         byte _devType;
