@@ -60,5 +60,13 @@ namespace Common
             }
             EncodeDecodeBase.EncodeValue(data, (uint)ZeroRecord, false);
         }
+
+        /// <summary>
+        /// A deep copy, made through the object's step file (XML) form.
+        /// </summary>
+        public SysGlobalPrt Clone()
+        {
+            return StepXml.FromElement<SysGlobalPrt>(StepXml.ToElement("SysGlobalPrt", this));
+        }
     }
 }
