@@ -18,5 +18,10 @@ namespace Common
         {
             Atl.FindDifference(other == null ? null : other.Atl, ref list);
         }
+
+        /// <summary>
+        /// The flow types (process names, Step.GetFormationByStepName) this protection applies to.
+        /// </summary>
+        public List<string> ListFlow { get; set; } = new List<string>();
     }
 }
