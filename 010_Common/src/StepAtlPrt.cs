@@ -20,7 +20,7 @@ namespace Common
         }
 
         /// <summary>
-        /// The flow types (process names, Step.GetFormationByStepName) this protection applies to.
+        /// The procedure types (flows) a step file may be used for.
         /// </summary>
         public List<string> ListFlow { get; set; } = new List<string>();
     }
