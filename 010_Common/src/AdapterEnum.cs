@@ -13,6 +13,12 @@ namespace Common
         public enum CalcTypes
         {
             None = 0,
+            Avg = 1,
+            Max = 2,
+            Min = 3,
+            Start = 4,
+            End = 5,
+            All = 6,
         }
 
         /// <summary>

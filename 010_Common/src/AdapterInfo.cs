@@ -258,5 +258,45 @@ namespace Common
                 return false;
             }
         }
+
+        /// <summary>
+        /// Fills the converter's config from this adapter (a new GUID when this one has none).
+        /// </summary>
+        public void ThisConvertOther(ExternalAdapter.AllPlcConfig config)
+        {
+            config.GUID = string.IsNullOrWhiteSpace(GUID) ? Guid.NewGuid().ToString() : GUID;
+            config.LevSyncTimeout = LevSyncTimeout;
+            config.ExportParam = ExportParam;
+            config.ListPlc = ListPlc;
+            config.ListProtectItem = ListProtectItem;
+            config.ListReadElement = ListReadElement;
+            config.ListUploadInfo = ListUploadInfo;
+            config.ListWriteElement = ListWriteElement;
+            config.ReadFuns = ReadFuns;
+            config.WriteFuns = WriteFuns;
+        }
+
+        /// <summary>
+        /// Takes this adapter's settings from a converter's config. False when the config holds
+        /// no PLC list; then nothing is taken.
+        /// </summary>
+        public bool OtherConvertThis(ExternalAdapter.AllPlcConfig config)
+        {
+            if (config == null || config.ListPlc == null)
+            {
+                return false;
+            }
+            GUID = config.GUID ?? "";
+            LevSyncTimeout = config.LevSyncTimeout ?? "";
+            ExportParam = config.ExportParam ?? new AdapterDataExport();
+            ListPlc = config.ListPlc;
+            ListProtectItem = config.ListProtectItem ?? new List<AssociationProtect>();
+            ListReadElement = config.ListReadElement ?? new List<AdapterReadElement>();
+            ListUploadInfo = config.ListUploadInfo ?? new List<AdapterUploadInfo>();
+            ListWriteElement = config.ListWriteElement ?? new List<AdapterWriteElement>();
+            ReadFuns = config.ReadFuns ?? new ReadFunCollection();
+            WriteFuns = config.WriteFuns ?? new WriteFunCollection();
+            return true;
+        }
     }
 }

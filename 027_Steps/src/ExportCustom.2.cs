@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Nda;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using CommonCtrl;
 using Common.Resource;
 

@@ -6,7 +6,7 @@ using CommonCtrl;
 using Common;
 using DevComponents.AdvTree;
 using Common.Nda;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 
 namespace Steps
 {
