@@ -37,5 +37,10 @@ namespace Common
         /// The Y axis the line is drawn against.
         /// </summary>
         public Curve.YAxisType YAxisType { get; set; }
+
+        /// <summary>
+        /// The aux data type of an aux line (its unit family); lines of record values leave it none.
+        /// </summary>
+        public AuxDataType.type AuxDataType { get; set; }
     }
 }

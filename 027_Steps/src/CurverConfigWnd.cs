@@ -1382,9 +1382,9 @@ namespace Steps
                     // its unit.
                     if (_auxID == 0 && _typeID == 0)
                     {
-                        return Resource.auxChl + "[" + Unit.Text(AuxDataType.UnitType(_auxDataType)) + "]";
+                        return Resource.auxChl + "[" + Unit.Text(Common.AuxDataType.UnitType(_auxDataType)) + "]";
                     }
-                    return AuxDataType.Text(_auxDataType, _auxID, _typeID);
+                    return Common.AuxDataType.Text(_auxDataType, _auxID, _typeID);
                 }
                 else if (_AxisType >= Curve.AxisType.GARRAVEX && (int)_AxisType < 199999)
                 {
