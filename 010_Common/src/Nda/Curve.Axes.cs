@@ -71,5 +71,38 @@ namespace Common.Nda
         {
             return UnitType(t, RateType.Percent) != Unit.type.None;
         }
+
+        /// <summary>
+        /// The columns a custom report's record table can hold: the values each record keeps.
+        /// </summary>
+        public static readonly AxisType[] AllDetailAxis = new AxisType[]
+        {
+            AxisType.SeqID, AxisType.CycleID, AxisType.StepID, AxisType.StepType, AxisType.Time, AxisType.TotalTime,
+            AxisType.AbsTime, AxisType.Volt, AxisType.Curr, AxisType.Cap, AxisType.Eng, AxisType.CCap, AxisType.DCap,
+            AxisType.CEng, AxisType.DEng, AxisType.Power, AxisType.IR, AxisType.Temp,
+        };
+
+        /// <summary>
+        /// The columns a custom report's step table can hold: the values a step run keeps
+        /// (StepParam).
+        /// </summary>
+        public static readonly AxisType[] AllCustomStepAxis = new AxisType[]
+        {
+            AxisType.ATCycNumber, AxisType.ATStepIndex, AxisType.ATStep, AxisType.ATTime, AxisType.ATTotalTime,
+            AxisType.ATABSTime, AxisType.ATVoltage, AxisType.ATCurrent, AxisType.ATCap, AxisType.ATEng, AxisType.ATCCap,
+            AxisType.ATDCap, AxisType.ATCEng, AxisType.ATDEng, AxisType.ATWorkerTemp,
+        };
+
+        /// <summary>
+        /// The columns a custom report's cycle table can hold: the values a cycle keeps
+        /// (CycleParam).
+        /// </summary>
+        public static readonly AxisType[] AllCustomCycleAxis = new AxisType[]
+        {
+            AxisType.ATCycNumber, AxisType.ATCCap, AxisType.ATDCap, AxisType.ATCEng, AxisType.ATDEng, AxisType.ATChgTime,
+            AxisType.ATDChgTime, AxisType.ATTotalTime, AxisType.ATChgStartVolt, AxisType.ATChgEndVolt,
+            AxisType.ATDChgStartVolt, AxisType.ATDChgEndVolt, AxisType.ATChgEndCurr, AxisType.ATDChgEndCurr,
+            AxisType.ATChgAvgVolt, AxisType.ATDChgAvgVolt, AxisType.ATCycleChgDChgDff, AxisType.EndTemp,
+        };
     }
 }

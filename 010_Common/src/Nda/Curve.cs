@@ -142,6 +142,7 @@ namespace Common.Nda
             VAR_1000 = 300000,
             CustomVar = 300000,
             Voltage = 13,
+            Custom = -1,
         }
 
         /// <summary>
@@ -182,6 +183,8 @@ namespace Common.Nda
         public enum DataType : int
         {
             DATA = 0,
+            Detail = 0,
+            DETAIL = 0,
             STEP = 1,
             Step = 1,
             CYCLE = 2,
