@@ -554,5 +554,15 @@ namespace Common
         {
             return (type)b;
         }
+
+        /// <summary>
+        /// The short name of a step type in exported reports: its shown name with the charge
+        /// direction as one letter (CC_Chg -> CCC, CC_DChg -> CCD, CCCV_Chg -> CCCVC); names without
+        /// a direction (Rest, Cycle ...) stay as they are.
+        /// </summary>
+        public static string TextShorthand(type t)
+        {
+            return Text(t).Replace("_DChg", "D").Replace("_Chg", "C");
+        }
     }
 }

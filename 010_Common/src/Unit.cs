@@ -373,6 +373,10 @@ namespace Common
             U7 = 35,
             U9 = 84,
             U10 = 100,
+            eVolt_2 = 18,
+            eAmp_2 = 34,
+            eAmph_2 = 50,
+            eWattHour_2 = 66,
         }
 
         /// <summary>

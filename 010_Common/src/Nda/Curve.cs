@@ -243,7 +243,7 @@ namespace Common.Nda
         {
             public uint CycleID;
             /// <summary>Running number of the step run in the file, from 1.</summary>
-            public uint StepIndex;
+            public int StepIndex;
             /// <summary>The step number of the recipe the records carry.</summary>
             public uint StepID;
             public StepType.type StepTypee;

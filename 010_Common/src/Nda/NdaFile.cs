@@ -719,7 +719,7 @@ namespace Common.Nda
                             totalMs += step.TestTime * 1000.0;
                         }
                         step = new Curve.StepParam();
-                        step.StepIndex = (uint)steps.Count + 1;
+                        step.StepIndex = steps.Count + 1;
                         step.CycleID = r.CycleID;
                         step.StepID = r.StepID;
                         step.StepTypee = (Common.StepType.type)r.StepType;

@@ -11,7 +11,7 @@ namespace Common.Ndc
     /// data file's own layout (NdaFile: head, test/device/aux entries, aux records, main records,
     /// version 29 records), so the main channel's and every aux channel's records are in the one
     /// file: FullFilePathMain, and DicFullPathAux names that file for each aux channel it holds.
-    /// The server's log stream is not kept in this layout, so the log has no records. The cursor
+    /// The log stream (table -1) is the ".log" file kept beside it (see NdcFile.Bus.cs). The cursor
     /// (Seek, IsOK) gives a record in units (Volt(u) ...) and as the raw values it is stored with
     /// (Volt() in 0.1 mV ...).
     /// </summary>
@@ -112,13 +112,17 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// Records of the main channel (auxID 0) or of an aux channel; the log stream (-1) has none.
+        /// Records of the main channel (auxID 0) or of an aux channel; entries of the log stream (-1).
         /// </summary>
         public uint DataCount(int auxID, int a, int b, uint c)
         {
-            if (_file == null || auxID < 0)
+            if (_file == null)
             {
                 return 0;
+            }
+            if (auxID < 0)
+            {
+                return LogCount();
             }
             return _file.DataCount(auxID, a, b, (int)c);
         }
@@ -131,8 +135,14 @@ namespace Common.Ndc
         {
             _ok = false;
             _seekSeq = nSeq;
-            if (_file == null || auxID < 0)
+            _onLog = auxID < 0;
+            if (_file == null)
             {
+                return;
+            }
+            if (_onLog)
+            {
+                _ok = SeekLog(nSeq);
                 return;
             }
             _file.Seek(auxID, nSeq, a, b);
@@ -178,7 +188,7 @@ namespace Common.Ndc
 
         #region the record at the cursor, raw
         public byte DataFlag() { return _raw.btFlag; }
-        public uint SeqID(bool bMain) { return _raw.nSeq; }
+        public uint SeqID(bool bMain) { return _onLog ? _logSeq : _raw.nSeq; }
         public uint CycleID() { return _raw.nCycleID; }
         public uint StepID() { return _raw.btStepID; }
         public byte StepType() { return _raw.btStepType; }

@@ -37,6 +37,12 @@ namespace Common.Ndc
             /// Whether aux channel values are wanted with the steps.
             /// </summary>
             public bool Aux = false;
+
+            /// <summary>
+            /// Whether the steps' and cycles' end temperatures are wanted (each step keeps the
+            /// temperature of its last record).
+            /// </summary>
+            public bool EndTemp = false;
         }
     }
 }

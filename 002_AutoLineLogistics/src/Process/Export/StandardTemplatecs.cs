@@ -12,6 +12,7 @@ using Common.AutoLinePlusConfig;
 using Common.Ndc;
 using Common.Resource;
 using static Common.Unit;
+using Convert = System.Convert;
 
 namespace AutoLineLogistics.Process.Export
 {
