@@ -699,6 +699,7 @@ namespace Common.Nda
             Curve.StepParam step = null;
             Record prev = null;
             double totalMs = 0;
+            double totalCCap = 0, totalDCap = 0, totalCEng = 0, totalDEng = 0;
             const int block = 10000;
             for (uint pos = 0; pos < count; pos += block)
             {
@@ -717,6 +718,10 @@ namespace Common.Nda
                         if (step != null)
                         {
                             totalMs += step.TestTime * 1000.0;
+                            totalCCap = step.TotalCCap;
+                            totalDCap = step.TotalDCap;
+                            totalCEng = step.TotalCEng;
+                            totalDEng = step.TotalDEng;
                         }
                         step = new Curve.StepParam();
                         step.StepIndex = steps.Count + 1;
@@ -743,6 +748,10 @@ namespace Common.Nda
                     step.NetDEng = r.DEng - r.CEng;
                     step.TestTime = r.TimeMs / 1000.0;
                     step.TotalTime = totalMs + r.TimeMs;
+                    step.TotalCCap = totalCCap + r.CCap;
+                    step.TotalDCap = totalDCap + r.DCap;
+                    step.TotalCEng = totalCEng + r.CEng;
+                    step.TotalDEng = totalDEng + r.DEng;
                     step.EndAbsTime = r.ATime;
                     prev = r;
                 }

@@ -135,6 +135,7 @@ namespace Common.Ndc
         {
             _ok = false;
             _seekSeq = nSeq;
+            _seekAux = auxID;
             _onLog = auxID < 0;
             if (_file == null)
             {

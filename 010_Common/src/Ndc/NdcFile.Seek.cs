@@ -44,17 +44,40 @@ namespace Common.Ndc
         /// </summary>
         public bool SeekDCIR(SysSet.DcrCndParam cnd)
         {
+            return SeekDCIR(cnd, 0, null);
+        }
+
+        /// <summary>
+        /// As SeekDCIR(cnd), searching from record nStart (0: the first); a condition on the set
+        /// current (Curr, I) takes the step's first record whose current has reached the step's
+        /// limit current (99% of it) as the step file gives it, and needs the step.
+        /// </summary>
+        public bool SeekDCIR(SysSet.DcrCndParam cnd, uint nStart, Step step)
+        {
             if (cnd == null)
             {
                 return false;
+            }
+            bool byCurr = cnd.T == SysSet.DcrCndParam.type.Curr || cnd.T == SysSet.DcrCndParam.type.curr
+                || cnd.T == SysSet.DcrCndParam.type.I || cnd.T == SysSet.DcrCndParam.type.TYPE_I;
+            double setCurr = 0;
+            if (byCurr)
+            {
+                StepItem item = step == null ? null : step.ListStep.Find(s => s.StepID == cnd.StepID);
+                if (item == null || !double.TryParse(item.GetStepValue(Step.StepValue.limitCurr), out setCurr))
+                {
+                    return false;
+                }
+                setCurr = Math.Abs(setCurr);
             }
             uint count = DataCount(0, 0, 0, 0);
             long first = -1;
             long last = -1;
             long nth = -1;
             long timed = -1;
+            long reached = -1;
             uint inStep = 0;
-            for (uint seq = 1; seq <= count; seq++)
+            for (uint seq = Math.Max(nStart, 1u); seq <= count; seq++)
             {
                 Seek(0, seq, 0, 0);
                 if (!IsOK() || StepID() != cnd.StepID)
@@ -79,10 +102,20 @@ namespace Common.Ndc
                 {
                     timed = seq;
                 }
+                if (byCurr && reached < 0 && Math.Abs(Unit.ToBase(Curr(Unit.UnitIndex.A), Unit.UnitIndex.A)) >= setCurr * 0.99)
+                {
+                    reached = seq;
+                }
             }
             long target;
             switch (cnd.T)
             {
+                case SysSet.DcrCndParam.type.Curr:
+                case SysSet.DcrCndParam.type.curr:
+                case SysSet.DcrCndParam.type.I:
+                case SysSet.DcrCndParam.type.TYPE_I:
+                    target = reached;
+                    break;
                 case SysSet.DcrCndParam.type.First:
                 case SysSet.DcrCndParam.type.FirstRecord:
                 case SysSet.DcrCndParam.type.first:

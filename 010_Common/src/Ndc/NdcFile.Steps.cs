@@ -53,5 +53,32 @@ namespace Common.Ndc
             _raw = raw;
             return index;
         }
+
+        private int _seekAux;
+
+        /// <summary>
+        /// A copy of the file standing at the record (or log entry) the cursor is on, with a cursor
+        /// of its own: it keeps that record while this file's cursor moves on. A copy of a file
+        /// that is not open, or whose cursor is on no record, is not OK either.
+        /// </summary>
+        public NdcFile CloneCurrData()
+        {
+            NdcFile copy = new NdcFile();
+            copy.FilePathMain = FilePathMain;
+            if (_file != null && _ok && copy.OpenFile(true))
+            {
+                copy.Seek(_seekAux, _seekSeq, 0, 0);
+            }
+            return copy;
+        }
+
+        /// <summary>
+        /// Moves the cursor to the nSeq-th record (from 1) of the main channel (auxID 0) or an aux
+        /// channel.
+        /// </summary>
+        public void Seek(int auxID, uint nSeq, int a)
+        {
+            Seek(auxID, nSeq, a, 0);
+        }
     }
 }
