@@ -50,7 +50,7 @@ namespace BTSDALib.Tests
                 Assert.Equal(new[] { StepType.type.CC_Chg, StepType.type.Rest, StepType.type.CC_DChg },
                     second.ListStep.ConvertAll(s => s.StepTypee).ToArray());
                 NdaCurve.StepParam discharge = second.ListStep[2];
-                Assert.Equal(6u, discharge.StepIndex);
+                Assert.Equal(6, discharge.StepIndex);
                 Assert.Equal(26u, discharge.FirstSeqID);
                 Assert.Equal(30u, discharge.LastSeqID);
                 Assert.Equal(4.0, discharge.StartVolt, 6);
