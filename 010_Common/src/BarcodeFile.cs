@@ -247,5 +247,14 @@ namespace Common
                 return rows;
             }
         }
+
+        /// <summary>
+        /// Adds the barcodes of the CSV file at path (rows as LoadBarcode reads them, countEachUnit
+        /// channels to a unit) to listBarcode.
+        /// </summary>
+        public static void LoadCsvBarcode(string path, int countEachUnit, List<BarcodeDefine> listBarcode)
+        {
+            listBarcode.AddRange(LoadBarcode(SystemSet.BarcodeFileType.CSV, path, "", countEachUnit));
+        }
     }
 }

@@ -24,5 +24,8 @@ namespace Common.AutoLinePlusConfig
         {
             return string.Format("{0} [{1}, {2}]{3}", attributesValues, MinValue, MaxValue, IsOutofRange ? " out" : string.Empty);
         }
+
+        /// <summary>The export ID the custom report picks this capacity check by.</summary>
+        public int CapacityExportID { get; set; } = 1;
     }
 }

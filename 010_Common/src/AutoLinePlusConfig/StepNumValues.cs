@@ -12,5 +12,8 @@ namespace Common.AutoLinePlusConfig
         {
             return StepNum.ToString();
         }
+
+        /// <summary>The export ID the custom report picks this step count check by.</summary>
+        public int TotalstepsExportID { get; set; } = 1;
     }
 }

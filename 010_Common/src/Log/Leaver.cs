@@ -210,5 +210,7 @@ namespace Common.Log
         Exporter = 1,
         /// <summary>A setting written to a box (shown as information).</summary>
         Light = 1,
+        /// <summary>A line of the customised export (shown as information).</summary>
+        X1 = 4,
     }
 }

@@ -304,8 +304,8 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                             {
                                 // For other aux types, temperature is read from the low 16 bits of
                                 // CCap as a signed value and pressure from CEng.
-                                num4 = (short)(chl.ListAuxChl[0].CCap & 0xFFFF);
-                                num3 = (int)(chl.ListAuxChl[0].CEng & 0xFFFFFFFFu);
+                                num4 = (short)((ulong)(long)chl.ListAuxChl[0].CCap & 0xFFFF);
+                                num3 = (int)((ulong)(long)chl.ListAuxChl[0].CEng & 0xFFFFFFFFu);
                             }
                         }
                         stepResult.Temp = (decimal)SystemUnit.ToDisplayValue(num4, (UnitIndex)113);

@@ -69,7 +69,7 @@ namespace AutoLineLogistics.Process.GetBarcode
                 // e.g. channel index 4 gives a suffix of 005.
                 if (config.WCFAnalogDocking)
                 {
-                    wcfResult.resultCode = IWCSInterface.ResultCodeType.Ok;
+                    wcfResult.resultCode = IWCSInterface.ResultCodeType.Success;
                     trayInfo.TrayCode = $"VirTrayCode{DateTime.Now:yyyyMMddHHmmss}";
                     trayInfo.Batteries = new Dictionary<int, string>();
                     foreach (var chl in config.GetChlConfig(fix.FixtureID - 1))
@@ -92,7 +92,7 @@ namespace AutoLineLogistics.Process.GetBarcode
                 string printLog = $"调用TrayBatteriesWithBatmesResult接口返回的dicTrayBatteries为{JsonConvert.SerializeObject(trayInfo)}";
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.界面日志, printLog);
             }
-            if (wcfResult.resultCode != IWCSInterface.ResultCodeType.Ok)
+            if (wcfResult.resultCode != IWCSInterface.ResultCodeType.Success)
             {
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.错误日志, $"错误代码:{wcfResult.resultCode},错误消息:{wcfResult.resultMessage}");
                 return false;

@@ -58,8 +58,8 @@ namespace AutoLineLogistics.Process.GetStep
             {
                 if (config.WCFAnalogDocking)
                 {
-                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.SUCCESS;
-                    fileSetting.FilePathType = FilePathType.File_Local_Path;
+                    wcfReturnResult.resultCode = IWCSInterface.ResultCodeType.Success;
+                    fileSetting.FilePathType = FilePathType.Local;
                     fileSetting.FilePath = LocalStep.GetLocalStepFilePath(fix);
                     ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.ConfigInfo, string.Format("WCF模拟对接,生成工步文件路径来自本地"));
                 }
@@ -73,7 +73,7 @@ namespace AutoLineLogistics.Process.GetStep
                 string strL = "调用TestFileWithBatmesResult接口返回的fileSetting为" + JsonConvert.SerializeObject(fileSetting);
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.ConfigInfo, strL);
             }
-            if (wcfReturnResult.resultCode != IWCSInterface.ResultCodeType.SUCCESS)
+            if (wcfReturnResult.resultCode != IWCSInterface.ResultCodeType.Success)
             {
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.ProductionCapacity, string.Format(Common.Resource.Resource2.Minicell2LogDPT1, wcfReturnResult.resultCode, wcfReturnResult.resultMessage));
                 return null;
@@ -81,7 +81,7 @@ namespace AutoLineLogistics.Process.GetStep
             string xmlPath = "";
             // A URL result is downloaded into a per-fixture folder under the working directory. A
             // file with the same name is overwritten each time.
-            if (fileSetting.FilePathType == FilePathType.File_Url_Path)
+            if (fileSetting.FilePathType == FilePathType.Url)
             {
                 using (WebClient client = new WebClient())
                 {
