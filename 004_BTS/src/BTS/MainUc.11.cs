@@ -7,7 +7,7 @@ using MiniliteCell805;
 using BTS.MiniCell352;
 using System.Linq;
 using Common.UcForProtocolAgreement;
-using Step;
+using static Common.Step;
 using GARRAVEX.AutoReadGARRAVEX;
 using AutoLineLogistics.Static;
 using Regedit;

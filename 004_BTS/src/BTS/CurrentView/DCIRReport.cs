@@ -1318,7 +1318,7 @@ public partial class DCIRReport : Form
                             // Each measured value is divided by the scale of the configured
                             // display unit before it is written. GetRadio picks the number style
                             // from the unit type and the channel's current range.
-                            double value = volt1 / Unit.GetScale(Unit.UnitIndex.Volt, _sysConfig.SysUnit.Volt | Unit.UnitIndex.m_);
+                            double value = volt1 / Unit.GetScale(Unit.UnitIndex.Volt, (Unit.UnitIndex)_sysConfig.SysUnit.Volt | Unit.UnitIndex.m_);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);
@@ -1326,7 +1326,7 @@ public partial class DCIRReport : Form
                         }
                     case DcirReportParam.type.i1Curr:
                         {
-                            double value = curr1 / Unit.GetScale(Unit.UnitIndex.Curr, _sysConfig.SysUnit.Curr | Unit.UnitIndex.u_);
+                            double value = curr1 / Unit.GetScale(Unit.UnitIndex.Curr, (Unit.UnitIndex)_sysConfig.SysUnit.Curr | Unit.UnitIndex.u_);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);
@@ -1334,7 +1334,7 @@ public partial class DCIRReport : Form
                         }
                     case DcirReportParam.type.v2Value:
                         {
-                            double value = volt2 / Unit.GetScale(Unit.UnitIndex.Volt, _sysConfig.SysUnit.Volt | Unit.UnitIndex.m_);
+                            double value = volt2 / Unit.GetScale(Unit.UnitIndex.Volt, (Unit.UnitIndex)_sysConfig.SysUnit.Volt | Unit.UnitIndex.m_);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);
@@ -1342,7 +1342,7 @@ public partial class DCIRReport : Form
                         }
                     case DcirReportParam.type.i2Curr:
                         {
-                            double value = curr2 / Unit.GetScale(Unit.UnitIndex.Curr, _sysConfig.SysUnit.Curr | Unit.UnitIndex.u_);
+                            double value = curr2 / Unit.GetScale(Unit.UnitIndex.Curr, (Unit.UnitIndex)_sysConfig.SysUnit.Curr | Unit.UnitIndex.u_);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);
@@ -1350,7 +1350,7 @@ public partial class DCIRReport : Form
                         }
                     case DcirReportParam.type.deltaV:
                         {
-                            double value = deltaV / Unit.GetScale(Unit.UnitIndex.Volt, _sysConfig.SysUnit.Volt | Unit.UnitIndex.m_);
+                            double value = deltaV / Unit.GetScale(Unit.UnitIndex.Volt, (Unit.UnitIndex)_sysConfig.SysUnit.Volt | Unit.UnitIndex.m_);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);
@@ -1358,7 +1358,7 @@ public partial class DCIRReport : Form
                         }
                     case DcirReportParam.type.deltaI:
                         {
-                            double value = deltaI / Unit.GetScale(Unit.UnitIndex.Curr, _sysConfig.SysUnit.Curr | Unit.UnitIndex.u_);
+                            double value = deltaI / Unit.GetScale(Unit.UnitIndex.Curr, (Unit.UnitIndex)_sysConfig.SysUnit.Curr | Unit.UnitIndex.u_);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);
@@ -1366,7 +1366,7 @@ public partial class DCIRReport : Form
                         }
                     case DcirReportParam.type.ir:
                         {
-                            double value = dcir / Unit.GetScale(Unit.UnitIndex.DCIR, _sysConfig.SysUnit.IR | Unit.UnitIndex.m__);
+                            double value = dcir / Unit.GetScale(Unit.UnitIndex.DCIR, (Unit.UnitIndex)_sysConfig.SysUnit.IR | Unit.UnitIndex.m__);
                             cell = _btsExcel.GetCellValue(value);
                             int radio = _sysConfig.SysUnit.GetRadio(nUnitType, currRange);
                             style = _btsExcel.GetStyle(radio);

@@ -1,6 +1,6 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using LgExport;
+using static BTS.CurrentView.LgExport;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,4 @@
-using BTS.CurrentView.Curve;
+using Curve;
 using BTS.CurrentView.QuavilorReport;
 using CommonCtrl;
 using System;
@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ViewList;
 using Common;
 using Common.Resource;
 using static Common.Nda.Curve;

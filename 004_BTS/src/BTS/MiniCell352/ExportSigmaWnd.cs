@@ -434,7 +434,7 @@ namespace BTS.MiniCell352
 
                             // JUMP records add no IR value. Consecutive JUMP records with the same
                             // step ID count as one group, so btGroup goes up once per jump step.
-                            if (ndcTemp.StepType() == (byte)Common.Step.type.JUMP)
+                            if (ndcTemp.StepType() == (byte)Common.StepType.type.JUMP)
                             {
                                 if (nStepID != ndcTemp.StepID())
                                 {

@@ -6,7 +6,7 @@ using Common.GARRAVEX;
 using Common.MyEnum;
 using Common.Ndc;
 using Common.SMBUS;
-using Common.Step;
+using static Common.Step;
 using Common.ZWJList;
 using CommonMySql;
 using Newtonsoft.Json;

@@ -1,5 +1,5 @@
 using Common;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 using Common.Ndc;
 using Curve;
 using GARRAVEX.Net;

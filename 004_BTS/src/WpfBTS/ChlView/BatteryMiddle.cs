@@ -14,7 +14,7 @@ using WpfCommon.Helpers;
 using System.Windows.Forms;
 using Common.Ndc;
 using Network;
-using Common.Nda.Curve;
+using static Common.Nda.Curve;
 
 namespace WpfBTS.ChlView
 {

@@ -12,7 +12,7 @@ using Step.IEC.TestUnit;
 using Step.Spec;
 using Common.Ndc;
 using GARRAVEX.Net;
-using Step;
+using static Common.Step;
 using WpfControl.Global;
 using WpfCommon;
 using BTSAPI;

@@ -44,7 +44,7 @@ using WpfBTS.ViewModel.PowerSupply;
 using Template;
 using Bramedor.Data.Export;
 using WinAssistant;
-using Step;
+using static Common.Step;
 using Config;
 using ZwjList;
 using ValmeDex;

@@ -1,7 +1,7 @@
 using BTSAPI;
 using Common;
 using Common.Actions;
-using Common.Nda.NdaDefine;
+using static Common.Nda.NdaDefine;
 using Common.Resource;
 using Network;
 using System;
