@@ -36,7 +36,7 @@ namespace BTS.Tests
             s.Client.SendSetPopedom(packet, null);
             NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.SetPopedom);
             Assert.NotNull(e);
-            Assert.Equal((uint)Packet.TError.OK, (uint)e.Msg1);
+            Assert.Equal((byte)Packet.TError.OK, (byte)e.Msg1);
         }
 
         /// <summary>A rights code as the server keeps it: right n at bit n-1.</summary>
@@ -63,11 +63,11 @@ namespace BTS.Tests
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
 
                 NetEvent wrong = Login(s, "admin", "wrong");
-                Assert.Equal((uint)UserManager.UsePassWordState.IncorrectPassWord, (uint)wrong.Msg4);
+                Assert.Equal((byte)UserManager.UsePassWordState.IncorrectPassWord, (byte)wrong.Msg4);
                 Assert.Empty((List<PacketGetPopedomResp.UGroupInfo>)wrong.Msg1);
 
                 NetEvent right = Login(s, "admin", "admin");
-                Assert.Equal(0u, (uint)right.Msg4);
+                Assert.Equal((byte)0, (byte)right.Msg4);
                 Assert.True(Group(right).IsAdmin);
                 Assert.Equal("admin", Assert.Single((List<PacketGetPopedomResp.UserInfo>)right.Msg2).UserStr);
             }

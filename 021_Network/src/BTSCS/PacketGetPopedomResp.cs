@@ -10,6 +10,7 @@ namespace BTSCS
     public class PacketGetPopedomResp : PacketRespEx
     {
         public const ushort CMD = 0x8074;
+        public new byte Result { get { return (byte)_result; } set { _result = value; } }
 
         public enum endFlag : byte
         {

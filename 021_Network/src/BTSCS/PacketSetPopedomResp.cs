@@ -10,6 +10,7 @@ namespace BTSCS
     public class PacketSetPopedomResp : PacketRespEx
     {
         public const ushort CMD = 0x8073;
+        public new byte Result { get { return (byte)_result; } set { _result = value; } }
 
         public PacketSetPopedomResp()
         {

@@ -99,7 +99,7 @@ namespace BtsServer
                 PacketGetPopedomResp resp = new PacketGetPopedomResp();
                 resp.DevType = req.DevType;
                 resp.DevID = req.DevID;
-                resp.Result = result;
+                resp.Result = (byte)result;
                 resp.DataBuf = buf.GetRange(pos, n).ToArray();
                 pos += n;
                 resp.EndFlag = pos >= buf.Count ? PacketGetPopedomResp.endFlag.totallyEnd : PacketGetPopedomResp.endFlag.partEnd;
@@ -127,7 +127,7 @@ namespace BtsServer
             PacketSetPopedomResp resp = new PacketSetPopedomResp();
             resp.DevType = req.DevType;
             resp.DevID = req.DevID;
-            resp.Result = ok ? (uint)Packet.TError.OK : (uint)Packet.TError.Failed;
+            resp.Result = ok ? (byte)Packet.TError.OK : (byte)Packet.TError.Failed;
             Send(resp);
         }
     }
