@@ -9,7 +9,6 @@ using Common;
 using CommonCtrl;
 using BTS.User;
 using Common.Resource;
-using static BTS.CurrentView.ViewList;
 using static Common.StepXml;
 using static Common.BTSConstAndFunction;
 

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using WpfCommon;
 using WpfCommon.Models;
-using WpfCommon.RuntimeData;
+using static WpfCommon.RuntimeData;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using BTSDALib;
