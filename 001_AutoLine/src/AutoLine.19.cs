@@ -394,7 +394,7 @@ namespace AutoLine
                 {
                     // Indexes by press number minus one. An out-of-range number throws here and
                     // gives a pressure of 0.
-                    nPress = (objPlc as PlcM2AU).ListCoolStatus[nCoolFixID - 1].Press;
+                    nPress = (int)(objPlc as PlcM2AU).ListCoolStatus[nCoolFixID - 1].Press;
                 }
                 return nPress;
             }
@@ -541,7 +541,7 @@ namespace AutoLine
 
             if (nFloorIndex < plc.ListCoolStatus[nCoolFixID - 1].ListTemp.Count)
             {
-                nTemp = plc.ListCoolStatus[nCoolFixID - 1].ListTemp[nFloorIndex];
+                nTemp = (int)plc.ListCoolStatus[nCoolFixID - 1].ListTemp[nFloorIndex];
             }
             return nTemp;
         }
@@ -577,7 +577,7 @@ namespace AutoLine
             {
                 return 0;
             }
-            return plc.ListCoolStatus[nCoolFixID - 1].ComeFrom;
+            return (int)plc.ListCoolStatus[nCoolFixID - 1].ComeFrom;
         }
         public int GetPlcStatusCoolSource(int nCoolFixID, PlcStatus plc)
         {

@@ -3,6 +3,7 @@ using Common.Log;
 using Common.Resource;
 using static Common.SystemSet;
 using CommonMySql;
+using CATL.MES.CellTest;
 using System;
 using System.Collections.Generic;
 using System.IO;

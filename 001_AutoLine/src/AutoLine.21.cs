@@ -230,7 +230,7 @@ namespace AutoLine
                 uint test_ir = Sql.ParseUInt32(dv, i, "test_ir");
                 // DicLogs is indexed directly, so a test_ir code missing from it throws
                 // KeyNotFoundException.
-                if (DevLog.GetInstance().DicLogs[test_ir].LogLeaverr >= Leaver.警告)
+                if ((Leaver)DevLog.GetInstance().DicLogs[test_ir].LogLeaverr >= Leaver.警告)
                 {
                     UInt64 test_engchg = Sql.ParseUInt64(dv, i, "test_engchg");
                     UInt64 test_engdchg = Sql.ParseUInt64(dv, i, "test_engdchg");

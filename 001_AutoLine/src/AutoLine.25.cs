@@ -1,5 +1,7 @@
 using Common;
 using Common.Log;
+using Common.Merge;
+using Common.CommonRecData;
 using System;
 using System.IO;
 using Network;

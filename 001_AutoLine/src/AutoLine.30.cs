@@ -731,8 +731,8 @@ namespace AutoLine
 
                                         double dAddChgCap = GetAddCap(ndcFile, sType, ref eLastChgType, ref dCapTemp, ref dLastChgCap, nRangeMax, _config.IsAddCap);
                                         double dAddChgEng = GetAddEng(ndcFile, sType, ref eChgType, ref dEngTemp, ref dLastChgEng, nRangeMax, _config.IsAddEng);
-                                        dbfRecord[strIndex++] = AccuracyProcess<string>(dAddChgCap, _sysConfig.SysUnit.RadioCap, Unit.type.Ah);
-                                        dbfRecord[strIndex++] = AccuracyProcess<string>(dAddChgEng, _sysConfig.SysUnit.RadioEng, Unit.type.Wh);
+                                        dbfRecord[strIndex++] = (string)AccuracyProcess<string>(dAddChgCap, _sysConfig.SysUnit.RadioCap, Unit.type.Ah);
+                                        dbfRecord[strIndex++] = (string)AccuracyProcess<string>(dAddChgEng, _sysConfig.SysUnit.RadioEng, Unit.type.Wh);
 
 
                                         dbfRecord[strIndex++] = ndcFile.ATimeStr();// 开始时间

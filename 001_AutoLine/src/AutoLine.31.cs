@@ -731,12 +731,12 @@ namespace AutoLine
                                     uint n = Ndcfile.CycleID() + 1;
                                     dbfdata.Cyclictime = (int)n;
                                     dbfdata.Step = GetStepID(fix, Ndcfile, j, lastStepID, Ndcfile.DataCount(0, 0, 0, 0));
-                                    dbfdata.Current = this.GetCurr<double>(Ndcfile, nChl);
-                                    dbfdata.Voltage = this.GetVolt<double>(Ndcfile, nChl);
+                                    dbfdata.Current = (double)this.GetCurr<double>(Ndcfile, nChl);
+                                    dbfdata.Voltage = (double)this.GetVolt<double>(Ndcfile, nChl);
                                     double dDataSave1 = GetAddCap(Ndcfile, Type, ref AhType, ref cap, ref oneCap, nChl, true);
                                     double dEngSave11 = GetAddEng(Ndcfile, Type, ref WhType, ref setEng, ref oneAcc, nChl, true);
-                                    dbfdata.Capacity = this.AccuracyProcess<double>(dDataSave1, _sysConfig.SysUnit.RadioCap, Common.Unit.type.Capacity);
-                                    dbfdata.Energy = this.AccuracyProcess<double>(dEngSave11, _sysConfig.SysUnit.RadioEng, Common.Unit.type.Energy);
+                                    dbfdata.Capacity = (double)this.AccuracyProcess<double>(dDataSave1, _sysConfig.SysUnit.RadioCap, Common.Unit.type.Capacity);
+                                    dbfdata.Energy = (double)this.AccuracyProcess<double>(dEngSave11, _sysConfig.SysUnit.RadioEng, Common.Unit.type.Energy);
                                     dbfdata.Stime = Ndcfile.ATimeStr();
                                     if (bFirst)
                                     {

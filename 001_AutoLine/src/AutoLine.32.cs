@@ -74,8 +74,8 @@ namespace AutoLine
                         // device.
                         fix.ListScheduleData[m].IschangeAgDevice = index == 0 ? false : true;
                     }
-                    mqttJsonData.fileData = GetFileDataByFixture<MqttFileData>(fix, fix.ListScheduleData[m], Index);
-                    mqttJsonData.cells = GetCellNameByFixture<MqttCell>(fix, fix.ListScheduleData[m].FileName, Index, isEachCell);
+                    mqttJsonData.fileData = (MqttFileData)GetFileDataByFixture<MqttFileData>(fix, fix.ListScheduleData[m], Index);
+                    mqttJsonData.cells = (List<MqttCell>)GetCellNameByFixture<MqttCell>(fix, fix.ListScheduleData[m].FileName, Index, isEachCell);
                     mqttJsonData.DbfData = GetUploadDbfDataByFixture(fix, Index);
                     // An empty DBF or cell set aborts the whole export at once. Any schedules
                     // already uploaded in this call stay uploaded.

@@ -55,7 +55,7 @@ namespace AutoLine
                     SendTip(status.FixtureID, Log.Leaver.PLCStatusi, Common.Resource.Resource.MakeProgress0Send10);
                     return null;
                 }
-                int index10 = dev.Plc10PPMStatus.ListHotStatus[iInDevIndex];
+                int index10 = (int)dev.Plc10PPMStatus.ListHotStatus[iInDevIndex];
                 ret.bClose = Device.Plc10PPM.GetPlcStatus(index10, Device.Plc10PPM.type.close);
                 ret.bHaveMaterial = Device.Plc10PPM.GetPlcStatus(index10, Device.Plc10PPM.type.haveMaterial);
                 ret.bReq = Device.Plc10PPM.GetPlcStatus(index10, Device.Plc10PPM.type.req);
@@ -232,7 +232,7 @@ namespace AutoLine
                     SendTip(status.FixtureID, Log.Leaver.PLCStatusi, "未获取到PLC状态");
                     return null;
                 }
-                int index3 = dev.PlcM2AUStatus.ListHotStatus[iInDevIndex];
+                int index3 = (int)dev.PlcM2AUStatus.ListHotStatus[iInDevIndex];
 
                 // bClose starts true. Only the FTW branch and the _42/WX/_54/_80 branch below
                 // replace it.

@@ -192,7 +192,7 @@ namespace AutoLine
                 string url = "";
                 // The "start" URL type is used here, while the OCV2 check uses the "validate"
                 // type. Each call needs its own URL configured.
-                if (!this.GetMesUrl(fix, this._config, StartModee, MesUrlType.start, out url))
+                if (!GetMesUrl(fix, this._config, StartModee, MesUrlType.start, out url))
                 {
                     fix.Errorr = string.Format("Mes网址url获取失败，请核查配置");
                     SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
@@ -405,7 +405,7 @@ namespace AutoLine
 
                 HttpCtrl http = new HttpCtrl();
                 string url = "";
-                if (!this.GetMesUrl(fix, this._config, StartModee, MesUrlType.validate, out url))
+                if (!GetMesUrl(fix, this._config, StartModee, MesUrlType.validate, out url))
                 {
                     fix.Errorr = string.Format("Mes网址url获取失败，请核查配置");
                     SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);

@@ -61,8 +61,8 @@ namespace AutoLine {
                                 if (Plc10PPM.GetPlcStatus(plcMin.ListCoolStatus[i].Status, Plc10PPM.type.UnderWork)) {
                                     // 工作
                                     var cd = new CoolData {
-                                        Time = DateTime.Now, Press = plcMin.ListCoolStatus[i].Press, TempIn = plcMin.ListCoolStatus[i].TempIn,
-                                        TempOut1 = plcMin.ListCoolStatus[i].TempOut1, TempOut2 = plcMin.ListCoolStatus[i].TempOut2
+                                        Time = DateTime.Now, Press = (int)plcMin.ListCoolStatus[i].Press, TempIn = (int)plcMin.ListCoolStatus[i].TempIn,
+                                        TempOut1 = (int)plcMin.ListCoolStatus[i].TempOut1, TempOut2 = (int)plcMin.ListCoolStatus[i].TempOut2
                                     };
                                     _list10PPMCoolData[i].ListCoolData.Add(cd);
                                 } else {

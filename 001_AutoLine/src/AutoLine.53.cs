@@ -497,7 +497,7 @@ namespace AutoLine
 									}
 									else
 									{
-										string barcode = MySql.GetBarcode(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
+										string barcode = Common.MySql.GetBarcode(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
 										bool flag6 = string.IsNullOrWhiteSpace(barcode);
 										if (flag6)
 										{
@@ -511,7 +511,7 @@ namespace AutoLine
 											bool flag7 = string.IsNullOrWhiteSpace(startTime) || !getMultiStartTime;
 											if (flag7)
 											{
-												startTime = MySql.GetStartTime(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
+												startTime = Common.MySql.GetStartTime(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
 												bool flag8 = string.IsNullOrWhiteSpace(startTime);
 												if (flag8)
 												{
@@ -561,7 +561,7 @@ namespace AutoLine
 											bool flag14 = SystemSet.IsL52AutoProject(this._sysConfig.sysSet.StartModee);
 											if (flag14)
 											{
-												string endTime = MySql.GetEndTime(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
+												string endTime = Common.MySql.GetEndTime(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
 												bool flag15 = string.IsNullOrWhiteSpace(endTime);
 												if (flag15)
 												{
@@ -571,7 +571,7 @@ namespace AutoLine
 													endTime = DateTime.Now.ToString();
 												}
 												string strChlNgReason = "";
-												List<Tuple<int, string>> listChlProInfo = MySql.GetChlProInfo(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
+												List<Tuple<int, string>> listChlProInfo = Common.MySql.GetChlProInfo(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
 												bool flag16 = fix.ListStepInfo.Count <= 0;
 												if (flag16)
 												{

@@ -319,7 +319,7 @@ namespace AutoLine
                             uint seqId = ndcFile.LogCode();
                             if (Common.DevLog.GetInstance().DicLogs.ContainsKey(seqId)) {
                                 Common.DevLogItem log = Common.DevLog.GetInstance().DicLogs[seqId];
-                                if (log.LogLeaverr >= Common.Log.Leaver.Record
+                                if ((Common.Log.Leaver)log.LogLeaverr >= Common.Log.Leaver.Record
                                     || log.LogCode == 1
                                     || log.LogCode == 298
                                     || log.LogCode == 2) {

@@ -408,7 +408,7 @@ namespace AutoLine
 				{
 					if (_listM2AUCoolStatus[i] != dev.PlcM2AUStatus.ListCoolStatus[i].Status)
 					{
-						_listM2AUCoolStatus[i] = dev.PlcM2AUStatus.ListCoolStatus[i].Status;
+						_listM2AUCoolStatus[i] = (int)dev.PlcM2AUStatus.ListCoolStatus[i].Status;
 						string strOutPut = GetM2Status(dev.PlcM2AUStatus.ListCoolStatus[i].Status);
 						SendTip(0, Common.Log.Leaver.Info, Common.Resource.Resource.ColdPress + (i + 1).ToString() + " " + strOutPut);
 					}

@@ -971,7 +971,7 @@ namespace AutoLine
 
                 LocationRequestInfo request = new LocationRequestInfo();
 
-                LocationPutTrayInfo info = new LocationPutTrayInfo();
+                WebReference_wuliu.LocationPutTrayInfo info = new WebReference_wuliu.LocationPutTrayInfo();
 
                 if (Config.DictFixtureLocation.ContainsKey(fix.FixtureID))
                 {

@@ -345,12 +345,12 @@ namespace AutoLine
             {
                 foreach (var item in step.ListCheckWarning)
                 {
-                    SendTip(fix.FixtureID, Leaver.TW, item);
+                    SendTip(fix.FixtureID, Leaver.TW, item.Error);
                 }
 
                 foreach (var item in step.ListCheckErr)
                 {
-                    SendTip(fix.FixtureID, Leaver.TE, item);
+                    SendTip(fix.FixtureID, Leaver.TE, item.Error);
                 }
             }
 
