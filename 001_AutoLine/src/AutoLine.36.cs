@@ -46,7 +46,7 @@ namespace AutoLine
             try
             {
                 bool bStepResult = false;
-                List<Common.FixtureConfig> config_list = this._config.GetChlConfig(fix.FixtureID - 1);
+                List<FixtureConfig> config_list = this._config.GetChlConfig(fix.FixtureID - 1);
 
                 ushort devID = GetZwjDevID(fix.FixtureID, config_list[0].DevID);
                 // Newer servers keep one h_test table per suffix returned by GetAllTableName;

@@ -360,7 +360,7 @@ namespace AutoLine
                         tempCap = 0;
                         temp_OneInfo.capacity = tempTotalCap;
                     }
-                    temp_OneInfo.ulsteptime = ndc.TestTime();										//时间
+                    temp_OneInfo.ulsteptime = (long)ndc.TestTime();										//时间
                     temp_OneInfo.AbsTime = new DateTime((int)ndc.ATimeYear(), (int)ndc.ATimeMonth(), (int)ndc.ATimeDay(),
                                                                        (int)ndc.ATimeHour(), (int)ndc.ATimeMin(), (int)ndc.ATimeSec()).ToString("yyyy-MM-dd HH:mm:ss");		//绝对时间
                     temp_OneInfo.recordingID = (int)i + 1;
@@ -716,7 +716,7 @@ namespace AutoLine
                         tempCap = 0;
                         temp_OneInfo.capacity = tempTotalCap;
                     }
-                    temp_OneInfo.ulsteptime = ndc.TestTime();										//时间
+                    temp_OneInfo.ulsteptime = (long)ndc.TestTime();										//时间
                     temp_OneInfo.AbsTime = new DateTime((int)ndc.ATimeYear(), (int)ndc.ATimeMonth(), (int)ndc.ATimeDay(),
                                                                        (int)ndc.ATimeHour(), (int)ndc.ATimeMin(), (int)ndc.ATimeSec()).ToString("yyyy-MM-dd HH:mm:ss");		//绝对时间
                     temp_OneInfo.recordingID = (int)(i + 1);

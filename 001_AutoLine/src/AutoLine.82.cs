@@ -848,7 +848,7 @@ namespace AutoLine
 
                 LocationRequestInfo request = new LocationRequestInfo();
 
-                LocationInfo info = new LocationInfo();
+                WebReference_wuliu.LocationInfo info = new WebReference_wuliu.LocationInfo();
 
                 if (Config.DictFixtureLocation.ContainsKey(fix.FixtureID))
                 {

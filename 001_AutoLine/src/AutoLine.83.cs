@@ -114,7 +114,7 @@ namespace AutoLine
                 {
                     SendTip(fix.FixtureID, Log.Leaver.PLC0, string.Format(string.Format("调试模式，模拟获取托盘信息接口调用:{0}", fix.DicPlcStatus[Common.PlcStatus.type.PLCStatus115]), DevGroup));
                     tray = new TrayInfoResponse();
-                    tray.Status = new Status();
+                    tray.Status = new WebReference_HX4DCR.Status();
                     tray.TrayInfoResult = new TrayInfoResult();
                     tray.TrayInfoResult.Operation = "FORMN3";
                     tray.Status.Code = 0;

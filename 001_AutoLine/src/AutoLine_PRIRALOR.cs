@@ -247,7 +247,7 @@ namespace AutoLine
         /// <returns></returns>
         public bool PRIRALOR_MesInterFace(FixtureStatus fix, ref List<BarcodeDefine> listBarcode, string strTray, int nFixTestCount)
         {
-            TrayInfo trayInfo = new TrayInfo();
+            Bramedor.BTS.Service.TrayInfo trayInfo = new Bramedor.BTS.Service.TrayInfo();
             IWCSInterface.WcfReturnResult wcfReturnResult = new IWCSInterface.WcfReturnResult();
             IWCSInterface iWCSInterface = new IWCSInterface(_config.WCFBatteryServiceAddress);
             using (FuncTime cs = new FuncTime("R7WCFGetBarcode", 10, true))

@@ -552,7 +552,7 @@ namespace AutoLine
                                 mmo.Add(new Tuple<int, uint>(0, recordIndex + 1));
                                 continue;
                             }
-                            Common.Unit.UnitIndex unitIndex = ndcFile.CurStepRange();
+                            Common.Unit.UnitIndex unitIndex = (Common.Unit.UnitIndex)ndcFile.CurStepRange();
                             Common.StepType.type StepStatu = (Common.StepType.type)ndcFile.StepType();
                             oncehcdate.Stepstatu = Common.StepType.Text(StepStatu);
                             UInt32 recordID = recordIndex + 1;
