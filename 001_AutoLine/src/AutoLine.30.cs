@@ -634,7 +634,7 @@ namespace AutoLine
                                     }
                                     // 获取需要方案的Index                                           
                                     int nChgDataCount = 0;
-                                    List<uint> successList = FilterProcess(fix, ndcFile, out nChgDataCount);
+                                    List<uint> successList = FilterProcess(fix, ndcFile, ref nChgDataCount);
 
                                     ChargeType eLastChgType = ChargeType.eUndef;
                                     ChargeType eChgType = ChargeType.eUndef;

@@ -359,7 +359,7 @@ namespace AutoLine
                 // 清空请求参数
                 ClearReq(fix);
                 //清空通道码
-                ClearTrayCode(fix);
+                ClearTrayCode(fix.FixtureID);
 
                 StartInfoWriteIni(fix);
                 // The request data, tray codes and step info are cleared only after the sends have
