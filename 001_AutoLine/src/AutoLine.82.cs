@@ -848,7 +848,7 @@ namespace AutoLine
 
                 LocationRequestInfo request = new LocationRequestInfo();
 
-                LocationInfo info = new LocationInfo();
+                WebReference_wuliu.LocationInfo info = new WebReference_wuliu.LocationInfo();
 
                 if (Config.DictFixtureLocation.ContainsKey(fix.FixtureID))
                 {
@@ -971,7 +971,7 @@ namespace AutoLine
 
                 LocationRequestInfo request = new LocationRequestInfo();
 
-                LocationPutTrayInfo info = new LocationPutTrayInfo();
+                WebReference_wuliu.LocationPutTrayInfo info = new WebReference_wuliu.LocationPutTrayInfo();
 
                 if (Config.DictFixtureLocation.ContainsKey(fix.FixtureID))
                 {
