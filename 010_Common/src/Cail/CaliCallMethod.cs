@@ -96,5 +96,28 @@ namespace Common.Cail
             cgd.loc = loc;
             return cgd;
         }
+
+        /// <summary>
+        /// The K/B set a calibration type writes for a channel's range and segment: CV for charge
+        /// voltage, CC for charge current, DV for battery and aux voltage, DC for battery current;
+        /// null for a type that has none.
+        /// </summary>
+        public static Calculate.KBValue GetKBValue(CaliChannel caliChl, byte byCaliType, int nRangeIndex, int segIndex)
+        {
+            switch (byCaliType)
+            {
+                case CaliType.CHG_VOLT:
+                    return Calculate.BoxKBCalc.GetChlCVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
+                case CaliType.CHG_CURR:
+                    return Calculate.BoxKBCalc.GetChlCCKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
+                case CaliType.CHG_BAT_VOLT:
+                case CaliType.AUX_BAT_CURR:
+                    return Calculate.BoxKBCalc.GetChlDVKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
+                case CaliType.CHG_BAT_CURR:
+                    return Calculate.BoxKBCalc.GetChlDCKBVal(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex);
+                default:
+                    return null;
+            }
+        }
     }
 }

@@ -101,5 +101,23 @@ namespace Common.Cail
         {
             return EquipAdjustToString() + "|" + loc;
         }
+
+        /// <summary>The device the row's channel belongs to.</summary>
+        public ushort Dev
+        {
+            get { return caliChl == null ? (ushort)0 : caliChl.DevID; }
+        }
+
+        /// <summary>The row's channel number in its box.</summary>
+        public int ChlID
+        {
+            get { return caliChl == null ? 0 : caliChl.ChlID; }
+        }
+
+        /// <summary>The full-scale value of the row's range (0 when the channel has no box).</summary>
+        public double nRangeVal
+        {
+            get { return caliChl == null || caliChl.Box == null ? 0 : Calculate.BoxCalc.GetRangeVal(caliChl.Box, nRangeIndex, byCaliType); }
+        }
     }
 }

@@ -212,5 +212,7 @@ namespace Common.Log
         Light = 1,
         /// <summary>A line of the customised export (shown as information).</summary>
         X1 = 4,
+        /// <summary>A job that failed (an export's error).</summary>
+        Fail = 5,
     }
 }

@@ -567,5 +567,21 @@ namespace BTSDALib.Export
         }
 
         #endregion
+
+        /// <summary>
+        /// AddColorStyle as callers name its arguments (font and horizontalAlignment).
+        /// </summary>
+        public uint AddColorStyle(Color color, bool bBorder, IWorkbook workbook, IFont font, HorizontalAlignment horizontalAlignment, bool bWrap = false)
+        {
+            return AddColorStyle(color, bBorder, workbook, horizontalAlignment, font, bWrap);
+        }
+
+        /// <summary>
+        /// AddNumberFormatStyle as callers name its arguments (font and horizontalAlignment).
+        /// </summary>
+        public uint AddNumberFormatStyle(int digits, Color color, IWorkbook workbook, IFont font, HorizontalAlignment horizontalAlignment, bool bWrap = false)
+        {
+            return AddNumberFormatStyle(digits, color, workbook, horizontalAlignment, font, bWrap);
+        }
     }
 }

@@ -115,5 +115,22 @@ namespace BTSDALib.Export
                 _stream = null;
             }
         }
+
+        private Font _fontDataRed;
+
+        /// <summary>
+        /// The data font in red (cells of a faulty row).
+        /// </summary>
+        public Font FontDataRed
+        {
+            get
+            {
+                if (_fontDataRed == null && _fontData != null)
+                {
+                    _fontDataRed = new Font(_fontData.BaseFont, FontDataSize, Font.NORMAL, BaseColor.Red);
+                }
+                return _fontDataRed;
+            }
+        }
     }
 }

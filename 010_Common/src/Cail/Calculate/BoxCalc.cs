@@ -162,5 +162,38 @@ namespace Common.Cail.Calculate
         {
             return GetBoxVoltRangeVal(box, 0);
         }
+
+        /// <summary>
+        /// A date the box keeps as seconds since 1970-01-01 (first calibration, GUID, PSN dates), as
+        /// text; "" when it is not set.
+        /// </summary>
+        public static string GetDateString(uint seconds)
+        {
+            if (seconds == 0)
+            {
+                return "";
+            }
+            return new System.DateTime(1970, 1, 1).AddSeconds(seconds).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// The last calibration's time (6 bytes: year-2000, month, day, hour, minute, second) as text;
+        /// "" when it is not set or not a date.
+        /// </summary>
+        public static string GetDateString(byte[] caliTime)
+        {
+            if (caliTime == null || caliTime.Length < 6)
+            {
+                return "";
+            }
+            try
+            {
+                return new System.DateTime(2000 + caliTime[0], caliTime[1], caliTime[2], caliTime[3], caliTime[4], caliTime[5]).ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            catch (System.ArgumentOutOfRangeException)
+            {
+                return "";
+            }
+        }
     }
 }
