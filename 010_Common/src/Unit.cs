@@ -899,5 +899,19 @@ namespace Common
         {
             Temp = 112,
         }
+
+        /// <summary>
+        /// The size of one unit `unit` measured in unit `family` (GetScale(Volt, mV) is 0.001):
+        /// a value in `family` divided by it is the value in `unit`. `unit` may be given by its
+        /// place within the family only (the low four bits, as SystemUnit holds it); it then
+        /// belongs to the family of `family`.
+        /// </summary>
+        public static double GetScale(UnitIndex family, UnitIndex unit)
+        {
+            int n = (int)unit;
+            if (n >= 0 && n < 0x10)
+                n |= (int)GetUnitType(family);
+            return GetScale(family) / GetScale((UnitIndex)n);
+        }
     }
 }
