@@ -212,5 +212,9 @@ namespace Common.Log
         Light = 1,
         /// <summary>A line of the customised export (shown as information).</summary>
         X1 = 4,
+        /// <summary>The auto line's warning tips (its callers send it where IsWarning is set).</summary>
+        ba = 2,
+        /// <summary>The auto line's plain tips (its callers send it where IsWarning is clear).</summary>
+        Shunt = 1,
     }
 }
