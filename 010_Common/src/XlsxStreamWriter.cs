@@ -192,6 +192,22 @@ namespace Common
             {
                 return _owner._workbook.CreateCellStyle();
             }
+
+            /// <summary>
+            /// A data cell's style on light green (a good result): centred, thin borders.
+            /// </summary>
+            public ICellStyle DefaultStyle_LightGreen()
+            {
+                return _owner.Style("DefaultLightGreen", () => _owner.MakeStyle(false, HorizontalAlignment.Center, new byte[] { 0xCC, 0xFF, 0xCC }));
+            }
+
+            /// <summary>
+            /// A data cell's style on red (a bad result): centred, thin borders.
+            /// </summary>
+            public ICellStyle DefaultStyle_Red()
+            {
+                return _owner.Style("DefaultRed", () => _owner.MakeStyle(false, HorizontalAlignment.Center, new byte[] { 0xFF, 0x00, 0x00 }));
+            }
         }
 
         /// <summary>
