@@ -212,7 +212,11 @@ namespace Common.Log
         Light = 1,
         /// <summary>A line of the customised export (shown as information).</summary>
         X1 = 4,
-        /// <summary>A job that failed (an export's error).</summary>
-        Fail = 5,
+        /// <summary>A job that failed (an export's error, logged at the error level).</summary>
+        Fail = 3,
+        /// <summary>The auto line's warning tips (its callers send it where IsWarning is set).</summary>
+        ba = 2,
+        /// <summary>The auto line's plain tips (its callers send it where IsWarning is clear).</summary>
+        Shunt = 1,
     }
 }
