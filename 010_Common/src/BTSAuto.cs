@@ -14,18 +14,12 @@ namespace Common
 
         public static string Read(string strKey, string strDefault = "", int nSize = 1024)
         {
-            return IniFile.ReadDocuments(FileName, Section, strKey, strDefault, nSize);
+            return Read(Section, strKey, strDefault, nSize);
         }
 
         public static int ReadInt(string strKey, string strDefault = "0")
         {
-            int value;
-            if (int.TryParse(Read(strKey, strDefault), out value))
-            {
-                return value;
-            }
-            int.TryParse(strDefault, out value);
-            return value;
+            return ReadInt(Section, strKey, strDefault);
         }
 
         /// <summary>
@@ -34,22 +28,54 @@ namespace Common
         /// </summary>
         public static Size ReadSize(string strKey, string strDefault)
         {
+            return ReadSize(Section, strKey, strDefault);
+        }
+
+        public static bool Write(string strKey, string strValue)
+        {
+            return Write(Section, strKey, strValue);
+        }
+
+        public static bool WriteSize(string strKey, Size size)
+        {
+            return WriteSize(Section, strKey, size);
+        }
+
+        // The same, in a section of BTS.ini given by the caller (BTSAuto81 keeps its own).
+        internal static string Read(string strSection, string strKey, string strDefault, int nSize)
+        {
+            return IniFile.ReadDocuments(FileName, strSection, strKey, strDefault, nSize);
+        }
+
+        internal static int ReadInt(string strSection, string strKey, string strDefault)
+        {
+            int value;
+            if (int.TryParse(Read(strSection, strKey, strDefault, 1024), out value))
+            {
+                return value;
+            }
+            int.TryParse(strDefault, out value);
+            return value;
+        }
+
+        internal static Size ReadSize(string strSection, string strKey, string strDefault)
+        {
             Size size;
-            if (TryParseSize(Read(strKey, strDefault), out size))
+            if (TryParseSize(Read(strSection, strKey, strDefault, 1024), out size))
             {
                 return size;
             }
             return TryParseSize(strDefault, out size) ? size : Size.Empty;
         }
 
-        public static bool Write(string strKey, string strValue)
+        internal static bool Write(string strSection, string strKey, string strValue)
         {
-            return IniFile.WriteDocuments(FileName, Section, strKey, strValue ?? "");
+            return IniFile.WriteDocuments(FileName, strSection, strKey, strValue ?? "");
         }
 
-        public static bool WriteSize(string strKey, Size size)
+        internal static bool WriteSize(string strSection, string strKey, Size size)
         {
-            return Write(strKey, string.Format("{0}, {1}", size.Width, size.Height));
+            return Write(strSection, strKey, string.Format("{0}, {1}", size.Width, size.Height));
         }
 
         private static bool TryParseSize(string str, out Size size)

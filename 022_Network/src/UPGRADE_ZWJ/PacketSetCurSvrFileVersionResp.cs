@@ -1,36 +1,10 @@
-using System.Collections.Generic;
-
 namespace UPGRADE_ZWJ {
     /// <summary>
     /// 设置当前要恢复的文件版本响应: the result only.
     /// </summary>
-    public class PacketSetCurSvrFileVersionResp : PacketResp {
+    public class PacketSetCurSvrFileVersionResp : PacketResultResp {
         public PacketSetCurSvrFileVersionResp() {
             Cmd = CmdDefine.RESP_SET_CUR_SVR_FILE_VERSION;
-        }
-
-        /// <summary>
-        /// 编码
-        /// </summary>
-        /// <param name="data"></param>
-        public override void Encode(List<byte> data) {
-            EncodeHead(data);
-            EncodeValue(data, _result);
-            EncodeTail(data);
-        }
-
-        /// <summary>
-        /// 解码
-        /// </summary>
-        /// <param name="data"></param>
-        /// <returns></returns>
-        public override int Decode(byte[] data) {
-            int iPos = DecodeHead(data);
-            iPos += DecodeValue(data, iPos, ref _result);
-            int iRet = DecodeTail(data, iPos);
-            if (iRet < 0) return iRet;
-            iPos += iRet;
-            return iPos;
         }
     }
 }
