@@ -254,7 +254,7 @@ namespace AutoLine
                             //构造工步结果信息结构体
                             Bramedor.BTS.Service.StepResult item = new Bramedor.BTS.Service.StepResult();
                             item.StepNo = WxStatusInfo[cell].StepSettings[j].StepNo;
-                            item.StepType = WxStatusInfo[cell].StepSettings[j].StepType;
+                            item.StepType = (Bramedor.BTS.Service.StepType)WxStatusInfo[cell].StepSettings[j].StepType;
                             item.CCCapacity = 0;
                             item.CCTime = decimal.Zero;
                             item.CVCapacity = 0;
@@ -411,7 +411,7 @@ namespace AutoLine
                             //构造工步结果信息结构体
                             Bramedor.BTS.Service.StepResult item = new Bramedor.BTS.Service.StepResult();
                             item.StepNo = WxStatusInfo[cell].StepSettings[j].StepNo;
-                            item.StepType = WxStatusInfo[cell].StepSettings[j].StepType;
+                            item.StepType = (Bramedor.BTS.Service.StepType)WxStatusInfo[cell].StepSettings[j].StepType;
 
                             #region 计算充放电的时间和容量
                             int iBegin = 0, iEnd = 0;

@@ -830,7 +830,7 @@ namespace AutoLine
             int ngCount = 0;
             List<int> listNg = new List<int>();
             List<string> listFormResult = new List<string>();
-            if (!_iFactory.GetFormResultGALRINIA(fix, ref listFormResult))
+            if (!_iFactory.GetFormResultLYH(fix, ref listFormResult))
             {
                 fix.Errorr = string.Format("从调度数据库获取化成结果失败");
                 SendTip(fix.FixtureID, Leaver.Main, fix.Errorr);

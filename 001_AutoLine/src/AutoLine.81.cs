@@ -237,7 +237,7 @@ namespace AutoLine
             int nNgCnt = 0;
             List<int> listNGChl = new List<int>();
             List<string> listValue = new List<string>();            
-            if (!_iFactory.GetFormResultMELVOFEN112(fix, ref listValue))
+            if (!_iFactory.GetFormResultXWD112(fix, ref listValue))
             {
                 fix.Errorr = string.Format("从调度数据库获取化成结果失败");
                 SendTip(fix.FixtureID, Leaver.tip, fix.Errorr);

@@ -486,7 +486,8 @@ namespace AutoLine
         {
             Undefined = 0,
             wholeAG = 1,
-            simplifyAG = 2
+            simplifyAG = 2,
+            默认值 = Undefined
         }
         public enum FtwTestType
         {

@@ -25,5 +25,10 @@ public enum ResultCode
     /// 异常！
     /// </summary>
     [EnumMember]
-    Exception
+    Exception,
+
+    // The names the engine answers the service with (AutoLine's ServiceResult replies).
+    SUCCESS = Success,
+    Failed = Failure,
+    ERROR = Failure
 }

@@ -1038,5 +1038,17 @@ namespace WCFManager
         }
 
         #endregion
+
+        /// <summary>
+        /// 入盘类型: what the line answers dispatch when a tray asks to come in (AutoLine's
+        /// StartUpReqWx); undefined when no start info is held for the fixture's cell.
+        /// </summary>
+        public enum TrayType
+        {
+            undefined = 0,
+            common = 1,
+            ignored = 2,
+            hellDuty = 3
+        }
     }
 }
