@@ -79,6 +79,7 @@ namespace AutoLine
             /// row.
             /// </summary>
             ConfigInformation,
+            STEP_NONE = Undefined,
         }
         /// <summary>
         /// Rows of the result grid, in this order. A step missing from this list still runs but
