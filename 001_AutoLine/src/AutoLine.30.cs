@@ -258,7 +258,7 @@ namespace AutoLine
                 // only by a successful export further down.
                 if (false == ExportN2BaseData(fix))
                 {
-                    if (fix.Modee == StartMode.条码模式)
+                    if (fix.Modee == FixtureStatus.Mode.条码模式)
                     {
                         fix.Errorr = Common.Resource.Resource.Export0Send39; // 条码扫描异常
                         SendTip(fix.FixtureID, Common.Log.Leaver.Error, fix.Errorr);
@@ -625,7 +625,7 @@ namespace AutoLine
                                     // export. In other modes that channel is just skipped.
                                     if (!NdcOpen(fix, fixCfg.Index, ndcFile))
                                     {
-                                        if (fix.Modee == StartMode.条码模式)
+                                        if (fix.Modee == FixtureStatus.Mode.条码模式)
                                         {
                                             return false;
                                         }

@@ -835,7 +835,7 @@ namespace AutoLine
                 }
                 // The first auxiliary channel's temperature is stored in tenths. For example, 253
                 // becomes 25.3.
-                fTemp[i] = channel.ListAuxChl[0].Temp / 10.0f;
+                fTemp[i] = (float)channel.ListAuxChl[0].Temp / 10.0f;
             }
         }
         #endregion

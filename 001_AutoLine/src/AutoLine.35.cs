@@ -687,7 +687,7 @@ namespace AutoLine
             }
             // All channels share the first aux temperature. It is in tenths of a degree, like the
             // TSC value.
-            float fFixTemp = Chl.ListAuxChl[0].Temp / 10.0f;
+            float fFixTemp = (float)Chl.ListAuxChl[0].Temp / 10.0f;
             for (int i = 0; i < ListFixtureConfig.Count(); i++)
             {
                 iChannelIndex[i] = i + 1;

@@ -400,7 +400,7 @@ namespace AutoLine
 				// presses at the same index overwrite and compare against each other's states.
 				if (i >= _listM2AUCoolStatus.Count)
 				{
-					_listM2AUCoolStatus.Add(dev.PlcM2AUStatus.ListCoolStatus[i].Status);
+					_listM2AUCoolStatus.Add((int)dev.PlcM2AUStatus.ListCoolStatus[i].Status);
 					string strOutPut = GetM2Status(dev.PlcM2AUStatus.ListCoolStatus[i].Status);
 					SendTip(0, Common.Log.Leaver.Info, Common.Resource.Resource.ColdPress + (i + 1).ToString() + " " + strOutPut);
 				}

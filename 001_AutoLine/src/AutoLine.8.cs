@@ -680,7 +680,7 @@ namespace AutoLine
                 if (_config.OneZwjSomeFix && !CheckSingleFixAllChlWriteTestNote(fix, listFixConfig))
                 {
                     //强制导出
-                    if (fix.Modee == StartMode.Compel)
+                    if (fix.Modee == FixtureStatus.Mode.Compel)
                     {
                         Common.LogFile.LogErr(string.Format("夹具{0} 强制导出数据，不判断完成标志数量", fix.FixtureID));
                     }

@@ -1030,7 +1030,7 @@ namespace AutoLine
                    AuxChl chl= this.Client.LookForAuxChl(this.DeviceType, oven.DevID, 1, 1, 2, 0, 0);
                     if (chl != null)
                     {
-                        return chl.Temp;
+                        return (short)chl.Temp;
                     }
                 }
             }

@@ -191,20 +191,20 @@ namespace AutoLine
                     // parameters add no entry.
                     int i = 0;
                     string strLog = string.Format("miDataCollectForProcessLotForEach {0}上传到MES的参数为： ", mesType);
-                    foreach (MiPostParam param in micontainer.paramArray)
+                    foreach (MiPostParam prm in micontainer.paramArray)
                     {
-                        if (!param.needPost)
+                        if (!prm.needPost)
                         {
                             continue;
                         }
                         dataAarry.Add(new machineIntegrationParametricData());
-                        dataAarry[i].name = param.paramName;    //"DISCHARGE_MODE",
-                        dataAarry[i].value = param.paramValue;   //"1",
-                        dataAarry[i].dataType = param.dataType2; //"String"
+                        dataAarry[i].name = prm.paramName;    //"DISCHARGE_MODE",
+                        dataAarry[i].value = prm.paramValue;   //"1",
+                        dataAarry[i].dataType = prm.dataType2; //"String"
                         i++;
 
                         //记录log日志
-                        strLog += param.paramName + ": " + param.paramValue + ", ";
+                        strLog += prm.paramName + ": " + prm.paramValue + ", ";
                     }
                     // TrimEnd with an empty array removes whitespace, so the trailing ", " becomes
                     // "," and then the comma is removed.

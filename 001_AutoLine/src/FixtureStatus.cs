@@ -86,7 +86,10 @@ namespace AutoLine
         public enum Mode
         {
             production,
-            debug
+            debug,
+            merge,
+            条码模式,
+            Compel
         };
 
         /// <summary>

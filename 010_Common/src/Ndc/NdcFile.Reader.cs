@@ -129,9 +129,9 @@ namespace Common.Ndc
 
         /// <summary>
         /// Moves the cursor to the nSeq-th record (from 1) of the main channel (auxID 0) or an aux
-        /// channel; IsOK tells whether there was one.
+        /// channel; the result, like IsOK, tells whether there was one.
         /// </summary>
-        public void Seek(int auxID, uint nSeq, int a, int b)
+        public bool Seek(int auxID, uint nSeq, int a, int b)
         {
             _ok = false;
             _seekSeq = nSeq;
@@ -139,17 +139,17 @@ namespace Common.Ndc
             _onLog = auxID < 0;
             if (_file == null)
             {
-                return;
+                return _ok;
             }
             if (_onLog)
             {
                 _ok = SeekLog(nSeq);
-                return;
+                return _ok;
             }
             _file.Seek(auxID, nSeq, a, b);
             if (!_file.IsOK())
             {
-                return;
+                return _ok;
             }
             int size = Marshal.SizeOf(typeof(NdaFile.NdaData29));
             _raw = new NdaFile.NdaData29();
@@ -163,6 +163,7 @@ namespace Common.Ndc
                 }
             }
             _ok = true;
+            return _ok;
         }
 
         public bool IsOK()
