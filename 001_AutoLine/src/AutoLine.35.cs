@@ -27,14 +27,6 @@ namespace AutoLine
         {
             get { return _sysConfig.sysSet.StartModee; }
         }
-        public Common.SystemUnit SysUnit
-        {
-            get { return _sysConfig.sysSet.DetectParam.SysUnit; }
-        }
-        public List<FixtureStatus> ListFixStatus
-        {
-            get { return _client._oAutoLineParameterSet.ListFixStatus; }
-        }
 
 
         //public function

@@ -41,6 +41,7 @@ namespace AutoLine
         }
         //获取系统配置参数        
         public Common.SysConfigParam SysConfig { get { return _sysConfig; } set { _sysConfig = value; } }
+        public Common.SystemUnit SysUnit { get { return _sysConfig.SysUnit; } }
 
         //获取/设置当前产品的版本
         public string ClientVersion { get { return _clientVersion; } set { _clientVersion = value; } }
@@ -679,6 +680,10 @@ namespace AutoLine
                     Common.LogFile.GetInstance().WriteLine(leaver, strMsg);
         }
 
+        public List<FixtureStatus> ListFixStatus
+        {
+            get { return _listFistureStatus; }
+        }
         public List<CoolFixData> List10PPMCoolData
         {
             get { return _list10PPMCoolData; }
