@@ -93,7 +93,7 @@ namespace AutoLine
         };
 
         /// <summary>
-        /// Returns the localized resource text for a mode. A value outside the two members gives
+        /// Returns the localized resource text for a mode. Modes other than production and debug give
         /// string.Empty.
         /// </summary>
         public static string Text(Mode m)
