@@ -86,11 +86,14 @@ namespace AutoLine
         public enum Mode
         {
             production,
-            debug
+            debug,
+            merge,
+            条码模式,
+            Compel
         };
 
         /// <summary>
-        /// Returns the localized resource text for a mode. A value outside the two members gives
+        /// Returns the localized resource text for a mode. Modes other than production and debug give
         /// string.Empty.
         /// </summary>
         public static string Text(Mode m)
