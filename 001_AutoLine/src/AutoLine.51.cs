@@ -450,7 +450,7 @@ namespace AutoLine
         /// <summary>
         /// 记录小机，注液工站对应的总数量
         /// </summary>
-        private List<XWD112CellData> fixData = new List<XWD112CellData>();
+        private List<MELVOFEN112CellData> fixData = new List<MELVOFEN112CellData>();
 
         private List<AllCodeInfo> codeInfo = new List<AllCodeInfo>();
         private List<ResultInfo> resultInfo = new List<ResultInfo>();
