@@ -12,17 +12,13 @@ namespace AutoLine
         /// </summary>
         private void GetBarCodeSrcIndex(FixtureStatus fix, ref int nBarcodeSrc)
         {
-            if (fix.ListDevID == null || fix.ListDevID.Count == 0)
-            {
-                return;
-            }
             Device dev = _client.LookForDev(DeviceType, (ushort)fix.ListDevID[0]);
             if (dev == null)
             {
                 LogFile.LogHit(string.Format("GetBarCodeSrcIndex() 夹具{0}找不到设备{1}", fix.FixtureID, fix.ListDevID[0]));
                 return;
             }
-            int nIndex = _config.FixCountEachPlc > 0 ? (fix.FixtureID - 1) % _config.FixCountEachPlc : fix.FixtureID - 1;
+            int nIndex = (fix.FixtureID - 1) % _config.FixCountEachPlc;
             nBarcodeSrc = dev.PlcStatuss.GetBarcodeIndex(nIndex);
         }
     }

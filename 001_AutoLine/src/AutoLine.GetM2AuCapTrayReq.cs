@@ -13,7 +13,7 @@ namespace AutoLine
         /// </summary>
         private bool GetM2AuCapTrayReq(FixtureStatus fix)
         {
-            if (fix.FormOrCap != (int)ChannelType.Cap || fix.ListDevID == null || fix.ListDevID.Count == 0)
+            if (fix.FormOrCap != (int)ChannelType.Cap)
             {
                 return true;
             }
@@ -22,7 +22,7 @@ namespace AutoLine
             {
                 return true;
             }
-            int nInDevIndex = _config.FixCountEachDev > 0 ? (fix.FixtureID - 1) % _config.FixCountEachDev : fix.FixtureID - 1;
+            int nInDevIndex = (fix.FixtureID - 1) % _config.FixCountEachDev;
             if (nInDevIndex >= dev.PlcM2AUStatus.ListHotStatus.Count)
             {
                 fix.Errorr = "未获取到PLC状态";

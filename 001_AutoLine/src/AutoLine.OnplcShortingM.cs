@@ -22,7 +22,7 @@ namespace AutoLine
         private void OnplcShortingM(Device dev)
         {
             Device.PlcStatusshortingM plc = dev.PlcStatus_shortingM;
-            if (plc == null || !plc.IsOnline())
+            if (!plc.IsOnline())
             {
                 return;
             }

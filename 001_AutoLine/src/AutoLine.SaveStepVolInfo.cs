@@ -24,7 +24,7 @@ namespace AutoLine
                 return false;
             }
             int nLastCount = 0;
-            if (dicTestCount != null && dicTestCount.ContainsKey(nFixChlID))
+            if (dicTestCount.ContainsKey(nFixChlID))
             {
                 nLastCount = dicTestCount[nFixChlID];
             }
@@ -55,7 +55,7 @@ namespace AutoLine
         /// </summary>
         public bool SaveStepVolInfo(FixtureStatus fix, List<StepVolt> lstChlStepVol)
         {
-            if (lstChlStepVol == null || lstChlStepVol.Count == 0)
+            if (lstChlStepVol.Count == 0)
             {
                 return true;
             }
