@@ -108,7 +108,7 @@ namespace AutoLine
                         string strCSVPath = Config.StepFolder;
                         // In cavity mode, fixtures 1 and 2 read step files from their own folders.
                         // Other fixtures fall back to the shared step folder.
-                        if (_sysConfig.sysSet.StartModee == (int)Common.SystemSet.StartMode.型腔)
+                        if (_sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.型腔)
                         {
                             if (fix.FixtureID == 1)
                             {
@@ -120,7 +120,7 @@ namespace AutoLine
                             }
                         }
                         
-                        fileSetting.FilePathType = Bramedor.BTS.Service.FilePathType.file_path;
+                        fileSetting.FilePathType = Bramedor.BTS.Service.FilePathType.Local;
                         fileSetting.FilePath = GetLocalStepFilePath(fix, strCSVPath, ref strCSVName);
                         // The tip is sent only when a file name was found but no path resolved. If
                         // nothing was found, it returns silently and loading fails later.
@@ -175,7 +175,7 @@ namespace AutoLine
                 // A URL path is downloaded into a folder per fixture under the current directory,
                 // overwriting any earlier file with the same name. A local path is used as it
                 // stands.
-                if (fileSetting.FilePathType == Bramedor.BTS.Service.FilePathType.fileUrl)
+                if (fileSetting.FilePathType == Bramedor.BTS.Service.FilePathType.Url)
                 {
                     using (System.Net.WebClient client = new System.Net.WebClient())
                     {
@@ -743,11 +743,11 @@ namespace AutoLine
                 //表头列样式1
                 XSSFCellStyle headStyle = (XSSFCellStyle)stylesheet.CreateCellStyle();
                 //横向居中
-                headStyle.Alignment = HorizontalAlignment.CENTER;
+                headStyle.Alignment = HorizontalAlignment.Center;
                 //背景颜色灰色
                 headStyle.FillForegroundColor = 22; //灰25%
                 // A solid pattern is needed for FillForegroundColor to appear in the cell.
-                headStyle.FillPattern = FillPattern.SOLID_FOREGROUND;
+                headStyle.FillPattern = FillPattern.SolidForeground;
                 //字体设置
                 IFont font1 = wookbook.CreateFont();
                 font1.FontHeightInPoints = 11;
@@ -760,7 +760,7 @@ namespace AutoLine
                 //仿品
                 XSSFCellStyle headStyleno = (XSSFCellStyle)stylesheet.CreateCellStyle();
                 //横向居中
-                headStyleno.Alignment = HorizontalAlignment.CENTER;
+                headStyleno.Alignment = HorizontalAlignment.Center;
                 //背景颜色紫色
                 headStyleno.FillForegroundColor = 43; //紫色20%
                 //字体设置
@@ -785,7 +785,7 @@ namespace AutoLine
 
                 
                 XSSFCellStyle dataCellStyle3 = (XSSFCellStyle)stylesheet.CreateCellStyle();
-                dataCellStyle3.Alignment = HorizontalAlignment.RIGHT;
+                dataCellStyle3.Alignment = HorizontalAlignment.Right;
                 _rightside = (uint)stylesheet.PutStyle(dataCellStyle3);
                 return wookbook;
             }
