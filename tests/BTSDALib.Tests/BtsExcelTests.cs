@@ -122,5 +122,37 @@ namespace BTSDALib.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void StreamedRowKeepsItsFormulaAndSharedString()
+        {
+            BtsExcel excel = new BtsExcel();
+            XSSFWorkbook workbook = excel.CreateWorkBook("BTS", "t");
+            XSSFSheet sheet = excel.CreateSheet(workbook, "Data", 0);
+            XSSFCell scratch = sheet.CreateRow(0).CreateCell(0) as XSSFCell;
+            sheet.GetCTWorksheet().sheetData.OnWriteSheet += (sender, e) =>
+            {
+                // A handler's own cells: a formula through CT_CellFormula.Write, a text through the shared strings.
+                scratch.SetCellValue("streamed");
+                e.stream.Write("<row r=\"2\"><c r=\"A2\">");
+                new CT_CellFormula { Value = "1+2" }.Write(e.stream, "f");
+                e.stream.Write("</c><c r=\"B2\" t=\"s\"><v>" + scratch.Cell.v + "</v></c></row>");
+            };
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                excel.SaveExcel(workbook, path);
+                using (FileStream fs = File.OpenRead(path))
+                {
+                    IRow back = new XSSFWorkbook(fs).GetSheet("Data").GetRow(1);
+                    Assert.Equal("1+2", back.GetCell(0).CellFormula);
+                    Assert.Equal("streamed", back.GetCell(1).StringCellValue);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }
