@@ -100,9 +100,7 @@ namespace AutoLine
                     Common.LogFile.LogErr(string.Format("导出数据失败，通道{0}打开数据失败", chlItem.Remark));
                     return false;
                 }
-                // One oneInformation instance is reused for every record and added to the list on
-                // each pass, so every list entry refers to the same object and ends up holding the
-                // values of the last record read.
+                // Each record read gets its own oneInformation (made at the top of the loop below).
                 oneInformation item2 = new oneInformation();
                 Data.counter = ndcfile.DataCount(0, 0, 0, 0);
                 Data.DevType = DeviceType.ToString();
@@ -125,6 +123,7 @@ namespace AutoLine
                     // empty record list.
                     if (DeviceType >= Common.DevType.type.Btsdrv21)
                     {
+                        item2 = new oneInformation();
                         // Record indexes in the file start at 1, while dataSeek starts at 0, so
                         // the seek adds one.
                         ndcfile.Seek(0, dataSeek + 1, 0, 0);
