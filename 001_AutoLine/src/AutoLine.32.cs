@@ -704,7 +704,7 @@ namespace AutoLine
                         return false;
                     }
                     int iRange = file.CurStepRange();
-                    WorkStepType.type enumStepType = file.StepType();
+                    Common.StepType.type enumStepType = (Common.StepType.type)file.StepType();
                     //这个会自动根据档位转换单位,先确定了截至电压才能计算总的工步个数
                     ndEndVoltage = Convert.ToDouble(ToDisplayValue(file.Volt(), Unit.type.Volt, iRange));
 
