@@ -10,7 +10,8 @@ namespace AutoLine
     /// The DCIR sheets of the TJ_Space HPPC and KX BMS-output lines: one CSV per fixture and
     /// start time under BackUpPath, one row per started channel, with the values
     /// ExportSinglePriralor8Ch judges (for TJ_Space also the second pulse GetDRIR2 reads), as
-    /// ExportBYDSHDcirData writes its sheet.
+    /// ExportBYDSHDcirData writes its sheet; the channels' DCIR verdicts become the fixture's
+    /// test results.
     /// </summary>
     public partial class AutoLine
     {
@@ -66,14 +67,28 @@ namespace AutoLine
                 }
                 csv[1, col++] = "判断结果";
 
+                // These lines take no results from the BTS800 afterwards: the channels' results
+                // are the DCIR verdicts, rebuilt on each export (a channel never started is NG
+                // with an empty barcode and gets no row).
+                fix.ListTestResult.Clear();
+                fix.ListDcirParams.Clear();
                 int row = 2;
                 foreach (FixtureConfig item in listFixtureConfig)
                 {
+                    FormationResult ts = new FormationResult();
+                    ts.ChlNo = item.Index + 1;
                     if (!EliminationNoStartChl(fix, item))
                     {
+                        ts.strBarcode = "";
+                        ts.TestResult = _config.DicJudgResults[BTSJudgOKNGResult.type.NG];
+                        fix.ListTestResult.Add(ts);
                         continue;
                     }
                     DcrParam dp = ExportSinglePriralor8Ch(fix, item);
+                    fix.ListDcirParams.Add(dp);
+                    ts.strBarcode = dp.Barcode;
+                    ts.TestResult = dp.Result;
+                    fix.ListTestResult.Add(ts);
                     col = 1;
                     csv[row, col++] = dp.Barcode;
                     csv[row, col++] = string.Format("{0}_{1}_{2}", dp.DevID, dp.UnitID, dp.ChlID);
