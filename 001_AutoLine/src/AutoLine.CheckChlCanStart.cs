@@ -8,7 +8,7 @@ namespace AutoLine
     {
         /// <summary>
         /// CheckCanStart stages: the fixture may start when every configured channel is found,
-        /// online, not running and not locked. Then CheckCanStartFinish is set and the fixture
+        /// online and not running. Then CheckCanStartFinish is set and the fixture
         /// moves on to sending its start; otherwise the first channel that blocks is named and
         /// the check is repeated at the next interval.
         /// </summary>
@@ -36,10 +36,6 @@ namespace AutoLine
                     else if (chl.IsRunning)
                     {
                         strErr = string.Format("通道{0}正在运行，不能启动", item.Remark);
-                    }
-                    else if (chl.Locked)
-                    {
-                        strErr = string.Format("通道{0}已锁定，不能启动", item.Remark);
                     }
                     if (!string.IsNullOrEmpty(strErr))
                     {
