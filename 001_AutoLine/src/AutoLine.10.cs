@@ -550,7 +550,7 @@ namespace AutoLine
 
                  
 
-                    List<string> listSRSel = SqlServerHelper.Execute(_config.SQLDplIP,
+                    System.Data.DataView listSRSel = SqlServerHelper.Execute(_config.SQLDplIP,
                         _config.SQLDplDbName, _config.SQLDplUserName, _config.SQLDplPwd,_config.nSQLDplPort, SSQL);
 
                     // The select runs only to decide whether a delete is needed. If the delete

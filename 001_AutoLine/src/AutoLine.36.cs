@@ -601,7 +601,7 @@ namespace AutoLine
                             }
 
                             //调度标记为非正常状态的通道不启动
-                            if (!string.IsNullOrWhiteSpace(barcode.Barcode) && WxStatusInfo[sCellName].Channels.ContainsKey(i + 1) && WxStatusInfo[sCellName].Channels[i + 1] != btsChannelStatus.normal)
+                            if (!string.IsNullOrWhiteSpace(barcode.Barcode) && WxStatusInfo[sCellName].Channels.ContainsKey(i + 1) && WxStatusInfo[sCellName].Channels[i + 1] != btsChannelStatus.OK)
                             {
                                 barcode.Barcode = "";
                                 if (chl != null)

@@ -829,7 +829,7 @@ namespace AutoLine
                 {
                     // A failure stops the export only in Product mode. In other modes Exported is
                     // still set with whatever partial results exist.
-                    if (!JQDCIR_fnGedNdcFile(fix) && fix.Modee == Common.WorkModee.Product)
+                    if (!JQDCIR_fnGedNdcFile(fix) && fix.Modee == FixtureStatus.Mode.production)
                     {
                         return;
                     }

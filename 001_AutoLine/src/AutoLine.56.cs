@@ -175,7 +175,7 @@ namespace AutoLine
 
             // This is passed to CheckFinish as bExtract, so the NDC file is extracted only when
             // the fixture mode is not the default one.
-            bool bFinish = (fix.Modee != default(Common.Mode.type));
+            bool bFinish = (fix.Modee != default(FixtureStatus.Mode));
 
             bool bRet = CheckFinish(chl, nTestID, item.Remark, "夹具" + FixtureIndex, ref strCheckResult, ref strMainNdcPath, ref isFinished, bFinish);
             if (!string.IsNullOrWhiteSpace(strCheckResult))

@@ -192,7 +192,7 @@ namespace AutoLine
                     {
                         // The voltage setting is read as [lower, upper, step key]. The capacity
                         // settings use the same layout.
-                        List<string> lsJudg = _config.BTSjudg[BTSJudgOKNG.type.Voltage];
+                        string[] lsJudg = _config.BTSjudg[BTSJudgOKNG.type.Voltage];
                         string strbot = lsJudg[0];
                         string strtop = lsJudg[1];
                         string strWindStep = lsJudg[2];
@@ -259,7 +259,7 @@ namespace AutoLine
                     if (_config.BTSjudg.ContainsKey(BTSJudgOKNG.type.TotalEndStep) &&
                         _config.DicJudgResults.ContainsKey(BTSJudgOKNGResult.type.TotalEndStepLess))
                     {
-                        List<string> lsJudg = _config.BTSjudg[BTSJudgOKNG.type.TotalEndStep];
+                        string[] lsJudg = _config.BTSjudg[BTSJudgOKNG.type.TotalEndStep];
                         string strTotalSteps = lsJudg[0];
 
                         // The count is compared as text against the configured value, so that
@@ -345,7 +345,7 @@ namespace AutoLine
             {
                 if (_config.BTSjudg.ContainsKey(capGrade.Key))
                 {
-                    List<string> lsJudg = _config.BTSjudg[capGrade.Key];
+                    string[] lsJudg = _config.BTSjudg[capGrade.Key];
                     string strBot = lsJudg[0];
                     string strTop = lsJudg[1];
                     string strWStep = lsJudg[2];

@@ -11,7 +11,7 @@ namespace AutoLine
 
             public string DevChl { get; set; }
 
-            public System.DateTime AbsTime { get; set; }
+            public string AbsTime { get; set; }
 
             public double ChgDcr { get; set; }
 

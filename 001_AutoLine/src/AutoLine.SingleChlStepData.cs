@@ -21,9 +21,9 @@ namespace AutoLine
 
             public int RealChlID { get; set; }
 
-            public System.DateTime StartTime { get; set; }
+            public string StartTime { get; set; }
 
-            public System.DateTime EndTime { get; set; }
+            public string EndTime { get; set; }
 
             public string StepTime { get; set; }
 

@@ -31,7 +31,7 @@ namespace AutoLine
 
             public double Interres { get; set; }
 
-            public System.DateTime AbsTime { get; set; }
+            public string AbsTime { get; set; }
 
             public double Dcr { get; set; }
 

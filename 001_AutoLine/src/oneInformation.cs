@@ -69,8 +69,8 @@ namespace AutoLine
         public string caveat { get; set; }
 
         /// <summary>
-        /// Record's absolute time.
+        /// Record's absolute time, as "yyyy-MM-dd HH:mm:ss".
         /// </summary>
-        public System.DateTime AbsTime { get; set; }
+        public string AbsTime { get; set; }
     }
 }

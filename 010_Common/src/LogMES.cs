@@ -35,5 +35,25 @@ namespace Common
         {
             GetInstance().Write("HIT", string.Format("[{0}] {1}", flag, strMsg));
         }
+
+        /// <summary>
+        /// The folder the MES log is written to; a blank path keeps the one it has (the "Log"
+        /// folder beside the program).
+        /// </summary>
+        public static void SetMesLogPath(string strPath)
+        {
+            if (!string.IsNullOrWhiteSpace(strPath))
+            {
+                GetInstance().LogDir = strPath;
+            }
+        }
+
+        /// <summary>
+        /// Opens the MES log under the name strName (the auto line gives its MES resource).
+        /// </summary>
+        public static new void InitLog(string strName)
+        {
+            ((LogFile)GetInstance()).InitLog(strName);
+        }
     }
 }

@@ -694,5 +694,57 @@ namespace Common
         {
             return Unit.ToUnit(System.Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture), u);
         }
+
+        /// <summary>
+        /// The titles of the columns of the 112 integrated step data CSV, in the order the auto
+        /// line writes a row: machine, fixture, channel, step, the step values, the places other
+        /// reports fill (left blank), the result, pressure, temperature and operator. The column
+        /// before the constant-current capacity has no name.
+        /// </summary>
+        public static List<string> GetCsvTitle112IntegratedData()
+        {
+            return new List<string>
+            {
+                "机台编号",
+                "机种编号",
+                "通道",
+                "工步号",
+                "工步类型",
+                "MI",
+                "条码",
+                "测试时间",
+                "班次",
+                "开路电压",
+                "截止电压",
+                "截止电流",
+                "工步时长",
+                "工步容量",
+                "能量",
+                "平均电压",
+                "中值电压",
+                "当前工步充电容量",
+                "工步SOC",
+                "总充电容量",
+                "总放电容量",
+                "golden容量",
+                "新增工步号(容)",
+                "容量相对偏差(容)",
+                "新增工步号(压)",
+                "新增工步号(平)",
+                "新增工步号(中)",
+                "新增工步号(标)",
+                "新增工步偏压",
+                "",
+                "恒流容量",
+                "乘以系数K",
+                "平均电压",
+                "中值电压",
+                "平均电流",
+                "判断结果",
+                "工步压力",
+                "工步温度",
+                "录入人员",
+            };
+        }
     }
 }

@@ -43,9 +43,18 @@ namespace Common
         /// </summary>
         public static bool LoadAtlPrt(bool bApplyToAll, string strDevID, out StepAtlPrt prtForm, out StepAtlPrt prtCap, out string strPath, bool bRetestPrt)
         {
+            strPath = GetPath(bApplyToAll, strDevID, bRetestPrt);
+            return LoadAtlPrt(out prtForm, out prtCap, strPath);
+        }
+
+        /// <summary>
+        /// Loads the protection pair from the file strPath (a path the user chose). A missing or
+        /// unreadable file gives false, with ErrCode saying why.
+        /// </summary>
+        public static bool LoadAtlPrt(out StepAtlPrt prtForm, out StepAtlPrt prtCap, string strPath)
+        {
             prtForm = null;
             prtCap = null;
-            strPath = GetPath(bApplyToAll, strDevID, bRetestPrt);
             ErrCode = string.Empty;
             try
             {

@@ -25,6 +25,24 @@ namespace Common
 
         public static bool SaveStepFile(string path, Step step, string version, float currRange)
         {
+            return Save(path, step, version, currRange, null);
+        }
+
+        /// <summary>
+        /// Saves the step file as SaveStepFile, also recording the step file version and the
+        /// start step mask (which step values the start takes) the file was made for.
+        /// </summary>
+        public static bool SaveStepFile(string path, Step step, string version, int nStepFileVersion, uint nStartStepMask)
+        {
+            return Save(path, step, version, 0f, root =>
+            {
+                root.SetAttributeValue("StepFileVersion", nStepFileVersion);
+                root.SetAttributeValue("StartStepMask", nStartStepMask);
+            });
+        }
+
+        private static bool Save(string path, Step step, string version, float currRange, Action<XElement> setAttributes)
+        {
             try
             {
                 if (step == null)
@@ -36,6 +54,8 @@ namespace Common
                 root.SetAttributeValue("Version", version ?? "");
                 if (currRange != 0)
                     root.SetAttributeValue("CurrRange", currRange.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                if (setAttributes != null)
+                    setAttributes(root);
                 string dir = Path.GetDirectoryName(path);
                 if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                     Directory.CreateDirectory(dir);

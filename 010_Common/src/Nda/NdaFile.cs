@@ -629,7 +629,8 @@ namespace Common.Nda
                 if ((Common.StepType.IsCharge(step.StepTypee) && cnd.CCStep)
                     || (Common.StepType.IsDisCharge(step.StepTypee) && cnd.DCStep)
                     || (step.StepTypee == Common.StepType.type.Rest && cnd.RestStep)
-                    || (!Common.StepType.IsCharge(step.StepTypee) && !Common.StepType.IsDisCharge(step.StepTypee) && step.StepTypee != Common.StepType.type.Rest))
+                    || (!Common.StepType.IsCharge(step.StepTypee) && !Common.StepType.IsDisCharge(step.StepTypee) && step.StepTypee != Common.StepType.type.Rest
+                        && (cnd.ctrlStep || !IsCtrlStep(step.StepTypee))))
                 {
                     cycle.ListStep.Add(step);
                 }
@@ -642,6 +643,14 @@ namespace Common.Nda
                 c.ChgDchgDff = c.CCap > 0 ? c.DCap * 100.0 / c.CCap : 0;
             }
             return cycles;
+        }
+
+        /// <summary>
+        /// A control step: Ctrl, or one of the control types from CtrlSlcdCap up.
+        /// </summary>
+        private static bool IsCtrlStep(Common.StepType.type t)
+        {
+            return t == Common.StepType.type.Ctrl || t >= Common.StepType.type.CtrlSlcdCap;
         }
 
         private static bool HasCharge(Curve.CycleParam c)
@@ -723,7 +732,7 @@ namespace Common.Nda
                             totalCEng = step.TotalCEng;
                             totalDEng = step.TotalDEng;
                         }
-                        step = new Curve.StepParam();
+                        step = new NDAStepParam();
                         step.StepIndex = steps.Count + 1;
                         step.CycleID = r.CycleID;
                         step.StepID = r.StepID;
@@ -753,6 +762,8 @@ namespace Common.Nda
                     step.TotalCEng = totalCEng + r.CEng;
                     step.TotalDEng = totalDEng + r.DEng;
                     step.EndAbsTime = r.ATime;
+                    step.TotalVolt += r.Volt;
+                    step.VoltDataCount++;
                     prev = r;
                 }
             }

@@ -48,6 +48,14 @@ namespace Common.Ndc
         }
 
         /// <summary>
+        /// As SeekDCIR(cnd), searching from record nStart (0: the first).
+        /// </summary>
+        public bool SeekDCIR(SysSet.DcrCndParam cnd, uint nStart)
+        {
+            return SeekDCIR(cnd, nStart, null);
+        }
+
+        /// <summary>
         /// As SeekDCIR(cnd), searching from record nStart (0: the first); a condition on the set
         /// current (Curr, I) takes the step's first record whose current has reached the step's
         /// limit current (99% of it) as the step file gives it, and needs the step.

@@ -43,6 +43,12 @@ namespace Common.Ndc
             /// temperature of its last record).
             /// </summary>
             public bool EndTemp = false;
+
+            /// <summary>
+            /// Whether control steps (Ctrl, and the control types from CtrlSlcdCap up) become
+            /// entries of a cycle's ListStep.
+            /// </summary>
+            public bool ctrlStep = true;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace BTSZip
         {
             get
             {
-                return _entries.Select((entry, index) => new ArchiveFileInfo { Index = index }).ToList().AsReadOnly();
+                return _entries.Select((entry, index) => new ArchiveFileInfo { Index = index, FileName = (entry.Key ?? string.Empty).Replace('/', '\\'), IsDirectory = entry.IsDirectory }).ToList().AsReadOnly();
             }
         }
 
