@@ -1,6 +1,7 @@
 using System;
 using System.Security.Cryptography;
 using System.Text;
+using Newtonsoft.Json;
 
 namespace Common
 {
@@ -17,6 +18,15 @@ namespace Common
                 byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(strText ?? string.Empty));
                 return BitConverter.ToString(hash).Replace("-", string.Empty);
             }
+        }
+
+        /// <summary>
+        /// An object as JSON text (Newtonsoft's JsonConvert), as the callers log or keep their
+        /// sorting conditions and step values.
+        /// </summary>
+        public static string JsonConSerializeObject(this object obj)
+        {
+            return JsonConvert.SerializeObject(obj);
         }
     }
 }
