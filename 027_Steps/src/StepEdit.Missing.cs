@@ -22,9 +22,10 @@ namespace Steps
 
         /// <summary>
         /// Asks for the administrator password before an action that needs it (bAdmin: only an
-        /// administrator may pass).
+        /// administrator may pass), against the client's users and the settings (the channel menu
+        /// hands in ChlViewRightMenu.CheckPwd).
         /// </summary>
-        public delegate bool DelegateCheckPwd(bool bAdmin);
+        public delegate bool DelegateCheckPwd(bool bAdmin, Network.Client client, SysConfigParam sysConfig);
 
         /// <summary>
         /// A channel as the barcode grid's channel cell holds it: the channel, shown by its name.

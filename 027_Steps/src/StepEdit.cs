@@ -365,7 +365,7 @@ namespace Steps
         /// 使能切换通道回调
         /// </summary>
         /// <param name="Chl"></param>
-        public delegate void StepEditstartMergeCtrlStepDelegate(int Chl);
+        public delegate string StepEditstartMergeCtrlStepDelegate(Common.Step step);
 
         /// <summary>
         /// 保存起始工步(在BuildTest工步设置界面则带入主程序的部分设置)
