@@ -77,7 +77,7 @@ namespace BTS
                 }
                 // This relies on the numeric order of devType: any type below ZWJ_S10 counts as
                 // too old to continue from history.
-                if(currChl.DevType<(byte)Common.Device.devType.ZWJ_S10)
+                if(currChl.DevType<(DevType.type)Common.Device.devType.ZWJ_S10)
                 {
                     if (null != menuItem)
                     {
