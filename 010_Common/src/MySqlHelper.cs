@@ -11,7 +11,7 @@ namespace Common
     /// all callers in the process. A call from one thread can overwrite ErrorCode while another
     /// thread is reading it.
     /// </summary>
-    public abstract class MySqlHelper
+    public abstract partial class MySqlHelper
     {
         /// <summary>
         /// 用户名
