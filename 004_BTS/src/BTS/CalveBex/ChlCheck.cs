@@ -3,6 +3,8 @@ using BTSDALib.Export;
 using Common;
 using CommonCtrl;
 using Microsoft.WindowsAPICodePack.Dialogs;
+using StartMode = Common.SystemSet.StartMode;
+using NetMsg = Network.NetMsg;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

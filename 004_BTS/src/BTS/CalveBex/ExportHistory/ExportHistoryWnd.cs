@@ -65,7 +65,7 @@ namespace BTS.MiniCell352.ExportHistory
                         string strTableName = "test_note";
                         // Servers at or above SV_VERSION_BTS_8_0_0 keep test records in "test"
                         // rather than "test_note".
-                        if (_client.SvrVersion >= Common.SvrVersion.SV_VERSION_BTS_8_0_0)
+                        if (_client.SvrVersion >= Common.Version.SvrVersion.SV_VERSION_BTS_8_0_0)
                         {
                             strTableName = "test";
                         }

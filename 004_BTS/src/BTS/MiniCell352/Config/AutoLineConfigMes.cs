@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using CommonCtrl;
 using AutoLine;
+using WebReference_CollectForProcess = AutoLine.WebReference_CollectForProcess;
 using Common;
 using DevComponents.DotNetBar;
 using System.ComponentModel;

@@ -36,7 +36,7 @@ namespace BTS.MiniCell352.Config
             dGViewSelectURL.Rows.Clear();
             // Each row's name cell holds the display text from MesUrlTypeText, and that same text
             // is the key into DirSelectMesUrl.
-            List<AutoLine.AutoLine.MesUrlType> mesUrlTypeList = AutoLine.AutoLine.GetMesUrlType(_sysConfigParam.sysSet.StartModee);
+            List<AutoLine.AutoLine.MesUrlType> mesUrlTypeList = new List<AutoLine.AutoLine.MesUrlType>(AutoLine.AutoLine.GetMesUrlType(_sysConfigParam.sysSet.StartModee));
             foreach (AutoLine.AutoLine.MesUrlType type in mesUrlTypeList)
             {
                 int currRowIndex = dGViewSelectURL.Rows.Add();
