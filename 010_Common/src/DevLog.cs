@@ -38,5 +38,13 @@ namespace Common
                 return _instance;
             }
         }
+
+        /// <summary>
+        /// The language log texts are shown in: the client's own.
+        /// </summary>
+        public static SysConfigParam.Language_Tpye LangType
+        {
+            get { return BTS.Language; }
+        }
     }
 }

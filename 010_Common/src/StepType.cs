@@ -564,5 +564,11 @@ namespace Common
         {
             return Text(t).Replace("_DChg", "D").Replace("_Chg", "C");
         }
+
+        /// <summary>
+        /// The step types a new configuration shows (the line presets reset their list to it):
+        /// those shown by default.
+        /// </summary>
+        public static readonly List<type> DefaultStepType = new List<type>(DisplayStepType);
     }
 }

@@ -146,5 +146,51 @@ namespace Common
                 return (StepAtlPrt)serializer.Deserialize(reader);
             }
         }
+
+        /// <summary>
+        /// Reads an exported file (as SaveFile writes it): the protection pair and, where the file
+        /// holds it, the retest pair; a pair the file lacks leaves what was passed. False, with
+        /// ErrCode saying why, when the file is missing, unreadable or holds no protection pair.
+        /// </summary>
+        public bool LoadFile(string strPath, ref StepAtlPrt prtForm, ref StepAtlPrt prtCap, ref StepAtlPrt prtFormRetest, ref StepAtlPrt prtCapRetest)
+        {
+            ErrCode = string.Empty;
+            try
+            {
+                if (!File.Exists(strPath))
+                {
+                    ErrCode = string.Format(Resource.Resource1.loadFileFailed, strPath);
+                    return false;
+                }
+                XmlDocument doc = new XmlDocument();
+                doc.Load(strPath);
+                StepAtlPrt form = Read(doc, NodeForm);
+                StepAtlPrt cap = Read(doc, NodeCap);
+                if (form == null || cap == null)
+                {
+                    ErrCode = string.Format(Resource.Resource1.loadFileFailed, strPath);
+                    return false;
+                }
+                prtForm = form;
+                prtCap = cap;
+                StepAtlPrt formRetest = Read(doc, NodeFormRetest);
+                StepAtlPrt capRetest = Read(doc, NodeCapRetest);
+                if (formRetest != null)
+                {
+                    prtFormRetest = formRetest;
+                }
+                if (capRetest != null)
+                {
+                    prtCapRetest = capRetest;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                ErrCode = ex.Message;
+                LogFile.LogErr(ex.ToString());
+                return false;
+            }
+        }
     }
 }

@@ -624,5 +624,12 @@ namespace Common.AutoLinePlusConfig
             return configPlus;
         }
         #endregion
+
+        /// <summary>
+        /// The formation runs with the pressure-change protection flows (the protection window
+        /// offers them for the formation start mode).
+        /// </summary>
+        [IniConventionalAttributes]
+        public bool IsPresChgeFormation { get; set; } = false;
     }
 }

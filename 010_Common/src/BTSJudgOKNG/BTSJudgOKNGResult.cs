@@ -100,6 +100,11 @@ namespace Common.BTSJudgOKNG
             CapGrade3,
             CapGrade4,
             CapGrade5,
+            OCV_SELF_L,
+            OCV_SELF_R,
+            OCV_OTHER_L,
+            OCV_OTHER_R,
+            OCV_NG,
         }
 
         /// <summary>
@@ -121,5 +126,14 @@ namespace Common.BTSJudgOKNG
             { 4, type.CapGrade4 },
             { 5, type.CapGrade5 },
         };
+
+        /// <summary>
+        /// The five OCV grades, under the names the OCV line preset numbers them 0 to 4 by.
+        /// </summary>
+        public const type OCV_SELF_L = type.OCV_SELF_L;
+        public const type OCV_SELF_R = type.OCV_SELF_R;
+        public const type OCV_OTHER_L = type.OCV_OTHER_L;
+        public const type OCV_OTHER_R = type.OCV_OTHER_R;
+        public const type OCV_NG = type.OCV_NG;
     }
 }

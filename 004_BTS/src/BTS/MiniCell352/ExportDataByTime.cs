@@ -13,6 +13,8 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace BTS.MiniCell352
 {

@@ -210,7 +210,7 @@ namespace BTS.MiniCell352 {
                             _autoLine.Get3PTResourceDevIDFloorBynFixIndex(chl.FixID - 1, out Resource, out DevId, out tier);
                             DevResource = string.Format("{0}({1})_{2}_{3}", Resource, DevId, tier, chl.ChlID);
                         } else {
-                            _autoLine.GetN2ResourceDevIDFloorBynFixIndex(chl.FixID - 1, ref Resource, ref DevId, ref tier);
+                            _autoLine.GetN2ResourceDevIDFloorBynFixIndex(chl.FixID - 1, out Resource, out DevId, out tier);
                             // Even DevId is labelled B and odd is labelled A. For example,
                             // resource R, DevId 3, tier 2 and channel 5 give "R-A(3)_2_5".
                             DevResource = string.Format("{0}-{1}({2})_{3}_{4}", Resource, (DevId % 2 == 0) ? "B" : "A", DevId, tier, chl.ChlID);

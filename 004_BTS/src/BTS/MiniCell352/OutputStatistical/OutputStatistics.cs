@@ -470,6 +470,7 @@ namespace BTS.MiniCell352.OutputStatistical
         {
             Rate,
             Output,
+            TimeYXhistogram = Rate,
         }
         private void ToolStripCurveShow_Click(object sender, EventArgs e)
         {
