@@ -78,7 +78,11 @@ namespace AutoLine
             WaitBedReady,//等扫码复位
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
-            CheckRunning
+            CheckRunning,
+            proceeding,
+            ResultWait,
+            abortProceeding,
+            SMOGSENSOR_SAFETYPROTECTION
 
         };
 

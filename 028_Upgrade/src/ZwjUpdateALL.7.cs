@@ -408,6 +408,7 @@ namespace Upgrade
             reserveZwj41toZwj41 = reserve,
             reserveOver = reserveWait,
             Zwj45 = -2,
+            UpdateZwj3X = Smooth3X,
         }
 
         /// <summary>

@@ -210,10 +210,10 @@ namespace Upgrade
         /// 69 is the standard TFTP port.
         /// </summary>
         int _tftpPort = 69;
-        public int TftpPort
+        public uint TftpPort
         {
-            get { return _tftpPort; }
-            set { _tftpPort = value; }
+            get { return (uint)_tftpPort; }
+            set { _tftpPort = (int)value; }
         }
         public delegate void StartUpFTPDelegate();
         public StartUpFTPDelegate _StartUpFTP = null;

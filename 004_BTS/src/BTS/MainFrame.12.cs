@@ -21,6 +21,7 @@ using Common.Nda;
 using Common.Resource;
 using BTSPLUS;
 using BTS.PipeAPI;
+using MesResult = BTS.PipeAPI.ServerManager.MesResult;
 
 namespace BTS
 {

@@ -229,7 +229,7 @@ namespace BTS
             // when tests finish, when channels hit protection, and when a thermostat or
             // temperature/humidity check fails. Any exception ends the loop for good, after a log
             // entry and a mail.
-            AutoLine.EmailParameterSet Mail = new AutoLine.EmailParameterSet(_sysConfig.sysSet.Mailinfo);
+            global::AutoLine.EmailParameterSet Mail = new global::AutoLine.EmailParameterSet(_sysConfig.sysSet.Mailinfo);
             try
             {
                 string URL = _sysConfig.sysSet.Urladdress;

@@ -169,7 +169,7 @@ namespace BTS
                 return;
             }
 
-            frmUpEx.TftpPort = _sysConfig.sysSet.TftpPort;
+            frmUpEx.TftpPort = (int)_sysConfig.sysSet.TftpPort;
             frmUpEx.SvrIP = _currNode.SvrIP;
             frmUpEx.IsTftp4S_2 = _sysConfig.sysSet.NotTftp == false;
             frmUpEx.StartUpFTP = StartUpTFTP;
