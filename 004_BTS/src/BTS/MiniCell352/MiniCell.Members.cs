@@ -239,5 +239,467 @@ namespace BTS.MiniCell352
             }
             return true;
         }
+
+        #region 引擎事件
+        private void _autoLine_Tip(object sender, AutoLine.AutoLine.EventTip e)
+        {
+            OutPut(e.FixID, e.Msg, e.TipLeaver);
+        }
+
+        private void _autoLine_MesTip(object sender, AutoLine.AutoLine.EventTip e)
+        {
+            OutPutMes(e.FixID, e.Msg, e.TipLeaver);
+        }
+
+        private void _autoLine_DplTip(object sender, AutoLine.AutoLine.EventTip e)
+        {
+            OutPutDpl(e.FixID, e.Msg, e.TipLeaver, e.CommonLog);
+        }
+
+        private void _autoLine_FireAlarmInfoTip(object sender, AutoLine.AutoLine.EventTip e)
+        {
+            OutPutFireAlarmInfo(e.FixID, e.Msg, e.TipLeaver, e.CommonLog);
+        }
+
+        /// <summary>
+        /// The result of a fixture's start: written to the output, an error when it failed.
+        /// </summary>
+        private void _autoLine_StartResult(object sender, AutoLine.AutoLine.EventStartResult e)
+        {
+            if (e.Success)
+            {
+                OutPut(e.FixID, string.Format("{0} OK", Common.Resource.Resource.start), Common.Log.Leaver.Info);
+            }
+            else
+            {
+                OutPut(e.FixID, string.Format("{0} NG {1}", Common.Resource.Resource.start, e.ErrCode), Common.Log.Leaver.Error);
+            }
+            RefreshViewAsync();
+        }
+
+        private void _autoLine_FixStatusChanged(object sender, EventArgs e)
+        {
+            RefreshViewAsync();
+        }
+
+        private void _autoLine_ConnectedStatusChanged(object sender, EventArgs e)
+        {
+            RefreshViewAsync();
+        }
+
+        /// <summary>
+        /// The engine's pop-up tips are shown on the window's thread.
+        /// </summary>
+        private void _autoLine_PopupTip(object sender, AutoLine.AutoLine.EventPopupTip e)
+        {
+            try
+            {
+                this.BeginInvoke(new Delegate_autoLine_PopupTip(ShowPopupTip), e);
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Shows the calibration tool window MainFrame handed over (nwCaliUIWnd).
+        /// </summary>
+        private void _autoLine_ShowCaliUIWnd()
+        {
+            if (_nwCaliUIWnd == null)
+            {
+                return;
+            }
+            try
+            {
+                this.BeginInvoke(new Action(() =>
+                {
+                    _nwCaliUIWnd.Show();
+                    _nwCaliUIWnd.Activate();
+                }));
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The engine's calibration window is opened on the window's thread.
+        /// </summary>
+        private void ShowCaliWnd()
+        {
+            try
+            {
+                this.BeginInvoke(new AutoLineShowCaliWin(_autoLine.ShowCaliWin));
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// A fixture whose MES calls stayed abnormal: the abnormal list opens.
+        /// </summary>
+        private void OpenAbnormalHints(FixtureStatus fix)
+        {
+            try
+            {
+                this.BeginInvoke(new AbnormalDelegate(ShowAbnormalGridWnd), fix);
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        private void ShowAbnormalGridWnd(FixtureStatus fix)
+        {
+            btnMesErrList_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Repeated barcodes: the operator picks the ones to drop (the engine waits for it).
+        /// </summary>
+        private void OpenPreventTypeHit(SystemSet.StartMode mode, List<RepeatBarcodeInfo> ReptBarcode, FixtureStatus fix)
+        {
+            try
+            {
+                this.Invoke(new PreventTypeDelegate(ShowPreventTypeHit), mode, ReptBarcode, fix);
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// A forced retest needs a user login first: a successful login marks the fixture for it.
+        /// </summary>
+        private void ShowLoginUser(FixtureStatus fix)
+        {
+            if (this.InvokeRequired)
+            {
+                try
+                {
+                    this.Invoke(new AutoLineLoginUserDelegate(ShowLoginUser), fix);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr(ex.ToString());
+                }
+                return;
+            }
+            UserLogin login = new UserLogin(Client, StrChg.ByteToStr(Client.UserInfo.User, true), UserLogin.type.Login, _sysConfig);
+            if (login.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            _user = login.UserName;
+            fix.IsCoerceRetest = true;
+        }
+
+        /// <summary>
+        /// The tray code (and operator) of a fixture typed in when the line could not read it.
+        /// </summary>
+        private void ShowAutoLineCodeWnd(SystemSet.StartMode mode, FixtureStatus fix)
+        {
+            if (this.InvokeRequired)
+            {
+                try
+                {
+                    this.Invoke(new AutoLineTrayCodeWnd(ShowAutoLineCodeWnd), mode, fix);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr(ex.ToString());
+                }
+                return;
+            }
+            using (Config.AutoLineCodeWindows dlg = new Config.AutoLineCodeWindows(fix, mode))
+            {
+                dlg.autoLine = _autoLine;
+                dlg.TestTypeOperator = Allow(UserManager.type.AutoLineConfTrayCodeOperator);
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                dlg.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// The channel check of a fixture runs with its window open.
+        /// </summary>
+        private void ShowAutoLineCheckWnd(FixtureStatus fix)
+        {
+            try
+            {
+                this.BeginInvoke(new AutoLineCheckWnd(f =>
+                {
+                    BTS.CalveBex.ChlCheck wnd = new BTS.CalveBex.ChlCheck(_autoLine, f.FixtureID - 1, true);
+                    wnd.Show();
+                }), fix);
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        private void ShowDevOfflineAlarm(string strInfo)
+        {
+            OutPut(0, strInfo, Common.Log.Leaver.Error);
+        }
+
+        /// <summary>
+        /// The step file (xml) a fixture starts with, picked by hand (IsManualEntryStepPath).
+        /// </summary>
+        private void SelectXMlFileWnd(FixtureStatus fix)
+        {
+            if (this.InvokeRequired)
+            {
+                try
+                {
+                    this.Invoke(new AutoLineCheckWnd(SelectXMlFileWnd), fix);
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr(ex.ToString());
+                }
+                return;
+            }
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = "xml|*.xml";
+                dlg.Title = string.Format("{0}{1}", Common.Resource.Resource.fixture, fix.FixtureID);
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    fix.strSelectXmlPath = dlg.FileName;
+                    OutPut(fix.FixtureID, dlg.FileName, Common.Log.Leaver.Info);
+                }
+            }
+        }
+
+        /// <summary>
+        /// An alarm line (channel, text) in the abnormal-info box.
+        /// </summary>
+        private void AddAlarmTip(string strChl, string strTip)
+        {
+            LogWarning(strChl + " " + strTip, richTextBoxAbnormalInfo, 0);
+        }
+
+        /// <summary>
+        /// A PLC status change of a fixture: its row is drawn again.
+        /// </summary>
+        private void RunPlcStatusChangedThread(object objFixID)
+        {
+            RefreshViewAsync();
+        }
+        #endregion
+
+        #region 视图
+        private void RefreshViewAsync()
+        {
+            try
+            {
+                if (this.IsHandleCreated)
+                {
+                    this.BeginInvoke(new Action(() => RefreshView()));
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogDebug(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Draws the fixture and floor grids again (the grids are virtual: their cells ask for
+        /// their values); bNow draws them at once instead of at the next paint.
+        /// </summary>
+        public void RefreshView(bool bNow = false)
+        {
+            if (bNow)
+            {
+                dataGridViewFixtureStatus.Refresh();
+                dataGridViewFloorTemp.Refresh();
+            }
+            else
+            {
+                dataGridViewFixtureStatus.Invalidate();
+                dataGridViewFloorTemp.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Builds the fixture grid for the line: one column per status the line shows (those the
+        /// header menu has checked visible) and one row per fixture (or device).
+        /// </summary>
+        private void ResetFixture()
+        {
+            if (_isAutoLinePlus)
+            {
+                LoadPlcStatusDisplay_AutoLinePlus();
+            }
+            else
+            {
+                LoadPlcStatusDisplay();
+            }
+            InitFixStatusHeadMenu();
+
+            PlcStatus.type[] status = PlcStatus.AllMiniCellStatus;
+            PlcStatus.type[] mergeStatus = PlcStatus.MergeMiniCellStatus;
+            int nDevIDWidth = 0;
+            int nFixIDWidth = 0;
+            if (_isAutoLinePlus)
+            {
+                GetstatusAndmergeStatus_autolinePlus(ref status, ref mergeStatus, ref nDevIDWidth, ref nFixIDWidth);
+            }
+            else
+            {
+                Getstatus_autoline(ref status);
+            }
+
+            dataGridViewFixtureStatus.Columns.Clear();
+            _dicFixStatusCol.Clear();
+            dataGridViewFixtureStatus.MergeColumnNames.Clear();
+            foreach (PlcStatus.type t in status)
+            {
+                if (_dicFixStatusCol.ContainsKey(t))
+                {
+                    continue;
+                }
+                FixDataGridViewCol col = new FixDataGridViewCol();
+                col.ColType = t;
+                col.Name = t.ToString();
+                col.HeaderText = GetFixStatusHeadMenuName(t);
+                col.Width = GetFixStatusHeadMenuWidth(t);
+                if ((t == PlcStatus.type.DevID || t == PlcStatus.type.DevId) && nDevIDWidth > 0)
+                {
+                    col.Width = nDevIDWidth;
+                }
+                else if (t == PlcStatus.type.FixID && nFixIDWidth > 0)
+                {
+                    col.Width = nFixIDWidth;
+                }
+                col.ReadOnly = true;
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
+                col.Visible = _listPlcStatusDisplay.Contains(t);
+                dataGridViewFixtureStatus.Columns.Add(col);
+                _dicFixStatusCol.Add(t, col);
+                if (mergeStatus.Contains(t))
+                {
+                    dataGridViewFixtureStatus.MergeColumnNames.Add(col.Name);
+                }
+            }
+
+            if (_isAutoLinePlus)
+            {
+                ResetFixture_autolinePlus();
+                return;
+            }
+
+            // Rows: one per fixture from device StartDevID on when a controller feeds several
+            // fixtures, else one per device.
+            if (_autoLine.Config.OneZwjSomeFix)
+            {
+                dataGridViewFixtureStatus.RowCount = Math.Max(0, _autoLine.Config.TotalFixCount - (_autoLine.Config.StartDevID - 1) * _autoLine.Config.FixCountEachDev);
+            }
+            else
+            {
+                dataGridViewFixtureStatus.RowCount = _autoLine.Config.TotalDevCount;
+            }
+            dataGridViewFixtureStatus.MargeRowCount = Math.Max(1, _autoLine.Config.DevCountEachFixture);
+        }
+
+        private const string PlcStatusDisplayKey = "PlcStatusDisplay";
+
+        /// <summary>
+        /// The status columns shown, as the header menu left them (kept in the line's ini); all
+        /// of the line's statuses when none were kept.
+        /// </summary>
+        private void LoadPlcStatusDisplay()
+        {
+            _listPlcStatusDisplay = new List<PlcStatus.type>();
+            string strDisplay = _autoLine.ReadIniStr(PlcStatusDisplayKey, string.Empty);
+            if (string.IsNullOrWhiteSpace(strDisplay))
+            {
+                PlcStatus.type[] status = PlcStatus.AllMiniCellStatus;
+                Getstatus_autoline(ref status);
+                _listPlcStatusDisplay.AddRange(status);
+                return;
+            }
+            foreach (string strType in strDisplay.Split(','))
+            {
+                int nType;
+                if (int.TryParse(strType, out nType))
+                {
+                    _listPlcStatusDisplay.Add((PlcStatus.type)nType);
+                }
+            }
+        }
+
+        private void SavePlcStatusDisplay()
+        {
+            string strDisplay = string.Join(",", _listPlcStatusDisplay.Select(t => ((int)t).ToString()));
+            if (_isAutoLinePlus)
+            {
+                AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.listPlcStatusDisplay = new List<PlcStatus.type>(_listPlcStatusDisplay);
+                Common.AutoLinePlusConfig.AutoLineConfigPlus.SaveConfig(AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus, AutoLineLogistics.Static.ConfigVariable.Instance.ConfigFileName);
+            }
+            else
+            {
+                _autoLine.WriteIni(PlcStatusDisplayKey, strDisplay);
+            }
+        }
+
+        /// <summary>
+        /// The tool-bar and panel texts in the chosen language.
+        /// </summary>
+        public void RefreshLanguage()
+        {
+            btnItemStart.Text = Common.Resource.Resource.start;
+            btnItemStop.Text = Common.Resource.Resource.stop;
+            btnItemSet.Text = Common.Resource.Resource.set;
+            btnLog.Text = Common.Resource.Resource.log;
+            btnItemFire.Text = Common.Resource.Resource.FireAlarm;
+            dockContainerItemOutput.Text = Common.Resource.Resource.Output;
+            if (_autoLine != null || _autoLinePlus != null)
+            {
+                ResetFixture();
+            }
+        }
+        #endregion
+
+        #region 权限
+        private bool Allow(UserManager.type t)
+        {
+            if (Client == null || !Client.Connected || !Client.IsUserLogin)
+            {
+                return false;
+            }
+            return UserManager.Allow(Client.UserGroup.IsAdmin, Client.UserGroup.Popedom, t);
+        }
+
+        /// <summary>
+        /// A bed operation (open/close, vacuum ...) asks for the password of a user allowed to
+        /// force a step, unless the settings switch password checks off.
+        /// </summary>
+        private bool CheckBedOpera()
+        {
+            if (_sysConfig.sysSet.SwitchNoPasswd)
+            {
+                return true;
+            }
+            UserLogin login = new UserLogin(Client, StrChg.ByteToStr(Client.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
+            login.PopedomTypeList.Add(UserManager.type.ForciblyExec);
+            if (login.ShowDialog() != DialogResult.OK)
+            {
+                return false;
+            }
+            _user = login.UserName;
+            return true;
+        }
+        #endregion
     }
 }
