@@ -176,7 +176,7 @@ namespace BTS.MiniCell352
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     _autoLine.Config = dlg.SysConfig;
-                    _autoLine.Config.SaveConfig(_configFileName);
+                    AutoLineSysConfig.SaveConfig(_autoLine.Config, _configFileName);
                     ResetFixture();
                 }
             }
@@ -332,29 +332,37 @@ namespace BTS.MiniCell352
         }
 
         /// <summary>
-        /// 手动录入工步路径: the step files a manual verify starts with.
+        /// 手动录入工步路径: the step file (xml) the selected fixtures start with (the engine asks
+        /// for it when IsManualEntryStepPath is set).
         /// </summary>
         private void ToolStripmanualEntryStepPath_Click(object sender, EventArgs e)
         {
+            List<FixtureStatus> listFix = LookForSelectedFixs();
+            if (listFix.Count == 0)
+            {
+                return;
+            }
             using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                dlg.Multiselect = true;
+                dlg.Filter = "xml|*.xml";
                 dlg.Title = ToolStripmanualEntryStepPath.Text;
                 if (dlg.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                _listManualEntryStepPath.Clear();
-                _listManualEntryStepPath.AddRange(dlg.FileNames);
-                foreach (string strPath in _listManualEntryStepPath)
+                _listManualEntryStepPath.Remove(dlg.FileName);
+                _listManualEntryStepPath.Add(dlg.FileName);
+                foreach (FixtureStatus fix in listFix)
                 {
-                    OutPut(0, string.Format("{0}: {1}", ToolStripmanualEntryStepPath.Text, strPath), Common.Log.Leaver.Info);
+                    fix.strSelectXmlPath = dlg.FileName;
+                    OutPut(fix.FixtureID, string.Format("{0}: {1}", ToolStripmanualEntryStepPath.Text, dlg.FileName), Common.Log.Leaver.Info);
                 }
             }
         }
 
         /// <summary>
-        /// 手动录入条码: the tray code of the current fixture, typed in.
+        /// 手动录入条码: the cell barcodes of the current fixture typed in, written to the line's
+        /// barcode folder (one file per fixture), with the line's manual-entry settings.
         /// </summary>
         private void manualEntryBarcodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -363,19 +371,30 @@ namespace BTS.MiniCell352
             {
                 return;
             }
-            using (InputTrayCode dlg = new InputTrayCode(_sysConfig))
+            int nLength;
+            int.TryParse(_autoLine.Config.strManualtxtLength, out nLength);
+            global::Interface.EntryInterface.MEntrybarcode cfg = new global::Interface.EntryInterface.MEntrybarcode();
+            cfg.FixID = fix.FixtureID;
+            cfg.TotalChlCountEachFix = _autoLine.Config.TotalChlCountEachFix;
+            cfg.BarcodeFolder = _autoLine.Config.BarcodeFolder;
+            cfg.bManualChkRetest = _autoLine.Config.bManualChkRetest;
+            cfg.bManualchkLength = _autoLine.Config.bManualchkLength;
+            cfg.nManualtxtLength = nLength;
+            cfg.nManualSliderFormSize = _autoLine.Config.nManualSliderFormSize;
+            using (global::Interface.EntryInterface.ManualEntryBarcode dlg = new global::Interface.EntryInterface.ManualEntryBarcode())
             {
-                dlg.Client = Client;
+                dlg.manEntrybarcodConfige = cfg;
                 dlg.StartPosition = FormStartPosition.CenterParent;
-                if (dlg.ShowDialog() != DialogResult.OK)
+                if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    return;
+                    OutPut(fix.FixtureID, manualEntryBarcodeToolStripMenuItem.Text, Common.Log.Leaver.Info);
                 }
-                fix.TrayCode = dlg.TrayCode;
-                OutPut(fix.FixtureID, string.Format("{0}: {1}", manualEntryBarcodeToolStripMenuItem.Text, dlg.TrayCode), Common.Log.Leaver.Info);
             }
         }
 
+        /// <summary>
+        /// 操作员: the operator (and tray code) of the current fixture, in the tray-code window.
+        /// </summary>
         private void toolStripMenuItemOperator_Click(object sender, EventArgs e)
         {
             FixtureStatus fix = CurrentCellFix();
@@ -383,7 +402,7 @@ namespace BTS.MiniCell352
             {
                 return;
             }
-            ShowLoginUser(fix);
+            ShowAutoLineCodeWnd(_sysConfig.sysSet.StartModee, fix);
         }
 
         private void toolStripMenuItemResend_Click(object sender, EventArgs e)
@@ -457,12 +476,31 @@ namespace BTS.MiniCell352
 
         #region 右键菜单打开
         /// <summary>
-        /// A fixture menu opens only on an online fixture.
+        /// The bed menus (contextMenuStripBed, contextMenuStripBedTFE) show the items the line's
+        /// bed has: the TFE shelf and the 3PT bed build theirs from the selection; other lines
+        /// open and close the bed.
         /// </summary>
         private void contextMenuStripBed_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            FixtureStatus fix = CurrentCellFix();
-            e.Cancel = fix == null || !_autoLine.IsFixOnLine(fix.FixtureID - 1);
+            SystemSet.StartMode mode = _sysConfig.sysSet.StartModee;
+            if (sender == contextMenuStripBedTFE)
+            {
+                contextMenuStripTFEBed_Opening(sender, e);
+            }
+            else if (SystemSet.IsLY3PtProj(mode) || mode == SystemSet.StartMode.Format_3PT || mode == SystemSet.StartMode.formation_capacity_3PT)
+            {
+                contextMenuStrip3PTBed_Opening(sender, e);
+            }
+            else
+            {
+                if (LookForSelectedFixs().Count == 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                MenuItemOpenBed.Visible = true;
+                MenuItemCloseBed.Visible = true;
+            }
         }
 
         private void contextMenuStripLineState_Opening(object sender, System.ComponentModel.CancelEventArgs e)

@@ -205,40 +205,131 @@ namespace BTS.MiniCell352
         public void ClearUpgrade()
         {
             List<Form> listWnd = ListUpgradeWnd;
-            foreach (Form wnd in listWnd.ToList())
-            {
-                try
-                {
-                    if (!wnd.IsDisposed)
-                    {
-                        wnd.Close();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LogFile.LogErr("ClearUpgrade: " + ex.ToString());
-                }
-            }
-            listWnd.Clear();
+            new Upgrade.AppointmentUpgradeLogic().ClearUpgrade(ref listWnd);
         }
 
         /// <summary>
-        /// Whether the window may go: not while a device of the line is being upgraded.
+        /// Whether the window may go: not while an upgrade of the line waits or runs.
         /// </summary>
         public bool AllowDispose()
         {
-            foreach (Form wnd in ListUpgradeWnd)
+            bool presenceUpgrade = false;
+            bool isOneZwjSomeFix = _isAutoLinePlus ? AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.OneZwjSomeFix : _autoLine.Config.OneZwjSomeFix;
+            return new Upgrade.AppointmentUpgradeLogic().UpgradeAllowDispose(ListUpgradeWnd, isOneZwjSomeFix, ref presenceUpgrade);
+        }
+
+        #region 升级
+        /// <summary>
+        /// The devices of the selected fixtures (each once).
+        /// </summary>
+        private List<ushort> SelectedDevIDs()
+        {
+            List<ushort> listDevID = new List<ushort>();
+            foreach (FixtureStatus fix in LookForSelectedFixs())
             {
-                bool isRunning = (wnd is Upgrade.ZwjUpdateAll && ((Upgrade.ZwjUpdateAll)wnd).Typee == Upgrade.ZwjUpdateAll.Type.reserveRunning)
-                    || (wnd is Upgrade.XwjUpdateAll && ((Upgrade.XwjUpdateAll)wnd).Typee == Upgrade.XwjUpdateAll.Type.reserveRunning);
-                if (isRunning)
+                foreach (int devID in fix.ListDevID)
                 {
-                    MessageBox.Show(Common.Resource.Resource.UpgradExitprompt, Common.Resource.Resource.tip, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return false;
+                    if (!listDevID.Contains((ushort)devID))
+                    {
+                        listDevID.Add((ushort)devID);
+                    }
                 }
             }
-            return true;
+            return listDevID;
         }
+
+        /// <summary>
+        /// 预约升级(主控): an upgrade of the selected fixtures' devices that runs when they are free
+        /// (the window queues itself through OnAddTask).
+        /// </summary>
+        private void OnReserveUpgradeZwj_Click()
+        {
+            List<ushort> listDevID = SelectedDevIDs();
+            if (listDevID.Count == 0)
+            {
+                return;
+            }
+            Upgrade.ZwjUpdateAll wnd = new Upgrade.ZwjUpdateAll(Client, DeviceType, listDevID);
+            wnd.TftpPort = (int)_sysConfig.sysSet.TftpPort;
+            wnd.StartMode = _sysConfig.sysSet.StartModee;
+            wnd.SvrIP = Client.SvrIP;
+            wnd.IsTftp4S_2 = !_sysConfig.sysSet.NotTftp;
+            wnd.User = Client.UserInfo.UserStr;
+            if (_StartUpFTP != null)
+            {
+                wnd._StartUpFTP = new Upgrade.ZwjUpdateAll.StartUpFTPDelegate(_StartUpFTP);
+            }
+            wnd.Typee = Upgrade.ZwjUpdateAll.Type.reserve;
+            wnd.OnAddTask += (sender, e) =>
+            {
+                Upgrade.ZwjUpdateAll zwjUp = (Upgrade.ZwjUpdateAll)sender;
+                if (new Upgrade.AppointmentUpgradeLogic().OnAddUpgradeZwjTask_Isrepeat(zwjUp, ListUpgradeWnd))
+                {
+                    ListUpgradeWnd.Add(zwjUp);
+                    RefreshView();
+                }
+            };
+            wnd.Show();
+        }
+
+        /// <summary>
+        /// 预约升级(下位机): the same for the lower units.
+        /// </summary>
+        private void OnReserveUpgradeXwj_Click()
+        {
+            List<ushort> listDevID = SelectedDevIDs();
+            if (listDevID.Count == 0)
+            {
+                return;
+            }
+            Upgrade.XwjUpdateAll wnd = new Upgrade.XwjUpdateAll(Client, DeviceType, listDevID);
+            wnd.StartMode = _sysConfig.sysSet.StartModee;
+            wnd.SvrIP = Client.SvrIP;
+            wnd.User = Client.UserInfo.UserStr;
+            wnd.Typee = Upgrade.XwjUpdateAll.Type.reserveWait;
+            wnd.ShowDialog();
+            // The window only hides when closed; it is queued once it has a file to send.
+            if (string.IsNullOrEmpty(wnd.UpgradeFilePath))
+            {
+                wnd.Typee = Upgrade.XwjUpdateAll.Type.undefine;
+                wnd.Dispose();
+                return;
+            }
+            if (new Upgrade.AppointmentUpgradeLogic().OnAddUpgradeXwjTask_Isrepeat(wnd, ListUpgradeWnd))
+            {
+                ListUpgradeWnd.Add(wnd);
+                RefreshView();
+            }
+        }
+
+        /// <summary>
+        /// Shows the upgrade windows of a device (all of them for 0).
+        /// </summary>
+        private void ViewUpgrade(byte devID)
+        {
+            foreach (Form wnd in ListUpgradeWnd.ToList())
+            {
+                if (wnd.IsDisposed)
+                {
+                    continue;
+                }
+                bool bShow = devID == 0;
+                if (!bShow && wnd is Upgrade.ZwjUpdateAll)
+                {
+                    bShow = ((Upgrade.ZwjUpdateAll)wnd).ListUpgradeZwj.Any(d => d.DevID == devID);
+                }
+                else if (!bShow && wnd is Upgrade.XwjUpdateAll)
+                {
+                    bShow = ((Upgrade.XwjUpdateAll)wnd).SelectedDevIDs.Contains(devID);
+                }
+                if (bShow)
+                {
+                    wnd.Show();
+                    wnd.Activate();
+                }
+            }
+        }
+        #endregion
 
         #region 引擎事件
         private void _autoLine_Tip(object sender, AutoLine.AutoLine.EventTip e)
@@ -699,6 +790,267 @@ namespace BTS.MiniCell352
             }
             _user = login.UserName;
             return true;
+        }
+        #endregion
+
+        #region 其他
+        /// <summary>
+        /// The version the line reports to the factory systems: the client's title with this
+        /// window's version date (AndonVersion and ClientVersion share one field in the engine).
+        /// </summary>
+        private string GetAndonVersion()
+        {
+            return string.Format("{0}({1})", MainFrame.Title, "2021.07.02");
+        }
+
+        /// <summary>
+        /// The fixture ID of the fixture grid's current cell (0 when there is none); the output
+        /// boxes show its messages.
+        /// </summary>
+        private void GetCurrentCellFix(out int nFixID)
+        {
+            nFixID = 0;
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    int nID = 0;
+                    this.Invoke(new Action(() => GetCurrentCellFix(out nID)));
+                    nFixID = nID;
+                    return;
+                }
+                if (_isAutoLinePlus || _autoLine == null || dataGridViewFixtureStatus.CurrentCell == null)
+                {
+                    return;
+                }
+                int nIndex = RowIndexToFixIndex(dataGridViewFixtureStatus.CurrentCell.RowIndex);
+                if (nIndex >= 0 && nIndex < ListFixStatus.Count)
+                {
+                    nFixID = ListFixStatus[nIndex].FixtureID;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The gas-cylinder reading out of its range, in the cylinder-abnormal window.
+        /// </summary>
+        private void CylinderAbnormalDisplayWndShow(string strMsg)
+        {
+            if (_CylinderAbnormalDisplayWnd == null || _CylinderAbnormalDisplayWnd.IsDisposed)
+            {
+                _CylinderAbnormalDisplayWnd = new FireAlarm1230.CylinderAbnormalDisplayWnd();
+            }
+            _CylinderAbnormalDisplayWnd.UpdateTipInfo(strMsg);
+            if (!_CylinderAbnormalDisplayWnd.Visible)
+            {
+                _CylinderAbnormalDisplayWnd.Show();
+            }
+        }
+
+        /// <summary>
+        /// DCIR results the engine hands over, in the internal-resistance panel.
+        /// </summary>
+        private void ShowTestData(object objData)
+        {
+            List<DcrType> listDcir = objData as List<DcrType>;
+            if (listDcir == null)
+            {
+                return;
+            }
+            try
+            {
+                this.BeginInvoke(new Action(() => DcirResult.RefreshData(listDcir)));
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        private void ExportTestNameSigmaItemStrip_Click(object sender, EventArgs e)
+        {
+            ShowExportSigmaWnd(SigmaType.TestNameExport);
+        }
+
+        private void ExportChannelSigmaItemStrip_Click(object sender, EventArgs e)
+        {
+            ShowExportSigmaWnd(SigmaType.ChannelExport);
+        }
+
+        private void ExportBarcodeSigmaItemStrip_Click(object sender, EventArgs e)
+        {
+            ShowExportSigmaWnd(SigmaType.BarcodeExport);
+        }
+
+        /// <summary>
+        /// The Sigma export of the current fixture's device, by test name, channel or barcode.
+        /// </summary>
+        private void ShowExportSigmaWnd(SigmaType type)
+        {
+            FixtureStatus fix = CurrentCellFix();
+            if (fix == null || fix.ListDevID.Count == 0)
+            {
+                return;
+            }
+            using (ExportSigmaWnd dlg = new ExportSigmaWnd(type))
+            {
+                dlg.ClientBts = Client;
+                dlg.DevID = (ushort)fix.ListDevID[0];
+                dlg.UnitID = 1;
+                dlg.DevType = DeviceType;
+                dlg.StartModee = _sysConfig.sysSet.StartModee;
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                dlg.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 电芯条码校验 of the current fixture.
+        /// </summary>
+        private void CellCodeVerifyItemStrip_Click(object sender, EventArgs e)
+        {
+            FixtureStatus fix = CurrentCellFix();
+            if (fix == null)
+            {
+                return;
+            }
+            bool bOK = _autoLine.CellCodeVerify(fix);
+            OutPut(fix.FixtureID, string.Format("{0}: {1}", Common.Resource.Resource.CellCodeVerify, bOK ? "OK" : "NG"), bOK ? Common.Log.Leaver.Info : Common.Log.Leaver.Error);
+        }
+
+        /// <summary>
+        /// 夹具生成工艺名: the test (formation or capacity) and material of the current fixture; the
+        /// choices are the form and capacity names kept in the line's ini (comma-separated).
+        /// </summary>
+        private void createTestNameToolStrip_Click(object sender, EventArgs e)
+        {
+            FixtureStatus fix = CurrentCellFix();
+            if (fix == null)
+            {
+                return;
+            }
+            List<string> listForm = _autoLine.ReadIniStr("FormTypeList", string.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            List<string> listCap = _autoLine.ReadIniStr("CapTypeList", string.Empty).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            using (NewTestName dlg = new NewTestName(fix.FixtureID, listForm, listCap, _configFileName))
+            {
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                fix.FormOrCap = dlg.FormOrCapType;
+                fix.FormOrCapTypeName = dlg.FormOrCapTypeName;
+                fix.Retest = dlg.IsRetest;
+                fix.IsExperiment = dlg.IsExperiment;
+                OutPut(fix.FixtureID, string.Format("{0}: {1}", string.Format(Common.Resource.Resource1.FixGenProName, fix.FixtureID), dlg.FormOrCapTypeName), Common.Log.Leaver.Info);
+            }
+        }
+        #endregion
+
+        #region 线程
+        /// <summary>
+        /// The engine's PLC thread (the line's PLC and scanner messages).
+        /// </summary>
+        public void InitAutoLineThread()
+        {
+            if (_isAutoLinePlus)
+            {
+                return;
+            }
+            _autoLine.InitPLCThread();
+        }
+
+        /// <summary>
+        /// The fire-alarm connection of the lines that have one (configured fire-alarm address).
+        /// </summary>
+        public void InitFireAlarmTcp()
+        {
+            if (_isAutoLinePlus || !dockContainerItemFire.Visible)
+            {
+                return;
+            }
+            _autoLine.InitFireAlarmTcp();
+        }
+
+        /// <summary>
+        /// The real-time values of the line's channels written to a CSV file a day (the lines with
+        /// the internal-resistance panel, Project80): once a second while the window lives.
+        /// </summary>
+        public void RealTimeWritecsvThread()
+        {
+            if (_isAutoLinePlus || _sysConfig.sysSet.StartModee != SystemSet.StartMode.Project80)
+            {
+                return;
+            }
+            if (_threadRealTime != null && _threadRealTime.IsAlive)
+            {
+                return;
+            }
+            _threadRealTime = new System.Threading.Thread(RunRealTimeWritecsv);
+            _threadRealTime.IsBackground = true;
+            _threadRealTime.Start();
+        }
+
+        private void RunRealTimeWritecsv()
+        {
+            while (!IsDisposed)
+            {
+                System.Threading.Thread.Sleep(1000);
+                try
+                {
+                    _nRealTimeCount++;
+                    if (Client == null || !Client.Connected)
+                    {
+                        continue;
+                    }
+                    _listRealTimeData.Clear();
+                    foreach (FixtureStatus fix in ListFixStatus)
+                    {
+                        foreach (FixtureConfig item in _autoLine.Config.GetChlConfig(fix.FixtureID - 1))
+                        {
+                            Channel chl = _autoLine.LookForChl(fix.FixtureID - 1, item);
+                            if (chl == null)
+                            {
+                                continue;
+                            }
+                            RealTimeData data = new RealTimeData();
+                            data.Unitno = string.Format("{0}-{1}", chl.DevID, chl.UnitID);
+                            data.Channelnumber = chl.ChlID.ToString();
+                            data.voltage = chl.Volt.ToString();
+                            data.current = chl.Curr.ToString();
+                            data.time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                            _listRealTimeData.Add(data);
+                        }
+                    }
+                    if (_listRealTimeData.Count == 0)
+                    {
+                        continue;
+                    }
+                    string strDir = System.IO.Path.Combine(_autoLine.Config.BackUpPath, "RealTimeData");
+                    System.IO.Directory.CreateDirectory(strDir);
+                    string strFile = System.IO.Path.Combine(strDir, DateTime.Now.ToString("yyyy-MM-dd") + ".csv");
+                    bool bNew = !System.IO.File.Exists(strFile);
+                    System.Text.StringBuilder sb = new System.Text.StringBuilder();
+                    if (bNew)
+                    {
+                        sb.AppendLine("Unitno,Channelnumber,voltage,current,time");
+                    }
+                    foreach (RealTimeData data in _listRealTimeData)
+                    {
+                        sb.AppendLine(string.Join(",", data.Unitno, data.Channelnumber, data.voltage, data.current, data.time));
+                    }
+                    System.IO.File.AppendAllText(strFile, sb.ToString(), System.Text.Encoding.Default);
+                    _RealTimeupdateTime = DateTime.Now;
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr("RealTimeWritecsv: " + ex.ToString());
+                }
+            }
         }
         #endregion
     }
