@@ -1053,5 +1053,147 @@ namespace BTS.MiniCell352
             }
         }
         #endregion
+
+        #region MiniCell夹具单元格
+        /// <summary>
+        /// One status bit of the row's fixture slot in its PlcMiniCell: the set text and style or
+        /// the clear ones; an offline fixture (or no PLC) is drawn offline.
+        /// </summary>
+        private void OnMiniCellFixBit(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e, Device.PlcMiniCell.type t, int nSlot,
+            string strSet, string strClear, bool bSetIsNormal)
+        {
+            DataGridViewCellStyle style = _styleOffline;
+            if (plc != null)
+            {
+                if (plc.GetPlcStatus(t, nSlot))
+                {
+                    e.Value = strSet;
+                    style = bSetIsNormal ? _styleNormal : _styleWarning;
+                }
+                else
+                {
+                    e.Value = strClear;
+                    style = bSetIsNormal ? _styleWarning : _styleNormal;
+                }
+            }
+            if (!_autoLine.IsFixOnLine(RowIndexToFixIndex(e.RowIndex)))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        /// <summary>
+        /// Whether the row's fixture is online (the tooltip says why not).
+        /// </summary>
+        private void OnMiniCellFixOnlineCellValueNeed(DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            DataGridViewCellStyle style;
+            string strText = string.Empty;
+            if (Client == null || !Client.Connected)
+            {
+                style = _styleWarning;
+                e.Value = Common.Resource.Resource.disconnect;
+                strText = Common.Resource.Resource.DisconServer;
+            }
+            else if (_autoLine.IsFixOnLine(RowIndexToFixIndex(e.RowIndex), ref strText))
+            {
+                style = _styleNormal;
+                e.Value = Common.Resource.Resource.connect;
+            }
+            else
+            {
+                style = _styleWarning;
+                e.Value = Common.Resource.Resource.disconnect;
+            }
+            cell.Style = style;
+            cell.ToolTipText = strText;
+        }
+
+        /// <summary>
+        /// The fixture's battery kind: AG when the PLC flags it, else IC.
+        /// </summary>
+        private void OnMiniCellFixIcOrAg(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.NO_IC_AG_LCD, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), "AG", "IC", true);
+        }
+
+        private void OnMiniCellFixOpenOrClose(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.close, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.Clamp, Common.Resource.Resource.FRelease, true);
+        }
+
+        private void OnMiniCellFixHaveMaterial(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.haveMaterial, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.Materials, Common.Resource.Resource.NoMaterial, true);
+        }
+
+        private void OnMiniCellFixReq(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.req, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.HaveRequest, Common.Resource.Resource.NoRequest, false);
+        }
+
+        private void OnMiniCellFixMove1(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.Move1_1, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.HaveTransplan, Common.Resource.Resource.NoTransplan, false);
+        }
+
+        /// <summary>
+        /// The move-out signal of the fixture's devIndex-th device slot.
+        /// </summary>
+        private void OnMiniCellFixMove2_1(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e, int devIndex)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.Move_2, devIndex, Common.Resource.Resource.HaveTransplan, Common.Resource.Resource.NoTransplan, false);
+        }
+
+        /// <summary>
+        /// Automatic unless the fixture is in hand mode.
+        /// </summary>
+        private void OnMiniCellFixAuto(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.FixtureHandMode, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.Manual, Common.Resource.Resource.Automatic, false);
+        }
+
+        private void OnMiniCellFixShield(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.ShieldSensor1, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.Shield, Common.Resource.Resource.Unshielded, false);
+        }
+
+        /// <summary>
+        /// The fixture temperature in or out of its range.
+        /// </summary>
+        private void OnMiniCellFixTemp(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.FixtureAlarmTempOutOfRange, MiniCellRowIndexToFixIndexInPlc(e.RowIndex), Common.Resource.Resource.OutsideScope, Common.Resource.Resource.WithinScope, false);
+        }
+
+        private void OnMiniCellFixPress1(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e, int devIndex)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.press_state1_1, devIndex, Common.Resource.Resource.Have, Common.Resource.Resource.HaveNot, false);
+        }
+
+        private void OnMiniCellFixFinish1(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e, int devIndex)
+        {
+            OnMiniCellFixBit(plc, cell, e, Device.PlcMiniCell.type.finish_1, devIndex, Common.Resource.Resource.finish, Common.Resource.Resource.Unfinished, true);
+        }
+
+        /// <summary>
+        /// Pressure n of the row's fixture slot.
+        /// </summary>
+        private void OnMiniCellFixPressure(Device.PlcMiniCell plc, DataGridViewCell cell, DataGridViewCellValueEventArgs e, int n)
+        {
+            DataGridViewCellStyle style = _styleOffline;
+            if (plc != null)
+            {
+                e.Value = GetDisplayPressStr(plc.GetPressure(n, MiniCellRowIndexToFixIndexInPlc(e.RowIndex)));
+                style = _styleNormal;
+            }
+            if (!_autoLine.IsFixOnLine(RowIndexToFixIndex(e.RowIndex)))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+        #endregion
     }
 }
