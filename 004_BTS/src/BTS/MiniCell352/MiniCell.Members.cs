@@ -1195,5 +1195,303 @@ namespace BTS.MiniCell352
             cell.Style = style;
         }
         #endregion
+
+        #region M2AU单元格
+        /// <summary>
+        /// One bit of a fixture's hot status word in its device's PlcM2AU.
+        /// </summary>
+        private void OnM2AuBit(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e, Device.PlcM2AU.type t,
+            string strSet, string strClear, bool bSetIsNormal)
+        {
+            DataGridViewCellStyle style = _styleOffline;
+            if (plc != null)
+            {
+                int nIndex = (fix.FixtureID - 1) % _autoLine.Config.FixCountEachDev;
+                if (nIndex >= plc.ListHotStatus.Count)
+                {
+                    return;
+                }
+                if (Device.PlcM2AU.GetPlcStatus(plc.ListHotStatus[nIndex], t))
+                {
+                    e.Value = strSet;
+                    style = bSetIsNormal ? _styleNormal : _styleWarning;
+                }
+                else
+                {
+                    e.Value = strClear;
+                    style = bSetIsNormal ? _styleWarning : _styleNormal;
+                }
+            }
+            if (!_autoLine.IsFixOnLine(fix.FixtureID - 1))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        /// <summary>
+        /// One bit of a cool fixture's status word.
+        /// </summary>
+        private void OnM2AuCoolBit(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e, Device.PlcM2AU.type t,
+            string strSet, string strClear, bool bSetIsNormal)
+        {
+            if (plc == null || plc.ListCoolStatus.Count <= nCoolIndex)
+            {
+                return;
+            }
+            DataGridViewCellStyle style;
+            if (Device.PlcM2AU.GetPlcStatus(plc.ListCoolStatus[nCoolIndex].Status, t))
+            {
+                e.Value = strSet;
+                style = bSetIsNormal ? _styleNormal : _styleWarning;
+            }
+            else
+            {
+                e.Value = strClear;
+                style = bSetIsNormal ? _styleWarning : _styleNormal;
+            }
+            if (!IsWXCoolFixOnLine(plc, nCoolIndex))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        private void OnM2AuAuto(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.Auto, Common.Resource.Resource.Automatic, Common.Resource.Resource.Manual, true);
+        }
+
+        private void OnM2AuTempAlarm(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.HighTAlarm, Common.Resource.Resource.HaveAlarm, Common.Resource.Resource.NoAlarm, false);
+        }
+
+        private void OnM2AuSmoke(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.foam, Common.Resource.Resource.HaveAlarm, Common.Resource.Resource.NoAlarm, false);
+        }
+
+        private void OnM2AuHaveMaterial(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.m2haveMaterial, Common.Resource.Resource.Materials, Common.Resource.Resource.NoMaterial, true);
+        }
+
+        private void OnM2AuFinish(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.finish, Common.Resource.Resource.finish, Common.Resource.Resource.Unfinished, true);
+        }
+
+        private void OnM2AuAllowMove(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.HotAllowOut, Common.Resource.Resource.HaveTransplan, Common.Resource.Resource.NoTransplan, true);
+        }
+
+        private void OnM2AuPress(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.Cylinder, Common.Resource.Resource.Have, Common.Resource.Resource.HaveNot, false);
+        }
+
+        private void OnM2AuAllNG(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.NG, "NG", "OK", false);
+        }
+
+        private void OnM2AuPressAlarm(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuBit(plc, cell, fix, e, Device.PlcM2AU.type.overshoot, Common.Resource.Resource.HaveAlarm, Common.Resource.Resource.NoAlarm, false);
+        }
+
+        /// <summary>
+        /// Whether the fixture is calibrating (its line status is a calibration stage).
+        /// </summary>
+        private void OnM2AuCali(Device.PlcM2AU plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            DataGridViewCellStyle style = _styleNormal;
+            string strProgress = FixtureStatus.Text(fix.Progres);
+            e.Value = fix.Progres.ToString().IndexOf("Cali", StringComparison.OrdinalIgnoreCase) >= 0 ? strProgress : "--";
+            if (plc == null || !_autoLine.IsFixOnLine(fix.FixtureID - 1))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        private void OnM2AuCoolConnectStatus(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            if (IsWXCoolFixOnLine(plc, nCoolIndex))
+            {
+                e.Value = Common.Resource.Resource.connect;
+                cell.Style = _styleNormal;
+            }
+            else
+            {
+                e.Value = Common.Resource.Resource.disconnect;
+                cell.Style = _styleWarning;
+            }
+        }
+
+        /// <summary>
+        /// A cool fixture has no line mode or status of its own.
+        /// </summary>
+        private void OnM2AuCoolLineMode(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            e.Value = "--";
+            cell.Style = IsWXCoolFixOnLine(plc, nCoolIndex) ? _styleNormal : _styleOffline;
+        }
+
+        private void OnM2AuCoolLineStatus(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            e.Value = "--";
+            cell.Style = IsWXCoolFixOnLine(plc, nCoolIndex) ? _styleNormal : _styleOffline;
+        }
+
+        private void OnM2AuCoolAuto(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.Auto, Common.Resource.Resource.Automatic, Common.Resource.Resource.Manual, true);
+        }
+
+        private void OnM2AuCoolTempAlarm(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.HighTAlarm, Common.Resource.Resource.HaveAlarm, Common.Resource.Resource.NoAlarm, false);
+        }
+
+        private void OnM2AuCoolHaveMaterial(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.m2haveMaterial, Common.Resource.Resource.Materials, Common.Resource.Resource.NoMaterial, true);
+        }
+
+        private void OnM2AuCoolFinish(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.finish, Common.Resource.Resource.finish, Common.Resource.Resource.Unfinished, true);
+        }
+
+        private void OnM2AuCoolAllowMove(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.HotAllowOut, Common.Resource.Resource.HaveTransplan, Common.Resource.Resource.NoTransplan, true);
+        }
+
+        private void OnM2AuCoolPress(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.Cylinder, Common.Resource.Resource.Have, Common.Resource.Resource.HaveNot, false);
+        }
+
+        private void OnM2AuCoolAllNG(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.NG, "NG", "OK", false);
+        }
+
+        private void OnM2AuCoolPressAlarm(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            OnM2AuCoolBit(plc, cell, nCoolIndex, e, Device.PlcM2AU.type.overshoot, Common.Resource.Resource.HaveAlarm, Common.Resource.Resource.NoAlarm, false);
+        }
+
+        /// <summary>
+        /// A cool fixture is not calibrated.
+        /// </summary>
+        private void OnM2AuCoolCali(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            e.Value = "--";
+            cell.Style = IsWXCoolFixOnLine(plc, nCoolIndex) ? _styleNormal : _styleOffline;
+        }
+
+        private void OnM2AuCoolSetPress(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            if (plc == null || plc.ListCoolStatus.Count <= nCoolIndex)
+            {
+                return;
+            }
+            e.Value = GetDisplayPressStr(plc.ListCoolStatus[nCoolIndex].PressSet);
+            cell.Style = IsWXCoolFixOnLine(plc, nCoolIndex) ? _styleNormal : _styleOffline;
+        }
+
+        private void OnM2AuCoolTestPress(Device.PlcM2AU plc, DataGridViewCell cell, int nCoolIndex, DataGridViewCellValueEventArgs e)
+        {
+            if (plc == null || plc.ListCoolStatus.Count <= nCoolIndex)
+            {
+                return;
+            }
+            e.Value = GetDisplayPressStr(plc.ListCoolStatus[nCoolIndex].Press);
+            cell.Style = IsWXCoolFixOnLine(plc, nCoolIndex) ? _styleNormal : _styleOffline;
+        }
+
+        /// <summary>
+        /// The M2AU grid: one row per fixture (from device StartDevID on), then the cool fixtures.
+        /// </summary>
+        private void dataGridViewFixtureView_M2AuValueNeeded(DataGridViewCell cell, FixDataGridViewCol col, DataGridViewCellValueEventArgs e)
+        {
+            int nFixIndex = RowIndexToFixIndex(e.RowIndex);
+            Device.PlcM2AU plc = null;
+            if (nFixIndex >= _autoLine.Config.TotalFixCount)
+            {
+                int nCoolIndex = nFixIndex - _autoLine.Config.TotalFixCount;
+                if (nCoolIndex >= _autoLine.Config.CoolFixCount)
+                {
+                    return;
+                }
+                for (int i = 0; i < _autoLine.Config.TotalDevCount && Client != null && Client.Connected; i++)
+                {
+                    Device dev = Client.LookForDev(DeviceType, (ushort)(i + 1));
+                    if (dev != null && dev.IsOnline && dev.PlcM2AUStatus.ListCoolStatus.Count > 0)
+                    {
+                        plc = dev.PlcM2AUStatus;
+                        break;
+                    }
+                }
+                switch (col.ColType)
+                {
+                    case PlcStatus.type.M2AU_ConnectStatus: OnM2AuCoolConnectStatus(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_LineMode: OnM2AuCoolLineMode(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_LineStatus: OnM2AuCoolLineStatus(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_Auto: OnM2AuCoolAuto(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_TempAlarm: OnM2AuCoolTempAlarm(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_Smoke: OnWXCoolSmoke(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_Smoke2: OnWXSmoke2(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_HaveMaterial: OnM2AuCoolHaveMaterial(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_Finish: OnM2AuCoolFinish(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_Allow_Move: OnM2AuCoolAllowMove(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_Press: OnM2AuCoolPress(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_AllNG: OnM2AuCoolAllNG(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_ALL_COL_NG: OnWXCoolAllColNG(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_FIRE_ALARM: OnWXCoolFireAlarm(plc, cell, nCoolIndex, e); break;
+                    case PlcStatus.type.M2AU_PressAlarm: OnM2AuCoolPressAlarm(plc, cell, nCoolIndex, e); break;
+                    default: break;
+                }
+                return;
+            }
+            if (nFixIndex >= ListFixStatus.Count)
+            {
+                return;
+            }
+            FixtureStatus fix = ListFixStatus[nFixIndex];
+            if (Client != null && Client.Connected && fix.ListDevID.Count > 0)
+            {
+                Device dev = Client.LookForDev(DeviceType, (ushort)fix.ListDevID[0]);
+                if (dev != null)
+                {
+                    plc = dev.PlcM2AUStatus;
+                }
+            }
+            switch (col.ColType)
+            {
+                case PlcStatus.type.M2AU_ConnectStatus: OnConnectStatus(cell, e); break;
+                case PlcStatus.type.M2AU_LineMode: OnLineMode(cell, fix, e); break;
+                case PlcStatus.type.M2AU_LineStatus: OnLineStatus(cell, fix, e); break;
+                case PlcStatus.type.M2AU_Auto: OnM2AuAuto(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_TempAlarm: OnM2AuTempAlarm(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_Smoke: OnM2AuSmoke(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_Smoke2: OnM2AuSmoke2(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_HaveMaterial: OnM2AuHaveMaterial(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_Finish: OnM2AuFinish(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_Allow_Move: OnM2AuAllowMove(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_Press: OnM2AuPress(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_AllNG: OnM2AuAllNG(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_ALL_COL_NG: OnWXAllColNG(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_FIRE_ALARM: OnWXFireAlarm(plc, cell, fix, e); break;
+                case PlcStatus.type.M2AU_PressAlarm: OnM2AuPressAlarm(plc, cell, fix, e); break;
+                default: break;
+            }
+        }
+        #endregion
     }
 }
