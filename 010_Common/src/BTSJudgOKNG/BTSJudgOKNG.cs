@@ -6,7 +6,7 @@ namespace Common.BTSJudgOKNG
     /// The items an auto-line tray's cells are judged OK/NG by; the line's config keeps the
     /// limits of each (AutoLineSysConfig.BTSjudg).
     /// </summary>
-    public class BTSJudgOKNG
+    public partial class BTSJudgOKNG
     {
         /// <summary>
         /// Judged item.

@@ -4,7 +4,7 @@ namespace Common.BTSJudgOKNG
     /// The results a judged cell or tray can get; the line's config maps each to the code sent
     /// on (AutoLineSysConfig.DicJudgResults).
     /// </summary>
-    public class BTSJudgOKNGResult
+    public partial class BTSJudgOKNGResult
     {
         /// <summary>
         /// Judge result.
