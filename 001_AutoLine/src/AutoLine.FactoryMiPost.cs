@@ -5,7 +5,7 @@ namespace AutoLine
         /// <summary>
         /// Chooses the parameter layout (MiPostData subclass) of a MES operation.
         /// </summary>
-        public class FactoryMiPost
+        public partial class FactoryMiPost
         {
             /// <summary>
             /// The layout of mesOperator. An operation without a layout is logged and throws.
