@@ -11,6 +11,12 @@ namespace AutoLine
             public string channel { get; set; }
 
             public string status { get; set; }
+
+            /// <summary>
+            /// The lock the client itself holds on the channel ("手动锁定" when locked by hand),
+            /// shown beside the line system's lock.
+            /// </summary>
+            public string lockstatus { get; set; }
         }
     }
 }

@@ -1687,7 +1687,10 @@ namespace AutoLine
         {
             FixID,
             BarcodeAndStep,
-            TestNameAndStep
+            TestNameAndStep,
+            ResendFixtureID = FixID,
+            ResendBarcodeAndStep = BarcodeAndStep,
+            ResendTestNameAndStep = TestNameAndStep
         }
 
         #endregion
