@@ -1691,7 +1691,10 @@ namespace AutoLine
         {
             FixID,
             BarcodeAndStep,
-            TestNameAndStep
+            TestNameAndStep,
+            ResendFixtureID = FixID,
+            ResendBarcodeAndStep = BarcodeAndStep,
+            ResendTestNameAndStep = TestNameAndStep
         }
 
         #endregion
