@@ -119,6 +119,11 @@ namespace Common.DBF
             }
             try
             {
+                // A table opened for reading only (no writer) is left as it is.
+                if (_writer == null)
+                {
+                    return;
+                }
                 if (!_header.Locked)
                 {
                     _stream.Position = 0;
@@ -139,6 +144,29 @@ namespace Common.DBF
                 _reader = null;
                 _writer = null;
             }
+        }
+
+        /// <summary>
+        /// As Open(path, mode); with FileAccess.Read a table that exists is opened for reading
+        /// only (ReadNext), others may write the file meanwhile, and Close leaves it as it is.
+        /// </summary>
+        public void Open(string path, FileMode mode, FileAccess access)
+        {
+            if (access != FileAccess.Read)
+            {
+                Open(path, mode);
+                return;
+            }
+            if (IsOpen)
+            {
+                throw new InvalidOperationException("the DBF file is open already: " + FileName);
+            }
+            _stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            FileName = path;
+            _reader = new BinaryReader(_stream, _encoding);
+            _writer = null;
+            _readIndex = 0;
+            _header = DbfHeader.Read(_reader, _encoding);
         }
 
         private void CheckOpen()

@@ -7,7 +7,6 @@ using System.IO;
 using Network;
 using Common;
 using CommonCtrl;
-using BTS.User;
 using Common.Resource;
 using static Common.StepXml;
 using static Common.BTSConstAndFunction;
