@@ -1493,5 +1493,134 @@ namespace BTS.MiniCell352
             }
         }
         #endregion
+
+        #region 单元格分派
+        /// <summary>
+        /// 6_1 test pressure: the cold press's current pressure on cold rows, else the fixture's.
+        /// </summary>
+        private void On6_1TestPress(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e, int nCoolID)
+        {
+            DataGridViewCellStyle style = _styleNormal;
+            int nPress = 0;
+            if (nCoolID > 0)
+            {
+                nPress = _autoLine.GetCurrCoolPress6_1();
+            }
+            else
+            {
+                nPress = _autoLine.GetPress6_1(fix.FixtureID);
+            }
+            e.Value = GetDisplayPressStr(nPress / 1000.0);
+            if (!Is6_1FixOnLine(e.RowIndex, nCoolID))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        /// <summary>
+        /// 6_1 tray code: the fixture's; cold rows have none.
+        /// </summary>
+        private void On6_1TrayCode(Device.PlcStatus plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e, int nCoolID)
+        {
+            DataGridViewCellStyle style = _styleNormal;
+            if (nCoolID > 0 || fix == null || string.IsNullOrEmpty(fix.TrayCode))
+            {
+                e.Value = "--";
+            }
+            else
+            {
+                e.Value = fix.TrayCode;
+            }
+            if (!Is6_1FixOnLine(e.RowIndex, nCoolID))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        /// <summary>
+        /// The N2 device: its resource name when the line names it, else its number.
+        /// </summary>
+        private void OnN2DevID(ushort sDevID, DataGridViewCellValueEventArgs e)
+        {
+            string strDevID = string.Empty;
+            if (_autoLine != null && _autoLine.GetResource_AB_DevIdToDevID(sDevID, ref strDevID))
+            {
+                e.Value = strDevID;
+            }
+            else
+            {
+                e.Value = sDevID.ToString();
+            }
+        }
+
+        /// <summary>
+        /// The fixture grid's values: each line (start mode) has its own layout, as the status
+        /// columns it shows (Getstatus_autoline); the MiniCell layout is the default.
+        /// </summary>
+        private void dataGridViewFixtureView_CellValueNeeded_Autoline(object sender, DataGridViewCellValueEventArgs e, FixDataGridViewCol col, DataGridViewCell cell)
+        {
+            if (_autoLine == null)
+            {
+                return;
+            }
+            SystemSet.StartMode mode = _sysConfig.sysSet.StartModee;
+            if (SystemSet.Is10PPM(mode))
+                dataGridViewFixtureView_10PPMValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.formation_dcr_capacity_1_6 || mode == SystemSet.StartMode.formation_capacity_1_6)
+                dataGridViewFixtureView_6_1ValueNeeded(cell, col, e);
+            else if (SystemSet.IsM2(mode) || mode == SystemSet.StartMode.PIEF_2_6 || mode == SystemSet.StartMode.PIEF_2_6_short
+                || mode == SystemSet.StartMode.formation_capacity_PIEF_2_6)
+                dataGridViewFixtureView_M2AuValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.Shelf_Short || mode == SystemSet.StartMode.SHORT_N2)
+                dataGridViewFixtureView_ShortingTFEValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.SHORT || mode == SystemSet.StartMode.PIECapacitySorting_MAX
+                || mode == SystemSet.StartMode.formation_dcr_capacity_max_2_6)
+                dataGridViewFixtureView_ShortingAUTOValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.capacity_VA || mode == SystemSet.StartMode.TSC132Value)
+                dataGridViewFixtureView_TSC132ValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.formation_capacity_VA || mode == SystemSet.StartMode.TSC432Value)
+                dataGridViewFixtureView_TSC432ValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.formation_capacity_3PT || mode == SystemSet.StartMode.Format_3PT || SystemSet.IsLY3PtProj(mode))
+            {
+                if (_autoLine.Config.OneZwjSomeFix)
+                    dataGridViewFixtureView_3PT_SomeZwj_ValueNeeded(cell, col, e);
+                else
+                    dataGridViewFixtureView_3PTValueNeeded(cell, col, e);
+            }
+            else if (mode == SystemSet.StartMode.capacity_KB)
+                dataGridViewFixtureView_KBValueNeeded(cell, col, e);
+            else if (SystemSet.IsFTW(mode))
+                dataGridViewFixtureView_FTWValueNeeded(cell, col, e);
+            else if (SystemSet.IsWX(mode))
+                dataGridViewFixtureView_WXValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.JNDcr)
+                dataGridViewFixtureView_JNValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.formation_capacity_JQ_DCIR)
+                dataGridViewFixtureView_JQDcirValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.formation_dcr_capacity_2_6_m_midsort || mode == SystemSet.StartMode.DCR_capacity_2_6_M_midsort)
+                dataGridViewFixtureView_PIEF_2_6_MESValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.capacity_PX || mode == SystemSet.StartMode.CAPACITY_PX_4)
+                dataGridViewFixtureView_MLValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.FORMAT_DALRONO_DCR)
+                dataGridViewFixtureView_DALRONO_256_ValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.Formation_JMYW || mode == SystemSet.StartMode.Capacity_JMYW
+                || mode == SystemSet.StartMode.Formation_CapacityJMYW_V1)
+                dataGridViewFixtureView_JMYW_ValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.formation_capacity_HX_DCR)
+                dataGridViewFixtureView_HX4_DCRValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.Capacity_MTW_5_10)
+                dataGridViewFixtureView_MTW_5ValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.Format_GLST_DCIR)
+                dataGridViewFixtureView_GLST_DCIRValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.Format_CC1200_MTW_5_10)
+                dataGridViewFixtureView_CC_1200ValueNeeded(cell, col, e);
+            else if (mode == SystemSet.StartMode.MELVOFEN112)
+                dataGridViewFixtureView_MELVOFEN112ValueNeeded(cell, col, e);
+            else
+                dataGridViewFixtureView_PRIRALOR256ChValueNeeded(cell, col, e);
+        }
+        #endregion
     }
 }
