@@ -1622,5 +1622,108 @@ namespace BTS.MiniCell352
                 dataGridViewFixtureView_PRIRALOR256ChValueNeeded(cell, col, e);
         }
         #endregion
+
+        #region TSC432单元格
+        private void OnTsc432Bit(Device.PlcTSC42Status plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e, Device.PlcTSC42Status.type t,
+            string strSet, string strClear, bool bSetIsNormal)
+        {
+            DataGridViewCellStyle style = _styleOffline;
+            if (plc != null)
+            {
+                if (plc.GetPlcStatus(t, GetTSC432FixIndexInUnit(fix.FixtureID)))
+                {
+                    e.Value = strSet;
+                    style = bSetIsNormal ? _styleNormal : _styleWarning;
+                }
+                else
+                {
+                    e.Value = strClear;
+                    style = bSetIsNormal ? _styleWarning : _styleNormal;
+                }
+            }
+            if (!_autoLine.IsFixOnLine(fix.FixtureID - 1))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        /// <summary>
+        /// The fixture temperature in or out of range (the bit's sense follows IsTempOutofRangeSet1).
+        /// </summary>
+        private void OnTsc432FixTemp(Device.PlcTSC42Status plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            if (_autoLine.Config.IsTempOutofRangeSet1)
+            {
+                OnTsc432Bit(plc, cell, fix, e, Device.PlcTSC42Status.type.tempOutofRange, Common.Resource.Resource.WithinScope, Common.Resource.Resource.OutsideScope, true);
+            }
+            else
+            {
+                OnTsc432Bit(plc, cell, fix, e, Device.PlcTSC42Status.type.tempOutofRange, Common.Resource.Resource.OutsideScope, Common.Resource.Resource.WithinScope, false);
+            }
+        }
+
+        /// <summary>
+        /// The test board's 5 V fault.
+        /// </summary>
+        private void OnTsc432Chl5VErr(Device.PlcTSC42Status plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnTsc432Bit(plc, cell, fix, e, Device.PlcTSC42Status.type.testBoardV, Common.Resource.Resource.HaveAlarm, Common.Resource.Resource.NoAlarm, false);
+        }
+
+        /// <summary>
+        /// Automatic while the fixture runs in production mode, else manual.
+        /// </summary>
+        private void OnTsc432Auto(Device.PlcTSC42Status plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            DataGridViewCellStyle style = _styleOffline;
+            if (plc != null)
+            {
+                if (fix.Modee == FixtureStatus.Mode.production)
+                {
+                    e.Value = Common.Resource.Resource.Automatic;
+                    style = _styleNormal;
+                }
+                else
+                {
+                    e.Value = Common.Resource.Resource.Manual;
+                    style = _styleWarning;
+                }
+            }
+            if (!_autoLine.IsFixOnLine(fix.FixtureID - 1))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+
+        private void OnTsc432Finish(Device.PlcTSC42Status plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            OnTsc432Bit(plc, cell, fix, e, Device.PlcTSC42Status.type.testStatus, Common.Resource.Resource.HaveSignal, Common.Resource.Resource.NoSignal, true);
+        }
+
+        /// <summary>
+        /// The floor temperature of the fixture's first channel.
+        /// </summary>
+        private void OnTsc432FloorTemp(Device.PlcTSC42Status plc, DataGridViewCell cell, FixtureStatus fix, DataGridViewCellValueEventArgs e)
+        {
+            DataGridViewCellStyle style = _styleNormal;
+            e.Value = "--";
+            List<FixtureConfig> listChlCfg = _autoLine.Config.GetChlConfig(fix.FixtureID - 1);
+            if (listChlCfg.Count > 0)
+            {
+                Channel chl = _autoLine.LookForChl(fix.FixtureID - 1, listChlCfg[0]);
+                if (chl != null)
+                {
+                    e.Value = _sysConfig.SysUnit.ToDisplayTempStr(_autoLine.GetTsc432RtFloorTemp(chl).ToString());
+                }
+            }
+            if (plc == null || !_autoLine.IsFixOnLine(fix.FixtureID - 1))
+            {
+                style = _styleOffline;
+            }
+            cell.Style = style;
+        }
+        #endregion
     }
 }
