@@ -7,6 +7,7 @@ using Common.Resource;
 
 namespace BTS.CurrentView.ChlView
 {
+    using MySql = Common.MySql;
     public partial class ShowProtectMulti : Form
     {
         /// <summary>
@@ -230,7 +231,7 @@ namespace BTS.CurrentView.ChlView
                 var stsList = new Step();
                 Proto.ProtoStep.StepFromProto(dtSql, chl.ChgCurrRange, chl.DevType, stsList, _sysConfig.sysSet.HideCtrlStepID);
                 // StepID is 1-based. An out-of-range position leaves strEvent empty.
-                var pos = chl.StepID - 1;
+                var pos = (int)chl.StepID - 1;
                 if (pos < 0 || pos >= stsList.ListStep.Count)
                 {
                     return;
