@@ -156,16 +156,24 @@ namespace BTS
         /// </summary>
         private static bool HandleRunningInstance(Process instance)
         {
-            Program.ShowWindowAsync(instance.MainWindowHandle, 3);
-
-            for (int i = 0; !Program.SetForegroundWindow(instance.MainWindowHandle); i++)
+            try
             {
-                if (i >= 5)
+                Program.ShowWindowAsync(instance.MainWindowHandle, 3);
+
+                for (int i = 0; !Program.SetForegroundWindow(instance.MainWindowHandle); i++)
                 {
-                    Common.LogFile.LogErr("通过Windows消息置顶现有客户端失败");
-                    return Program.RunPipe();
+                    if (i >= 5)
+                    {
+                        Common.LogFile.LogErr("通过Windows消息置顶现有客户端失败");
+                        return Program.RunPipe();
+                    }
+                    System.Threading.Thread.Sleep(500);
                 }
-                System.Threading.Thread.Sleep(500);
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // No User32 window calls here (Mono): the pipe asks the other copy to show itself.
+                return Program.RunPipe();
             }
             Common.LogFile.LogHit("通过Windows消息置顶现有客户端成功");
             return true;
