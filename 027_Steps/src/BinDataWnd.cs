@@ -23,6 +23,7 @@ namespace Steps
             Normal = RightSend,
             Open = RightSend,
             BinData = RightSend,
+            Send = RightSend,
         }
 
         //编辑窗口显示类型
@@ -32,6 +33,8 @@ namespace Steps
             CanBin,     //Can数据帧编辑
             Rs485Bin,   //Rs485数据帧编辑
             SmbusBin,   //Smbus数据帧编辑
+            // The names the right-click send menu gives them: the CAN/RS485/SMBus editor, the one-CAN, the RS485 and the SMBus (byte) editor.
+            CanGarravex = All, GeneralGarravex = CanBin, Rs485 = Rs485Bin, Byte = SmbusBin,
         }
 
         /// <summary>

@@ -810,6 +810,8 @@ namespace Steps
             Undefine = 0,
             CAN = 1,
             RS485 = 2,
+            // The names the right-click send menu gives them.
+            CanGarravex = CAN, Rs485 = RS485,
         }
     }
 }

@@ -17,12 +17,13 @@ namespace Proto
         /// rows where the step leaves it blank. With hideCtrlStepID, control steps show no step
         /// number (0) and the other steps are numbered without them. The Plus records carry
         /// display values, so the channel's current range and device type change nothing here.
+        /// Returns the step list it filled (step.ListStep; empty when there is nothing to read).
         /// </summary>
-        public static void StepFromProto(List<SqlStep> listSqlStep, float currRange, DevType.type devType, Common.Step step, bool hideCtrlStepID = false)
+        public static List<StepItem> StepFromProto(List<SqlStep> listSqlStep, float currRange, DevType.type devType, Common.Step step, bool hideCtrlStepID = false)
         {
             if (listSqlStep == null || step == null)
             {
-                return;
+                return step == null ? new List<StepItem>() : step.ListStep;
             }
             step.ListStep.Clear();
             int shownID = 0;
@@ -50,6 +51,7 @@ namespace Proto
                 }
                 step.ListStep.Add(item);
             }
+            return step.ListStep;
         }
 
         /// <summary>
