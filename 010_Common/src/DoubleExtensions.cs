@@ -28,5 +28,13 @@ namespace Common
         {
             return SystemUnit.ToDisplayValue(value, u);
         }
+
+        /// <summary>
+        /// A value in the unit given back to the base value (Unit.ToBase).
+        /// </summary>
+        public static double ToBaseValue(this double value, Unit.UnitIndex u)
+        {
+            return Unit.ToBase(value, u);
+        }
     }
 }

@@ -42,6 +42,7 @@ namespace Common
             卡盘模式 = 29,
             BalanceView = 30,
             WpfListView = 31,
+            SingleChl = 32,
         }
 
         /// <summary>

@@ -216,6 +216,22 @@ namespace Common
 
             [IniConventionalAttributes]
             public double resistance { get; set; }
+
+            /// <summary>
+            /// The channel the result is for (the KB line's test results are matched to the
+            /// channel views by them).
+            /// </summary>
+            [IniConventionalAttributes]
+            public DevType.type _devType { get; set; }
+
+            [IniConventionalAttributes]
+            public ushort _devID { get; set; }
+
+            [IniConventionalAttributes]
+            public byte _unitID { get; set; }
+
+            [IniConventionalAttributes]
+            public int _chlID { get; set; }
         }
     }
 }

@@ -55,7 +55,10 @@ namespace Curve
         {
             ShowNull,
             ShowValue,
-            ShowLable
+            ShowLable,
+            // the names the channel views set the mode by: no tip, the value's tip
+            None = ShowNull,
+            Click = ShowValue
         }
 
         public bool IsCheckModule

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Security;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
+using ViewType = Common.SysConfigParam.View_Type;
 
 namespace BTS.ChlView
 {

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Common;
+using static ZedGraph.GraphPaneBorderSides;
 
 namespace BTS.ChlView
 {
@@ -465,7 +466,7 @@ namespace BTS.ChlView
             if ((WorkType.type.None == this._channel.WorkTypee) || (WorkType.type.CCV == this._channel.WorkTypee) || (WorkType.type.Rest == this._channel.WorkTypee) || (WorkType.type.ContiRest == this._channel.WorkTypee) || (WorkType.type.OCV == this._channel.WorkTypee) || (WorkType.type.DCR == this._channel.WorkTypee))
             {
                 dev = CurrentClient.LookForDev(this._channel.DevType, this._channel.DevID);
-                if ((dev != null) && dev.EnableFreeData && ((this._channel.IR & 4) != 0))
+                if ((dev != null) && dev.EnableFreeData && (((int)this._channel.IR & 4) != 0))
                 {
                     status = status + "(" + Common.Resource.Resource.recording + ")";
                 }
@@ -532,7 +533,7 @@ namespace BTS.ChlView
             string strValue;
             // The open or closed text follows bit 0x1 of IR, and the polarity in DrawPolarStatus
             // follows bit 0x10.
-            if ((_channel.IR & 1) == 0)
+            if (((int)_channel.IR & 1) == 0)
             {
                 strValue = Common.Resource.Resource.close;
             }
@@ -548,7 +549,7 @@ namespace BTS.ChlView
         private void DrawPolarStatus(Graphics g, Rectangle rtBrond, Rectangle rect, SolidBrush brush)
         {
             string strValue;
-            if ((_channel.IR & 16) == 0)
+            if (((int)_channel.IR & 16) == 0)
             {
                 strValue = Common.Resource.Resource.positive;
             }
@@ -927,7 +928,6 @@ namespace BTS.ChlView
                 case Unit.type.CapAh:
                 case Unit.type.EngWh:
                 case Unit.type.Curr:
-                case Unit.type.ChgCurrLimit:
                     dValue /= Unit.GetCurrScale(GetCurrRange(), _channel.DevType);
                     break;
             }
@@ -1433,7 +1433,7 @@ namespace BTS.ChlView
                 {
                     break;
                 }
-                DrawSingleCustomValue(aux.ListCustomData[i], (DataFlag.Custom)aux.ListCustomDataType[i], aux.AuxID, (i + 1), rtAux, ref rtValue, brush, g, ref index);
+                DrawSingleCustomValue((short)aux.ListCustomData[i], (DataFlag.Custom)aux.ListCustomDataType[i], aux.AuxID, (i + 1), rtAux, ref rtValue, brush, g, ref index);
             }
 
             for (int i = 0; i < aux.ListCustomDDataType.Count; i++)
@@ -1506,7 +1506,6 @@ namespace BTS.ChlView
                 case Unit.type.CapAh:
                 case Unit.type.EngWh:
                 case Unit.type.Curr:
-                case Unit.type.ChgCurrLimit:
                     // dScale is applied only to the range-scaled quantities. Other types ignore
                     // it.
                     dValue /= dScale;

@@ -342,7 +342,7 @@ namespace BTS.ChlView
         {
             string mode = string.Empty;
             // Bit 0 of IR selects the mode text: clear means closed and set means open.
-            if ((_channel.IR & 0x01) == 0)
+            if (((int)_channel.IR & 0x01) == 0)
             {
                 mode = Resource.Resource.close;
             }
@@ -359,7 +359,7 @@ namespace BTS.ChlView
             string polar = string.Empty;
             // Bit 4 (0x10) of IR selects the polarity text: clear means positive and set means
             // negative.
-            if ((_channel.IR & 0x10) == 0)
+            if (((int)_channel.IR & 0x10) == 0)
             {
                 polar = Resource.Resource.positive;
             }
@@ -580,7 +580,7 @@ namespace BTS.ChlView
                     var name = string.Format("FP{0}", aux.AuxID);
                     if (!_systemConfig.ListHideSmallAuxParam.Contains(name))
                     {
-                        if (aux.ChlType == (int)ChlType.type.TempTemControl)
+                        if ((int)aux.ChlType == (int)ChlType.type.TempTemControl)
                         {
                             // (int)aux.CCap is divided with integer division, so the fraction is
                             // dropped. For example, 12345 gives 12.
@@ -859,7 +859,7 @@ namespace BTS.ChlView
                     break;
                 }
                 // The custom index passed on is 1-based and goes into the display name.
-                DrawSingleCustomValue(aux.ListCustomData[i],(DataFlag.Custom) aux.ListCustomDataType[i], aux.AuxID, i + 1, ref rtAux, brush, g);
+                DrawSingleCustomValue((short)aux.ListCustomData[i],(DataFlag.Custom) aux.ListCustomDataType[i], aux.AuxID, i + 1, ref rtAux, brush, g);
             }
 
             //自定义辅助通道上传格式Float Bits1-8 类型0 Bits9-32 值
@@ -936,11 +936,11 @@ namespace BTS.ChlView
             double dValue = 0;
             // Air pressure comes from CCap and other pressure from DCap. Both are in thousandths,
             // so 101325 gives 101.325. Any other type shows 0.
-            if (aux.ChlType == (int)ChlType.type.TP100AirPres)
+            if ((int)aux.ChlType == (int)ChlType.type.TP100AirPres)
             {
                 dValue = (int)(aux.CCap) / 1000.0;
             }
-            else if (aux.ChlType == (int)ChlType.type.TP100Pressure)
+            else if ((int)aux.ChlType == (int)ChlType.type.TP100Pressure)
             {
                 dValue = (int)(aux.DCap) / 1000.0;
             }
@@ -951,7 +951,7 @@ namespace BTS.ChlView
         {
             // FixTemp1 is the low 16 bits of CCap, read as signed. FixTemp2 below is the low 16
             // bits of DEng.
-            if (aux.ChlType == (int)ChlType.type.FixTemp)
+            if ((int)aux.ChlType == (int)ChlType.type.FixTemp)
             {
                 DrawSingleValue(g, rect, brush, (short)(aux.CCap), Unit.type.FireTemTH, true);
             }
@@ -959,7 +959,7 @@ namespace BTS.ChlView
 
         private void DrawAuxFixTemp2(Graphics g, Rectangle rect, SolidBrush brush, AuxChl aux)
         {
-            if (aux.ChlType == (int)ChlType.type.FixTemp)
+            if ((int)aux.ChlType == (int)ChlType.type.FixTemp)
             {
                 DrawSingleValue(g, rect, brush, (short)(aux.DEng), Unit.type.FireTemTH, true);
             }
