@@ -381,6 +381,11 @@ namespace Common
             eAmp_2 = 34,
             eAmph_2 = 50,
             eWattHour_2 = 66,
+            // the names the WX DCIR view reads its curve in: seconds, clock time, mA, V
+            t_s = 3,
+            t_hms = 8,
+            I_mA = 35,
+            V_V = 18,
         }
 
         /// <summary>

@@ -36,7 +36,9 @@ namespace Curve
         {
             ShowVMark,
             ShowVHMark,
-            None
+            None,
+            // the name the WX DCIR view sets the mode by: a vertical marker at the click
+            Tracker = ShowVMark
         }
 
         /// <summary>
@@ -58,7 +60,8 @@ namespace Curve
             ShowLable,
             // the names the channel views set the mode by: no tip, the value's tip
             None = ShowNull,
-            Click = ShowValue
+            Click = ShowValue,
+            MaxMouseMoveTracker = ShowValue
         }
 
         public bool IsCheckModule

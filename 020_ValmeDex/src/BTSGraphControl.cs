@@ -216,7 +216,9 @@ namespace ValmeDex
             Zoom,
             Flex,
             Hand = Drag,
-            ZoomIn = Zoom
+            ZoomIn = Zoom,
+            // the plain pointer: no drag, zoom or flex gesture
+            None = Arrow
         }
         /// <summary>
         /// 图表交互方式控制器

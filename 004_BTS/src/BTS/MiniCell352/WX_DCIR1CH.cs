@@ -13,6 +13,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
+using BTSGraphDemo = Curve.DemoBase;
 
 namespace BTS.MiniCell352
 {
