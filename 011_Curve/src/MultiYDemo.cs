@@ -36,7 +36,9 @@ namespace Curve
         {
             ShowVMark,
             ShowVHMark,
-            None
+            None,
+            // the name the WX DCIR view sets the mode by: a vertical marker at the click
+            Tracker = ShowVMark
         }
 
         /// <summary>
@@ -55,7 +57,11 @@ namespace Curve
         {
             ShowNull,
             ShowValue,
-            ShowLable
+            ShowLable,
+            // the names the channel views set the mode by: no tip, the value's tip
+            None = ShowNull,
+            Click = ShowValue,
+            MaxMouseMoveTracker = ShowValue
         }
 
         public bool IsCheckModule
