@@ -36,7 +36,9 @@ namespace Curve
         {
             ShowVMark,
             ShowVHMark,
-            None
+            None,
+            // A click sets no mark.
+            Default = None,
         }
 
         /// <summary>
@@ -55,7 +57,9 @@ namespace Curve
         {
             ShowNull,
             ShowValue,
-            ShowLable
+            ShowLable,
+            // The tip shows the point's values, as the graph control's own tip does.
+            AsZedGraph = ShowValue,
         }
 
         public bool IsCheckModule

@@ -1421,7 +1421,7 @@ namespace BTS
                         }
 
 
-                        foreach (KeyValuePair<long, string> item in file.DicFullPathAux)
+                        foreach (KeyValuePair<int, string> item in file.DicFullPathAux)
                         {
                             System.IO.File.Delete(item.Value);
                             LogFile.LogDebug(string.Format("删除文件{0}", item.Value));

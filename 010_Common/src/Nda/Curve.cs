@@ -143,6 +143,13 @@ namespace Common.Nda
             CustomVar = 300000,
             Voltage = 13,
             Custom = -1,
+            // The LG export's names: the first temperature, the cycle's capacity and energy as a
+            // share of the first cycle's, and the charge/discharge IR refreshed each cycle.
+            temperture_T1 = 23,
+            capacityPercent = 215,
+            energyPercent = 216,
+            refreshIrChg = 217,
+            refreshIrDchg = 218,
         }
 
         /// <summary>
@@ -175,6 +182,8 @@ namespace Common.Nda
             Free = 0,
             StepID = 0,
             PerCycle = 0,
+            // Cycles as the device recorded them.
+            Record = 0,
         }
 
         /// <summary>
@@ -190,6 +199,8 @@ namespace Common.Nda
             CYCLE = 2,
             Cycle = 2,
             CycleDetail = 3,
+            // The record layer (the LG export's unit data).
+            Unit = 0,
         }
 
         /// <summary>

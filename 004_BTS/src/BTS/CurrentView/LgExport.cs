@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Common;
 using Common.Resource;
 using static Common.Nda.Curve;
+using ListChlItem = BTS.ViewList.ListChlItem;
 
 namespace BTS.CurrentView
 {

@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using System.Threading;
 using Common;
 using BTSDALib;
-using BTSZipSharp;
 using BTS.DownLoad;
 using Network;
 using BTS.CurrentView;
-using BTS.EquipDlg;
 
 namespace BTS.HistoryView
 {

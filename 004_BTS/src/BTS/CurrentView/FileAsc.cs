@@ -1,0 +1,11 @@
+namespace BTS.CurrentView
+{
+    /// <summary>
+    /// The direction of FileSort and DirectorySort.
+    /// </summary>
+    public enum FileAsc
+    {
+        Ascending,
+        Descending,
+    }
+}
