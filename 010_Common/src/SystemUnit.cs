@@ -12,7 +12,7 @@ namespace Common
     /// The static methods convert with a unit given by number.
     /// </summary>
     [Serializable]
-    public class SystemUnit
+    public partial class SystemUnit
     {
         private const int TimeFamily = 0x00;
         private const int VoltFamily = 0x10;

@@ -45,7 +45,7 @@ namespace BTSDALib
         {
             CurverItem item = new CurverItem();
             item.XType = p.XType;
-            item.UnitIndex = Common.Nda.Curve.UnitType(p.XType);
+            item.UnitIndex = Common.Unit.GetPlusDefaultIndex(Common.Nda.Curve.UnitType(p.XType));
             item.BackColor = p.BackColor;
             item.XVisable = true;
             item.Y1Visable = true;
@@ -59,7 +59,7 @@ namespace BTSDALib
                 CurverLineItem y = new CurverLineItem();
                 y.YAxisType = "Y" + (i + 1);
                 y.ParamType = line.AxisType;
-                y.UnitIndex = Common.Nda.Curve.UnitType(line.AxisType);
+                y.UnitIndex = Common.Unit.GetPlusDefaultIndex(Common.Nda.Curve.UnitType(line.AxisType));
                 y.ForeColor = line.Color;
                 y.IsShow = line.IsShow;
                 y.AuxID = line.AuxID;

@@ -207,7 +207,7 @@ namespace Common.Nda
         /// How a statistics run groups cycles (held by NdcFile.CycleStatisticsCnd.CycleMode).
         /// </summary>
         [Serializable]
-        public class CycleParam
+        public partial class CycleParam
         {
             public CycleMode CycleMode = CycleMode.None;
 
@@ -398,22 +398,12 @@ namespace Common.Nda
         }
 
         /// <summary>
-        /// The unit family a record value is held in (its base unit).
+        /// The unit family a record value is shown in (None for a value with no unit); the
+        /// callers take its unit from the system units (SysUnit.GetUnitIndex/GetUnitStr).
         /// </summary>
-        public static Unit.UnitIndex UnitType(AxisType t)
+        public static Unit.type UnitType(AxisType t)
         {
-            switch (t)
-            {
-                case AxisType.Time:
-                case AxisType.TotalTime:
-                    return Unit.UnitIndex.S;
-                case AxisType.Volt:
-                    return Unit.UnitIndex.V;
-                case AxisType.Curr:
-                    return Unit.UnitIndex.A;
-                default:
-                    return Unit.UnitIndex.None;
-            }
+            return UnitType(t, RateType.Percent);
         }
 
         /// <summary>
