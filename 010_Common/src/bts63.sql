@@ -1,5 +1,5 @@
 -- The server database `bts63` in its plainest form: the tables and columns that the client's SQL
--- (MySql.cs, MySqlHelper9.cs) reads, for MariaDB from Debian's packages.
+-- (MySql.cs, MySqlHelper9.cs, the history view's queries) reads, for MariaDB from Debian's packages.
 --   mysql -u root < 010_Common/src/bts63.sql
 -- A channel is named by dev_uid (ValueValidate.MakeDevUid of device type and ID), unit_id and
 -- chl_id; a test on it by test_id. The server keeps finished tests in history tables named after
@@ -95,6 +95,8 @@ CREATE TABLE IF NOT EXISTS `test` (
   `rng_cur_d` DOUBLE NOT NULL DEFAULT 0,
   `start_time` DATETIME NULL,
   `end_time` DATETIME NULL,
+  `rec_num` INT UNSIGNED NOT NULL DEFAULT 0,
+  `ndc_path` VARCHAR(1024) NOT NULL DEFAULT '',
   PRIMARY KEY (`dev_uid`, `unit_id`, `chl_id`, `test_id`),
   KEY `battery_code` (`battery_code`)
 ) ENGINE=InnoDB;
@@ -127,6 +129,7 @@ CREATE TABLE IF NOT EXISTS `test_note` (
   `battery_code` VARCHAR(255) NOT NULL DEFAULT '',
   `info` VARCHAR(1024) NOT NULL DEFAULT '',
   `test_guid` VARCHAR(64) NOT NULL DEFAULT '',
+  `update_time` DATETIME NULL,
   PRIMARY KEY (`pair_id`),
   KEY `chl` (`dev_uid`, `unit_id`, `chl_id`, `test_id`)
 ) ENGINE=InnoDB;
