@@ -38,7 +38,9 @@ namespace Curve
             ShowVHMark,
             None,
             // the name the WX DCIR view sets the mode by: a vertical marker at the click
-            Tracker = ShowVMark
+            Tracker = ShowVMark,
+            // A click sets no mark.
+            Default = None,
         }
 
         /// <summary>
@@ -61,7 +63,9 @@ namespace Curve
             // the names the channel views set the mode by: no tip, the value's tip
             None = ShowNull,
             Click = ShowValue,
-            MaxMouseMoveTracker = ShowValue
+            MaxMouseMoveTracker = ShowValue,
+            // The tip shows the point's values, as the graph control's own tip does.
+            AsZedGraph = ShowValue,
         }
 
         public bool IsCheckModule
