@@ -78,7 +78,28 @@ namespace AutoLine
             WaitBedReady,//等扫码复位
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
-            CheckRunning
+            CheckRunning,
+            // the steps the fixture status dialog (CustomStatus) offers for the GYHX/TFE lines
+            NoOutput,
+            FormationSetOk,
+            StepSetOk,
+            TrayCodeScan,
+            PcbDistance,
+            PcbLevelness,
+            TfePcbLevelness,
+            JigPressDown,
+            IctShortingChecked,
+            ContactMineRClose2p,
+            ContactMineRClose,
+            Discharge,
+            SetBarrier,
+            DataDump,
+            DataWrite,
+            ContactTfeChecked,
+            ForcedEnd,
+            DataUpload,
+            IctShortingCheckIctR,
+            JigPressUp
 
         };
 
@@ -4929,5 +4950,29 @@ namespace AutoLine
             return current;
         }
         #endregion 方法
+
+        /// <summary>
+        /// The steps the BYD lines' fixtures go through (the fixture status dialog lists them):
+        /// the plain steps.
+        /// </summary>
+        public static Progress[] DefaultProgressBYD
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_From
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_Cap
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressByd8Ch
+        {
+            get { return _DefaultProgress; }
+        }
     }
 }
