@@ -370,6 +370,11 @@ namespace AutoLine
             DCIR,
             Capacity,
             CellInfo,
+            // the names the WX JT DCIR grid gives its columns: the order and port columns are
+            // the channel's, Res the resistance (DCIR)
+            顺序 = Chl,
+            端口 = Chl,
+            Res = DCIR,
         }
         public DcrType()
         {
@@ -660,5 +665,10 @@ namespace AutoLine
         /// hands out this same array, so changing an element affects every caller.
         /// </summary>
         private static Type[] _DalraNixDcirStatus = new Type[] { Type.Chl, Type.Barcode, Type.V0, Type.V1, Type.V2, Type.I, Type.DCIR, Type.Capacity };
+
+        /// <summary>
+        /// The columns of the WX JT DCIR grid: the DCIR grid's (DalraNixDcirStatus).
+        /// </summary>
+        public static Type[] WxJtDcirStatus { get { return _DalraNixDcirStatus; } }
     }
 }
