@@ -7,6 +7,7 @@
 //   GetMarking            {"cell":"..."}                  -> "<marking>"
 //   GetMarkingByCellList  {"cells":[...]}                 -> ["<marking of each cell>", ...]
 //   SetMarking            {"cells":[...],"marking":"..."} -> true/false
+//   GetCellsByTray        {"tray":"..."}                  -> ["<cell barcode of each place>", ...]
 // The answers are the BIS's reply (a JSON string, array or boolean); an unreachable BIS throws the WebException
 // of the request.
 using System;
@@ -57,6 +58,12 @@ namespace DTS
         public string[] GetMarkingByCellList(string[] cellIds)
         {
             return ToArray(Call("GetMarkingByCellList", new JObject { ["cells"] = new JArray(cellIds) }));
+        }
+
+        /// <summary>The cell barcodes the BIS holds for a tray, in the tray's place order.</summary>
+        public string[] GetCellsByTray(string trayId)
+        {
+            return ToArray(Call("GetCellsByTray", new JObject { ["tray"] = trayId }));
         }
 
         /// <summary>Sets a marking on the cells; true when the BIS took it.</summary>
