@@ -13,7 +13,8 @@ namespace AutoLine
 
         /// <summary>
         /// Starts the line: sets IsStart and runs the fixture loop (OnTimerRunProcess) on the
-        /// engine's thread. A second call while the loop still runs starts no other loop.
+        /// engine's thread, in the program's language. The thread is made once; a later call
+        /// only sets IsStart again.
         /// </summary>
         public void Start()
         {
@@ -22,13 +23,15 @@ namespace AutoLine
             {
                 _thread = new Thread(new ThreadStart(RunProcessThread));
                 _thread.IsBackground = true;
+                RefreshThreadLanguage(ref _thread);
                 _thread.Start();
             }
             LogFile.LogHit("AutoLine Start");
         }
 
         /// <summary>
-        /// Stops the line: clears IsStart, and the fixture loop ends after the pass it is in.
+        /// Stops the line: clears IsStart; the fixture loop finishes the pass it is in and runs no
+        /// other until the line is started again.
         /// </summary>
         public void Stop()
         {
@@ -37,7 +40,8 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// The fixture loop: one pass of OnTimerRunProcess each cycle while the line is started.
+        /// The fixture loop: one pass of OnTimerRunProcess each cycle while the line is started
+        /// (like the engine's heartbeat threads, the thread stays while the line is stopped).
         /// _threadRunIndex counts the passes.
         /// </summary>
         private void RunProcessThread()
@@ -46,17 +50,15 @@ namespace AutoLine
             {
                 LogFile.LogHit("Start thread:RunProcessThread");
                 _threadRunIndex = 0;
-                while (_bIsStart)
+                while (true)
                 {
                     Thread.Sleep(RunProcessCycle);
-                    if (!_bIsStart)
+                    if (_bIsStart)
                     {
-                        break;
+                        OnTimerRunProcess();
+                        _threadRunIndex++;
                     }
-                    OnTimerRunProcess();
-                    _threadRunIndex++;
                 }
-                LogFile.LogHit("Exit thread:RunProcessThread");
             }
             catch (ThreadAbortException)
             {
