@@ -6,7 +6,7 @@ namespace AutoLine
         /// The fire-alarm connection the engine keeps (_FactoryFireAlarmTcp); the spray windows
         /// map its alarms to fixtures through it.
         /// </summary>
-        public class FireAlarmBase
+        public partial class FireAlarmBase
         {
             /// <summary>
             /// The line configuration the alarm maps its devices to fixtures by.
