@@ -82,7 +82,28 @@ namespace AutoLine
             proceeding,
             ResultWait,
             abortProceeding,
-            SMOGSENSOR_SAFETYPROTECTION
+            SMOGSENSOR_SAFETYPROTECTION,
+            // the steps the fixture status dialog (CustomStatus) offers for the GYHX/TFE lines
+            NoOutput,
+            FormationSetOk,
+            StepSetOk,
+            TrayCodeScan,
+            PcbDistance,
+            PcbLevelness,
+            TfePcbLevelness,
+            JigPressDown,
+            IctShortingChecked,
+            ContactMineRClose2p,
+            ContactMineRClose,
+            Discharge,
+            SetBarrier,
+            DataDump,
+            DataWrite,
+            ContactTfeChecked,
+            ForcedEnd,
+            DataUpload,
+            IctShortingCheckIctR,
+            JigPressUp
 
         };
 
@@ -4933,5 +4954,29 @@ namespace AutoLine
             return current;
         }
         #endregion 方法
+
+        /// <summary>
+        /// The steps the BYD lines' fixtures go through (the fixture status dialog lists them):
+        /// the plain steps.
+        /// </summary>
+        public static Progress[] DefaultProgressBYD
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_From
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_Cap
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressByd8Ch
+        {
+            get { return _DefaultProgress; }
+        }
     }
 }
