@@ -17,6 +17,13 @@ namespace Common
             Temperature = 2,
             Humidity = 3,
             Pressure = 4,
+            // No known kind (a custom value the exports skip), and the names the Plus line's
+            // exports use.
+            Undef = 0,
+            none = 0,
+            temperature = Temperature,
+            Presure = Pressure,
+            press = Pressure,
         }
 
         /// <summary>

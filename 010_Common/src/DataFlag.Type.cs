@@ -17,6 +17,12 @@ namespace Common
             Humidity = 3,
             Pressure = 4,
             ThreeElectrodes = 5,
+            // The names the Plus line's record export reads the aux kinds by: a voltage/temperature
+            // channel, a channel whose capacity words carry two temperatures and a pressure, an aux
+            // acquisition channel.
+            T_AUXVTI = Volt,
+            T_CAPII = NTC,
+            T_AUX = ThreeElectrodes,
         }
 
         /// <summary>

@@ -38,6 +38,7 @@ namespace Common
             m_A = 2,
             Thickness = 3,
             m_kPa = 4,
+            Pressure = 4,
             m_flow = 5,
             m_ir = 6,
             m_VOC = 7,

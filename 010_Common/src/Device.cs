@@ -89,6 +89,8 @@ namespace Common
             plcM2AU = 70,
             plcMiniCell = 71,
             plcMiniCellPlus = 72,
+            // The gas cabinet (model 3) of the Plus line, whose results go up by SQL (SqlAnalyticThrow).
+            气柜3 = 81,
             plcNormeLio = 73,
             plcPIEF_112 = 74,
             zhishuo3PTSdl = 75,

@@ -14,6 +14,8 @@ namespace Common
             public const DevType.type PFC = DevType.type.DevType83;
 
             public const DevType.type PFCPlus = DevType.type.DevTypeMin;
+
+            public const DevType.type BTS4000 = DevType.type.BTS4000;
         }
 
         public const DevType.type ITECHBUFFERBOX = DevType.type.DevTypeMin;

@@ -56,7 +56,7 @@ namespace AutoLineProject.CG
                         string sql = string.Format(@"select *  from  sysobjects where name = 'resultTable';");
                         var v = SqlServerHelper.Execute(config.Database_IP, config.Database_Name, config.Database_LoginUserNam, config.Database_Loginpassword,
                             config.Database_port, sql);
-                        if (v.Count() > 0)
+                        if (v.Count > 0)
                         {
                             IsDplConnect = true;
                         }

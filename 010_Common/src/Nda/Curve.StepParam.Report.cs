@@ -57,7 +57,7 @@ namespace Common.Nda
             /// </summary>
             public double ChgAvgVolt
             {
-                get { return AvgVolt(CCap, CEng); }
+                get { return MeanVolt(CCap, CEng); }
             }
 
             /// <summary>
@@ -65,10 +65,10 @@ namespace Common.Nda
             /// </summary>
             public double DisAvgVolt
             {
-                get { return AvgVolt(DCap, DEng); }
+                get { return MeanVolt(DCap, DEng); }
             }
 
-            static double AvgVolt(double cap, double eng)
+            static double MeanVolt(double cap, double eng)
             {
                 double ah = Unit.ToUnit(cap, Unit.UnitIndex.Ah);
                 if (ah == 0)

@@ -184,6 +184,10 @@ namespace Common.Nda
             PerCycle = 0,
             // Cycles as the device recorded them.
             Record = 0,
+            // The Plus line's exports: cycles as recorded (Loop, same) and charge-then-discharge.
+            Loop = 0,
+            same = 0,
+            ChargeDischarge = 1,
         }
 
         /// <summary>

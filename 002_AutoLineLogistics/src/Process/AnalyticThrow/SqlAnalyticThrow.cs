@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using Common.AutoLinePlusConfig;
 using Common.Log;
-using static Common.Unit;
 
 namespace AutoLineLogistics.Process.AnalyticThrow
 {

@@ -8,7 +8,6 @@ using AutoLineLogistics.Offer.GetDevFixID;
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.Net.Protocol.BTS;
 using Common.Nda;
 using static Common.Nda.Curve;
 using Common.Ndc;
@@ -16,7 +15,6 @@ using static AutoLineLogistics.Process.Export.StandardTemplatecs;
 using AutoLineLogistics.Process.CheckBarcodeFinish;
 using NPOI.SS.Formula.Functions;
 using Common.Resource;
-using AutoLineLogistics.Delegate;
 using AutoLineLogistics.Static;
 using AutoLineLogistics.Process.SendResult;
 
@@ -43,7 +41,7 @@ namespace AutoLineLogistics.Process.Export
                     // by prefixing this value.
                     if (string.IsNullOrWhiteSpace(ConfigVariable.Instance.ConfigPlus.strExportPath))
                     {
-                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, AutoLineLogistics.Static.ConfigVariable.Instance.logInfo.error, Resource.ExportPathIsEmptyNotConfigured);
+                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error, Resource.ExportPathIsEmptyNotConfigured);
                         return false;
                     }
 
@@ -61,7 +59,7 @@ namespace AutoLineLogistics.Process.Export
                 }
                 catch (Exception v)
                 {
-                    ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.error, v.Message);
+                    ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error, v.Message);
                     LogFile.LogErr("Export_DALRONO Exception " + v.ToString());
                     return false;
                 }
@@ -212,7 +210,7 @@ namespace AutoLineLogistics.Process.Export
                 if (csriTestBarcod.ColCount < 6)
                 {
                     tips = string.Format(Resource1.CodeTheContentIsLessThanTheNumberOfColumns + "6", strFormFilePath);
-                    ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.error, tips);
+                    ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error, tips);
                     return null;
                 }
                 // Row 1 is the header, and rows and columns are 1-based. Column 1 holds the
@@ -270,13 +268,13 @@ namespace AutoLineLogistics.Process.Export
 
                                 if (!ndc.IsOK())
                                 {
-                                    ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, AutoLineLogistics.Static.ConfigVariable.Instance.logInfo.error, Resource.Export0Send25);
+                                    ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error, Resource.Export0Send25);
                                     return false;
                                 }
 
                                 // Pressure and temperature come from the aux record seek, using
                                 // type 1, at that final sample.
-                                ulong ulCE = ndc.CEng();
+                                ulong ulCE = (ulong)ndc.CEng();
                                 strPress = Math.Round(SystemUnit.ToDisplayValue(ulCE, UnitIndex.UNIT_BTS_CELL_PRESSURE), 4).ToString();
 
                                 var temperture = ndc.Temp();
@@ -343,7 +341,7 @@ namespace AutoLineLogistics.Process.Export
                     if (chl == null)
                     {
 
-                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.error, string.Format(Resource1.Export1Send6, item.Remark));
+                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error, string.Format(Resource1.Export1Send6, item.Remark));
                         return false;
                     }
 
@@ -351,7 +349,7 @@ namespace AutoLineLogistics.Process.Export
                     uint uTestID = GetTestIDClass.GetTestID(fix, item);
                     if (uTestID == 0)
                     {
-                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.error, string.Format(Resource1.Export1Send7, item.Remark));
+                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error, string.Format(Resource1.Export1Send7, item.Remark));
                         return false;
                     }
 
@@ -365,7 +363,7 @@ namespace AutoLineLogistics.Process.Export
                         //获取主ndc数据文件路径
                         if (!OfferSql.MysqlBts.GetNDCFilePath(chl, uTestID, out fileNDC))
                         {
-                            ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.error,
+                            ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error,
                                 string.Format("导出数据失败，通道{0}查询获取NDC路径失败", item.Remark));
                             continue;
                         }
@@ -374,7 +372,7 @@ namespace AutoLineLogistics.Process.Export
                         ndc.FilePathMain = fileNDC;
                         if (!ndc.OpenFile(true))
                         {
-                            ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.error,
+                            ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.error,
                                 string.Format(Resource1.Byd8CH1Send3, item.Remark));
                             continue;
                         }
@@ -495,7 +493,7 @@ namespace AutoLineLogistics.Process.Export
 
                                     {
                                         //压力
-                                        ulong ulCE = ndc.CEng();
+                                        ulong ulCE = (ulong)ndc.CEng();
                                         dalrono_Comprehensive.pressure = Math.Round(SystemUnit.ToDisplayValue(ulCE, UnitIndex.UNIT_BTS_CELL_PRESSURE), 4).ToString();
 
                                         //温度
@@ -644,8 +642,8 @@ namespace AutoLineLogistics.Process.Export
                 csw.Save(filePathcopy);
                 #endregion
 
-                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.infor, "综合数据导出路径(总):" + filePath);
-                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, ConfigVariable.Instance.logInfo.infor, "综合数据导出路径(总备份):" + filePathcopy);
+                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.Info, "综合数据导出路径(总):" + filePath);
+                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.Info, "综合数据导出路径(总备份):" + filePathcopy);
                 return true;
             }
 
@@ -703,7 +701,7 @@ namespace AutoLineLogistics.Process.Export
                 {
                     if (ConfigVariable.Instance.ConfigPlus.listCustomExportData.Count < 1)
                     {
-                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, AutoLineLogistics.Static.ConfigVariable.Instance.logInfo.infor, "自定义导出配置信息为空,不进行数据导出");
+                        ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Log.Leaver.Info, "自定义导出配置信息为空,不进行数据导出");
                         return true;
                     }
 

@@ -7,13 +7,10 @@ using AutoLineLogistics.Offer.OfferSql;
 using AutoLineLogistics.Static;
 using Common;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.AutoLinePlusConfig.ExportData.Customize;
 using AutoLineLogistics.Offer.Other;
 using System.IO;
 using System.Data;
 using Common.Log;
-using AutoLineLogistics.Export;
-using AutoLineLogistics.OfferExcel;
 
 namespace AutoLineLogistics.Process.Export.Customize
 {

@@ -4,12 +4,11 @@ namespace AutoLineLogistics.Process.Export.Customize
     using AutoLineLogistics.Offer.OfferSql;
     using AutoLineLogistics.Process.CheckBarcodeFinish;
     using AutoLineLogistics.Process.GetResult;
-    using AutoLineLogistics.Process.ProExportResults.BatteryMesExportPro.AutoLineTest;
     using AutoLineLogistics.Static;
     using Common;
     using Common.AutoLinePlusConfig;
     using Common.Log;
-    using Common.Nda.Curve;
+    using static Common.Nda.Curve;
     using Common.Ndc;
     using Common.Resource;
     using System;

@@ -9,7 +9,6 @@ namespace AutoLineLogistics.Process.Export.Customize
     using Common.Resource;
     using Common.Log;
     using System;
-    using AutoLineLogistics.Process.ProExportResults.BatteryMesExportPro.AutoLineTest;
     using Common.Ndc;
     using AutoLineLogistics.Offer.OfferSql;
     using static Common.DataFlag;

@@ -3,10 +3,8 @@ using AutoLineLogistics.Offer.GetDevFixID;
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.AutoLinePlusConfig.ExportData;
-using Common.Net.Protocol.BTS;
 using static Common.Nda.Curve;
 using Common.Ndc;
-using Network.Accurate;
 
 namespace AutoLineLogistics.Process.Export.Customize
 {

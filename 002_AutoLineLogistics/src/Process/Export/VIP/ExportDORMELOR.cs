@@ -5,8 +5,6 @@ using BTSDALib;
 using BTSDALib.Export;
 using Common;
 using Common.AutoLinePlusConfig;
-using Common.CloseLink;
-using Common.Curve2;
 using Common.Log;
 using Common.Ndc;
 using static Common.Nda.Curve;
@@ -368,7 +366,7 @@ namespace AutoLineLogistics.Process.Export.VIP
         public List<DORMELORExcelData> GetlistDORMELORExcelData(FixStatusPlus fix)
         {
             List<DORMELORExcelData> _listDORMELORExcelData = new List<DORMELORExcelData>();
-            FixtureConfig[] gFpase = ConfigVariable.Instance.ConfigPlus.GetChlConfig(fix.FixtureID - 1);
+            FixtureConfig[] gFpase = ConfigVariable.Instance.ConfigPlus.GetChlConfig(fix.FixtureID - 1).ToArray();
             foreach (FixtureConfig Item in gFpase)
             {
                 // Channels that were never started are skipped, not failed. Any other per-channel
