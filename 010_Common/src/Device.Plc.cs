@@ -659,43 +659,43 @@ namespace Common
         public partial class PlcStatus
         {
             /// <summary>
-            /// The status words of the line PLC by name: PlcStatuss[name] holds one bit a position.
+            /// The status words of the line PLC by name: PlcStatuss[word] holds one bit a position.
             /// </summary>
-            public enum type
+            private static readonly Dictionary<type, int> StatusWord = new Dictionary<type, int>
             {
-                close = 0,
-                Clamp = 1,
-                Material = 2,
-                Move1 = 3,
-                Complete = 4,
-                Move_2 = 5,
-                Cap = 6,
-                Plc6 = 7,
-                OpenOrClose = 8,
-                HaveMaterial = 9,
-                Req = 10,
-                Move2 = 11,
-                FormStatus = 12,
-                Have_Material = 13,
-                Open_Or_Close = 14,
-                Request = 15,
-                Form_Status = 16,
-                CloseOrOpen = 17,
-                Takeout = 18,
-                StartCheck = 19,
-                FormOrCap = 20,
-                haveMaterial = 21,
-                req = 22,
-                movDone = 23,
-                flag0 = 24,
-                CoolOpen = 25,
-                Collingplc = 0,
-                Readyplc = 1,
-                Hasnoplc = 2,
-                InPlace = 3,
-                Transplc = 4,
-                Errplc = 5,
-            }
+                { type.close, 0 },
+                { type.Clamp, 1 },
+                { type.Material, 2 },
+                { type.Move1, 3 },
+                { type.Complete, 4 },
+                { type.Move_2, 5 },
+                { type.Cap, 6 },
+                { type.Plc6, 7 },
+                { type.OpenOrClose, 8 },
+                { type.HaveMaterial, 9 },
+                { type.Req, 10 },
+                { type.Move2, 11 },
+                { type.FormStatus, 12 },
+                { type.Have_Material, 13 },
+                { type.Open_Or_Close, 14 },
+                { type.Request, 15 },
+                { type.Form_Status, 16 },
+                { type.CloseOrOpen, 17 },
+                { type.Takeout, 18 },
+                { type.StartCheck, 19 },
+                { type.FormOrCap, 20 },
+                { type.haveMaterial, 21 },
+                { type.req, 22 },
+                { type.movDone, 23 },
+                { type.flag0, 24 },
+                { type.CoolOpen, 25 },
+                { type.Collingplc, 0 },
+                { type.Readyplc, 1 },
+                { type.Hasnoplc, 2 },
+                { type.InPlace, 3 },
+                { type.Transplc, 4 },
+                { type.Errplc, 5 },
+            };
 
             /// <summary>
             /// The kind of line PLC the words come from.
@@ -704,8 +704,8 @@ namespace Common
 
             public bool GetPlcStatus(type t, int nPos)
             {
-                int index = (int)t;
-                return index < PlcStatuss.Length && Bit16(PlcStatuss[index], nPos);
+                int index;
+                return StatusWord.TryGetValue(t, out index) && index < PlcStatuss.Length && Bit16(PlcStatuss[index], nPos);
             }
 
             /// <summary>

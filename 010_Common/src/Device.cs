@@ -115,9 +115,10 @@ namespace Common
         }
 
         /// <summary>
-        /// Plain PLC status words, and the named words of the line PLC.
+        /// Plain PLC status words, and the named words of the line PLC (the status names are
+        /// Common.PlcStatus's, which this status is).
         /// </summary>
-        public partial class PlcStatus : PlcBase
+        public partial class PlcStatus : global::Common.PlcStatus
         {
             public ushort[] PlcStatuss { get; set; } = new ushort[0];
 

@@ -22,6 +22,7 @@ using Common.Resource;
 
 using System.Windows;
 using Keyence.AutoID.SDK;
+using PlcStatus = Common.Device.PlcStatus;
 
 
 

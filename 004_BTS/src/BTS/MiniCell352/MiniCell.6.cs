@@ -18,6 +18,7 @@ using System.Web;
 using System.Data.Common;
 using Enum = System.Enum;
 using static Common.Device;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace BTS.MiniCell352
 {

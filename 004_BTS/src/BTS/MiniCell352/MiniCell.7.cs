@@ -29,6 +29,7 @@ using static System.Net.Mime.MediaTypeNames;
 using CommonCtrl;
 using GARRAVEX.Net;
 using Merry_BurninIn;
+using PlcStatus = Common.Device.PlcStatus;
 namespace BTS.MiniCell352
 {
     //界面类

@@ -12,6 +12,7 @@ using MySql.Data.MySqlClient;
 using Network;
 using Newtonsoft.Json;
 using BTS.Properties;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace BTS.MiniCell352
 {

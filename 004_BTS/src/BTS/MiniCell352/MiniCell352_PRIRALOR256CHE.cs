@@ -9,6 +9,7 @@ using Common.Resource;
 using static Common.Device;
 using Common.AutoLinePlusConfig;
 using AutoLine;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace BTS.MiniCell352
 {

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Common.AutoLinePlusConfig;
 using static AutoLine.AutoLine;
 using System.Net.NetworkInformation;
+using PlcStatus = Common.Device.PlcStatus;
 
 namespace BTS.MiniCell352
 {
