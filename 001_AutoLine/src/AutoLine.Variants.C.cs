@@ -582,7 +582,7 @@ namespace AutoLine
         /// <summary>
         /// The KB client (text protocol) whose link the NFC mode checks: the engine's KbObject.
         /// </summary>
-        private KbClient KBObjectconent
+        public KbClient KBObjectconent
         {
             get { return KbObject; }
         }

@@ -11,7 +11,7 @@ namespace AutoLine
     /// <summary>
     /// 治具状态信息
     /// </summary>
-    public class FixtureStatus
+    public partial class FixtureStatus
     {
         #region 进度状态
         public enum Progress
@@ -78,8 +78,43 @@ namespace AutoLine
             WaitBedReady,//等扫码复位
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
-            CheckRunning
-
+            CheckRunning,
+            // the MiniCell window's steps (its status dialog, its line and check views)
+            NoOutput,
+            TrayCodeScan,
+            SetBarrier,
+            FormationSetOk,
+            StepSetOk,
+            PcbDistance,
+            PcbLevelness,
+            TfePcbLevelness,
+            JigPressDown,
+            JigPressUp,
+            IctShortingChecked,
+            IctShortingCheckIctR,
+            ContactMineRClose2p,
+            ContactMineRClose,
+            ContactTfeChecked,
+            Discharge,
+            DataDump,
+            DataWrite,
+            DataUpload,
+            ForcedEnd,
+            Nothing,
+            IdEnd,
+            OPEnd,
+            BarcodeScanNg,
+            CheckVolEnd,
+            Imputting,
+            Imputted,
+            WAITWITH,
+            NORMALCHLCHECK,
+            Emergency,
+            // the same steps under the names the MiniCell window gives them
+            IDLE = Free,
+            Finish = TestFinish,
+            导出数据 = Export,
+            解析测试数据 = AnalyticThrow,
         };
 
         #region 模式
@@ -89,7 +124,14 @@ namespace AutoLine
             debug,
             merge,
             条码模式,
-            Compel
+            Compel,
+            // the MiniCell window's modes
+            None,
+            Hand,
+            Series,
+            // the same modes under the names the channel check gives them
+            NORMAL = production,
+            DEBUG = debug,
         };
 
         /// <summary>
@@ -1687,7 +1729,11 @@ namespace AutoLine
         {
             FixID,
             BarcodeAndStep,
-            TestNameAndStep
+            TestNameAndStep,
+            // the same under the names the resend dialog gives them
+            ResendFixtureID = FixID,
+            ResendBarcodeAndStep = BarcodeAndStep,
+            ResendTestNameAndStep = TestNameAndStep,
         }
 
         #endregion

@@ -26,6 +26,10 @@ namespace Upgrade
             reserveWait = 6,
             reserveRunning = 7,
             reserveFinish = 8,
+            // the reserved upgrade's states under the names the MiniCell window gives them
+            预约升级 = reserveWait,
+            正在升级 = reserveRunning,
+            升级完成 = reserveFinish,
         }
 
         /// <summary>

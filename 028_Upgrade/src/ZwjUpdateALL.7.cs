@@ -408,6 +408,10 @@ namespace Upgrade
             reserveZwj41toZwj41 = reserve,
             reserveOver = reserveWait,
             Zwj45 = -2,
+            // the reserved upgrade's states under the names the MiniCell window gives them
+            预约升级 = reserveWait,
+            正在升级 = reserveRunning,
+            升级完成 = reserveFinish,
         }
 
         /// <summary>
