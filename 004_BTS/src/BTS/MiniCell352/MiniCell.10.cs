@@ -25,6 +25,7 @@ using ThoughtWorks.QRCode.Codec;
 using System.Diagnostics.Eventing.Reader;
 using Merry_BurninIn;
 using static Common.SysConfigParam;
+using Resource = Common.Resource;
 
 namespace BTS.MiniCell352
 {

@@ -19,6 +19,7 @@ using System.Linq;
 using System.Media;
 using System.ServiceModel;
 using System.Windows.Forms;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {

@@ -19,6 +19,7 @@ using System.Data.Common;
 using Enum = System.Enum;
 using static Common.Device;
 using PlcStatus = Common.Device.PlcStatus;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {

@@ -32,6 +32,7 @@ using NwCaliUI;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Merry_BurninIn;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {

@@ -10,6 +10,7 @@ using static Common.Device;
 using Common.AutoLinePlusConfig;
 using AutoLine;
 using PlcStatus = Common.Device.PlcStatus;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {

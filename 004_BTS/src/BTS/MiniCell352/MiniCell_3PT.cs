@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PlcM2AU = Common.Device.PlcM2AU;
 using PlcLY3PT = Common.Device.PlcLY3PT;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {
