@@ -370,6 +370,10 @@ namespace AutoLine
             DCIR,
             Capacity,
             CellInfo,
+            // the DCIR grid's row order and result columns, and its name for the channel
+            顺序,
+            Res,
+            端口 = Chl,
         }
         public DcrType()
         {
@@ -660,5 +664,10 @@ namespace AutoLine
         /// hands out this same array, so changing an element affects every caller.
         /// </summary>
         private static Type[] _DalraNixDcirStatus = new Type[] { Type.Chl, Type.Barcode, Type.V0, Type.V1, Type.V2, Type.I, Type.DCIR, Type.Capacity };
+
+        /// <summary>
+        /// The WX DCIR grid's columns: the fields a DCIR record holds.
+        /// </summary>
+        public static Type[] WxJtDcirStatus { get { return _DalraNixDcirStatus; } }
     }
 }

@@ -313,6 +313,13 @@ namespace Common
                 pnlisPowerDataErrPO = 93,
                 pnlIsPoweroff = 94,
                 pnlIsDataTime_Error = 95,
+                // the finish bit of each device (1-6) of a fixture
+                Finish1 = 96,
+                Finish2 = 97,
+                Finish3 = 98,
+                Finish4 = 99,
+                Finish5 = 100,
+                Finish6 = 101,
             }
 
             private const int StatusWordsEachSlot = 8;
@@ -584,6 +591,9 @@ namespace Common
                 Move1_2 = 27,
                 Move1_3 = 28,
                 Move1_4 = 29,
+                FormCabinetStatus = 30,
+                Press = 31,
+                FanState = 32,
             }
 
             private static readonly int TypeCount = Enum.GetValues(typeof(type)).Length;
@@ -612,9 +622,9 @@ namespace Common
             /// <summary>
             /// The move word of the n-th device (0-3) of a fixture.
             /// </summary>
-            public type GetMoveStatus(int n)
+            public int GetMoveStatus(int n)
             {
-                return (type)((int)type.Move1_1 + Math.Max(0, Math.Min(3, n)));
+                return (int)type.Move1_1 + Math.Max(0, Math.Min(3, n));
             }
         }
 

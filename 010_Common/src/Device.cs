@@ -97,6 +97,8 @@ namespace Common
             Plc_WXDZ = 78,
             SR_HJ = 79,
             YJY = 80,
+            // the cold press PLC of the FTW line: an M2AU PLC
+            CoolPlc = M2AU,
         }
 
         /// <summary>
@@ -207,7 +209,7 @@ namespace Common
         /// <summary>
         /// Fan and blower status of the whole machine.
         /// </summary>
-        public class PLCWholeStatus
+        public partial class PLCWholeStatus
         {
             /// <summary>
             /// The inventory (PAN) state a device's PLC reports: no inventory, inventory OK, inventory NG.

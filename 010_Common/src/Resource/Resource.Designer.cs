@@ -36132,5 +36132,14 @@ namespace Common.Resource {
                 return ResourceManager.GetString("zwjxwjInfo", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to middle layer.
+        /// </summary>
+        public static string middleLayer {
+            get {
+                return ResourceManager.GetString("middleLayer", resourceCulture);
+            }
+        }
     }
 }
