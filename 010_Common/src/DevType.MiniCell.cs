@@ -11,10 +11,5 @@ namespace Common
         /// The first device whose logs are Plus logs (DevLog.DicLogsPlus): the Plus range.
         /// </summary>
         public const type M0355 = type.DevTypeMin;
-
-        /// <summary>
-        /// The first fixture capacity device, whose logs are Plus logs too: the Plus range.
-        /// </summary>
-        public const type DevFixturesCap = type.DevTypeMin;
     }
 }
