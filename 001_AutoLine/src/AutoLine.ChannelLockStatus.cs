@@ -11,11 +11,6 @@ namespace AutoLine
             public string channel { get; set; }
 
             public string status { get; set; }
-
-            /// <summary>
-            /// How the channel was locked: "手动锁定" when a user locked it by hand.
-            /// </summary>
-            public string lockstatus { get; set; }
         }
     }
 }

@@ -1729,11 +1729,7 @@ namespace AutoLine
         {
             FixID,
             BarcodeAndStep,
-            TestNameAndStep,
-            // the same under the names the resend dialog gives them
-            ResendFixtureID = FixID,
-            ResendBarcodeAndStep = BarcodeAndStep,
-            ResendTestNameAndStep = TestNameAndStep,
+            TestNameAndStep
         }
 
         #endregion

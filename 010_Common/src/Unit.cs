@@ -381,10 +381,6 @@ namespace Common
             eAmp_2 = 34,
             eAmph_2 = 50,
             eWattHour_2 = 66,
-            t_s = 3,
-            t_hms = 8,
-            V_V = 18,
-            I_mA = 35,
         }
 
         /// <summary>
