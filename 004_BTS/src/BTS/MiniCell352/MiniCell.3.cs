@@ -69,7 +69,7 @@ namespace BTS.MiniCell352
             Device.PlcStatusMTW plc = null;
             if (devEntity != null)
             {
-                plc = devEntity.PlcMiniCellStatus;
+                plc = devEntity.PlcStatusMTWs;
             }
 
             switch (col.ColType)
