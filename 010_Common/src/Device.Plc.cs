@@ -614,9 +614,9 @@ namespace Common
                 return GetStatus(t, nXwj, nPos) != 0;
             }
 
-            public uint GetPressure(type t, int nXwj, int nPos)
+            public short GetPressure(type t, int nXwj, int nPos)
             {
-                return GetStatus(t, nXwj, nPos);
+                return (short)GetStatus(t, nXwj, nPos);
             }
 
             /// <summary>

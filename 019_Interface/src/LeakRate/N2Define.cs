@@ -716,6 +716,8 @@ namespace Interface.LeakRate
             ERR_10_LEAK = dcErrCaliLEAKRATE,
             ERR_11_LEAKRATE = dcErrCaliLEAKRATE,
             DPL_CALI_ERR_CODE_CAILING_OVERTIME = 101,
+            // a load that failed: an error the line corrects as it runs (after dcErrUserStopCali)
+            _LoadFail = 426,
         }
         /// <summary>
         /// 负压校准界面命令自定义消息

@@ -52,9 +52,9 @@ namespace BTS.MiniCell352
                 {
                     // 显示plc的lsc码
                     LoadPlcLogCode();
-                    if (_dic3PTPlcLogCode.ContainsKey(plc.ListStatus[trayIndex].ErrCode))
+                    if (_dic3PTPlcLogCode.ContainsKey((int)plc.ListStatus[trayIndex].ErrCode))
                     {
-                        e.Value = _dic3PTPlcLogCode[plc.ListStatus[trayIndex].ErrCode];
+                        e.Value = _dic3PTPlcLogCode[(int)plc.ListStatus[trayIndex].ErrCode];
                     }
                     else
                     {

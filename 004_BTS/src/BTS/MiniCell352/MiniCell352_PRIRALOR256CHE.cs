@@ -674,7 +674,7 @@ namespace BTS.MiniCell352
                     if (plc.ListCoolStatus.Count >= nCoolFixID)
                     {
 
-                        int nSource = plc.ListCoolStatus[nCoolFixID - 1].ComeFrom;
+                        int nSource = (int)plc.ListCoolStatus[nCoolFixID - 1].ComeFrom;
                         e.Value = nSource.ToString();
                         style = this._styleNormal;
                     }
