@@ -434,6 +434,10 @@ namespace AutoLine
                     st = Resource.checkRuning;
                     break;
             }
+            if (IsMiniCellStep(p))
+            {
+                st = p.ToString();
+            }
             return st;
         }
         /// <summary>
@@ -692,6 +696,11 @@ namespace AutoLine
                 prop = Progress.CheckRunning;
             }
 
+            Progress step;
+            if (prop == Progress.Undefine && Enum.TryParse(str, out step) && IsMiniCellStep(step) && str == step.ToString())
+            {
+                prop = step;
+            }
             return prop;
         }
 
