@@ -92,40 +92,5 @@ namespace AutoLine
             /// </summary>
             public const Progress PROGRESS_NORMAL = Progress.Running;
         }
-
-        /// <summary>
-        /// The BYD lines' steps: the engine runs their fixtures through the general steps.
-        /// </summary>
-        public static Progress[] DefaultProgressBYD
-        {
-            get
-            {
-                return _DefaultProgress;
-            }
-        }
-
-        public static Progress[] DefaultProgressByd8Ch
-        {
-            get
-            {
-                return _DefaultProgress;
-            }
-        }
-
-        public static Progress[] DefaultProgressBYD_From
-        {
-            get
-            {
-                return _DefaultProgress;
-            }
-        }
-
-        public static Progress[] DefaultProgressBYD_Cap
-        {
-            get
-            {
-                return _DefaultProgress;
-            }
-        }
     }
 }

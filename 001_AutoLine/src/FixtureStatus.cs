@@ -79,27 +79,28 @@ namespace AutoLine
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
             CheckRunning,
-            // the MiniCell window's steps (its status dialog, its line and check views)
+            // the steps the fixture status dialog (CustomStatus) offers for the GYHX/TFE lines
             NoOutput,
-            TrayCodeScan,
-            SetBarrier,
             FormationSetOk,
             StepSetOk,
+            TrayCodeScan,
             PcbDistance,
             PcbLevelness,
             TfePcbLevelness,
             JigPressDown,
-            JigPressUp,
             IctShortingChecked,
-            IctShortingCheckIctR,
             ContactMineRClose2p,
             ContactMineRClose,
-            ContactTfeChecked,
             Discharge,
+            SetBarrier,
             DataDump,
             DataWrite,
-            DataUpload,
+            ContactTfeChecked,
             ForcedEnd,
+            DataUpload,
+            IctShortingCheckIctR,
+            JigPressUp,
+            // the MiniCell window's other steps (its line and check views)
             Nothing,
             IdEnd,
             OPEnd,
@@ -1738,7 +1739,10 @@ namespace AutoLine
         {
             FixID,
             BarcodeAndStep,
-            TestNameAndStep
+            TestNameAndStep,
+            ResendFixtureID = FixID,
+            ResendBarcodeAndStep = BarcodeAndStep,
+            ResendTestNameAndStep = TestNameAndStep
         }
 
         #endregion
@@ -4977,5 +4981,29 @@ namespace AutoLine
             return current;
         }
         #endregion 方法
+
+        /// <summary>
+        /// The steps the BYD lines' fixtures go through (the fixture status dialog lists them):
+        /// the plain steps.
+        /// </summary>
+        public static Progress[] DefaultProgressBYD
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_From
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_Cap
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressByd8Ch
+        {
+            get { return _DefaultProgress; }
+        }
     }
 }

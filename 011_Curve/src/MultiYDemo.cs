@@ -36,7 +36,11 @@ namespace Curve
         {
             ShowVMark,
             ShowVHMark,
-            None
+            None,
+            // the name the WX DCIR view sets the mode by: a vertical marker at the click
+            Tracker = ShowVMark,
+            // A click sets no mark.
+            Default = None,
         }
 
         /// <summary>
@@ -55,7 +59,13 @@ namespace Curve
         {
             ShowNull,
             ShowValue,
-            ShowLable
+            ShowLable,
+            // the names the channel views set the mode by: no tip, the value's tip
+            None = ShowNull,
+            Click = ShowValue,
+            MaxMouseMoveTracker = ShowValue,
+            // The tip shows the point's values, as the graph control's own tip does.
+            AsZedGraph = ShowValue,
         }
 
         public bool IsCheckModule
