@@ -69,6 +69,24 @@ namespace Common
             }
 
             /// <summary>
+            /// The channels (from 0) the PLC has the line check run on: the bits set in the AimChl
+            /// word of the first lower machine's first position.
+            /// </summary>
+            public List<int> GetAimChlStatusMTW()
+            {
+                List<int> chls = new List<int>();
+                uint word = GetStatus(type.AimChl, 0, 0);
+                for (int chl = 0; chl < 32; chl++)
+                {
+                    if (((word >> chl) & 1) == 1)
+                    {
+                        chls.Add(chl);
+                    }
+                }
+                return chls;
+            }
+
+            /// <summary>
             /// The check result word of a position, as the PLC gives it.
             /// </summary>
             public uint GetCheckResult(type t, int nXwj, int nPos)

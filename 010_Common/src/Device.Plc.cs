@@ -594,6 +594,8 @@ namespace Common
                 FormCabinetStatus = 30,
                 Press = 31,
                 FanState = 32,
+                // the channels the PLC has the line check run on, a bit a channel
+                AimChl = 33,
             }
 
             private static readonly int TypeCount = Enum.GetValues(typeof(type)).Length;
