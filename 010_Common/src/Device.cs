@@ -99,6 +99,8 @@ namespace Common
             Plc_WXDZ = 78,
             SR_HJ = 79,
             YJY = 80,
+            // the cold press PLC of the FTW line: an M2AU PLC
+            CoolPlc = M2AU,
         }
 
         /// <summary>
@@ -117,9 +119,10 @@ namespace Common
         }
 
         /// <summary>
-        /// Plain PLC status words, and the named words of the line PLC.
+        /// Plain PLC status words, and the named words of the line PLC (the status names are
+        /// Common.PlcStatus's, which this status is).
         /// </summary>
-        public partial class PlcStatus : PlcBase
+        public partial class PlcStatus : global::Common.PlcStatus
         {
             public ushort[] PlcStatuss { get; set; } = new ushort[0];
 
@@ -208,7 +211,7 @@ namespace Common
         /// <summary>
         /// Fan and blower status of the whole machine.
         /// </summary>
-        public class PLCWholeStatus
+        public partial class PLCWholeStatus
         {
             /// <summary>
             /// The inventory (PAN) state a device's PLC reports: no inventory, inventory OK, inventory NG.

@@ -15,10 +15,10 @@ namespace Common
     public partial class PlcStatus
     {
         /// <summary>
-        /// The statuses of the plain line PLC: the words Device.PlcStatus.type names, where the
-        /// display has a status of that name.
+        /// The statuses of the plain line PLC: the names Device.PlcStatus reads its words by,
+        /// where the display has a status of that name.
         /// </summary>
-        public static readonly type[] LineStatus = ByName(Enum.GetNames(typeof(Device.PlcStatus.type)));
+        public static readonly type[] LineStatus = ByName(Device.PlcStatus.StatusWords.Select(t => t.ToString()));
 
         public static readonly type[] AllMiniCellStatus = Line();
         public static readonly type[] AllMiniCellPlusStatus = Line();
@@ -122,7 +122,7 @@ namespace Common
         /// </summary>
         private static type[] Line(params string[] prefixes)
         {
-            List<type> list = new List<type>(ByName(Enum.GetNames(typeof(Device.PlcStatus.type))));
+            List<type> list = new List<type>(ByName(Device.PlcStatus.StatusWords.Select(t => t.ToString())));
             list.AddRange(ByName(Enum.GetNames(typeof(type)).Where(p => prefixes.Any(x => p.StartsWith(x, StringComparison.Ordinal)))));
             return list.Distinct().ToArray();
         }

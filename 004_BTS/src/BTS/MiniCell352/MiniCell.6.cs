@@ -18,6 +18,8 @@ using System.Web;
 using System.Data.Common;
 using Enum = System.Enum;
 using static Common.Device;
+using PlcStatus = Common.Device.PlcStatus;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {
