@@ -75,6 +75,14 @@ namespace Common
             简体中文 = 0,
             繁体中文 = 2,
             汉语 = 0,
+
+            // the names the WPF client's update check switches on (as MyLanguage)
+            Unknow = -1,
+            Zh_CN = 0,
+            En = 1,
+            Zh_TW = 2,
+            Ko = 3,
+            Ja = 4,
         }
 
         private Language_Tpye _language = Language_Tpye.Chinese_Pingti;

@@ -10,7 +10,7 @@ namespace WpfBTS.ViewModel
     /// counts, whether a newer client waits, whether the program restarts itself instead of
     /// closing, and the folded right side. Its properties raise PropertyChanged through Fody.
     /// </summary>
-    public class MainViewModel : INotifyPropertyChanged
+    public partial class MainViewModel : INotifyPropertyChanged
     {
         private static readonly MainViewModel _instance = new MainViewModel();
 

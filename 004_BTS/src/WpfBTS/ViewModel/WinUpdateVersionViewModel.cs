@@ -19,6 +19,9 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using WpfCommon;
 using WpfControl.Utils;
+using Common.Data;
+using MyLanguage = Common.SysConfigParam.Language_Tpye;
+using Version = System.Version;
 
 namespace WpfBTS.ViewModel
 {

@@ -6,7 +6,8 @@ using System.Windows.Input;
 namespace WpfControl.Controls
 {
     /// <summary>
-    /// A text box that takes only the input its TextInputType allows: any text, or a decimal
+    /// A text box that takes only the input its TextInputType allows: any text (Text, All), a whole
+    /// number (Int; NonNegativeInt without a sign), or a decimal
     /// number (typed input that would not make one, such as a letter, is refused). RegexValue
     /// limits the characters typed as text: "^" and a list refuses the listed characters (a file
     /// name's "^\\/:*?\"<>|"), a list without "^" takes only the listed ones.
@@ -16,7 +17,10 @@ namespace WpfControl.Controls
         public enum InputType
         {
             Text,
-            Double
+            Double,
+            Int,
+            NonNegativeInt,
+            All
         }
 
         public static readonly DependencyProperty TextInputTypeProperty =
@@ -46,6 +50,15 @@ namespace WpfControl.Controls
                     return;
                 }
             }
+            else if (TextInputType == InputType.Int || TextInputType == InputType.NonNegativeInt)
+            {
+                string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text);
+                if (!IsPartOfInt(text, TextInputType == InputType.NonNegativeInt))
+                {
+                    e.Handled = true;
+                    return;
+                }
+            }
             base.OnPreviewTextInput(e);
         }
 
@@ -69,6 +82,21 @@ namespace WpfControl.Controls
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// True for a whole number, and for what is on the way to one ("", "-"); a non-negative
+        /// one takes no sign.
+        /// </summary>
+        public static bool IsPartOfInt(string text, bool nonNegative)
+        {
+            if (text.Length == 0 || (text == "-" && !nonNegative))
+            {
+                return true;
+            }
+            long value;
+            NumberStyles style = nonNegative ? NumberStyles.None : NumberStyles.AllowLeadingSign;
+            return long.TryParse(text, style, CultureInfo.CurrentCulture, out value);
         }
 
         /// <summary>

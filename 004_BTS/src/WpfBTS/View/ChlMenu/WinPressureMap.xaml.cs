@@ -10,7 +10,7 @@ using BTSBusinessControls.Views;
 using Common;
 using Common.Resource;
 using WpfControl.Controls;
-using WpfControl.Controls.LimitTextBox;
+using static WpfControl.Controls.LimitTextBox;
 using WpfControl.Utils;
 
 #endregion

@@ -8,7 +8,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using WpfCommon.Helpers;
-using WpfControl.Controls.LimitTextBox;
+using static WpfControl.Controls.LimitTextBox;
 using WpfControl.Utils;
 using BTSBusinessControls.Views;
 
