@@ -20,6 +20,21 @@ namespace WpfControl.Utils
             return MessageBox.Show(owner, message, caption ?? string.Empty, button, image);
         }
 
+        /// <summary>
+        /// As Show, with the result given when the box is closed without a button (defaultResult)
+        /// and the box's size (configurations; the plain message box sizes itself to the text).
+        /// </summary>
+        public static MessageBoxResult Show(string message, string caption, Window owner, MessageBoxButton button,
+            MessageBoxType type, MessageBoxResult defaultResult, MessageBoxExConfigurations configurations = null)
+        {
+            MessageBoxImage image = ToImage(type);
+            if (owner == null)
+            {
+                return MessageBox.Show(message, caption ?? string.Empty, button, image, defaultResult);
+            }
+            return MessageBox.Show(owner, message, caption ?? string.Empty, button, image, defaultResult);
+        }
+
         public static MessageBoxResult ShowTip(string message, string caption = "", Window owner = null)
         {
             return Show(message, caption, owner, MessageBoxButton.OK, MessageBoxType.Information);
@@ -46,10 +61,13 @@ namespace WpfControl.Utils
             switch (type)
             {
                 case MessageBoxType.Question:
+                case MessageBoxType.Confirm:
                     return MessageBoxImage.Question;
                 case MessageBoxType.Warning:
                     return MessageBoxImage.Warning;
                 case MessageBoxType.Critical:
+                case MessageBoxType.ErrorYN:
+                case MessageBoxType.Error:
                     return MessageBoxImage.Error;
                 default:
                     return MessageBoxImage.Information;
