@@ -54,7 +54,7 @@ namespace WpfBTS.View
                 {
                     fol.SelectedPath = model.SelectBackUpDir;
                 }
-                if (fol.ShowDialog() == DialogResult.OK)
+                if (fol.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     model.SelectBackUpDir = fol.SelectedPath;
                     // The chosen folder is saved to BTS.ini straight away, even if the dialog is
