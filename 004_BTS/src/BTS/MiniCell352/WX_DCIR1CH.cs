@@ -12,6 +12,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
+using BTSGraphDemo = Curve.DemoBase;
 
 namespace BTS.MiniCell352
 {
