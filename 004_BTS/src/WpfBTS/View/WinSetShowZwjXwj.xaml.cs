@@ -6,7 +6,6 @@ using Common;
 using Common.Resource;
 using Infrastructure.Utils;
 using Network;
-using WpfBTS.UserCtrl;
 using WpfControl.Utils;
 
 
@@ -255,13 +254,13 @@ namespace WpfBTS.View
             if (!ushort.TryParse(ZwjID, out id)) return;
             // The new ID is rejected if an online device of the same type already has it. If this
             // device is online and the ID is unchanged, it also hits this error.
-            if (_client.ListAllChl.Where(table => table.DevType == _devType && table.ChlType == DevType.type.ALL && table.IsOnline).Select(table => table.DevID).ToList().Contains(id))
+            if (_client.ListAllChl.Where(table => table.DevType == _devType && table.ChlType == (ChlType.type)DevType.type.ALL && table.IsOnline).Select(table => table.DevID).ToList().Contains(id))
             {
                 MessageBoxEx.ShowError(Resource.devRepeat, Resource.error, this);
                 return;
             }
             // The ID cannot change while any channel of this device is running.
-            if (_client.ListAllChl.Where(table => table.DevType == _devType && table.DevID == _devID && table.ChlType != DevType.type.ALL && table.IsRunning).Count() > 0)
+            if (_client.ListAllChl.Where(table => table.DevType == _devType && table.DevID == _devID && table.ChlType != (ChlType.type)DevType.type.ALL && table.IsRunning).Count() > 0)
             {
                 MessageBoxEx.ShowError(Resource.devRunning, Resource.error, this);
                 return;
