@@ -483,7 +483,7 @@ namespace Common.AutoLinePlusConfig
         public string strPredictionStepPath { get; set; } = string.Empty;
 
         [IniConventionalAttributes]
-        public int SynchronizationWaitTime { get; set; } = 0;
+        public double SynchronizationWaitTime { get; set; } = 0;
 
         [IniConventionalAttributes]
         public double TempCheckH { get; set; } = 0;

@@ -88,9 +88,10 @@ namespace Common.AutoLinePlusConfig
             mssql
         }
 
-        public enum DevPlcType
+        /// <summary>The Plus names of PLC types (AutoLineConfigPlus.devPlcType): NOTPLC, no PLC.</summary>
+        public static class DevPlcType
         {
-            NOTPLC
+            public const Device.PlcType NOTPLC = Device.PlcType.None;
         }
 
         public static string GetStepTheWayText(GetStepTheWay t) { return PlusEnumText.Text(t); }
@@ -124,5 +125,9 @@ namespace Common.AutoLinePlusConfig
         public static string DatabaseTypeText(DatabaseType t) { return PlusEnumText.Text(t); }
 
         public static DatabaseType TextToDatabaseType(string s) { return PlusEnumText.FromText<DatabaseType>(s); }
+
+        public static string GetBarcodeTheWayText(GetBarcodeTheWay t) { return PlusEnumText.Text(t); }
+
+        public static GetBarcodeTheWay TextToGetBarcodeTheWay(string s) { return PlusEnumText.FromText<GetBarcodeTheWay>(s); }
     }
 }

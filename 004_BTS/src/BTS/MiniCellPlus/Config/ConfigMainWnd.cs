@@ -2,8 +2,6 @@ using BTS.MiniCellPlus.Config.Page;
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.Resource;
-using Common.Util.Validate.Num;
-using MiniCellPlusMain;
 using Network;
 using System;
 using System.Collections.Generic;

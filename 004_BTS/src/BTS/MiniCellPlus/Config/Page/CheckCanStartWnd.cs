@@ -1,4 +1,3 @@
-using BTS.MiniCellPlus.ProcessFile;
 using Common;
 using Common.AutoLinePlusConfig;
 using System;

@@ -2,17 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BTS.BTSAnalyzeLib;
-using BTS.PageEventArgsLib;
-using BTSCtrl = BTS.BTSControlLib;
 using Common;
-using Common.Config;
-using SqlBTS = BTS.SqlBTSPublicLib;
-using BTS.PageEventArgsLib.Config;
 using CommonCtrl;
-using BTSAnalyzeLib;
 using System.Data.SqlClient;
-using Common.Config.BTS7000.AUX;
 using Common.Resource;
 
 namespace BTS.MiniCellPlus.Config.Page

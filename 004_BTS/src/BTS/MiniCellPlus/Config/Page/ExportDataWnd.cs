@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Common.AutoLinePlusConfig;
+using Common.AutoLinePlusConfig.ExportData;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Common;
 using Common.Resource;
-using BTS.Config;
 
 namespace BTS.MiniCellPlus.Config.Page
 {
-    public partial class ExportDataWnd : BTS.Config.Page.PageBasisWnd
+    public partial class ExportDataWnd : PageBasisWnd
     {
         public ExportDataWnd()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using BTS.MiniCellPlus.Query;
 using Common;
 using Common.OperaDataGridView;
 namespace BTS.MiniCellPlus.Config.Page

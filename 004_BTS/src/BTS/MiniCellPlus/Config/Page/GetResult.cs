@@ -1,6 +1,7 @@
 using Common;
 using Common.AutoLinePlusConfig;
 using Common.Resource;
+using OperaDataGridView = Common.OperaDataGridView;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace BTS.MiniCellPlus.Config.Page
 {
-    public partial class RuningWnd : BTS.Config.Page.PageBasisWnd
+    public partial class RuningWnd : PageBasisWnd
     {
         /// <summary>
         /// Settings page for the three channel-count safeguards; each checkbox enables its rule and
