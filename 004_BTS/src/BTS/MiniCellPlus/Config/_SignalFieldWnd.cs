@@ -3,6 +3,7 @@
 using AutoLineLogistics.Offer.Other;
 using AutoLineLogistics.Offer.Plc;
 using Common;
+using AutoLinePlusConfig = Common.AutoLinePlusConfig;
 using CommonCtrl;
 using System;
 using System.Collections.Generic;
