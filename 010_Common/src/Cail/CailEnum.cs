@@ -119,6 +119,12 @@ namespace Common.Cail
             MeterI2,
             SimulateI,
             CalI,
+            /// <summary>The segments of a board read when it comes online: the measurement (AD) segments and the
+            /// current, voltage and temperature upper-limit segments of each range.</summary>
+            AD,
+            CurrUp,
+            VoltUp,
+            TempWithCurrUpValue,
         }
 
         /// <summary>
@@ -195,6 +201,10 @@ namespace Common.Cail
             MANUAL = Default,
             /// <summary>The points of the settings (the custom list).</summary>
             SETTINGS = Custom,
+            /// <summary>The standard points (the defaults), as the temperature calibration names them.</summary>
+            STD = Default,
+            /// <summary>The user's own points (the custom list), as the temperature calibration names them.</summary>
+            SELF = Custom,
         }
 
         /// <summary>
@@ -699,6 +709,14 @@ namespace Common.Cail
             ChlCurrSegmOffsSectionNum,
             XWJAttribute,
             AuxTemperType,
+        }
+
+        /// <summary>
+        /// The name of a step's segment kind as a log line gives it.
+        /// </summary>
+        public static string Text(StepADType type)
+        {
+            return type.ToString();
         }
     }
 }

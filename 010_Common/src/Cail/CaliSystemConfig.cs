@@ -149,5 +149,23 @@ namespace Common.Cail
         public double ProtVoltMin2 { get; set; } = 0;
 
         public double ProtVoltMax2 { get; set; } = 5;
+
+        /// <summary>Wiring sequence check (the channel against its aux channel): it is made with a current, else with a voltage.</summary>
+        public bool CheckWireSeqTestByCC { get; set; }
+
+        /// <summary>Wiring sequence check: the current set on the channel (A) when it is made with a current.</summary>
+        public double WireSeqCurSetValue { get; set; } = 1;
+
+        /// <summary>Wiring sequence check: the voltage set on the channel (V) when it is made with a voltage.</summary>
+        public double WireSeqVoltSetValue { get; set; } = 4;
+
+        /// <summary>Wiring sequence check: the largest difference allowed between the channel's and the aux channel's voltage (V), made with a current.</summary>
+        public double WireSeqRangeLimitValueCC { get; set; } = 0.1;
+
+        /// <summary>Wiring sequence check: the largest difference allowed between the channel's and the aux channel's voltage (V), made with a voltage.</summary>
+        public double WireSeqRangeLimitValue { get; set; } = 0.1;
+
+        /// <summary>Wiring sequence check: the share of the set value a channel not under test may read at most.</summary>
+        public double WireSeqLimitScale { get; set; } = 0.1;
     }
 }

@@ -218,5 +218,9 @@ namespace Common.Log
         ba = 2,
         /// <summary>The auto line's plain tips (its callers send it where IsWarning is clear).</summary>
         Shunt = 1,
+        /// <summary>A step that failed (the temperature calibration's errors, logged at the error level, as Fail).</summary>
+        FAIL = 3,
+        /// <summary>A plain step of a run (the temperature calibration's progress, logged as INFO).</summary>
+        INFORM = 1,
     }
 }

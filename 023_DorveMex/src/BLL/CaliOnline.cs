@@ -307,7 +307,7 @@ namespace DorveMex.BLL
                             ||
                             _configCali.listZwjIP.Contains(item.IP))
                         {
-                            CailBox[] arrbox = client.LookForBox(item.DevType, item.DevID);
+                            CailBox[] arrbox = client.LookForBox(item.DevType, item.DevID).ToArray();
                             foreach (CailBox box in arrbox)
                             {
                                 if (box.boxType == CailEnum.BoxType.AuxBox ||
@@ -375,7 +375,7 @@ namespace DorveMex.BLL
             // Boxes are looked up through the client serving this device's server IP, not
             // necessarily the client currently being iterated.
             Network.Client serClient = CaliMethodsEx.ClientSelect.GetClient(this._listClient, dev.SvrIP);
-            CailBox[] listBox = serClient.LookForBox(Type, usNumber);
+            CailBox[] listBox = serClient.LookForBox(Type, usNumber).ToArray();
             //网络设备在线 开始基本查询
             foreach (CailBox box in listBox)
             {

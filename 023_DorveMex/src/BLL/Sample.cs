@@ -380,6 +380,14 @@ namespace DorveMex.BLL
             _bEquipmentAdjust = bEquipmentAdjust;
         }
 
+        public Sample(CaliSystemConfig configCali,
+            CaliFunction caliFunction,
+            ITipLog logInfo,
+            bool bEquipmentAdjust = false)
+            : this(configCali, caliFunction, logInfo, bEquipmentAdjust, null)
+        {
+        }
+
         public Action<double, double> actSampleEvent = null;
         public Action<double> actSampleEventForTemp = null;
         public Func<double, double, bool> fucIsOK_show_Meter = null;

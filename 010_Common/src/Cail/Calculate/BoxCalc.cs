@@ -195,5 +195,13 @@ namespace Common.Cail.Calculate
                 return "";
             }
         }
+
+        /// <summary>
+        /// The tool range of a current, for a type given as a number (the wiring sequence check's call).
+        /// </summary>
+        public static int GetUserRange(CailBox toolBox, int byCaliType, double range)
+        {
+            return GetUserRange(toolBox, (byte)byCaliType, range);
+        }
     }
 }
