@@ -208,6 +208,22 @@ namespace Common
             {
                 return _owner.Style("DefaultRed", () => _owner.MakeStyle(false, HorizontalAlignment.Center, new byte[] { 0xFF, 0x00, 0x00 }));
             }
+
+            /// <summary>
+            /// A data cell's style, right-aligned (numbers): thin borders (one per workbook).
+            /// </summary>
+            public ICellStyle DefaultStyleRight()
+            {
+                return _owner.Style("DefaultRight", () => _owner.MakeStyle(false, HorizontalAlignment.Right, null));
+            }
+
+            /// <summary>
+            /// The sheet's name (the one it was opened with).
+            /// </summary>
+            public string SheetName
+            {
+                get { return _sheet.SheetName; }
+            }
         }
 
         /// <summary>

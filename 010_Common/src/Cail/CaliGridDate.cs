@@ -119,5 +119,11 @@ namespace Common.Cail
         {
             get { return caliChl == null || caliChl.Box == null ? 0 : Calculate.BoxCalc.GetRangeVal(caliChl.Box, nRangeIndex, byCaliType); }
         }
+
+        /// <summary>The full-scale value of the row's range, as the lab export names it (nRangeVal).</summary>
+        public double dRangeVal
+        {
+            get { return nRangeVal; }
+        }
     }
 }

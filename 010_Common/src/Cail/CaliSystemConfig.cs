@@ -167,5 +167,8 @@ namespace Common.Cail
 
         /// <summary>Wiring sequence check: the share of the set value a channel not under test may read at most.</summary>
         public double WireSeqLimitScale { get; set; } = 0.1;
+
+        /// <summary>How many readings of a point the repeatability measurement takes (the lab export writes as many).</summary>
+        public int nRepetition { get; set; } = 10;
     }
 }

@@ -203,5 +203,18 @@ namespace Common.Cail.Calculate
         {
             return GetUserRange(toolBox, (byte)byCaliType, range);
         }
+
+        /// <summary>
+        /// A range's full scale as text with its unit ("5V", "10A"); index -1 (or one the box has not)
+        /// gives the box's largest range; "" without a box.
+        /// </summary>
+        public static string GetRangeValstr(CailBox box, int nRangeIndex, byte byCaliType)
+        {
+            if (box == null)
+            {
+                return "";
+            }
+            return CaliType.byCaliTypeDisplayValue_Unit(byCaliType, GetRangeVal(box, nRangeIndex, byCaliType));
+        }
     }
 }

@@ -32,5 +32,13 @@ namespace DorveMex.BLL.Export
             muConfig.UncType = meterCalInfo.UncType;
             return muConfig;
         }
+
+        /// <summary>
+        /// The shunt's uncertainty configuration at a current (the one the lab export builds).
+        /// </summary>
+        public static MSA.ShuntUncerConfig GetsuConfig(double SetValues, CaliSystemConfig configCali, ResisDevInfo resisDevInfo, ResisCalInfo resisCalInfo)
+        {
+            return ExpCailLab.GetsuConfig(SetValues, configCali, resisDevInfo, resisCalInfo);
+        }
     }
 }
