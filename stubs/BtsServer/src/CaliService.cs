@@ -3,7 +3,7 @@
 // project's frame classes (Common.Cail): which lower machines have work (a channel testing), taking and
 // giving back channels for calibration, and which channels are taken. The answer goes back as the
 // extended reply 0x8220 in TRespCali, a version 1 frame with the result in the outer packet. Frames for
-// the calibration boards themselves (relayed XWJ messages) are not served.
+// the calibration boards themselves (relayed XWJ messages) go to XwjService.
 using System.Collections.Generic;
 using BTSPLUS;
 using Common.Cail;
@@ -76,6 +76,13 @@ namespace BtsServer
                         resp = occupied;
                         break;
                     }
+                case CailEnum.CaliPacketZWJType.CALI_PACKET_TRANSMIT:
+                    resp = XwjService.Handle(dev, request);
+                    if (resp == null)
+                    {
+                        return null;
+                    }
+                    break;
                 default:
                     return null;
             }

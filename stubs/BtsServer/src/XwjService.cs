@@ -1,0 +1,114 @@
+// Stands in for the BtsServer service's relay to the calibration boards (XWJ messages in a relay
+// frame, type 0x01): the board answers in a relay reply (0x81) with the command it was sent. Served:
+// start and end of calibration, the four set-step commands (CV, DV, CC, DC; the value set is kept for
+// the channel), shutting a channel (its step is dropped) and the channel's sample (GetSampleInfo,
+// GetVoltCurr), which reads back the value set: a voltage step reads its value as the voltage, a
+// charge current step as the current, a discharge current step as the current below zero. Other board
+// commands are not served.
+using System.Collections.Generic;
+using Common.Cail;
+
+namespace BtsServer
+{
+    public static class XwjService
+    {
+        /// <summary>
+        /// The relay reply to a relay request frame (null: not served).
+        /// </summary>
+        public static CaliBasePacketResp Handle(SimDevice dev, byte[] request)
+        {
+            int nBody = CaliZWJPacket.HeaderSize;
+            int nLen = request.Length - CaliZWJPacket.CrcSize - nBody;
+            if (nLen < CaliXWJPacket.MaxMsgSize)
+            {
+                return null;
+            }
+            byte[] msg = new byte[nLen];
+            System.Array.Copy(request, nBody, msg, 0, nLen);
+            CaliXWJPacket head = new CaliXWJPacket(0);
+            if (head.Decode(msg) < 0)
+            {
+                return null;
+            }
+            string key = head.BoardAddr + "-" + head.ChannelAddr;
+            CaliXWJPacket answer;
+            switch ((CailEnum.CaliXWJPacketType)head.XwjCmdID)
+            {
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_BeginCali:
+                    answer = new CaliXWJBeginCaliResp();
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_EndCali:
+                    answer = new CaliXWJEndCaliResp();
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepCVReq:
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepDVReq:
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepCCReq:
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepDCReq:
+                    {
+                        // The four set-step requests share one layout (range, value, range chosen).
+                        CaliXWJSetStepCV step = new CaliXWJSetStepCV();
+                        if (step.Decode(msg) < 0)
+                        {
+                            return null;
+                        }
+                        dev.CaliSteps[key] = new SimDevice.CaliStep { Cmd = head.XwjCmdID, Value = step.SetValue };
+                        answer = new CaliXWJSetStepCVResp();
+                        break;
+                    }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetChannelShut:
+                    dev.CaliSteps.Remove(key);
+                    answer = new CaliXWJSetChannelShutResp();
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetSampleInfo:
+                    {
+                        int volt, curr;
+                        Reading(dev, key, out volt, out curr);
+                        answer = new CaliXWJGetSampleInfoResp { VolValue = volt, CurValue = curr };
+                        break;
+                    }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetVoltCurr:
+                    {
+                        int volt, curr;
+                        Reading(dev, key, out volt, out curr);
+                        answer = new CaliXWJGetVoltCurrResp { VolValue = volt, CurrValue = curr };
+                        break;
+                    }
+                default:
+                    return null;
+            }
+            answer.BoardAddr = head.BoardAddr;
+            answer.ChannelAddr = head.ChannelAddr;
+            answer.XwjCmdID = head.XwjCmdID;
+            CaliPacketZWJMsgTransmitResp resp = new CaliPacketZWJMsgTransmitResp();
+            resp.SetXWJMsg(answer);
+            return resp;
+        }
+
+        /// <summary>
+        /// What the channel reads: the value of the step set on it (none: 0 and 0).
+        /// </summary>
+        private static void Reading(SimDevice dev, string key, out int volt, out int curr)
+        {
+            volt = 0;
+            curr = 0;
+            SimDevice.CaliStep step;
+            if (!dev.CaliSteps.TryGetValue(key, out step))
+            {
+                return;
+            }
+            switch ((CailEnum.CaliXWJPacketType)step.Cmd)
+            {
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepCVReq:
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepDVReq:
+                    volt = (int)step.Value;
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepCCReq:
+                    curr = (int)step.Value;
+                    break;
+                default:
+                    curr = -(int)step.Value;
+                    break;
+            }
+        }
+    }
+}
