@@ -13,13 +13,13 @@ using Xunit;
 namespace DorveMex.Tests
 {
     /// <summary>
-    /// A manual accuracy check of a channel through the server (the BtsServer stand-in): the channel is
-    /// taken, set to the point and sampled; the reading is judged against the meter value typed in.
+    /// Manual calibration of a channel through the server (the BtsServer stand-in): the channel is
+    /// taken, set to the point and sampled; the reading is judged against the meter value typed in,
+    /// or a low and a high point give the channel's K/B, which is written to its board.
     /// </summary>
     public class ManualCaliTests
     {
-        [Fact]
-        public void AManualCheckSamplesTheSetPointAndFlagsAMeterOutOfTolerance()
+        private static void WithServer(Action<BtsServer.BtsServer, Client, CaliChannel> job)
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -53,29 +53,81 @@ namespace DorveMex.Tests
                     box.CurrRangeNum = 1;
                     CaliChannel chl = new CaliChannel(devType, options.DevID, 1);
                     chl.Box = box;
-                    CaliSystemConfig config = new CaliSystemConfig { VoltOutputWait = 0, RetestWaitTimeInter = 50 };
-                    List<Client> clients = new List<Client> { client };
-                    ManualCaliAccuracy manual = new ManualCaliAccuracy(clients, config, new CaliFunction(clients, 7), new DefaultCaliInfo());
-                    BlockingCollection<double> readings = new BlockingCollection<double>();
-                    manual.actSamplValues = c => readings.Add(c.ShowValue);
-
-                    CaliGridDate cgd = CaliCallMethod.GetInitCaliDate(chl, null, 0, 0, CaliType.CHG_VOLT, 3.0);
-                    manual.Run(cgd);
-                    double reading;
-                    Assert.True(readings.TryTake(out reading, 20000));
-                    manual.Stop(chl);
-
-                    Assert.Equal(3.0, reading, 3);
-                    cgd.MeterValue = 3.0;
-                    Assert.Equal("", manual.CalculatePrec(cgd));
-                    cgd.MeterValue = 3.02;
-                    Assert.Equal(Resource.JudgmentExceedsAccuracy, manual.CalculatePrec(cgd));
+                    job(server, client, chl);
                 }
                 finally
                 {
                     client.Dispose();
                 }
             }
+        }
+
+        [Fact]
+        public void AManualCheckSamplesTheSetPointAndFlagsAMeterOutOfTolerance()
+        {
+            WithServer((server, client, chl) =>
+            {
+                CaliSystemConfig config = new CaliSystemConfig { VoltOutputWait = 0, RetestWaitTimeInter = 50 };
+                List<Client> clients = new List<Client> { client };
+                ManualCaliAccuracy manual = new ManualCaliAccuracy(clients, config, new CaliFunction(clients, 7), new DefaultCaliInfo());
+                BlockingCollection<double> readings = new BlockingCollection<double>();
+                manual.actSamplValues = c => readings.Add(c.ShowValue);
+
+                CaliGridDate cgd = CaliCallMethod.GetInitCaliDate(chl, null, 0, 0, CaliType.CHG_VOLT, 3.0);
+                manual.Run(cgd);
+                double reading;
+                Assert.True(readings.TryTake(out reading, 20000));
+                manual.Stop(chl);
+
+                Assert.Equal(3.0, reading, 3);
+                cgd.MeterValue = 3.0;
+                Assert.Equal("", manual.CalculatePrec(cgd));
+                cgd.MeterValue = 3.02;
+                Assert.Equal(Resource.JudgmentExceedsAccuracy, manual.CalculatePrec(cgd));
+            });
+        }
+
+        [Fact]
+        public void AManualAdjustmentWritesTheKBOfItsTwoPointsToTheBoard()
+        {
+            WithServer((server, client, chl) =>
+            {
+                CaliSystemConfig config = new CaliSystemConfig { VoltOutputWait = 0, RetestWaitTimeInter = 50 };
+                List<Client> clients = new List<Client> { client };
+                CaliFunction caliFunction = new CaliFunction(clients, 7);
+                // The board's calibration information, read as the box comes online.
+                Assert.True(caliFunction.GetCaliInfo(chl.Box));
+                ManualEquipAdjust adjust = new ManualEquipAdjust(clients, config, caliFunction, new DefaultCaliInfo());
+                BlockingCollection<double> readings = new BlockingCollection<double>();
+                adjust.actSamplValues = c => readings.Add(c.ShowValue);
+                ManualEquipAdjustData data = new ManualEquipAdjustData
+                {
+                    lowCaliDate = CaliCallMethod.GetInitCaliDate(chl, null, null, 0, 0, CaliType.CHG_VOLT, CailEnum.PointLoc.Low, 1.0),
+                    highCaliDate = CaliCallMethod.GetInitCaliDate(chl, null, null, 0, 0, CaliType.CHG_VOLT, CailEnum.PointLoc.High, 4.0),
+                };
+
+                double reading;
+                adjust.RunLow(data);
+                Assert.True(readings.TryTake(out reading, 20000));
+                adjust.Stop(chl);
+                adjust.RunHigh(data);
+                do
+                {
+                    Assert.True(readings.TryTake(out reading, 20000));
+                }
+                while (reading < 2.0);
+                adjust.Stop(chl);
+
+                // The meter (typed in) reads 2 mV above at the low point and 8 mV above at the high.
+                data.lowCaliDate.MeterValue = 1.002;
+                data.highCaliDate.MeterValue = 4.008;
+                adjust.CalculateKB(data);
+
+                // The board of the channel holds the K/B sets written (measurement and output), and
+                // the calibration information read back names who calibrated it.
+                Assert.Equal(2, server.Device.CaliData[chl.xwjIndex + "-" + (chl.ChlID - 1)].Count);
+                Assert.Equal("admin", chl.Box.CaliPerson);
+            });
         }
     }
 }

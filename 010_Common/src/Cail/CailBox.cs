@@ -163,10 +163,11 @@ namespace Common.Cail
         /// <summary>A board with a device test running on it (the relay reports the channels occupied).</summary>
         public bool haveDevWork { get; set; }
 
-        /// <summary>The box's address in its device, which the board messages carry (its index).</summary>
+        /// <summary>The box's number in its device (from 1): the board messages carry it less one (its index,
+        /// the address the replies name), as they carry the channel's number less one.</summary>
         public int xwjID
         {
-            get { return XwjIndex; }
+            get { return XwjIndex + 1; }
         }
 
         /// <summary>The calibration type the box's fixture was last switched to.</summary>

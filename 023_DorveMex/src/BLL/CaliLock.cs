@@ -6,7 +6,7 @@ namespace DorveMex.BLL
     public class CaliLock
     {
         /// <summary>
-        /// Starts signaled; StartLock resets it before every wait.
+        /// Starts signaled; it is reset when the lock is handed out (IsFree = false).
         /// </summary>
         private ManualResetEvent _manualEvent = new ManualResetEvent(true);
 
@@ -17,7 +17,7 @@ namespace DorveMex.BLL
         public bool IsFree
         {
             get { return _bFree; }
-            set { _bFree = value; }
+            set { _bFree = value; if (!value) _manualEvent.Reset(); }
         }
 
         /// <summary>
@@ -28,9 +28,9 @@ namespace DorveMex.BLL
         public bool StartLock(int millisecondsTimeout = 3000)
         {
             _bFree = false;
-            _manualEvent.Reset();
-            // Reset before waiting so a Set left over from the previous command cannot end this
-            // wait early. Returns true when no ReleaseLock arrives within the timeout.
+            // Reset when handed out, not here, so a reply that comes before the wait still ends it,
+            // while a Set left over from the previous command cannot. Returns true when no
+            // ReleaseLock arrives within the timeout.
             var Timeout = !_manualEvent.WaitOne(millisecondsTimeout);
             // Marked free whether the wait ended by release or timeout, so the pool can hand this
             // lock out again.

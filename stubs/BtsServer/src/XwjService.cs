@@ -3,8 +3,9 @@
 // start and end of calibration, the four set-step commands (CV, DV, CC, DC; the value set is kept for
 // the channel), shutting a channel (its step is dropped) and the channel's sample (GetSampleInfo,
 // GetVoltCurr), which reads back the value set: a voltage step reads its value as the voltage, a
-// charge current step as the current, a discharge current step as the current below zero. Other board
-// commands are not served.
+// charge current step as the current, a discharge current step as the current below zero; K/B sets
+// written (kept by channel, type, ranges and segment) with the check of the last operation, and the
+// board's calibration information written and read back. Other board commands are not served.
 using System.Collections.Generic;
 using Common.Cail;
 
@@ -71,6 +72,52 @@ namespace BtsServer
                         int volt, curr;
                         Reading(dev, key, out volt, out curr);
                         answer = new CaliXWJGetVoltCurrResp { VolValue = volt, CurrValue = curr };
+                        break;
+                    }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetCaliData:
+                    {
+                        CaliXWJSetCaliData kb = new CaliXWJSetCaliData();
+                        if (kb.Decode(msg) < 0)
+                        {
+                            return null;
+                        }
+                        Dictionary<string, CaliXWJSetCaliData> sets;
+                        if (!dev.CaliData.TryGetValue(key, out sets))
+                        {
+                            sets = new Dictionary<string, CaliXWJSetCaliData>();
+                            dev.CaliData[key] = sets;
+                        }
+                        sets[kb.CaliType + "-" + kb.CurRangeType + "-" + kb.VolRangeType + "-" + kb.CaliPlace1] = kb;
+                        answer = new CaliXWJSetCaliDataResp();
+                        break;
+                    }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_CheckOperaResult:
+                    // Every operation served is carried out at once, so the last one has succeeded.
+                    answer = new CaliXWJCheckOperaResultResp();
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetCaliBaseInfo:
+                    {
+                        CaliXWJSetCaliBaseInfo info = new CaliXWJSetCaliBaseInfo();
+                        if (info.Decode(msg) < 0)
+                        {
+                            return null;
+                        }
+                        dev.CaliBaseInfo[head.BoardAddr] = info;
+                        answer = new CaliXWJSetCaliBaseInfoResp();
+                        break;
+                    }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetCaliBaseInfo:
+                    {
+                        CaliXWJSetCaliBaseInfo info;
+                        CaliXWJGetCaliBaseInfoResp read = new CaliXWJGetCaliBaseInfoResp();
+                        if (dev.CaliBaseInfo.TryGetValue(head.BoardAddr, out info))
+                        {
+                            read.CaliDateTime = info.CaliDateTime;
+                            read.CaliSoftVer = info.CaliSoftVer;
+                            read.CaliToolSoftVer = info.CaliToolSoftVer;
+                            read.CaliPersion = info.CaliPersion;
+                        }
+                        answer = read;
                         break;
                     }
                 default:
