@@ -19,7 +19,7 @@ namespace DorveMex.Tests
     /// </summary>
     public class ManualCaliTests
     {
-        private static void WithServer(Action<BtsServer.BtsServer, Client, CaliChannel> job)
+        private static void WithServer(Action<BtsServer.BtsServer, List<Client>, CaliFunction, CaliChannel> job)
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -47,13 +47,16 @@ namespace DorveMex.Tests
                     }
                     while (e.MsgType != NetEvent.type.updateChlMap);
 
-                    // The box's 5 V range, as its base information gives it when it comes online.
+                    // The box's base information and its 5 V range, read as it comes online.
+                    List<Client> clients = new List<Client> { client };
+                    CaliFunction caliFunction = new CaliFunction(clients, 7);
                     CailBox box = client.GetCailBox(devType, options.DevID, 0);
-                    box.CVRangeHigh[0] = 5.0;
-                    box.CurrRangeNum = 1;
+                    Assert.True(caliFunction.GetBoxBaseInfo(box));
+                    Assert.True(caliFunction.GetBoxVoltBaseInfo(box, 0));
+                    Assert.True(caliFunction.GetCaliInfo(box));
                     CaliChannel chl = new CaliChannel(devType, options.DevID, 1);
                     chl.Box = box;
-                    job(server, client, chl);
+                    job(server, clients, caliFunction, chl);
                 }
                 finally
                 {
@@ -65,11 +68,10 @@ namespace DorveMex.Tests
         [Fact]
         public void AManualCheckSamplesTheSetPointAndFlagsAMeterOutOfTolerance()
         {
-            WithServer((server, client, chl) =>
+            WithServer((server, clients, caliFunction, chl) =>
             {
                 CaliSystemConfig config = new CaliSystemConfig { VoltOutputWait = 0, RetestWaitTimeInter = 50 };
-                List<Client> clients = new List<Client> { client };
-                ManualCaliAccuracy manual = new ManualCaliAccuracy(clients, config, new CaliFunction(clients, 7), new DefaultCaliInfo());
+                ManualCaliAccuracy manual = new ManualCaliAccuracy(clients, config, caliFunction, new DefaultCaliInfo());
                 BlockingCollection<double> readings = new BlockingCollection<double>();
                 manual.actSamplValues = c => readings.Add(c.ShowValue);
 
@@ -90,13 +92,9 @@ namespace DorveMex.Tests
         [Fact]
         public void AManualAdjustmentWritesTheKBOfItsTwoPointsToTheBoard()
         {
-            WithServer((server, client, chl) =>
+            WithServer((server, clients, caliFunction, chl) =>
             {
                 CaliSystemConfig config = new CaliSystemConfig { VoltOutputWait = 0, RetestWaitTimeInter = 50 };
-                List<Client> clients = new List<Client> { client };
-                CaliFunction caliFunction = new CaliFunction(clients, 7);
-                // The board's calibration information, read as the box comes online.
-                Assert.True(caliFunction.GetCaliInfo(chl.Box));
                 ManualEquipAdjust adjust = new ManualEquipAdjust(clients, config, caliFunction, new DefaultCaliInfo());
                 BlockingCollection<double> readings = new BlockingCollection<double>();
                 adjust.actSamplValues = c => readings.Add(c.ShowValue);

@@ -4,8 +4,11 @@
 // the channel), shutting a channel (its step is dropped) and the channel's sample (GetSampleInfo,
 // GetVoltCurr), which reads back the value set: a voltage step reads its value as the voltage, a
 // charge current step as the current, a discharge current step as the current below zero; K/B sets
-// written (kept by channel, type, ranges and segment) with the check of the last operation, and the
-// board's calibration information written and read back. Other board commands are not served.
+// written (kept by channel, type, ranges and segment) with the check of the last operation, the
+// board's calibration information written and read back, and what the board tells of itself as it
+// comes online (connect, base information: its 8 channels and one range of each kind, the 5 V voltage
+// range and the 10 A charge and discharge ranges the device list gives). Other board commands are not
+// served.
 using System.Collections.Generic;
 using Common.Cail;
 
@@ -13,6 +16,14 @@ namespace BtsServer
 {
     public static class XwjService
     {
+        /// <summary>
+        /// The board's voltage range (V) and charge and discharge current range (A), as the device list
+        /// gives them.
+        /// </summary>
+        public const int VoltRange = 5;
+
+        public const int CurrRange = 10;
+
         /// <summary>
         /// The relay reply to a relay request frame (null: not served).
         /// </summary>
@@ -120,6 +131,27 @@ namespace BtsServer
                         answer = read;
                         break;
                     }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_ConnectReq:
+                    answer = new CaliXWJConnectResp();
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetBaseInfo:
+                    answer = new CaliXWJGetBaseInfoResp
+                    {
+                        BoardNo = head.BoardAddr,
+                        LogicChannelNum = SimDevice.ChannelsPerUnit,
+                        VoltRangeNum = 1,
+                        CurrRangeNum = 1,
+                    };
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetVoltBaseInfo:
+                    answer = new CaliXWJGetVoltBaseInfoResp { maxLimit = VoltRange };
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetChgCurrBaseInfo:
+                    answer = new CaliXWJGetChgCurrBaseInfoResp { maxLimit = CurrRange };
+                    break;
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetDisChgCurrBaseInfo:
+                    answer = new CaliXWJGetDisChgCurrBaseInfoResp { maxLimit = CurrRange };
+                    break;
                 default:
                     return null;
             }
