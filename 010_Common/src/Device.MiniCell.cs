@@ -8,6 +8,14 @@ namespace Common
     /// </summary>
     public partial class Device
     {
+        /// <summary>
+        /// The device's number (the Plus line maps fixtures to devices by it).
+        /// </summary>
+        public ushort nDev
+        {
+            get { return DevID; }
+        }
+
         public partial class PlcTFE
         {
             /// <summary>

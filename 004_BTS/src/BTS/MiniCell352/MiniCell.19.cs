@@ -2,7 +2,6 @@ using AutoLine;
 using AutoLineLogistics.Offer.Fix;
 using AutoLineLogistics.Offer.GetDevFixID;
 using AutoLineLogistics.Offer.Other;
-using AutoLineLogistics.Offer.ProduceProcess;
 using AutoLineLogistics.Static;
 using AutoLineProject;
 using BTSDALib;
@@ -19,7 +18,7 @@ using System.Linq;
 using System.Media;
 using System.ServiceModel;
 using System.Windows.Forms;
-using FixtureConfig = AutoLine.FixtureConfig;
+using FixtureConfig = Common.AutoLinePlusConfig.FixtureConfig;
 
 namespace BTS.MiniCell352
 {
@@ -191,7 +190,7 @@ namespace BTS.MiniCell352
 
             // When the column has a defined text and colour mapping, that mapping wins. Otherwise
             // the raw number is shown, and 1 marks a warning.
-            if (PlcStatus.GetPlcSignalFieldColor(val, plcType, ref sval, ref bgColor))
+            if (Other.GetPlcSignalFieldColor(val, plcType, ref sval, ref bgColor))
             {
                 e.Value = sval;
             }
