@@ -8,7 +8,7 @@ using System.Threading;
 
 namespace BtsServer
 {
-    public class BtsServer : IDisposable
+    public partial class BtsServer : IDisposable
     {
         private readonly ServerOptions _options;
         private TcpListener _listener;
@@ -99,6 +99,7 @@ namespace BtsServer
                     }
                     rt = Device.BuildRtData();
                 }
+                PushPlcStatus();
                 foreach (SvrSession s in SessionsNow())
                 {
                     if (s.LoggedIn)
