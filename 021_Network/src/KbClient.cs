@@ -60,7 +60,7 @@ namespace Network
             string e = string.Empty;
             // Decodes as UTF-8 while SendCmdkb encodes with the system default code page; the two
             // agree only for plain ASCII commands.
-            e = Encoding.UTF8.GetString(data, 0, data.Length);
+            e = Encoding.UTF8.GetString(data, 0, nLen);
             // Keep-alive replies are dropped before they can overwrite the stored message or the
             // ready flag.
             if (e.IndexOf("TestConnect") != -1)
