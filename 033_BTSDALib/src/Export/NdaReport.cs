@@ -72,6 +72,7 @@ namespace BTSDALib.Export
             SetProgress(10);
             switch (exportType)
             {
+                case SystemDA.ExportType.OhterData:
                 case SystemDA.ExportType.Layer:
                     WriteRecords(workbook, SheetRecord, false);
                     WriteSteps(workbook.CreateSheet(SheetStep), 0);
