@@ -68,7 +68,7 @@ namespace Common
             BTS8H200AS = 30,
             BTS8V10A = 31,
             BTSCS_2 = 32,
-            BTSControl = 33,
+            BTSControl = 185,
             BTSExpO = 34,
             BTSL = 35,
             BTSZ_C1 = 36,
