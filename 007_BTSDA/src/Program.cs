@@ -46,6 +46,15 @@ namespace BTSDA
                 // 防止设置参数刚刚完成就启动软件导致参数来不及读取的情况
                 Thread.Sleep(100);
 
+                // The export command line (BTSDAExport.exe, started by the client's download
+                // task) writes its report without a window and ends; it never hands over to a
+                // running copy.
+                if (ExportCommand.IsExport(args))
+                {
+                    Environment.ExitCode = ExportCommand.Run(args);
+                    return;
+                }
+
                 // Only when no other copy is running does this process open a main window.
                 // Otherwise it sends its arguments to that copy and exits.
                 Process MyselfProcess = RuningInstance();

@@ -216,7 +216,7 @@ namespace BTSDALib
         /// <summary>
         /// Opens a data file and reads its head; null (logged) when either fails.
         /// </summary>
-        private static NdaFile OpenNda(string strPath)
+        internal static NdaFile OpenNda(string strPath)
         {
             NdaFile file = new NdaFile();
             file.FilePath = strPath;

@@ -53,7 +53,7 @@ namespace BTSDALib
         /// The settings of BTSDAConfig.iconf in the config folder, else the defaults with the
         /// language of Language.ini.
         /// </summary>
-        private static SysConfigParam LoadConfig()
+        internal static SysConfigParam LoadConfig()
         {
             SysConfigParam sysConfigParam = new SysConfigParam();
             string configfile = Common.BTS.ConfigDir() + "\\BTSDAConfig.iconf";
