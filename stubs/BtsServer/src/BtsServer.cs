@@ -37,6 +37,10 @@ namespace BtsServer
             _options = options;
             Device = new SimDevice(options.DevType, options.DevID, options.Units);
             Device.DataDir = options.DataDir;
+            foreach (int layer in options.PlcTrays)
+            {
+                Device.Plc.PutTray(layer - 1, true);
+            }
             Users = new UserStore(options.AdminUser, options.AdminPwd);
         }
 

@@ -39,6 +39,11 @@ namespace BtsServer
         public string AdminUser = "admin";
         public string AdminPwd = "admin";
 
+        /// <summary>
+        /// The layers (from 1) of the line PLC holding a tray when the server starts.
+        /// </summary>
+        public System.Collections.Generic.List<int> PlcTrays = new System.Collections.Generic.List<int>();
+
         public static ServerOptions Parse(string[] args)
         {
             ServerOptions o = new ServerOptions();
@@ -65,6 +70,12 @@ namespace BtsServer
                     case "--data": o.DataDir = value; break;
                     case "--admin": o.AdminUser = value; break;
                     case "--admin-pwd": o.AdminPwd = value; break;
+                    case "--plc-trays":
+                        foreach (string layer in value.Split(','))
+                        {
+                            o.PlcTrays.Add(int.Parse(layer, CultureInfo.InvariantCulture));
+                        }
+                        break;
                     default: throw new ArgumentException("unknown option " + name);
                 }
             }
