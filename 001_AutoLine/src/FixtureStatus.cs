@@ -11,7 +11,7 @@ namespace AutoLine
     /// <summary>
     /// 治具状态信息
     /// </summary>
-    public class FixtureStatus
+    public partial class FixtureStatus
     {
         #region 进度状态
         public enum Progress
@@ -103,8 +103,23 @@ namespace AutoLine
             ForcedEnd,
             DataUpload,
             IctShortingCheckIctR,
-            JigPressUp
-
+            JigPressUp,
+            // the MiniCell window's other steps (its line and check views)
+            Nothing,
+            IdEnd,
+            OPEnd,
+            BarcodeScanNg,
+            CheckVolEnd,
+            Imputting,
+            Imputted,
+            WAITWITH,
+            NORMALCHLCHECK,
+            Emergency,
+            // the same steps under the names the MiniCell window gives them
+            IDLE = Free,
+            Finish = TestFinish,
+            导出数据 = Export,
+            解析测试数据 = AnalyticThrow,
         };
 
         #region 模式
@@ -114,7 +129,14 @@ namespace AutoLine
             debug,
             merge,
             条码模式,
-            Compel
+            Compel,
+            // the MiniCell window's modes
+            None,
+            Hand,
+            Series,
+            // the same modes under the names the channel check gives them
+            NORMAL = production,
+            DEBUG = debug,
         };
 
         /// <summary>
@@ -417,6 +439,10 @@ namespace AutoLine
                     st = Resource.checkRuning;
                     break;
             }
+            if (IsMiniCellStep(p))
+            {
+                st = p.ToString();
+            }
             return st;
         }
         /// <summary>
@@ -675,6 +701,11 @@ namespace AutoLine
                 prop = Progress.CheckRunning;
             }
 
+            Progress step;
+            if (prop == Progress.Undefine && Enum.TryParse(str, out step) && IsMiniCellStep(step) && str == step.ToString())
+            {
+                prop = step;
+            }
             return prop;
         }
 

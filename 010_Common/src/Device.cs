@@ -89,6 +89,8 @@ namespace Common
             plcM2AU = 70,
             plcMiniCell = 71,
             plcMiniCellPlus = 72,
+            // The gas cabinet (model 3) of the Plus line, whose results go up by SQL (SqlAnalyticThrow).
+            气柜3 = 81,
             plcNormeLio = 73,
             plcPIEF_112 = 74,
             zhishuo3PTSdl = 75,
@@ -97,6 +99,8 @@ namespace Common
             Plc_WXDZ = 78,
             SR_HJ = 79,
             YJY = 80,
+            // the cold press PLC of the FTW line: an M2AU PLC
+            CoolPlc = M2AU,
         }
 
         /// <summary>
@@ -115,9 +119,10 @@ namespace Common
         }
 
         /// <summary>
-        /// Plain PLC status words, and the named words of the line PLC.
+        /// Plain PLC status words, and the named words of the line PLC (the status names are
+        /// Common.PlcStatus's, which this status is).
         /// </summary>
-        public partial class PlcStatus : PlcBase
+        public partial class PlcStatus : global::Common.PlcStatus
         {
             public ushort[] PlcStatuss { get; set; } = new ushort[0];
 
@@ -206,7 +211,7 @@ namespace Common
         /// <summary>
         /// Fan and blower status of the whole machine.
         /// </summary>
-        public class PLCWholeStatus
+        public partial class PLCWholeStatus
         {
             /// <summary>
             /// The inventory (PAN) state a device's PLC reports: no inventory, inventory OK, inventory NG.

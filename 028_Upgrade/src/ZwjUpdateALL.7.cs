@@ -409,6 +409,10 @@ namespace Upgrade
             reserveOver = reserveWait,
             Zwj45 = -2,
             UpdateZwj3X = Smooth3X,
+            // the reserved upgrade's states under the names the MiniCell window gives them
+            预约升级 = reserveWait,
+            正在升级 = reserveRunning,
+            升级完成 = reserveFinish,
         }
 
         /// <summary>

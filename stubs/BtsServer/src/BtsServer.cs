@@ -8,7 +8,7 @@ using System.Threading;
 
 namespace BtsServer
 {
-    public class BtsServer : IDisposable
+    public partial class BtsServer : IDisposable
     {
         private readonly ServerOptions _options;
         private TcpListener _listener;
@@ -37,6 +37,10 @@ namespace BtsServer
             _options = options;
             Device = new SimDevice(options.DevType, options.DevID, options.Units);
             Device.DataDir = options.DataDir;
+            foreach (int layer in options.PlcTrays)
+            {
+                Device.Plc.PutTray(layer - 1, true);
+            }
             Users = new UserStore(options.AdminUser, options.AdminPwd);
         }
 
@@ -99,6 +103,7 @@ namespace BtsServer
                     }
                     rt = Device.BuildRtData();
                 }
+                PushPlcStatus();
                 foreach (SvrSession s in SessionsNow())
                 {
                     if (s.LoggedIn)

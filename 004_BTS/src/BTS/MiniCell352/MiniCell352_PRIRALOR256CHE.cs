@@ -9,6 +9,8 @@ using Common.Resource;
 using static Common.Device;
 using Common.AutoLinePlusConfig;
 using AutoLine;
+using PlcStatus = Common.Device.PlcStatus;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {
@@ -672,7 +674,7 @@ namespace BTS.MiniCell352
                     if (plc.ListCoolStatus.Count >= nCoolFixID)
                     {
 
-                        int nSource = plc.ListCoolStatus[nCoolFixID - 1].ComeFrom;
+                        int nSource = (int)plc.ListCoolStatus[nCoolFixID - 1].ComeFrom;
                         e.Value = nSource.ToString();
                         style = this._styleNormal;
                     }
