@@ -48,15 +48,20 @@ namespace BTS.Tests
                     Client client = frame.DicClient["127.0.0.1"];
                     client.Port = options.Port.ToString();
 
-                    PanelChlView view = (PanelChlView)typeof(MainFrame).GetField("panelViewMiddle", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frame);
-                    // Device list -> device node (selected as the first online device) -> channel map -> live values.
-                    Assert.True(PumpUntil(() => view.Cells.Count == 8 && view.Cells.TrueForAll(c => c.ChlItem.Volt > 0)));
-
+                    PanelChlView view = null;
+                    DevComponents.AdvTree.AdvTree tree = (DevComponents.AdvTree.AdvTree)typeof(MainFrame).GetField("advTree1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frame);
                     MethodInfo lookForDev = typeof(MainFrame).GetMethod("LookForDev", BindingFlags.Instance | BindingFlags.NonPublic);
-                    NodeEx dev = (NodeEx)lookForDev.Invoke(frame, new object[] { "127.0.0.1", (DevType.type)options.DevType, options.DevID });
-                    Assert.NotNull(dev);
-                    Assert.True(dev.IsOnline);
-                    Assert.Equal(8, dev.ListChl.Count);
+                    NodeEx dev = null;
+                    // Device list -> an online device node under the server, with the channels of its channel map.
+                    Assert.True(PumpUntil(() => (dev = (NodeEx)lookForDev.Invoke(frame, new object[] { "127.0.0.1", (DevType.type)options.DevType, options.DevID })) != null && dev.IsOnline && dev.ListChl.Count == 8),
+                        "device: " + (dev == null ? "none" : dev.IsOnline + "/" + dev.ListChl.Count));
+
+                    // The user selects the device: its channels fill the channel view and take the real-time values.
+                    tree.SelectedNode = dev;
+                    FieldInfo currView = typeof(MainFrame).GetField("_currView", BindingFlags.Instance | BindingFlags.NonPublic);
+                    FieldInfo currNode = typeof(MainFrame).GetField("_currNode", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.True(PumpUntil(() => (view = currView.GetValue(frame) as PanelChlView) != null && view.Cells.Count == 8 && view.Cells.TrueForAll(c => c.ChlItem.Volt > 0)),
+                        "view: " + ((Control)currView.GetValue(frame))?.Name + ", node: " + ((NodeEx)currNode.GetValue(frame))?.Text + ", cells: " + (view == null ? "-" : string.Join(",", view.Cells.ConvertAll(c => c.ChlItem.Volt.ToString()))));
                 }
                 finally
                 {
