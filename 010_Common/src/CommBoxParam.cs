@@ -8,7 +8,7 @@ namespace Common
     /// kind, name, IP and MAC address, the channels and devices bound to it and the CAN and RS485
     /// ports it serves. The boxes' search and AT parameter commands are not part of it here.
     /// </summary>
-    public class CommBoxParam
+    public partial class CommBoxParam
     {
         /// <summary>
         /// The box kinds. The code names the same kind in two spellings (USR/UsrBox,
