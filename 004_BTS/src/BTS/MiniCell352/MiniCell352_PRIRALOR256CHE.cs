@@ -9,6 +9,8 @@ using Common.Resource;
 using static Common.Device;
 using Common.AutoLinePlusConfig;
 using AutoLine;
+using PlcStatus = Common.Device.PlcStatus;
+using FixtureConfig = AutoLine.FixtureConfig;
 
 namespace BTS.MiniCell352
 {
