@@ -39,6 +39,8 @@ namespace Curve
             None,
             // A click sets no mark.
             Default = None,
+            // the name the WX DCIR view sets the mode by: a vertical marker at the click
+            Tracker = ShowVMark
         }
 
         /// <summary>
@@ -60,6 +62,10 @@ namespace Curve
             ShowLable,
             // The tip shows the point's values, as the graph control's own tip does.
             AsZedGraph = ShowValue,
+            // the names the channel views set the mode by: no tip, the value's tip
+            None = ShowNull,
+            Click = ShowValue,
+            MaxMouseMoveTracker = ShowValue
         }
 
         public bool IsCheckModule
