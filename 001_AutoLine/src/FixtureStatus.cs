@@ -110,6 +110,10 @@ namespace AutoLine
             WAITWITH,
             NORMALCHLCHECK,
             Emergency,
+            proceeding,
+            ResultWait,
+            abortProceeding,
+            SMOGSENSOR_SAFETYPROTECTION,
             // the same steps under the names the MiniCell window gives them
             IDLE = Free,
             Finish = TestFinish,

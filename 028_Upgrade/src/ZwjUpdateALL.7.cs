@@ -412,6 +412,7 @@ namespace Upgrade
             预约升级 = reserveWait,
             正在升级 = reserveRunning,
             升级完成 = reserveFinish,
+            UpdateZwj3X = Smooth3X,
         }
 
         /// <summary>
