@@ -4975,29 +4975,5 @@ namespace AutoLine
             return current;
         }
         #endregion 方法
-
-        /// <summary>
-        /// The steps the BYD lines' fixtures go through (the fixture status dialog lists them):
-        /// the plain steps.
-        /// </summary>
-        public static Progress[] DefaultProgressBYD
-        {
-            get { return _DefaultProgress; }
-        }
-
-        public static Progress[] DefaultProgressBYD_From
-        {
-            get { return _DefaultProgress; }
-        }
-
-        public static Progress[] DefaultProgressBYD_Cap
-        {
-            get { return _DefaultProgress; }
-        }
-
-        public static Progress[] DefaultProgressByd8Ch
-        {
-            get { return _DefaultProgress; }
-        }
     }
 }
