@@ -79,6 +79,10 @@ namespace AutoLine
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
             CheckRunning,
+            proceeding,
+            ResultWait,
+            abortProceeding,
+            SMOGSENSOR_SAFETYPROTECTION,
             // the steps the fixture status dialog (CustomStatus) offers for the GYHX/TFE lines
             NoOutput,
             FormationSetOk,
