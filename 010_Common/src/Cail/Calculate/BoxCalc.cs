@@ -195,5 +195,26 @@ namespace Common.Cail.Calculate
                 return "";
             }
         }
+
+        /// <summary>
+        /// The tool range of a current, for a type given as a number (the wiring sequence check's call).
+        /// </summary>
+        public static int GetUserRange(CailBox toolBox, int byCaliType, double range)
+        {
+            return GetUserRange(toolBox, (byte)byCaliType, range);
+        }
+
+        /// <summary>
+        /// A range's full scale as text with its unit ("5V", "10A"); index -1 (or one the box has not)
+        /// gives the box's largest range; "" without a box.
+        /// </summary>
+        public static string GetRangeValstr(CailBox box, int nRangeIndex, byte byCaliType)
+        {
+            if (box == null)
+            {
+                return "";
+            }
+            return CaliType.byCaliTypeDisplayValue_Unit(byCaliType, GetRangeVal(box, nRangeIndex, byCaliType));
+        }
     }
 }
