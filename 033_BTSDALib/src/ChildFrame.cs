@@ -37,10 +37,13 @@ namespace BTSDALib
             DownloadDataTimeout,
             undefine,
             waitcompensate,
+            // the export went into the database (the JM report waits for it as for a save)
+            DataBaseComplete,
             pending = waitSave,
             running = savingAs,
             finished = SaveasComplete,
             failed = SaveAsFailed,
+            SaveAsError = SaveAsFailed,
         }
 
         private SysConfigParam _sysConfig;
