@@ -107,11 +107,12 @@ namespace AutoLine
             CheckVolEnd,
             Imputting,
             Imputted,
-            WAITWITH,
-            NORMALCHLCHECK,
             Emergency,
             // the same steps under the names the MiniCell window gives them
             IDLE = Free,
+            // the channel check's names (CalveBex ChlCheck): waiting to start, and the engine's check run
+            WAITWITH = WaitStart,
+            NORMALCHLCHECK = CheckRunning,
             Finish = TestFinish,
             导出数据 = Export,
             解析测试数据 = AnalyticThrow,

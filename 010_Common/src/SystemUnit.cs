@@ -746,5 +746,13 @@ namespace Common
                 "录入人员",
             };
         }
+
+        /// <summary>
+        /// The language values are shown in: the one the program shows (BTS.Language).
+        /// </summary>
+        public UiLanguage Language
+        {
+            get { return (UiLanguage)(int)BTS.Language; }
+        }
     }
 }

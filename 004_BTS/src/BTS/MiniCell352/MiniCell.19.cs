@@ -2,7 +2,6 @@ using AutoLine;
 using AutoLineLogistics.Offer.Fix;
 using AutoLineLogistics.Offer.GetDevFixID;
 using AutoLineLogistics.Offer.Other;
-using AutoLineLogistics.Offer.ProduceProcess;
 using AutoLineLogistics.Static;
 using AutoLineProject;
 using BTSDALib;

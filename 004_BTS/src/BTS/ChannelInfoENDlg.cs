@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Common;
+using Network;
+
+namespace BTS
+{
+    /// <summary>
+    /// The channel information window for the user interface languages other than Chinese: one window a
+    /// channel, brought to the front when it is asked for again.
+    /// </summary>
+    public class ChannelInfoENDlg : BaseDlg
+    {
+        private static readonly Dictionary<string, ChannelInfoENDlg> _open = new Dictionary<string, ChannelInfoENDlg>();
+
+        /// <summary>
+        /// The window on the channel, made when none is open.
+        /// </summary>
+        public static ChannelInfoENDlg Ins(Client client, DevType.type devType, int nDevID, int nUnitID, int nChlID, bool bTopMost)
+        {
+            string strKey = string.Format("{0}-{1}-{2}-{3}", (int)devType, nDevID, nUnitID, nChlID);
+            ChannelInfoENDlg dlg;
+            if (!_open.TryGetValue(strKey, out dlg) || dlg.IsDisposed)
+            {
+                dlg = new ChannelInfoENDlg();
+                _open[strKey] = dlg;
+                dlg.FormClosed += (s, e) => _open.Remove(strKey);
+            }
+            dlg.SetChl(client, devType, nDevID, nUnitID, nChlID, bTopMost);
+            dlg.Text = string.Format("Channel information {0}", dlg.ChlText());
+            dlg.BringToFront();
+            return dlg;
+        }
+    }
+}
