@@ -36,7 +36,9 @@ namespace Curve
         {
             ShowVMark,
             ShowVHMark,
-            None
+            None,
+            // A click sets no mark.
+            Default = None,
         }
 
         /// <summary>
@@ -58,7 +60,9 @@ namespace Curve
             ShowLable,
             // the names the channel views set the mode by: no tip, the value's tip
             None = ShowNull,
-            Click = ShowValue
+            Click = ShowValue,
+            // The tip shows the point's values, as the graph control's own tip does.
+            AsZedGraph = ShowValue,
         }
 
         public bool IsCheckModule

@@ -143,6 +143,13 @@ namespace Common.Nda
             CustomVar = 300000,
             Voltage = 13,
             Custom = -1,
+            // The LG export's names: the first temperature, the cycle's capacity and energy as a
+            // share of the first cycle's, and the charge/discharge IR refreshed each cycle.
+            temperture_T1 = 23,
+            capacityPercent = 215,
+            energyPercent = 216,
+            refreshIrChg = 217,
+            refreshIrDchg = 218,
         }
 
         /// <summary>
@@ -175,6 +182,8 @@ namespace Common.Nda
             Free = 0,
             StepID = 0,
             PerCycle = 0,
+            // Cycles as the device recorded them.
+            Record = 0,
         }
 
         /// <summary>
@@ -190,13 +199,15 @@ namespace Common.Nda
             CYCLE = 2,
             Cycle = 2,
             CycleDetail = 3,
+            // The record layer (the LG export's unit data).
+            Unit = 0,
         }
 
         /// <summary>
         /// How a statistics run groups cycles (held by NdcFile.CycleStatisticsCnd.CycleMode).
         /// </summary>
         [Serializable]
-        public class CycleParam
+        public partial class CycleParam
         {
             public CycleMode CycleMode = CycleMode.None;
 
@@ -387,22 +398,12 @@ namespace Common.Nda
         }
 
         /// <summary>
-        /// The unit family a record value is held in (its base unit).
+        /// The unit family a record value is shown in (None for a value with no unit); the
+        /// callers take its unit from the system units (SysUnit.GetUnitIndex/GetUnitStr).
         /// </summary>
-        public static Unit.UnitIndex UnitType(AxisType t)
+        public static Unit.type UnitType(AxisType t)
         {
-            switch (t)
-            {
-                case AxisType.Time:
-                case AxisType.TotalTime:
-                    return Unit.UnitIndex.S;
-                case AxisType.Volt:
-                    return Unit.UnitIndex.V;
-                case AxisType.Curr:
-                    return Unit.UnitIndex.A;
-                default:
-                    return Unit.UnitIndex.None;
-            }
+            return UnitType(t, RateType.Percent);
         }
 
         /// <summary>
