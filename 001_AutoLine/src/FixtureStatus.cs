@@ -1730,7 +1730,10 @@ namespace AutoLine
         {
             FixID,
             BarcodeAndStep,
-            TestNameAndStep
+            TestNameAndStep,
+            ResendFixtureID = FixID,
+            ResendBarcodeAndStep = BarcodeAndStep,
+            ResendTestNameAndStep = TestNameAndStep
         }
 
         #endregion
