@@ -166,7 +166,7 @@ namespace BTS.MiniCell352
                         if(fix.DicOutPut[nIndex])
                         {
                             OutPut(fix.FixtureID,
-                                $"{PlcStatus.Text((PlcStatus.type)((int)PlcStatus.type.io0_o + nIndex - 1))}异常,温度为0!");
+                                $"{PlcStatus.Text((PlcStatus.type)((int)PlcStatus.type.io0_o + nIndex - 1))}异常,温度为0!", Common.Log.Leaver.Warn);
                             fix.DicOutPut[nIndex] = false;
                             
                         }

@@ -351,14 +351,14 @@ namespace BTS.MiniCell352
             if (e.RowIndex >= _autoLine.Config.TotalFixCount + _autoLine.Config.CoolFixCount)
                 return;
 
+            Device dev = null;
+            Device.PlcM2AU plc = null;
             //冷柜
             int pos = e.RowIndex;
             // Cooling-station rows come after every fixture row. With TotalFixCount 48, row 50 is
             // cooling index 50 - 48 = 2.
             if (pos >= _autoLine.Config.TotalFixCount)
             {
-                Device dev = null;
-                Device.PlcM2AU plc = null;
                 // Cooling data is read from the first online device that reports any cooling
                 // entries. If none reports any, plc holds the last online device's status, or null
                 // if no device is online.
@@ -477,8 +477,6 @@ namespace BTS.MiniCell352
             }
 
             FixtureStatus fix = ListFixStatus[pos];
-            Device dev = null;
-            Device.PlcM2AU plc = null;
             // The device is looked up only while the client is connected. Otherwise plc stays null
             // and the status handlers show the offline style.
             if (Client != null && Client.Connected)
