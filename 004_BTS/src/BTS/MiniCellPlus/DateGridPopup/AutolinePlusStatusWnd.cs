@@ -5,10 +5,6 @@ using BTS;
 using Common;
 using Common.AutoLinePlusConfig;
 using Network;
-using Network.packet;
-using UserManager = Common.UserManager;
-using Common.ProtocolParam;
-using Common.BTestOperation;
 
 namespace BTS.MiniCellPlus.DateGridPopup
 {
