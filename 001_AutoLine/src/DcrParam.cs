@@ -370,10 +370,11 @@ namespace AutoLine
             DCIR,
             Capacity,
             CellInfo,
-            // the DCIR grid's row order and result columns, and its name for the channel
-            顺序,
-            Res,
+            // the names the WX JT DCIR grid gives its columns: the order and port columns are
+            // the channel's, Res the resistance (DCIR)
+            顺序 = Chl,
             端口 = Chl,
+            Res = DCIR,
         }
         public DcrType()
         {
@@ -666,7 +667,7 @@ namespace AutoLine
         private static Type[] _DalraNixDcirStatus = new Type[] { Type.Chl, Type.Barcode, Type.V0, Type.V1, Type.V2, Type.I, Type.DCIR, Type.Capacity };
 
         /// <summary>
-        /// The WX DCIR grid's columns: the fields a DCIR record holds.
+        /// The columns of the WX JT DCIR grid: the DCIR grid's (DalraNixDcirStatus).
         /// </summary>
         public static Type[] WxJtDcirStatus { get { return _DalraNixDcirStatus; } }
     }

@@ -79,27 +79,28 @@ namespace AutoLine
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
             CheckRunning,
-            // the MiniCell window's steps (its status dialog, its line and check views)
+            // the steps the fixture status dialog (CustomStatus) offers for the GYHX/TFE lines
             NoOutput,
-            TrayCodeScan,
-            SetBarrier,
             FormationSetOk,
             StepSetOk,
+            TrayCodeScan,
             PcbDistance,
             PcbLevelness,
             TfePcbLevelness,
             JigPressDown,
-            JigPressUp,
             IctShortingChecked,
-            IctShortingCheckIctR,
             ContactMineRClose2p,
             ContactMineRClose,
-            ContactTfeChecked,
             Discharge,
+            SetBarrier,
             DataDump,
             DataWrite,
-            DataUpload,
+            ContactTfeChecked,
             ForcedEnd,
+            DataUpload,
+            IctShortingCheckIctR,
+            JigPressUp,
+            // the MiniCell window's other steps (its line and check views)
             Nothing,
             IdEnd,
             OPEnd,
@@ -435,6 +436,10 @@ namespace AutoLine
                     st = Resource.checkRuning;
                     break;
             }
+            if (IsMiniCellStep(p))
+            {
+                st = p.ToString();
+            }
             return st;
         }
         /// <summary>
@@ -693,6 +698,11 @@ namespace AutoLine
                 prop = Progress.CheckRunning;
             }
 
+            Progress step;
+            if (prop == Progress.Undefine && Enum.TryParse(str, out step) && IsMiniCellStep(step) && str == step.ToString())
+            {
+                prop = step;
+            }
             return prop;
         }
 
@@ -4972,5 +4982,29 @@ namespace AutoLine
             return current;
         }
         #endregion 方法
+
+        /// <summary>
+        /// The steps the BYD lines' fixtures go through (the fixture status dialog lists them):
+        /// the plain steps.
+        /// </summary>
+        public static Progress[] DefaultProgressBYD
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_From
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressBYD_Cap
+        {
+            get { return _DefaultProgress; }
+        }
+
+        public static Progress[] DefaultProgressByd8Ch
+        {
+            get { return _DefaultProgress; }
+        }
     }
 }
