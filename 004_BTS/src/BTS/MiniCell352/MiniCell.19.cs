@@ -18,7 +18,7 @@ using System.Linq;
 using System.Media;
 using System.ServiceModel;
 using System.Windows.Forms;
-using FixtureConfig = AutoLine.FixtureConfig;
+using FixtureConfig = Common.AutoLinePlusConfig.FixtureConfig;
 
 namespace BTS.MiniCell352
 {
