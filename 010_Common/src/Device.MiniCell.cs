@@ -8,6 +8,14 @@ namespace Common
     /// </summary>
     public partial class Device
     {
+        /// <summary>
+        /// The device's number (the Plus line maps fixtures to devices by it).
+        /// </summary>
+        public ushort nDev
+        {
+            get { return DevID; }
+        }
+
         public partial class PlcTFE
         {
             /// <summary>
@@ -66,6 +74,24 @@ namespace Common
             public bool GetPlcStatus(int t, int nXwj, int nPos)
             {
                 return GetStatus((type)t, nXwj, nPos) != 0;
+            }
+
+            /// <summary>
+            /// The channels (from 0) the PLC has the line check run on: the bits set in the AimChl
+            /// word of the first lower machine's first position.
+            /// </summary>
+            public List<int> GetAimChlStatusMTW()
+            {
+                List<int> chls = new List<int>();
+                uint word = GetStatus(type.AimChl, 0, 0);
+                for (int chl = 0; chl < 32; chl++)
+                {
+                    if (((word >> chl) & 1) == 1)
+                    {
+                        chls.Add(chl);
+                    }
+                }
+                return chls;
             }
 
             /// <summary>

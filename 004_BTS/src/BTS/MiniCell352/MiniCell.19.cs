@@ -190,7 +190,7 @@ namespace BTS.MiniCell352
 
             // When the column has a defined text and colour mapping, that mapping wins. Otherwise
             // the raw number is shown, and 1 marks a warning.
-            if (PlcStatus.GetPlcSignalFieldColor(val, plcType, ref sval, ref bgColor))
+            if (Other.GetPlcSignalFieldColor(val, plcType, ref sval, ref bgColor))
             {
                 e.Value = sval;
             }
