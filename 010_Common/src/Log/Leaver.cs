@@ -167,6 +167,12 @@ namespace Common.Log
         clewLevel_2 = 1,
         Tech = 1,
         Server = 1,
+        server = 1,
+        SQLCOM = 1,
+        SHOW = 1,
+        MyselfAndBts = 1,
+        MyselfAndUI = 1,
+        Software = 1,
         TE = 1,
         MesModule = 1,
         Condition = 1,
@@ -218,5 +224,9 @@ namespace Common.Log
         ba = 2,
         /// <summary>The auto line's plain tips (its callers send it where IsWarning is clear).</summary>
         Shunt = 1,
+        /// <summary>A step that failed (the temperature calibration's errors, logged at the error level, as Fail).</summary>
+        FAIL = 3,
+        /// <summary>A plain step of a run (the temperature calibration's progress, logged as INFO).</summary>
+        INFORM = 1,
     }
 }
