@@ -250,7 +250,7 @@ namespace BTS.MiniCell352
                 return;
             }
             Upgrade.ZwjUpdateAll wnd = new Upgrade.ZwjUpdateAll(Client, DeviceType, listDevID);
-            wnd.TftpPort = (int)_sysConfig.sysSet.TftpPort;
+            wnd.TftpPort = _sysConfig.sysSet.TftpPort;
             wnd.StartMode = _sysConfig.sysSet.StartModee;
             wnd.SvrIP = Client.SvrIP;
             wnd.IsTftp4S_2 = !_sysConfig.sysSet.NotTftp;
