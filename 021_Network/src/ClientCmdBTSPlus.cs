@@ -798,8 +798,9 @@ namespace Network
                     {
                         this.SendStart82(devList, step, list, null, parent);
                     }
-                    else if (devList[0].DevType == Common.DevType.type.PCWLPlus)
+                    else if (devList[0].DevType == Common.DevType.type.PCWLPlus || devList[0].DevType == Common.DevType.type.BTSEIS8)
                     {
+                        // BTSEIS8 starts by CmdStart85 as in SendStartStep by device type.
                         this.SendStart85(devList, step, list, null, parent);
                     }
                     else

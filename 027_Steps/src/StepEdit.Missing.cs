@@ -328,11 +328,44 @@ namespace Steps
                 {
                     barRightDockSite.Size = right;
                 }
+                FillSelChl();
                 RefreshTitle();
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The channels the menu selected open in the barcode grid, ticked, one row each (as
+        /// StepEdit9s fills it), so GetSelChl hands them back to the start.
+        /// </summary>
+        private void FillSelChl()
+        {
+            if (_listSelChl.Count == 0 || dataGridViewBarcode.RowCount > 0)
+            {
+                return;
+            }
+            _isLoading = true;
+            try
+            {
+                dataGridViewBarcode.RowCount = _listSelChl.Count;
+                for (int i = 0; i < _listSelChl.Count; i++)
+                {
+                    DataGridViewRow row = dataGridViewBarcode.Rows[i];
+                    row.Cells[colBarcodeCheck.Name].Value = true;
+                    StepChl scl = new StepChl(_listSelChl[i], _listChl.IndexOf(_listSelChl[i]));
+                    row.Cells[colBarcodeChl.Name].Value = scl;
+                    row.Cells[colBarcodeChl.Name].ToolTipText = scl.ToolTip();
+                    row.Cells[colBarcode.Name].Value = _listSelChl[i].Barcode.Trim();
+                    row.Cells[colRemark.Name].Value = _listSelChl[i].StartRemark;
+                    row.Cells[colBdmsBarcode.Name].Value = _listSelChl[i].BdmsBarcode;
+                }
+            }
+            finally
+            {
+                _isLoading = false;
             }
         }
 
