@@ -79,13 +79,18 @@ namespace BTS.Tests
         /// </summary>
         private static void WithDialog<T>(Action job, Action<T> onShown) where T : Form
         {
+            WithDialog<T>(f => true, job, onShown);
+        }
+
+        private static void WithDialog<T>(Func<T, bool> match, Action job, Action<T> onShown) where T : Form
+        {
             bool done = false;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 100;
                 timer.Tick += (o, e) =>
                 {
-                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
                     if (done || form == null)
                     {
                         return;
@@ -122,6 +127,89 @@ namespace BTS.Tests
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
                     && chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting));
                 Assert.Equal(1u, chl.StepID);
+            }
+        }
+
+        private static BarcodeDefine Barcode(Channel chl, string code)
+        {
+            return new BarcodeDefine { DevType = (byte)chl.DevType, DevID = chl.DevID, UnitID = chl.UnitID, ChlID = chl.ChlID, Barcode = code };
+        }
+
+        [Fact]
+        public void StartFloorStartsTheFloorsChannelsTheDialogHandsOver()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LogIn(s);
+                Channel floor = chls[1];
+                // What StartFloor's OnStartClick raises StartByFloor with (its layer files read).
+                Steps.StartEvent e = new Steps.StartEvent();
+                e.Stepp = TwoSteps();
+                e.ListBarcode = new List<BarcodeDefine> { Barcode(floor, "F1") };
+                e.Client = s.Client;
+                e.DevTypee = floor.DevType;
+                e.DevID = floor.DevID;
+                typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod("Wnd_StartByFloor", BindingFlags.Static | BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { new StartFloor(), e });
+
+                Assert.NotNull(s.WaitFor(x => x.MsgType == NetEvent.type.RecRtData
+                    && floor.WorkType == (uint)BTSPLUS.TChStatus.esTesting));
+                Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, chls[0].WorkType);
+            }
+        }
+
+        [Fact]
+        public void StartAllStartsTheCabinetsChannelsThatHaveABarcode()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LogIn(s);
+                SysConfigParam config = new SysConfigParam();
+                config.sysSet.DefaultFormPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jstart_form") + System.IO.Path.DirectorySeparatorChar;
+                using (BTS.RigthMenuView.StepEditAndView.AllStart wnd = new BTS.RigthMenuView.StepEditAndView.AllStart())
+                {
+                    wnd.chl = chls[0];
+                    wnd.Node = DeviceNode(s);
+                    wnd.SysConfig = config;
+                    wnd.Client = s.Client;
+                    wnd.listAllChl = chls;
+                    typeof(BTS.RigthMenuView.StepEditAndView.AllStart).GetField("strFormationName", Flags).SetValue(wnd, "F1");
+                    Step step = TwoSteps();
+                    step.StepFileName = "test.xml";
+                    // The start btnAllStart_Click runs after its checks: barcodes keyed by channel number.
+                    object sent = typeof(BTS.RigthMenuView.StepEditAndView.AllStart).GetMethod("SendStartStep", Flags)
+                        .Invoke(wnd, new object[] { step, new Dictionary<int, string> { { 1, "A1" }, { 3, "A3" } } });
+                    Assert.True((bool)sent);
+                }
+
+                Assert.NotNull(s.WaitFor(x => x.MsgType == NetEvent.type.RecRtData
+                    && chls[0].WorkType == (uint)BTSPLUS.TChStatus.esTesting && chls[2].WorkType == (uint)BTSPLUS.TChStatus.esTesting));
+                Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, chls[1].WorkType);
+            }
+        }
+
+        [Fact]
+        public void StartAllRefusesAnEmptyFormationNameAndStartsNothing()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LogIn(s);
+                string refusal = null;
+                WithDialog<BTS.RigthMenuView.StepEditAndView.AllStart>(
+                    () => Menu("OnMenuStartAll", new SysConfigParam(), DeviceNode(s), s.Client, chls[0], chls),
+                    wnd => WithDialog<Form>(f => f != wnd,
+                        () => typeof(BTS.RigthMenuView.StepEditAndView.AllStart).GetMethod("btnAllStart_Click", Flags).Invoke(wnd, new object[] { null, EventArgs.Empty }),
+                        box =>
+                        {
+                            // Mono's MessageBox form keeps its text in msgbox_text.
+                            refusal = (string)box.GetType().GetField("msgbox_text", Flags).GetValue(box);
+                            box.Close();
+                            wnd.Close();
+                        }));
+
+                Assert.Equal(Common.Resource.Resource.FormationName + " " + Common.Resource.Resource.cannotBeEmpty, refusal);
+                Assert.Null(s.WaitFor(x => x.MsgType == NetEvent.type.successSendStart, 1500));
+                Assert.All(chls, c => Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, c.WorkType));
             }
         }
     }
