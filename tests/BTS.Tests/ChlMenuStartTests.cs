@@ -185,6 +185,7 @@ namespace BTS.Tests
                 Assert.NotNull(s.WaitFor(x => x.MsgType == NetEvent.type.RecRtData
                     && chls[0].WorkType == (uint)BTSPLUS.TChStatus.esTesting && chls[2].WorkType == (uint)BTSPLUS.TChStatus.esTesting));
                 Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, chls[1].WorkType);
+                System.IO.Directory.Delete(config.sysSet.DefaultFormPath, true);
             }
         }
 
@@ -210,6 +211,32 @@ namespace BTS.Tests
                 Assert.Equal(Common.Resource.Resource.FormationName + " " + Common.Resource.Resource.cannotBeEmpty, refusal);
                 Assert.Null(s.WaitFor(x => x.MsgType == NetEvent.type.successSendStart, 1500));
                 Assert.All(chls, c => Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, c.WorkType));
+            }
+        }
+
+        [Fact]
+        public void ChannelCopyStartsTheEditorsStepOnTheChannelsCopiedTo()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LogIn(s);
+                Channel from = chls[0];
+                SysConfigParam config = new SysConfigParam();
+
+                WithDialog<Steps.StepEdit>(
+                    () => Menu("OnMenuChlCopy", config, s.Client, from, new List<Channel> { from }, DeviceNode(s)),
+                    wnd =>
+                    {
+                        wnd.SetStep(TwoSteps(), false);
+                        // The targets as StepCopyChl hands them back into the editor's list.
+                        wnd.ListCopyChl.Add(chls[2]);
+                        wnd.ListCopyChl.Add(chls[3]);
+                        typeof(Steps.StepEdit).GetMethod("btnStart_Click", Flags).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                    });
+
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                    && chls[2].WorkType == (uint)BTSPLUS.TChStatus.esTesting && chls[3].WorkType == (uint)BTSPLUS.TChStatus.esTesting));
+                Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, from.WorkType);
             }
         }
     }
