@@ -239,5 +239,70 @@ namespace BTS.Tests
                 Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, from.WorkType);
             }
         }
+
+        /// <summary>A row of the MB barcode file as MBStartUpWnd reads it (its internal BarCodeContent).</summary>
+        private static object BarCodeContent(System.Collections.IList list, Channel chl, string code, bool valid)
+        {
+            Type t = list.GetType().GetGenericArguments()[0];
+            object row = Activator.CreateInstance(t, true);
+            t.GetProperty("DevNumbel").SetValue(row, chl.DevID.ToString());
+            t.GetProperty("Unit").SetValue(row, chl.UnitID.ToString());
+            t.GetProperty("chl").SetValue(row, chl.ChlID.ToString());
+            t.GetProperty("Barcode").SetValue(row, code);
+            t.GetProperty("ChannelValidity").SetValue(row, valid);
+            return row;
+        }
+
+        [Fact]
+        public void MBStartStartsTheChannelsWithAValidBarcodeInTheBarcodeFile()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LogIn(s);
+                string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jstart_mb");
+                System.IO.Directory.CreateDirectory(dir);
+                string sorting = System.IO.Path.Combine(dir, "sorting.csv");
+                string barcodes = System.IO.Path.Combine(dir, "barcode.csv");
+                System.IO.File.WriteAllText(sorting, "");
+                System.IO.File.WriteAllText(barcodes, "");
+                try
+                {
+                    SysConfigParam config = new SysConfigParam();
+                    config.sysSet.StartModee = SystemSet.StartMode.WBTMB;
+                    config.sysSet.DefaultFormPath = dir + System.IO.Path.DirectorySeparatorChar;
+                    NodeEx node = DeviceNode(s);
+                    node.ListChl = chls;
+                    Type wndType = typeof(BTS.RigthMenuView.StepEditAndView.MBStartUpWnd);
+                    // As OnMenuMBStart opens it in the WBTMB start mode.
+                    using (BTS.RigthMenuView.StepEditAndView.MBStartUpWnd wnd = new BTS.RigthMenuView.StepEditAndView.MBStartUpWnd() { Node = node, SysConfig = config, Client = s.Client })
+                    {
+                        FieldInfo autoConfig = wndType.GetField("config");
+                        autoConfig.SetValue(wnd, Activator.CreateInstance(autoConfig.FieldType));
+                        // What the window loaded from its barcode and sorting files: channel 2 has a
+                        // valid barcode, channel 3 an invalid one.
+                        System.Collections.IList read = (System.Collections.IList)wndType.GetField("_listBarCodeContent", Flags).GetValue(wnd);
+                        read.Add(BarCodeContent(read, chls[1], "M2", true));
+                        read.Add(BarCodeContent(read, chls[2], "M3", false));
+                        wndType.GetField("_barcodeFilePath", Flags).SetValue(wnd, barcodes);
+                        wndType.GetField("_formationName", Flags).SetValue(wnd, "MB1");
+                        ((Control)wndType.GetField("txtSortingFileDir", Flags).GetValue(wnd)).Text = sorting;
+                        ((Control)wndType.GetField("txtSortingFileName", Flags).GetValue(wnd)).Text = "sorting.csv";
+                        ((Control)wndType.GetField("txtBarcodeFileName", Flags).GetValue(wnd)).Text = "barcode.csv";
+                        Step step = TwoSteps();
+                        step.StepFileName = "mb.xml";
+                        // The start btnMBStartUp_Click runs after its checks.
+                        Assert.True((bool)wndType.GetMethod("SendStartStep", Flags).Invoke(wnd, new object[] { step }));
+                    }
+
+                    Assert.NotNull(s.WaitFor(x => x.MsgType == NetEvent.type.RecRtData
+                        && chls[1].WorkType == (uint)BTSPLUS.TChStatus.esTesting));
+                    Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, chls[2].WorkType);
+                }
+                finally
+                {
+                    System.IO.Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }
