@@ -37,13 +37,14 @@ namespace Common
             public string CycleIDStr
             {
                 get { return CycleID.ToString(); }
-                set { CycleID = uint.Parse(value.Trim()); }
+                // The dialogs' "current" entry stands for the "any" cycle.
+                set { CycleID = value.Trim() == Resource.Resource.current ? 0xFFFFFFFE : uint.Parse(value.Trim()); }
             }
 
             public string StepIDStr
             {
                 get { return StepID.ToString(); }
-                set { StepID = uint.Parse(value.Trim()); }
+                set { StepID = value.Trim() == Resource.Resource.current ? 0xFFFE : uint.Parse(value.Trim()); }
             }
 
             /// <summary>

@@ -19,7 +19,8 @@ namespace BtsServer
 
         public bool HasReserve
         {
-            get { return ReserveStep != 0 || ReserveCycle != 0; }
+            // A preset-time reserve (the menu's pause pre-time) is one even without a step or cycle.
+            get { return ReserveStep != 0 || ReserveCycle != 0 || ReservePresetTime; }
         }
 
         public void SetReserve(uint stepNo, uint cycleNo, uint timeOut, bool presetTime)
@@ -43,7 +44,8 @@ namespace BtsServer
         private void OnEnterStep()
         {
             SimStep step = CurrentStep;
-            if (!HasReserve || step == null || Status != TChStatus.esTesting)
+            // A preset-time reserve with no step or cycle named falls due at its time, not at a step.
+            if (!HasReserve || (ReserveStep == 0 && ReserveCycle == 0) || step == null || Status != TChStatus.esTesting)
             {
                 return;
             }
