@@ -195,6 +195,30 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void JumpTakesTheTestToTheStepChosenInTheDialog()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = LoggedIn(s)[0];
+                StartTest(s, chl);
+                // The channel's steps as the server's database holds them (no MySQL here: the
+                // handler's own read comes back empty and the dialog keeps what it is given).
+                Step step = new Step();
+                step.ListStep.Add(Item(1, StepType.type.CCChg, "1000"));
+                step.ListStep.Add(Item(2, StepType.type.CC_DChg, "1000"));
+                step.ListStep.Add(Item(3, StepType.type.CCChg, "500"));
+                WithDialog<StepJump>(form =>
+                {
+                    form.SetStep(step);
+                    form.StepID = 3;
+                    Click(form, "btnOK_Click");
+                }, () => Menu("OnMenuJump", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }));
+                See(s, () => chl.StepID == 3);
+                Assert.True(Is(chl, BTSPLUS.TChStatus.esTesting));
+            }
+        }
+
+        [Fact]
         public void JumpNextTakesTheTestToTheFollowingStep()
         {
             using (StandIn s = new StandIn())
