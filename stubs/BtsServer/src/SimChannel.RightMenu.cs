@@ -145,5 +145,35 @@ namespace BtsServer
                 DchgEnergy = main.DchgEnergy;
             }
         }
+
+        /// <summary>The state a channel stood in before its lamp was lit, taken up again when put out.</summary>
+        private TChStatus _statusBeforeLight = TChStatus.esIdle;
+
+        /// <summary>
+        /// The lamp is lit on a channel with no test running (idle, stopped or protected) and put
+        /// out on a lit one; anything else is refused.
+        /// </summary>
+        public bool SetLight(bool light)
+        {
+            if (light)
+            {
+                if (Status == TChStatus.esLight)
+                {
+                    return true;
+                }
+                if (Status != TChStatus.esIdle && Status != TChStatus.esStop && Status != TChStatus.esProtected)
+                {
+                    return false;
+                }
+                _statusBeforeLight = Status;
+                Status = TChStatus.esLight;
+                return true;
+            }
+            if (Status == TChStatus.esLight)
+            {
+                Status = _statusBeforeLight;
+            }
+            return true;
+        }
     }
 }

@@ -2,7 +2,7 @@
 // start, stop, continue and jump: the reserved pause (set, cancel, read back), the move of a
 // test from one channel to another, the history continue (a test taken up again from its data
 // file's last record), the temperature box map and the parallel channels. Other commands are taken
-// as they come.
+// as they come. The light of a channel (lit, put out).
 using System.Collections.Generic;
 using BTSCS;
 using BTSPLUS;
@@ -118,6 +118,21 @@ namespace BtsServer
                         _server.Log("parallel on main channel {0}: operation {1}, {2} members", paral.Parallel.MainCh, paral.Operation, group.Count);
                         TParallelMap map = TParallelMap.CreateBuilder().SetMainCh(paral.Parallel.MainCh).AddRangeParallelCh(group).Build();
                         return TRespParallel.CreateBuilder().SetOperation(paral.Operation).SetParallel(map).Build();
+                    }
+                case NetSvrCmd.TPlusCmdCtrlLight:
+                    {
+                        // State 1 lights a channel's lamp (the channel shows as lit), 0 puts it out.
+                        TPacketLighten light = TPacketLighten.ParseFrom(payload);
+                        foreach (TProtoLightenOne one in light.LightList)
+                        {
+                            SimChannel c = Dev.FindChannel(one.ChNo);
+                            if (c == null || !c.SetLight(one.State == 1))
+                            {
+                                result = (uint)Packet.TError.Failed;
+                            }
+                        }
+                        _server.Log("light on {0} channels", light.LightCount);
+                        return TRespLighten.DefaultInstance;
                     }
                 default:
                     return null;
