@@ -9,7 +9,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's housekeeping as ChlViewRightMenu runs it (light, unlight), through a
+    /// The channel menu's housekeeping as ChlViewRightMenu runs it (light, unlight, set unit), through a
     /// Network.Client logged in to the BtsServer stand-in, each seen in the channel's real-time data.
     /// </summary>
     public class ChlMenuMiscTests
@@ -67,6 +67,34 @@ namespace BTS.Tests
                 Menu("OnMenuUnLight", s, chl, new List<Channel> { chl });
                 SeeStatus(s, chl, WorkType.type.Idle);
                 Assert.Equal(WorkType.type.WORK_LIGHT, chls[1].WorkTypee);
+            }
+        }
+
+        [Fact]
+        public void TheUnitSetIsTheUnitTheChannelsValuesShowIn()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = LoggedInChannels(s)[0];
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.Volt > 0));
+                SysConfigParam config = new SysConfigParam();
+                // OnMenuSetUnit's dialog on the configuration's units: volt set to mV, no decimals.
+                using (RigthMenuView.UnitSet wnd = new RigthMenuView.UnitSet())
+                {
+                    wnd.SysUnit = config.SysUnit;
+                    BindingFlags inst = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(RigthMenuView.UnitSet).GetMethod("UnitSet_Load", inst).Invoke(wnd, new object[] { null, null });
+                    System.Windows.Forms.Control table = (System.Windows.Forms.Control)typeof(RigthMenuView.UnitSet).GetField("tablePanel", inst).GetValue(wnd);
+                    // Rows: time, volt, ...
+                    table.Controls.OfType<System.Windows.Forms.ComboBox>().ElementAt(1).Text = "mV";
+                    table.Controls.OfType<System.Windows.Forms.TextBox>().ElementAt(1).Text = "0";
+                    typeof(RigthMenuView.UnitSet).GetMethod("btnOK_Click", inst).Invoke(wnd, new object[] { null, null });
+                    Assert.Equal(System.Windows.Forms.DialogResult.OK, wnd.DialogResult);
+                }
+
+                Assert.Equal("mV", config.SysUnit.GetUnitStr(Unit.type.Volt));
+                double mv = Unit.ToUnit(chl.Volt, Unit.GetIndex("mV"));
+                Assert.Equal(Math.Round(mv).ToString("0"), config.SysUnit.ToDisplayValueStr(chl.Volt, Unit.type.Volt));
             }
         }
     }
