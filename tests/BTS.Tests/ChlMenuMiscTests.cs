@@ -9,7 +9,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's housekeeping as ChlViewRightMenu runs it (light, unlight, set unit), through a
+    /// The channel menu's housekeeping as ChlViewRightMenu runs it (light, unlight, reset alarm, set unit), through a
     /// Network.Client logged in to the BtsServer stand-in, each seen in the channel's real-time data.
     /// </summary>
     public class ChlMenuMiscTests
@@ -95,6 +95,26 @@ namespace BTS.Tests
                 Assert.Equal("mV", config.SysUnit.GetUnitStr(Unit.type.Volt));
                 double mv = Unit.ToUnit(chl.Volt, Unit.GetIndex("mV"));
                 Assert.Equal(Math.Round(mv).ToString("0"), config.SysUnit.ToDisplayValueStr(chl.Volt, Unit.type.Volt));
+            }
+        }
+
+        [Fact]
+        public void AResetAlarmSilencesTheProtectedChannelsAlarm()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LoggedInChannels(s);
+                Channel chl = chls[0];
+                // The cabinet has protected the channel and raised its sound-and-light alarm.
+                BtsServer.SimChannel sim = s.Server.Device.Channels.First(c => c.ChlID == (uint)chl.ChlID);
+                sim.Status = BTSPLUS.TChStatus.esProtected;
+                sim.VoiceLightState = 1;
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                    && chl.WorkTypee == WorkType.type.Protect && chl.VoiceLightState != 0));
+
+                Menu("OnMenuResetAlarm", s, chl, new List<Channel> { chl });
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.VoiceLightState == 0));
+                Assert.Equal(WorkType.type.Protect, chl.WorkTypee);
             }
         }
     }

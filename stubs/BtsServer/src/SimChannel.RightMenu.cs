@@ -146,6 +146,12 @@ namespace BtsServer
             }
         }
 
+        /// <summary>
+        /// The sound-and-light alarm the channel reports in its real-time data (0: none); the
+        /// client's alarm reset sets it back.
+        /// </summary>
+        public uint VoiceLightState;
+
         /// <summary>The state a channel stood in before its lamp was lit, taken up again when put out.</summary>
         private TChStatus _statusBeforeLight = TChStatus.esIdle;
 

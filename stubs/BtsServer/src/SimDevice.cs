@@ -208,6 +208,7 @@ namespace BtsServer
                 main.DchgEEnergy = c.DchgEnergy;
                 main.TestID = c.TestID;
                 c.FillReserve(main);
+                main.VoiceLightState = c.VoiceLightState;
 
                 TProtoOneRt.Builder one = TProtoOneRt.CreateBuilder();
                 one.ChNo = c.ChlID;

@@ -2,7 +2,7 @@
 // start, stop, continue and jump: the reserved pause (set, cancel, read back), the move of a
 // test from one channel to another, the history continue (a test taken up again from its data
 // file's last record), the temperature box map and the parallel channels. Other commands are taken
-// as they come. The light of a channel (lit, put out).
+// as they come. The light of a channel (lit, put out) and the reset of its sound-and-light alarm.
 using System.Collections.Generic;
 using BTSCS;
 using BTSPLUS;
@@ -133,6 +133,24 @@ namespace BtsServer
                         }
                         _server.Log("light on {0} channels", light.LightCount);
                         return TRespLighten.DefaultInstance;
+                    }
+                case NetSvrCmd.TPlusCmdVoiceWarmReset:
+                    {
+                        // The sound-and-light alarm of each channel named is set to the state sent
+                        // (0: reset).
+                        TPacketVoiceWarmReset reset = TPacketVoiceWarmReset.ParseFrom(payload);
+                        foreach (TProtoVWResetOne one in reset.VWSetList)
+                        {
+                            SimChannel c = Dev.FindChannel(one.ChNo);
+                            if (c == null)
+                            {
+                                result = (uint)Packet.TError.Failed;
+                                continue;
+                            }
+                            c.VoiceLightState = one.State;
+                        }
+                        _server.Log("alarm reset on {0} channels", reset.VWSetCount);
+                        return TRespVoiceWarmReset.DefaultInstance;
                     }
                 default:
                     return null;
