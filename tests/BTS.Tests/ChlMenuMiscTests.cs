@@ -9,7 +9,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's housekeeping as ChlViewRightMenu runs it (light, unlight, reset alarm, set unit), through a
+    /// The channel menu's housekeeping as ChlViewRightMenu runs it (lock, unlock, light, unlight, reset alarm, set unit), through a
     /// Network.Client logged in to the BtsServer stand-in, each seen in the channel's real-time data.
     /// </summary>
     public class ChlMenuMiscTests
@@ -31,9 +31,9 @@ namespace BTS.Tests
                 typeof(UserLogin).GetMethod("OnOK", inst).Invoke(wnd, null);
                 NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
                 Assert.NotNull(e);
-                s.Client.SetUserLoginSuccess(
-                    Assert.Single((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1),
-                    Assert.Single((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2));
+                BTSCS.PacketGetPopedomResp.UGroupInfo group = Assert.Single((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1);
+                group.Popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
+                s.Client.SetUserLoginSuccess(group, Assert.Single((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2));
             }
             return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
         }
@@ -115,6 +115,80 @@ namespace BTS.Tests
                 Menu("OnMenuResetAlarm", s, chl, new List<Channel> { chl });
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.VoiceLightState == 0));
                 Assert.Equal(WorkType.type.Protect, chl.WorkTypee);
+            }
+        }
+
+        /// <summary>
+        /// Answers the dialogs the handler opens, as a user would: the password check (admin's
+        /// password, OK, and on the server's reply the rights asked for, as MainFrame checks them)
+        /// and the lock reason.
+        /// </summary>
+        private static System.Windows.Forms.Timer AnswerDialogs(StandIn s, string reason)
+        {
+            BindingFlags inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (o, a) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    UserLogin login = f as UserLogin;
+                    if (login != null && login.Visible)
+                    {
+                        ((System.Windows.Forms.Control)typeof(UserLogin).GetField("txtPwd", inst).GetValue(login)).Text = "admin";
+                        typeof(UserLogin).GetMethod("OnOK", inst).Invoke(login, null);
+                        NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == login);
+                        BTSCS.PacketGetPopedomResp.UGroupInfo group = ((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0];
+                        byte[] popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
+                        if (login.PopedomTypeList.All(t => UserManager.Allow(group.IsAdmin, popedom, t, true)))
+                        {
+                            login.OnLoginSuccess();
+                        }
+                        else
+                        {
+                            login.OnLoginFailed();
+                        }
+                    }
+                    CommonCtrl.TextBoxWndEx text = f as CommonCtrl.TextBoxWndEx;
+                    if (text != null && text.Visible)
+                    {
+                        ((System.Windows.Forms.TextBox)typeof(CommonCtrl.TextBoxWndEx).GetField("_txtContent", inst).GetValue(text)).Text = reason;
+                        text.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void ALockedChannelKeepsItsReasonAndCannotBeLockedAgainUntilUnlocked()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = LoggedInChannels(s)[0];
+                SysConfigParam config = new SysConfigParam();
+                config.Authority = SysConfigParam.AuthorityType.BTSServer;
+                Type menu = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu");
+                Func<bool> lockAllowed = () => (bool)menu.GetMethod("OnMenuLockOpening", Flags).Invoke(null, new object[] { config, s.Client, chl, null });
+
+                using (AnswerDialogs(s, "cell swollen"))
+                {
+                    menu.GetMethod("OnMenuLock", Flags).Invoke(null, new object[] { config, s.Client, chl, new List<Channel> { chl } });
+                }
+                Assert.True(chl.Locked);
+                Assert.Contains("cell swollen", chl.ChlLockReason);
+                Assert.False(lockAllowed());
+                ChlLock saved = ChlLock.LoadLockedDic(s.Client.SvrIP, (byte)chl.DevType, chl.DevID)[ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID)];
+                Assert.True(saved.Locked);
+                Assert.Equal(chl.ChlLockReason, saved.LockReason);
+
+                using (AnswerDialogs(s, ""))
+                {
+                    menu.GetMethod("OnMenuUnLocK", Flags).Invoke(null, new object[] { config, s.Client, chl, new List<Channel> { chl } });
+                }
+                Assert.False(chl.Locked);
+                Assert.True(lockAllowed());
+                Assert.False(ChlLock.LoadLockedDic(s.Client.SvrIP, (byte)chl.DevType, chl.DevID)[ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID)].Locked);
             }
         }
     }
