@@ -147,5 +147,41 @@ namespace BtsServer
                 DchgEnergy = main.DchgEnergy;
             }
         }
+
+        /// <summary>
+        /// The sound-and-light alarm the channel reports in its real-time data (0: none); the
+        /// client's alarm reset sets it back.
+        /// </summary>
+        public uint VoiceLightState;
+
+        /// <summary>The state a channel stood in before its lamp was lit, taken up again when put out.</summary>
+        private TChStatus _statusBeforeLight = TChStatus.esIdle;
+
+        /// <summary>
+        /// The lamp is lit on a channel with no test running (idle, stopped or protected) and put
+        /// out on a lit one; anything else is refused.
+        /// </summary>
+        public bool SetLight(bool light)
+        {
+            if (light)
+            {
+                if (Status == TChStatus.esLight)
+                {
+                    return true;
+                }
+                if (Status != TChStatus.esIdle && Status != TChStatus.esStop && Status != TChStatus.esProtected)
+                {
+                    return false;
+                }
+                _statusBeforeLight = Status;
+                Status = TChStatus.esLight;
+                return true;
+            }
+            if (Status == TChStatus.esLight)
+            {
+                Status = _statusBeforeLight;
+            }
+            return true;
+        }
     }
 }
