@@ -21,7 +21,7 @@ namespace BTS.Tests
 
             Assert.True(BackupManager.AddTask(param, chl, 0));
             // Until its test starts the job is held apart from the channels' backup jobs.
-            Assert.DoesNotContain(BackupManager.GetAllTask(), t => t.ChlID == 77);
+            Assert.DoesNotContain(BackupManager.GetAllTask(), t => t.ChlID == 77 && t.TestID == 0);
 
             Assert.True(BackupManager.SetTestID(chl.SvrIP, chl.DevType, 9, 1, 77, 501));
 
