@@ -180,6 +180,11 @@ namespace Common
 
         public string ToBaseValueStr(string value, Unit.type t)
         {
+            // Blank text is a value not given (an unset limit): it stays blank.
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return string.Empty;
+            }
             // A value with no unit (counts, conditions, remarks: SysStepLimit.UnitType gives
             // UNIT_MAX) is kept as written.
             if (t == Unit.type.UNIT_MAX)
@@ -211,6 +216,11 @@ namespace Common
 
         public string ToDisplayValueStr(string value, Unit.type t, double currRange = 0, bool bRoundHalfUp = false, int nRadio = -1)
         {
+            // Blank text is a value not given (an unset limit): it stays blank.
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return string.Empty;
+            }
             return ToDisplayValueStr(ParseNumber(value), t, currRange, bRoundHalfUp, nRadio);
         }
 
@@ -338,6 +348,11 @@ namespace Common
         /// </summary>
         public string ToBaseTimeStr(string value)
         {
+            // Blank text is a value not given (an unset limit): it stays blank.
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return string.Empty;
+            }
             Unit.UnitIndex u = GetUnitIndex((Unit.type)TimeFamily);
             if (IsClockUnit(u) || (null != value && value.Contains(":")))
             {
@@ -446,6 +461,11 @@ namespace Common
 
         public static string ToBaseValueStr(string value, Unit.UnitIndex u)
         {
+            // Blank text is a value not given (an unset limit): it stays blank.
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return string.Empty;
+            }
             return FormatNumber(Unit.ToBase(ParseNumber(value), u));
         }
 
@@ -479,6 +499,11 @@ namespace Common
 
         public static string ToDisplayValueStr(string value, Unit.UnitIndex u, double currRange = 0, bool bRoundHalfUp = false, int nRadio = -1)
         {
+            // Blank text is a value not given (an unset limit): it stays blank.
+            if (string.IsNullOrWhiteSpace(value))
+            {
+                return string.Empty;
+            }
             return ToDisplayValueStr(ParseNumber(value), u, currRange, bRoundHalfUp, nRadio);
         }
 

@@ -119,6 +119,11 @@ namespace BtsServer
                         TParallelMap map = TParallelMap.CreateBuilder().SetMainCh(paral.Parallel.MainCh).AddRangeParallelCh(group).Build();
                         return TRespParallel.CreateBuilder().SetOperation(paral.Operation).SetParallel(map).Build();
                     }
+                case NetSvrCmd.TPlusCmdSendGlobalPrt:
+                    // The global protection the client sets is kept as the device's own.
+                    Dev.GlobalPrt = TPacketGlobalPrt.ParseFrom(payload);
+                    _server.Log("global protection set");
+                    return null;
                 default:
                     return null;
             }
