@@ -79,6 +79,10 @@ namespace AutoLine
             PretestExport, //预测量数据导出
             CaliAnalyticThrow, //校准完成抛出
             CheckRunning,
+            proceeding,
+            ResultWait,
+            abortProceeding,
+            SMOGSENSOR_SAFETYPROTECTION,
             // the steps the fixture status dialog (CustomStatus) offers for the GYHX/TFE lines
             NoOutput,
             FormationSetOk,
@@ -108,11 +112,12 @@ namespace AutoLine
             CheckVolEnd,
             Imputting,
             Imputted,
-            WAITWITH,
-            NORMALCHLCHECK,
             Emergency,
             // the same steps under the names the MiniCell window gives them
             IDLE = Free,
+            // the channel check's names (CalveBex ChlCheck): waiting to start, and the engine's check run
+            WAITWITH = WaitStart,
+            NORMALCHLCHECK = CheckRunning,
             Finish = TestFinish,
             导出数据 = Export,
             解析测试数据 = AnalyticThrow,

@@ -37,10 +37,13 @@ namespace BTSDALib
             DownloadDataTimeout,
             undefine,
             waitcompensate,
+            // the export went into the database (the JM report waits for it as for a save)
+            DataBaseComplete,
             pending = waitSave,
             running = savingAs,
             finished = SaveasComplete,
             failed = SaveAsFailed,
+            SaveAsError = SaveAsFailed,
         }
 
         private SysConfigParam _sysConfig;
@@ -216,7 +219,7 @@ namespace BTSDALib
         /// <summary>
         /// Opens a data file and reads its head; null (logged) when either fails.
         /// </summary>
-        private static NdaFile OpenNda(string strPath)
+        internal static NdaFile OpenNda(string strPath)
         {
             NdaFile file = new NdaFile();
             file.FilePath = strPath;
