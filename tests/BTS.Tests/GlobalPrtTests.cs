@@ -13,36 +13,6 @@ namespace BTS.Tests
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        /// <summary>
-        /// The user's password asked by the window, checked by the server; its reply handed to the
-        /// dialog as the main window hands it (a user holding the rights asked: success).
-        /// </summary>
-        private static bool LogIn(StandIn s, Form f, ref bool sent)
-        {
-            UserLogin login = f as UserLogin;
-            if (login == null)
-            {
-                return false;
-            }
-            if (!sent)
-            {
-                ((Control)typeof(UserLogin).GetField("txtUseName", Flags).GetValue(login)).Text = "admin";
-                ((Control)typeof(UserLogin).GetField("txtPwd", Flags).GetValue(login)).Text = "admin";
-                typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(login, null);
-                sent = true;
-            }
-            NetEvent e;
-            while (s.Events.TryTake(out e))
-            {
-                if (e.MsgType == NetEvent.type.getPopedom && e.Msg3 == login && (byte)e.Msg4 == 0)
-                {
-                    login.OnLoginSuccess();
-                    return true;
-                }
-            }
-            return false;
-        }
-
         [Fact]
         public void GlobalProtectionChangedIsSentToTheServerAndKept()
         {
@@ -62,7 +32,7 @@ namespace BTS.Tests
 
                         bool sent = false;
                         Modal.Answer(() => typeof(GlobalPrtWnd).GetMethod("btnOK_Click", Flags).Invoke(wnd, new object[] { null, null }),
-                            f => LogIn(s, f, ref sent) || Modal.Reply(f, DialogResult.Yes));
+                            f => Modal.LogIn(s, f, ref sent) || Modal.Reply(f, DialogResult.Yes));
                         Assert.Equal(DialogResult.OK, wnd.DialogResult);
                     }
 

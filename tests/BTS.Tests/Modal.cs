@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using Network;
 using System.Windows.Forms;
 
 namespace BTS.Tests
@@ -48,6 +50,36 @@ namespace BTS.Tests
             }
             f.DialogResult = result;
             return true;
+        }
+
+        /// <summary>
+        /// The user's password asked by the window, checked by the server; its reply handed to the
+        /// dialog as the main window hands it (a user holding the rights asked: success).
+        /// </summary>
+        public static bool LogIn(StandIn s, Form f, ref bool sent)
+        {
+            UserLogin login = f as UserLogin;
+            if (login == null)
+            {
+                return false;
+            }
+            if (!sent)
+            {
+                ((Control)typeof(UserLogin).GetField("txtUseName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(login)).Text = "admin";
+                ((Control)typeof(UserLogin).GetField("txtPwd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(login)).Text = "admin";
+                typeof(UserLogin).GetMethod("OnOK", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, null);
+                sent = true;
+            }
+            NetEvent e;
+            while (s.Events.TryTake(out e))
+            {
+                if (e.MsgType == NetEvent.type.getPopedom && e.Msg3 == login && (byte)e.Msg4 == 0)
+                {
+                    login.OnLoginSuccess();
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }
