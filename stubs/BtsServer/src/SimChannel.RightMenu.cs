@@ -19,7 +19,8 @@ namespace BtsServer
 
         public bool HasReserve
         {
-            get { return ReserveStep != 0 || ReserveCycle != 0; }
+            // A preset-time reserve (the menu's pause pre-time) is one even without a step or cycle.
+            get { return ReserveStep != 0 || ReserveCycle != 0 || ReservePresetTime; }
         }
 
         public void SetReserve(uint stepNo, uint cycleNo, uint timeOut, bool presetTime)
@@ -43,7 +44,8 @@ namespace BtsServer
         private void OnEnterStep()
         {
             SimStep step = CurrentStep;
-            if (!HasReserve || step == null || Status != TChStatus.esTesting)
+            // A preset-time reserve with no step or cycle named falls due at its time, not at a step.
+            if (!HasReserve || (ReserveStep == 0 && ReserveCycle == 0) || step == null || Status != TChStatus.esTesting)
             {
                 return;
             }
@@ -144,6 +146,42 @@ namespace BtsServer
                 ChgEnergy = main.ChgEnergy;
                 DchgEnergy = main.DchgEnergy;
             }
+        }
+
+        /// <summary>
+        /// The sound-and-light alarm the channel reports in its real-time data (0: none); the
+        /// client's alarm reset sets it back.
+        /// </summary>
+        public uint VoiceLightState;
+
+        /// <summary>The state a channel stood in before its lamp was lit, taken up again when put out.</summary>
+        private TChStatus _statusBeforeLight = TChStatus.esIdle;
+
+        /// <summary>
+        /// The lamp is lit on a channel with no test running (idle, stopped or protected) and put
+        /// out on a lit one; anything else is refused.
+        /// </summary>
+        public bool SetLight(bool light)
+        {
+            if (light)
+            {
+                if (Status == TChStatus.esLight)
+                {
+                    return true;
+                }
+                if (Status != TChStatus.esIdle && Status != TChStatus.esStop && Status != TChStatus.esProtected)
+                {
+                    return false;
+                }
+                _statusBeforeLight = Status;
+                Status = TChStatus.esLight;
+                return true;
+            }
+            if (Status == TChStatus.esLight)
+            {
+                Status = _statusBeforeLight;
+            }
+            return true;
         }
     }
 }
