@@ -312,10 +312,10 @@ namespace Common
         public double CurveTime { get; set; } = 60;
 
         [IniConventionalAttributes]
-        public double PauseShangLiaoTime { get; set; } = 0;
+        public double PauseShangLiaoTime { get; set; } = 2;
 
         [IniConventionalAttributes]
-        public double PauseXiaLiaoTime { get; set; } = 0;
+        public double PauseXiaLiaoTime { get; set; } = 1;
 
         [IniConventionalAttributes]
         public double ChgDchgStartVoltRateVolt { get; set; } = 0;
@@ -693,7 +693,7 @@ namespace Common
         public List<SysConfigParam.RightMenuType> ListDisplayRightMenu { get; set; } = new List<SysConfigParam.RightMenuType>();
 
         [IniConventionalAttributes]
-        public List<CustomFileNameType> SelectCustomFileNameType { get; set; } = new List<CustomFileNameType>();
+        public List<CustomFileNameType> SelectCustomFileNameType { get; set; } = new List<CustomFileNameType> { CustomFileNameType.BarCode };
 
         [IniConventionalAttributes]
         public List<CustomFileNameType> AllCustomFileNameTypee { get; set; } = new List<CustomFileNameType>((CustomFileNameType[])Enum.GetValues(typeof(CustomFileNameType)));

@@ -89,7 +89,7 @@ namespace BTS.MenuBarView.Config
                             }
                             else
                             {
-                                r.Cells[this.colSetValue.Index].Value = "+/-0.05";
+                                r.Cells[this.colSetValue.Index].Value = "0.05";
                             }
                             break;
                         case PopupParam.type.disCharge:
