@@ -41,7 +41,7 @@ namespace BTS.Tests
             Frame.Show();
             Client = Frame.DicClient["127.0.0.1"];
             Client.Port = Options.Port.ToString();
-            Assert.True(Pump(() => Client.Connected && Client.LookForAllChls() != null && Client.LookForAllChls().Count == 8), "the device's channels");
+            Assert.True(Pump(() => Client.Connected && Client.LookForAllChls() != null && Client.LookForAllChls().Count(c => c.IsOnline) == 8), "the device's channels");
         }
 
         public SysConfigParam Config

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using Common;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The timed pushes InitHZHPThread starts for the start modes that have them, each to the
+    /// address its setting gives, here a listener of the test on 127.0.0.1. The start mode is
+    /// licensed, so these begin behind the check: the mode is set on the running client's settings.
+    /// </summary>
+    public class DataPushTests
+    {
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static void StartPushes(RunningFrame r, SystemSet.StartMode mode)
+        {
+            r.Config.sysSet.StartModee = mode;
+            typeof(MainFrame).GetMethod("InitHZHPThread", RunningFrame.Flags).Invoke(r.Frame, null);
+        }
+
+        /// <summary>The first request's body that reaches the listener.</summary>
+        private static Task<string> FirstPost(HttpListener listener)
+        {
+            return Task.Run(() =>
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                string body;
+                using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                ctx.Response.StatusCode = 200;
+                ctx.Response.Close();
+                return body;
+            });
+        }
+
+        /// <summary>
+        /// The chemical line's timed push (old format): every interval one JSON array of the online
+        /// channels of BTS-type devices, sent on a connection to the timing-push address. The
+        /// stand-in's device is of another type (a BTS-type device takes the 612 map requests,
+        /// which the stand-in does not serve), so the array the code sends is empty.
+        /// </summary>
+        [Fact]
+        public void TheChannelsArePushedToTheTimingPushAddressEachInterval()
+        {
+            TcpListener receiver = new TcpListener(IPAddress.Loopback, 0);
+            receiver.Start();
+            using (RunningFrame r = new RunningFrame())
+            {
+                try
+                {
+                    r.Config.sysSet.TimingPushIP = "127.0.0.1";
+                    r.Config.sysSet.TimingPushPort = ((IPEndPoint)receiver.LocalEndpoint).Port;
+                    r.Config.sysSet.PushInterval = 1;
+                    r.Config.sysSet.IsTimingPushNew = false;
+                    StartPushes(r, SystemSet.StartMode.ChemicalLineStyle_DS);
+
+                    Task<string> pushes = Task.Run(() =>
+                    {
+                        using (TcpClient pushed = receiver.AcceptTcpClient())
+                        {
+                            StringBuilder text = new StringBuilder();
+                            byte[] buffer = new byte[4096];
+                            NetworkStream stream = pushed.GetStream();
+                            while (text.Length < 4)
+                            {
+                                int n = stream.Read(buffer, 0, buffer.Length);
+                                if (n <= 0)
+                                {
+                                    break;
+                                }
+                                text.Append(Encoding.UTF8.GetString(buffer, 0, n));
+                            }
+                            return text.ToString();
+                        }
+                    });
+                    Assert.True(RunningFrame.Pump(() => pushes.IsCompleted, 20000), "no push arrived");
+                    // Two rounds, each the array of the BTS-type channels.
+                    Assert.Equal("[][]", pushes.Result);
+                }
+                finally
+                {
+                    // A negative interval ends the push thread at its next wait.
+                    r.Config.sysSet.PushInterval = -1;
+                    receiver.Stop();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The factory style 2 push: SHBYD.ini gives the interval and the channel-status address;
+        /// each device's changed statuses are posted there, '$'-joined, a status each channel.
+        /// </summary>
+        [Fact]
+        public void ChannelStatusesArePostedToTheAddressOfSHBYDIni()
+        {
+            string ini = Path.Combine(Common.BTS.ConfigDir(), "SHBYD.ini");
+            string url = string.Format("http://127.0.0.1:{0}/status/", FreePort());
+            IniFile.Write(ini, "BTS", "SendTime(ms)", "500");
+            IniFile.Write(ini, "BTS", "ChlStatus", url);
+            IniFile.Write(ini, "BTS", "TestData", url + "data/");
+            IniFile.Write(ini, "BTS", "StartAndTestID", "0");
+            try
+            {
+                using (HttpListener listener = new HttpListener())
+                using (RunningFrame r = new RunningFrame())
+                {
+                    listener.Prefixes.Add(url);
+                    listener.Start();
+                    Task<string> post = FirstPost(listener);
+                    StartPushes(r, SystemSet.StartMode.li_GallaRexFactoryStyle2);
+                    Assert.True(RunningFrame.Pump(() => post.IsCompleted, 30000), "no status posted");
+
+                    string[] statuses = post.Result.Split('$');
+                    Assert.Equal(8, statuses.Length);
+                    JObject status = JObject.Parse(statuses[0]);
+                    Channel chl = r.Client.LookForAllChls()[0];
+                    Assert.Equal(Dns.GetHostName() + "_" + chl.DevUid, (string)status["NO"]);
+                    Assert.Equal(chl.ChlID.ToString(), (string)status["CHANNEL"]);
+                    // The thread keeps its client; without it each round ends at once.
+                    typeof(MainFrame).GetField("_currentClient", RunningFrame.Flags).SetValue(r.Frame, null);
+                }
+            }
+            finally
+            {
+                File.Delete(ini);
+                File.Delete(Path.Combine(Common.BTS.ConfigDir(), "SHBYD_ConfigInfo.config"));
+            }
+        }
+    }
+}
