@@ -6,7 +6,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using BTS.CurrentView;
+using BTS.DevTree;
 using Common;
+using Microsoft.Win32;
 using Network;
 using Xunit;
 
@@ -26,7 +29,7 @@ namespace BTS.Tests
         private readonly string _config = Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf");
         private readonly byte[] _saved;
 
-        public RunningFrame()
+        public RunningFrame(DevType.type devType = DevType.type.BTSEIS8)
         {
             _saved = File.Exists(_config) ? File.ReadAllBytes(_config) : null;
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -35,13 +38,16 @@ namespace BTS.Tests
             l.Stop();
             Options.Units = 1;
             Options.RtPeriodMs = 200;
+            Options.DevType = (byte)devType;
             Server = new BtsServer.BtsServer(Options);
             Server.Start();
             Frame = new MainFrame(false, false);
             Frame.Show();
             Client = Frame.DicClient["127.0.0.1"];
             Client.Port = Options.Port.ToString();
-            Assert.True(Pump(() => Client.Connected && Client.LookForAllChls() != null && Client.LookForAllChls().Count(c => c.IsOnline) == 8), "the device's channels");
+            // A BTS-type device takes the 612 requests, which the stand-in serves as far as the device.
+            Assert.True(Pump(() => Client.Connected && (devType == DevType.type.BTS ? Client.LookForAllDev(devType).Exists(d => d.IsOnline)
+                : Client.LookForAllChls().Count(c => c.IsOnline) == 8)), "the device's channels");
         }
 
         public SysConfigParam Config
@@ -159,7 +165,7 @@ namespace BTS.Tests
                         RunningFrame.LogIn((UserLogin)f, "admin", "admin");
                         return true;
                     }
-                    boxes.Add(RunningFrame.BoxText(f));
+                    boxes.Add(RunningFrame.BoxText(f) ?? f.GetType().FullName + "/" + f.Text);
                     return Modal.Reply(f, DialogResult.No);
                 });
 
@@ -168,6 +174,216 @@ namespace BTS.Tests
                 SysConfigParam saved = SysConfigParam.LoadConfigByIni(null, Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf"));
                 Assert.Equal(SystemSet.StartMode.UnKnown_None, saved.sysSet.StartModee);
                 Assert.Equal(new[] { SystemSet.CustomFileNameType.BarCode }, saved.sysSet.SelectCustomFileNameType.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// The server settings (BtsServer.ini in the service's install folder, from the registry):
+        /// a field changed and OK, the administrator's password given, the file holds it when read
+        /// again; the service's restart is declined.
+        /// </summary>
+        [Fact]
+        public void ServerSettingsChangedAreSavedToTheServicesIni()
+        {
+            const string service = @"SYSTEM\CurrentControlSet\Services\BtsServer";
+            string dir = Path.Combine(Path.GetTempPath(), "bts-svr-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "BtsServer.ini"), "[SERVER]\r\nTFTP_PORT=69\r\nLOAD=1\r\n");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(service))
+            {
+                key.SetValue("ImagePath", Path.Combine(dir, "BtsServer.exe"));
+            }
+            try
+            {
+                using (RunningFrame r = new RunningFrame())
+                {
+                    List<string> boxes = new List<string>();
+                    bool clicked = false;
+                    Modal.Answer(() => r.Click("MenuItemSvrConfig_Click"), f =>
+                    {
+                        if (f is SvrConfig)
+                        {
+                            if (!clicked && RunningFrame.Field<Control>(f, "txtTftpPort").Text == "69")
+                            {
+                                clicked = true;
+                                RunningFrame.Field<Control>(f, "txtTftpPort").Text = "6969";
+                                f.BeginInvoke(new Action(() => typeof(SvrConfig).GetMethod("btnOK_Click", RunningFrame.Flags).Invoke(f, new object[] { null, EventArgs.Empty })));
+                            }
+                            return false;
+                        }
+                        if (f is UserLogin)
+                        {
+                            RunningFrame.LogIn((UserLogin)f, "admin", "admin");
+                            return true;
+                        }
+                        boxes.Add(RunningFrame.BoxText(f) ?? f.GetType().FullName + "/" + f.Text);
+                        return Modal.Reply(f, DialogResult.No);
+                    });
+                    Assert.Equal(new[] { Common.Resource.Resource.restartSvrValid }, boxes);
+                }
+                SvrConfigParam saved = new SvrConfigParam();
+                Assert.True(saved.Load(Path.Combine(dir, "BtsServer.ini")));
+                Assert.Equal(6969, saved.TftpPort);
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(service);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>The asset manager lists the server's online device with its address and type.</summary>
+        [Fact]
+        public void AssetManagerListsTheOnlineDevice()
+        {
+            // The asset list takes the BTS-type devices.
+            using (RunningFrame r = new RunningFrame(DevType.type.BTS))
+            {
+                DataGridViewRow row = null;
+                Modal.Answer(() => r.Click("MenuItemDevManager_Click"), f =>
+                {
+                    if (!(f is AssetManager))
+                    {
+                        return false;
+                    }
+                    DataGridView grid = RunningFrame.Field<DataGridView>(f, "dataGridView1");
+                    row = grid.RowCount > 0 ? grid.Rows[0] : null;
+                    f.DialogResult = DialogResult.Cancel;
+                    return true;
+                });
+                Assert.NotNull(row);
+                Assert.Equal(((DevType.type)r.Options.DevType).ToString(), row.Cells[1].Value);
+                Assert.Equal(r.Options.DevID.ToString(), row.Cells[2].Value);
+            }
+        }
+
+        /// <summary>
+        /// The user manager adds a group with one right and a user in it on the server; the user
+        /// then logs in from the log-in button: a wrong password is refused, the right one lets
+        /// the user in with the group's right only.
+        /// </summary>
+        [Fact]
+        public void AUserAddedInTheUserManagerLogsInWithItsGroupsRights()
+        {
+            using (RunningFrame r = new RunningFrame())
+            {
+                int step = 0;
+                List<string> boxes = new List<string>();
+                Modal.Answer(() => r.Click("btnUserManager_Click"), f =>
+                {
+                    if (RunningFrame.BoxText(f) != null)
+                    {
+                        boxes.Add(RunningFrame.BoxText(f) ?? f.GetType().FullName + "/" + f.Text);
+                        step++;
+                        return Modal.Reply(f, DialogResult.OK);
+                    }
+                    if (!(f is UserManagerWnd) || RunningFrame.Field<System.Collections.IList>(f, "_sysUserGroup").Count == 0)
+                    {
+                        return false;
+                    }
+                    MethodInfo select = typeof(UserManagerWnd).GetMethod("OnNodeSelectChange", RunningFrame.Flags);
+                    Action ok = () => f.BeginInvoke(new Action(() => typeof(UserManagerWnd).GetMethod("btnOK_Click", RunningFrame.Flags).Invoke(f, new object[] { null, EventArgs.Empty })));
+                    if (step == 0)
+                    {
+                        RunningFrame.Field<Control>(f, "txtNewGroupName").Text = "operators";
+                        foreach (DevComponents.AdvTree.Node n in RunningFrame.Field<DevComponents.AdvTree.AdvTree>(f, "advTreeUserGroupAdd").Nodes)
+                        {
+                            n.Checked = n.Name == UserManager.type.Continue.ToString();
+                        }
+                        ok();
+                        step = 10;
+                    }
+                    else if (step == 11)
+                    {
+                        select.Invoke(f, new object[] { 3 });
+                        RunningFrame.Field<Control>(f, "txtNewUserName").Text = "op";
+                        RunningFrame.Field<Control>(f, "txtPwdInUserAdd").Text = "pw1";
+                        RunningFrame.Field<Control>(f, "txtNewPwdInUserAdd").Text = "pw1";
+                        ok();
+                        step = 20;
+                    }
+                    else if (step == 21)
+                    {
+                        f.DialogResult = DialogResult.Cancel;
+                        return true;
+                    }
+                    return false;
+                });
+                Assert.Equal(2, boxes.Count);
+
+                boxes.Clear();
+                step = 0;
+                Modal.Answer(() => r.Click("btnLogin_Click"), f =>
+                {
+                    if (RunningFrame.BoxText(f) != null)
+                    {
+                        boxes.Add(RunningFrame.BoxText(f) ?? f.GetType().FullName + "/" + f.Text);
+                        return Modal.Reply(f, DialogResult.OK);
+                    }
+                    if (f is UserLogin && step == 0)
+                    {
+                        step = 1;
+                        RunningFrame.LogIn((UserLogin)f, "op", "wrong");
+                    }
+                    else if (f is UserLogin && boxes.Count == 1 && step == 1)
+                    {
+                        step = 2;
+                        RunningFrame.LogIn((UserLogin)f, "op", "pw1");
+                    }
+                    return false;
+                });
+                Assert.Equal(new[] { Common.Resource.Resource.pwdErr }, boxes);
+                Assert.True(r.Client.IsUserLogin);
+                Assert.Equal("op", r.Client.UserInfo.UserStr);
+                MethodInfo allow = typeof(MainFrame).GetMethod("Allow", RunningFrame.Flags, null, new[] { typeof(UserManager.type) }, null);
+                Assert.True((bool)allow.Invoke(r.Frame, new object[] { UserManager.type.Continue }));
+                Assert.False((bool)allow.Invoke(r.Frame, new object[] { UserManager.type.Jump }));
+            }
+        }
+
+        /// <summary>
+        /// A device whose data files stopped reaching the server, named in the server's heartbeat
+        /// reply: the alarm window (the tip button's) shows it as an error.
+        /// </summary>
+        [Fact]
+        public void ADeviceWithoutDataFilesIsShownInTheAlarmWindow()
+        {
+            using (RunningFrame r = new RunningFrame())
+            {
+                r.Server.Device.NoDataFile = true;
+                Assert.True(RunningFrame.Pump(() => r.Get("_alarmWnd") != null
+                    && RunningFrame.Field<System.Collections.IList>(r.Get("_alarmWnd"), "_listAlarm").Count > 0, 30000), "no alarm");
+                r.Click("btnTip_Click");
+                AlarmWnd wnd = (AlarmWnd)r.Get("_alarmWnd");
+                object alarm = RunningFrame.Field<System.Collections.IList>(wnd, "_listAlarm")[0];
+                Assert.Equal(string.Format(Common.Resource.ResourceN.devNoDf, "127.0.0.1", (DevType.type)r.Options.DevType, r.Options.DevID), alarm.GetType().GetProperty("Tip").GetValue(alarm));
+                Assert.Equal(AlarmWnd.Lever.Error, alarm.GetType().GetProperty("Leverr").GetValue(alarm));
+                Assert.Equal(1, RunningFrame.Field<DataGridView>(wnd, "dataGridViewX1").RowCount);
+            }
+        }
+
+        /// <summary>
+        /// A language chosen from the language menu: the client's texts are taken in its culture
+        /// at once and the choice is saved for the next start.
+        /// </summary>
+        [Fact]
+        public void ALanguageChosenIsTakenAtOnceAndKeptForTheNextStart()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                using (RunningFrame r = new RunningFrame())
+                {
+                    r.Click("btnKorean_Click");
+                    Assert.Equal("ko", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+                    SysConfigParam saved = SysConfigParam.LoadConfigByIni(null, Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf"));
+                    Assert.Equal(SysConfigParam.Language_Tpye.Korean, saved.Language);
+                    Assert.Equal(Common.Resource.Resource.language, ((DevComponents.DotNetBar.ButtonItem)r.Get("btnLanguage")).Text);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
             }
         }
     }

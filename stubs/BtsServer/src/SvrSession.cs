@@ -648,6 +648,7 @@ namespace BtsServer
                         if (c != null) c.Clear();
                     }
                     return null;
+                case NetSvrCmd.TPlusCmdHeartBeat: return OnClientHeart();
                 default:
                     // Remarks, files, global protection, heartbeat, selection and the other settings
                     // are taken as they come (the channel menu's commands: SvrSession.RightMenu.cs).
