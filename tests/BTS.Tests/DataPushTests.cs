@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -51,34 +52,34 @@ namespace BTS.Tests
         }
 
         /// <summary>
-        /// The chemical line's timed push (old format): every interval one JSON array of the online
-        /// channels of BTS-type devices, sent on a connection to the timing-push address. The
-        /// stand-in's device is of another type (a BTS-type device takes the 612 map requests,
-        /// which the stand-in does not serve), so the array the code sends is empty.
+        /// The chemical line's timed push (new format): on a connection to the timing-push address,
+        /// every interval one JSON block a BTS-type device, ended by "#$%_": the device and its
+        /// online channels (code "dev-unit-chl", idle, one-based cycle, the device's remark).
         /// </summary>
         [Fact]
-        public void TheChannelsArePushedToTheTimingPushAddressEachInterval()
+        public void TheChannelsArePushedPerDeviceToTheTimingPushAddress()
         {
             TcpListener receiver = new TcpListener(IPAddress.Loopback, 0);
             receiver.Start();
-            using (RunningFrame r = new RunningFrame())
+            using (RunningFrame r = new RunningFrame(DevType.type.BTS))
             {
                 try
                 {
                     r.Config.sysSet.TimingPushIP = "127.0.0.1";
                     r.Config.sysSet.TimingPushPort = ((IPEndPoint)receiver.LocalEndpoint).Port;
                     r.Config.sysSet.PushInterval = 1;
-                    r.Config.sysSet.IsTimingPushNew = false;
+                    r.Config.sysSet.IsTimingPushNew = true;
+                    r.Config.DicDevRemark[string.Format("127.0.0.1_{0}_{1}", DevType.type.BTS, r.Options.DevID)] = "Cabinet A";
                     StartPushes(r, SystemSet.StartMode.ChemicalLineStyle_DS);
 
-                    Task<string> pushes = Task.Run(() =>
+                    Task<string> pushed = Task.Run(() =>
                     {
-                        using (TcpClient pushed = receiver.AcceptTcpClient())
+                        using (TcpClient connection = receiver.AcceptTcpClient())
                         {
                             StringBuilder text = new StringBuilder();
                             byte[] buffer = new byte[4096];
-                            NetworkStream stream = pushed.GetStream();
-                            while (text.Length < 4)
+                            NetworkStream stream = connection.GetStream();
+                            while (!text.ToString().Contains("#$%_"))
                             {
                                 int n = stream.Read(buffer, 0, buffer.Length);
                                 if (n <= 0)
@@ -90,9 +91,16 @@ namespace BTS.Tests
                             return text.ToString();
                         }
                     });
-                    Assert.True(RunningFrame.Pump(() => pushes.IsCompleted, 20000), "no push arrived");
-                    // Two rounds, each the array of the BTS-type channels.
-                    Assert.Equal("[][]", pushes.Result);
+                    Assert.True(RunningFrame.Pump(() => pushed.IsCompleted, 20000), "no push arrived");
+
+                    JObject device = JObject.Parse(pushed.Result.Substring(0, pushed.Result.IndexOf("#$%_")));
+                    Channel chl = r.Client.LookForAllChls(DevType.type.BTS)[0];
+                    Assert.Equal(chl.DevUid, (uint)device["device"]);
+                    JObject first = (JObject)Assert.Single((JArray)device["channel"]);
+                    Assert.Equal(string.Format("{0}-{1}-{2}", chl.DevID, chl.UnitID, chl.ChlID), (string)first["channelCode"]);
+                    Assert.Equal(!chl.IsRunning, (bool)first["idle"]);
+                    Assert.Equal(chl.Cycle + 1, (uint)first["cycleid"]);
+                    Assert.Equal("Cabinet A", (string)first["deviceRemark"]);
                 }
                 finally
                 {
@@ -141,6 +149,44 @@ namespace BTS.Tests
             {
                 File.Delete(ini);
                 File.Delete(Path.Combine(Common.BTS.ConfigDir(), "SHBYD_ConfigInfo.config"));
+            }
+        }
+
+        /// <summary>
+        /// The factory style push: PRIVIDOR.ini gives the interval; each round the online channels'
+        /// states go as one JSON array to the channel-status web service (its proxy's address,
+        /// 127.0.0.1).
+        /// </summary>
+        [Fact]
+        public void ChannelStatesGoToTheChannelStatusWebService()
+        {
+            string ini = Path.Combine(Common.BTS.ConfigDir(), "PRIVIDOR.ini");
+            IniFile.Write(ini, "BTS", "SendTime(ms)", "500");
+            try
+            {
+                using (HttpListener listener = new HttpListener())
+                using (RunningFrame r = new RunningFrame())
+                {
+                    listener.Prefixes.Add("http://127.0.0.1:80/");
+                    listener.Start();
+                    Task<string> post = FirstPost(listener);
+                    StartPushes(r, SystemSet.StartMode.li_GallaRexFactoryStyle);
+                    Assert.True(RunningFrame.Pump(() => post.IsCompleted, 20000), "nothing posted");
+
+                    string arg = System.Xml.Linq.XDocument.Parse(post.Result).Descendants("arg0").Single().Value;
+                    JArray states = JArray.Parse(arg);
+                    Assert.Equal(8, states.Count);
+                    Channel chl = r.Client.LookForAllChls()[0];
+                    Assert.Equal(chl.UnitID + "-" + chl.ChlID, (string)states[0]["channelCode"]);
+                    Assert.Equal(chl.IsRunning ? "running" : "idle", (string)states[0]["status"]);
+                    // A negative interval ends the push thread at its next wait.
+                    IniFile.Write(ini, "BTS", "SendTime(ms)", "-2");
+                    System.Threading.Thread.Sleep(1500);
+                }
+            }
+            finally
+            {
+                File.Delete(ini);
             }
         }
     }
