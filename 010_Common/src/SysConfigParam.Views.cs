@@ -351,19 +351,20 @@ namespace Common
         }
 
         /// <summary>
-        /// Where user rights are checked.
+        /// Where user rights are checked: by the BtsServer (the local mode, as the menu and the
+        /// mode window call it) or by an authority MySQL server at AuthorityIP (the service mode).
         /// </summary>
         public enum AuthorityType
         {
             None = 0,
-            BTSServer = 1,
-            Local = 2,
+            BTSServer = 0,
+            Local = 0,
             MySql = 3,
-            Server = 4,
-            Service = 5,
+            Server = 3,
+            Service = 3,
             auto = 6,
-            local = 7,
-            server = 8,
+            local = 0,
+            server = 3,
         }
 
         /// <summary>

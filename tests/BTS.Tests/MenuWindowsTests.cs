@@ -386,5 +386,68 @@ namespace BTS.Tests
                 System.Threading.Thread.CurrentThread.CurrentUICulture = culture;
             }
         }
+
+        /// <summary>
+        /// The service mode (rights from an authority MySQL server): switched to from its menu
+        /// button with the server's administrator, saved; a user of the authority database then
+        /// logs in (a wrong password refused) with the right its group's code grants.
+        /// </summary>
+        [MariaDbFact]
+        public void TheServiceModeChecksUsersOnTheAuthorityDatabase()
+        {
+            using (MariaDb db = new MariaDb())
+            {
+                db.Exec("create table user_info (user_name varchar(32), password varchar(32), group_name varchar(32), remark varchar(64))");
+                db.Exec("create table user_group (group_name varchar(32), popedomcode varchar(128), isadmin int, remark varchar(64))");
+                db.Exec("create table chl_group (group_name varchar(32), server_ip varchar(32), dev_id int, unit_id int, chl_id int, popedomcode varchar(128))");
+                db.Exec("insert into user_info values ('root', 'r00t', 'admins', ''), ('op', 'pw1', 'operators', '')");
+                // Stored bit n grants right n + 1.
+                byte[] code = new byte[64];
+                int bit = (int)UserManager.type.Continue - 1;
+                code[bit / 8] |= (byte)(1 << (bit % 8));
+                db.Exec("insert into user_group values ('admins', @p0, 1, ''), ('operators', @p1, 0, '')", new string('0', 128), BitConverter.ToString(code).Replace("-", ""));
+
+                using (RunningFrame r = new RunningFrame())
+                {
+                    Modal.Answer(() => r.Click("btnAuthorityServiceMode_Click"), f =>
+                    {
+                        if (f is BTS.MenuBarView.AuthorityServiceWnd)
+                        {
+                            RunningFrame.Field<Control>(f, "txtServerIP").Text = "127.0.0.1";
+                            RunningFrame.Field<Control>(f, "txtServerUser").Text = "root";
+                            RunningFrame.Field<Control>(f, "txtServerPasswd").Text = "r00t";
+                            f.BeginInvoke(new Action(() => typeof(BTS.MenuBarView.AuthorityServiceWnd).GetMethod("btnChange_Click", RunningFrame.Flags).Invoke(f, new object[] { null, EventArgs.Empty })));
+                            return true;
+                        }
+                        return Modal.Reply(f, DialogResult.OK);
+                    });
+                    SysConfigParam saved = SysConfigParam.LoadConfigByIni(null, Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf"));
+                    Assert.Equal(SysConfigParam.AuthorityType.MySql, saved.Authority);
+                    Assert.Equal("127.0.0.1", saved.AuthorityIP);
+
+                    List<string> boxes = new List<string>();
+                    int step = 0;
+                    Modal.Answer(() => r.Click("btnLogin_Click"), f =>
+                    {
+                        if (RunningFrame.BoxText(f) != null)
+                        {
+                            boxes.Add(RunningFrame.BoxText(f));
+                            return Modal.Reply(f, DialogResult.OK);
+                        }
+                        if (f is UserLogin && step < 2 && boxes.Count == step)
+                        {
+                            RunningFrame.LogIn((UserLogin)f, "op", step++ == 0 ? "wrong" : "pw1");
+                        }
+                        return false;
+                    });
+                    Assert.Equal(Common.Resource.Resource.IncorrectUserOrPasswd, boxes[0]);
+                    Assert.True(r.Client.IsUserLogin);
+                    Assert.Equal("op", r.Client.UserInfo.UserStr);
+                    MethodInfo allow = typeof(MainFrame).GetMethod("Allow", RunningFrame.Flags, null, new[] { typeof(UserManager.type) }, null);
+                    Assert.True((bool)allow.Invoke(r.Frame, new object[] { UserManager.type.Continue }));
+                    Assert.False((bool)allow.Invoke(r.Frame, new object[] { UserManager.type.Jump }));
+                }
+            }
+        }
     }
 }
