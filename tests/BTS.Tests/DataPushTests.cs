@@ -120,7 +120,8 @@ namespace BTS.Tests
         {
             string ini = Path.Combine(Common.BTS.ConfigDir(), "SHBYD.ini");
             string url = string.Format("http://127.0.0.1:{0}/status/", FreePort());
-            IniFile.Write(ini, "BTS", "SendTime(ms)", "500");
+            // The thread has no end: once the test is over, its rounds find no client.
+            IniFile.Write(ini, "BTS", "SendTime(ms)", "1000");
             IniFile.Write(ini, "BTS", "ChlStatus", url);
             IniFile.Write(ini, "BTS", "TestData", url + "data/");
             IniFile.Write(ini, "BTS", "StartAndTestID", "0");
