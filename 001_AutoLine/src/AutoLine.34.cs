@@ -73,6 +73,7 @@ namespace AutoLine
                         {
                             continue;
                         }
+                        RunProgress(fix);
                         // The server health flags block only the export stages. The other stages
                         // keep running while the server reports disk, memory, thread or MySQL
                         // trouble, and only an exporting fixture is held back with a tip. Disk

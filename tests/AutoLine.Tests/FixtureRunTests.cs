@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
+using AutoLine;
+using Common;
+using Network;
+using Xunit;
+
+namespace AutoLineTests
+{
+    /// <summary>
+    /// A fixture's stages as the engine's loop moves them (AutoLine.Start, OnTimerRunProcess,
+    /// RunProgress) on the BtsServer stand-in and its line PLC (status 0x80CA), begun behind the
+    /// registration check: the engine is given the start mode the program sets once the check
+    /// has passed.
+    /// </summary>
+    public class FixtureRunTests
+    {
+        [Fact]
+        public void ATrayPutInTheBedIsTakenAndItsBarcodesAskedOnceTheBedCloses()
+        {
+            Run((engine, server, fix) =>
+            {
+                // A fixture with no saved stage starts free (once its device has been online 10 s).
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 30));
+
+                lock (server.Device)
+                {
+                    server.Device.Plc.PutTray(0, true);
+                }
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.WaitStart, 20));
+                // The bed stays open: the fixture waits.
+                Thread.Sleep(3000);
+                Assert.Equal(FixtureStatus.Progress.WaitStart, fix.Progres);
+
+                lock (server.Device)
+                {
+                    server.Device.Plc.BedOpenClose(1, false);
+                }
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.GetBarcode, 20));
+            });
+        }
+
+        [Fact]
+        public void AFinishedFixtureIsFreeAgainOnlyOnceItsTrayIsTakenOut()
+        {
+            Run((engine, server, fix) =>
+            {
+                lock (server.Device)
+                {
+                    server.Device.Plc.PutTray(0, true);
+                }
+                fix.ListTestResult.Add(new AutoLine.FormationResult { TestResult = 1 });
+                engine.SaveProgress(fix, FixtureStatus.Progress.SendResult);
+
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 20), fix.Errorr);
+                // The results reached the PLC, which marks the fixture finished; the tray is
+                // still in the bed, so the fixture stays.
+                Thread.Sleep(2000);
+                Assert.Equal(FixtureStatus.Progress.TestFinish, fix.Progres);
+
+                lock (server.Device)
+                {
+                    server.Device.Plc.PutTray(0, false);
+                }
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 20));
+            });
+        }
+
+        /// <summary>
+        /// The stand-in with one device of the engine's type, a client logged in to it, and the
+        /// engine's loop started on the client; the fixture is the engine's first.
+        /// </summary>
+        private static void Run(Action<AutoLine.AutoLine, BtsServer.BtsServer, FixtureStatus> body)
+        {
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
+            string configName = "FixtureRunTests" + Guid.NewGuid().ToString("N");
+            AutoLine.AutoLine engine = new AutoLine.AutoLine(configName, sys);
+
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = LinePlcCommandTests.FreePort();
+            options.Units = 1;
+            options.RtPeriodMs = 200;
+            options.DevType = (byte)engine.DeviceType;
+            BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                client.OnLineMsg += e => events.Add(e);
+                try
+                {
+                    client.Start();
+                    Assert.NotNull(LinePlcCommandTests.WaitFor(events, e => e.MsgType == NetEvent.type.OnGetDevList, 20000));
+                    engine.Client = client;
+                    FixtureStatus fix = engine.ListFixStatus[0];
+                    fix.ListDevID.Clear();
+                    fix.ListDevID.Add(options.DevID);
+                    // The line's fixture 1 on channel 1 of the device's unit 1.
+                    engine.Config.ListFixtureConfig.Add(new AutoLine.FixtureConfig { DevID = options.DevID, UnitID = 1, ChlID = 1 });
+                    engine.Start();
+                    body(engine, server, fix);
+                }
+                finally
+                {
+                    engine.Stop();
+                    client.Dispose();
+                    Thread.Sleep(200);
+                    File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
+                }
+            }
+        }
+
+        private static bool Until(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+    }
+}
