@@ -6,6 +6,11 @@ namespace AutoLine
     public partial class AutoLine
     {
         /// <summary>
+        /// The running fixtures whose started channels the real-time data has shown in their test.
+        /// </summary>
+        private readonly HashSet<int> _fixTestSeen = new HashSet<int>();
+
+        /// <summary>
         /// Moves a fixture on along the plain line's stages (FixtureStatus.DefaultProgress: Free,
         /// WaitStart, GetBarcode, GetStep, Starting, Running, Export, GetResult, SendResult,
         /// TestFinish) once the stage's work is done, as each stage's handler leaves it: a fixture
@@ -13,8 +18,8 @@ namespace AutoLine
         /// the bed (the PLC's material bit) ends Free; WaitStart ends when RunProWaitStart has found
         /// pressure and temperature in range and the bed is closed on the tray; the barcode, step,
         /// result and send stages end on their Finished flags; Starting ends when every device sent
-        /// a start has confirmed it (DicStartFlag); Running ends when none of the fixture's started
-        /// channels holds a test any more; Export ends on Exported; and TestFinish goes back to Free
+        /// a start has confirmed it (DicStartFlag); Running ends when the fixture's channels, once
+        /// seen in their test, hold none any more; Export ends on Exported; and TestFinish goes back to Free
         /// when the tray has left the bed. Called by the fixture loop for each fixture before its
         /// stage's work, which also runs the fixture's reset rules (FixtureStatus.Refresh). Stages
         /// outside that list are moved by their own handlers.
@@ -65,7 +70,11 @@ namespace AutoLine
                     }
                     break;
                 case FixtureStatus.Progress.Running:
-                    if (!IsFixTestInProcess(fix))
+                    if (IsFixTestInProcess(fix))
+                    {
+                        _fixTestSeen.Add(fix.FixtureID);
+                    }
+                    else if (_fixTestSeen.Contains(fix.FixtureID))
                     {
                         next = FixtureStatus.Progress.Export;
                     }
@@ -100,6 +109,7 @@ namespace AutoLine
             }
             if (next != fix.Progres)
             {
+                _fixTestSeen.Remove(fix.FixtureID);
                 SaveProgress(fix, next);
                 fix.Refresh();
             }
@@ -120,19 +130,17 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// Whether a channel the fixture started still holds its test (runs, pauses or waits).
+        /// Whether a channel of the fixture (its channel configuration, as the start checks it:
+        /// the barcodes are dropped once the fixture runs) holds a test (runs, pauses or waits).
         /// </summary>
         private bool IsFixTestInProcess(FixtureStatus fix)
         {
-            foreach (KeyValuePair<ushort, List<BarcodeDefine>> kp in fix.DicBarcode)
+            foreach (FixtureConfig f in _config.GetChlConfig(fix.FixtureID - 1))
             {
-                foreach (BarcodeDefine b in kp.Value)
+                Channel chl = LookForChl(fix.FixtureID, f, false);
+                if (chl != null && chl.WorkTypee.IsProcess())
                 {
-                    Channel chl = _client.LookForChl(DeviceType, kp.Key, b.UnitID, b.ChlID);
-                    if (chl != null && chl.WorkTypee.IsProcess())
-                    {
-                        return true;
-                    }
+                    return true;
                 }
             }
             return false;

@@ -86,7 +86,7 @@ namespace Common
             BTYB2000_N = 48,
             Bramedor_BTS_7_8 = 49,
             Bramedor_DigitalII = 50,
-            Btscn = 51,
+            Btscn = BTS8H200A,
             Btsdrv21 = 52,
             C866 = 53,
             CA = 54,

@@ -68,6 +68,44 @@ namespace AutoLineTests
             });
         }
 
+        [Fact]
+        public void AFixtureWithItsBarcodesAndStepIsStartedRunsToItsEndAndGoesOnToExport()
+        {
+            Run((engine, server, fix) =>
+            {
+                Common.Step step = new Common.Step();
+                StepItem rest = new StepItem();
+                rest.StepID = 1;
+                rest.StepTypee = StepType.type.Rest;
+                rest.Limit.limitTime = "3";
+                step.ListStep.Add(rest);
+                BarcodeDefine cell = new BarcodeDefine();
+                cell.DevID = 1;
+                cell.UnitID = 1;
+                cell.ChlID = 1;
+                cell.Barcode = "CELL-0001";
+                step.StepFileName = "FORM_A.xml";
+                fix.Step = step;
+                fix.FormationName = "FORM_A";
+                fix.ListBarcode = new System.Collections.Generic.List<BarcodeDefine> { cell };
+                fix.DicBarcode[1] = new System.Collections.Generic.List<BarcodeDefine> { cell };
+                engine.SaveProgress(fix, FixtureStatus.Progress.Starting);
+
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Running, 40), fix.Errorr);
+                lock (server.Device)
+                {
+                    Assert.NotEqual(0u, server.Device.Channels[0].TestID);
+                }
+                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Export, 40), fix.Errorr);
+                lock (server.Device)
+                {
+                    // The channel ran its rest step to the end before the fixture went on.
+                    Assert.False(server.Device.Channels[0].Status == BTSPLUS.TChStatus.esTesting);
+                    Assert.True(server.Device.Channels[0].TotalTime >= 3);
+                }
+            });
+        }
+
         /// <summary>
         /// The stand-in with one device of the engine's type, a client logged in to it, and the
         /// engine's loop started on the client; the fixture is the engine's first.
@@ -99,7 +137,9 @@ namespace AutoLineTests
                     FixtureStatus fix = engine.ListFixStatus[0];
                     fix.ListDevID.Clear();
                     fix.ListDevID.Add(options.DevID);
-                    // The line's fixture 1 on channel 1 of the device's unit 1.
+                    // The line's fixture 1: one floor of one channel, channel 1 of the device's unit 1.
+                    engine.Config.FloorCountEachFix = 1;
+                    engine.Config.FloorChlCount = 1;
                     engine.Config.ListFixtureConfig.Add(new AutoLine.FixtureConfig { DevID = options.DevID, UnitID = 1, ChlID = 1 });
                     engine.Start();
                     body(engine, server, fix);

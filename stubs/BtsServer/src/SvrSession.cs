@@ -189,7 +189,7 @@ namespace BtsServer
         /// </summary>
         private void OnExtended(ushort cmdEx, byte[] data)
         {
-            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send) || OnUpdateZwj(cmdEx, data) || OnPopedom(cmdEx, data) || OnPlcCommand(cmdEx, data))
+            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send) || OnUpdateZwj(cmdEx, data) || OnPopedom(cmdEx, data) || OnPlcCommand(cmdEx, data) || OnBtscn(cmdEx, data))
             {
                 return;
             }
@@ -692,6 +692,7 @@ namespace BtsServer
 
         public void SendRtData(TPacketRtData rt)
         {
+            if (IsOldProtocol) { SendRtData76(); return; }
             PacketPlus packet = new PacketPlus((ushort)NetSvrCmd.TPlusNotifyRT, rt);
             packet.DevType = Dev.DevType;
             packet.DevID = Dev.DevID;
