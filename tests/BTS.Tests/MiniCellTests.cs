@@ -1,0 +1,96 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using AutoLine;
+using BTS.MiniCell352;
+using Common;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The classic auto line's window (MiniCell, as MainFrame's MiniCellWndInit makes it, begun
+    /// behind the registration check) with its engine on the BtsServer stand-in and the line PLC
+    /// behind it.
+    /// </summary>
+    public class MiniCellTests
+    {
+        [Fact]
+        public void TheWindowsEngineTakesATrayPutInTheBedAndAsksItsBarcodesOnceTheBedCloses()
+        {
+            SysConfigParam sys = new SysConfigParam();
+            // The engine's own fixture-online check knows the single-point line (CCD_SinglePoint) and
+            // none of MainFrame's MM352 window modes (their fixtures show "unsupported").
+            sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
+            string configName = "MiniCellTests" + Guid.NewGuid().ToString("N");
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            options.Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            options.Units = 1;
+            options.RtPeriodMs = 200;
+            options.DevType = (byte)DevType.type.Btscn;
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                MiniCell wnd = new MiniCell(configName, sys, false);
+                try
+                {
+                    wnd.Client = client;
+                    client.Start();
+                    FixtureStatus fix = wnd.ListFixStatus[0];
+                    fix.ListDevID.Clear();
+                    fix.ListDevID.Add(options.DevID);
+                    wnd.AutoLineConfig.FloorCountEachFix = 1;
+                    wnd.AutoLineConfig.FloorChlCount = 1;
+                    wnd.AutoLineConfig.ListFixtureConfig.Add(new FixtureConfig { DevID = options.DevID, UnitID = 1, ChlID = 1 });
+                    wnd.Show();
+                    wnd.StartProcess();
+
+                    // Free once the device has been online a while; the tray put in is taken.
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40));
+                    lock (server.Device)
+                    {
+                        server.Device.Plc.PutTray(0, true);
+                    }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.WaitStart, 20));
+                    lock (server.Device)
+                    {
+                        server.Device.Plc.BedOpenClose(1, false);
+                    }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.GetBarcode, 20));
+                }
+                finally
+                {
+                    wnd.StopProcess();
+                    wnd.Dispose();
+                    client.Dispose();
+                    Thread.Sleep(200);
+                    File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
+                }
+            }
+        }
+
+        private static bool Until(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return true;
+        }
+    }
+}
