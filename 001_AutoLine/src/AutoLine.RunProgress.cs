@@ -14,15 +14,15 @@ namespace AutoLine
         /// Moves a fixture on along the plain line's stages (FixtureStatus.DefaultProgress: Free,
         /// WaitStart, GetBarcode, GetStep, Starting, Running, Export, GetResult, SendResult,
         /// TestFinish) once the stage's work is done, as each stage's handler leaves it: a fixture
-        /// with no saved stage (Undefine, the ini's 0) starts Free; a tray in
-        /// the bed (the PLC's material bit) ends Free; WaitStart ends when RunProWaitStart has found
-        /// pressure and temperature in range and the bed is closed on the tray; the barcode, step,
-        /// result and send stages end on their Finished flags; Starting ends when every device sent
-        /// a start has confirmed it (DicStartFlag); Running ends when the fixture's channels, once
-        /// seen in their test, hold none any more; Export ends on Exported; and TestFinish goes back to Free
-        /// when the tray has left the bed. Called by the fixture loop for each fixture before its
-        /// stage's work, which also runs the fixture's reset rules (FixtureStatus.Refresh). Stages
-        /// outside that list are moved by their own handlers.
+        /// with no saved stage (Undefine, the ini's 0) starts Free; a tray in the bed (the PLC's
+        /// material bit) ends Free; WaitStart ends when RunProWaitStart has found pressure and
+        /// temperature in range and the bed is closed on the tray; the barcode, step, result and
+        /// send stages end on their Finished flags; Starting ends when every device sent a start
+        /// has confirmed it (DicStartFlag); Running ends when the fixture's channels, once seen in
+        /// their test, hold none any more; Export ends on Exported; and TestFinish goes back to
+        /// Free when the tray has left the bed. Called by the fixture loop for each fixture before
+        /// its stage's work, which also runs the fixture's reset rules (FixtureStatus.Refresh).
+        /// Stages outside that list are moved by their own handlers.
         /// </summary>
         private void RunProgress(FixtureStatus fix)
         {
