@@ -69,39 +69,49 @@ namespace AutoLineTests
         }
 
         [Fact]
-        public void AFixtureWithItsBarcodesAndStepIsStartedRunsToItsEndAndGoesOnToExport()
+        public void AFixtureWithItsBarcodesTakesItsStepIsStartedRunsToItsEndAndGoesOnToExport()
         {
             Run((engine, server, fix) =>
             {
+                // The line's own step file (a 3 s rest), named by the step-folder setting.
                 Common.Step step = new Common.Step();
                 StepItem rest = new StepItem();
                 rest.StepID = 1;
                 rest.StepTypee = StepType.type.Rest;
                 rest.Limit.limitTime = "3";
                 step.ListStep.Add(rest);
-                BarcodeDefine cell = new BarcodeDefine();
-                cell.DevID = 1;
-                cell.UnitID = 1;
-                cell.ChlID = 1;
-                cell.Barcode = "CELL-0001";
-                step.StepFileName = "FORM_A.xml";
-                fix.Step = step;
-                fix.FormationName = "FORM_A";
-                fix.ListBarcode = new System.Collections.Generic.List<BarcodeDefine> { cell };
-                fix.DicBarcode[1] = new System.Collections.Generic.List<BarcodeDefine> { cell };
-                engine.SaveProgress(fix, FixtureStatus.Progress.Starting);
+                string stepFile = Path.Combine(Path.GetTempPath(), "FORM_A" + Guid.NewGuid().ToString("N") + ".xml");
+                Assert.True(XmlStep.SaveStepFile(stepFile, step, "1.0"), XmlStep.ErrCode);
+                engine.Config.IsStepCustom = true;
+                engine.Config.StepFolder = stepFile;
+                try
+                {
+                    BarcodeDefine cell = new BarcodeDefine();
+                    cell.DevID = 1;
+                    cell.UnitID = 1;
+                    cell.ChlID = 1;
+                    cell.Barcode = "CELL-0001";
+                    fix.FormationName = "FORM_A";
+                    fix.ListBarcode = new System.Collections.Generic.List<BarcodeDefine> { cell };
+                    fix.DicBarcode[1] = new System.Collections.Generic.List<BarcodeDefine> { cell };
+                    engine.SaveProgress(fix, FixtureStatus.Progress.GetStep);
 
-                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Running, 40), fix.Errorr);
-                lock (server.Device)
-                {
-                    Assert.NotEqual(0u, server.Device.Channels[0].TestID);
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Running, 40), fix.Errorr);
+                    lock (server.Device)
+                    {
+                        Assert.NotEqual(0u, server.Device.Channels[0].TestID);
+                    }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Export, 40), fix.Errorr);
+                    lock (server.Device)
+                    {
+                        // The channel ran the file's rest step to the end before the fixture went on.
+                        Assert.False(server.Device.Channels[0].Status == BTSPLUS.TChStatus.esTesting);
+                        Assert.True(server.Device.Channels[0].TotalTime >= 3);
+                    }
                 }
-                Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Export, 40), fix.Errorr);
-                lock (server.Device)
+                finally
                 {
-                    // The channel ran its rest step to the end before the fixture went on.
-                    Assert.False(server.Device.Channels[0].Status == BTSPLUS.TChStatus.esTesting);
-                    Assert.True(server.Device.Channels[0].TotalTime >= 3);
+                    File.Delete(stepFile);
                 }
             });
         }
