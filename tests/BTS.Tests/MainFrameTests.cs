@@ -65,9 +65,39 @@ namespace BTS.Tests
                 }
                 finally
                 {
-                    frame.Dispose();
+                    Close(frame);
                 }
             }
+        }
+
+        [Fact]
+        public void ASecondStartHandsOverToTheFirst()
+        {
+            MainFrame frame = new MainFrame(false, false);
+            try
+            {
+                // The first client runs, its window put away (to the tray).
+                frame.Show();
+                frame.Hide();
+                // A second start finds it through Program's named pipe and asks it to show itself.
+                MethodInfo runPipe = typeof(MainFrame).Assembly.GetType("BTS.Program").GetMethod("RunPipe", BindingFlags.Static | BindingFlags.NonPublic);
+                Assert.True((bool)runPipe.Invoke(null, null));
+                Assert.True(PumpUntil(() => frame.Visible && frame.WindowState == FormWindowState.Normal));
+            }
+            finally
+            {
+                Close(frame);
+            }
+        }
+
+        /// <summary>
+        /// The user closes the window and says yes to the exit question: the program's own close
+        /// path (clients, pipe listener and refresh thread stopped).
+        /// </summary>
+        private static void Close(MainFrame frame)
+        {
+            Modal.Answer(() => frame.Close(), f => Modal.Reply(f, DialogResult.Yes));
+            frame.Dispose();
         }
     }
 }
