@@ -92,12 +92,22 @@ namespace BTS.Tests
 
         /// <summary>
         /// The user closes the window and says yes to the exit question: the program's own close
-        /// path (clients, pipe listener and refresh thread stopped).
+        /// path (clients, pipe listener and refresh thread stopped). The settings it saves on the
+        /// way out are put back as shipped, so later tests read what a first start reads.
         /// </summary>
         private static void Close(MainFrame frame)
         {
-            Modal.Answer(() => frame.Close(), f => Modal.Reply(f, DialogResult.Yes));
-            frame.Dispose();
+            string settings = System.IO.Path.Combine(global::Common.BTS.ConfigDir(), "SysConfigParam.iconf");
+            byte[] shipped = System.IO.File.ReadAllBytes(settings);
+            try
+            {
+                Modal.Answer(() => frame.Close(), f => Modal.Reply(f, DialogResult.Yes));
+            }
+            finally
+            {
+                System.IO.File.WriteAllBytes(settings, shipped);
+                frame.Dispose();
+            }
         }
     }
 }
