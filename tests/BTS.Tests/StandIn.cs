@@ -16,7 +16,12 @@ namespace BTS.Tests
         public readonly BtsServer.BtsServer Server;
         public readonly Client Client;
 
-        public StandIn()
+        public StandIn() : this(null)
+        {
+        }
+
+        /// <summary>A stand-in whose options (device type ...) the test sets first.</summary>
+        public StandIn(Action<BtsServer.ServerOptions> setup)
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -24,6 +29,7 @@ namespace BTS.Tests
             l.Stop();
             Options.Units = 1;
             Options.RtPeriodMs = 200;
+            if (setup != null) setup(Options);
             Server = new BtsServer.BtsServer(Options);
             Server.Start();
             Client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);

@@ -158,7 +158,7 @@ namespace BtsServer
                         return TRespVoiceWarmReset.DefaultInstance;
                     }
                 default:
-                    return null;
+                    return OnPlusMenu2Message(req, cmd, payload, ref result);
             }
         }
 

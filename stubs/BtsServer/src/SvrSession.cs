@@ -594,6 +594,7 @@ namespace BtsServer
                     }
                     return null;
                 case NetSvrCmd.TPlusCmdContinue:
+                    if (OnResetResume(payload, ref result)) return null;
                     if (OnSpecialResume(payload, ref result)) return null;
                     foreach (uint ch in TPacketResume.ParseFrom(payload).ChNoList)
                     {
