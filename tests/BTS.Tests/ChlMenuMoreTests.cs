@@ -17,7 +17,7 @@ namespace BTS.Tests
     /// logged-in Network.Client on the BtsServer stand-in and the server's database in a private
     /// MariaDB.
     /// </summary>
-    public class ChlMenuMoreTests : IClassFixture<MariaDb>
+    public class ChlMenuMoreTests : IClassFixture<MariaDb>, IDisposable
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly MariaDb _db;
@@ -25,6 +25,26 @@ namespace BTS.Tests
         public ChlMenuMoreTests(MariaDb db)
         {
             _db = db;
+            Common.MySqlHelper.Port = db.Port.ToString();
+            // A server of version 8.0.0 (0x800): history tables by suffix, logs in the data files.
+            _db.Exec("delete from db_ver");
+            _db.Exec("insert into db_ver (version) values ('800')");
+        }
+
+        /// <summary>The client's caches of the server's version and tables are for this database only.</summary>
+        public void Dispose()
+        {
+            foreach (string cache in new[] { "_dicSvrVersion", "_dicTableName" })
+            {
+                ((System.Collections.IDictionary)typeof(Common.MySql).GetField(cache, Flags).GetValue(null)).Clear();
+            }
+        }
+
+        private static string TempDir(string name)
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + Guid.NewGuid().ToString("N").Substring(0, 6));
+            System.IO.Directory.CreateDirectory(dir);
+            return dir;
         }
 
         /// <summary>The stand-in's channels, with admin logged in as UserLogin hands it on.</summary>
@@ -61,20 +81,32 @@ namespace BTS.Tests
             }
         }
 
-        /// <summary>Runs job; the first visible form of type T it opens is handed to onShown.</summary>
-        private static void WithDialog<T>(Action job, Action<T> onShown) where T : Form
+        /// <summary>
+        /// Runs job; the first visible form of type T it opens (once ready says so) is handed to
+        /// onShown. A form not ready within 30 s is closed, so the job ends.
+        /// </summary>
+        private static void WithDialog<T>(Action job, Action<T> onShown, Func<T, bool> ready = null) where T : Form
         {
             bool done = false;
+            DateTime end = DateTime.Now.AddSeconds(30);
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (o, e) =>
                 {
                     T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (!done && form != null)
+                    if (done || form == null)
+                    {
+                        return;
+                    }
+                    if (ready == null || ready(form))
                     {
                         done = true;
                         timer.Stop();
                         onShown(form);
+                    }
+                    else if (DateTime.Now > end)
+                    {
+                        form.Close();
                     }
                 };
                 timer.Start();
@@ -192,6 +224,82 @@ namespace BTS.Tests
                 ResetStep(s, chl, 2);
                 Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID != 1, 2000));
                 Assert.Equal(2, s.Server.Device.FindChannel((uint)chl.ChlID).Steps.Count);
+            }
+        }
+        [MariaDbFact]
+        public void ViewLogShowsTheLogTheCabinetKeptBesideTheTestsDataFile()
+        {
+            string dir = TempDir("jviewlog");
+            try
+            {
+                using (StandIn s = new StandIn(o => o.DataDir = dir))
+                {
+                    Channel chl = LogIn(s)[1];
+                    Running(s, chl);
+                    SysConfigParam config = new SysConfigParam();
+                    List<Channel> list = new List<Channel> { chl };
+                    Menu("OnMenuStopSingle", config, s.Client, chl, list, false);
+                    See(s, () => Is(chl, TChStatus.esPause));
+                    // The test's data file (written at the stop) and its log: two entries, at records 1 and 2.
+                    string ndc = s.Server.Device.FindChannel((uint)chl.ChlID).Data.Path;
+                    using (System.IO.BinaryWriter w = new System.IO.BinaryWriter(System.IO.File.Create(Common.Ndc.NdcFile.LogFilePath(ndc))))
+                    {
+                        w.Write(1u); w.Write(0x1234u); w.Write(1700000000L);
+                        w.Write(2u); w.Write(0x1235u); w.Write(1700000060L);
+                    }
+                    // The window asks for the channel by its shown unit and channel, folded into one
+                    // number for these devices: (unit - 1) * 8 + channel.
+                    int chlID = (chl.UnitIDDisplay - 1) * 8 + chl.ChlIDDisplay;
+                    _db.Exec("insert into test (dev_uid,unit_id,chl_id,test_id,ndc_path) values (@p0,0,@p1,7,@p2)",
+                        ValueValidate.MakeDevUid(chl.DevType, chl.DevID), chlID, ndc);
+
+                    List<ViewLog.DevLogItem> shown = null;
+                    System.Reflection.FieldInfo rows = typeof(ViewLog).GetField("_listDevLog", Flags);
+                    WithDialog<ViewLog>(() => Menu("OnMenuViewLog", config, s.Client, chl, list),
+                        wnd => { shown = (List<ViewLog.DevLogItem>)rows.GetValue(wnd); wnd.Close(); },
+                        wnd => ((List<ViewLog.DevLogItem>)rows.GetValue(wnd)).Count > 0);
+                    Assert.Equal(new uint[] { 0x1234, 0x1235 }, shown.Select(l => l.LogCode));
+                    Assert.Equal(new uint[] { 1, 2 }, shown.Select(l => l.SeqID));
+                    Assert.All(shown, l => Assert.Equal(chlID, l.ChlID));
+                    Assert.Equal(60, (shown[1].Time - shown[0].Time).TotalSeconds);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        [MariaDbFact]
+        public void ResetBarcodeWritesTheEnteredBarcodeToTheChannelsTest()
+        {
+            using (StandIn s = new StandIn())
+            {
+                Channel chl = LogIn(s)[2];
+                uint uid = ValueValidate.MakeDevUid(chl.DevType, chl.DevID);
+                // The channel's test 9, kept in the history table of suffix 20261201 too.
+                _db.Exec("create table if not exists h_test20261201 like test");
+                _db.Exec("insert into test (dev_uid,unit_id,chl_id,test_id,battery_code,table_name) values (@p0,0,@p1,9,'OLD1','20261201')", uid, chl.ChlID);
+                _db.Exec("insert into h_test20261201 (dev_uid,unit_id,chl_id,test_id,battery_code,table_name) values (@p0,0,@p1,9,'OLD1','20261201')", uid, chl.ChlID);
+
+                SysConfigParam config = new SysConfigParam();
+                config.Authority = SysConfigParam.AuthorityType.BTSServer;
+                string opened = null;
+                WithDialog<CurrentView.ResetBarcode>(
+                    () => Menu("OnMenuResetBarcode", config, s.Client, new List<Channel> { chl }, null),
+                    wnd =>
+                    {
+                        DataGridView grid = (DataGridView)typeof(CurrentView.ResetBarcode).GetField("dataGridView1", Flags).GetValue(wnd);
+                        opened = (string)grid.Rows[0].Cells[2].Value;
+                        grid.Rows[0].Cells[2].Value = "NEW2";
+                        // The OK asks for the user's password (checked by the server).
+                        bool sent = false;
+                        Modal.Answer(() => Click(wnd, "btnOK_Click"), f => Modal.LogIn(s, f, ref sent));
+                    });
+
+                Assert.Equal("OLD1", opened);
+                Assert.Equal("NEW2", Common.MySql.GetBarcode(chl, 0));
+                Assert.Equal("NEW2", Common.MySql.GetBarcode(chl, 9));
             }
         }
     }

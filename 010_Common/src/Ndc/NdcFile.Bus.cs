@@ -381,8 +381,11 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// Fills the lines asked for (LogCode, StepIndex / SeqID: the data record, LogTime: seconds
-        /// since 1970 local time) with the file's log entries, in file order.
+        /// Fills the lines asked for (LogCode / DevLogCode, StepIndex / SeqID: the data record,
+        /// LogTime / TestTime: seconds since 1970 local time, RecordLogIndex: the entry's place,
+        /// RecordVolt / Curr / CEng / DEng: the raw values of its data record, 0 when the file has
+        /// no such record; the entries carry no other values: 0) with the file's log entries, in
+        /// file order.
         /// </summary>
         public void GetAllLogDataEx(List<Curve.CurveDatas> listCurveData)
         {
@@ -393,16 +396,19 @@ namespace Common.Ndc
             }
             using (BinaryReader r = new BinaryReader(File.OpenRead(LogFilePath(path))))
             {
+                uint index = 0;
                 while (r.BaseStream.Length - r.BaseStream.Position >= 16)
                 {
                     uint seq = r.ReadUInt32();
                     uint code = r.ReadUInt32();
                     long time = r.ReadInt64();
+                    bool record = false;
                     foreach (Curve.CurveDatas line in listCurveData)
                     {
                         switch (line.Line.AxisType)
                         {
                             case Curve.AxisType.LogCode:
+                            case Curve.AxisType.DevLogCode:
                                 line.ListData.Add(code);
                                 break;
                             case Curve.AxisType.StepIndex:
@@ -410,10 +416,31 @@ namespace Common.Ndc
                                 line.ListData.Add(seq);
                                 break;
                             case Curve.AxisType.LogTime:
+                            case Curve.AxisType.TestTime:
                                 line.ListData.Add(time);
+                                break;
+                            case Curve.AxisType.RecordLogIndex:
+                                line.ListData.Add(index);
+                                break;
+                            case Curve.AxisType.RecordVolt:
+                            case Curve.AxisType.RecordCurr:
+                            case Curve.AxisType.RecordCEng:
+                            case Curve.AxisType.RecordDEng:
+                                if (!record)
+                                {
+                                    record = Seek(0, seq, 0, 0);
+                                }
+                                line.ListData.Add(!record ? 0
+                                    : line.Line.AxisType == Curve.AxisType.RecordVolt ? Volt()
+                                    : line.Line.AxisType == Curve.AxisType.RecordCurr ? Curr()
+                                    : line.Line.AxisType == Curve.AxisType.RecordCEng ? CEng() : DEng());
+                                break;
+                            default:
+                                line.ListData.Add(0);
                                 break;
                         }
                     }
+                    index++;
                 }
             }
         }
