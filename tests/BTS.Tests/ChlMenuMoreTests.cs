@@ -302,5 +302,107 @@ namespace BTS.Tests
                 Assert.Equal("NEW2", Common.MySql.GetBarcode(chl, 9));
             }
         }
+            /// <summary>
+        /// A finished test's data file as the cabinet left it (test 41 on channel chlID, run in step 2
+        /// of three, recorded for 2.5 s), with TestInfo.xml and Step.xml beside it, and its saved
+        /// state at the end when es is given.
+        /// </summary>
+        private static string HistoryFile(string dir, Channel chl, byte[] es)
+        {
+            string path = System.IO.Path.Combine(dir, "test.ndax");
+            BtsServer.SimChannel sim = new BtsServer.SimChannel((uint)chl.ChlID, 0, 1);
+            sim.Data = new BtsServer.TestDataFile(path, (byte)chl.DevType, chl.DevID, 0, (byte)chl.ChlID, 41);
+            sim.Start(new List<BtsServer.SimStep>
+            {
+                new BtsServer.SimStep { StepID = 1, Type = TStepType.stCCC, Current = 1, CutTime = 3600 },
+                new BtsServer.SimStep { StepID = 2, Type = TStepType.stCCD, Current = 1, CutTime = 3600 },
+                new BtsServer.SimStep { StepID = 3, Type = TStepType.stCCC, Current = 0.5, CutTime = 3600 },
+            }, 2, 1, 41);
+            for (int i = 0; i < 5; i++)
+            {
+                sim.Tick(0.5);
+            }
+            sim.Data.Save();
+            if (es != null)
+            {
+                // The saved state, its step index (the first step in the file), CRC-32 and length, the mark.
+                using (System.IO.BinaryWriter w = new System.IO.BinaryWriter(new System.IO.FileStream(path, System.IO.FileMode.Append)))
+                {
+                    w.Write(es);
+                    w.Write(1u);
+                    w.Write(0u);
+                    w.Write((uint)es.Length);
+                    w.Write(Common.Ndc.NdcFile.EsMark);
+                }
+            }
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "TestInfo.xml"), string.Format(
+                "<TestInfo><Chl DevUid=\"{0}\" UnitID=\"0\" ChlID=\"{1}\" ChgCurrRange=\"{2}\"/><TestID>41</TestID><StartTime>2026-12-01 08:00:00</StartTime><TestGuid>G41</TestGuid></TestInfo>",
+                ValueValidate.MakeDevUid(chl.DevType, chl.DevID), chl.ChlID, chl.ChgCurrRange.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            // The steps the test ran (its step 2 a long charge).
+            Step step = ThreeSteps(1);
+            step.ListStep[1] = Item(2, StepType.type.CCChg, "200");
+            Assert.True(XmlStep.SaveStepFile(System.IO.Path.Combine(dir, "Step.xml"), step, ""));
+            return path;
+        }
+
+        /// <summary>
+        /// OnMenuHisContinue with the data file chosen in its dialog (the file is read as the
+        /// dialog's own thread reads it) and its OK; the text of a message box the OK shows is
+        /// returned (null: none).
+        /// </summary>
+        private static string HisContinue(StandIn s, Channel chl, string path)
+        {
+            string refusal = null;
+            WithDialog<RigthMenuView.HisContinueWnd>(
+                () => Menu("OnMenuHisContinue", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }),
+                wnd =>
+                {
+                    ((Control)typeof(RigthMenuView.HisContinueWnd).GetField("txtDataFile", Flags).GetValue(wnd)).Text = path;
+                    typeof(RigthMenuView.HisContinueWnd).GetMethod("RunThreadOpenFile", Flags).Invoke(wnd, new object[] { path });
+                    Modal.Answer(() => Click(wnd, "btnOK_Click"), f =>
+                    {
+                        if (f.GetType().Name != "MessageBoxForm") return false;
+                        refusal = (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f);
+                        return Modal.Reply(f, DialogResult.OK);
+                    });
+                    if (wnd.DialogResult != DialogResult.OK)
+                    {
+                        wnd.Close();
+                    }
+                });
+            return refusal;
+        }
+
+        [MariaDbFact]
+        public void HistoryContinueTakesUpTheDataFilesTestWhereItsSavedStateStood()
+        {
+            string dir = TempDir("jhis");
+            try
+            {
+                using (StandIn s = new StandIn())
+                {
+                    Channel chl = LogIn(s)[3];
+                    uint uid = ValueValidate.MakeDevUid(chl.DevType, chl.DevID);
+                    // The test as the server's database keeps it: in the history table of suffix 20261202.
+                    _db.Exec("create table if not exists h_test20261202 like test");
+                    _db.Exec("insert into test (dev_uid,unit_id,chl_id,test_id,table_name) values (@p0,0,@p1,41,'20261202')", uid, chl.ChlID);
+                    _db.Exec("insert into h_test20261202 (dev_uid,unit_id,chl_id,test_id,test_guid) values (@p0,0,@p1,41,'G41')", uid, chl.ChlID);
+
+                    // A file without a saved state is refused.
+                    Assert.Equal(Common.Resource.Resource.EsDataFailed, HisContinue(s, chl, HistoryFile(dir, chl, null)));
+                    Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !Is(chl, TChStatus.esIdle), 1500));
+
+                    Assert.Null(HisContinue(s, chl, HistoryFile(dir, chl, new byte[] { 1, 2, 3, 4 })));
+                    See(s, () => Is(chl, TChStatus.esTesting));
+                    // The test goes on at the step of the saved state, as the next test of the device.
+                    Assert.Equal(2u, chl.StepID);
+                    Assert.Equal(42u, s.Server.Device.FindChannel((uint)chl.ChlID).TestID);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
     }
 }
