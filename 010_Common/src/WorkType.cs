@@ -237,7 +237,7 @@ namespace Common
             maintaining = 190,
             maintaining_finish = 191,
             ng_stop = 192,
-            normal = 193,
+            normal = 0,
             occXwj = 194,
             occ_xwj = 195,
             offline = 196,

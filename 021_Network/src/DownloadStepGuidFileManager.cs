@@ -138,11 +138,11 @@ namespace Network
                         }
                     }
                     //遍历限制条件里的计算GUID
-                    if (stepItem.Limit.LimitExpression1 != null)
+                    if (stepItem.Limit.LimitExpression1 != null && stepItem.Limit.LimitExpression1.GUID != Guid.Empty)
                     {
                         AddDownloadGuidItem(stepItem.Limit.LimitExpression1, listGuidData, listType, listGuid, index, Nda.NdaFile.GuidFile.Type.StepGuid);
                     }
-                    if (stepItem.Limit.LimitExpression2 != null)
+                    if (stepItem.Limit.LimitExpression2 != null && stepItem.Limit.LimitExpression2.GUID != Guid.Empty)
                     {
                         AddDownloadGuidItem(stepItem.Limit.LimitExpression2, listGuidData, listType, listGuid, index, Nda.NdaFile.GuidFile.Type.StepGuid);
                     }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using TChStatus = BTSPLUS.TChStatus;
 using TStepType = BTSPLUS.TStepType;
+using TStepInfo = BTSPLUS.TStepInfo;
 using Common;
 using Network;
 using Xunit;
@@ -402,6 +403,55 @@ namespace BTS.Tests
             finally
             {
                 System.IO.Directory.Delete(dir, true);
+            }
+        }
+            /// <summary>OnMenuCycleStart, its question answered Yes; the text of the first message box.</summary>
+        private static string CycleStart(StandIn s, Channel chl)
+        {
+            string text = null;
+            Modal.Answer(() => Menu("OnMenuCycleStart", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }, false), f =>
+            {
+                if (f.GetType().Name != "MessageBoxForm") return false;
+                text = text ?? (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f);
+                return Modal.Reply(f, DialogResult.Yes);
+            });
+            return text;
+        }
+
+        [MariaDbFact]
+        public void CycleStartRunsTheChannelsLastTestAgainWithTheStepsTheServerKept()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LogIn(s);
+                Channel chl = chls[4];
+                uint uid = ValueValidate.MakeDevUid(chl.DevType, chl.DevID);
+                // The channel's last test 50, started at step 2, kept in the tables of suffix 20261203:
+                // its steps one row a step (the step's TStepInfo, URL-encoded).
+                _db.Exec("create table if not exists h_test20261203 like test");
+                _db.Exec("create table if not exists h_bts85_step20261203 like bts_step_modify85");
+                _db.Exec("insert into test (dev_uid,unit_id,chl_id,test_id,step_id,battery_code,table_name) values (@p0,0,@p1,50,2,'C50','20261203')", uid, chl.ChlID);
+                _db.Exec("insert into h_test20261203 (dev_uid,unit_id,chl_id,test_id,step_id) values (@p0,0,@p1,50,2)", uid, chl.ChlID);
+                Step last = ThreeSteps(2);
+                last.ListStep[1] = Item(2, StepType.type.CCChg, "200");
+                foreach (StepItem item in last.ListStep)
+                {
+                    TStepInfo.Builder info = Proto.ProtoStep.StepItemToProto(item, 0);
+                    info.StepID = (uint)item.StepID;
+                    info.StepType = (TStepType)item.StepTypee;
+                    string url = string.Concat(info.Build().ToByteArray().Select(b => "%" + b.ToString("X2")));
+                    _db.Exec("insert into h_bts85_step20261203 (dev_uid,chl_id,test_id,step_data) values (@p0,@p1,50,@p2)",
+                        uid, chl.ChlID, System.Text.Encoding.ASCII.GetBytes(url));
+                }
+
+                // A channel that has run no test has none to run again.
+                Assert.Equal(Common.Resource.Resource.noHisTestCycleStart, CycleStart(s, chls[5]));
+
+                Assert.Equal(Common.Resource.Resource.makesureCycleStart, CycleStart(s, chl));
+                See(s, () => Is(chl, TChStatus.esTesting));
+                Assert.Equal(2u, chl.StepID);
+                Assert.Equal(new uint[] { 1, 2, 3 }, s.Server.Device.FindChannel((uint)chl.ChlID).Steps.Select(st => st.StepID));
+                Assert.Equal(TChStatus.esIdle, s.Server.Device.FindChannel((uint)chls[5].ChlID).Status);
             }
         }
     }

@@ -36,7 +36,14 @@ namespace Proto
                 byte[] data = UrlDecodeBytes(sql.StepData);
                 if (data.Length > 0)
                 {
-                    StepItemFromProto(TStepInfo.ParseFrom(data), item, step.StandardCap);
+                    TStepInfo info = TStepInfo.ParseFrom(data);
+                    // The Plus (85) rows hold the message alone: the step's number and type are its own.
+                    if (sql.StepID == 0)
+                    {
+                        item.StepID = (int)info.StepID;
+                        item.StepTypee = (StepType.type)info.StepType;
+                    }
+                    StepItemFromProto(info, item, step.StandardCap);
                 }
                 if (hideCtrlStepID)
                 {
