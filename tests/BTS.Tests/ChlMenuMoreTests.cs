@@ -62,7 +62,6 @@ namespace BTS.Tests
                 NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
                 Assert.NotNull(e);
                 BTSCS.PacketGetPopedomResp.UGroupInfo group = ((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0];
-                group.Popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
                 s.Client.SetUserLoginSuccess(group, ((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
             }
             return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
@@ -393,11 +392,12 @@ namespace BTS.Tests
                     Assert.Equal(Common.Resource.Resource.EsDataFailed, HisContinue(s, chl, HistoryFile(dir, chl, null)));
                     Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !Is(chl, TChStatus.esIdle), 1500));
 
+                    uint next = Common.MySql.GetMaxTestID("127.0.0.1", chl.DevType, chl.DevID) + 1;
                     Assert.Null(HisContinue(s, chl, HistoryFile(dir, chl, new byte[] { 1, 2, 3, 4 })));
                     See(s, () => Is(chl, TChStatus.esTesting));
                     // The test goes on at the step of the saved state, as the next test of the device.
                     Assert.Equal(2u, chl.StepID);
-                    Assert.Equal(42u, s.Server.Device.FindChannel((uint)chl.ChlID).TestID);
+                    Assert.Equal(next, s.Server.Device.FindChannel((uint)chl.ChlID).TestID);
                 }
             }
             finally
@@ -439,7 +439,7 @@ namespace BTS.Tests
                     TStepInfo.Builder info = Proto.ProtoStep.StepItemToProto(item, 0);
                     info.StepID = (uint)item.StepID;
                     info.StepType = (TStepType)item.StepTypee;
-                    string url = string.Concat(info.Build().ToByteArray().Select(b => "%" + b.ToString("X2")));
+                    string url = Proto.ProtoStep.UrlEncodeBytes(info.Build().ToByteArray());
                     _db.Exec("insert into h_bts85_step20261203 (dev_uid,chl_id,test_id,step_data) values (@p0,@p1,50,@p2)",
                         uid, chl.ChlID, System.Text.Encoding.ASCII.GetBytes(url));
                 }
