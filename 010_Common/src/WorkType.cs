@@ -145,7 +145,7 @@ namespace Common
             NeedProtect = 98,
             NoUsed = 99,
             NonRunning = 100,
-            Normal = 101,
+            Normal = 0,
             OCV = 102,
             Ok = 103,
             PAUSED = 104,

@@ -181,6 +181,7 @@ namespace BtsServer
                 x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
                 info.AddXwjInfo(x.Build());
             }
+            AddAuxInfo(info);
             return info.Build();
         }
 

@@ -641,6 +641,7 @@ namespace BtsServer
                         }
                         return null;
                     }
+                case NetSvrCmd.TPlusCmdSetChlNameMap: return OnSetAuxMap(req, payload, ref result);
                 case NetSvrCmd.TPlusCmdClear:
                     foreach (uint ch in TPacketClear.ParseFrom(payload).ChNoList)
                     {

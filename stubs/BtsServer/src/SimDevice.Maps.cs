@@ -1,0 +1,101 @@
+// Stands in for the BtsServer service: the aux channels of the device (a lower machine of
+// temperature points after the main units, when the device has one) and the map of them to the
+// main channels, as the client's channel map sets it and the device information reports it.
+using System.Collections.Generic;
+using BTSPLUS;
+
+namespace BtsServer
+{
+    public partial class SimDevice
+    {
+        /// <summary>
+        /// Temperature points of the aux lower machine (numbered after the main units, one aux
+        /// channel); 0: the device has none.
+        /// </summary>
+        public int AuxTemps;
+
+        /// <summary>
+        /// The aux channels mapped to each main channel, by the main channel.
+        /// </summary>
+        public Dictionary<uint, TAuxChlMap> AuxMaps = new Dictionary<uint, TAuxChlMap>();
+
+        /// <summary>
+        /// The aux lower machine's number and its one channel's real ID, counted as the client
+        /// counts lower machines' channels ((XwjNo - 1) * 8 + 1).
+        /// </summary>
+        private uint AuxXwjNo
+        {
+            get { return (uint)Units + 1; }
+        }
+
+        private uint AuxRealChlID
+        {
+            get { return (AuxXwjNo - 1) * ChannelsPerUnit + 1; }
+        }
+
+        /// <summary>
+        /// Maps the aux channels to the main channels: a total map takes the place of every map
+        /// held, another adds to it. An entry of a main unit's data (MAIN) names the main channel
+        /// itself and is no aux channel. False (nothing changed): a main channel not on the
+        /// device, or an aux channel the device does not have.
+        /// </summary>
+        public bool SetAuxMap(TPacketSetAuxMap map)
+        {
+            Dictionary<uint, TAuxChlMap> maps = new Dictionary<uint, TAuxChlMap>();
+            foreach (TAuxChlMap one in map.AuxMapSetList)
+            {
+                if (FindChannel(one.MainChlID) == null)
+                {
+                    return false;
+                }
+                TAuxChlMap.Builder kept = TAuxChlMap.CreateBuilder().SetMainChlID(one.MainChlID);
+                foreach (TAuxChl aux in one.AuxChlList)
+                {
+                    if (aux.DataType == TDataType.MAIN)
+                    {
+                        continue;
+                    }
+                    if (aux.AuxChlID != AuxRealChlID || aux.DataType != TDataType.AUXTEMP
+                        || aux.TypeID < 1 || aux.TypeID > AuxTemps)
+                    {
+                        return false;
+                    }
+                    kept.AddAuxChl(aux);
+                }
+                if (kept.AuxChlCount > 0)
+                {
+                    maps[one.MainChlID] = kept.Build();
+                }
+            }
+            if (map.IsTotalMap == 1)
+            {
+                AuxMaps.Clear();
+            }
+            foreach (KeyValuePair<uint, TAuxChlMap> one in maps)
+            {
+                AuxMaps[one.Key] = one.Value;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Adds the aux lower machine and the aux map to the device information.
+        /// </summary>
+        private void AddAuxInfo(DevInfo.Builder info)
+        {
+            if (AuxTemps > 0)
+            {
+                TProtoXwjInfo.Builder x = TProtoXwjInfo.CreateBuilder();
+                x.XwjNo = AuxXwjNo;
+                x.XwjChannel = 1;
+                x.AddDataType(TAuxData.CreateBuilder().SetDataType(TDataType.AUXTEMP).SetTypeCount((uint)AuxTemps).Build());
+                x.SoftVersion = Google.ProtocolBuffers.ByteString.CopyFromUtf8(XwjSoftVersion);
+                info.AddXwjInfo(x.Build());
+            }
+            foreach (TAuxChlMap one in AuxMaps.Values)
+            {
+                info.AddAuxChlMap(one);
+            }
+        }
+    }
+}

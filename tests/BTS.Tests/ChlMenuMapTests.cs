@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BTSCS;
+using Common;
+using Common.Resource;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The channel menu's maps as MainFrame.OnRigthMenu calls them (ChlViewRightMenu: parallel,
+    /// free parallel, the channel map with its aux channels), with a logged-in Network.Client on
+    /// the BtsServer stand-in, each seen in the channels as the client gets them back.
+    /// </summary>
+    public class ChlMenuMapTests
+    {
+        private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static void Menu(string name, params object[] args)
+        {
+            MethodInfo m = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethods(Flags).Single(x => x.Name == name);
+            try
+            {
+                m.Invoke(null, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>The operator logs in with UserLogin; the upper layer marks the client logged in.</summary>
+        private static List<Channel> LoggedIn(StandIn s)
+        {
+            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+            SysConfigParam config = new SysConfigParam();
+            config.Authority = SysConfigParam.AuthorityType.BTSServer;
+            using (UserLogin wnd = new UserLogin(s.Client, "admin", UserLogin.type.Login, config))
+            {
+                wnd.UserName = "admin";
+                ((Control)typeof(UserLogin).GetField("txtPwd", Flags).GetValue(wnd)).Text = "admin";
+                typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(wnd, null);
+                NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
+                Assert.NotNull(e);
+                PacketGetPopedomResp.UGroupInfo group = ((List<PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0];
+                group.Popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
+                s.Client.SetUserLoginSuccess(group, ((List<PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
+            }
+            return Channels(s);
+        }
+
+        private static List<Channel> Channels(StandIn s)
+        {
+            return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
+        }
+
+        private static NodeEx DeviceNode(StandIn s)
+        {
+            NodeEx node = new NodeEx();
+            node.NodeType = NodeEx.type.device;
+            node.DeviceType = (DevType.type)s.Options.DevType;
+            node.DevID = s.Options.DevID;
+            node.IsOnline = true;
+            node.SvrIP = "127.0.0.1";
+            return node;
+        }
+
+        private static void See(StandIn s, Func<bool> state)
+        {
+            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && state()));
+        }
+
+        [Fact]
+        public void ParallelFromTheMenuLinksTheChannelsToTheFirstUntilFreed()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LoggedIn(s).Take(3).ToList();
+                Channel main = chls[0];
+                SysConfigParam config = new SysConfigParam();
+                ToolStripMenuItem item = new ToolStripMenuItem();
+
+                Menu("OnMenuParall", config, s.Client, item, DeviceNode(s), chls);
+                See(s, () => main.ParallChls.Count == 2);
+                Assert.Equal(new[] { chls[1], chls[2] }, main.ParallChls);
+                Assert.Same(main, chls[2].ParallMainChl);
+
+                // A member is no main channel: freeing it is refused; the main channel frees the group.
+                Menu("OnMenuFreeParall", config, s.Client, item, DeviceNode(s), chls[1], new List<Channel> { chls[1] });
+                Assert.Equal(Resource.chlNoParal, item.ToolTipText);
+                Menu("OnMenuFreeParall", config, s.Client, item, DeviceNode(s), main, new List<Channel> { main });
+                See(s, () => main.ParallChls.Count == 0);
+                Assert.Null(chls[1].ParallMainChl);
+            }
+        }
+
+        [Fact]
+        public void ParallelOfChannelsThatAreNotNeighboursIsRefusedAndNothingIsLinked()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LoggedIn(s);
+                ToolStripMenuItem item = new ToolStripMenuItem();
+
+                Menu("OnMenuParall", new SysConfigParam(), s.Client, item, DeviceNode(s), new List<Channel> { chls[0], chls[2] });
+                Assert.Equal(Resource.chlNotContinue, item.ToolTipText);
+                See(s, () => true);
+                See(s, () => true);
+                Assert.Empty(chls[0].ParallChls);
+                Assert.Null(chls[2].ParallMainChl);
+            }
+        }
+
+        [Fact]
+        public void AnAuxTemperatureMappedToAllChannelsShowsOnTheChannelsTheDeviceMapsItTo()
+        {
+            using (StandIn s = new StandIn())
+            {
+                LoggedIn(s);
+                // The device has a lower machine of 4 temperature points after its main unit.
+                s.Server.Device.AuxTemps = 4;
+                s.Client.SendGetPlusDevInfo((DevType.type)s.Options.DevType, s.Options.DevID);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+
+                bool shown = false;
+                Modal.Answer(() => Menu("OnMenuMap", new SysConfigParam(), s.Client, DeviceNode(s)), f =>
+                {
+                    ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
+                    if (wnd == null)
+                    {
+                        return false;
+                    }
+                    // The grid lists the aux channels; the first temperature point is mapped to all
+                    // channels from its row's menu, then the map is saved.
+                    DataGridView grid = (DataGridView)typeof(ChlMap.ChlMapView).GetField("dataGridViewChlInfo", Flags).GetValue(wnd);
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r =>
+                    {
+                        ChlMap.MapNodeChl node = (ChlMap.MapNodeChl)r.Cells[0].Value;
+                        return node.ChannelType == (ChlType.type)(100 + (int)BTSPLUS.TDataType.AUXTEMP) && node.TypeID == 1;
+                    });
+                    grid.CurrentCell = row.Cells[0];
+                    typeof(ChlMap.ChlMapView).GetMethod("MenuItemMapToAllChl_Click", Flags).Invoke(wnd, new object[] { null, null });
+                    typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemSave_Click", Flags).Invoke(wnd, new object[] { null, null });
+                    shown = true;
+                    return true;
+                });
+                Assert.True(shown);
+
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.successSendMap));
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+                // Each channel the device now maps the point to shows it as its aux channel; the
+                // others have none.
+                Dictionary<uint, BTSPLUS.TAuxChlMap> maps = s.Server.Device.AuxMaps;
+                Assert.NotEmpty(maps);
+                foreach (Channel chl in Channels(s))
+                {
+                    if (!maps.ContainsKey((uint)chl.ChlID))
+                    {
+                        Assert.Empty(chl.ListAuxChl);
+                        continue;
+                    }
+                    AuxChl aux = Assert.Single(chl.ListAuxChl);
+                    Assert.Equal((ChlType.type)(100 + (int)BTSPLUS.TDataType.AUXTEMP), aux.ChlType);
+                    Assert.Equal(1u, aux.TypeID);
+                }
+            }
+        }
+    }
+}
