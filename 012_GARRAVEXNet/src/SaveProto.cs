@@ -55,10 +55,9 @@ namespace GARRAVEX.Net
                 string strBuffText = StrChg.BufToStr16(listData.ToArray(), false);
                 StringBuilder sbSql = new StringBuilder("insert into " + strTableName
                     + " (dev_uid, unit_id, chl_id, send_time, data_type, garravex_data)");
-                // dt is formatted with the current culture, so the database must accept that text
-                // as a datetime.
+                // dt is written in the form the database reads whatever the culture.
                 sbSql.Append(string.Format("values ('{0}', '{1}' ,'{2}', '{3}', '{4}', '{5}')"
-                        , devID, unitID, chlID, dt, dataType, strBuffText));
+                        , devID, unitID, chlID, dt.ToString("yyyy-MM-dd HH:mm:ss"), dataType, strBuffText));
 
                 // A repeated key replaces only garravex_data and keeps the original data_type.
                 sbSql.Append("ON DUPLICATE KEY UPDATE garravex_data = '" + strBuffText + "'");

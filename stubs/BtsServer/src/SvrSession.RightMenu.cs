@@ -227,6 +227,7 @@ namespace BtsServer
             resp.UnitID = frames.UnitID;
             bool ours = frames.DevType == Dev.DevType && frames.DevID == Dev.DevID;
             resp.Result = ours ? 0 : (int)Packet.TError.DevOffline;
+            if (ours) Dev.TakeBms(frames);
             _server.Log("unit {0}: BMS send type {1}, {2} CAN, {3} RS485, {4} SMBus frames", frames.UnitID, frames.SnedType,
                 frames.GARRAVEXDataCount, frames.Rs485BinDataCount, frames.SmbusBinCount);
             Send(new BTSCS.PacketProtoResp((ushort)(0x8000 | cmdEx), resp.Build()));
