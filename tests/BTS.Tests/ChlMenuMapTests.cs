@@ -169,5 +169,36 @@ namespace BTS.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ACombinedDeviceIsListedWithItsChannelsUntilDeletedFromTheTree()
+        {
+            using (StandIn s = new StandIn())
+            {
+                // The server holds combined device 5: its unit 1 maps channels 1 and 2 of the cabinet.
+                s.Server.Device.CombMaps[5] = Enumerable.Range(1, 2).Select(i => new CombMap
+                {
+                    DevType = s.Options.DevType, CombDevID = 5, CombUnitID = 1, CombChlID = i,
+                    RealDevID = (byte)s.Options.DevID, RealUnitID = 0, RealChlID = i
+                }).ToList();
+                List<Channel> chls = LoggedIn(s);
+                Assert.NotNull(s.WaitFor(e => s.Client.LookForCombMap(5).Count == 2));
+                Assert.Equal(new List<int> { 5 }, s.Client.LookForAllDevID(DevType.type.combDev));
+                Assert.Same(chls[1], s.Client.LookForChl(DevType.type.combDev, 5, 1, 2));
+
+                // The tree's delete on the combined device's node, confirmed.
+                MainFrame frame = (MainFrame)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainFrame));
+                NodeEx node = DeviceNode(s);
+                node.DeviceType = DevType.type.combDev;
+                node.DevID = 5;
+                typeof(MainFrame).GetField("_currentClient", Flags).SetValue(frame, s.Client);
+                typeof(MainFrame).GetField("_currNode", Flags).SetValue(frame, node);
+                Modal.Answer(() => typeof(MainFrame).GetMethod("OnDelOfflineDev_Click", Flags).Invoke(frame, null), f => Modal.Reply(f, DialogResult.Yes));
+
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.DelCombMap));
+                Assert.Empty(s.Client.LookForAllDevID(DevType.type.combDev));
+                Assert.Null(s.Client.LookForChl(DevType.type.combDev, 5, 1, 2));
+            }
+        }
     }
 }

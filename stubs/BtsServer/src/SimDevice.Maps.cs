@@ -97,5 +97,11 @@ namespace BtsServer
                 info.AddAuxChlMap(one);
             }
         }
+
+        /// <summary>
+        /// The combined devices built on this device's channels: their channel maps, by the
+        /// combined device's number.
+        /// </summary>
+        public Dictionary<ushort, List<BTSCS.CombMap>> CombMaps = new Dictionary<ushort, List<BTSCS.CombMap>>();
     }
 }

@@ -313,9 +313,10 @@ namespace BtsServer
                     {
                         PacketGetAllCombDev req = new PacketGetAllCombDev();
                         if (req.Decode(data) < 0) break;
-                        // No combined devices are built on the device.
+                        // The combined devices built on the device's channels (SimDevice.Maps.cs).
                         PacketGetAllCombDevResp resp = new PacketGetAllCombDevResp();
                         resp.DevType = req.DevType;
+                        if (req.DevType == Dev.DevType) resp.ListDevID.AddRange(Dev.CombMaps.Keys);
                         Send(resp);
                         return;
                     }
@@ -344,7 +345,7 @@ namespace BtsServer
                         return;
                     }
             }
-            if (OnExtendedMenu(cmdEx, data)) return;
+            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
