@@ -108,6 +108,7 @@ namespace BTS.Tests
 
                 Menu("OnMenuParall", new SysConfigParam(), s.Client, item, DeviceNode(s), new List<Channel> { chls[0], chls[2] });
                 Assert.Equal(Resource.chlNotContinue, item.ToolTipText);
+                // Two rounds of real-time data later nothing is linked.
                 See(s, () => true);
                 See(s, () => true);
                 Assert.Empty(chls[0].ParallChls);
