@@ -96,7 +96,10 @@ namespace AutoLineProject
         #endregion
         public AutoExecution()
         {
-
+            _dicLineStatusAndExecution = GetProcessMethod();
+            apUpgradeLogic = new AppointmentUpgradeLogic();
+            SaveProgressEvent += AutoExecution_SaveProgressEvent;
+            OnTimerBeforeEvent += AutoExecution_OnTimerBeforeEvent;
         }
         public bool? IsDplConnected {get;set;}
         /// <summary>

@@ -134,7 +134,13 @@ namespace Common
         /// </summary>
         public bool Is10000Accuracy { get; set; }
 
-        public bool IsRunning { get; set; }
+        /// <summary>
+        /// The channel is testing (its work state is running).
+        /// </summary>
+        public bool IsRunning
+        {
+            get { return WorkTypee == Common.WorkType.type.Running; }
+        }
 
         public bool IsLighted { get; set; }
 

@@ -9,7 +9,7 @@ namespace Common.AutoLinePlusConfig
     {
         public enum alStatusProgress
         {
-            None,
+            None = -1,
             alStatusProgress_0Free,
             alStatusProgress_1PutIn,
             alStatusProgress_2WaitStart,
@@ -64,21 +64,13 @@ namespace Common.AutoLinePlusConfig
             CheckStart,
             BarCode,
             BlockUp,
-            等待启动,
             预测开始,
-            获取条码,
             错误码处理,
-            泄漏率测试,
-            温度曲线监控,
             产品上报,
-            波峰扫描启动,
-            保压测试,
             _匹条码完成,
             烤箱前数据导出,
             烤箱前数据上报,
-            上料将变继测,
             进烤箱前,
-            数据导出,
             保温测试数据导出,
             保温测试数据上报,
             保温测试数据保存,
@@ -86,10 +78,21 @@ namespace Common.AutoLinePlusConfig
             继测,
             继测上报,
             清空将测试,
-            批号完成,
-            进烤箱前继测扫码完成,
             连接PLC,
-            未连接PLC
+            未连接PLC,
+            // The stages 002's process steps and 003's executor name in words: the numbered
+            // stages they move through (the free tray waits for the start, the barcode is got, the
+            // start runs in its own thread until its channels run, the export runs on the pool ...).
+            等待启动 = alStatusProgress_2WaitStart,
+            获取条码 = alStatusProgress_3GetBarcode,
+            波峰扫描启动 = alStatusProgress_6Starting,
+            批号完成 = alStatusProgress_7Runing,
+            上料将变继测 = alStatusProgress_19Starting,
+            进烤箱前继测扫码完成 = alStatusProgress_20Runing,
+            数据导出 = alStatusProgress_9Export,
+            泄漏率测试 = alStatusProgress_14LeakRate,
+            温度曲线监控 = alStatusProgress_15TempCheck,
+            保压测试 = alStatusProgress_25BlockUp,
         }
 
         public static string Text(alStatusProgress p)

@@ -1176,6 +1176,10 @@ namespace AutoLineLogistics.Offer.Plc
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[0][PlcStatus.type.LeftArgon设定请求的左边氩气生产模式] = respValue[52];
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[0][PlcStatus.type.RightArgon设定请求的右边氩气生产模式] = respValue[53];
                 ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[0][PlcStatus.type.TempH至少一处超温] = respValue[54];
+                // The tray's request is D702 (the word the line answers by writing 0 to it); a tray
+                // whose first start barcode is set has material.
+                ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[0][PlcStatus.type.Req] = respValue[2];
+                ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[0][PlcStatus.type.HaveMaterial] = GetBarcode(respValue[36], respValue[37]) != 0 ? 1 : 0;
 
                 // Logged before the new key is stored, so PrintLog's own per-signal backup decides
                 // which values are highlighted.

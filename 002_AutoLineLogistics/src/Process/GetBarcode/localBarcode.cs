@@ -18,7 +18,7 @@ namespace AutoLineLogistics.Process.GetBarcode
         public static bool GetBarcodeDir(FixStatusPlus fix, out string strDir)
         {
             strDir = "";
-            if (ConfigVariable.Instance.ConfigPlus.GetBarcodeMethodOfObta == MethodOfObta.GetBarcodeTheWay.FromUnifiedDirectory)
+            if (ConfigVariable.Instance.ConfigPlus.GetBarcodeMethodOfObta == MethodOfObta.GetBarcodeTheWay.FromUnifiedDirectory || ConfigVariable.Instance.ConfigPlus.GetBarcodeMethodOfObta == MethodOfObta.GetBarcodeTheWay.LocalGetBarcode || ConfigVariable.Instance.ConfigPlus.GetBarcodeMethodOfObta == MethodOfObta.GetBarcodeTheWay.TempGetBarcode)
             {
                 strDir = ConfigVariable.Instance.ConfigPlus.LocalbarcodePath;
             }

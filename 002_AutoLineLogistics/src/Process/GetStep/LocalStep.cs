@@ -64,7 +64,7 @@ namespace AutoLineLogistics.Process.GetStep
         public static bool GetStepDir(FixStatusPlus fix, MethodOfObta.GetStepTheWay t, out string strDir)
         {
             strDir = "";
-            if (t == MethodOfObta.GetStepTheWay.ProductionLine)
+            if (t == MethodOfObta.GetStepTheWay.ProductionLine || t == MethodOfObta.GetStepTheWay.LocalGetStep || t == MethodOfObta.GetStepTheWay.TempGetStep)
             {
                 strDir = ConfigVariable.Instance.ConfigPlus.LocalStepPath;
             }

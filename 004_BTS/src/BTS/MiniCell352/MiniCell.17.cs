@@ -799,10 +799,15 @@ namespace BTS.MiniCell352
 			ConfigVariable.Instance.ClientVersion = MainFrame.Title;
 			ConfigVariable.Instance.ConfigFileName = _configFileName;
 			ConfigVariable.Instance.SysConfig = _sysConfig;
+			ConfigVariable.Instance.ConfigPlus = Common.AutoLinePlusConfig.AutoLineConfigPlus.LoadConfig(_configFileName);
 			// _autoLinePlus is created only in CG mode. In any other mode it stays as it was.
 			if(_sysConfig.sysSet.StartModee == SystemSet.StartMode.HpCgModeValue)
 			{
 				_autoLinePlus = new AutoLineProject.CG.AutoLineCg();
+			}
+			if (_autoLinePlus != null)
+			{
+				_autoLinePlus.ResetAllFix();
 			}
 
 			AutoLineLogistics.Process.GetStep.LocalStep.AutoLineStepCheck += ShowAutoLineStepCheckWinDow;

@@ -57,7 +57,7 @@ namespace BTS.MiniCellPlus.Config
 
             // For devPlcType 2, ToAgvPos may be appended to the selected list before the grid is
             // filled, so it appears as a selected row.
-            if (2 == _configPlus.devPlcType)
+            if (2 == (int)_configPlus.devPlcType)
             {
                 if (1 == _configPlus.nMiniCellPlusType)
                 {

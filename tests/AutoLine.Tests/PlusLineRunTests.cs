@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Threading;
+using AutoLineLogistics.Offer.Plc.MitsubiShiPLC;
+using AutoLineLogistics.Static;
+using Common;
+using Common.AutoLinePlusConfig;
+using Common.AutoLinePlusConfig.ConfigInterface;
+using Network;
+using PlcServer;
+using Xunit;
+using P = Common.AutoLinePlusConfig.LineStatusProgress.alStatusProgress;
+
+namespace AutoLineTests
+{
+    /// <summary>
+    /// The Plus line run: MiniCell(..., true) in the CG mode (the start mode the program sets once
+    /// the registration check has passed) builds the line's executor (003 AutoLineCg) over 002's
+    /// stages; the line PLC is the MC-3E stand-in, the cabinet the BtsServer stand-in.
+    /// </summary>
+    public class PlusLineRunTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "o-plus-" + Guid.NewGuid().ToString("N"));
+        private readonly string _configName = "PlusLineRunTests" + Guid.NewGuid().ToString("N");
+        private readonly McServer _plc = new McServer(0);
+        private string _prtPath;
+
+        public PlusLineRunTests()
+        {
+            Directory.CreateDirectory(_dir);
+            _plc.Start();
+        }
+
+        public void Dispose()
+        {
+            if (ConfigVariable.Instance.TcpClient != null)
+            {
+                ConfigVariable.Instance.TcpClient.StopRecvThread();
+                ConfigVariable.Instance.TcpClient = null;
+            }
+            _plc.Stop();
+            foreach (string f in Directory.GetFiles(Common.BTS.ConfigDir(), _configName + "*"))
+            {
+                File.Delete(f);
+            }
+            Directory.Delete(_dir, true);
+            if (_prtPath != null)
+            {
+                File.Delete(_prtPath);
+            }
+        }
+
+        /// <summary>The line's settings as the configuration window saves them.</summary>
+        private AutoLineConfigPlus LineConfig(BtsServer.ServerOptions options)
+        {
+            AutoLineConfigPlus config = new AutoLineConfigPlus();
+            config.DevType = DevType.Text((DevType.type)options.DevType);
+            config.devPlcType = Device.PlcType.plcGZgyy;
+            config.plcTcpClientIp = "127.0.0.1";
+            config.plcTcpClientProt = _plc.Port;
+            config.listFixDeviceMapping.Add(new FixDeviceMapping { nIndex = 0, FixID = 1, DevID = options.DevID, ExtensionName = 1 });
+            config.ListFixtureConfig.Add(new FixtureConfig { FixID = 1, DevID = 1, UnitID = 1, ChlID = 1, Index = 0, Remark = "1-1" });
+            config.listalStatusProgress.AddRange(new[]
+            {
+                P.alStatusProgress_1PutIn, P.alStatusProgress_2WaitStart, P.alStatusProgress_3GetBarcode, P.alStatusProgress_4GetStep,
+                P.alStatusProgress_5CheckCanStart, P.alStatusProgress_6Starting, P.alStatusProgress_7Runing,
+                P.alStatusProgress_8CheckBarcodeFinish, P.alStatusProgress_9Export, P.alStatusProgress_13TestFinish,
+            });
+            config.GetBarcodeMethodOfObta = MethodOfObta.GetBarcodeTheWay.LocalGetBarcode;
+            config.LocalbarcodePath = Path.Combine(_dir, "barcode");
+            config.GetBarcodeTemplateContent = GetTemplate.GetBarcodeTemplate.default_csv;
+            config.GetStepMethodOfObta = MethodOfObta.GetStepTheWay.LocalGetStep;
+            config.LocalStepPath = Path.Combine(_dir, "step");
+            config.GetStepTemplateContent = GetTemplate.GetStepTemplate.R7;
+            config.anti_IsProcessTypeDefensive = true;
+            config.anti_IsCheckNumberSteps = true;
+            config.listPlcStatustype.Add(PlcStatus.type.FixID);
+            config.listPlcStatustype.Add(PlcStatus.type.ProcessStatus);
+            config.listPlcStatusDisplay.AddRange(config.listPlcStatustype);
+            return config;
+        }
+
+        [Fact]
+        public void ATrayGoesFromTheLocalBarcodeAndStepToTheExportStage()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = LinePlcCommandTests.FreePort();
+            options.Units = 1;
+            options.RtPeriodMs = 200;
+            options.Speed = 5;
+
+            Directory.CreateDirectory(Path.Combine(_dir, "barcode"));
+            File.WriteAllText(Path.Combine(_dir, "barcode", "Fixture1.csv"), "1,1,CELL0001\r\n");
+            Directory.CreateDirectory(Path.Combine(_dir, "step"));
+            Step step = new Step();
+            StepItem item = new StepItem(StepType.type.CCChg);
+            item.StepID = 1;
+            item.Limit.limitCurr = "0.5";
+            item.Limit.cutoffVolt = "4.2";
+            item.Limit.limitTime = "60";
+            step.ListStep.Add(item);
+            StepItem end = new StepItem(StepType.type.END);
+            end.StepID = 2;
+            step.ListStep.Add(end);
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(_dir, "step", "CG_1.xml"), step, "test"));
+
+            // The device's protection settings, saved as the protection window saves them.
+            _prtPath = XmlProtect.GetPath(false, ValueValidate.MakeDevUid(options.DevType, options.DevID).ToString(), false);
+            Assert.True(new XmlProtect().SaveFile(_prtPath, new StepAtlPrt(), new StepAtlPrt()));
+
+            ConfigVariable.Instance.ConfigFileName = _configName;
+            AutoLineConfigPlus.SaveConfig(LineConfig(options), _configName);
+
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.HpCgModeValue;
+            sys.sysSet.DefaultFormPath = _dir + "\\";
+
+            BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            using (BTS.MiniCell352.MiniCell line = new BTS.MiniCell352.MiniCell(_configName, sys, true))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                client.OnLineMsg += e => events.Add(e);
+                try
+                {
+                    client.Start();
+                    Assert.NotNull(LinePlcCommandTests.WaitFor(events, e => e.MsgType == NetEvent.type.OnGetDevList, 20000));
+                    line.Client = client;
+                    FixStatusPlus fix = ConfigVariable.Instance.ListFixStatusPlus[0];
+                    // The fixture's product mode (the mode column's setting): started in turn.
+                    line.AutoLinePlus.SetFixProductMode(1, FixMode.Mode.Mode_hekun);
+
+                    // The tray arrives: its request word and its scanned start barcode.
+                    _plc.SetWord((int)PLCDeviceType.D, 702, 1);
+                    _plc.SetWord((int)PLCDeviceType.D, 736, 1);
+                    line.StartProcess();
+
+                    DateTime until = DateTime.Now.AddSeconds(90);
+                    while (fix.Progres != P.alStatusProgress_9Export && fix.Progres != P.alStatusProgress_13TestFinish && DateTime.Now < until)
+                    {
+                        Thread.Sleep(200);
+                    }
+                    Channel dbg = client.LookForChl((DevType.type)options.DevType, options.DevID, 1, 1);
+                    Assert.True(fix.Progres == P.alStatusProgress_13TestFinish, fix.Progres + " " + fix.Errorr + " chl=" + (dbg == null ? "null" : dbg.WorkType + " " + dbg.IsRunning) + " flags=" + string.Join(",", fix.DicStartFlag));
+                }
+                finally
+                {
+                    line.StopProcess();
+                    client.Dispose();
+                }
+            }
+        }
+    }
+}
