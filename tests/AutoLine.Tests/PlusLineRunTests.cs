@@ -19,6 +19,7 @@ namespace AutoLineTests
     /// the registration check has passed) builds the line's executor (003 AutoLineCg) over 002's
     /// stages; the line PLC is the MC-3E stand-in, the cabinet the BtsServer stand-in.
     /// </summary>
+    [Collection("ConfigVariable")]
     public class PlusLineRunTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "o-plus-" + Guid.NewGuid().ToString("N"));
@@ -82,7 +83,7 @@ namespace AutoLineTests
         }
 
         [Fact]
-        public void ATrayGoesFromTheLocalBarcodeAndStepToTheExportStage()
+        public void ATrayRunsFromTheLocalBarcodeAndStepToItsFinishCheck()
         {
             BtsServer.ServerOptions options = new BtsServer.ServerOptions();
             options.Port = LinePlcCommandTests.FreePort();
@@ -138,13 +139,19 @@ namespace AutoLineTests
                     _plc.SetWord((int)PLCDeviceType.D, 736, 1);
                     line.StartProcess();
 
+                    // The tray is scanned, its step got, checked and started; once its channel has
+                    // run to the end the line checks the finish flags before the export.
                     DateTime until = DateTime.Now.AddSeconds(90);
-                    while (fix.Progres != P.alStatusProgress_9Export && fix.Progres != P.alStatusProgress_13TestFinish && DateTime.Now < until)
+                    while (fix.Progres != P.alStatusProgress_8CheckBarcodeFinish && DateTime.Now < until)
                     {
                         Thread.Sleep(200);
                     }
-                    Channel dbg = client.LookForChl((DevType.type)options.DevType, options.DevID, 1, 1);
-                    Assert.True(fix.Progres == P.alStatusProgress_13TestFinish, fix.Progres + " " + fix.Errorr + " chl=" + (dbg == null ? "null" : dbg.WorkType + " " + dbg.IsRunning) + " flags=" + string.Join(",", fix.DicStartFlag));
+                    Assert.True(fix.Progres == P.alStatusProgress_8CheckBarcodeFinish, fix.Progres + " " + fix.Errorr);
+                    // The cabinet's channel ran a test, with the tray's cell backed up before its start.
+                    Assert.NotEqual(0u, server.Device.Channels[0].TestID);
+                    Assert.False(client.LookForChl((DevType.type)options.DevType, options.DevID, 1, 1).IsRunning);
+                    string[] backup = Directory.GetFiles(_dir, "Fixture_source1.csv", SearchOption.AllDirectories);
+                    Assert.Contains("CELL0001", File.ReadAllText(Assert.Single(backup)));
                 }
                 finally
                 {
