@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using AutoLineLogistics.Offer.Plc.MitsubiShiPLC;
 using AutoLineLogistics.Static;
@@ -82,18 +83,9 @@ namespace AutoLineTests
             return config;
         }
 
-        [Fact]
-        public void ATrayRunsFromTheLocalBarcodeAndStepToItsFinishCheck()
+        /// <summary>A one-minute charge.</summary>
+        private static Step OneStep()
         {
-            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
-            options.Port = LinePlcCommandTests.FreePort();
-            options.Units = 1;
-            options.RtPeriodMs = 200;
-            options.Speed = 5;
-
-            Directory.CreateDirectory(Path.Combine(_dir, "barcode"));
-            File.WriteAllText(Path.Combine(_dir, "barcode", "Fixture1.csv"), "1,1,CELL0001\r\n");
-            Directory.CreateDirectory(Path.Combine(_dir, "step"));
             Step step = new Step();
             StepItem item = new StepItem(StepType.type.CCChg);
             item.StepID = 1;
@@ -104,14 +96,32 @@ namespace AutoLineTests
             StepItem end = new StepItem(StepType.type.END);
             end.StepID = 2;
             step.ListStep.Add(end);
-            Assert.True(XmlStep.SaveStepFile(Path.Combine(_dir, "step", "CG_1.xml"), step, "test"));
+            return step;
+        }
+
+        /// <summary>
+        /// Runs one tray on the line set up by config and gives the cell barcodes the line backed up
+        /// before the start.
+        /// </summary>
+        private string RunTray(Action<AutoLineConfigPlus> config)
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = LinePlcCommandTests.FreePort();
+            options.Units = 1;
+            options.RtPeriodMs = 200;
+            options.Speed = 5;
+
+            Directory.CreateDirectory(Path.Combine(_dir, "step"));
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(_dir, "step", "CG_1.xml"), OneStep(), "test"));
 
             // The device's protection settings, saved as the protection window saves them.
             _prtPath = XmlProtect.GetPath(false, ValueValidate.MakeDevUid(options.DevType, options.DevID).ToString(), false);
             Assert.True(new XmlProtect().SaveFile(_prtPath, new StepAtlPrt(), new StepAtlPrt()));
 
             ConfigVariable.Instance.ConfigFileName = _configName;
-            AutoLineConfigPlus.SaveConfig(LineConfig(options), _configName);
+            AutoLineConfigPlus lineConfig = LineConfig(options);
+            config(lineConfig);
+            AutoLineConfigPlus.SaveConfig(lineConfig, _configName);
 
             SysConfigParam sys = new SysConfigParam();
             sys.sysSet.StartModee = SystemSet.StartMode.HpCgModeValue;
@@ -151,13 +161,52 @@ namespace AutoLineTests
                     Assert.NotEqual(0u, server.Device.Channels[0].TestID);
                     Assert.False(client.LookForChl((DevType.type)options.DevType, options.DevID, 1, 1).IsRunning);
                     string[] backup = Directory.GetFiles(_dir, "Fixture_source1.csv", SearchOption.AllDirectories);
-                    Assert.Contains("CELL0001", File.ReadAllText(Assert.Single(backup)));
+                    return File.ReadAllText(Assert.Single(backup));
                 }
                 finally
                 {
                     line.StopProcess();
                     client.Dispose();
                 }
+            }
+        }
+    
+        [Fact]
+        public void ATrayRunsFromTheLocalBarcodeAndStepToItsFinishCheck()
+        {
+            Directory.CreateDirectory(Path.Combine(_dir, "barcode"));
+            File.WriteAllText(Path.Combine(_dir, "barcode", "Fixture1.csv"), "1,1,CELL0001\r\n");
+
+            Assert.Contains("CELL0001", RunTray(c => { }));
+        }
+
+        [Fact]
+        public void TheMesGivesTheTraysCellsAndStepForTheRun()
+        {
+            // The MES (the BatMes stand-in) holds tray TRAY7's cells and operation 31's step file;
+            // the line keeps the tray code it was given in its ini.
+            Directory.CreateDirectory(Path.Combine(_dir, "mes", "trays"));
+            File.WriteAllLines(Path.Combine(_dir, "mes", "trays", "TRAY7.txt"), new[] { "CELLMES7" });
+            Directory.CreateDirectory(Path.Combine(_dir, "mes", "process"));
+            Assert.True(XmlStep.SaveStepFile(Path.Combine(_dir, "mes", "process", "31-1.xml"), OneStep(), "mes"));
+            Environment.SetEnvironmentVariable("BATMES_STANDIN_DIR", Path.Combine(_dir, "mes"));
+            try
+            {
+                ConfigVariable.Instance.ConfigFileName = _configName;
+                ConfigVariable.Instance.WriteIni("TrayCode1", "TRAY7");
+                string cells = RunTray(c =>
+                {
+                    c.GetBarcodeMethodOfObta = MethodOfObta.GetBarcodeTheWay.GetBarcodeFromMES;
+                    c.GetStepMethodOfObta = MethodOfObta.GetStepTheWay.GetStepFromMES;
+                    c.currMesType = MethodOfObta.MESType.R7MES;
+                    c.nOperationID_R7MES = 31;
+                });
+                Assert.Contains("CELLMES7", cells);
+                Assert.Single(Directory.GetFiles(_dir, "31-1.xml", SearchOption.AllDirectories).Where(f => !f.Contains("mes")));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BATMES_STANDIN_DIR", null);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace AutoLineLogistics.Process.GetBarcode
         {
             try
             {
-                if(ConfigVariable.Instance.ConfigPlus.currMesType == MethodOfObta.MESType.Restful)
+                if(ConfigVariable.Instance.ConfigPlus.currMesType == MethodOfObta.MESType.Restful || ConfigVariable.Instance.ConfigPlus.currMesType == MethodOfObta.MESType.R7MES)
                 {
                     if(!R7MESGetBarcode(fix))
                     {
