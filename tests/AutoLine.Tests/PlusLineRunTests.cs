@@ -2,7 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using AutoLineLogistics.Offer.Plc.MitsubiShiPLC;
 using AutoLineLogistics.Static;
 using Common;
@@ -207,6 +209,51 @@ namespace AutoLineTests
             finally
             {
                 Environment.SetEnvironmentVariable("BATMES_STANDIN_DIR", null);
+            }
+        }
+    
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        [Fact]
+        public void TheFixtureMenuOpensTheHistoryExportAndLeakRateDialogs()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            AutoLineConfigPlus config = LineConfig(options);
+            config.IsHistoryExport = true;
+            config.listalStatusProgress.Add(P.alStatusProgress_14LeakRate);
+            ConfigVariable.Instance.ConfigFileName = _configName;
+            AutoLineConfigPlus.SaveConfig(config, _configName);
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.HpCgModeValue;
+
+            using (BTS.MiniCell352.MiniCell line = new BTS.MiniCell352.MiniCell(_configName, sys, true))
+            {
+                line.Show();
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)Field(line, "dataGridViewFixtureStatus");
+                grid.CurrentCell = grid.Rows[0].Cells[grid.Columns[PlcStatus.type.FixID.ToString()].Index];
+
+                // The fixture menu's history export opens 019's HistoryExport on the fixture.
+                typeof(BTS.MiniCell352.MiniCell).GetMethod("contextMenuStrip_Single_ExportHistory", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(line, new object[] { null, EventArgs.Empty });
+                Interface.History.HistoryExport history = (Interface.History.HistoryExport)Field(line, "_historyExportWnd");
+                Assert.True(history.Visible);
+                Assert.Equal("1", ((TextBox)Field(history, "txtFixID")).Text);
+
+                // A line with the leak-rate stage keeps a leak-rate window for the fixture; its menu
+                // item shows it.
+                typeof(BTS.MiniCell352.MiniCell).GetMethod("contextMenuStrip_Single_LeakRat", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(line, new object[] { null, EventArgs.Empty });
+                Interface.LeakRate.LeakRate leak = (Interface.LeakRate.LeakRate)ConfigVariable.Instance.ListFixStatusPlus[0].LeakRateWnd;
+                Assert.True(leak.Visible);
+                Assert.Equal(1, leak.FixID);
+                history.AllowDispose = true;
+                history.Close();
+                leak.Close();
+                line.Close();
             }
         }
     }

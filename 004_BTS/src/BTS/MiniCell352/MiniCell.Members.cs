@@ -21,6 +21,11 @@ namespace BTS.MiniCell352
         /// </summary>
         private int RowIndexToFixIndex(int nRowIndex)
         {
+            if (_isAutoLinePlus)
+            {
+                // The Plus grid has one row a fixture-device mapping.
+                return AutoLineLogistics.Offer.GetDevFixID.DFPMore.GetFixDeviceMappingByDataGrid_nIndex(nRowIndex).FixID - 1;
+            }
             if (_autoLine.Config.OneZwjSomeFix)
             {
                 return nRowIndex + (_autoLine.Config.StartDevID - 1) * _autoLine.Config.FixCountEachDev;
