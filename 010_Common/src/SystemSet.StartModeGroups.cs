@@ -264,10 +264,11 @@ namespace Common
         }
 
         /// <summary>
-        /// The Plus auto line (its own window, MiniCellPlus): the modes whose names end in Plus.
+        /// The Plus auto line (its own window, MiniCellPlus): the modes whose names end in Plus, and
+        /// the CG mode, the one the Plus window builds its executor for.
         /// </summary>
         private static readonly HashSet<StartMode> _PlusModes = Modes(
-            StartMode.MiniCellPlus, StartMode.ThreePTPlus
+            StartMode.MiniCellPlus, StartMode.ThreePTPlus, StartMode.HpCgModeValue
         );
 
         public static bool IsPlus(StartMode mode)
@@ -492,7 +493,7 @@ namespace Common
             StartMode.MM352_KX_From, StartMode.MM352_L20, StartMode.MM352_L52_Cap, StartMode.MM352_L52_Form, StartMode.MM352_M6R,
             StartMode.MM352_ML, StartMode.MM352_MSGN_Form, StartMode.MM352_MTW_5_10, StartMode.MM352_Mtw, StartMode.MM352_ShortingM_AUTO,
             StartMode.MM352_TJ_Space, StartMode.MM352_TJ_Space_DCR, StartMode.MM352_TMH_Shell, StartMode.MM352_T_CELL, StartMode.MM352_WTT,
-            StartMode.MM352_WX_DCIR_1CH, StartMode.MM352_WX_JT_DCIR, StartMode.MiniCellPlus, StartMode.QR_Wechat, StartMode.ThreePTPlus
+            StartMode.MM352_WX_DCIR_1CH, StartMode.MM352_WX_JT_DCIR, StartMode.MiniCellPlus, StartMode.QR_Wechat, StartMode.ThreePTPlus, StartMode.HpCgModeValue
         );
 
         public static bool IsAutoLineStartMode(StartMode mode)
