@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -7,13 +8,14 @@ using Common;
 using Common.Cail;
 using Common.Log;
 using DorveMex.BLL;
+using DorveMex.BLL.Export;
 
 namespace NwCaliUI
 {
     /// <summary>
     /// The calibration run of the window: a client of the server given, the box and channels given,
-    /// the multimeter given, and 023's equipment adjustment (samples, KB, writing KB, accuracy check)
-    /// on a thread of its own.
+    /// the multimeter given, and 023's equipment adjustment (samples, KB, writing KB) and accuracy
+    /// check (CaliAccu), exported to Excel, on a thread of its own.
     /// </summary>
     public partial class NwCaliUI
     {
@@ -21,6 +23,7 @@ namespace NwCaliUI
         private readonly CaliSystemConfig _configCali = new CaliSystemConfig();
         private Thread _threadCali;
         private EquipAdjust _equipAdjust;
+        private CaliAccu _caliAccu;
         private int _nTaskID;
 
         /// <summary>
@@ -78,6 +81,10 @@ namespace NwCaliUI
             {
                 _equipAdjust.Stop();
             }
+            if (_caliAccu != null)
+            {
+                _caliAccu.Stop();
+            }
             if (_threadCali != null && _threadCali.IsAlive)
             {
                 _threadCali.Abort();
@@ -98,6 +105,34 @@ namespace NwCaliUI
             return newClient;
         }
 
+        /// <summary>
+        /// The box's base information, the limits of each of its voltage and current ranges (the
+        /// segment points and the tool's modes are taken from them) and its calibration information.
+        /// </summary>
+        private static bool ReadBox(CaliFunction caliFunction, CailBox box)
+        {
+            if (!caliFunction.GetBoxBaseInfo(box))
+            {
+                return false;
+            }
+            for (byte i = 0; i < box.VoltRangeNum; i++)
+            {
+                if (!caliFunction.GetBoxVoltBaseInfo(box, i))
+                {
+                    return false;
+                }
+            }
+            for (byte i = 0; i < box.CurrRangeNum; i++)
+            {
+                if (!caliFunction.GetBoxChgCurrBaseInfo(box, i) || !caliFunction.GetBoxDisChgCurrBaseInfo(box, i))
+                {
+                    return false;
+                }
+            }
+            // Its calibration information (time, versions, person), which the run writes back.
+            return caliFunction.GetCaliInfo(box);
+        }
+
         private void RunCali(CaliRequest request)
         {
             try
@@ -116,7 +151,7 @@ namespace NwCaliUI
                 CaliFunction caliFunction = new CaliFunction(_listClient, ++_nTaskID);
                 CailBox box = client.GetCailBox(request.DevType, request.DevID, request.BoxIndex);
                 CailBox toolBox = client.GetCailBox(request.DevType, request.DevID, request.ToolBoxIndex);
-                if (!caliFunction.GetBoxBaseInfo(box) || !caliFunction.GetBoxBaseInfo(toolBox))
+                if (!ReadBox(caliFunction, box) || !ReadBox(caliFunction, toolBox))
                 {
                     SendTip(Leaver.Error, "the boxes do not answer");
                     return;
@@ -140,14 +175,30 @@ namespace NwCaliUI
                 _equipAdjust = new EquipAdjust(_listClient, _configCali, _nTaskID, caliFunction, multimeter, this);
                 _equipAdjust.StartEquipAdjust(listCaliChl, dicToolBox, toolBox);
 
-                List<CaliGridDate> listResult = _equipAdjust.listCaliGridDate.ToList();
-                BeginInvoke(new Action(() => gridResult.DataSource = listResult));
-                SendTip(Leaver.Info, string.Format("{0} points, {1} out of tolerance", listResult.Count, listResult.Count(f => f.bError)));
+                List<CaliGridDate> listAdjust = _equipAdjust.listCaliGridDate.ToList();
+                SendTip(Leaver.Info, string.Format("adjustment: {0} points, {1} out of tolerance", listAdjust.Count, listAdjust.Count(f => f.bError)));
 
+                // Then the accuracy check of the channels with their new K/B.
+                _caliAccu = new CaliAccu(_listClient, _configCali, _nTaskID, caliFunction, multimeter, this);
+                _caliAccu.StartPrecisCali(listCaliChl, dicToolBox, toolBox);
+                List<CaliGridDate> listResult = _caliAccu.listCaliGridDate.ToList();
+                BeginInvoke(new Action(() => gridResult.DataSource = listResult));
+                SendTip(listResult.Any(f => f.bError) ? Leaver.Fail : Leaver.Info, string.Format("accuracy: {0} points, {1} out of tolerance", listResult.Count, listResult.Count(f => f.bError)));
+
+                // The adjustment goes to the file given, the accuracy check beside it ("..._Accuracy").
                 if (!string.IsNullOrEmpty(request.ExportPath))
                 {
                     string strError;
-                    if (!_equipAdjust.ExportCaliDate(request.ExportPath, CailEnum.eExportType.Excel, out strError))
+                    if (!_equipAdjust.ExportCaliDate(request.ExportPath, CailEnum.eExportType.excel, out strError))
+                    {
+                        SendTip(Leaver.Error, strError);
+                    }
+                    string strAccuPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(request.ExportPath)), Path.GetFileNameWithoutExtension(request.ExportPath) + "_Accuracy.xlsx");
+                    if (new ExpStability(_configCali, this).ExportPrecisDate(listResult, strAccuPath, out strError))
+                    {
+                        _caliAccu.CaliAccuExportPath = strAccuPath;
+                    }
+                    else
                     {
                         SendTip(Leaver.Error, strError);
                     }

@@ -26,7 +26,12 @@ namespace Common.Cail
         /// <summary>The device the box belongs to (null when unknown).</summary>
         public Device dev { get; set; }
 
-        public CailEnum.BoxType boxType { get; set; }
+        /// <summary>The box's kind: the board type its base information gives.</summary>
+        public CailEnum.BoxType boxType
+        {
+            get { return (CailEnum.BoxType)BoardType; }
+            set { BoardType = (byte)value; }
+        }
 
         /// <summary>Discharge current is not calibrated itself: it takes the charge current's K/B.</summary>
         public bool DCCopyCC { get; set; }

@@ -62,7 +62,6 @@ namespace Common.Cail
             AuxBox,
             CaliAux,
             CaliTool,
-            Cobox,
             Aclogger,
             AIO,
             T_80VM_BTS,
@@ -71,8 +70,6 @@ namespace Common.Cail
             MODE_24,
             boxMain,
             AUX,
-            Aux,
-            VI,
             MSA,
             Meter,
             UUT,
@@ -84,6 +81,13 @@ namespace Common.Cail
             TYPE_Temperature,
             T_80VP_BTS,
             T_MULTI_BTS,
+
+            // The same kinds under the other names the calibration uses: the voltage/current box
+            // (CVCC to the network layer, Cobox to the adjustment, VI to the accuracy check) and the
+            // aux voltage box (Aclogger to the adjustment, Aux to the accuracy check).
+            Cobox = CVCC,
+            VI = CVCC,
+            Aux = Aclogger,
         }
 
         /// <summary>

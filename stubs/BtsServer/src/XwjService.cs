@@ -14,7 +14,7 @@ using Common.Cail;
 
 namespace BtsServer
 {
-    public static class XwjService
+    public static partial class XwjService
     {
         /// <summary>
         /// The board's voltage range (V) and charge and discharge current range (A), as the device list
@@ -153,7 +153,12 @@ namespace BtsServer
                     answer = new CaliXWJGetDisChgCurrBaseInfoResp { maxLimit = CurrRange };
                     break;
                 default:
-                    return null;
+                    answer = HandleMore(dev, head, msg, key);
+                    if (answer == null)
+                    {
+                        return null;
+                    }
+                    break;
             }
             answer.BoardAddr = head.BoardAddr;
             answer.ChannelAddr = head.ChannelAddr;

@@ -1,0 +1,42 @@
+// Stands in for the BtsServer service's relay to the calibration boards: the calibration tool's own
+// commands. Setting the tool's mode (the calibration type it switches the meter and shunt to, and
+// its range) and its output voltage are kept for the tool's channel and answered at once.
+using Common.Cail;
+
+namespace BtsServer
+{
+    public static partial class XwjService
+    {
+        /// <summary>
+        /// The board's answer to a command the main switch does not serve (null: not served).
+        /// </summary>
+        private static CaliXWJPacket HandleMore(SimDevice dev, CaliXWJPacket head, byte[] msg, string key)
+        {
+            switch ((CailEnum.CaliXWJPacketType)head.XwjCmdID)
+            {
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetToolMode:
+                    {
+                        CaliXWJSetToolMode mode = new CaliXWJSetToolMode();
+                        if (mode.Decode(msg) < 0)
+                        {
+                            return null;
+                        }
+                        dev.ToolModes[key] = mode.CalMode;
+                        return new CaliXWJSetToolModeResp();
+                    }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetToolOutPutVoltage:
+                    {
+                        CaliXWJSetToolOutPutVoltage volt = new CaliXWJSetToolOutPutVoltage();
+                        if (volt.Decode(msg) < 0)
+                        {
+                            return null;
+                        }
+                        dev.ToolVoltages[key] = volt.Voltage;
+                        return new CaliXWJSetToolOutPutVoltageResp();
+                    }
+                default:
+                    return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Common;
+using Common.Cail;
+using Network;
+using Xunit;
+
+namespace DorveMex.Tests
+{
+    /// <summary>
+    /// The calibration window as the client's calibration button opens it (MainFrame.7.cs
+    /// btnCali_Click), run on a channel against the BtsServer and multimeter stand-ins.
+    /// </summary>
+    [Collection("Multimeter port 5025")]
+    public class CaliRunTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static bool PumpUntil(Func<bool> done, int timeoutMs)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (done())
+                {
+                    return true;
+                }
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        // What the meter sees on the channel: the voltage of the code its board was set to.
+        private static double SetValue(BtsServer.BtsServer server)
+        {
+            BtsServer.SimDevice.CaliStep step;
+            lock (server.Device.CaliSteps)
+            {
+                if (!server.Device.CaliSteps.TryGetValue("0-0", out step))
+                {
+                    return 0;
+                }
+            }
+            double volt = step.Value * BtsServer.XwjService.VoltRange / 65536.0;
+            // Between 3 V and 4 V the channel is 20 mV above what its board shows (not linear, so
+            // the K/B of the 0.5 V and 4.5 V points cannot take it out).
+            return volt > 3 && volt < 4 ? volt + 0.02 : volt;
+        }
+
+        [Fact]
+        public void TheCaliButtonsWindowAdjustsAChannelAgainstTheMeterAndExportsTheResult()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            options.Units = 1;
+            string strExport = Path.Combine(Path.GetTempPath(), "calirun_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            string strAccuracy = strExport.Replace(".xlsx", "_Accuracy.xlsx");
+            BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
+
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            using (Multimeter.Multimeter dmm = new Multimeter.Multimeter(IPAddress.Loopback, 5025, () => SetValue(server)))
+            {
+                server.Start();
+                dmm.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                client.OnLineMsg += e => events.Add(e);
+                NwCaliUI.NwCaliUI wnd = new NwCaliUI.NwCaliUI("BTS", SysConfigParam.Language_Tpye.English);
+                try
+                {
+                    client.Start();
+                    NetEvent ev;
+                    do
+                    {
+                        Assert.True(events.TryTake(out ev, 20000));
+                    }
+                    while (ev.MsgType != NetEvent.type.updateChlMap);
+
+                    // As btnCali_Click: the window is made and shown; the server's client is the frame's.
+                    wnd.Show();
+                    Field<List<Client>>(wnd, "_listClient").Add(client);
+                    // The calibration settings: one voltage segment, 10 % to 90 % of the range.
+                    CaliSystemConfig config = Field<CaliSystemConfig>(wnd, "_configCali");
+                    config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 1, sType = CailEnum.CaliStype.CV, IsSelect = true, lowValueRatio = 10, HighValueRatio = 90 });
+                    config.PrecisDefault = false;
+                    config.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+                    config.ToolWaitTime = config.VoltOutputWait = config.ChlSwitchWaitTime = 0;
+                    config.RetestWaitTimeInter = 50;
+                    Field<ComboBox>(wnd, "cmbDevType").SelectedItem = (DevType.type)options.DevType;
+                    Field<NumericUpDown>(wnd, "numDevID").Value = options.DevID;
+                    Field<TextBox>(wnd, "txtExport").Text = strExport;
+                    Field<Button>(wnd, "btnStart").PerformClick();
+                    Thread run = Field<Thread>(wnd, "_threadCali");
+                    Assert.True(PumpUntil(() => !run.IsAlive, 120000));
+                    PumpUntil(() => false, 200);
+
+                    string strLog = string.Join("\n", Field<ListBox>(wnd, "lstLog").Items.Cast<string>());
+                    // The K/B of the voltage points read by the meter is written to the channel's board.
+                    Assert.True(server.Device.CaliData.ContainsKey("0-0"), strLog);
+
+                    // The accuracy check shown: 7 % to 100 % of the 5 V range, the meter's readings
+                    // beside the board's, and only the point the meter reads 20 mV above flagged.
+                    List<CaliGridDate> result = (List<CaliGridDate>)Field<DataGridView>(wnd, "gridResult").DataSource;
+                    Assert.Equal(new[] { 0.35, 1, 2.25, 3.5, 5 }, result.Select(c => c.SetValue));
+                    Assert.Equal(new[] { 3.5 }, result.Where(c => c.bError).Select(c => c.SetValue));
+                    Assert.Equal(Common.Resource.Resource.JudgmentExceedsAccuracy, result.Single(c => c.bError).strErr);
+                    Assert.Equal(3.52, result.Single(c => c.bError).MeterValue, 3);
+
+                    // Exported: the adjustment to the file given, the accuracy check beside it.
+                    Assert.True(File.Exists(strExport), strLog);
+                    Assert.True(File.Exists(strAccuracy), strLog);
+                }
+                finally
+                {
+                    wnd.AllowDispose = true;
+                    wnd.Dispose();
+                    client.Dispose();
+                    File.Delete(strExport);
+                    File.Delete(strAccuracy);
+                }
+            }
+        }
+    }
+}
