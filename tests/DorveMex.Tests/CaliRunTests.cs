@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Common.Cail;
+using DorveMex.BLL;
 using Network;
 using Xunit;
 
@@ -57,6 +58,66 @@ namespace DorveMex.Tests
             // Between 3 V and 4 V the channel is 20 mV above what its board shows (not linear, so
             // the K/B of the 0.5 V and 4.5 V points cannot take it out).
             return volt > 3 && volt < 4 ? volt + 0.02 : volt;
+        }
+
+        // A stand-in server on a free port (its device at the address given) and a client of it
+        // that has the device's channel map.
+        private static void WithServer(string strDevIP, DevType.type devType, Action<BtsServer.BtsServer, Client> job)
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            options.Units = 1;
+            options.DevIP = strDevIP;
+            options.DevType = (byte)devType;
+            BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                client.OnLineMsg += e => events.Add(e);
+                try
+                {
+                    client.Start();
+                    NetEvent ev;
+                    do
+                    {
+                        Assert.True(events.TryTake(out ev, 20000));
+                    }
+                    while (ev.MsgType != NetEvent.type.updateChlMap);
+                    job(server, client);
+                }
+                finally
+                {
+                    client.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void BringingTheDevicesOnlineReadsEachBoxsRangesAndCalibrationInformation()
+        {
+            // The device at its own address on the network (the server skips the loopback one).
+            // The devices brought online are those of type PC (CaliOnline asks the client for them).
+            WithServer("192.0.2.10", DevType.type.PC, (server, client) =>
+            {
+                List<string> log = new List<string>();
+                CaliOnline online = new CaliOnline(new List<Client> { client }, new CaliSystemConfig());
+                online.actLogEvent += str => log.Add(str);
+                online.StartOnline_AllDev();
+
+                // The box of the device's one lower machine: its ranges (5 V, 10 A either way) and its
+                // calibration information, each answered (nothing failed in the log).
+                CailBox box = client.LookForBox(DevType.type.PC, server.Options.DevID).Single();
+                Assert.Equal(5.0, box.CVRangeHigh[0]);
+                Assert.Equal(10.0, box.CCRangeHigh[0]);
+                Assert.Equal(10.0, box.DCRangeHigh[0]);
+                Assert.NotNull(box.CaliTime);
+                Assert.Equal(8, log.Count);
+            });
         }
 
         [Fact]

@@ -57,9 +57,6 @@ namespace Common.Cail
             CVCC = 0,
             BTNCVCC,
             TYPE_Board,
-            Main,
-            MainBox,
-            AuxBox,
             CaliAux,
             CaliTool,
             Aclogger,
@@ -68,8 +65,6 @@ namespace Common.Cail
             MODE_DMM,
             MODE_AUXBOX,
             MODE_24,
-            boxMain,
-            AUX,
             MSA,
             Meter,
             UUT,
@@ -82,12 +77,19 @@ namespace Common.Cail
             T_80VP_BTS,
             T_MULTI_BTS,
 
-            // The same kinds under the other names the calibration uses: the voltage/current box
-            // (CVCC to the network layer, Cobox to the adjustment, VI to the accuracy check) and the
-            // aux voltage box (Aclogger to the adjustment, Aux to the accuracy check).
+            // The same kinds under the other names the calibration uses: the main (voltage/current)
+            // box, CVCC to the network layer, MainBox when it comes online, Cobox to the
+            // adjustment, VI to the accuracy check, Main/boxMain to the exports; and the aux
+            // voltage box, Aclogger to the adjustment, Aux/AUX to the accuracy check and sampling,
+            // AuxBox when it comes online and to the channel taking.
             Cobox = CVCC,
             VI = CVCC,
+            MainBox = CVCC,
+            Main = CVCC,
+            boxMain = CVCC,
             Aux = Aclogger,
+            AUX = Aclogger,
+            AuxBox = Aclogger,
         }
 
         /// <summary>

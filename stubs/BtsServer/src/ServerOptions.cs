@@ -9,6 +9,10 @@ namespace BtsServer
     public class ServerOptions
     {
         public string IP = "127.0.0.1";
+        /// <summary>
+        /// The device's own address, as the device list gives it (null: the server's address).
+        /// </summary>
+        public string DevIP;
         public int Port = 8001;
         public ushort DevID = 1;
         /// <summary>

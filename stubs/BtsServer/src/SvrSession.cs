@@ -206,7 +206,7 @@ namespace BtsServer
                         {
                             // The middle machine answers on the server's own address.
                             PacketGetIPResp.IPInfo ip = new PacketGetIPResp.IPInfo();
-                            ip.Ip1 = Common.StrChg.GetIpFromStr(_server.Options.IP);
+                            ip.Ip1 = Common.StrChg.GetIpFromStr(_server.Options.DevIP ?? _server.Options.IP);
                             resp.ListIP.Add(ip);
                         }
                         else
@@ -528,7 +528,7 @@ namespace BtsServer
                         }
                         TRespGetDeviceInfo.Builder info = TRespGetDeviceInfo.CreateBuilder();
                         info.Version = Dev.Version;
-                        info.IP = ByteString.CopyFromUtf8(_server.Options.IP);
+                        info.IP = ByteString.CopyFromUtf8(_server.Options.DevIP ?? _server.Options.IP);
                         info.DeviceInfo83 = Dev.BuildDevInfo83();
                         info.DeviceInfo = Dev.BuildDevInfo();
                         return info.Build();

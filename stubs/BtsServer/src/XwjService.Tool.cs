@@ -35,7 +35,7 @@ namespace BtsServer
                         return new CaliXWJSetToolOutPutVoltageResp();
                     }
                 default:
-                    return null;
+                    return HandleOnline(dev, head, msg);
             }
         }
     }
