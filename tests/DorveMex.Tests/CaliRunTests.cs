@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Common.Cail;
+using Common.Log;
 using DorveMex.BLL;
 using Network;
 using Xunit;
@@ -62,7 +63,7 @@ namespace DorveMex.Tests
 
         // A stand-in server on a free port (its device at the address given) and a client of it
         // that has the device's channel map.
-        private static void WithServer(string strDevIP, DevType.type devType, Action<BtsServer.BtsServer, Client> job)
+        internal static void WithServer(string strDevIP, DevType.type devType, Action<BtsServer.BtsServer, Client> job)
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -195,6 +196,57 @@ namespace DorveMex.Tests
                     File.Delete(strAccuracy);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// The aux channels' temperature calibration against the temperature calibration tool (TCP 8080,
+    /// so in the collection of the tool's own test, which listens there too).
+    /// </summary>
+    [Collection("Test collection for DorveMex.Tests.TemperatureCaliToolTests")]
+    public class AuxTemperatureRunTests
+    {
+        private class Tips : ITipLog
+        {
+            public void SendTip(Leaver leaver, string strMsg)
+            {
+            }
+        }
+
+        [Fact]
+        public void EachTemperaturePointIsTheAuxChannelsReadingAndOneMoreThanADegreeOffIsFlagged()
+        {
+            CaliRunTests.WithServer(null, (DevType.type)new BtsServer.ServerOptions().DevType, (server, client) =>
+            {
+                TcpListener tool = new TcpListener(IPAddress.Loopback, 8080);
+                tool.Start();
+                try
+                {
+                    List<Client> clients = new List<Client> { client };
+                    CaliFunction caliFunction = new CaliFunction(clients, 9);
+                    CailBox box = client.GetCailBox((DevType.type)server.Options.DevType, server.Options.DevID, 0);
+                    Assert.True(caliFunction.GetBoxBaseInfo(box));
+                    Assert.True(caliFunction.GetBoxTemperatureValue(box));
+                    box.conTempIP = "127.0.0.1";
+                    // The probe of channel 2 is at 24.6 degrees C; the points set are 25 and 60.
+                    server.Device.AuxTemps["0-1"] = 24.6;
+                    CaliSystemConfig config = new CaliSystemConfig { precisionSelectType = CailEnum.SelectType.Custom, RetestWaitTimeInter = 0, ChlSwitchWaitTime = 0 };
+                    foreach (double point in new[] { 25.0, 60.0 })
+                    {
+                        config.listPrecisionPointCustom.Add(new PrecisionPoint { CaliStepType = CaliType.eStepType.Temp, IsSelect = true, dValue = point });
+                    }
+
+                    AuxTemperatureCali cali = new AuxTemperatureCali(clients, config, caliFunction, new Tips());
+                    cali.StartLine(new List<CaliChannel> { client.GetCailChannel(box, 1) }, box);
+
+                    Assert.Equal(new[] { 24.6, 24.6 }, cali.listCaliGridDate.Select(c => Math.Round(c.ShowValue, 1)));
+                    Assert.Equal(new[] { false, true }, cali.listCaliGridDate.Select(c => c.bError));
+                }
+                finally
+                {
+                    tool.Stop();
+                }
+            });
         }
     }
 }

@@ -9,7 +9,7 @@ namespace BtsServer
 {
     public static partial class XwjService
     {
-        private static CaliXWJPacket HandleOnline(SimDevice dev, CaliXWJPacket head, byte[] msg)
+        private static CaliXWJPacket HandleOnline(SimDevice dev, CaliXWJPacket head, byte[] msg, string key)
         {
             switch ((CailEnum.CaliXWJPacketType)head.XwjCmdID)
             {
@@ -40,7 +40,7 @@ namespace BtsServer
                         return new CaliXWJGetCaliSegmentResp { CaliSegment = 1 };
                     }
                 default:
-                    return null;
+                    return HandleAuxTemp(dev, head, key);
             }
         }
     }

@@ -35,7 +35,7 @@ namespace BtsServer
                         return new CaliXWJSetToolOutPutVoltageResp();
                     }
                 default:
-                    return HandleOnline(dev, head, msg);
+                    return HandleOnline(dev, head, msg, key);
             }
         }
     }
