@@ -65,12 +65,17 @@ namespace DorveMex.Tests
         // that has the device's channel map.
         internal static void WithServer(string strDevIP, DevType.type devType, Action<BtsServer.BtsServer, Client> job)
         {
+            WithServer(strDevIP, devType, 1, job);
+        }
+
+        internal static void WithServer(string strDevIP, DevType.type devType, int units, Action<BtsServer.BtsServer, Client> job)
+        {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             BtsServer.ServerOptions options = new BtsServer.ServerOptions();
             options.Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            options.Units = 1;
+            options.Units = units;
             options.DevIP = strDevIP;
             options.DevType = (byte)devType;
             BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
@@ -118,6 +123,41 @@ namespace DorveMex.Tests
                 Assert.Equal(10.0, box.DCRangeHigh[0]);
                 Assert.NotNull(box.CaliTime);
                 Assert.Equal(8, log.Count);
+            });
+        }
+
+        [Fact]
+        public void TheWireSequenceCheckFlagsAnAuxChannelWiredToAnotherChannel()
+        {
+            WithServer(null, (DevType.type)new BtsServer.ServerOptions().DevType, 2, (server, client) =>
+            {
+                // Lower machine 1 holds the module's channels (and the tool), lower machine 2 the aux
+                // channels; aux channel 1 is wired to the tool's channel 1, aux channel 2 to its channel 3.
+                List<Client> clients = new List<Client> { client };
+                CaliFunction caliFunction = new CaliFunction(clients, 11);
+                DevType.type devType = (DevType.type)server.Options.DevType;
+                CailBox module = client.GetCailBox(devType, server.Options.DevID, 0);
+                CailBox aux = client.GetCailBox(devType, server.Options.DevID, 1);
+                foreach (CailBox box in new[] { module, aux })
+                {
+                    Assert.True(caliFunction.GetBoxBaseInfo(box));
+                    Assert.True(caliFunction.GetBoxVoltBaseInfo(box, 0));
+                }
+                module.boxType = CailEnum.BoxType.UUT;
+                aux.boxType = CailEnum.BoxType.CaliAux;
+                server.Device.AuxWires["1-0"] = "0-0";
+                server.Device.AuxWires["1-1"] = "0-2";
+                CaliSystemConfig config = new CaliSystemConfig { AuxEquipAdjustMode = CailEnum.AuxAutoCali.Voltage, ToolWaitTime = 0, VoltOutputWait = 0, ChlSwitchWaitTime = 0 };
+                Dictionary<string, CailBox> dicToolBox = new Dictionary<string, CailBox> { { module.ToString(), module }, { aux.ToString(), module } };
+
+                LineSequence2 line = new LineSequence2(clients, config, caliFunction, new AuxTemperatureRunTests.Tips());
+                line.StartLine(new List<CaliChannel> { client.GetCailChannel(module, 0), client.GetCailChannel(module, 1), client.GetCailChannel(aux, 0), client.GetCailChannel(aux, 1) },
+                    dicToolBox, new List<CaliChannel>());
+
+                // The module's channels read their 4 V back; the aux channel on the wrong wire reads none.
+                Assert.Equal(new[] { 4.0, 4.0 }, line.listCaliGridDate.Select(c => Math.Round(c.VolSampleValue, 2)));
+                Assert.Equal(new[] { 4.0, 0.0 }, line.listCaliGridDate.Select(c => Math.Round(c.AuxVolSampleValue, 2)));
+                Assert.Equal(new[] { "", Common.Resource.Resource.WireSeqTextError }, line.listCaliGridDate.Select(c => c.strErr));
             });
         }
 
@@ -206,7 +246,7 @@ namespace DorveMex.Tests
     [Collection("Test collection for DorveMex.Tests.TemperatureCaliToolTests")]
     public class AuxTemperatureRunTests
     {
-        private class Tips : ITipLog
+        internal class Tips : ITipLog
         {
             public void SendTip(Leaver leaver, string strMsg)
             {
