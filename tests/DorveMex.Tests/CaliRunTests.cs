@@ -164,78 +164,60 @@ namespace DorveMex.Tests
         [Fact]
         public void TheCaliButtonsWindowAdjustsAChannelAgainstTheMeterAndExportsTheResult()
         {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
-            options.Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            options.Units = 1;
             string strExport = Path.Combine(Path.GetTempPath(), "calirun_" + Guid.NewGuid().ToString("N") + ".xlsx");
             string strAccuracy = strExport.Replace(".xlsx", "_Accuracy.xlsx");
-            BlockingCollection<NetEvent> events = new BlockingCollection<NetEvent>();
-
-            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
-            using (Multimeter.Multimeter dmm = new Multimeter.Multimeter(IPAddress.Loopback, 5025, () => SetValue(server)))
+            WithServer(null, (DevType.type)new BtsServer.ServerOptions().DevType, (server, client) =>
             {
-                server.Start();
-                dmm.Start();
-                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
-                client.Port = options.Port.ToString();
-                client.OnLineMsg += e => events.Add(e);
-                NwCaliUI.NwCaliUI wnd = new NwCaliUI.NwCaliUI("BTS", SysConfigParam.Language_Tpye.English);
-                try
+                using (Multimeter.Multimeter dmm = new Multimeter.Multimeter(IPAddress.Loopback, 5025, () => SetValue(server)))
                 {
-                    client.Start();
-                    NetEvent ev;
-                    do
-                    {
-                        Assert.True(events.TryTake(out ev, 20000));
-                    }
-                    while (ev.MsgType != NetEvent.type.updateChlMap);
-
+                    dmm.Start();
                     // As btnCali_Click: the window is made and shown; the server's client is the frame's.
-                    wnd.Show();
-                    Field<List<Client>>(wnd, "_listClient").Add(client);
-                    // The calibration settings: one voltage segment, 10 % to 90 % of the range.
-                    CaliSystemConfig config = Field<CaliSystemConfig>(wnd, "_configCali");
-                    config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 1, sType = CailEnum.CaliStype.CV, IsSelect = true, lowValueRatio = 10, HighValueRatio = 90 });
-                    config.PrecisDefault = false;
-                    config.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
-                    config.ToolWaitTime = config.VoltOutputWait = config.ChlSwitchWaitTime = 0;
-                    config.RetestWaitTimeInter = 50;
-                    Field<ComboBox>(wnd, "cmbDevType").SelectedItem = (DevType.type)options.DevType;
-                    Field<NumericUpDown>(wnd, "numDevID").Value = options.DevID;
-                    Field<TextBox>(wnd, "txtExport").Text = strExport;
-                    Field<Button>(wnd, "btnStart").PerformClick();
-                    Thread run = Field<Thread>(wnd, "_threadCali");
-                    Assert.True(PumpUntil(() => !run.IsAlive, 120000));
-                    PumpUntil(() => false, 200);
+                    NwCaliUI.NwCaliUI wnd = new NwCaliUI.NwCaliUI("BTS", SysConfigParam.Language_Tpye.English);
+                    try
+                    {
+                        wnd.Show();
+                        Field<List<Client>>(wnd, "_listClient").Add(client);
+                        // The calibration settings: one voltage segment, 10 % to 90 % of the range; the
+                        // accuracy of the voltage only.
+                        CaliSystemConfig config = Field<CaliSystemConfig>(wnd, "_configCali");
+                        config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 1, sType = CailEnum.CaliStype.CV, IsSelect = true, lowValueRatio = 10, HighValueRatio = 90 });
+                        config.PrecisDefault = false;
+                        config.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
+                        config.ToolWaitTime = config.VoltOutputWait = config.ChlSwitchWaitTime = 0;
+                        config.RetestWaitTimeInter = 50;
+                        Field<ComboBox>(wnd, "cmbDevType").SelectedItem = (DevType.type)server.Options.DevType;
+                        Field<NumericUpDown>(wnd, "numDevID").Value = server.Options.DevID;
+                        Field<TextBox>(wnd, "txtExport").Text = strExport;
+                        Field<Button>(wnd, "btnStart").PerformClick();
+                        Thread run = Field<Thread>(wnd, "_threadCali");
+                        Assert.True(PumpUntil(() => !run.IsAlive, 120000));
+                        PumpUntil(() => false, 200);
 
-                    string strLog = string.Join("\n", Field<ListBox>(wnd, "lstLog").Items.Cast<string>());
-                    // The K/B of the voltage points read by the meter is written to the channel's board.
-                    Assert.True(server.Device.CaliData.ContainsKey("0-0"), strLog);
+                        string strLog = string.Join("\n", Field<ListBox>(wnd, "lstLog").Items.Cast<string>());
+                        // The K/B of the voltage points read by the meter is written to the channel's board.
+                        Assert.True(server.Device.CaliData.ContainsKey("0-0"), strLog);
 
-                    // The accuracy check shown: 7 % to 100 % of the 5 V range, the meter's readings
-                    // beside the board's, and only the point the meter reads 20 mV above flagged.
-                    List<CaliGridDate> result = (List<CaliGridDate>)Field<DataGridView>(wnd, "gridResult").DataSource;
-                    Assert.Equal(new[] { 0.35, 1, 2.25, 3.5, 5 }, result.Select(c => c.SetValue));
-                    Assert.Equal(new[] { 3.5 }, result.Where(c => c.bError).Select(c => c.SetValue));
-                    Assert.Equal(Common.Resource.Resource.JudgmentExceedsAccuracy, result.Single(c => c.bError).strErr);
-                    Assert.Equal(3.52, result.Single(c => c.bError).MeterValue, 3);
+                        // The accuracy check shown: 7 % to 100 % of the 5 V range, the meter's readings
+                        // beside the board's, and only the point the meter reads 20 mV above flagged.
+                        List<CaliGridDate> result = (List<CaliGridDate>)Field<DataGridView>(wnd, "gridResult").DataSource;
+                        Assert.Equal(new[] { 0.35, 1, 2.25, 3.5, 5 }, result.Select(c => c.SetValue));
+                        Assert.Equal(new[] { 3.5 }, result.Where(c => c.bError).Select(c => c.SetValue));
+                        Assert.Equal(Common.Resource.Resource.JudgmentExceedsAccuracy, result.Single(c => c.bError).strErr);
+                        Assert.Equal(3.52, result.Single(c => c.bError).MeterValue, 3);
 
-                    // Exported: the adjustment to the file given, the accuracy check beside it.
-                    Assert.True(File.Exists(strExport), strLog);
-                    Assert.True(File.Exists(strAccuracy), strLog);
+                        // Exported: the adjustment to the file given, the accuracy check beside it.
+                        Assert.True(File.Exists(strExport), strLog);
+                        Assert.True(File.Exists(strAccuracy), strLog);
+                    }
+                    finally
+                    {
+                        wnd.AllowDispose = true;
+                        wnd.Dispose();
+                        File.Delete(strExport);
+                        File.Delete(strAccuracy);
+                    }
                 }
-                finally
-                {
-                    wnd.AllowDispose = true;
-                    wnd.Dispose();
-                    client.Dispose();
-                    File.Delete(strExport);
-                    File.Delete(strAccuracy);
-                }
-            }
+            });
         }
     }
 
