@@ -109,7 +109,7 @@ namespace NwCaliUI
         /// The box's base information, the limits of each of its voltage and current ranges (the
         /// segment points and the tool's modes are taken from them) and its calibration information.
         /// </summary>
-        private static bool ReadBox(CaliFunction caliFunction, CailBox box)
+        internal static bool ReadBox(CaliFunction caliFunction, CailBox box)
         {
             if (!caliFunction.GetBoxBaseInfo(box))
             {

@@ -143,7 +143,7 @@ namespace NwCaliUI.TaskPage
             int nToolXwj = (_info.ListToolwjID != null && _info.ListToolwjID.Count > 0 && _info.ListToolwjID[0] > 0) ? _info.ListToolwjID[0] - 1 : 0;
             CaliFunction caliFunction = new CaliFunction(_listClient, _nTaskID);
             CailBox toolBox = client.GetCailBox(toolDev.DevType, toolDev.DevID, nToolXwj);
-            if (!caliFunction.GetBoxBaseInfo(toolBox))
+            if (!NwCaliUI.ReadBox(caliFunction, toolBox))
             {
                 Tip(Leaver.Error, string.Format("the calibration tool {0} (lower machine {1}) does not answer", _info.strToolIP, nToolXwj + 1));
                 return false;
@@ -154,7 +154,7 @@ namespace NwCaliUI.TaskPage
             Dictionary<string, CailBox> dicToolBox = new Dictionary<string, CailBox>();
             foreach (CailBox box in listCaliChl.Select(c => c.Box).Distinct())
             {
-                if (!caliFunction.GetBoxBaseInfo(box))
+                if (!NwCaliUI.ReadBox(caliFunction, box))
                 {
                     Tip(Leaver.Error, string.Format("box {0} does not answer", box));
                     return false;
