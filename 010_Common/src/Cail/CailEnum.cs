@@ -57,22 +57,14 @@ namespace Common.Cail
             CVCC = 0,
             BTNCVCC,
             TYPE_Board,
-            Main,
-            MainBox,
-            AuxBox,
             CaliAux,
             CaliTool,
-            Cobox,
             Aclogger,
             AIO,
             T_80VM_BTS,
             MODE_DMM,
             MODE_AUXBOX,
             MODE_24,
-            boxMain,
-            AUX,
-            Aux,
-            VI,
             MSA,
             Meter,
             UUT,
@@ -84,6 +76,20 @@ namespace Common.Cail
             TYPE_Temperature,
             T_80VP_BTS,
             T_MULTI_BTS,
+
+            // The same kinds under the other names the calibration uses: the main (voltage/current)
+            // box, CVCC to the network layer, MainBox when it comes online, Cobox to the
+            // adjustment, VI to the accuracy check, Main/boxMain to the exports; and the aux
+            // voltage box, Aclogger to the adjustment, Aux/AUX to the accuracy check and sampling,
+            // AuxBox when it comes online and to the channel taking.
+            Cobox = CVCC,
+            VI = CVCC,
+            MainBox = CVCC,
+            Main = CVCC,
+            boxMain = CVCC,
+            Aux = Aclogger,
+            AUX = Aclogger,
+            AuxBox = Aclogger,
         }
 
         /// <summary>
