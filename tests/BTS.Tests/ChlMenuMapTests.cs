@@ -123,7 +123,7 @@ namespace BTS.Tests
             {
                 LoggedIn(s);
                 // The device has a lower machine of 4 temperature points after its main unit.
-                s.Server.Device.AuxTemps = 4;
+                s.Server.Device.AuxTempCount = 4;
                 s.Client.SendGetPlusDevInfo((DevType.type)s.Options.DevType, s.Options.DevID);
                 Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
 

@@ -12,7 +12,7 @@ namespace BtsServer
         /// Temperature points of the aux lower machine (numbered after the main units, one aux
         /// channel); 0: the device has none.
         /// </summary>
-        public int AuxTemps;
+        public int AuxTempCount;
 
         /// <summary>
         /// The aux channels mapped to each main channel, by the main channel.
@@ -56,7 +56,7 @@ namespace BtsServer
                         continue;
                     }
                     if (aux.AuxChlID != AuxRealChlID || aux.DataType != TDataType.AUXTEMP
-                        || aux.TypeID < 1 || aux.TypeID > AuxTemps)
+                        || aux.TypeID < 1 || aux.TypeID > AuxTempCount)
                     {
                         return false;
                     }
@@ -83,12 +83,12 @@ namespace BtsServer
         /// </summary>
         private void AddAuxInfo(DevInfo.Builder info)
         {
-            if (AuxTemps > 0)
+            if (AuxTempCount > 0)
             {
                 TProtoXwjInfo.Builder x = TProtoXwjInfo.CreateBuilder();
                 x.XwjNo = AuxXwjNo;
                 x.XwjChannel = 1;
-                x.AddDataType(TAuxData.CreateBuilder().SetDataType(TDataType.AUXTEMP).SetTypeCount((uint)AuxTemps).Build());
+                x.AddDataType(TAuxData.CreateBuilder().SetDataType(TDataType.AUXTEMP).SetTypeCount((uint)AuxTempCount).Build());
                 x.SoftVersion = Google.ProtocolBuffers.ByteString.CopyFromUtf8(XwjSoftVersion);
                 info.AddXwjInfo(x.Build());
             }
