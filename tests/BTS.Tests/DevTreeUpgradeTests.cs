@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BTS.DevTree;
+using BTS.MenuBarView;
+using Common;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The client's main window with the BtsServer stand-in's device selected in the device tree
+    /// (MainFrameTests' start). The upgrade client always goes to the service port (8001) of the
+    /// device's server, so an upgrade test puts the stand-in on a loopback address of its own and
+    /// adds it as a server, as the user's Add Server does. The settings file is put back at the end.
+    /// </summary>
+    internal sealed class DevTreeFrame : IDisposable
+    {
+        public const BindingFlags Flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        public readonly BtsServer.ServerOptions Options = new BtsServer.ServerOptions();
+        public readonly BtsServer.BtsServer Server;
+        public readonly MainFrame Frame;
+        public readonly Client Client;
+        private readonly string _config = Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf");
+        private readonly byte[] _saved;
+
+        public DevTreeFrame(DevType.type devType, bool ownAddress = false)
+        {
+            _saved = File.Exists(_config) ? File.ReadAllBytes(_config) : null;
+            Options.IP = ownAddress ? OwnAddress() : "127.0.0.1";
+            Options.Port = ownAddress ? 8001 : FreePort(IPAddress.Loopback);
+            Options.Units = 1;
+            Options.RtPeriodMs = 200;
+            Options.DevType = (byte)devType;
+            Server = new BtsServer.BtsServer(Options);
+            Server.Start();
+            Frame = new MainFrame(false, false);
+            Frame.Show();
+            Frame.DicClient["127.0.0.1"].Port = ownAddress ? FreePort(IPAddress.Loopback).ToString() : Options.Port.ToString();
+            if (ownAddress)
+            {
+                typeof(MainFrame).GetMethod("AddSvr", Flags, null, new[] { typeof(string) }, null).Invoke(Frame, new object[] { Options.IP });
+            }
+            Client = Frame.DicClient[Options.IP];
+            // Rights checked by the server (the log-in setting); the TFTP server the upgrade window
+            // starts listens on a free port.
+            Config.Authority = SysConfigParam.AuthorityType.BTSServer;
+            Config.sysSet.TftpPort = (uint)FreeUdpPort();
+            MethodInfo lookForDev = typeof(MainFrame).GetMethod("LookForDev", Flags);
+            NodeEx dev = null;
+            Assert.True(Pump(() => (dev = (NodeEx)lookForDev.Invoke(Frame, new object[] { Options.IP, devType, Options.DevID })) != null && dev.IsOnline
+                && Client.LookForChls(devType, Options.DevID).Count == 8), "the device");
+            // The user selects the device in the tree.
+            ((DevComponents.AdvTree.AdvTree)Get("advTree1")).SelectedNode = dev;
+            Assert.True(Pump(() => Get("_currNode") == dev && Get("_currentClient") == Client));
+        }
+
+        public SysConfigParam Config
+        {
+            get { return (SysConfigParam)Get("_sysConfig"); }
+        }
+
+        public object Get(string field)
+        {
+            return typeof(MainFrame).GetField(field, Flags).GetValue(Frame);
+        }
+
+        public void Click(string handler)
+        {
+            typeof(MainFrame).GetMethod(handler, Flags).Invoke(Frame, new object[] { null, EventArgs.Empty });
+        }
+
+        public static int FreePort(IPAddress ip)
+        {
+            TcpListener l = new TcpListener(ip, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public static int FreeUdpPort()
+        {
+            using (UdpClient u = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)u.Client.LocalEndPoint).Port;
+            }
+        }
+
+        /// <summary>A loopback address whose service port nothing holds.</summary>
+        private static string OwnAddress()
+        {
+            Random rnd = new Random();
+            while (true)
+            {
+                IPAddress ip = IPAddress.Parse(string.Format("127.{0}.{1}.{2}", rnd.Next(1, 250), rnd.Next(1, 250), rnd.Next(2, 250)));
+                try
+                {
+                    TcpListener l = new TcpListener(ip, 8001);
+                    l.Start();
+                    l.Stop();
+                    return ip.ToString();
+                }
+                catch (SocketException)
+                {
+                }
+            }
+        }
+
+        public static bool Pump(Func<bool> done, int timeoutMs = 30000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (done())
+                {
+                    return true;
+                }
+                Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Flags).GetValue(owner);
+        }
+
+        /// <summary>The password check a device-tree job asks, answered with the stand-in's administrator.</summary>
+        public static bool LogIn(Form f)
+        {
+            UserLogin login = f as UserLogin;
+            if (login == null)
+            {
+                return false;
+            }
+            Field<Control>(login, "txtUseName").Text = "admin";
+            Field<Control>(login, "txtPwd").Text = "admin";
+            login.BeginInvoke(new Action(() => typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(login, null)));
+            return true;
+        }
+
+        public static string BoxText(Form f)
+        {
+            return f.GetType().Name == "MessageBoxForm" ? (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f) : null;
+        }
+
+        /// <summary>A button of a window clicked from its own message loop.</summary>
+        public static void Press(Form f, string handler)
+        {
+            f.BeginInvoke(new Action(() => f.GetType().GetMethod(handler, Flags).Invoke(f, new object[] { null, EventArgs.Empty })));
+        }
+
+        public void Dispose()
+        {
+            Tftp.Net.TftpServer tftp = (Tftp.Net.TftpServer)Get("_TftpServer");
+            if (tftp != null)
+            {
+                tftp.Dispose();
+            }
+            foreach (Client c in Frame.DicClient.Values)
+            {
+                c.Dispose();
+            }
+            Frame.Dispose();
+            Server.Dispose();
+            if (_saved != null)
+            {
+                File.WriteAllBytes(_config, _saved);
+            }
+            else
+            {
+                File.Delete(_config);
+            }
+        }
+    }
+
+    public class DevTreeUpgradeTests
+    {
+        private static DataGridView Grid(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                DataGridView grid = c as DataGridView ?? Grid(c);
+                if (grid != null)
+                {
+                    return grid;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Update ZWJ from the device tree: the password asked, the window opened for the selected
+        /// device; a missing file and a file whose version word names no device type are refused;
+        /// a plain image goes to the middle machine through the upgrade client, the row showing
+        /// its progress to 100 and then waiting for the restart.
+        /// </summary>
+        [Fact]
+        public void UpdateZwjSendsTheImageToTheMiddleMachineAndRefusesWrongFiles()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "devtree-zwj" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (DevTreeFrame r = new DevTreeFrame(DevType.type.FORMAT_4BASE, true))
+                {
+                    // A plain (4S_1) image for the stand-in's type: its head a table of branches
+                    // (every fourth byte 0xEA), its version word 4 at offset 512. Refused: a file
+                    // without the table, and an image whose version word names no device type.
+                    byte[] image = Enumerable.Range(0, 2600).Select(i => (byte)(i * 5)).ToArray();
+                    File.WriteAllBytes(Path.Combine(dir, "zwj_notimage.bin"), image);
+                    for (int i = 3; i < 28; i += 4)
+                    {
+                        image[i] = 0xEA;
+                    }
+                    Array.Clear(image, 512, 4);
+                    File.WriteAllBytes(Path.Combine(dir, "zwj_nover.bin"), image);
+                    Array.Copy(new byte[] { 0, 0, 0, 4 }, 0, image, 512, 4);
+                    File.WriteAllBytes(Path.Combine(dir, "zwj_1.5.bin"), image);
+                    string[] files = { "missing.bin", "zwj_notimage.bin", "zwj_nover.bin", "zwj_1.5.bin" };
+
+                    List<string> boxes = new List<string>();
+                    int step = 0;
+                    Upgrade.UpdateZwjStatus.type status = Upgrade.UpdateZwjStatus.type.Undefine;
+                    object progress = null;
+                    Modal.Answer(() => r.Click("StripMenuItemUpdateZwjAll_Click"), f =>
+                    {
+                        if (DevTreeFrame.LogIn(f))
+                        {
+                            return true;
+                        }
+                        if (DevTreeFrame.BoxText(f) != null)
+                        {
+                            boxes.Add(DevTreeFrame.BoxText(f));
+                            return Modal.Reply(f, DialogResult.OK);
+                        }
+                        Upgrade.ZwjUpdateAll wnd = f as Upgrade.ZwjUpdateAll;
+                        if (wnd == null || (step < files.Length && step > boxes.Count))
+                        {
+                            return false;
+                        }
+                        if (step < files.Length)
+                        {
+                            // Each file once the answer to the one before has been shown.
+                            wnd.UpgradeFilePath = Path.Combine(dir, files[step++]);
+                            DevTreeFrame.Press(wnd, "btnUpdate_Click");
+                            return false;
+                        }
+                        DataGridViewRow row = Grid(wnd).Rows[0];
+                        status = ((Upgrade.UpdateZwjStatus)row.Cells["colStatus"].Value).Value;
+                        progress = row.Cells["colProrress"].Value;
+                        if (status != Upgrade.UpdateZwjStatus.type.WaitRestart && status != Upgrade.UpdateZwjStatus.type.Failed)
+                        {
+                            return false;
+                        }
+                        // The window's polling thread runs for the life of the process: ended here.
+                        DevTreeFrame.Field<Thread>(wnd, "_threadTimer").Abort();
+                        wnd.NoMessageBox = true;
+                        wnd.DialogResult = DialogResult.Cancel;
+                        return true;
+                    });
+
+                    Assert.Equal(new[] { Common.Resource.Resource.upgradeFileNotExist, Common.Resource.Resource.upgradeFileInvalid,
+                        Common.Resource.Resource.invalidFileVersion + ":0" }, boxes);
+                    Assert.Equal(Upgrade.UpdateZwjStatus.type.WaitRestart, status);
+                    Assert.Equal(100, progress);
+                    lock (r.Server.Device)
+                    {
+                        Assert.Equal(image, r.Server.Device.ZwjUpgrade.Image);
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
