@@ -641,6 +641,7 @@ namespace BtsServer
                         }
                         return null;
                     }
+                case NetSvrCmd.TPlusCmdRestartZwj: return OnRestartZwj(req, ref result);
                 case NetSvrCmd.TPlusCmdClear:
                     foreach (uint ch in TPacketClear.ParseFrom(payload).ChNoList)
                     {
