@@ -200,8 +200,8 @@ namespace BTS.Tests
 
         /// <summary>
         /// Update ZWJ from the device tree: the password asked, the window opened for the selected
-        /// device; a missing file and a file whose version word names no device type are refused;
-        /// a plain image goes to the middle machine through the upgrade client, the row showing
+        /// device; a missing file, a file that is no program image and an image whose version word
+        /// names no device type are refused; a plain image goes to the middle machine through the upgrade client, the row showing
         /// its progress to 100 and then waiting for the restart.
         /// </summary>
         [Fact]
@@ -285,6 +285,7 @@ namespace BTS.Tests
                 Directory.Delete(dir, true);
             }
         }
+
         /// <summary>
         /// Update XWJ from the device tree: a missing file refused, then the file goes in blocks
         /// to the lower machines of the selected device, whose row ends finished at 100.
