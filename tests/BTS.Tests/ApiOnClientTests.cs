@@ -55,9 +55,28 @@ namespace BTS.Tests
         /// </summary>
         static T Pumped<T>(Func<T> call, int timeoutMs = 60000)
         {
-            Task<T> task = Task.Run(call);
-            Assert.True(PumpUntil(() => task.IsCompleted, timeoutMs), "no answer");
-            return task.Result;
+            T result = default(T);
+            Exception error = null;
+            // A thread of its own: the client's socket replies come on pool threads, which the API's waits already hold.
+            System.Threading.Thread caller = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    result = call();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            caller.IsBackground = true;
+            caller.Start();
+            Assert.True(PumpUntil(() => !caller.IsAlive, timeoutMs), "no answer");
+            if (error != null)
+            {
+                throw new InvalidOperationException("call failed", error);
+            }
+            return result;
         }
 
         /// <summary>
@@ -203,6 +222,171 @@ namespace BTS.Tests
                 PacketBase stop = api.Call(running.ListXml("stop", "stop", "true"));
                 Assert.Equal("stop_resp", stop.Cmd);
                 Assert.True(running.WaitWork(BTSPLUS.TChStatus.esPause), "not paused: " + running.Chl.WorkType);
+            }
+        }
+
+        [Fact]
+        public void WcfClientReadsTheRunningClientsDevicesStartsAndStopsAChannelAndGetsTheErrorsOfBadCommands()
+        {
+            // The service's addresses come from its ini (written here as a user would, on free ports of 127.0.0.1).
+            string ini = Path.Combine(Common.BTS.ConfigDir(), "BramedorBtsWCF.ini");
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            string address = "net.tcp://127.0.0.1:" + FreePort() + "/BTSService";
+            IniFile.Write(ini, "BTS", "BaseAddress", "http://127.0.0.1:" + FreePort() + "/BTSService");
+            IniFile.Write(ini, "BTS", "ServiceAddress", address);
+            try
+            {
+                using (RunningClient running = new RunningClient())
+                {
+                    new WCFApiManager().Start(running.Frame.DicClient, running.Frame.SysConfig);
+                    Assert.True(PumpUntil(() => WcfServiceNotify.Instance.IsStartWCFServer, 20000), "WCF service not open");
+                    NetTcpBinding binding = new NetTcpBinding();
+                    binding.Security.Mode = SecurityMode.None;
+                    // One connection a call, as a program calling now and then makes it.
+                    Func<string, string> call = xml =>
+                    {
+                        ChannelFactory<IGetAPIStart> factory = new ChannelFactory<IGetAPIStart>(binding, address);
+                        try
+                        {
+                            return Pumped(() => factory.CreateChannel().GetData(xml));
+                        }
+                        finally
+                        {
+                            factory.Abort();
+                        }
+                    };
+                    try
+                    {
+                        PacketBase devInfo = Answer(call(Head + "<cmd>getdevinfo</cmd></bts>"));
+                        Assert.Equal("getdevinfo_resp", devInfo.Cmd);
+                        Assert.Equal(8, devInfo.XmlDoc.SelectNodes("/bts/middle/channel").Count);
+
+                        PacketBase start = Answer(call(running.ListXml("start", "start", running.StepPath)));
+                        Assert.Equal("ok", start.XmlDoc.SelectSingleNode("/bts/list/start").InnerText);
+                        Assert.True(running.WaitWork(BTSPLUS.TChStatus.esTesting), "not testing: " + running.Chl.WorkType);
+                        PacketBase status = Answer(call(running.ListXml("getchlstatus", "status", "true")));
+                        Assert.NotEqual("--", status.XmlDoc.SelectSingleNode("/bts/list/status").InnerText);
+
+                        Assert.Equal("stop_resp", Answer(call(running.ListXml("stop", "stop", "true"))).Cmd);
+                        Assert.True(running.WaitWork(BTSPLUS.TChStatus.esPause), "not paused: " + running.Chl.WorkType);
+
+                        // A command the API does not know is answered with its name; a text that is no XML with "false".
+                        Assert.Equal("nosuch", call(Head + "<cmd>NoSuch</cmd></bts>"));
+                        Assert.Equal("false", call("getdevinfo"));
+                    }
+                    finally
+                    {
+                        WcfServiceNotify.Instance.ColseWCFService();
+                    }
+                }
+            }
+            finally
+            {
+                if (kept == null)
+                {
+                    File.Delete(ini);
+                }
+                else
+                {
+                    File.WriteAllText(ini, kept);
+                }
+            }
+        }
+
+        /// <summary>
+        /// One frame of the TCP API (ServerSocket's head, length, the payload, tail 0xEE 0xEE) and its answer's payload.
+        /// </summary>
+        static T TcpCall<T>(NetworkStream stream, NetworkBase.PacketFC request, T answer) where T : NetworkBase.PacketFC
+        {
+            System.Collections.Generic.List<byte> frame = new System.Collections.Generic.List<byte>(ServerSocket.hear) { 0x00, 1 };
+            System.Collections.Generic.List<byte> payload = new System.Collections.Generic.List<byte>();
+            request.Encode(payload);
+            frame.AddRange(BitConverter.GetBytes((ushort)(payload.Count + 8)));
+            frame.AddRange(new byte[] { 1, 1 });
+            frame.AddRange(payload);
+            frame.AddRange(new byte[] { 0xEE, 0xEE });
+            stream.Write(frame.ToArray(), 0, frame.Count);
+            Assert.True(PumpUntil(() => stream.DataAvailable, 10000), "no answer");
+            byte[] head = new byte[14];
+            Assert.Equal(14, stream.Read(head, 0, 14));
+            byte[] rest = new byte[BitConverter.ToUInt16(head, 10) - 6];
+            for (int got = 0; got < rest.Length; )
+            {
+                got += stream.Read(rest, got, rest.Length - got);
+            }
+            Assert.True(answer.Decode(rest.Take(rest.Length - 2).ToList()) > 0);
+            Assert.Equal(request.Cmd, answer.Cmd);
+            return answer;
+        }
+
+        [Fact(Skip = "in work")]
+        public void TcpClientReadsTheRunningClientsDevicesAndStartsPausesContinuesAndStopsAChannelWithStatusByUdp()
+        {
+            // The TCP API serves the 5 V cabinets; its ports are the settings' (ConfigC_LabAPI), here free ones.
+            string ini = Path.Combine(Common.BTS.ConfigDir(), "CLabApi_Chnl2Guid.ini");
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            using (RunningClient running = new RunningClient(DevType.type._5V_200A))
+            {
+                running.Frame.SysConfig.sysSet.PortTCP = FreePort();
+                running.Frame.SysConfig.sysSet.PortUDP = FreePort();
+                ServerManager api = new ServerManager();
+                api.Start(running.Frame.DicClient, running.Frame.SysConfig, running.Frame.ProductVersion);
+                try
+                {
+                    using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, running.Frame.SysConfig.sysSet.PortUDP)))
+                    using (TcpClient tcp = new TcpClient())
+                    {
+                        tcp.Connect(IPAddress.Loopback, running.Frame.SysConfig.sysSet.PortTCP);
+                        NetworkStream stream = tcp.GetStream();
+                        NetworkBase.PacketDevQuery query = TcpCall(stream, new NetworkBase.PacketDevQuery(), new NetworkBase.PacketDevQuery());
+                        Assert.Equal(0, query.Code);
+                        Assert.Equal(1, query.ZwjNums);
+
+                        // The cabinet's first channel (index unit * 1000 + channel - 1) starts with the step file.
+                        uint ip = StrChg.GetIpFromStr("127.0.0.1");
+                        NetworkBase.DevStartPacket start = new NetworkBase.DevStartPacket();
+                        start.Ip = ip;
+                        start.FlowGuid = "flow1".ToCharArray();
+                        start.Path = running.StepPath.ToCharArray();
+                        start.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 0, BatteryCode = "B1" });
+                        Assert.Single(TcpCall(stream, start, new NetworkBase.DevStartPacket()).ListChnlmes);
+                        Assert.True(running.WaitWork(BTSPLUS.TChStatus.esTesting), "not testing: " + running.Chl.WorkType);
+
+                        // The channel's status goes by UDP to the program's address while it runs.
+                        Assert.True(PumpUntil(() => udp.Available > 0, 15000), "no status datagram");
+                        IPEndPoint from = null;
+                        Assert.Equal(ServerSocket.hear, udp.Receive(ref from).Take(8).ToArray());
+
+                        NetworkBase.DevPausePacket pause = new NetworkBase.DevPausePacket { Ip = ip };
+                        pause.ListChnl.Add(0);
+                        Assert.Empty(TcpCall(stream, pause, new NetworkBase.DevPausePacket()).ListErrChnl);
+                        Assert.True(running.WaitWork(BTSPLUS.TChStatus.esPause), "not paused: " + running.Chl.WorkType);
+                        NetworkBase.DevContinuePacket resume = new NetworkBase.DevContinuePacket { Ip = ip };
+                        resume.ListChnl.Add(0);
+                        Assert.Empty(TcpCall(stream, resume, new NetworkBase.DevContinuePacket()).ListErrChnl);
+                        Assert.True(running.WaitWork(BTSPLUS.TChStatus.esTesting), "not continued: " + running.Chl.WorkType);
+
+                        NetworkBase.DevStopPacket stop = new NetworkBase.DevStopPacket { Ip = ip };
+                        stop.ListChnl.Add(0);
+                        Assert.Empty(TcpCall(stream, stop, new NetworkBase.DevStopPacket()).ListErrChnl);
+                        Assert.True(running.WaitWork(BTSPLUS.TChStatus.esIdle), "not stopped: " + running.Chl.WorkType);
+
+                        // A continue asked of an idle channel is refused for that channel.
+                        Assert.Equal(new short[] { 0 }, TcpCall(stream, resume, new NetworkBase.DevContinuePacket()).ListErrChnl);
+                    }
+                }
+                finally
+                {
+                    api.Dispose();
+                    if (kept == null)
+                    {
+                        File.Delete(ini);
+                    }
+                    else
+                    {
+                        File.WriteAllText(ini, kept);
+                    }
+                }
             }
         }
     }
