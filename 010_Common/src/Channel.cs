@@ -106,7 +106,7 @@ namespace Common
         /// </summary>
         public Step Step { get; set; }
 
-        public SMBUS Smbus { get; set; }
+        public SMBUS Smbus { get; set; } = new SMBUS();
 
         public List<AuxChl> ListAuxChl { get; set; } = new List<AuxChl>();
 

@@ -372,7 +372,7 @@ namespace Network
         {
             if (!_Disposed)
             {
-                foreach (KeyValuePair<System.Net.Sockets.Socket, System.Threading.Thread> item in _dicSocketThread)
+                foreach (KeyValuePair<System.Net.Sockets.Socket, System.Threading.Thread> item in _dicSocketThread.ToList())
                 {
                     RemoveClosedSocket(item.Key);
                 }

@@ -35,19 +35,33 @@ namespace BTS.Tests
             return port;
         }
 
+        /// <summary>
+        /// Runs the window thread's messages until done (a modal loop of a hidden form, which checks between messages:
+        /// Application.DoEvents under Mono returns only once no message is waiting, which a busy channel view never lets
+        /// happen).
+        /// </summary>
         static bool PumpUntil(Func<bool> done, int timeoutMs = 30000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (DateTime.Now < end)
+            bool result = done();
+            using (Form loop = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-2000, -2000), Size = new System.Drawing.Size(1, 1) })
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                Application.DoEvents();
-                if (done())
+                timer.Tick += (s, e) =>
                 {
-                    return true;
+                    if ((result = done()) || DateTime.Now > end)
+                    {
+                        timer.Stop();
+                        loop.Close();
+                    }
+                };
+                loop.Shown += (s, e) => timer.Start();
+                if (!result)
+                {
+                    loop.ShowDialog();
                 }
-                System.Threading.Thread.Sleep(50);
             }
-            return false;
+            return result;
         }
 
         /// <summary>
@@ -94,9 +108,12 @@ namespace BTS.Tests
 
             public RunningClient(DevType.type devType = DevType.type.None)
             {
+                // The channel views' hover timers wait on the window from pool threads (Control.Invoke every 500 ms); the
+                // socket and WCF callbacks need pool threads of their own.
+                System.Threading.ThreadPool.SetMinThreads(100, 100);
                 Options.Port = FreePort();
                 Options.Units = 1;
-                Options.RtPeriodMs = 200;
+                Options.RtPeriodMs = 1000;
                 if (devType != DevType.type.None)
                 {
                     Options.DevType = (byte)devType;
@@ -306,7 +323,8 @@ namespace BTS.Tests
             frame.AddRange(payload);
             frame.AddRange(new byte[] { 0xEE, 0xEE });
             stream.Write(frame.ToArray(), 0, frame.Count);
-            Assert.True(PumpUntil(() => stream.DataAvailable, 10000), "no answer");
+            // A start's answer waits for the devices' reply, which the frame's window hands on.
+            Assert.True(PumpUntil(() => stream.DataAvailable, 30000), "no answer");
             byte[] head = new byte[14];
             Assert.Equal(14, stream.Read(head, 0, 14));
             byte[] rest = new byte[BitConverter.ToUInt16(head, 10) - 6];
@@ -319,7 +337,7 @@ namespace BTS.Tests
             return answer;
         }
 
-        [Fact(Skip = "in work")]
+        [Fact]
         public void TcpClientReadsTheRunningClientsDevicesAndStartsPausesContinuesAndStopsAChannelWithStatusByUdp()
         {
             // The TCP API serves the 5 V cabinets; its ports are the settings' (ConfigC_LabAPI), here free ones.
