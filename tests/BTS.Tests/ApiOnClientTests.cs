@@ -407,5 +407,26 @@ namespace BTS.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PipeClientContinuesAPausedChannelButNotARunningOne()
+        {
+            using (RunningClient running = new RunningClient())
+            using (PipeApi api = new PipeApi(running))
+            {
+                Assert.Equal("ok", api.Call(running.ListXml("start", "start", running.StepPath)).XmlDoc.SelectSingleNode("/bts/list/start").InnerText);
+                Assert.True(running.WaitWork(BTSPLUS.TChStatus.esTesting), "not testing: " + running.Chl.WorkType);
+                api.Call(running.ListXml("stop", "stop", "true"));
+                Assert.True(running.WaitWork(BTSPLUS.TChStatus.esPause), "not paused: " + running.Chl.WorkType);
+
+                PacketBase resumed = api.Call(running.ListXml("continue", "continue", "true"));
+                Assert.Equal("continue_resp", resumed.Cmd);
+                Assert.Equal("ok", resumed.XmlDoc.SelectSingleNode("/bts/list/continue").InnerText);
+                Assert.True(running.WaitWork(BTSPLUS.TChStatus.esTesting), "not continued: " + running.Chl.WorkType);
+
+                // A running channel is not continued.
+                Assert.NotEqual("ok", api.Call(running.ListXml("continue", "continue", "true")).XmlDoc.SelectSingleNode("/bts/list/continue").InnerText);
+            }
+        }
     }
 }
