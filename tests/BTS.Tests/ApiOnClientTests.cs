@@ -396,15 +396,16 @@ namespace BTS.Tests
                 finally
                 {
                     api.Dispose();
-                    if (kept == null)
-                    {
-                        File.Delete(ini);
-                    }
-                    else
-                    {
-                        File.WriteAllText(ini, kept);
-                    }
                 }
+            }
+            // The API keeps each channel's flow and the caller's address there; the file is left as it was.
+            if (kept == null)
+            {
+                File.Delete(ini);
+            }
+            else
+            {
+                File.WriteAllText(ini, kept);
             }
         }
 
