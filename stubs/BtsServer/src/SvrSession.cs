@@ -189,7 +189,7 @@ namespace BtsServer
         /// </summary>
         private void OnExtended(ushort cmdEx, byte[] data)
         {
-            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send) || OnUpdateZwj(cmdEx, data) || OnPopedom(cmdEx, data) || OnPlcCommand(cmdEx, data))
+            if (DownloadService.Handle(cmdEx, data, Dev.FindData, Send) || OnUpdateZwj(cmdEx, data) || OnPopedom(cmdEx, data) || OnPlcCommand(cmdEx, data) || OnChlMap612(cmdEx, data))
             {
                 return;
             }
