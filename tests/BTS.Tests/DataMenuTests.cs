@@ -63,17 +63,23 @@ namespace BTS.Tests
             public readonly BtsServer.BtsServer Stand;
             private readonly TcpListener _relay;
 
-            public Server(MariaDb db, string dataDir)
+            public Server(MariaDb db, string dataDir, bool local = false)
             {
                 Random rnd = new Random();
-                Options.IP = string.Format("127.{0}.{1}.{2}", rnd.Next(1, 250), rnd.Next(1, 250), rnd.Next(2, 250));
+                Options.IP = local ? "127.0.0.1" : string.Format("127.{0}.{1}.{2}", rnd.Next(1, 250), rnd.Next(1, 250), rnd.Next(2, 250));
                 Options.Units = 1;
                 Options.DevType = (byte)DevType.type.CBTS24;
                 Options.RtPeriodMs = 200;
                 Options.Speed = 60;
                 Options.DataDir = dataDir;
-                _relay = new TcpListener(IPAddress.Parse(Options.IP), db.Port);
+                // The server on the client's own machine: its database is there, the service on a free port.
+                _relay = new TcpListener(IPAddress.Parse(Options.IP), local ? 0 : db.Port);
                 _relay.Start();
+                if (local)
+                {
+                    Options.Port = ((IPEndPoint)_relay.LocalEndpoint).Port;
+                    _relay.Stop();
+                }
                 new Thread(() =>
                 {
                     try
@@ -149,20 +155,41 @@ namespace BTS.Tests
             }
         }
 
-        /// <summary>The main window watching the server, with its device selected; the device's channels.</summary>
-        private static MainFrame StartFrame(Server s, out List<Channel> chls)
+        /// <summary>The main window watching one server (list view), its device selected; the device's channels.</summary>
+        private static MainFrame StartFrame(BtsServer.ServerOptions o, out List<Channel> chls)
         {
             MainFrame frame = new MainFrame(false, false);
-            frame.SysConfig.SvrList = new List<string> { s.Options.IP };
+            frame.SysConfig.SvrList = new List<string> { o.IP };
+            frame.SysConfig.Authority = SysConfigParam.AuthorityType.BTSServer;
             // The list view: an older cabinet's channels carry no SMBus layout, which the cell views
             // log a failure for at every paint.
             frame.SysConfig.ViewType = SysConfigParam.View_Type.List;
             frame.Show();
             // The first server's client is the current one; the device's channels come with its channel map.
-            Client client = frame.DicClient[s.Options.IP];
-            Assert.True(PumpUntil(() => client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).Count == 8));
-            chls = frame.DicClient[s.Options.IP].LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
+            Client client = frame.DicClient[o.IP];
+            client.Port = o.Port.ToString();
+            Assert.True(PumpUntil(() => client.LookForChls((DevType.type)o.DevType, o.DevID).Count == 8));
+            chls = client.LookForChls((DevType.type)o.DevType, o.DevID).OrderBy(c => c.ChlID).ToList();
+            // The user selects the device in the tree.
+            NodeEx dev = (NodeEx)typeof(MainFrame).GetMethod("LookForDev", Inst).Invoke(frame, new object[] { o.IP, (DevType.type)o.DevType, o.DevID });
+            Field<DevComponents.AdvTree.AdvTree>(frame, "advTree1").SelectedNode = dev;
             return frame;
+        }
+
+        /// <summary>The user logs in with the main window's login button (admin, who has every right).</summary>
+        private static void LogIn(MainFrame frame, string button)
+        {
+            Modal.Answer(() => typeof(MainFrame).GetMethod(button, Inst).Invoke(frame, new object[] { null, EventArgs.Empty }), f =>
+            {
+                UserLogin login = f as UserLogin;
+                if (login != null)
+                {
+                    login.UserName = "admin";
+                    Field<Control>(login, "txtPwd").Text = "admin";
+                    typeof(UserLogin).GetMethod("OnOK", Inst).Invoke(login, null);
+                }
+                return login != null;
+            });
         }
 
         private static void Menu(MainFrame frame, SysConfigParam.RightMenuType t, Channel chl)
@@ -195,7 +222,7 @@ namespace BTS.Tests
                 List<NdaFile.NdaData29> run;
                 uint testID = s.Run(3, out run);
                 List<Channel> chls;
-                MainFrame frame = StartFrame(s, out chls);
+                MainFrame frame = StartFrame(s.Options, out chls);
                 try
                 {
                     Channel chl = chls.Single(c => c.ChlID == 3);
@@ -208,7 +235,8 @@ namespace BTS.Tests
                     DownLoadWnd wnd = Field<DownLoadWnd>(frame, "_downLoadWnd");
                     Assert.True(wnd.Visible);
                     List<DownloadProgress> tasks = Field<List<DownloadProgress>>(wnd, "_listTask");
-                    Assert.True(PumpUntil(() => tasks.Count == 1 && tasks[0].Status != DownloadStatus.type.running && tasks[0].Status != DownloadStatus.type.wait));
+                    Assert.True(PumpUntil(() => tasks.Count == 1 && tasks[0].Status != DownloadStatus.type.running && tasks[0].Status != DownloadStatus.type.wait),
+                        "tasks: " + string.Join(",", tasks.Select(t => t.Status + "/" + t.Task.TestID)));
                     task = tasks[0].Task;
                     Assert.Equal(DownloadStatus.type.finish, task.Status);
                     Assert.Equal(testID, task.TestID);
@@ -227,6 +255,96 @@ namespace BTS.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [MariaDbFact]
+        public void TheHistoryTabFindsTheServersFinishedTest()
+        {
+            using (Server s = new Server(_db, Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"))))
+            {
+                List<Channel> chls;
+                MainFrame frame = StartFrame(s.Options, out chls);
+                try
+                {
+                    uint devUid = ValueValidate.MakeDevUid(s.Options.DevType, s.Options.DevID);
+                    DateTime start = DateTime.Now.AddHours(-3);
+                    _db.Exec("insert into h_test (dev_uid,unit_id,chl_id,test_id,start_time,end_time,rec_num) values (@p0,0,5,77,@p1,@p2,360)", devUid, start, start.AddHours(1));
+                    _db.Exec("insert into test_note (dev_uid,unit_id,chl_id,test_id,batch_no,update_time) values (@p0,0,5,77,'SN-TAB-1',@p1)", devUid, start);
+
+                    DevComponents.DotNetBar.TabControl tabs = Field<DevComponents.DotNetBar.TabControl>(frame, "tabControlDevTree");
+                    tabs.SelectedTab = Field<DevComponents.DotNetBar.TabItem>(frame, "tabItemHis");
+                    HistoryCondition cnd = Field<HistoryCondition>(frame, "_hisCndWnd");
+                    Assert.True(Field<Control>(frame, "panelHistory").Visible, "history panel");
+                    typeof(HistoryCondition).GetMethod("btnQuery_Click", Inst).Invoke(cnd, new object[] { null, EventArgs.Empty });
+
+                    DataGridView grid = Field<DataGridView>(Field<HistoryResult>(frame, "_hisResultWnd"), "dataGridViewX1");
+                    Assert.True(PumpUntil(() => grid.RowCount > 0, 30000), "rows");
+                    List<string> cells = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToList();
+                    Assert.Equal(1, grid.RowCount);
+                    Assert.Contains("SN-TAB-1", cells);
+                    Assert.Contains("77", cells);
+                }
+                finally
+                {
+                    frame.Dispose();
+                }
+            }
+        }
+
+        [MariaDbFact]
+        public void DeleteHistoryDataRemovesTheFinishedTestsInTheRangeButNotTheRunningOne()
+        {
+            string ndc = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N") + ".ndc");
+            File.WriteAllBytes(ndc, new byte[16]);
+            // Deleting history is for the server on the client's own machine (127.0.0.1).
+            using (Server s = new Server(_db, Path.GetDirectoryName(ndc), true))
+            {
+                List<Channel> chls;
+                MainFrame frame = StartFrame(s.Options, out chls);
+                try
+                {
+                    uint devUid = ValueValidate.MakeDevUid(s.Options.DevType, s.Options.DevID);
+                    DateTime start = DateTime.Now.AddDays(-3);
+                    _db.Exec("insert into h_test (dev_uid,unit_id,chl_id,test_id,start_time,end_time,ndc_path) values (@p0,0,1,91,@p1,@p2,@p3)", devUid, start, start.AddHours(1), ndc);
+                    // A test still running on its channel (in test) is kept.
+                    _db.Exec("insert into h_test (dev_uid,unit_id,chl_id,test_id,start_time,end_time) values (@p0,0,2,92,@p1,@p2)", devUid, start, start.AddHours(1));
+                    _db.Exec("insert into test (dev_uid,unit_id,chl_id,test_id,start_time) values (@p0,0,2,92,@p1)", devUid, start);
+                    LogIn(frame, "btnLogin_Click");
+
+                    typeof(MainFrame).GetMethod("btnDelHisData_Click", Inst).Invoke(frame, new object[] { null, EventArgs.Empty });
+                    MenuBarView.DelHisDataWnd wnd = Field<MenuBarView.DelHisDataWnd>(frame, "_delHisWnd");
+                    Assert.True(wnd.Visible);
+                    Field<DevComponents.Editors.DateTimeAdv.DateTimeInput>(wnd, "dateTimeInputFrom").Value = DateTime.Now.AddDays(-10);
+                    Field<DevComponents.Editors.DateTimeAdv.DateTimeInput>(wnd, "dateTimeInputTo").Value = DateTime.Now.AddDays(-1);
+                    // OK asks for the password again (with the right to delete history data).
+                    Modal.Answer(() => typeof(MenuBarView.DelHisDataWnd).GetMethod("buttonOK_Click", Inst).Invoke(wnd, new object[] { null, EventArgs.Empty }), f =>
+                    {
+                        UserLogin login = f as UserLogin;
+                        if (login != null)
+                        {
+                            Field<Control>(login, "txtPwd").Text = "admin";
+                            typeof(UserLogin).GetMethod("OnOK", Inst).Invoke(login, null);
+                        }
+                        return login != null;
+                    });
+                    Thread del = Field<Thread>(wnd, "_thread");
+                    Assert.True(PumpUntil(() => !del.IsAlive, 30000));
+
+                    Assert.False(File.Exists(ndc));
+                    Assert.Equal(new[] { "92" }, HisTestIDs(devUid));
+                }
+                finally
+                {
+                    frame.Dispose();
+                    File.Delete(ndc);
+                }
+            }
+        }
+
+        private List<string> HisTestIDs(uint devUid)
+        {
+            System.Data.DataView dv = MySqlHelper.Execute(MariaDb.Host, "select test_id from h_test where dev_uid = " + devUid + " and test_id in (91,92)");
+            return dv.Cast<System.Data.DataRowView>().Select(r => Convert.ToString(r["test_id"])).ToList();
         }
     }
 }
