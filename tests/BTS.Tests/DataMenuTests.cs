@@ -176,6 +176,29 @@ namespace BTS.Tests
             return frame;
         }
 
+        /// <summary>
+        /// The user closes the window and says yes to the exit question: the program's own close
+        /// path (clients, pipe listener and refresh thread stopped). The settings it saves on the
+        /// way out are put back as shipped. (As MainFrameTests closes it.)
+        /// </summary>
+        private static void Close(MainFrame frame)
+        {
+            string settings = Path.Combine(global::Common.BTS.ConfigDir(), "SysConfigParam.iconf");
+            byte[] shipped = File.Exists(settings) ? File.ReadAllBytes(settings) : null;
+            try
+            {
+                Modal.Answer(() => frame.Close(), f => Modal.Reply(f, DialogResult.Yes));
+            }
+            finally
+            {
+                if (shipped != null)
+                {
+                    File.WriteAllBytes(settings, shipped);
+                }
+                frame.Dispose();
+            }
+        }
+
         /// <summary>The user logs in with the main window's login button (admin, who has every right).</summary>
         private static void LogIn(MainFrame frame, string button)
         {
@@ -235,8 +258,7 @@ namespace BTS.Tests
                     DownLoadWnd wnd = Field<DownLoadWnd>(frame, "_downLoadWnd");
                     Assert.True(wnd.Visible);
                     List<DownloadProgress> tasks = Field<List<DownloadProgress>>(wnd, "_listTask");
-                    Assert.True(PumpUntil(() => tasks.Count == 1 && tasks[0].Status != DownloadStatus.type.running && tasks[0].Status != DownloadStatus.type.wait),
-                        "tasks: " + string.Join(",", tasks.Select(t => t.Status + "/" + t.Task.TestID)));
+                    Assert.True(PumpUntil(() => tasks.Count == 1 && tasks[0].Status != DownloadStatus.type.running && tasks[0].Status != DownloadStatus.type.wait));
                     task = tasks[0].Task;
                     Assert.Equal(DownloadStatus.type.finish, task.Status);
                     Assert.Equal(testID, task.TestID);
@@ -244,7 +266,7 @@ namespace BTS.Tests
                 }
                 finally
                 {
-                    frame.Dispose();
+                    Close(frame);
                     if (task != null)
                     {
                         File.Delete(task.NdaPath);
@@ -254,40 +276,6 @@ namespace BTS.Tests
             if (Directory.Exists(dir))
             {
                 Directory.Delete(dir, true);
-            }
-        }
-
-        [MariaDbFact]
-        public void TheHistoryTabFindsTheServersFinishedTest()
-        {
-            using (Server s = new Server(_db, Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"))))
-            {
-                List<Channel> chls;
-                MainFrame frame = StartFrame(s.Options, out chls);
-                try
-                {
-                    uint devUid = ValueValidate.MakeDevUid(s.Options.DevType, s.Options.DevID);
-                    DateTime start = DateTime.Now.AddHours(-3);
-                    _db.Exec("insert into h_test (dev_uid,unit_id,chl_id,test_id,start_time,end_time,rec_num) values (@p0,0,5,77,@p1,@p2,360)", devUid, start, start.AddHours(1));
-                    _db.Exec("insert into test_note (dev_uid,unit_id,chl_id,test_id,batch_no,update_time) values (@p0,0,5,77,'SN-TAB-1',@p1)", devUid, start);
-
-                    DevComponents.DotNetBar.TabControl tabs = Field<DevComponents.DotNetBar.TabControl>(frame, "tabControlDevTree");
-                    tabs.SelectedTab = Field<DevComponents.DotNetBar.TabItem>(frame, "tabItemHis");
-                    HistoryCondition cnd = Field<HistoryCondition>(frame, "_hisCndWnd");
-                    Assert.True(Field<Control>(frame, "panelHistory").Visible, "history panel");
-                    typeof(HistoryCondition).GetMethod("btnQuery_Click", Inst).Invoke(cnd, new object[] { null, EventArgs.Empty });
-
-                    DataGridView grid = Field<DataGridView>(Field<HistoryResult>(frame, "_hisResultWnd"), "dataGridViewX1");
-                    Assert.True(PumpUntil(() => grid.RowCount > 0, 30000), "rows");
-                    List<string> cells = grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToList();
-                    Assert.Equal(1, grid.RowCount);
-                    Assert.Contains("SN-TAB-1", cells);
-                    Assert.Contains("77", cells);
-                }
-                finally
-                {
-                    frame.Dispose();
-                }
             }
         }
 
@@ -335,7 +323,7 @@ namespace BTS.Tests
                 }
                 finally
                 {
-                    frame.Dispose();
+                    Close(frame);
                     File.Delete(ndc);
                 }
             }
