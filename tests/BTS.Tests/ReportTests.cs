@@ -35,10 +35,10 @@ namespace BTS.Tests
         }
 
         /// <summary>
-        /// The admin logged in on the client (as ChlMenuMiscTests does); a charge run on its first
-        /// channel until 10 records, as the service keeps it (test, h_test.ndc_path).
+        /// The admin logged in on the client (as ChlMenuMiscTests does); a charge run on the
+        /// channel of that index until 10 records, as the service keeps it (test, h_test.ndc_path).
         /// </summary>
-        private List<NdaFile.NdaData29> Run(StandIn s, out Channel chl)
+        private List<NdaFile.NdaData29> Run(StandIn s, int index, out Channel chl, out uint testID)
         {
             Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
             SysConfigParam config = new SysConfigParam();
@@ -53,9 +53,8 @@ namespace BTS.Tests
                 group.Popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
                 s.Client.SetUserLoginSuccess(group, Assert.Single((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2));
             }
-            chl = s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).First();
+            chl = s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ElementAt(index);
             BtsServer.SimChannel sim;
-            uint testID;
             List<NdaFile.NdaData29> run = null;
             lock (s.Server.Device)
             {
@@ -114,7 +113,8 @@ namespace BTS.Tests
                 {
                     s.Server.Device.DataDir = dir;
                     Channel chl;
-                    List<NdaFile.NdaData29> run = Run(s, out chl);
+                    uint testID;
+                    List<NdaFile.NdaData29> run = Run(s, 0, out chl, out testID);
 
                     // The user takes V1 at the first and V2 at the last record of step 1, every column, and exports.
                     Modal.Answer(() => Menu("OnMenuDCIR", new SysConfigParam(), s.Client, new List<Channel> { chl }, true), f =>
@@ -155,6 +155,56 @@ namespace BTS.Tests
                 {
                     Directory.Delete(dir, true);
                 }
+            }
+        }
+
+        [MariaDbFact]
+        public void TheGfReportGivesEachStepsLastRecord()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (StandIn s = new StandIn())
+                {
+                    s.Server.Device.DataDir = dir;
+                    Channel chl;
+                    uint testID;
+                    List<NdaFile.NdaData29> run = Run(s, 1, out chl, out testID);
+
+                    // The user exports to a folder; the report tells it is done and is closed.
+                    Form gf = null;
+                    Modal.Answer(() => Menu("OnMenuGF", new SysConfigParam(), s.Client, new List<Channel> { chl }, true), f =>
+                    {
+                        if (f is BTSDALib.GFReport)
+                        {
+                            gf = f;
+                            Field<TextBox>(f, "txtDir").Text = dir;
+                            Field<TextBox>(f, "txtFileName").Text = "gf";
+                            typeof(BTSDALib.GFReport).GetMethod("btnExport_Click", Inst).Invoke(f, new object[] { null, EventArgs.Empty });
+                            return true;
+                        }
+                        if (gf != null && Modal.Reply(f, DialogResult.OK))
+                        {
+                            gf.DialogResult = DialogResult.OK;
+                            return true;
+                        }
+                        return false;
+                    });
+
+                    ISheet sheet = Sheet(Path.Combine(dir, "gf.xlsx"), "GFReport");
+                    // One step ran: one row with its test and its last record's values.
+                    Assert.Equal(1, sheet.LastRowNum);
+                    IRow row = sheet.GetRow(1);
+                    Assert.Equal(testID, row.GetCell(2).NumericCellValue);
+                    Assert.Equal("1", row.GetCell(4).ToString());
+                    Assert.True(row.GetCell(7).NumericCellValue > 0);
+                    Assert.True(row.GetCell(9).NumericCellValue > 0);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
             }
         }
     }
