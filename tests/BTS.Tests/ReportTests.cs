@@ -207,5 +207,45 @@ namespace BTS.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [MariaDbFact]
+        public void TheCurveCompareDrawsTheRunsVoltageRecordByRecord()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using (StandIn s = new StandIn())
+                {
+                    s.Server.Device.DataDir = dir;
+                    Channel chl;
+                    uint testID;
+                    List<NdaFile.NdaData29> run = Run(s, 2, out chl, out testID);
+
+                    ZedGraph.CurveItem curve = null;
+                    Modal.Answer(() => Menu("OnMenuCurveCompare", new SysConfigParam(), s.Client, new List<Channel> { chl }, true), f =>
+                    {
+                        if (!(f is BTSDALib.CurverComper))
+                        {
+                            return false;
+                        }
+                        curve = Field<ZedGraph.ZedGraphControl>(f, "_graph").GraphPane.CurveList.Single();
+                        f.DialogResult = DialogResult.OK;
+                        return true;
+                    });
+
+                    // One line for the channel: each record's voltage (V) at its time.
+                    Assert.Equal(run.Count, curve.Points.Count);
+                    Assert.Equal(run.Select(d => d.iVol / 10000.0), Enumerable.Range(0, run.Count).Select(i => Math.Round(curve.Points[i].Y, 4)));
+                    Assert.True(curve.Points[run.Count - 1].X > curve.Points[0].X);
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }
