@@ -1,6 +1,6 @@
 using Common;
 
-namespace BTSBusinessControls.ViewModels
+namespace WpfCommon
 {
     /// <summary>
     /// The settings models of the business controls; SetLang gives them the program's language
