@@ -1,7 +1,12 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Threading;
+using System.Windows;
+using Common;
+using WpfCommon;
 using WpfBTS.Models;
+using WpfControl.Utils;
 
 namespace WpfBTS.ViewModel
 {
@@ -55,5 +60,35 @@ namespace WpfBTS.ViewModel
         /// The right side of the main window is folded (kept in the window's settings).
         /// </summary>
         public bool IsFlodRight { get; set; }
+
+        /// <summary>
+        /// The log search the title bar's search box opens (WinSearchDataPopup).
+        /// </summary>
+        public SearchDataViewModel SearchDataViewModel { get; } = new SearchDataViewModel();
+
+        /// <summary>
+        /// After the settings came from another program: when the start mode is not the one the
+        /// client started in, asks whether to restart and, on Yes, closes the main window as a
+        /// restart (IsRestart; the window then starts the program again).
+        /// </summary>
+        public void Restart(SystemSet.StartMode81 startMode)
+        {
+            if (startMode == RuntimeData.SysConfig.sysSet.StartModee81)
+            {
+                return;
+            }
+            Application.Current.Dispatcher.Invoke(new Action(() =>
+            {
+                if (MessageBoxEx.Show(Common.Resource.Resource.startModeChanged, Common.Resource.Resource.ask, Application.Current.MainWindow,
+                    MessageBoxButton.YesNo, WpfControl.Global.MessageBoxType.Question) != MessageBoxResult.Yes)
+                {
+                    return;
+                }
+                Thread.Sleep(100);
+                IsRestart = true;
+                LogFile.LogHit("启动模式更改，自动重启客户端");
+                Application.Current.MainWindow?.Close();
+            }));
+        }
     }
 }

@@ -11,6 +11,24 @@ namespace WpfControl.Controls
         public WindowPopup()
         {
             ShowInTaskbar = false;
+            Deactivated += (sender, e) =>
+            {
+                if (CloseWhenDeactivated && !IsClosed)
+                {
+                    Close();
+                }
+            };
+            Closed += (sender, e) => IsClosed = true;
         }
+
+        /// <summary>
+        /// The popup closes itself when another window is activated (a search or drop-down popup).
+        /// </summary>
+        public bool CloseWhenDeactivated { get; set; }
+
+        /// <summary>
+        /// The popup has been closed (a closed window cannot be shown again: the caller makes a new one).
+        /// </summary>
+        public bool IsClosed { get; private set; }
     }
 }
