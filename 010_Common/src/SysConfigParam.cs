@@ -62,7 +62,7 @@ namespace Common
             TRADITION_CHINESE = 2,
             TW = 2,
             ChineseTraditional = 2,
-            Taiwan = 2,
+            Taiwan = 7,
 
             Korean = 3,
             Korea = 3,

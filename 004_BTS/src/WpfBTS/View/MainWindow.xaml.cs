@@ -18,15 +18,10 @@ using System.Windows.Controls;
 using Forms = System.Windows.Forms;
 using WpfBTSDALib.Helpers;
 using System.Diagnostics;
-using WpfStep.View;
 using BTSBusinessControls.Views.Login;
 using System.Windows.Threading;
-using WpfStep.View.Custom;
-using WpfCommon.UITool;
-using WpfBTSDALib.Views.Custom.WinCustomAD;
 using LogFile = Common.LogFile;
 using BTSBusinessControls.Views;
-using BTSAPI.SystemDefine;
 using Newtonsoft.Json;
 
 namespace WpfBTS.View
