@@ -1,5 +1,9 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Text;
 using Common;
+using Newtonsoft.Json;
 
 namespace WpfCommon
 {
@@ -32,6 +36,32 @@ namespace WpfCommon
         public static void SaveConfig()
         {
             SysConfigParam.SaveSysConfig(RuntimeData.SysConfig, ConfigPath());
+        }
+
+        /// <summary>
+        /// Hands the compare curves (RuntimeData.CompareCurveList) to the other running WPF
+        /// programs (the client and the data analysis): WM_COPYDATA 9004 with the list as JSON,
+        /// which their main windows take in as their own compare curves.
+        /// </summary>
+        public static void NoticeRefreshConfigCompareCurveList()
+        {
+            string json = JsonConvert.SerializeObject(RuntimeData.CompareCurveList);
+            int currentId = Process.GetCurrentProcess().Id;
+            foreach (string name in new[] { "BTS", "BTSDA" })
+            {
+                foreach (Process process in Process.GetProcessesByName(name))
+                {
+                    if (process.Id == currentId || process.MainWindowHandle == IntPtr.Zero)
+                    {
+                        continue;
+                    }
+                    WndDefine.COPYDATASTRUCT_NDA data;
+                    data.dwData = (IntPtr)9004;
+                    data.lpData = json;
+                    data.cbData = Encoding.Default.GetBytes(json).Length * 2 + 1;
+                    WndDefine.SendMessage(process.MainWindowHandle, WndDefine.WM_COPYDATA, 0, ref data);
+                }
+            }
         }
     }
 }
