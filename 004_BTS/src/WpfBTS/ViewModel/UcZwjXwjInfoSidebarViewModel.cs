@@ -17,8 +17,6 @@ using WpfBTS.Models;
 using WpfCommon;
 using WpfCommon.Helpers;
 using WpfCommon.Models;
-using WpfCommon.Service;
-using xy_comm;
 using static Common.Device;
 
 namespace WpfBTS.ViewModel
