@@ -217,7 +217,9 @@ namespace AutoLine
         /// Binds a tray's barcodes to the fixture's channels and saves them as the channels'
         /// barcodes (the ones the channel views show). Barcode i goes to the fixture's channel i
         /// when it names no channel of its own; the device is the fixture's (line) device of that
-        /// channel. Done under the fixture's lock, before the list is published.
+        /// channel; each bound barcode goes into the fixture's per-device list the start sends
+        /// (DicBarcode, keyed by that device; a caller's list made beforehand is kept). Done under
+        /// the fixture's lock, before the list is published.
         /// </summary>
         public void SetFixBarcode(FixtureStatus fix, List<BarcodeDefine> listBarcode)
         {
@@ -250,6 +252,11 @@ namespace AutoLine
                             bar.DevID = StartModee == SystemSet.StartMode.DevIDDirect ? chl.DevID : GetZwjDevID(fix.FixtureID, chl.DevID);
                         }
                         listSave.Add(bar);
+                        if (!fix.DicBarcode.ContainsKey(bar.DevID))
+                        {
+                            fix.DicBarcode[bar.DevID] = new List<BarcodeDefine>();
+                        }
+                        fix.DicBarcode[bar.DevID].Add(bar);
                     }
                     if (listSave.Count > 0)
                     {

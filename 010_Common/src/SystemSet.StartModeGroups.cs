@@ -314,15 +314,18 @@ namespace Common
         }
 
         /// <summary>
-        /// The modes that take the test result from the C MES: the modes whose names carry CMes (no mode does yet).
-        /// No start mode carries that name yet, so the group holds none.
+        /// The modes that take the test result from the C MES: no mode's name carries CMes; its callers
+        /// except OffLine21CAP and the QH, L52 and C2 auto projects from it ("IsCMesResult(m) &&
+        /// m != OffLine21CAP && !IsQHAutoProject(m) ...", "CMes modes other than the auto projects"), so
+        /// those are in it.
         /// </summary>
         private static readonly HashSet<StartMode> _CMesResultModes = Modes(
+            StartMode.OffLine21CAP
         );
 
         public static bool IsCMesResult(StartMode mode)
         {
-            return _CMesResultModes.Contains(mode);
+            return _CMesResultModes.Contains(mode) || IsQHAutoProject(mode) || IsL52AutoProject(mode) || IsC2AutoProject(mode);
         }
 
         /// <summary>
