@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -29,7 +30,7 @@ namespace BTS.Tests
                 db.Exec("CREATE TABLE sc_barcode_table (tpbh VARCHAR(64), dcbh TEXT)");
                 db.Exec("INSERT INTO form_pief_table VALUES (@p0, @p1)", ComputerName.GetIFactoryComputerMacno(1), "TRAY-7");
                 db.Exec("INSERT INTO sc_barcode_table VALUES (@p0, @p1)", "TRAY-7", "CELL-0007");
-                Run(db, (wnd, server, fix) =>
+                Run(db, false, (wnd, server, fix) =>
                 {
                     Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40));
                     lock (server.Device)
@@ -51,12 +52,46 @@ namespace BTS.Tests
             }
         }
 
+        [MariaDbFact]
+        public void AFinishedTraysResultsAreWrittenBackToItsRowInTheDispatcher()
+        {
+            using (MariaDb db = new MariaDb())
+            {
+                // The dispatcher's rows: fixture 1 holds tray TRAY-9 in its formation stage (back_id 1).
+                db.Exec("CREATE TABLE form_pief_table (mac_no VARCHAR(64), fixture_no VARCHAR(64))");
+                db.Exec("CREATE TABLE form_status_table (mac_no VARCHAR(64), back_id VARCHAR(8))");
+                db.Exec("CREATE TABLE sc_barcode_table (tpbh VARCHAR(64), dcbh TEXT, iccsjg TEXT, icsj DATETIME, agcsjg TEXT, agsj DATETIME)");
+                db.Exec("INSERT INTO form_pief_table VALUES (@p0, @p1)", ComputerName.GetIFactoryComputerMacno(1), "TRAY-9");
+                db.Exec("INSERT INTO form_status_table VALUES (@p0, '1')", ComputerName.GetIFactoryComputerMacno(1));
+                db.Exec("INSERT INTO sc_barcode_table (tpbh, dcbh) VALUES ('TRAY-9', 'CELL-0009')");
+                Run(db, true, (wnd, server, fix) =>
+                {
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40));
+                    lock (server.Device)
+                    {
+                        server.Device.Plc.PutTray(0, true);
+                    }
+                    // The fixture's test over, its cell judged NG (code 2) as the result stage leaves it.
+                    fix.ListTestResult.Add(new AutoLine.FormationResult { ChlNo = 1, strBarcode = "CELL-0009", TestResult = 2 });
+                    wnd.AutoLinee.SaveProgress(fix, FixtureStatus.Progress.GetResult);
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 40), fix.Errorr);
+                    Assert.Equal("2,", Scalar(db, "SELECT iccsjg FROM sc_barcode_table WHERE tpbh = 'TRAY-9'"));
+                });
+            }
+        }
+
+        private static string Scalar(MariaDb db, string sql)
+        {
+            DataView v = Common.MySqlHelper.Execute(MariaDb.Host, MariaDb.Database, MariaDb.User, MariaDb.Password, db.Port.ToString(), sql);
+            return v.Count > 0 ? v[0][0].ToString() : null;
+        }
+
         /// <summary>
         /// The window in the single-point line mode (the one the engine's fixture-online check
         /// serves on this PLC) with its line settings pointing at the dispatcher and at a step file
         /// (a 3 s rest), one fixture of one channel on the stand-in's device.
         /// </summary>
-        private static void Run(MariaDb db, Action<MiniCell, BtsServer.BtsServer, FixtureStatus> body)
+        private static void Run(MariaDb db, bool resultsToDispatcher, Action<MiniCell, BtsServer.BtsServer, FixtureStatus> body)
         {
             SysConfigParam sys = new SysConfigParam();
             sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
@@ -75,6 +110,7 @@ namespace BTS.Tests
             cfg.DplDbName = MariaDb.Database;
             cfg.DplUserName = MariaDb.User;
             cfg.DplPwd = MariaDb.Password;
+            cfg.IsBarcodesDispatch = resultsToDispatcher;
             cfg.IsStepCustom = true;
             cfg.StepFolder = stepFile;
             AutoLineSysConfig.SaveConfig(cfg, configName);
