@@ -150,6 +150,8 @@ namespace BTS.Tests
                     client.Dispose();
                     Thread.Sleep(200);
                     File.Delete(stepFile);
+                    // The channel barcodes the client keeps per server and device (BarcodeFile).
+                    File.Delete(Path.Combine(BarcodeFile.TempBarcodeDir, string.Format("127.0.0.1_{0}_{1}.txt", options.DevType, options.DevID)));
                     foreach (string f in Directory.GetFiles(Common.BTS.ConfigDir(), configName + "*"))
                     {
                         File.Delete(f);
