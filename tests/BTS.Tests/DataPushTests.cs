@@ -96,7 +96,8 @@ namespace BTS.Tests
                     JObject device = JObject.Parse(pushed.Result.Substring(0, pushed.Result.IndexOf("#$%_")));
                     Channel chl = r.Client.LookForAllChls(DevType.type.BTS)[0];
                     Assert.Equal(chl.DevUid, (uint)device["device"]);
-                    JObject first = (JObject)Assert.Single((JArray)device["channel"]);
+                    Assert.Equal(r.Client.LookForAllChls(DevType.type.BTS).Count, ((JArray)device["channel"]).Count);
+                    JObject first = (JObject)((JArray)device["channel"])[0];
                     Assert.Equal(string.Format("{0}-{1}-{2}", chl.DevID, chl.UnitID, chl.ChlID), (string)first["channelCode"]);
                     Assert.Equal(!chl.IsRunning, (bool)first["idle"]);
                     Assert.Equal(chl.Cycle + 1, (uint)first["cycleid"]);

@@ -32,6 +32,9 @@ namespace BTS.Tests
         public RunningFrame(DevType.type devType = DevType.type.BTSEIS8)
         {
             _saved = File.Exists(_config) ? File.ReadAllBytes(_config) : null;
+            // The channel views' hover timers wait on the window from pool threads (Control.Invoke every 500 ms): the
+            // sockets and the tests' own tasks need pool threads of their own.
+            System.Threading.ThreadPool.SetMinThreads(100, 100);
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             Options.Port = ((IPEndPoint)l.LocalEndpoint).Port;
@@ -42,6 +45,11 @@ namespace BTS.Tests
             Server = new BtsServer.BtsServer(Options);
             Server.Start();
             Frame = new MainFrame(false, false);
+            if (devType == DevType.type.BTS)
+            {
+                // The cell views of an older device ask MySQL for each cell's barcode and test at every paint.
+                Frame.SysConfig.ViewType = SysConfigParam.View_Type.List;
+            }
             Frame.Show();
             Client = Frame.DicClient["127.0.0.1"];
             Client.Port = Options.Port.ToString();

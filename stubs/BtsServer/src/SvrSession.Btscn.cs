@@ -2,8 +2,9 @@
 // the auto line's Btscn cabinet: the device's channel map (0x62), the start a CmdStart76 sends
 // stage by stage (map 0x76, barcodes 0xD6, aux 0x05, steps 0x84, start 0x6F), each answered with
 // the project's own BTSCS reply packets, and the channels' real-time data as 76 packets (0x8083)
-// by unit. The 612 map numbers a channel by its lower machine (unit, from 1) and its place on it
-// (channel, from 1).
+// by unit. The 612 map numbers a channel of the engine's cabinet (BTS8H200A) by its lower machine
+// (unit, from 1) and its place on it (channel, from 1); the other older devices' channels stand on
+// unit 0 by their channel number, as the data files number them.
 using System.Collections.Generic;
 using BTSCS;
 using Common;
@@ -54,10 +55,18 @@ namespace BtsServer
                             foreach (SimChannel c in Dev.Channels)
                             {
                                 PacketGetMap612Resp.ChlMap m = new PacketGetMap612Resp.ChlMap();
-                                m.SubDevID = (byte)UnitOf(c);
-                                m.MainChlMap = ChlOf(c);
+                                if (Dev.DevType == (byte)DevType.type.BTS8H200A)
+                                {
+                                    m.SubDevID = (byte)UnitOf(c);
+                                    m.MainChlMap = ChlOf(c);
+                                    m.ChlType = (uint)ChlType.type.CHL_CHG;
+                                }
+                                else
+                                {
+                                    // The other older devices: every channel a main channel on unit 0, as the data files number them.
+                                    m.MainChlMap = (int)c.ChlID;
+                                }
                                 m.RealChlID = c.RealChlID;
-                                m.ChlType = (uint)ChlType.type.CHL_CHG;
                                 resp.ListChlMap.Add(m);
                             }
                         }
