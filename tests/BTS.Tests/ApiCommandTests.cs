@@ -1,0 +1,172 @@
+using System;
+using System.IO;
+using System.IO.Pipes;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using BTS.PipeAPI;
+using Common;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The pipe API's command families beyond start, stop and continue, on a started MainFrame on the BtsServer
+    /// stand-in (ApiOnClientTests' start: the managers as MainFrame_Load starts them behind the registration gate).
+    /// Each checks the effect on the stand-in's channel or the answer's content.
+    /// </summary>
+    public class ApiCommandTests
+    {
+        const string Head = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><bts version=\"1.0\">";
+
+        static bool PumpUntil(Func<bool> done, int timeoutMs = 20000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            bool result = done();
+            using (Form loop = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-2000, -2000), Size = new System.Drawing.Size(1, 1) })
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if ((result = done()) || DateTime.Now > end)
+                    {
+                        timer.Stop();
+                        loop.Close();
+                    }
+                };
+                loop.Shown += (s, e) => timer.Start();
+                if (!result)
+                {
+                    loop.ShowDialog();
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The stand-in, a shown MainFrame logged in to it with its first channel online and idle, a one-step charge
+        /// file, and the pipe API started on a pipe name of its own.
+        /// </summary>
+        sealed class Api : IDisposable
+        {
+            public readonly BtsServer.BtsServer Server;
+            public readonly MainFrame Frame;
+            public readonly Channel Chl;
+            public readonly BtsServer.SimChannel Sim;
+            public readonly string StepPath = Path.Combine(Path.GetTempPath(), "ApiCommand" + Guid.NewGuid().ToString("N") + ".xml");
+            readonly PipeApiManager _api = new PipeApiManager();
+            readonly string _name = "BramedorBtsAPI" + Guid.NewGuid().ToString("N");
+            readonly NamedPipeClientStream _pipe;
+
+            public Api()
+            {
+                System.Threading.ThreadPool.SetMinThreads(100, 100);
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                BtsServer.ServerOptions options = new BtsServer.ServerOptions { Port = ((IPEndPoint)l.LocalEndpoint).Port, Units = 1, RtPeriodMs = 1000 };
+                l.Stop();
+                Server = new BtsServer.BtsServer(options);
+                Server.Start();
+                Frame = new MainFrame(false, false);
+                Frame.Show();
+                Client client = Frame.DicClient["127.0.0.1"];
+                client.Port = options.Port.ToString();
+                Frame.SysConfig.sysSet.PrtWhenSingleStartt = SystemSet.AdvancedType.AdvancedNone;
+                Channel chl = null;
+                Assert.True(PumpUntil(() => (chl = client.LookForChls((DevType.type)options.DevType, options.DevID).OrderBy(c => c.ChlID).FirstOrDefault()) != null
+                    && chl.IsOnline && chl.WorkType == (uint)BTSPLUS.TChStatus.esIdle, 30000), "channel not online");
+                Chl = chl;
+                Sim = Server.Device.FindChannel((uint)chl.ChlID);
+
+                // Two long charge steps (a jump goes from the first to the second) and the end.
+                Step step = new Step();
+                for (int id = 1; id <= 2; id++)
+                {
+                    StepItem item = new StepItem(StepType.type.CCChg);
+                    item.StepID = id;
+                    item.Limit.limitCurr = "0.5";
+                    item.Limit.cutoffVolt = "4.2";
+                    item.Limit.limitTime = "3600";
+                    step.ListStep.Add(item);
+                }
+                StepItem end = new StepItem(StepType.type.END);
+                end.StepID = 3;
+                step.ListStep.Add(end);
+                Assert.True(XmlStep.SaveStepFile(StepPath, step, "test"));
+
+                _api.Start(Frame.DicClient, Frame.SysConfig, _name);
+                _pipe = new NamedPipeClientStream(".", _name, PipeDirection.InOut);
+                _pipe.Connect(10000);
+            }
+
+            /// <summary>One command on the pipe; the window thread is pumped while the caller waits.</summary>
+            public PacketBase Call(string xml)
+            {
+                string text = null;
+                System.Threading.Thread caller = new System.Threading.Thread(() =>
+                {
+                    byte[] data = Encoding.UTF8.GetBytes(xml);
+                    _pipe.Write(data, 0, data.Length);
+                    _pipe.Flush();
+                    byte[] buf = new byte[409600];
+                    int n = _pipe.Read(buf, 0, buf.Length);
+                    text = Encoding.UTF8.GetString(buf, 0, n);
+                });
+                caller.IsBackground = true;
+                caller.Start();
+                Assert.True(PumpUntil(() => !caller.IsAlive, 60000), "no answer");
+                PacketBase answer = new PacketBase();
+                answer.Decode(text);
+                return answer;
+            }
+
+            /// <summary>A command on the channel (display numbers, from 1), with the element's text and attributes.</summary>
+            public PacketBase Cmd(string cmd, string text, string attrs = "")
+            {
+                return Call(Head + "<cmd>" + cmd + "</cmd><list count=\"1\">" + string.Format("<{0} ip=\"127.0.0.1\" devtype=\"{1}\" devid=\"{2}\" subdevid=\"{3}\" chlid=\"{4}\"{5}>{6}</{0}>",
+                    cmd, (int)Chl.DevType, Chl.DevID, Chl.UnitID + 1, Chl.ChlID + 1, attrs, text) + "</list></bts>");
+            }
+
+            public string Result(PacketBase answer, string element)
+            {
+                return answer.XmlDoc.SelectSingleNode("/bts/list/" + element).InnerText;
+            }
+
+            public bool WaitWork(BTSPLUS.TChStatus status)
+            {
+                return PumpUntil(() => Chl.WorkType == (uint)status);
+            }
+
+            public void StartTest()
+            {
+                Assert.Equal("ok", Result(Cmd("start", StepPath), "start"));
+                Assert.True(WaitWork(BTSPLUS.TChStatus.esTesting), "not testing: " + Chl.WorkType);
+            }
+
+            public void Dispose()
+            {
+                _pipe.Dispose();
+                _api.Stop();
+                File.Delete(Path.Combine(Common.BTS.ConfigDir(), _name + ".ini"));
+                Frame.Dispose();
+                Server.Dispose();
+                File.Delete(StepPath);
+            }
+        }
+
+        [Fact]
+        public void LightLightsAnIdleChannelAndPutsItOut()
+        {
+            using (Api api = new Api())
+            {
+                Assert.Equal("ok", api.Result(api.Cmd("light", "true"), "light"));
+                Assert.True(PumpUntil(() => api.Sim.Status == BTSPLUS.TChStatus.esLight), "not lit: " + api.Sim.Status);
+                Assert.Equal("ok", api.Result(api.Cmd("light", "false"), "light"));
+                Assert.True(PumpUntil(() => api.Sim.Status == BTSPLUS.TChStatus.esIdle), "still lit: " + api.Sim.Status);
+            }
+        }
+    }
+}
