@@ -168,5 +168,43 @@ namespace BTS.Tests
                 Assert.True(PumpUntil(() => api.Sim.Status == BTSPLUS.TChStatus.esIdle), "still lit: " + api.Sim.Status);
             }
         }
+
+        [Fact]
+        public void GotoJumpsARunningChannelToTheStepAsked()
+        {
+            using (Api api = new Api())
+            {
+                api.StartTest();
+                Assert.Equal("ok", api.Result(api.Cmd("goto", "true", " step=\"2\""), "goto"));
+                Assert.True(PumpUntil(() => api.Sim.CurrentStep != null && api.Sim.CurrentStep.StepID == 2), "not on step 2");
+            }
+        }
+
+        [Fact]
+        public void InquireAnswersTheChannelsStepAndWorkState()
+        {
+            using (Api api = new Api())
+            {
+                api.StartTest();
+                Assert.True(PumpUntil(() => api.Chl.StepIDStr == "1"), "step not read");
+                System.Xml.XmlNode chl = api.Cmd("inquire", "").XmlDoc.SelectSingleNode("/bts/list/inquire");
+                Assert.Equal(string.Format("{0}-{1}-{2}-{3}-0", (int)api.Chl.DevType, api.Chl.DevID, api.Chl.UnitID + 1, api.Chl.ChlID + 1), chl.Attributes["dev"].Value);
+                Assert.Equal("1", chl.Attributes["step_id"].Value);
+                Assert.NotEqual("", chl.Attributes["workstatus"].Value);
+            }
+        }
+
+        [Fact]
+        public void BroadcastStopStopsTheDevicesRunningChannels()
+        {
+            using (Api api = new Api())
+            {
+                api.StartTest();
+                PacketBase answer = api.Call(Head + "<cmd>broadcaststop</cmd><list count=\"1\">" + string.Format("<stop ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\">true</stop>",
+                    (int)api.Chl.DevType, api.Chl.DevID) + "</list></bts>");
+                Assert.Equal("true", api.Result(answer, "stop"));
+                Assert.True(PumpUntil(() => api.Sim.Status != BTSPLUS.TChStatus.esTesting), "still testing");
+            }
+        }
     }
 }
