@@ -206,5 +206,20 @@ namespace BTS.Tests
                 Assert.True(PumpUntil(() => api.Sim.Status != BTSPLUS.TChStatus.esTesting), "still testing");
             }
         }
+
+        [Fact]
+        public void AReservedPauseIsSetOnTheDeviceAndCancelled()
+        {
+            // (getpause on a Plus device waits out its 120 s: the device's answer is not handed to the API caller.)
+            using (Api api = new Api())
+            {
+                api.StartTest();
+                Assert.Equal("ok", api.Result(api.Cmd("setpause", "", " cycleid=\"1\" stepid=\"2\" timeout=\"0\""), "setpause"));
+                Assert.True(PumpUntil(() => api.Sim.HasReserve && api.Sim.ReserveStep == 2), "no reserve on the device");
+                Assert.True(PumpUntil(() => api.Chl.HaveReservePause), "reserve not seen by the client");
+                Assert.Equal("ok", api.Result(api.Cmd("cancelpause", "", " cycleid=\"1\" stepid=\"2\""), "cancelpause"));
+                Assert.True(PumpUntil(() => !api.Sim.HasReserve), "reserve not cancelled");
+            }
+        }
     }
 }
