@@ -221,5 +221,30 @@ namespace BTS.Tests
                 Assert.True(PumpUntil(() => !api.Sim.HasReserve), "reserve not cancelled");
             }
         }
+
+        [Fact]
+        public void ChannelControlTakesOnlyTheTwoKnownControls()
+        {
+            using (Api api = new Api())
+            {
+                PacketBase answer = api.Cmd("chl_ctrl", "1");
+                Assert.Equal("chl_ctrl_resp", answer.Cmd);
+                Assert.Equal("ok", api.Result(answer, "chl_ctrl"));
+                Assert.Equal("false", api.Result(api.Cmd("chl_ctrl", "2"), "chl_ctrl"));
+            }
+        }
+
+        [Fact]
+        public void ResetAlarmResetsTheSoundAndLightAlarmOfTheDevicesChannels()
+        {
+            using (Api api = new Api())
+            {
+                api.Sim.VoiceLightState = 1;
+                PacketBase answer = api.Call(Head + "<cmd>resetalarm</cmd><list count=\"1\">" + string.Format("<resetalarm ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\">true</resetalarm>",
+                    (int)api.Chl.DevType, api.Chl.DevID) + "</list></bts>");
+                Assert.Equal("true", api.Result(answer, "resetalarm"));
+                Assert.True(PumpUntil(() => api.Sim.VoiceLightState == 0), "alarm not reset");
+            }
+        }
     }
 }
