@@ -246,5 +246,20 @@ namespace BTS.Tests
                 Assert.True(PumpUntil(() => api.Sim.VoiceLightState == 0), "alarm not reset");
             }
         }
+
+        [Fact]
+        public void ClearFlagClearsAStoppedChannelButNotARunningOne()
+        {
+            using (Api api = new Api())
+            {
+                api.StartTest();
+                Assert.Equal("false", api.Result(api.Cmd("clearflag", "true"), "clearflag"));
+                api.Cmd("stop", "true");
+                Assert.True(PumpUntil(() => api.Sim.Status == BTSPLUS.TChStatus.esStop || api.Sim.Status == BTSPLUS.TChStatus.esPause), "not stopped: " + api.Sim.Status);
+                Assert.True(api.WaitWork(BTSPLUS.TChStatus.esPause), "not paused: " + api.Chl.WorkType);
+                Assert.Equal("ok", api.Result(api.Cmd("clearflag", "true"), "clearflag"));
+                Assert.True(PumpUntil(() => api.Sim.Status == BTSPLUS.TChStatus.esIdle), "not cleared: " + api.Sim.Status);
+            }
+        }
     }
 }
