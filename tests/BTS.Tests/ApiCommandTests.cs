@@ -261,5 +261,26 @@ namespace BTS.Tests
                 Assert.True(PumpUntil(() => api.Sim.Status == BTSPLUS.TChStatus.esIdle), "not cleared: " + api.Sim.Status);
             }
         }
+
+        [Fact]
+        public void ParallelRefusesChannelsThatHaveNotFinishedAndGetParallelFindsNoGroup()
+        {
+            // (No device state reads as a finished work type here, so a link is never sent; see the report.)
+            using (Api api = new Api())
+            {
+                Channel second = api.Frame.DicClient["127.0.0.1"].LookForChls(api.Chl.DevType, api.Chl.DevID).OrderBy(c => c.ChlID).ElementAt(1);
+                Func<Channel, string> element = c => string.Format("<parallel ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\" subdevid=\"{2}\" chlid=\"{3}\"/>",
+                    (int)c.DevType, c.DevID, c.UnitID + 1, c.ChlID + 1);
+                PacketBase set = api.Call(Head + "<cmd>parallel</cmd><list count=\"2\" paralleltype=\"0\">" + element(api.Chl) + element(second) + "</list></bts>");
+                Assert.Equal("parallel_resp", set.Cmd);
+                Assert.Equal(new[] { "false", "false" }, set.XmlDoc.SelectNodes("/bts/list/parallel").Cast<System.Xml.XmlNode>().Select(n => n.InnerText).ToArray());
+                Assert.Empty(api.Server.Device.Parallels);
+                PacketBase got = api.Call(Head + "<cmd>getparallel</cmd><list count=\"1\">" + string.Format("<getparallel ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\"/>",
+                    (int)api.Chl.DevType, api.Chl.DevID) + "</list></bts>");
+                System.Xml.XmlNode dev = got.XmlDoc.SelectSingleNode("/bts/list");
+                Assert.Equal("true", dev.Attributes["result"].Value);
+                Assert.Equal("0", dev.Attributes["count"].Value);
+            }
+        }
     }
 }
