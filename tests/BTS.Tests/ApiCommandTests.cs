@@ -61,13 +61,17 @@ namespace BTS.Tests
             readonly string _name = "BramedorBtsAPI" + Guid.NewGuid().ToString("N");
             readonly NamedPipeClientStream _pipe;
 
-            public Api()
+            public Api(DevType.type devType = DevType.type.None)
             {
                 System.Threading.ThreadPool.SetMinThreads(100, 100);
                 TcpListener l = new TcpListener(IPAddress.Loopback, 0);
                 l.Start();
                 BtsServer.ServerOptions options = new BtsServer.ServerOptions { Port = ((IPEndPoint)l.LocalEndpoint).Port, Units = 1, RtPeriodMs = 1000 };
                 l.Stop();
+                if (devType != DevType.type.None)
+                {
+                    options.DevType = (byte)devType;
+                }
                 Server = new BtsServer.BtsServer(options);
                 Server.Start();
                 Frame = new MainFrame(false, false);
@@ -280,6 +284,75 @@ namespace BTS.Tests
                 System.Xml.XmlNode dev = got.XmlDoc.SelectSingleNode("/bts/list");
                 Assert.Equal("true", dev.Attributes["result"].Value);
                 Assert.Equal("0", dev.Attributes["count"].Value);
+            }
+        }
+
+        /// <summary>One frame of the TCP API (ServerSocket's head, length, payload, tail) and its answer's payload.</summary>
+        static T TcpCall<T>(NetworkStream stream, NetworkBase.PacketFC request, T answer) where T : NetworkBase.PacketFC
+        {
+            System.Collections.Generic.List<byte> frame = new System.Collections.Generic.List<byte>(ServerSocket.hear) { 0x00, 1 };
+            System.Collections.Generic.List<byte> payload = new System.Collections.Generic.List<byte>();
+            request.Encode(payload);
+            frame.AddRange(BitConverter.GetBytes((ushort)(payload.Count + 8)));
+            frame.AddRange(new byte[] { 1, 1 });
+            frame.AddRange(payload);
+            frame.AddRange(new byte[] { 0xEE, 0xEE });
+            stream.Write(frame.ToArray(), 0, frame.Count);
+            Assert.True(PumpUntil(() => stream.DataAvailable, 30000), "no answer");
+            byte[] head = new byte[14];
+            Assert.Equal(14, stream.Read(head, 0, 14));
+            byte[] rest = new byte[BitConverter.ToUInt16(head, 10) - 6];
+            for (int got = 0; got < rest.Length; )
+            {
+                got += stream.Read(rest, got, rest.Length - got);
+            }
+            Assert.True(answer.Decode(rest.Take(rest.Length - 2).ToList()) > 0);
+            return answer;
+        }
+
+        [Fact]
+        public void TcpJumpMovesARunningChannelOfTheCabinetToTheStepAsked()
+        {
+            string ini = Path.Combine(Common.BTS.ConfigDir(), "CLabApi_Chnl2Guid.ini");
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            using (Api api = new Api(DevType.type._5V_200A))
+            {
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                api.Frame.SysConfig.sysSet.PortTCP = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                ServerManager tcpApi = new ServerManager();
+                tcpApi.Start(api.Frame.DicClient, api.Frame.SysConfig, api.Frame.ProductVersion);
+                try
+                {
+                    using (TcpClient tcp = new TcpClient())
+                    {
+                        tcp.Connect(IPAddress.Loopback, api.Frame.SysConfig.sysSet.PortTCP);
+                        NetworkStream stream = tcp.GetStream();
+                        uint ip = StrChg.GetIpFromStr("127.0.0.1");
+                        NetworkBase.DevStartPacket start = new NetworkBase.DevStartPacket { Ip = ip, FlowGuid = "flow1".ToCharArray(), Path = api.StepPath.ToCharArray() };
+                        start.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 0, BatteryCode = "B1" });
+                        TcpCall(stream, start, new NetworkBase.DevStartPacket());
+                        Assert.True(api.WaitWork(BTSPLUS.TChStatus.esTesting), "not testing: " + api.Chl.WorkType);
+
+                        NetworkBase.DevJumpPacket jump = new NetworkBase.DevJumpPacket { Ip = ip, StepIndex = 2 };
+                        jump.ListChnl.Add(0);
+                        Assert.Empty(TcpCall(stream, jump, new NetworkBase.DevJumpPacket()).ListErrChnl);
+                        Assert.True(PumpUntil(() => api.Sim.CurrentStep != null && api.Sim.CurrentStep.StepID == 2), "not on step 2");
+                    }
+                }
+                finally
+                {
+                    tcpApi.Dispose();
+                }
+            }
+            if (kept == null)
+            {
+                File.Delete(ini);
+            }
+            else
+            {
+                File.WriteAllText(ini, kept);
             }
         }
     }
