@@ -313,22 +313,8 @@ namespace BTS.Tests
         [Fact]
         public void TcpJumpMovesARunningChannelOfTheCabinetToTheStepAsked()
         {
-            string ini = Path.Combine(Common.BTS.ConfigDir(), "CLabApi_Chnl2Guid.ini");
-            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
-            using (Api api = new Api(DevType.type._5V_200A))
+            OnTcpApi((api, stream) =>
             {
-                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-                l.Start();
-                api.Frame.SysConfig.sysSet.PortTCP = ((IPEndPoint)l.LocalEndpoint).Port;
-                l.Stop();
-                ServerManager tcpApi = new ServerManager();
-                tcpApi.Start(api.Frame.DicClient, api.Frame.SysConfig, api.Frame.ProductVersion);
-                try
-                {
-                    using (TcpClient tcp = new TcpClient())
-                    {
-                        tcp.Connect(IPAddress.Loopback, api.Frame.SysConfig.sysSet.PortTCP);
-                        NetworkStream stream = tcp.GetStream();
                         uint ip = StrChg.GetIpFromStr("127.0.0.1");
                         NetworkBase.DevStartPacket start = new NetworkBase.DevStartPacket { Ip = ip, FlowGuid = "flow1".ToCharArray(), Path = api.StepPath.ToCharArray() };
                         start.ListChnlmes.Add(new NetworkBase.DevStartPacket.ChnlMesStruct { ChnlIndex = 0, BatteryCode = "B1" });
@@ -339,6 +325,55 @@ namespace BTS.Tests
                         jump.ListChnl.Add(0);
                         Assert.Empty(TcpCall(stream, jump, new NetworkBase.DevJumpPacket()).ListErrChnl);
                         Assert.True(PumpUntil(() => api.Sim.CurrentStep != null && api.Sim.CurrentStep.StepID == 2), "not on step 2");
+            });
+        }
+
+        [Fact]
+        public void TcpAlarmClearIsRefusedForAChannelThatIsNotProtected()
+        {
+            OnTcpApi((api, stream) =>
+            {
+                NetworkBase.AlarmClearPacket clear = new NetworkBase.AlarmClearPacket { Ip = StrChg.GetIpFromStr("127.0.0.1") };
+                clear.ListChnl.Add(0);
+                Assert.Equal(new short[] { 0 }, TcpCall(stream, clear, new NetworkBase.AlarmClearPacket()).ListErrChnl);
+                api.Sim.Status = BTSPLUS.TChStatus.esProtected;
+                Assert.True(api.WaitWork(BTSPLUS.TChStatus.esProtected), "not protected: " + api.Chl.WorkType);
+                Assert.Empty(TcpCall(stream, clear, new NetworkBase.AlarmClearPacket()).ListErrChnl);
+            });
+        }
+
+        /// <summary>
+        /// The TCP API (5 V cabinets) on the running client, on free ports; its ini of flows and the caller's address
+        /// is left as it was.
+        /// </summary>
+        static void OnTcpApi(Action<Api, NetworkStream> test)
+        {
+            string ini = Path.Combine(Common.BTS.ConfigDir(), "CLabApi_Chnl2Guid.ini");
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            using (Api api = new Api(DevType.type._5V_200A))
+            {
+                foreach (bool tcpPort in new[] { true, false })
+                {
+                    TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                    l.Start();
+                    if (tcpPort)
+                    {
+                        api.Frame.SysConfig.sysSet.PortTCP = ((IPEndPoint)l.LocalEndpoint).Port;
+                    }
+                    else
+                    {
+                        api.Frame.SysConfig.sysSet.PortUDP = ((IPEndPoint)l.LocalEndpoint).Port;
+                    }
+                    l.Stop();
+                }
+                ServerManager tcpApi = new ServerManager();
+                tcpApi.Start(api.Frame.DicClient, api.Frame.SysConfig, api.Frame.ProductVersion);
+                try
+                {
+                    using (TcpClient tcp = new TcpClient())
+                    {
+                        tcp.Connect(IPAddress.Loopback, api.Frame.SysConfig.sysSet.PortTCP);
+                        test(api, tcp.GetStream());
                     }
                 }
                 finally
