@@ -37,6 +37,7 @@ namespace BtsServer
             _options = options;
             Device = new SimDevice(options.DevType, options.DevID, options.Units);
             Device.DataDir = options.DataDir;
+            Device.Bts63 = options.MySqlConnection != null ? new Bts63Store(options.MySqlConnection) : null;
             foreach (int layer in options.PlcTrays)
             {
                 Device.Plc.PutTray(layer - 1, true);
@@ -53,6 +54,7 @@ namespace BtsServer
         {
             _listener = new TcpListener(IPAddress.Parse(_options.IP), _options.Port);
             _listener.Start();
+            if (Device.Bts63 != null) Device.OpenBts63(ushort.MaxValue);
             _running = true;
             _acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "BtsServer accept" };
             _acceptThread.Start();

@@ -6,7 +6,7 @@ using System.Net;
 
 namespace BtsServer
 {
-    public class ServerOptions
+    public partial class ServerOptions
     {
         public string IP = "127.0.0.1";
         /// <summary>
@@ -74,6 +74,7 @@ namespace BtsServer
                     case "--data": o.DataDir = value; break;
                     case "--admin": o.AdminUser = value; break;
                     case "--admin-pwd": o.AdminPwd = value; break;
+                    case "--mysql": o.MySqlConnection = value; break;
                     case "--plc-trays":
                         foreach (string layer in value.Split(','))
                         {

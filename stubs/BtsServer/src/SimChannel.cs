@@ -300,6 +300,7 @@ namespace BtsServer
             Current = 0;
             Voltage = Ocv();
             SaveData();
+            if (Ended != null) Ended(this);
         }
 
         /// <summary>

@@ -652,6 +652,7 @@ namespace BtsServer
                     }
                     return null;
                 case NetSvrCmd.TPlusCmdHeartBeat: return OnClientHeart();
+                case NetSvrCmd.TPlusCmdSendStartRemarkInfo: KeepStartRemark(payload); return OnPlusMenuMessage(req, cmd, payload, ref result);
                 default:
                     // Remarks, files, global protection, heartbeat, selection and the other settings
                     // are taken as they come (the channel menu's commands: SvrSession.RightMenu.cs).
@@ -689,6 +690,7 @@ namespace BtsServer
                         steps.Add(SimStep.FromProto(info));
                     }
                     Dev.StartTest(c, steps, s.StepData.StartStepID, nominal, s.TestID);
+                    RecordStart(c, s, chl);
                     _server.Log("channel {0} started, test {1}, {2} steps", c.ChlID, s.TestID, steps.Count);
                 }
             }
