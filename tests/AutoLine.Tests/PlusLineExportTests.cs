@@ -45,6 +45,12 @@ namespace AutoLineTests
         {
             DevLog.GetInstance().DicLogs.Remove(6);
             DevLog.GetInstance().DicLogs.Remove(1);
+            // The client's caches of the server's version and tables are for this database only.
+            foreach (string cache in new[] { "_dicSvrVersion", "_dicTableName" })
+            {
+                ((System.Collections.IDictionary)typeof(Common.MySql).GetField(cache, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .GetValue(null)).Clear();
+            }
             if (ConfigVariable.Instance.TcpClient != null)
             {
                 ConfigVariable.Instance.TcpClient.StopRecvThread();
