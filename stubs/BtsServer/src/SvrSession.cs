@@ -644,6 +644,7 @@ namespace BtsServer
                         return null;
                     }
                 case NetSvrCmd.TPlusCmdSetChlNameMap: return OnSetAuxMap(req, payload, ref result);
+                case NetSvrCmd.TPlusCmdRestartZwj: return OnRestartZwj(req, ref result);
                 case NetSvrCmd.TPlusCmdClear:
                     foreach (uint ch in TPacketClear.ParseFrom(payload).ChNoList)
                     {
