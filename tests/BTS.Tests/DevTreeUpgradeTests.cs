@@ -170,6 +170,8 @@ namespace BTS.Tests
             {
                 c.Dispose();
             }
+            // The program's own close (the exit question answered Yes): the single-instance pipe stopped.
+            Modal.Answer(() => Frame.Close(), f => Modal.Reply(f, DialogResult.Yes));
             Frame.Dispose();
             Server.Dispose();
             if (_saved != null)

@@ -109,6 +109,8 @@ namespace BTS.Tests
 
         public void Dispose()
         {
+            // The program's own close (the exit question answered Yes): clients and the single-instance pipe stopped.
+            Modal.Answer(() => Frame.Close(), f => Modal.Reply(f, DialogResult.Yes));
             Frame.Dispose();
             Server.Dispose();
             if (_saved != null)
