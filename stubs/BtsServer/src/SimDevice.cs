@@ -112,8 +112,10 @@ namespace BtsServer
         public TestDataFile FindData(byte devType, ushort devID, byte unitID, byte chlID, uint testID)
         {
             TestDataFile data;
-            if (devType != DevType || devID != DevID || unitID != 0
-                || !_dataFiles.TryGetValue(DataKey(chlID, testID), out data))
+            // The older devices' channel map (SvrSession.Btscn) numbers channels within their unit.
+            SimChannel c = unitID == 0 ? null : Channels.Find(x => x.RealChlID / ChannelsPerUnit + 1 == unitID && x.RealChlID % ChannelsPerUnit + 1 == chlID);
+            if (devType != DevType || devID != DevID || (unitID != 0 && c == null)
+                || !_dataFiles.TryGetValue(DataKey(c == null ? chlID : c.ChlID, testID), out data))
             {
                 return null;
             }
