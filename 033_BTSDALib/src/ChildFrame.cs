@@ -52,7 +52,7 @@ namespace BTSDALib
         private bool _saveAsExcel = true;
         private SystemDA.ExportType _exportType = SystemDA.ExportType.Layer;
         private string _filePathName = string.Empty;
-        private SaveAsStatus _saveAsStatus = SaveAsStatus.Wait;
+        private SaveAsStatus _saveAsStatus = SaveAsStatus.waitSave;
         private int _saveAsProgress;
         private Thread _exportThread;
 
@@ -168,6 +168,8 @@ namespace BTSDALib
             try
             {
                 SetStatus(SaveAsStatus.savingAs);
+                // A task given only the channel (Chl, as the menu's save-as and the JM report give it) exports its test's data file.
+                if (string.IsNullOrEmpty(_filePathName) && _chl != null) _filePathName = Common.MySql.GetNdcPath(_chl, _chl.TestID);
                 file = OpenNda(_filePathName);
                 if (file == null)
                 {
