@@ -185,6 +185,7 @@ namespace BTS.Tests
         }
     }
 
+    [Collection("MainFrame")]
     public class DevTreeUpgradeTests
     {
         private static DataGridView Grid(Control parent)

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace BTS.Tests
 {
+    [Collection("MainFrame")]
     public class MainFrameTests
     {
         private static bool PumpUntil(Func<bool> done, int timeoutMs = 30000)
@@ -81,8 +82,15 @@ namespace BTS.Tests
                 frame.Hide();
                 // A second start finds it through Program's named pipe and asks it to show itself.
                 MethodInfo runPipe = typeof(MainFrame).Assembly.GetType("BTS.Program").GetMethod("RunPipe", BindingFlags.Static | BindingFlags.NonPublic);
-                Assert.True((bool)runPipe.Invoke(null, null));
-                Assert.True(PumpUntil(() => frame.Visible && frame.WindowState == FormWindowState.Normal));
+                // A listener of an earlier test's closed frame may take the first connection (its
+                // thread ends with it): a later start tries again, as a user would.
+                bool shown = false;
+                for (int i = 0; i < 3 && !shown; i++)
+                {
+                    Assert.True((bool)runPipe.Invoke(null, null));
+                    shown = PumpUntil(() => frame.Visible && frame.WindowState == FormWindowState.Normal, 10000);
+                }
+                Assert.True(shown);
             }
             finally
             {

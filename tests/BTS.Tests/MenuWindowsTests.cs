@@ -124,6 +124,7 @@ namespace BTS.Tests
         }
     }
 
+    [Collection("MainFrame")]
     public class MenuWindowsTests
     {
         [Fact]
