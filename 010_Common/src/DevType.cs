@@ -164,7 +164,7 @@ namespace Common
             OCV_IR = 126,
             OTHERS = 127,
             P2P = 128,
-            PC = 129,
+            PC = ZWJ, // CaliOnline's PC devices are the middle machines the calibration tree lists as ZWJ
             PCWPZY = 130,
             PCWiPort = 131,
             PFC = 132,

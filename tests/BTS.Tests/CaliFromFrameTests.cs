@@ -88,4 +88,30 @@ namespace BTS.Tests
             }
         }
     }
+
+    /// <summary>
+    /// Online calibration (CaliOnline) brings online the middle machines (its PC devices) whose boxes
+    /// the calibration tree (CaliMethodsEx.UpdateTreeViewBox, its ZWJ devices) then lists.
+    /// </summary>
+    public class CaliOnlineTreeTests
+    {
+        [Fact]
+        public void TheMiddleMachineBroughtOnlineIsTheOneTheCalibrationTreeLists()
+        {
+            // The server lists the middle machine at its own address on the network.
+            using (StandIn s = new StandIn(o => { o.DevType = (byte)Common.DevType.type.ZWJ; o.DevIP = "192.0.2.10"; }))
+            using (TreeView tree = new TreeView())
+            {
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+                List<Client> clients = new List<Client> { s.Client };
+                CaliSystemConfig config = new CaliSystemConfig();
+                new DorveMex.BLL.CaliOnline(clients, config).StartOnline_AllDev();
+                new DorveMex.Methods.CaliMethodsEx.UpdateTreeViewBox(clients, tree, config).UpdateTree();
+
+                // Its box with the channels the online pass read from the board.
+                Assert.Equal("192.0.2.10", tree.Nodes[0].Name);
+                Assert.Equal(8, tree.Nodes[0].Nodes[0].Nodes.Count);
+            }
+        }
+    }
 }
