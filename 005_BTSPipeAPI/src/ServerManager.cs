@@ -470,7 +470,17 @@ namespace BTS.PipeAPI
             DateTime dtStart = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
             DateTime toNow = dtStart.AddSeconds(ts.Time);
             systemTime.FromDateTime(toNow);
-            if (SetLocalTime(ref systemTime))//设置本地时间
+            bool timeSet = false;
+            try
+            {
+                timeSet = SetLocalTime(ref systemTime);
+            }
+            catch (TypeLoadException ex)
+            {
+                // No Kernel32 (Mono on Linux): the clock is not set, as when the call fails.
+                LogFile.LogErr("ServerManager::SendTimeSyncResp:" + ex.Message);
+            }
+            if (timeSet)//设置本地时间
             {
                 ts.Code = 0;
 

@@ -19,8 +19,8 @@ namespace Common
     /// within the voltage range, its power limit within current range times voltage range; aux
     /// limits within the aux channel's ranges when the channel has aux channels; a jump goes to a
     /// step of the file; a cycle starts at a step before it and counts more than 0; a CCCV / CV
-    /// (dis)charge step sets its cutoff current when the settings ask for it; a reset starts at a
-    /// step of the file. A fault of one step carries its StepID and type, a fault of the whole file
+    /// (dis)charge step sets its cutoff current when the settings ask for it; a reset given a start
+    /// step (StartStepID not 0) starts at a step of the file. A fault of one step carries its StepID and type, a fault of the whole file
     /// an empty StepID.
     /// </summary>
     public partial class Step
@@ -174,7 +174,8 @@ namespace Common
                 }
             }
 
-            if (cnd.IsStepReset && !ids.Contains(StartStepID))
+            // StartStepID 0: no start step chosen (the API and the editor's reset send it so).
+            if (cnd.IsStepReset && StartStepID != 0 && !ids.Contains(StartStepID))
             {
                 AddErr(null, Resource.Resource.FailedGetStepNotExist + string.Format(CultureInfo.InvariantCulture, ": {0}", StartStepID));
             }
