@@ -172,10 +172,10 @@ namespace Common
             Standard = 0,
             AllLogoff = 1,
             LOGOUT = 2,
-            LogOut = 3,
-            LoginOut = 4,
+            LogOut = LOGOUT,
+            LoginOut = LOGOUT,
             LogoffOnly = 5,
-            Switch = 6,
+            Switch = USER,
             USER = 7,
         }
 

@@ -24,17 +24,14 @@ namespace Common
         public static string ErrCode { get; private set; } = string.Empty;
 
         /// <summary>
-        /// The file of the protection pair: AtlPrt.xml (AtlPrtRetest.xml) in the config folder for
-        /// all devices, AtlPrt_&lt;device&gt;.xml for one.
+        /// The file of the protection pair, where the protection window saves it: AdvancedProtect\
+        /// BramedorProtectFiles.xml (BramedorProtectFiles_R.xml) in the config folder for all
+        /// devices, BramedorProtectFiles&lt;device&gt;.xml (&lt;device&gt;_R.xml) for one.
         /// </summary>
         public static string GetPath(bool bApplyToAll, string strDevID, bool bRetestPrt)
         {
-            string name = bRetestPrt ? "AtlPrtRetest" : "AtlPrt";
-            if (!bApplyToAll)
-            {
-                name += "_" + strDevID;
-            }
-            return Path.Combine(BTS.ConfigDir(), name + ".xml");
+            string name = "BramedorProtectFiles" + (bApplyToAll ? "" : strDevID) + (bRetestPrt ? "_R" : "");
+            return Path.Combine(Path.Combine(BTS.ConfigDir(), "AdvancedProtect"), name + ".xml");
         }
 
         /// <summary>
