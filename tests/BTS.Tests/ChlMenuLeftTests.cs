@@ -132,5 +132,51 @@ namespace BTS.Tests
                 Assert.Equal(1, box.Restarts);
             }
         }
+
+        [Fact]
+        public void AnAddressNoBoxAnswersIsRefusedAndNothingIsListed()
+        {
+            using (StandIn s = new StandIn())
+            {
+                List<Channel> chls = LoggedIn(s);
+                Form add = null;
+                bool opened = false;
+                string refusal = null;
+                int listed = -1;
+                Modal.Answer(() => Menu("OnCommonSet", new SysConfigParam(), s.Client, chls[0], new List<Channel> { chls[0] }), f =>
+                {
+                    if (f is Steps.AddCommBox && add == null)
+                    {
+                        add = f;
+                        ((Control)Field(f, "txtCommBoxIP")).Text = "127.0.0.1";
+                        f.BeginInvoke(new Action(() => Call(f, "btnOK_Click")));
+                        return false;
+                    }
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        // The search had no answer: the dialog says so and stays open until cancelled.
+                        refusal = (string)Field(f, "msgbox_text");
+                        add.BeginInvoke(new Action(() => Call(add, "btnCancel_Click")));
+                        return Modal.Reply(f, DialogResult.OK);
+                    }
+                    Steps.UsrWnd wnd = f as Steps.UsrWnd;
+                    if (wnd != null && !opened)
+                    {
+                        opened = true;
+                        wnd.BeginInvoke(new Action(() =>
+                        {
+                            Call(wnd, "MenuItemAdd_Click");
+                            listed = ((System.Collections.IList)Field(wnd, "listCommBox")).Count;
+                            wnd.Close();
+                        }));
+                        return false;
+                    }
+                    return false;
+                });
+
+                Assert.Equal(string.Format(Resource2.SearchCommBoxFail, "127.0.0.1", ""), refusal);
+                Assert.Equal(0, listed);
+            }
+        }
     }
 }
