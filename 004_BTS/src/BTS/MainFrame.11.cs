@@ -1014,7 +1014,7 @@ namespace BTS
             List<MapNodeChl> listMap = new List<MapNodeChl>();
             foreach (var item in listSvr)
             {
-                listMap.Add(new MapNodeChl(item.DevType, item.DevID, item.UnitIDDisplay, item.UnitIDDisplay));
+                listMap.Add(new MapNodeChl(item.DevType, item.DevID, item.UnitIDDisplay, item.ChlIDDisplay));
             }
 
             superMapForm.ListMap = listMap;
