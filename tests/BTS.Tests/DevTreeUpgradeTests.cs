@@ -204,7 +204,7 @@ namespace BTS.Tests
         /// Update ZWJ from the device tree: the password asked, the window opened for the selected
         /// device; a missing file, a file that is no program image and an image whose version word
         /// names no device type are refused; a plain image goes to the middle machine through the upgrade client, the row showing
-        /// its progress to 100 and then waiting for the restart.
+        /// its progress to 100; the middle machine restarts as the type the image names, and the upgrade is shown finished.
         /// </summary>
         [Fact]
         public void UpdateZwjSendsTheImageToTheMiddleMachineAndRefusesWrongFiles()
@@ -235,6 +235,9 @@ namespace BTS.Tests
                     int step = 0;
                     Upgrade.UpdateZwjStatus.type status = Upgrade.UpdateZwjStatus.type.Undefine;
                     object progress = null;
+                    string tipText = null;
+                    // The middle machine restarts on the image as the type its version word names.
+                    r.Options.UpgradedDevType = (byte)DevType.type.FORMAT_4BASE;
                     Modal.Answer(() => r.Click("StripMenuItemUpdateZwjAll_Click"), f =>
                     {
                         if (DevTreeFrame.LogIn(f))
@@ -261,20 +264,23 @@ namespace BTS.Tests
                         DataGridViewRow row = Grid(wnd).Rows[0];
                         status = ((Upgrade.UpdateZwjStatus)row.Cells["colStatus"].Value).Value;
                         progress = row.Cells["colProrress"].Value;
-                        if (status != Upgrade.UpdateZwjStatus.type.WaitRestart && status != Upgrade.UpdateZwjStatus.type.Failed)
+                        if (status != Upgrade.UpdateZwjStatus.type.Finish && status != Upgrade.UpdateZwjStatus.type.Failed)
                         {
                             return false;
                         }
+                        Form tip = Application.OpenForms.OfType<Upgrade.Tip>().FirstOrDefault();
+                        tipText = tip == null ? null : DevTreeFrame.Field<Label>(tip, "lblMsg").Text;
+                        tip?.Close();
                         // The window's polling thread runs for the life of the process: ended here.
                         DevTreeFrame.Field<Thread>(wnd, "_threadTimer").Abort();
-                        wnd.NoMessageBox = true;
                         wnd.DialogResult = DialogResult.Cancel;
                         return true;
                     });
 
                     Assert.Equal(new[] { Common.Resource.Resource.upgradeFileNotExist, Common.Resource.Resource.upgradeFileInvalid,
                         Common.Resource.Resource.invalidFileVersion + ":0" }, boxes);
-                    Assert.Equal(Upgrade.UpdateZwjStatus.type.WaitRestart, status);
+                    Assert.Equal(Upgrade.UpdateZwjStatus.type.Finish, status);
+                    Assert.Equal(Common.Resource.Resource.upgradeFinish, tipText);
                     Assert.Equal(100, progress);
                     lock (r.Server.Device)
                     {

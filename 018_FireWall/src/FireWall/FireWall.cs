@@ -13,7 +13,8 @@ namespace FireWall
         {
             // Creates the firewall manager from its COM class id; "as" yields null instead of
             // throwing if the object does not implement INetFwMgr.
-            return Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("{304CE942-6E39-40D8-943A-B913C40C9CD4}"))) as NetFwTypeLib.INetFwMgr;
+            // Without COM (Mono) the class of that name beside the program (stubs/HNetCfg) stands in.
+            return Activator.CreateInstance(Type.GetType("HNetCfg.FwMgr, HNetCfg") ?? Type.GetTypeFromCLSID(new Guid("{304CE942-6E39-40D8-943A-B913C40C9CD4}"))) as NetFwTypeLib.INetFwMgr;
         }
 
         /// <summary>
@@ -43,7 +44,7 @@ namespace FireWall
             {
                 // Each call builds a new authorization object; Add registers it in the current
                 // profile only.
-                INetFwAuthorizedApplication NetFwApp = Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwAuthorizedApplication")) as INetFwAuthorizedApplication;
+                INetFwAuthorizedApplication NetFwApp = Activator.CreateInstance(Type.GetType("HNetCfg.FwAuthorizedApplication, HNetCfg") ?? Type.GetTypeFromProgID("HNetCfg.FwAuthorizedApplication")) as INetFwAuthorizedApplication;
                 NetFwApp.Name = strProcessName;
                 NetFwApp.ProcessImageFileName = strApplicationPath;
                 // The casts do no range check. Scope 1 becomes NET_FW_SCOPE_LOCAL_SUBNET and

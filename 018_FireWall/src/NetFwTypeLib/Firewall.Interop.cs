@@ -5,11 +5,11 @@ namespace NetFwTypeLib
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// Embedded interop type: the Guid and TypeIdentifier bind it to the system type library. The
+	/// Embedded interop type: the Guid binds it to the system type library. The
 	/// member order and DispIds must match that library, so do not rename, reorder or renumber
 	/// them.
 	/// </summary>
-	[GuidAttribute("b5e64ffa-c2c5-444e-a301-fb5e00018050"), ComImport, TypeIdentifierAttribute]
+	[GuidAttribute("b5e64ffa-c2c5-444e-a301-fb5e00018050"), ComImport]
 	public interface INetFwAuthorizedApplication
 	{
 		[DispIdAttribute(1)]
@@ -65,7 +65,7 @@ namespace NetFwTypeLib
 		}
 	}
 
-	[GuidAttribute("644efd52-ccf9-486c-97a2-39f352570b30"), ComImport, TypeIdentifierAttribute]
+	[GuidAttribute("644efd52-ccf9-486c-97a2-39f352570b30"), ComImport]
 	public interface INetFwAuthorizedApplications : IEnumerable
 	{
 		/// <summary>
@@ -76,7 +76,7 @@ namespace NetFwTypeLib
 		void Add([InAttribute, MarshalAsAttribute(UnmanagedType.Interface)] INetFwAuthorizedApplication app);
 	}
 
-	[GuidAttribute("F7898AF5-CAC4-4632-A2EC-DA06E5111AF2"), ComImport, TypeIdentifierAttribute]
+	[GuidAttribute("F7898AF5-CAC4-4632-A2EC-DA06E5111AF2"), ComImport]
 	public interface INetFwMgr
 	{
 		[DispIdAttribute(1)]
@@ -88,7 +88,7 @@ namespace NetFwTypeLib
 		}
 	}
 
-	[GuidAttribute("D46D2478-9AC9-4008-9DC7-5563CE5536CC"), ComImport, TypeIdentifierAttribute]
+	[GuidAttribute("D46D2478-9AC9-4008-9DC7-5563CE5536CC"), ComImport]
 	public interface INetFwPolicy
 	{
 		[DispIdAttribute(1)]
@@ -100,7 +100,7 @@ namespace NetFwTypeLib
 		}
 	}
 
-	[GuidAttribute("174A0DDA-E9F9-449D-993B-21AB667CA456"), ComImport, TypeIdentifierAttribute]
+	[GuidAttribute("174A0DDA-E9F9-449D-993B-21AB667CA456"), ComImport]
 	public interface INetFwProfile
 	{
 		/// <summary>
@@ -131,7 +131,6 @@ namespace NetFwTypeLib
 	/// Members have the implicit values 0 to 3, so V4 = 0, V6 = 1, ANY = 2 and MAX = 3. These
 	/// values must not change, since callers pass raw integers.
 	/// </summary>
-	[TypeIdentifierAttribute("58fbcf7c-e7a9-467c-80b3-fc65e8fcca08", "NetFwTypeLib.NET_FW_IP_VERSION_")]
 	public enum NET_FW_IP_VERSION_
 	{
 		NET_FW_IP_VERSION_V4,
@@ -144,7 +143,6 @@ namespace NetFwTypeLib
 	/// Values are implicit: ALL = 0, LOCAL_SUBNET = 1, CUSTOM = 2, MAX = 3. Callers rely on these
 	/// integers.
 	/// </summary>
-	[TypeIdentifierAttribute("58fbcf7c-e7a9-467c-80b3-fc65e8fcca08", "NetFwTypeLib.NET_FW_SCOPE_")]
 	public enum NET_FW_SCOPE_
 	{
 		NET_FW_SCOPE_ALL,

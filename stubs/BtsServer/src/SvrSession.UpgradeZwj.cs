@@ -2,7 +2,8 @@
 // (Network.UpgradeZwjClient, logged in as ANDROID_UPGRADE_ZWJ_TOP_5043_TCP), plain commands 0x01-0x0e
 // of the UPGRADE_ZWJ packets, each answered with its reply packet from the device's ZwjUpgrade; and
 // the direct upgrade of the middle machine's program that Network.Client sends (CmdUpdateZwj,
-// extended command 0x4E: ask to update, the image in numbered blocks, end).
+// extended command 0x4E: ask to update, the image in numbered blocks, end; on the end the middle
+// machine restarts on the image, BtsServer.UpgradeRestart.cs).
 using System.Text;
 using Common;
 using UPGRADE_ZWJ;
@@ -215,6 +216,7 @@ namespace BtsServer
                 resp.Result = (byte)Network.Packet.TError.Failed;
             }
             Send(resp);
+            if (status == CmdDefine.SendStatus.Stop && resp.Result == 0) _server.RestartAfterUpgrade(Dev.ZwjUpgrade.Image);
             return true;
         }
 
