@@ -238,6 +238,8 @@ namespace BTS.Tests
                     string tipText = null;
                     // The middle machine restarts on the image as the type its version word names.
                     r.Options.UpgradedDevType = (byte)DevType.type.FORMAT_4BASE;
+                    // A window not finished in time is closed (without its question) so the test fails.
+                    DateTime end = DateTime.Now.AddSeconds(25);
                     Modal.Answer(() => r.Click("StripMenuItemUpdateZwjAll_Click"), f =>
                     {
                         if (DevTreeFrame.LogIn(f))
@@ -264,7 +266,7 @@ namespace BTS.Tests
                         DataGridViewRow row = Grid(wnd).Rows[0];
                         status = ((Upgrade.UpdateZwjStatus)row.Cells["colStatus"].Value).Value;
                         progress = row.Cells["colProrress"].Value;
-                        if (status != Upgrade.UpdateZwjStatus.type.Finish && status != Upgrade.UpdateZwjStatus.type.Failed)
+                        if (status != Upgrade.UpdateZwjStatus.type.Finish && status != Upgrade.UpdateZwjStatus.type.Failed && DateTime.Now < end)
                         {
                             return false;
                         }
@@ -273,6 +275,7 @@ namespace BTS.Tests
                         tip?.Close();
                         // The window's polling thread runs for the life of the process: ended here.
                         DevTreeFrame.Field<Thread>(wnd, "_threadTimer").Abort();
+                        wnd.NoMessageBox = true;
                         wnd.DialogResult = DialogResult.Cancel;
                         return true;
                     });

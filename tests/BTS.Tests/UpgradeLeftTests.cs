@@ -14,6 +14,13 @@ namespace BTS.Tests
     [Collection("MainFrame")]
     public class UpgradeLeftTests
     {
+        /// <summary>The firewall's rule for this program (the firewall stand-in's current profile).</summary>
+        private static INetFwAuthorizedApplication ProgramRule()
+        {
+            return new HNetCfg.FwMgr().LocalPolicy.CurrentProfile.AuthorizedApplications.Cast<INetFwAuthorizedApplication>()
+                .SingleOrDefault(a => a.ProcessImageFileName == Process.GetCurrentProcess().MainModule.FileName);
+        }
+
         /// <summary>
         /// Update ZWJ (Ex) from the device tree: the window lets the program through the firewall
         /// (its TFTP server), asks the update server for the newest program of the middle machine's
@@ -53,9 +60,13 @@ namespace BTS.Tests
                     config.ServerIp = "127.0.0.1";
                     config.Port = httpPort;
                     r.Options.UpgradedDevType = (byte)DevType.type.BTYB2000_4C;
+                    // The rule the program had (an earlier window's), replaced by the one this window adds.
+                    INetFwAuthorizedApplication earlier = ProgramRule();
                     bool pressed = false;
                     string newVer = null, tipText = null;
                     Upgrade.UpdateZwjStatus.type status = Upgrade.UpdateZwjStatus.type.Undefine;
+                    // A window not finished in time is closed (without its question) so the test fails.
+                    DateTime end = DateTime.Now.AddSeconds(25);
                     Modal.Answer(() => r.Click("StripMenuItemUpdateZwjEx_Click"), f =>
                     {
                         if (DevTreeFrame.LogIn(f))
@@ -78,7 +89,7 @@ namespace BTS.Tests
                             return false;
                         }
                         status = ((Upgrade.UpdateZwjStatus)row.Cells["colStatus"].Value).Value;
-                        if (status != Upgrade.UpdateZwjStatus.type.Finish && status != Upgrade.UpdateZwjStatus.type.Failed)
+                        if (status != Upgrade.UpdateZwjStatus.type.Finish && status != Upgrade.UpdateZwjStatus.type.Failed && DateTime.Now < end)
                         {
                             return false;
                         }
@@ -86,12 +97,14 @@ namespace BTS.Tests
                         tipText = tip == null ? null : DevTreeFrame.Field<Label>(tip, "lblMsg").Text;
                         tip?.Close();
                         DevTreeFrame.Field<Thread>(wnd, "_threadTimer").Abort();
+                        wnd.NoMessageBox = true;
                         wnd.DialogResult = DialogResult.Cancel;
                         return true;
                     });
 
-                    INetFwAuthorizedApplication rule = new HNetCfg.FwMgr().LocalPolicy.CurrentProfile.AuthorizedApplications
-                        .Cast<INetFwAuthorizedApplication>().Single(a => a.ProcessImageFileName == Process.GetCurrentProcess().MainModule.FileName);
+                    INetFwAuthorizedApplication rule = ProgramRule();
+                    Assert.NotNull(rule);
+                    Assert.NotSame(earlier, rule);
                     Assert.True(rule.Enabled);
                     Assert.Equal(NET_FW_IP_VERSION_.NET_FW_IP_VERSION_ANY, rule.IpVersion);
                     Assert.Equal("BtsServer stand-in 2", newVer);
