@@ -22,6 +22,15 @@ namespace Common
             // A plain 16-bit value and a pulse count, both shown unsigned.
             U16 = 7,
             P16 = 8,
+            // the names the WPF channel views use: NONE ends a list; the two unsigned 16-bit codes
+            // (their WinForms twins test CSAux_UShort and CUsAux_UShort where these are tested)
+            NONE = Empty,
+            CUS_UINT = CSAux_UShort,
+            CUS_USHORT = CUsAux_UShort,
+            Decimal16 = CSAux_UShort,
+            Time16 = CUsAux_UShort,
+            Low = CSAux_UShort,
+            High = CUsAux_UShort,
         }
 
         /// <summary>
@@ -45,6 +54,14 @@ namespace Common
             CustomD7 = 7,
             Float7 = 8,
             Length = 8,
+            // the bounds the WPF channel views test a code against (values lie strictly between;
+            // their WinForms twins test CustomD0 < t <= CustomD7)
+            MIN = 0,
+            CUS_DOUBLE_UNIT_NONE = 0,
+            MAX = 8,
+            Max = 8,
+            CUS_DOUBLE_UNIT_MAX = 8,
+            Ah = 8,
         }
 
         /// <summary>

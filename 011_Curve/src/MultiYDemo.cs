@@ -41,6 +41,8 @@ namespace Curve
             Tracker = ShowVMark,
             // A click sets no mark.
             Default = None,
+            // the name the WPF channel views set it by (their WinForms twins set None)
+            enumNo = None,
         }
 
         /// <summary>
@@ -66,6 +68,9 @@ namespace Curve
             MaxMouseMoveTracker = ShowValue,
             // The tip shows the point's values, as the graph control's own tip does.
             AsZedGraph = ShowValue,
+            // the names the WPF channel views set the mode by (their WinForms twins set None and Click)
+            enumNo = ShowNull,
+            enum1 = ShowValue,
         }
 
         public bool IsCheckModule
@@ -1068,6 +1073,14 @@ namespace Curve
                 item.Dispose(true);
                 GraphPane.CurveList.Remove(item);
             }
+        }
+
+        /// <summary>
+        /// 删除一条曲线 (one without a line name, as the channel views add theirs)
+        /// </summary>
+        public void RemoveCurver(CurverLineItem yName)
+        {
+            RemoveCurver(yName, "");
         }
 
         /// <summary>
