@@ -1,4 +1,5 @@
-// Stands in for the BtsServer service: the PLC status push (0x80CA) to every logged-in client.
+// Stands in for the BtsServer service: the PLC status push (0x80CA; 0x80C5, the bed status, for an N2 PLC) to
+// every logged-in client.
 using BTSCS;
 
 namespace BtsServer
@@ -7,16 +8,31 @@ namespace BtsServer
     {
         public void PushPlcStatus()
         {
-            ProtocPLCStatus status;
+            ProtocPLCStatus status = null;
+            ProtocBonStatus81 bon = null;
             lock (Device)
             {
-                status = Device.BuildPlcStatus();
+                if (Device.IsN2Plc)
+                {
+                    bon = Device.BuildBonStatus81();
+                }
+                else
+                {
+                    status = Device.BuildPlcStatus();
+                }
             }
             foreach (SvrSession s in SessionsNow())
             {
                 if (s.LoggedIn)
                 {
-                    s.SendPlcStatus(status);
+                    if (bon != null)
+                    {
+                        s.SendBonStatus(bon);
+                    }
+                    else
+                    {
+                        s.SendPlcStatus(status);
+                    }
                 }
             }
         }

@@ -1,5 +1,5 @@
 // Stands in for the BtsServer service (not in this repository): the server the client reaches on
-// TCP 8001. Start: mono BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--devtype BTSEIS8] [--speed 1] [--rt 1000] [--data DIR] [--admin admin] [--admin-pwd admin] [--plc-trays 1,2]
+// TCP 8001. Start: mono BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--devtype BTSEIS8] [--speed 1] [--rt 1000] [--data DIR] [--admin admin] [--admin-pwd admin] [--plc-trays 1,2] [--plc-type MiniCell]
 using System;
 using System.Threading;
 
@@ -17,7 +17,7 @@ namespace BtsServer
             catch (ArgumentException ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--devtype BTSEIS8] [--speed 1] [--rt 1000] [--data DIR] [--admin admin] [--admin-pwd admin] [--plc-trays 1,2]");
+                Console.Error.WriteLine("usage: BtsServer.exe [--ip 127.0.0.1] [--port 8001] [--units 2] [--devid 1] [--devtype BTSEIS8] [--speed 1] [--rt 1000] [--data DIR] [--admin admin] [--admin-pwd admin] [--plc-trays 1,2] [--plc-type MiniCell]");
                 return 2;
             }
 

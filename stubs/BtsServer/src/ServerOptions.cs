@@ -75,6 +75,7 @@ namespace BtsServer
                     case "--admin": o.AdminUser = value; break;
                     case "--admin-pwd": o.AdminPwd = value; break;
                     case "--mysql": o.MySqlConnection = value; break;
+                    case "--plc-type": o.PlcType = ParsePlcType(value); break;
                     case "--plc-trays":
                         foreach (string layer in value.Split(','))
                         {

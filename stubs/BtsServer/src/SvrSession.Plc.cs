@@ -92,5 +92,13 @@ namespace BtsServer
         {
             Send(new PacketProtoResp(0x80CA, status));
         }
+
+        /// <summary>
+        /// The bed status of an N2 PLC as the server pushes it (0x80C5).
+        /// </summary>
+        public void SendBonStatus(ProtocBonStatus81 status)
+        {
+            Send(new PacketProtoResp(0x80C5, status));
+        }
     }
 }
