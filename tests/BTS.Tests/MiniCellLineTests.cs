@@ -1,9 +1,12 @@
 using System;
-using System.Data;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using AutoLine;
 using BTS.MiniCell352;
@@ -30,7 +33,7 @@ namespace BTS.Tests
                 db.Exec("CREATE TABLE sc_barcode_table (tpbh VARCHAR(64), dcbh TEXT)");
                 db.Exec("INSERT INTO form_pief_table VALUES (@p0, @p1)", ComputerName.GetIFactoryComputerMacno(1), "TRAY-52");
                 db.Exec("INSERT INTO sc_barcode_table VALUES (@p0, @p1)", "TRAY-52", "CELL-0052");
-                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, (wnd, server, fix) =>
+                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, null, (wnd, server, fix) =>
                 {
                     // The L52 line reads the N2 PLC's bed status: online, and its fixture free.
                     Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
@@ -54,12 +57,71 @@ namespace BTS.Tests
             }
         }
 
+        [MariaDbFact]
+        public void AFinishedL52TraysResultsComeFromTheMesWhichIsToldTheTrayIsCompleteAndGoToTheDispatcher()
+        {
+            using (MariaDb db = new MariaDb())
+            using (Mes mes = new Mes())
+            {
+                // The dispatcher's row of this station's layer 1: tray TRAY-52 in formation (status 1).
+                db.Exec("CREATE TABLE form_status_table (mac_no VARCHAR(64), floor_no INT, tray_code VARCHAR(64), battery_status INT, form_result INT, export_path TEXT)");
+                db.Exec("CREATE TABLE cell_result (tray_code VARCHAR(64), battery_code VARCHAR(64), channel INT, result INT, uploadTime DATETIME)");
+                db.Exec("INSERT INTO form_status_table (mac_no, floor_no, tray_code, battery_status) VALUES (@p0, 1, 'TRAY-52', 1)", ComputerName.GetMacID(1, true));
+                // The MES judged the tray's two cells: CELL-A OK (0), CELL-B NG (3).
+                mes.Results["TRAY-52"] = new Dictionary<string, int> { { "CELL-A", 0 }, { "CELL-B", 3 } };
+                string forms = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(Path.Combine(forms, "FORM_L52"));
+                // The formation's barcode file of fixture 1, one cell a channel.
+                File.WriteAllLines(Path.Combine(Path.Combine(forms, "FORM_L52"), "Fixture1.txt"), new[] { "CELL-A", "CELL-B" });
+                try
+                {
+                    Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, (sys, cfg) =>
+                    {
+                        sys.sysSet.DefaultFormPath = forms;
+                        cfg.selectMesUrlConfigType = AutoLine.AutoLine.MesUrlConfigType.urlPrefix;
+                        cfg.MesURL = mes.Url;
+                        cfg.MesSite = "2002";
+                        cfg.MesOperation = "FORMATION";
+                        cfg.MesOperVersion = "A";
+                        cfg.MesResource = "RES";
+                        cfg.MesUserName = "line";
+                        cfg.MesPasswd = "line";
+                        cfg.CellMode = "ROW-FIRST";
+                        cfg.MesTimeout = "10000";
+                        cfg.IsMESFinish = true;
+                    }, (wnd, server, fix) =>
+                    {
+                        Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
+                        lock (server.Device)
+                        {
+                            server.Device.Plc.PutTray(0, true);
+                        }
+                        // The fixture's test over and exported.
+                        fix.FormationName = "FORM_L52";
+                        wnd.AutoLinee.SaveProgress(fix, FixtureStatus.Progress.GetResult);
+                        Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 60), fix.Errorr);
+                        // The tray the dispatcher names was asked for and then reported complete
+                        // (the station's resource: its device).
+                        Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
+                        // The MES's judgements went to the dispatcher's cell results, the layer's
+                        // formation marked done.
+                        Assert.Equal("CELL-A 1 0;CELL-B 2 3", string.Join(";", Rows(db, "SELECT battery_code, channel, result FROM cell_result WHERE tray_code = 'TRAY-52' ORDER BY channel")));
+                        Assert.Equal("1", string.Join(";", Rows(db, "SELECT form_result FROM form_status_table")));
+                    });
+                }
+                finally
+                {
+                    Directory.Delete(forms, true);
+                }
+            }
+        }
+
         /// <summary>
         /// The window in a start mode (as MainFrame's MiniCellWndInit makes it for that mode) with
         /// its line settings pointing at the dispatcher and at a step file (a 3 s rest), one
         /// fixture of one channel on the stand-in's device, whose PLC is of the given type.
         /// </summary>
-        private static void Run(MariaDb db, SystemSet.StartMode mode, string name, Device.PlcType plc, Action<MiniCell, BtsServer.BtsServer, FixtureStatus> body)
+        private static void Run(MariaDb db, SystemSet.StartMode mode, string name, Device.PlcType plc, Action<SysConfigParam, AutoLineSysConfig> setup, Action<MiniCell, BtsServer.BtsServer, FixtureStatus> body)
         {
             SysConfigParam sys = new SysConfigParam();
             sys.sysSet.StartModee = mode;
@@ -80,6 +142,10 @@ namespace BTS.Tests
             cfg.DplPwd = MariaDb.Password;
             cfg.IsStepCustom = true;
             cfg.StepFolder = stepFile;
+            if (setup != null)
+            {
+                setup(sys, cfg);
+            }
             AutoLineSysConfig.SaveConfig(cfg, configName);
 
             BtsServer.ServerOptions options = new BtsServer.ServerOptions();
@@ -127,6 +193,15 @@ namespace BTS.Tests
             }
         }
 
+        /// <summary>
+        /// A query's rows, each its fields joined by spaces.
+        /// </summary>
+        private static IEnumerable<string> Rows(MariaDb db, string sql)
+        {
+            System.Data.DataView v = Common.MySqlHelper.Execute(MariaDb.Host, MariaDb.Database, MariaDb.User, MariaDb.Password, db.Port.ToString(), sql);
+            return v.Cast<System.Data.DataRowView>().Select(r => string.Join(" ", r.Row.ItemArray.Select(o => o.ToString()))).ToList();
+        }
+
         private static bool Until(Func<bool> done, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
@@ -140,6 +215,83 @@ namespace BTS.Tests
                 Thread.Sleep(100);
             }
             return true;
+        }
+
+        /// <summary>
+        /// The CATL MES's cell-test and completion services as the line calls them (SOAP over
+        /// HTTP): a tray's cell results are answered from Results, a completion is taken; each
+        /// call is noted ("result|complete tray resource").
+        /// </summary>
+        private sealed class Mes : IDisposable
+        {
+            private readonly HttpListener _listener = new HttpListener();
+            private readonly Thread _thread;
+            public readonly Dictionary<string, Dictionary<string, int>> Results = new Dictionary<string, Dictionary<string, int>>();
+            public readonly List<string> Calls = new List<string>();
+            public readonly string Url;
+
+            public Mes()
+            {
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                Url = "http://127.0.0.1:" + port;
+                _listener.Prefixes.Add(Url + "/");
+                _listener.Start();
+                _thread = new Thread(Serve) { IsBackground = true };
+                _thread.Start();
+            }
+
+            private void Serve()
+            {
+                while (true)
+                {
+                    HttpListenerContext ctx;
+                    try
+                    {
+                        ctx = _listener.GetContext();
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    XElement call;
+                    using (StreamReader reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                    {
+                        call = XDocument.Parse(reader.ReadToEnd()).Descendants().First(e => e.Name.LocalName == "Body").Elements().First();
+                    }
+                    XElement request = call.Elements().First();
+                    string tray = (string)request.Element("processLot");
+                    string resource = (string)request.Element("resource");
+                    string body;
+                    if (call.Name.LocalName == "getCellTestResultByTrayId")
+                    {
+                        Calls.Add("result " + tray + " " + resource);
+                        Dictionary<string, int> cells;
+                        body = Results.TryGetValue(tray ?? "", out cells)
+                            ? "<code>0</code><message>ok</message>" + string.Concat(cells.Select(c => "<resultArray><sfc>" + c.Key + "</sfc><result>" + c.Value + "</result></resultArray>"))
+                            : "<code>1</code><message>unknown tray</message>";
+                    }
+                    else
+                    {
+                        Calls.Add("complete " + tray + " " + resource);
+                        body = "<code>0</code><message>ok</message>";
+                    }
+                    byte[] answer = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><ns2:"
+                        + call.Name.LocalName + "Response xmlns:ns2=\"" + call.Name.NamespaceName + "\"><return>" + body + "</return></ns2:"
+                        + call.Name.LocalName + "Response></soap:Body></soap:Envelope>");
+                    ctx.Response.ContentType = "text/xml; charset=utf-8";
+                    ctx.Response.ContentLength64 = answer.Length;
+                    ctx.Response.OutputStream.Write(answer, 0, answer.Length);
+                    ctx.Response.Close();
+                }
+            }
+
+            public void Dispose()
+            {
+                _listener.Close();
+            }
         }
     }
 }
