@@ -53,6 +53,7 @@ namespace BTS.Tests
                     {
                         Assert.True(server.Device.Channels[0].TotalTime >= 3);
                     }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.GetResult, 120), fix.Errorr);
                 });
             }
         }
@@ -157,6 +158,9 @@ namespace BTS.Tests
             options.RtPeriodMs = 200;
             options.DevType = (byte)DevType.type.Btscn;
             options.PlcType = plc;
+            options.DataDir = Path.Combine(Path.GetTempPath(), "MiniCellLine" + Guid.NewGuid().ToString("N"));
+            options.MySqlConnection = "Database=" + MariaDb.Database + ";Data Source=" + MariaDb.Host + ";Port=" + db.Port
+                + ";User Id=" + MariaDb.User + ";Password=" + MariaDb.Password + ";SslMode=None;charset=utf8";
             using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
             {
                 server.Start();
@@ -184,6 +188,10 @@ namespace BTS.Tests
                     client.Dispose();
                     Thread.Sleep(200);
                     File.Delete(stepFile);
+                    if (Directory.Exists(options.DataDir))
+                    {
+                        Directory.Delete(options.DataDir, true);
+                    }
                     File.Delete(Path.Combine(BarcodeFile.TempBarcodeDir, string.Format("127.0.0.1_{0}_{1}.txt", options.DevType, options.DevID)));
                     foreach (string f in Directory.GetFiles(Common.BTS.ConfigDir(), configName + "*"))
                     {

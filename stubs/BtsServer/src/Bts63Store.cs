@@ -39,33 +39,29 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// A test started on a channel (unit 0, as the channel map gives every channel).
+        /// A test started on a channel (its unit and channel as the channel map gives them).
         /// </summary>
-        public void TestStarted(uint devUid, uint chlID, uint testID, uint stepID, string testName, string stepName,
+        public void TestStarted(uint devUid, uint unitID, uint chlID, uint testID, uint stepID, string testName, string stepName,
             string creator, string batchNo, string barcode, string ndcPath)
         {
             DateTime now = DateTime.Now;
             string table = now.ToString("yyyyMMdd");
             Exec("create table if not exists h_test" + table + " like test");
-            Exec("delete from test where dev_uid = @p0 and unit_id = 0 and chl_id = @p1", devUid, chlID);
+            Exec("delete from test where dev_uid = @p0 and unit_id = @p2 and chl_id = @p1", devUid, chlID, unitID);
             Exec("insert into test (dev_uid, unit_id, chl_id, test_id, step_id, test_name, step_name, creator, batch_no, battery_code,"
-                + " table_name, start_time, ndc_path) values (@p0, 0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
-                devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, table, now, ndcPath);
+                + " table_name, start_time, ndc_path) values (@p0, @p12, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)", devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, table, now, ndcPath, unitID);
             Exec("insert into test_note (dev_uid, unit_id, chl_id, test_id, step_id, test_name, step_name, creator, batch_no,"
-                + " battery_code, update_time) values (@p0, 0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
-                devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, now);
-            Exec("delete from barcode_current where dev_uid = @p0 and unit_id = 0 and chl_id = @p1", devUid, chlID);
-            Exec("insert into barcode_current (dev_uid, unit_id, chl_id, test_id, battery_code) values (@p0, 0, @p1, @p2, @p3)",
-                devUid, chlID, testID, barcode);
+                + " battery_code, update_time) values (@p0, @p10, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)", devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, now, unitID);
+            Exec("delete from barcode_current where dev_uid = @p0 and unit_id = @p2 and chl_id = @p1", devUid, chlID, unitID);
+            Exec("insert into barcode_current (dev_uid, unit_id, chl_id, test_id, battery_code) values (@p0, @p4, @p1, @p2, @p3)", devUid, chlID, testID, barcode, unitID);
         }
 
         /// <summary>
         /// A test ended with recNum records: its row is copied into its history table.
         /// </summary>
-        public void TestEnded(uint devUid, uint chlID, uint testID, uint recNum)
+        public void TestEnded(uint devUid, uint unitID, uint chlID, uint testID, uint recNum)
         {
-            object table = Scalar("select table_name from test where dev_uid = @p0 and unit_id = 0 and chl_id = @p1 and test_id = @p2",
-                devUid, chlID, testID);
+            object table = Scalar("select table_name from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
             if (table == null)
             {
                 return;
@@ -75,14 +71,10 @@ namespace BtsServer
             {
                 return;
             }
-            Exec("update test set end_time = @p3, rec_num = @p4 where dev_uid = @p0 and unit_id = 0 and chl_id = @p1 and test_id = @p2",
-                devUid, chlID, testID, DateTime.Now, recNum);
-            Exec("insert into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = 0 and chl_id = @p1 and test_id = @p2",
-                devUid, chlID, testID);
-            Exec("replace into test_table (dev_uid, unit_id, chl_id, test_id, table_name) values (@p0, 0, @p1, @p2, @p3)",
-                devUid, chlID, testID, suffix);
-            Exec("insert into barcode_history select * from barcode_current where dev_uid = @p0 and unit_id = 0 and chl_id = @p1 and test_id = @p2",
-                devUid, chlID, testID);
+            Exec("update test set end_time = @p3, rec_num = @p4 where dev_uid = @p0 and unit_id = @p5 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, DateTime.Now, recNum, unitID);
+            Exec("insert into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
+            Exec("replace into test_table (dev_uid, unit_id, chl_id, test_id, table_name) values (@p0, @p4, @p1, @p2, @p3)", devUid, chlID, testID, suffix, unitID);
+            Exec("insert into barcode_history select * from barcode_current where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
         }
 
         private void Exec(string sql, params object[] values)

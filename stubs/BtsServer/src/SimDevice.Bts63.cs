@@ -48,7 +48,7 @@ namespace BtsServer
             if (Bts63 != null)
             {
                 SimStep step = c.CurrentStep;
-                Bts63.TestStarted(Common.ValueValidate.MakeDevUid(DevType, DevID), c.ChlID, c.TestID, step != null ? step.StepID : 0,
+                Bts63.TestStarted(Common.ValueValidate.MakeDevUid(DevType, DevID), DbUnitID(c), DbChlID(c), c.TestID, step != null ? step.StepID : 0,
                     remark != null ? remark.TestName : "", remark != null ? remark.StepName : "", remark != null ? remark.Creator : "",
                     remark != null ? remark.Sn : "", barcode ?? "", c.Data.Path);
             }
@@ -62,7 +62,7 @@ namespace BtsServer
                 Common.Ndc.NdcFile.SaveLogRecord(c.Data.Path, (uint)c.Data.Count, LogFinish, DateTime.Now);
                 if (Bts63 != null)
                 {
-                    Bts63.TestEnded(Common.ValueValidate.MakeDevUid(DevType, DevID), c.ChlID, c.TestID, (uint)c.Data.Count);
+                    Bts63.TestEnded(Common.ValueValidate.MakeDevUid(DevType, DevID), DbUnitID(c), DbChlID(c), c.TestID, (uint)c.Data.Count);
                 }
             }
             catch (Exception ex)

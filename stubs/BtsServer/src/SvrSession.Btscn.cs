@@ -88,6 +88,7 @@ namespace BtsServer
                     {
                         PacketSendBarcode760 req = new PacketSendBarcode760();
                         if (req.Decode(data) < 0) return false;
+                        KeepBarcode612(req);
                         Send(Reply(req, new PacketSendBarcode760Resp()));
                         return true;
                     }
@@ -200,6 +201,7 @@ namespace BtsServer
                 if (UnitOf(c) == req.UnitID && (req.ChannelID & (1UL << (ChlOf(c) - 1))) != 0)
                 {
                     Dev.StartTest(c, steps, req.StepID, 0, Dev.NewTestID());
+                    RecordStart612(c, req.Guid);
                 }
             }
             resp.ChannelID = (byte)req.ChannelID;
