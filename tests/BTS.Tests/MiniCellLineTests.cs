@@ -117,6 +117,37 @@ namespace BTS.Tests
             }
         }
 
+        [MariaDbFact]
+        public void AnFtwTrayOnTheM2PlcIsTakenOnceItsBedClosesAndRunToItsExport()
+        {
+            using (MariaDb db = new MariaDb())
+            {
+                db.Exec("CREATE TABLE form_pief_table (mac_no VARCHAR(64), fixture_no VARCHAR(64))");
+                db.Exec("CREATE TABLE sc_barcode_table (tpbh VARCHAR(64), dcbh TEXT)");
+                db.Exec("INSERT INTO form_pief_table VALUES (@p0, @p1)", ComputerName.GetIFactoryComputerMacno(1), "TRAY-9");
+                db.Exec("INSERT INTO sc_barcode_table VALUES (@p0, @p1)", "TRAY-9", "CELL-0009");
+                Run(db, SystemSet.StartMode.MM352C_9_FTW, "FTW", Device.PlcType.PLC_AutoLine_M2, null, (wnd, server, fix) =>
+                {
+                    // The FTW line reads the M2 PLC's fixture words: online, and its fixture free.
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
+                    lock (server.Device)
+                    {
+                        server.Device.Plc.PutTray(0, true);
+                    }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.WaitStart, 20));
+                    // The bed stays open: the fixture waits.
+                    Thread.Sleep(3000);
+                    Assert.Equal(FixtureStatus.Progress.WaitStart, fix.Progres);
+                    lock (server.Device)
+                    {
+                        server.Device.Plc.BedOpenClose(1, false);
+                    }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Export, 60), fix.Errorr);
+                    Assert.Equal("CELL-0009", fix.ListBarcode[0].Barcode);
+                });
+            }
+        }
+
         /// <summary>
         /// The window in a start mode (as MainFrame's MiniCellWndInit makes it for that mode) with
         /// its line settings pointing at the dispatcher and at a step file (a 3 s rest), one

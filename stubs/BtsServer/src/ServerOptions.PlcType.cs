@@ -10,7 +10,7 @@ namespace BtsServer
         /// <summary>
         /// The line PLC's type (a Device.PlcType name or number): MiniCell (status 0x80CA in the
         /// MiniCell layout) unless given; PLC_TSC750_N2 and PLC_SOC are relayed as the N2 bed
-        /// status (0x80C5).
+        /// status (0x80C5), PLC_AutoLine_M2 as 0x80CA in the M2AU layout.
         /// </summary>
         public Device.PlcType PlcType = Device.PlcType.MiniCell;
 

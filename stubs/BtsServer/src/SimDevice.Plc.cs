@@ -11,6 +11,7 @@ namespace BtsServer
 
         public ProtocPLCStatus BuildPlcStatus()
         {
+            if (IsM2Plc) return BuildPlcStatusM2();
             PLCStatusMiniCellInfo.Builder mini = PLCStatusMiniCellInfo.CreateBuilder()
                 .SetConnectStatus((int)Device.PlcBase.ConnectType.Connect);
             foreach (short p in Plc.Pressure)
