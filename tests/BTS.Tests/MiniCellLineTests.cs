@@ -24,7 +24,7 @@ namespace BTS.Tests
     public class MiniCellLineTests
     {
         [MariaDbFact]
-        public void AnL52TrayOnTheN2PlcIsTakenGivenItsCellsStartedAndRunToItsExport()
+        public void AnL52TrayOnTheN2PlcIsTakenGivenItsCellsStartedAndRunAndItsExportFindsItsData()
         {
             using (MariaDb db = new MariaDb())
             {
@@ -53,6 +53,8 @@ namespace BTS.Tests
                     {
                         Assert.True(server.Device.Channels[0].TotalTime >= 3);
                     }
+                    // The export finds the channel's test in the server's database (without it the
+                    // fixture waits in Export for the server) and goes on to the results.
                     Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.GetResult, 120), fix.Errorr);
                 });
             }
@@ -192,6 +194,9 @@ namespace BTS.Tests
             options.DataDir = Path.Combine(Path.GetTempPath(), "MiniCellLine" + Guid.NewGuid().ToString("N"));
             options.MySqlConnection = "Database=" + MariaDb.Database + ";Data Source=" + MariaDb.Host + ";Port=" + db.Port
                 + ";User Id=" + MariaDb.User + ";Password=" + MariaDb.Password + ";SslMode=None;charset=utf8";
+            // The codes of the data file log the finish check reads (the test started, the test ended).
+            DevLog.GetInstance().DicLogs[6] = new DevLogItem { LogCode = 6 };
+            DevLog.GetInstance().DicLogs[1] = new DevLogItem { LogCode = 1 };
             using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
             {
                 server.Start();
@@ -218,6 +223,8 @@ namespace BTS.Tests
                     wnd.Dispose();
                     client.Dispose();
                     Thread.Sleep(200);
+                    DevLog.GetInstance().DicLogs.Remove(6);
+                    DevLog.GetInstance().DicLogs.Remove(1);
                     File.Delete(stepFile);
                     if (Directory.Exists(options.DataDir))
                     {

@@ -8,7 +8,7 @@ using MySql.Data.MySqlClient;
 
 namespace BtsServer
 {
-    public class Bts63Store
+    public partial class Bts63Store
     {
         private readonly string _connection;
 
@@ -75,6 +75,7 @@ namespace BtsServer
             Exec("insert into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
             Exec("replace into test_table (dev_uid, unit_id, chl_id, test_id, table_name) values (@p0, @p4, @p1, @p2, @p3)", devUid, chlID, testID, suffix, unitID);
             Exec("insert into barcode_history select * from barcode_current where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
+            StepsEnded(devUid, unitID, chlID, testID, suffix);
         }
 
         private void Exec(string sql, params object[] values)

@@ -158,6 +158,7 @@ namespace BtsServer
             List<byte> records = _steps612[key];
             _steps612.Remove(key);
             List<SimStep> steps = new List<SimStep>();
+            _stepRows612[key] = new List<KeyValuePair<int, int>>();
             int index = 0;
             try
             {
@@ -166,6 +167,7 @@ namespace BtsServer
                     StepItem item = new StepItem();
                     System.Guid cndFile;
                     item.DecodeBts(records, 1, false, ref index, out cndFile);
+                    KeepStepRow612(key, item);
                     steps.Add(SimStep.FromProto(ProtoStep.StepItemToProto(item, 0).Build()));
                 }
             }

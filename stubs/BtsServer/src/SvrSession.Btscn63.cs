@@ -12,6 +12,16 @@ namespace BtsServer
     {
         private readonly List<byte> _barcode612 = new List<byte>();
         private readonly Dictionary<string, ProtocBarcode> _startBarcodes612 = new Dictionary<string, ProtocBarcode>();
+        private readonly Dictionary<string, List<KeyValuePair<int, int>>> _stepRows612 = new Dictionary<string, List<KeyValuePair<int, int>>>();
+
+        /// <summary>
+        /// A step of a start (by its GUID's text), as the server's step table keeps it: its number
+        /// and type.
+        /// </summary>
+        private void KeepStepRow612(string key, Common.StepItem item)
+        {
+            _stepRows612[key].Add(new KeyValuePair<int, int>(item.StepID, (int)item.StepTypee));
+        }
 
         private void KeepBarcode612(PacketSendBarcode760 req)
         {
@@ -57,6 +67,11 @@ namespace BtsServer
             try
             {
                 Dev.RecordStart(c, remark, barcode);
+                List<KeyValuePair<int, int>> steps;
+                if (Dev.Bts63 != null && _stepRows612.TryGetValue(System.BitConverter.ToString(guid), out steps))
+                {
+                    Dev.Bts63.StepsStarted(Common.ValueValidate.MakeDevUid(Dev.DevType, Dev.DevID), Dev.DbUnitID(c), Dev.DbChlID(c), c.TestID, steps);
+                }
             }
             catch (System.Exception ex)
             {
