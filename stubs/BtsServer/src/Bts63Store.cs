@@ -49,11 +49,14 @@ namespace BtsServer
             Exec("create table if not exists h_test" + table + " like test");
             Exec("delete from test where dev_uid = @p0 and unit_id = @p2 and chl_id = @p1", devUid, chlID, unitID);
             Exec("insert into test (dev_uid, unit_id, chl_id, test_id, step_id, test_name, step_name, creator, batch_no, battery_code,"
-                + " table_name, start_time, ndc_path) values (@p0, @p12, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)", devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, table, now, ndcPath, unitID);
+                + " table_name, start_time, ndc_path) values (@p0, @p12, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
+                devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, table, now, ndcPath, unitID);
             Exec("insert into test_note (dev_uid, unit_id, chl_id, test_id, step_id, test_name, step_name, creator, batch_no,"
-                + " battery_code, update_time) values (@p0, @p10, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)", devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, now, unitID);
+                + " battery_code, update_time) values (@p0, @p10, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
+                devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, now, unitID);
             Exec("delete from barcode_current where dev_uid = @p0 and unit_id = @p2 and chl_id = @p1", devUid, chlID, unitID);
-            Exec("insert into barcode_current (dev_uid, unit_id, chl_id, test_id, battery_code) values (@p0, @p4, @p1, @p2, @p3)", devUid, chlID, testID, barcode, unitID);
+            Exec("insert into barcode_current (dev_uid, unit_id, chl_id, test_id, battery_code) values (@p0, @p4, @p1, @p2, @p3)",
+                devUid, chlID, testID, barcode, unitID);
         }
 
         /// <summary>
@@ -61,7 +64,8 @@ namespace BtsServer
         /// </summary>
         public void TestEnded(uint devUid, uint unitID, uint chlID, uint testID, uint recNum)
         {
-            object table = Scalar("select table_name from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
+            object table = Scalar("select table_name from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
+                devUid, chlID, testID, unitID);
             if (table == null)
             {
                 return;
@@ -71,10 +75,14 @@ namespace BtsServer
             {
                 return;
             }
-            Exec("update test set end_time = @p3, rec_num = @p4 where dev_uid = @p0 and unit_id = @p5 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, DateTime.Now, recNum, unitID);
-            Exec("insert into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
-            Exec("replace into test_table (dev_uid, unit_id, chl_id, test_id, table_name) values (@p0, @p4, @p1, @p2, @p3)", devUid, chlID, testID, suffix, unitID);
-            Exec("insert into barcode_history select * from barcode_current where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2", devUid, chlID, testID, unitID);
+            Exec("update test set end_time = @p3, rec_num = @p4 where dev_uid = @p0 and unit_id = @p5 and chl_id = @p1 and test_id = @p2",
+                devUid, chlID, testID, DateTime.Now, recNum, unitID);
+            Exec("insert into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
+                devUid, chlID, testID, unitID);
+            Exec("replace into test_table (dev_uid, unit_id, chl_id, test_id, table_name) values (@p0, @p4, @p1, @p2, @p3)",
+                devUid, chlID, testID, suffix, unitID);
+            Exec("insert into barcode_history select * from barcode_current where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
+                devUid, chlID, testID, unitID);
             StepsEnded(devUid, unitID, chlID, testID, suffix);
         }
 
