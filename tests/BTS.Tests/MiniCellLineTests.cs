@@ -61,6 +61,26 @@ namespace BTS.Tests
         }
 
         [MariaDbFact]
+        public void AnL52FixtureOnAPlcOfAnotherTypeIsOfflineWithThatTypeNamed()
+        {
+            using (MariaDb db = new MariaDb())
+            {
+                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.MiniCell, null, (wnd, server, fix) =>
+                {
+                    string why = null;
+                    Assert.True(Until(() =>
+                    {
+                        Device dev = wnd.Client.LookForDev(DevType.type.Btscn, 1);
+                        return dev != null && dev.IsOnline && dev.PlcTypee == Device.PlcType.MiniCell;
+                    }, 30));
+                    Assert.False(wnd.AutoLinee.IsFixOnLine(0, ref why));
+                    Assert.Equal(string.Format(Common.Resource.Resource2.PLCTypeError, (int)Device.PlcType.MiniCell, Device.PlcType.MiniCell), why);
+                    Assert.Equal(FixtureStatus.Progress.Undefine, fix.Progres);
+                });
+            }
+        }
+
+        [MariaDbFact]
         public void AFinishedL52TraysResultsComeFromTheMesWhichIsToldTheTrayIsCompleteAndGoToTheDispatcher()
         {
             using (MariaDb db = new MariaDb())
