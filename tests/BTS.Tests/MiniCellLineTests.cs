@@ -94,48 +94,42 @@ namespace BTS.Tests
                 mes.Results["TRAY-52"] = new Dictionary<string, int> { { "CELL-A", 0 }, { "CELL-B", 3 } };
                 string forms = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
                 Directory.CreateDirectory(Path.Combine(forms, "FORM_L52"));
-                // The formation's barcode file of fixture 1, one cell a channel.
+                // The formation's barcode file of fixture 1, one cell a channel (the window's run
+                // deletes the formations' folder).
                 File.WriteAllLines(Path.Combine(Path.Combine(forms, "FORM_L52"), "Fixture1.txt"), new[] { "CELL-A", "CELL-B" });
-                try
+                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, (sys, cfg) =>
                 {
-                    Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, (sys, cfg) =>
-                    {
-                        sys.sysSet.DefaultFormPath = forms;
-                        cfg.selectMesUrlConfigType = AutoLine.AutoLine.MesUrlConfigType.urlPrefix;
-                        cfg.MesURL = mes.Url;
-                        cfg.MesSite = "2002";
-                        cfg.MesOperation = "FORMATION";
-                        cfg.MesOperVersion = "A";
-                        cfg.MesResource = "RES";
-                        cfg.MesUserName = "line";
-                        cfg.MesPasswd = "line";
-                        cfg.CellMode = "ROW-FIRST";
-                        cfg.MesTimeout = "10000";
-                        cfg.IsMESFinish = true;
-                    }, (wnd, server, fix) =>
-                    {
-                        Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
-                        lock (server.Device)
-                        {
-                            server.Device.Plc.PutTray(0, true);
-                        }
-                        // The fixture's test over and exported.
-                        fix.FormationName = "FORM_L52";
-                        wnd.AutoLinee.SaveProgress(fix, FixtureStatus.Progress.GetResult);
-                        Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 60), fix.Errorr);
-                        // The tray the dispatcher names was asked for and then reported complete
-                        // (the station's resource: its device).
-                        Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
-                        // The MES's judgements went to the dispatcher's cell results, the layer's
-                        // formation marked done.
-                        Assert.Equal("CELL-A 1 0;CELL-B 2 3", string.Join(";", Rows(db, "SELECT battery_code, channel, result FROM cell_result WHERE tray_code = 'TRAY-52' ORDER BY channel")));
-                        Assert.Equal("1", string.Join(";", Rows(db, "SELECT form_result FROM form_status_table")));
-                    });
-                }
-                finally
+                    sys.sysSet.DefaultFormPath = forms;
+                    cfg.selectMesUrlConfigType = AutoLine.AutoLine.MesUrlConfigType.urlPrefix;
+                    cfg.MesURL = mes.Url;
+                    cfg.MesSite = "2002";
+                    cfg.MesOperation = "FORMATION";
+                    cfg.MesOperVersion = "A";
+                    cfg.MesResource = "RES";
+                    cfg.MesUserName = "line";
+                    cfg.MesPasswd = "line";
+                    cfg.CellMode = "ROW-FIRST";
+                    cfg.MesTimeout = "10000";
+                    cfg.IsMESFinish = true;
+                }, (wnd, server, fix) =>
                 {
-                    Directory.Delete(forms, true);
-                }
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
+                    lock (server.Device)
+                    {
+                        server.Device.Plc.PutTray(0, true);
+                    }
+                    // The fixture's test over and exported.
+                    fix.FormationName = "FORM_L52";
+                    wnd.AutoLinee.SaveProgress(fix, FixtureStatus.Progress.GetResult);
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 60), fix.Errorr);
+                    // The tray the dispatcher names was asked for and then reported complete
+                    // (the station's resource: its device).
+                    Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
+                    // The MES's judgements went to the dispatcher's cell results, the layer's
+                    // formation marked done.
+                    Assert.Equal("CELL-A 1 0;CELL-B 2 3", string.Join(";", Rows(db, "SELECT battery_code, channel, result FROM cell_result WHERE tray_code = 'TRAY-52' ORDER BY channel")));
+                    Assert.Equal("1", string.Join(";", Rows(db, "SELECT form_result FROM form_status_table")));
+                });
             }
         }
 
@@ -196,6 +190,8 @@ namespace BTS.Tests
             cfg.DplPwd = MariaDb.Password;
             cfg.IsStepCustom = true;
             cfg.StepFolder = stepFile;
+            // The formations' folders (their step and barcode files) the engine writes.
+            sys.sysSet.DefaultFormPath = Path.Combine(Path.GetTempPath(), "MiniCellLineForms" + Guid.NewGuid().ToString("N"));
             if (setup != null)
             {
                 setup(sys, cfg);
@@ -246,9 +242,12 @@ namespace BTS.Tests
                     DevLog.GetInstance().DicLogs.Remove(6);
                     DevLog.GetInstance().DicLogs.Remove(1);
                     File.Delete(stepFile);
-                    if (Directory.Exists(options.DataDir))
+                    foreach (string dir in new[] { options.DataDir, sys.sysSet.DefaultFormPath })
                     {
-                        Directory.Delete(options.DataDir, true);
+                        if (Directory.Exists(dir))
+                        {
+                            Directory.Delete(dir, true);
+                        }
                     }
                     File.Delete(Path.Combine(BarcodeFile.TempBarcodeDir, string.Format("127.0.0.1_{0}_{1}.txt", options.DevType, options.DevID)));
                     foreach (string f in Directory.GetFiles(Common.BTS.ConfigDir(), configName + "*"))
