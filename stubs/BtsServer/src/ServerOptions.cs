@@ -76,6 +76,7 @@ namespace BtsServer
                     case "--admin-pwd": o.AdminPwd = value; break;
                     case "--mysql": o.MySqlConnection = value; break;
                     case "--upgraded-devtype": o.UpgradedDevType = ParseDevType(value); break;
+                    case "--plc-type": o.PlcType = ParsePlcType(value); break;
                     case "--plc-trays":
                         foreach (string layer in value.Split(','))
                         {

@@ -88,6 +88,7 @@ namespace BtsServer
                     {
                         PacketSendBarcode760 req = new PacketSendBarcode760();
                         if (req.Decode(data) < 0) return false;
+                        KeepBarcode612(req);
                         Send(Reply(req, new PacketSendBarcode760Resp()));
                         return true;
                     }
@@ -157,6 +158,7 @@ namespace BtsServer
             List<byte> records = _steps612[key];
             _steps612.Remove(key);
             List<SimStep> steps = new List<SimStep>();
+            _stepRows612[key] = new List<KeyValuePair<int, int>>();
             int index = 0;
             try
             {
@@ -165,6 +167,7 @@ namespace BtsServer
                     StepItem item = new StepItem();
                     System.Guid cndFile;
                     item.DecodeBts(records, 1, false, ref index, out cndFile);
+                    KeepStepRow612(key, item);
                     steps.Add(SimStep.FromProto(ProtoStep.StepItemToProto(item, 0).Build()));
                 }
             }
@@ -200,6 +203,7 @@ namespace BtsServer
                 if (UnitOf(c) == req.UnitID && (req.ChannelID & (1UL << (ChlOf(c) - 1))) != 0)
                 {
                     Dev.StartTest(c, steps, req.StepID, 0, Dev.NewTestID());
+                    RecordStart612(c, req.Guid);
                 }
             }
             resp.ChannelID = (byte)req.ChannelID;
