@@ -200,5 +200,73 @@ namespace BTS.Tests
                 }
             }
         }
+
+        /// <summary>The admin logged in on the stand-in's client (as ReportTests does); the device's channel of that index.</summary>
+        private static Channel LoggedIn(StandIn s, int index)
+        {
+            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+            SysConfigParam config = new SysConfigParam();
+            config.Authority = SysConfigParam.AuthorityType.BTSServer;
+            using (UserLogin wnd = new UserLogin(s.Client, "admin", UserLogin.type.Login, config))
+            {
+                wnd.UserName = "admin";
+                Field<Control>(wnd, "txtPwd").Text = "admin";
+                typeof(UserLogin).GetMethod("OnOK", Inst).Invoke(wnd, null);
+                NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
+                BTSCS.PacketGetPopedomResp.UGroupInfo group = Assert.Single((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1);
+                group.Popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
+                s.Client.SetUserLoginSuccess(group, Assert.Single((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2));
+            }
+            return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ElementAt(index);
+        }
+
+        private static void Menu(string name, params object[] args)
+        {
+            typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod(name, BindingFlags.Static | BindingFlags.Public).Invoke(null, args);
+        }
+
+        /// <summary>
+        /// The BCO report's rest mode: a row per rest record of the run, under the channel's and
+        /// the titles' rows, with the record's current and voltage.
+        /// </summary>
+        [MariaDbFact]
+        public void TheBcoReportGivesARowPerRestRecord()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (StandIn s = new StandIn())
+                {
+                    s.Server.Device.DataDir = dir;
+                    Channel chl = LoggedIn(s, 0);
+                    uint testID;
+                    List<NdaFile.NdaData29> run = Run(s.Server, chl, new List<BtsServer.SimStep> { Step(1, BTSPLUS.TStepType.stREST, 0) }, 10, out testID);
+
+                    Modal.Answer(() => Menu("OnMenuBCO", new SysConfigParam(), s.Client, new List<Channel> { chl }, true), f =>
+                    {
+                        if (!(f is CurrentView.BCOReport))
+                        {
+                            return false;
+                        }
+                        Field<RadioButton>(f, "rbtnReset").Checked = true;
+                        Field<TextBox>(f, "txtExportDir").Text = dir;
+                        Field<TextBox>(f, "txtFileName").Text = "bco";
+                        typeof(CurrentView.BCOReport).GetMethod("btnExport_Click", Inst).Invoke(f, new object[] { null, EventArgs.Empty });
+                        return true;
+                    });
+
+                    ISheet sheet = Sheet(Path.Combine(dir, "bco.xlsx"), "Time");
+                    // Row 6 names the channel, row 7 the columns (time, current, voltage, energy, capacity).
+                    Assert.Equal(8 + run.Count - 1, sheet.LastRowNum);
+                    Assert.Equal(run.Select(d => d.iVol / 10000.0), Enumerable.Range(8, run.Count).Select(r => Math.Round(sheet.GetRow(r).GetCell(2).NumericCellValue, 4)));
+                    Assert.All(Enumerable.Range(8, run.Count), r => Assert.Equal(0, sheet.GetRow(r).GetCell(1).NumericCellValue));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
