@@ -268,5 +268,52 @@ namespace BTS.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>
+        /// The cycle-pause report lists the online channels in a cycle state; a channel testing on
+        /// the server is in none (the server's states hold no cycle), so under the head rows the
+        /// report goes straight on to its notes.
+        /// </summary>
+        [MariaDbFact]
+        public void TheCyclePauseReportLeavesOutAChannelThatIsTesting()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string xlsx = Path.Combine(dir, "pause.xlsx");
+            try
+            {
+                using (StandIn s = new StandIn())
+                {
+                    s.Server.Device.DataDir = dir;
+                    Channel chl = LoggedIn(s, 0);
+                    lock (s.Server.Device)
+                    {
+                        s.Server.Device.StartTest(s.Server.Device.FindChannel((uint)chl.ChlID), new List<BtsServer.SimStep> { Step(1, BTSPLUS.TStepType.stCCC, 1) }, 1, 10, s.Server.Device.NewTestID());
+                    }
+                    Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RtData && chl.WorkTypee == WorkType.type.Running));
+
+                    // The user names the file in the save dialog.
+                    Modal.Answer(() => Menu("OnCyclePauseReport", new SysConfigParam(), s.Client, null, "test"), f =>
+                    {
+                        FileDialog dlg = f.GetType().GetFields(Inst).Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                        if (dlg != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Inst).GetValue(dlg)).Text = xlsx;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Inst).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                        }
+                        return dlg != null;
+                    });
+
+                    ISheet sheet = Sheet(xlsx, "sheet1");
+                    Assert.Equal("循环通道暂停登记表", sheet.GetRow(0).GetCell(0).StringCellValue);
+                    Assert.Equal("序号", sheet.GetRow(5).GetCell(0).StringCellValue);
+                    Assert.Equal("填写说明：", sheet.GetRow(7).GetCell(1).StringCellValue);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
