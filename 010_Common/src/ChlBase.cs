@@ -82,8 +82,8 @@ namespace Common
         public uint IrRange { get; set; }
 
         /// <summary>
-        /// Device type and number in one key: the type in the bits above the low 16, the number
-        /// in the low 16 (the key Device.DevUid gives for the channel's device); setting it sets both.
+        /// Device type and number in one key: the type times 10000 plus the number (the key
+        /// Device.DevUid gives for the channel's device); setting it sets both.
         /// </summary>
         public uint DevUid
         {

@@ -590,12 +590,11 @@ namespace Common
         }
 
         /// <summary>
-        /// Device type and number in one key: the type in the bits above the low 16, the number
-        /// in the low 16.
+        /// Device type and number in one key: the type times 10000 plus the number (dev_uid).
         /// </summary>
         public static uint MakeDevUid(DevType.type devType, ushort devID)
         {
-            return ((uint)(byte)devType << 16) | devID;
+            return (uint)(byte)devType * 10000 + devID;
         }
 
 

@@ -28,28 +28,29 @@ namespace Common
 
         /// <summary>
         /// A device's uid, the key the server's database files a device under (dev_uid): the
-        /// device type in the bits above the low 16, the device number in the low 16 (the same key
+        /// device type times 10000 plus the device number, as the history queries take it apart
+        /// (dev_uid / 10000, dev_uid % 10000) and DownloadTaskItem.DevUid builds it (the same key
         /// as Device.MakeDevUid).
         /// </summary>
         public static uint MakeDevUid(byte devType, int devID)
         {
-            return ((uint)devType << 16) | (ushort)devID;
+            return (uint)devType * 10000 + (uint)devID;
         }
 
         /// <summary>
-        /// The device number a device uid holds (its low 16 bits).
+        /// The device number a device uid holds (dev_uid % 10000).
         /// </summary>
         public static ushort GetDevIDFromDevUid(uint devUid)
         {
-            return (ushort)(devUid & 0xFFFF);
+            return (ushort)(devUid % 10000);
         }
 
         /// <summary>
-        /// The device type a device uid holds (the byte above its low 16 bits).
+        /// The device type a device uid holds (dev_uid / 10000).
         /// </summary>
         public static byte GetDevTypeFromDevUid(uint devUid)
         {
-            return (byte)((devUid >> 16) & 0xFF);
+            return (byte)(devUid / 10000);
         }
 
         /// <summary>
@@ -277,11 +278,11 @@ namespace Common
         }
 
         /// <summary>
-        /// The whole number a text holds; false (and 0) when it holds none.
+        /// The whole number a text holds ("25℃" -> 25); false (and 0) when it holds none.
         /// </summary>
         public static bool GetNumber(string text, out int value)
         {
-            return int.TryParse((text ?? string.Empty).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
+            return int.TryParse(System.Text.RegularExpressions.Regex.Match(text ?? string.Empty, @"-?\d+").Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out value);
         }
 
         /// <summary>
@@ -290,7 +291,7 @@ namespace Common
         public static bool GetNumber(string text, ref uint value)
         {
             uint parsed;
-            if (uint.TryParse((text ?? string.Empty).Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out parsed))
+            if (uint.TryParse(System.Text.RegularExpressions.Regex.Match(text ?? string.Empty, @"\d+").Value, NumberStyles.None, CultureInfo.InvariantCulture, out parsed))
             {
                 value = parsed;
                 return true;
@@ -299,12 +300,12 @@ namespace Common
         }
 
         /// <summary>
-        /// The number a text holds; value is kept when it holds none.
+        /// The number a text holds ("DOD%:50%" -> 50); value is kept when it holds none.
         /// </summary>
         public static bool GetNumber(string text, ref double value)
         {
             double parsed;
-            if (double.TryParse((text ?? string.Empty).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out parsed))
+            if (double.TryParse(System.Text.RegularExpressions.Regex.Match(text ?? string.Empty, @"-?\d+(\.\d+)?").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out parsed))
             {
                 value = parsed;
                 return true;

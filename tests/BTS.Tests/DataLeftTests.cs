@@ -315,5 +315,133 @@ namespace BTS.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>
+        /// The RSS report: the resistance at a depth of discharge of a cycle (rest, discharge,
+        /// rest), from the chemistry file's open-circuit voltage and the discharge records at that
+        /// depth. The file's line runs through the two rests' voltages (depths 20% and 80%), so at
+        /// 50% the resistance is the run's drop from the rest into the discharge over its current.
+        /// </summary>
+        [MariaDbFact]
+        public void TheRssReportGivesTheResistanceAtTheDepthOfDischarge()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string chem = Path.Combine(dir, "chem.xlsx");
+            string config = Path.Combine(Common.BTS.CurrUserConfigDir(), "Rss.iconf");
+            byte[] saved = File.Exists(config) ? File.ReadAllBytes(config) : null;
+            try
+            {
+                using (StandIn s = new StandIn(o => o.Speed = 60))
+                {
+                    s.Server.Device.DataDir = dir;
+                    Channel chl = LoggedIn(s, 1);
+                    uint testID;
+                    List<BtsServer.SimStep> steps = new List<BtsServer.SimStep> { Step(1, BTSPLUS.TStepType.stREST, 0), Step(2, BTSPLUS.TStepType.stCCD, 1), Step(3, BTSPLUS.TStepType.stREST, 0) };
+                    steps[0].CutTime = steps[2].CutTime = 60;
+                    steps[1].CutTime = 720;
+                    List<NdaFile.NdaData29> run = Run(s.Server, chl, steps, 70, out testID);
+                    double vBefore = run.Last(d => d.btStepID == 1).iVol / 10000.0;
+                    double vAfter = run.Last(d => d.btStepID == 3).iVol / 10000.0;
+                    NdaFile.NdaData29 first = run.First(d => d.btStepID == 2);
+
+                    XSSFWorkbook book = new XSSFWorkbook();
+                    ISheet table = book.CreateSheet("chem");
+                    table.CreateRow(0).CreateCell(0).SetCellValue("DOD");
+                    table.GetRow(0).CreateCell(1).SetCellValue("25");
+                    for (int i = 0; i <= 4; i++)
+                    {
+                        IRow row = table.CreateRow(i + 1);
+                        row.CreateCell(0).SetCellValue(i * 0.25);
+                        row.CreateCell(1).SetCellValue(vBefore + (vAfter - vBefore) * (i * 0.25 - 0.2) / 0.6);
+                    }
+                    using (FileStream fs = File.Create(chem))
+                    {
+                        book.Write(fs);
+                    }
+
+                    // The user picks the chemistry file, cycle 1 and 50%, and exports.
+                    Modal.Answer(() => Menu("OnMenuRss", new SysConfigParam(), s.Client, new List<Channel> { chl }, "", false), f =>
+                    {
+                        FileDialog dlg = f.GetType().GetFields(Inst).Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                        if (dlg != null)
+                        {
+                            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Inst).GetValue(dlg)).Text = chem;
+                            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Inst).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                            return true;
+                        }
+                        if (!(f is CurrentView.RssExport))
+                        {
+                            return false;
+                        }
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            typeof(CurrentView.RssExport).GetMethod("btnChemID_Click", Inst).Invoke(f, new object[] { null, EventArgs.Empty });
+                            Field<Control>(f, "txtCycle").Text = "1";
+                            Field<Control>(f, "txtDod").Text = "50";
+                            Field<TextBox>(f, "txtExportDir").Text = dir;
+                            Field<TextBox>(f, "txtFileName").Text = "rss";
+                            typeof(CurrentView.RssExport).GetMethod("btnExport_Click", Inst).Invoke(f, new object[] { null, EventArgs.Empty });
+                        }));
+                        return true;
+                    });
+
+                    IRow rss = Sheet(Path.Combine(dir, "rss.xlsx"), "RSS").GetRow(2);
+                    Assert.Equal(string.Format("CH{0}-{1}", chl.UnitID, chl.ChlID), rss.GetCell(1).StringCellValue);
+                    // Milliohm, one decimal; 50% lies between two of the run's records (a record's voltage
+                    // is taken as its interval began, within 1 milliohm here).
+                    Assert.Equal((vBefore - first.iVol / 10000.0) / (-first.iCur / 10000.0) * 1000, rss.GetCell(2).NumericCellValue, 1.0);
+                }
+            }
+            finally
+            {
+                File.Delete(config);
+                if (saved != null)
+                {
+                    File.WriteAllBytes(config, saved);
+                }
+                Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>
+        /// The history view's query by device number: the database's dev_uid is the device type
+        /// times 10000 plus the number (the query takes dev_uid % 10000), as the client files it.
+        /// </summary>
+        [MariaDbFact]
+        public void TheHistoryQueryByDeviceNumberFindsThatDevicesTestOnly()
+        {
+            DateTime start = DateTime.Now.AddHours(-2);
+            foreach (int devID in new[] { 7, 8 })
+            {
+                uint devUid = ValueValidate.MakeDevUid((byte)DevType.type.CBTS24, devID);
+                _db.Exec("insert into h_test (dev_uid,unit_id,chl_id,test_id,start_time,end_time,rec_num) values (@p0,0,1,@p1,@p2,@p3,10)", devUid, 700 + devID, start, start.AddHours(1));
+                _db.Exec("insert into test_note (dev_uid,unit_id,chl_id,test_id,creator,batch_no,info,update_time) values (@p0,0,1,@p1,'tester','SN-DEV','',@p2)", devUid, 700 + devID, start);
+                _db.Exec("insert into barcode_history (dev_uid,unit_id,chl_id,test_id,battery_code) values (@p0,0,1,@p1,'BC-DEV')", devUid, 700 + devID);
+            }
+            Client client = new Client(MariaDb.Host, null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+            using (HistoryCondition cnd = new HistoryCondition())
+            using (HistoryResult result = new HistoryResult())
+            {
+                cnd.ResultWnd = result;
+                result.CndWnd = cnd;
+                result.SysConfig = new SysConfigParam();
+                cnd.Refresh(client, DevType.type.INVALID);
+                cnd.InitSeriplist(new Dictionary<string, Client> { { MariaDb.Host, client } }, result.SysConfig.sysSet.StartModee);
+                result.SetServerShow(result.SysConfig.sysSet.StartModee);
+                cnd.Show();
+                result.Show();
+                Field<TextBox>(cnd, "txtDevID").Text = "7";
+
+                result.Query();
+
+                DataGridView grid = Field<DataGridView>(result, "dataGridViewX1");
+                Assert.True(PumpUntil(() => grid.RowCount > 0, 30000));
+                DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                List<string> cells = row.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToList();
+                Assert.Contains("707", cells);
+                Assert.DoesNotContain("708", cells);
+            }
+        }
     }
 }

@@ -14,6 +14,13 @@ namespace BtsServer
         private readonly NdaFile.NdaTestInfo29 _testInfo;
         private readonly NdaFile.NdaDevInfo _devInfo;
         private readonly List<NdaFile.NdaData29> _records = new List<NdaFile.NdaData29>();
+        /// <summary>
+        /// The channel's totals (charge and discharge capacity and energy) when its present step
+        /// began, and at the last record: a record counts them within its step, as the client's
+        /// readers add a cycle up step by step.
+        /// </summary>
+        private double[] _stepStart = new double[4];
+        private double[] _last = new double[4];
 
         public TestDataFile(string path, byte devType, ushort devID, byte unitID, byte chlID, uint testID)
         {
@@ -46,8 +53,8 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// Appends a record of the channel's present values (V, A, Ah, Wh, step time in s) as the
-        /// data file holds them (0.1 mV, 0.1 mA, uAh, uWh, ms), numbered on from 1.
+        /// Appends a record of the channel's present values (V, A, Ah and Wh within the step, step
+        /// time in s) as the data file holds them (0.1 mV, 0.1 mA, uAh, uWh, ms), numbered on from 1.
         /// </summary>
         public void Record(SimChannel c)
         {
@@ -63,10 +70,16 @@ namespace BtsServer
             d.dwTime = (ulong)Math.Round(c.StepTime * 1000);
             d.iVol = (int)Math.Round(c.Voltage * 10000);
             d.iCur = (int)Math.Round(c.Current * 10000);
-            d.nCCap = (long)Math.Round(c.ChgCap * 1000000);
-            d.nDCCap = (long)Math.Round(c.DchgCap * 1000000);
-            d.nCEng = (long)Math.Round(c.ChgEnergy * 1000000);
-            d.nDCEng = (long)Math.Round(c.DchgEnergy * 1000000);
+            double[] totals = { c.ChgCap, c.DchgCap, c.ChgEnergy, c.DchgEnergy };
+            if (_records.Count > 0 && (_records[_records.Count - 1].nCycleID != d.nCycleID || _records[_records.Count - 1].btStepID != d.btStepID))
+            {
+                _stepStart = _last;
+            }
+            _last = totals;
+            d.nCCap = (long)Math.Round((totals[0] - _stepStart[0]) * 1000000);
+            d.nDCCap = (long)Math.Round((totals[1] - _stepStart[1]) * 1000000);
+            d.nCEng = (long)Math.Round((totals[2] - _stepStart[2]) * 1000000);
+            d.nDCEng = (long)Math.Round((totals[3] - _stepStart[3]) * 1000000);
             DateTime now = DateTime.Now;
             d.wATimeYear = (ushort)now.Year;
             d.btATimeMon = (byte)now.Month;
