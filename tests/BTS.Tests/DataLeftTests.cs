@@ -17,8 +17,9 @@ namespace BTS.Tests
 {
     /// <summary>
     /// The data jobs left after the first tests: save as data file on the server of the client's own
-    /// machine, and the BCO, RSS and cycle-pause reports of the channel menu, on runs of the BtsServer
-    /// stand-in with the server's database in the private MariaDB.
+    /// machine, the BCO, RSS and cycle-pause reports of the channel menu and the history query by
+    /// device number, on runs of the BtsServer stand-in with the server's database in the private
+    /// MariaDB.
     /// </summary>
     [Collection("MainFrame")]
     public class DataLeftTests : IClassFixture<MariaDb>
