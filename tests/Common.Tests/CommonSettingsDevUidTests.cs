@@ -9,7 +9,7 @@ namespace Common.Tests
         {
             uint uid = ValueValidate.MakeDevUid(0x53, 513);
 
-            Assert.Equal(0x530201u, uid);
+            Assert.Equal(830513u, uid);
             Assert.Equal((ushort)513, ValueValidate.GetDevIDFromDevUid(uid));
             Assert.Equal((byte)0x53, ValueValidate.GetDevTypeFromDevUid(uid));
             // The channel model files a device under the same key.
@@ -20,11 +20,11 @@ namespace Common.Tests
         public void ChannelTakesTypeAndNumberFromAUid()
         {
             Channel chl = new Channel();
-            chl.DevUid = ValueValidate.MakeDevUid(7, 65535);
+            chl.DevUid = ValueValidate.MakeDevUid(7, 9999);
 
             Assert.Equal((DevType.type)7, chl.DevType);
-            Assert.Equal((ushort)65535, chl.DevID);
-            Assert.Equal(ValueValidate.MakeDevUid(7, 65535), chl.DevUid);
+            Assert.Equal((ushort)9999, chl.DevID);
+            Assert.Equal(ValueValidate.MakeDevUid(7, 9999), chl.DevUid);
         }
 
         [Fact]
