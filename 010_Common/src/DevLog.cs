@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace Common
 {
@@ -26,6 +27,29 @@ namespace Common
         public Dictionary<uint, DevLogItem> DicLogsPlus { get; } = new Dictionary<uint, DevLogItem>();
 
         public Dictionary<uint, DevLogItem> DicLogs9 { get; } = new Dictionary<uint, DevLogItem>();
+
+        /// <summary>
+        /// The classic devices' codes come from the table Common ships (Resource/DevLog.txt: one
+        /// code a line, '#' lines are notes); the codes carry no level or text of their own.
+        /// </summary>
+        private DevLog()
+        {
+            using (Stream stream = typeof(DevLog).Assembly.GetManifestResourceStream("Common.Resource.DevLog.txt"))
+            using (StreamReader reader = new StreamReader(stream))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    line = line.Trim();
+                    if (line.Length == 0 || line.StartsWith("#"))
+                    {
+                        continue;
+                    }
+                    uint code = uint.Parse(line);
+                    DicLogs[code] = new DevLogItem { LogCode = code };
+                }
+            }
+        }
 
         public static DevLog GetInstance()
         {

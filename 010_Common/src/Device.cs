@@ -81,11 +81,13 @@ namespace Common
             _24CHADP = 62,
             _24CHADPWithCur = 63,
             buildRoad = 64,
-            iPlcLYJG = 65,
+            // The Plus CG line's executor (003 AutoLineCg) takes 1000 for the PLC it writes its Keyence
+            // text commands to (WR MR30..., the link of iPlcLYJG) and 1001 for its dryer's MC-3E PLC (plcGZgyy).
+            iPlcLYJG = 1000,
             plc112 = 66,
             plc3PT = 67,
             plcDravaDex = 68,
-            plcGZgyy = 69,
+            plcGZgyy = 1001,
             plcM2AU = 70,
             plcMiniCell = 71,
             plcMiniCellPlus = 72,

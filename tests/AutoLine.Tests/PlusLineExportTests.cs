@@ -36,15 +36,10 @@ namespace AutoLineTests
             _db = db;
             Directory.CreateDirectory(_dir);
             _plc.Start();
-            // The log codes the server writes: a start, and the end of a test.
-            DevLog.GetInstance().DicLogs[6] = new DevLogItem { LogCode = 6 };
-            DevLog.GetInstance().DicLogs[1] = new DevLogItem { LogCode = 1 };
         }
 
         public void Dispose()
         {
-            DevLog.GetInstance().DicLogs.Remove(6);
-            DevLog.GetInstance().DicLogs.Remove(1);
             // The client's caches of the server's version and tables are for this database only.
             foreach (string cache in new[] { "_dicSvrVersion", "_dicTableName" })
             {

@@ -327,6 +327,9 @@ namespace BTS.MiniCell352
             }
             _MicroPositiveDetectionWnd.DeviceType = DeviceType;
             _MicroPositiveDetectionWnd.client = Client;
+            // The devices the check may pick (its 添加资源): the line's devices by name, the Plus
+            // line's aliases or the plain line's resources.
+            _MicroPositiveDetectionWnd.dicDevRes = _isAutoLinePlus ? AutoLineLogistics.Static.ConfigVariable.Instance.ConfigPlus.dicDevIDRename : _autoLine.Config.DictDevResource;
             _MicroPositiveDetectionWnd.Show();
             _MicroPositiveDetectionWnd.Activate();
         }
