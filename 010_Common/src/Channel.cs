@@ -154,16 +154,17 @@ namespace Common
         public bool bRequery { get; set; }
 
         /// <summary>
-        /// Unit and channel numbers as the user counts them (from 1).
+        /// Unit and channel numbers as the user sees them: a Plus device's channels are numbered
+        /// from 1 in unit 0 and shown in units of eight (channel 11 is 2-3); others as sent.
         /// </summary>
         public int UnitIDDisplay
         {
-            get { return UnitID + 1; }
+            get { return Common.DevType.IsPlus(DevType) ? (ChlID - 1) / 8 + 1 : UnitID; }
         }
 
         public int ChlIDDisplay
         {
-            get { return ChlID + 1; }
+            get { return Common.DevType.IsPlus(DevType) ? (ChlID - 1) % 8 + 1 : ChlID; }
         }
 
         /// <summary>
@@ -240,13 +241,14 @@ namespace Common
         }
 
         /// <summary>
-        /// Sets unit and channel from the numbers as the user counts them (from 1), the inverse
-        /// of UnitIDDisplay and ChlIDDisplay.
+        /// Sets unit and channel from the numbers as the user sees them, the inverse of
+        /// UnitIDDisplay and ChlIDDisplay (set DevType first).
         /// </summary>
         public void SetDisplayUnitChl(int unitIDDisplay, int chlIDDisplay)
         {
-            UnitID = (byte)(unitIDDisplay - 1);
-            ChlID = chlIDDisplay - 1;
+            bool plus = Common.DevType.IsPlus(DevType);
+            UnitID = (byte)(plus ? 0 : unitIDDisplay);
+            ChlID = plus ? (unitIDDisplay - 1) * 8 + chlIDDisplay : chlIDDisplay;
         }
 
         /// <summary>

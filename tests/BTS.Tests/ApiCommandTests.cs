@@ -132,7 +132,7 @@ namespace BTS.Tests
             public PacketBase Cmd(string cmd, string text, string attrs = "")
             {
                 return Call(Head + "<cmd>" + cmd + "</cmd><list count=\"1\">" + string.Format("<{0} ip=\"127.0.0.1\" devtype=\"{1}\" devid=\"{2}\" subdevid=\"{3}\" chlid=\"{4}\"{5}>{6}</{0}>",
-                    cmd, (int)Chl.DevType, Chl.DevID, Chl.UnitID + 1, Chl.ChlID + 1, attrs, text) + "</list></bts>");
+                    cmd, (int)Chl.DevType, Chl.DevID, (Chl.ChlID - 1) / 8 + 1, (Chl.ChlID - 1) % 8 + 1, attrs, text) + "</list></bts>");
             }
 
             public string Result(PacketBase answer, string element)
@@ -193,7 +193,7 @@ namespace BTS.Tests
                 api.StartTest();
                 Assert.True(PumpUntil(() => api.Chl.StepIDStr == "1"), "step not read");
                 System.Xml.XmlNode chl = api.Cmd("inquire", "").XmlDoc.SelectSingleNode("/bts/list/inquire");
-                Assert.Equal(string.Format("{0}-{1}-{2}-{3}-0", (int)api.Chl.DevType, api.Chl.DevID, api.Chl.UnitID + 1, api.Chl.ChlID + 1), chl.Attributes["dev"].Value);
+                Assert.Equal(string.Format("{0}-{1}-{2}-{3}-0", (int)api.Chl.DevType, api.Chl.DevID, (api.Chl.ChlID - 1) / 8 + 1, (api.Chl.ChlID - 1) % 8 + 1), chl.Attributes["dev"].Value);
                 Assert.Equal("1", chl.Attributes["step_id"].Value);
                 Assert.NotEqual("", chl.Attributes["workstatus"].Value);
             }
@@ -275,7 +275,7 @@ namespace BTS.Tests
             {
                 Channel second = api.Frame.DicClient["127.0.0.1"].LookForChls(api.Chl.DevType, api.Chl.DevID).OrderBy(c => c.ChlID).ElementAt(1);
                 Func<Channel, string> element = c => string.Format("<parallel ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\" subdevid=\"{2}\" chlid=\"{3}\"/>",
-                    (int)c.DevType, c.DevID, c.UnitID + 1, c.ChlID + 1);
+                    (int)c.DevType, c.DevID, (c.ChlID - 1) / 8 + 1, (c.ChlID - 1) % 8 + 1);
                 PacketBase set = api.Call(Head + "<cmd>parallel</cmd><list count=\"2\" paralleltype=\"0\">" + element(api.Chl) + element(second) + "</list></bts>");
                 Assert.Equal("parallel_resp", set.Cmd);
                 Assert.Equal(new[] { "false", "false" }, set.XmlDoc.SelectNodes("/bts/list/parallel").Cast<System.Xml.XmlNode>().Select(n => n.InnerText).ToArray());

@@ -153,7 +153,7 @@ namespace BTS.Tests
             public string ChlXml(string name, string text)
             {
                 return string.Format("<{0} ip=\"127.0.0.1\" devtype=\"{1}\" devid=\"{2}\" subdevid=\"{3}\" chlid=\"{4}\">{5}</{0}>",
-                    name, (int)Chl.DevType, Chl.DevID, Chl.UnitID + 1, Chl.ChlID + 1, text);
+                    name, (int)Chl.DevType, Chl.DevID, (Chl.ChlID - 1) / 8 + 1, (Chl.ChlID - 1) % 8 + 1, text);
             }
 
             public string ListXml(string cmd, string element, string text)

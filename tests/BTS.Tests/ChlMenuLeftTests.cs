@@ -15,7 +15,8 @@ namespace BTS.Tests
     /// <summary>
     /// The channel menu's jobs left from the earlier rounds, as MainFrame.OnRigthMenu calls them
     /// (ChlViewRightMenu), with a logged-in Network.Client on the BtsServer stand-in: the
-    /// communication box settings (UsrWnd, against the USR box stand-in).
+    /// communication box settings (UsrWnd, against the USR box stand-in) and, from the device tree,
+    /// a combined device's map.
     /// </summary>
     public class ChlMenuLeftTests
     {
@@ -176,6 +177,55 @@ namespace BTS.Tests
 
                 Assert.Equal(string.Format(Resource2.SearchCommBoxFail, "127.0.0.1", ""), refusal);
                 Assert.Equal(0, listed);
+            }
+        }
+
+        /// <summary>
+        /// The combined-device window from the main frame's tree (OnAddCombMap_Click) on a frame
+        /// holding the logged-in client: a new device number given, each free main channel mapped
+        /// in order, eight a row, then saved.
+        /// </summary>
+        [Fact]
+        public void ACombinedDeviceAddedMapsTheChannelsNoOtherTakesInOrder()
+        {
+            using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.IRCH_16S))
+            {
+                // The server holds combined device 5: the cabinet's channels 1 and 2 at 5-1-3 and 5-1-4.
+                s.Server.Device.CombMaps[5] = Enumerable.Range(1, 2).Select(i => new BTSCS.CombMap
+                {
+                    DevType = s.Options.DevType, CombDevID = 5, CombUnitID = 1, CombChlID = (byte)(i + 2),
+                    RealDevID = (byte)s.Options.DevID, RealUnitID = 0, RealChlID = (byte)i
+                }).ToList();
+                Assert.Equal(8, LoggedIn(s).Count);
+                Assert.NotNull(s.WaitFor(e => s.Client.LookForCombMap(5).Count == 2));
+
+                MainFrame frame = (MainFrame)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainFrame));
+                typeof(MainFrame).GetField("_currentClient", Flags).SetValue(frame, s.Client);
+                typeof(MainFrame).GetField("_currNode", Flags).SetValue(frame, new NodeEx { SvrIP = "127.0.0.1" });
+                typeof(MainFrame).GetField("_sysConfig", Flags).SetValue(frame, new SysConfigParam());
+                Modal.Answer(() => typeof(MainFrame).GetMethod("OnAddCombMap_Click", Flags).Invoke(frame, null), f =>
+                {
+                    if (f is CurrentView.ChlView.AddCombDevID)
+                    {
+                        ((Control)Field(f, "txtDevID")).Text = "6";
+                        Call(f, "btnOK_Click");
+                        return true;
+                    }
+                    if (f is ChlMap.ChlSupperMapView)
+                    {
+                        typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemMain8_Click", Flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                        typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemSave_Click", Flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                        return true;
+                    }
+                    return false;
+                });
+
+                // Device 6 takes the six channels device 5 leaves, from 6-1-1 on.
+                Assert.NotNull(s.WaitFor(e => s.Client.LookForCombMap(6).Count == 6));
+                List<BTSCS.CombMap> added = s.Server.Device.CombMaps[6];
+                Assert.Equal(new[] { 3, 4, 5, 6, 7, 8 }, added.Select(m => (int)m.RealChlID));
+                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, added.Select(m => (int)m.CombChlID));
+                Assert.All(added, m => Assert.True(m.CombUnitID == 1 && m.RealUnitID == 0 && m.RealDevID == s.Options.DevID));
             }
         }
     }

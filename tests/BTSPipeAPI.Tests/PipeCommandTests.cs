@@ -36,7 +36,7 @@ namespace BTSPipeAPI.Tests
         public void ChannelStatusIsAnsweredWithItsStateWordOnlyWhenPauseIsKept()
         {
             PacketGetChlStatusResp resp = new PacketGetChlStatusResp();
-            Channel first = new Channel { SvrIP = "127.0.0.1", DevID = 1, UnitID = 0, ChlID = 2 };
+            Channel first = new Channel { SvrIP = "127.0.0.1", DevType = DevType.type.BTSEIS8, DevID = 1, UnitID = 0, ChlID = 11 };
             Channel second = new Channel { SvrIP = "127.0.0.1", DevID = 1, UnitID = 0, ChlID = 3 };
             resp.ListChl.Add(new Tuple<Channel, WorkType.type, bool, bool>(first, WorkType.type.running, true, false));
             resp.ListChl.Add(new Tuple<Channel, WorkType.type, bool, bool>(second, WorkType.type.working, false, false));
@@ -46,7 +46,8 @@ namespace BTSPipeAPI.Tests
             Assert.Equal("getchlstatus_resp", answer.Cmd);
             XmlNodeList status = answer.XmlDoc.SelectNodes("/bts/list/status");
             Assert.Equal(2, status.Count);
-            // Channels are numbered from 1 in the answer; a running channel is reported as pause.
+            // A Plus device's channel 11 is answered as unit 2, channel 3; a running channel is reported as pause.
+            Assert.Equal("2", status[0].Attributes["subdevid"].Value);
             Assert.Equal("3", status[0].Attributes["chlid"].Value);
             Assert.Equal("1", status[0].Attributes["reservepause"].Value);
             Assert.Equal("pause", status[0].InnerText);
@@ -58,15 +59,15 @@ namespace BTSPipeAPI.Tests
         {
             PacketBase pack = new PacketBase();
             pack.Decode("<?xml version=\"1.0\" encoding=\"UTF-8\"?><bts version=\"1.0\"><cmd>getchlstatus</cmd><list count=\"1\">"
-                + "<status ip=\"127.0.0.1\" devtype=\"202\" devid=\"1\" subdevid=\"1\" chlid=\"3\">true</status></list></bts>");
+                + "<status ip=\"127.0.0.1\" devtype=\"202\" devid=\"1\" subdevid=\"2\" chlid=\"3\">true</status></list></bts>");
             PacketGetChlStatus req = new PacketGetChlStatus(pack);
             req.Decode();
 
             Channel chl = req.ListChl[0].Item1;
             Assert.Equal(0, chl.UnitID);
-            Assert.Equal(2, chl.ChlID);
-            // Named by the device's uid (type 202 above the low 16 bits, number 1) and the numbers counted from 1.
-            Assert.Equal("13238273-1-3", chl.devUidUnitChl_ID_ToString());
+            Assert.Equal(11, chl.ChlID);
+            // Named by the device's uid (type 202 above the low 16 bits, number 1), unit and channel as asked.
+            Assert.Equal("13238273-2-3", chl.devUidUnitChl_ID_ToString());
         }
     }
 }

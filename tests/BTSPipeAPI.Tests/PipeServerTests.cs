@@ -61,7 +61,7 @@ namespace BTSPipeAPI.Tests
         static string ChlXml(string name, Channel chl, string text)
         {
             return string.Format("<{0} ip=\"127.0.0.1\" devtype=\"{1}\" devid=\"{2}\" subdevid=\"{3}\" chlid=\"{4}\">{5}</{0}>",
-                name, (int)chl.DevType, chl.DevID, chl.UnitID + 1, chl.ChlID + 1, text);
+                name, (int)chl.DevType, chl.DevID, (chl.ChlID - 1) / 8 + 1, (chl.ChlID - 1) % 8 + 1, text);
         }
 
         [Fact]
