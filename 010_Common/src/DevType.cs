@@ -22,7 +22,8 @@ namespace Common
     {
         public enum type : int
         {
-            DEV_TYPE_INVALID = 0,
+            // A combined device's node type (0xFF, as combDev): NodeEx.RealDevType then gives its real type.
+            DEV_TYPE_INVALID = 255,
             INVALID = 0,
             Invalid = 0,
             NONE = 0,

@@ -45,6 +45,16 @@ namespace BTS.Tests
             o.GetType().GetMethod(name, Flags).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>A main frame holding the logged-in client, its tree's current node being the given one.</summary>
+        private static MainFrame Frame(StandIn s, NodeEx node)
+        {
+            MainFrame frame = (MainFrame)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainFrame));
+            typeof(MainFrame).GetField("_currentClient", Flags).SetValue(frame, s.Client);
+            typeof(MainFrame).GetField("_currNode", Flags).SetValue(frame, node);
+            typeof(MainFrame).GetField("_sysConfig", Flags).SetValue(frame, new SysConfigParam());
+            return frame;
+        }
+
         /// <summary>The operator logs in with UserLogin; the upper layer marks the client logged in.</summary>
         private static List<Channel> LoggedIn(StandIn s)
         {
@@ -199,10 +209,7 @@ namespace BTS.Tests
                 Assert.Equal(8, LoggedIn(s).Count);
                 Assert.NotNull(s.WaitFor(e => s.Client.LookForCombMap(5).Count == 2));
 
-                MainFrame frame = (MainFrame)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainFrame));
-                typeof(MainFrame).GetField("_currentClient", Flags).SetValue(frame, s.Client);
-                typeof(MainFrame).GetField("_currNode", Flags).SetValue(frame, new NodeEx { SvrIP = "127.0.0.1" });
-                typeof(MainFrame).GetField("_sysConfig", Flags).SetValue(frame, new SysConfigParam());
+                MainFrame frame = Frame(s, new NodeEx { SvrIP = "127.0.0.1" });
                 Modal.Answer(() => typeof(MainFrame).GetMethod("OnAddCombMap_Click", Flags).Invoke(frame, null), f =>
                 {
                     if (f is CurrentView.ChlView.AddCombDevID)
@@ -226,6 +233,46 @@ namespace BTS.Tests
                 Assert.Equal(new[] { 3, 4, 5, 6, 7, 8 }, added.Select(m => (int)m.RealChlID));
                 Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, added.Select(m => (int)m.CombChlID));
                 Assert.All(added, m => Assert.True(m.CombUnitID == 1 && m.RealUnitID == 0 && m.RealDevID == s.Options.DevID));
+            }
+        }
+
+        /// <summary>
+        /// The tree menu's modify (MenuItemModifyCombMap_Click) on a combined device's node (type
+        /// 0xFF, its real type the cabinet's): the window lists the cabinet's channels with the
+        /// device's own maps in place, the free channels mapped eight a row, then saved.
+        /// </summary>
+        [Fact]
+        public void ACombinedDeviceModifiedKeepsItsChannelsAndMapsTheRest()
+        {
+            using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.IRCH_16S))
+            {
+                // Combined device 5 maps the cabinet's channels 1 and 2 at 5-1-3 and 5-1-4.
+                s.Server.Device.CombMaps[5] = Enumerable.Range(1, 2).Select(i => new BTSCS.CombMap
+                {
+                    DevType = s.Options.DevType, CombDevID = 5, CombUnitID = 1, CombChlID = (byte)(i + 2),
+                    RealDevID = (byte)s.Options.DevID, RealUnitID = 0, RealChlID = (byte)i
+                }).ToList();
+                LoggedIn(s);
+                Assert.NotNull(s.WaitFor(e => s.Client.LookForCombMap(5).Count == 2));
+
+                NodeEx node = new NodeEx { SvrIP = "127.0.0.1", DeviceType = DevType.type.combDev, RealDevType = DevType.type.IRCH_16S, DevID = 5 };
+                MainFrame frame = Frame(s, node);
+                Modal.Answer(() => Call(frame, "MenuItemModifyCombMap_Click"), f =>
+                {
+                    if (f is ChlMap.ChlSupperMapView)
+                    {
+                        typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemMain8_Click", Flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                        typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemSave_Click", Flags).Invoke(f, new object[] { null, EventArgs.Empty });
+                        return true;
+                    }
+                    return false;
+                });
+
+                // Channels 1 and 2 stay at 5-1-3 and 5-1-4; 3 to 8 fill the row's free places.
+                Assert.NotNull(s.WaitFor(e => s.Client.LookForCombMap(5).Count == 8));
+                List<BTSCS.CombMap> maps = s.Server.Device.CombMaps[5].OrderBy(m => m.RealChlID).ToList();
+                Assert.Equal(new[] { 3, 4, 1, 2, 5, 6, 7, 8 }, maps.Select(m => (int)m.CombChlID));
+                Assert.All(maps, m => Assert.True(m.CombUnitID == 1 && m.RealUnitID == 0 && m.RealDevID == s.Options.DevID));
             }
         }
     }
