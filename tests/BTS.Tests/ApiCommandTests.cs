@@ -18,7 +18,6 @@ namespace BTS.Tests
     /// stand-in (ApiOnClientTests' start: the managers as MainFrame_Load starts them behind the registration gate).
     /// Each checks the effect on the stand-in's channel or the answer's content.
     /// </summary>
-    [Collection("MainFrame")]
     public class ApiCommandTests
     {
         const string Head = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><bts version=\"1.0\">";

@@ -21,7 +21,6 @@ namespace BTS.Tests
     /// back, the reset of a running test's steps and the TCP API's time sync. As there, a shown MainFrame on the
     /// BtsServer stand-in with the managers started as MainFrame_Load starts them behind the registration gate.
     /// </summary>
-    [Collection("MainFrame")]
     public class ApiLeftTests
     {
         const string Head = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><bts version=\"1.0\">";

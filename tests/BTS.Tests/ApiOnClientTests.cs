@@ -22,7 +22,6 @@ namespace BTS.Tests
     /// MainFrame_Load does, with the frame's client list and settings). The frame's own window routes the devices'
     /// start replies back to the API caller that asked.
     /// </summary>
-    [Collection("MainFrame")]
     public class ApiOnClientTests
     {
         const string Head = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><bts version=\"1.0\">";

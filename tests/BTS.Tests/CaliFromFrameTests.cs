@@ -17,7 +17,6 @@ namespace BTS.Tests
     /// the calibration window it opens runs on a channel of the server's device, against the
     /// BtsServer and multimeter stand-ins at the server's own loopback address.
     /// </summary>
-    [Collection("MainFrame")]
     public class CaliFromFrameTests
     {
         // What the meter sees on the channel: the voltage of the code its board was set to.

@@ -21,7 +21,6 @@ namespace BTS.Tests
     /// device number, on runs of the BtsServer stand-in with the server's database in the private
     /// MariaDB.
     /// </summary>
-    [Collection("MainFrame")]
     public class DataLeftTests : IClassFixture<MariaDb>
     {
         private const BindingFlags Inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;

@@ -22,7 +22,6 @@ namespace BTS.Tests
     /// view from its tab (InitHisWnd) and the deletion of history data, on a MainFrame watching
     /// the BtsServer stand-in, with the server's database in the private MariaDB.
     /// </summary>
-    [Collection("MainFrame")]
     public class DataMenuTests : IClassFixture<MariaDb>
     {
         private const BindingFlags Inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;

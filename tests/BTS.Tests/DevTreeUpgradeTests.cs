@@ -185,7 +185,6 @@ namespace BTS.Tests
         }
     }
 
-    [Collection("MainFrame")]
     public class DevTreeUpgradeTests
     {
         private static DataGridView Grid(Control parent)

@@ -18,7 +18,6 @@ namespace BTS.Tests
     /// on a MainFrame watching the BtsServer stand-in on the client's own machine, the server's database in the
     /// private MariaDB.
     /// </summary>
-    [Collection("MainFrame")]
     public class HistoryTabTests : IClassFixture<MariaDb>
     {
         private const BindingFlags Inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;

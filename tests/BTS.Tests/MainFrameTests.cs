@@ -10,7 +10,6 @@ using Xunit;
 
 namespace BTS.Tests
 {
-    [Collection("MainFrame")]
     public class MainFrameTests
     {
         private static bool PumpUntil(Func<bool> done, int timeoutMs = 30000)

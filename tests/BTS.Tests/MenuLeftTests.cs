@@ -13,7 +13,6 @@ namespace BTS.Tests
     /// The menu's remaining windows and timed jobs on the running client: help, automatic log-off,
     /// the start-info window the TJ_Space modes open, protection and flow settings.
     /// </summary>
-    [Collection("MainFrame")]
     public class MenuLeftTests
     {
         private static void LogInAdmin(RunningFrame r)

@@ -124,7 +124,6 @@ namespace BTS.Tests
         }
     }
 
-    [Collection("MainFrame")]
     public class MenuWindowsTests
     {
         [Fact]

@@ -22,7 +22,6 @@ namespace BTS.Tests
     /// dialog -> DownLoadWnd) on a MainFrame watching the BtsServer stand-in on the client's own machine, a
     /// user logged in, the server's database in the private MariaDB.
     /// </summary>
-    [Collection("MainFrame")]
     public class SaveAsMenuTests : IClassFixture<MariaDb>
     {
         private const BindingFlags Inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;

@@ -11,7 +11,6 @@ using Xunit;
 
 namespace BTS.Tests
 {
-    [Collection("MainFrame")]
     public class UpgradeLeftTests
     {
         /// <summary>The firewall's rule for this program (the firewall stand-in's current profile).</summary>
