@@ -126,7 +126,9 @@ namespace Common
         /// <summary>
         /// The barcodes of a barcode file. For a workbook (Excel, POINT: path is the workbook, name
         /// its sheet) each row of the sheet is read; for the text kinds the file is name (with .csv
-        /// for the CSV kinds, else .txt) in the folder path, or path itself when it is a file. A row
+        /// for the CSV kinds, else .txt, or .csv when there is no .txt) in the folder path, or path
+        /// itself when it is a file. The engine's barcode backup (header Serial_Num) places its rows by its Unit and
+        /// Chl columns, with their device and retest flag. A row
         /// "unit, channel, barcode[, remark]" places its barcode; a row of one barcode (the last
         /// field) goes to the next channel, countEachUnit channels to a unit. Empty barcodes are
         /// kept (the channel has none); a missing file gives no barcodes (told in the log when bTip).
@@ -148,12 +150,23 @@ namespace Common
                     return list;
                 }
                 int each = countEachUnit > 0 ? countEachUnit : 1;
-                foreach (string[] fields in rows)
+                // The engine's barcode backup (AutoLine's BackUpBarcode): a header, then serial
+                // number, barcode, retest (1), device, unit and channel a row.
+                bool backup = rows.Count > 0 && rows[0][0].Trim() == "Serial_Num";
+                foreach (string[] fields in backup ? rows.Skip(1) : rows)
                 {
                     BarcodeDefine bc = new BarcodeDefine();
                     int unit;
                     int chl;
-                    if (fields.Length >= 3 && int.TryParse(fields[0].Trim(), out unit) && int.TryParse(fields[1].Trim(), out chl))
+                    if (backup && fields.Length >= 6)
+                    {
+                        bc.Barcode = fields[1].Trim();
+                        bc.Retest = fields[2].Trim() == "1";
+                        bc.DevID = ushort.Parse(fields[3]);
+                        bc.UnitID = byte.Parse(fields[4]);
+                        bc.ChlID = int.Parse(fields[5]);
+                    }
+                    else if (fields.Length >= 3 && int.TryParse(fields[0].Trim(), out unit) && int.TryParse(fields[1].Trim(), out chl))
                     {
                         bc.UnitID = (byte)unit;
                         bc.ChlID = chl;
@@ -190,7 +203,8 @@ namespace Common
             }
             string ext = type == SystemSet.BarcodeFileType.CSV || type == SystemSet.BarcodeFileType.Csv ? ".csv" : ".txt";
             string file = Path.Combine(path ?? "", name ?? "");
-            return string.IsNullOrEmpty(Path.GetExtension(file)) ? file + ext : file;
+            // Without that file, the formation's Fixture<n>.csv the engine writes.
+            return string.IsNullOrEmpty(Path.GetExtension(file)) ? (File.Exists(file + ext) ? file + ext : file + ".csv") : file;
         }
 
         private static List<string[]> ReadTextRows(string file)

@@ -24,16 +24,36 @@ namespace BTS.Tests
     public class MiniCellLineTests
     {
         [MariaDbFact]
-        public void AnL52TrayOnTheN2PlcIsTakenGivenItsCellsStartedAndRunAndItsExportFindsItsData()
+        public void AnL52TrayOnTheN2PlcIsRunAndItsResultsComeFromTheMesByItsBarcodeFileAndGoToTheDispatcher()
         {
             using (MariaDb db = new MariaDb())
+            using (Mes mes = new Mes())
             {
-                // The dispatcher's rows: this station's fixture 1 holds tray TRAY-52 of one cell.
+                // The dispatcher's rows: this station's fixture 1 holds tray TRAY-52 of one cell,
+                // its layer 1 in formation (status 1).
                 db.Exec("CREATE TABLE form_pief_table (mac_no VARCHAR(64), fixture_no VARCHAR(64))");
                 db.Exec("CREATE TABLE sc_barcode_table (tpbh VARCHAR(64), dcbh TEXT)");
+                db.Exec("CREATE TABLE form_status_table (mac_no VARCHAR(64), floor_no INT, tray_code VARCHAR(64), battery_status INT, form_result INT, export_path TEXT)");
+                db.Exec("CREATE TABLE cell_result (tray_code VARCHAR(64), battery_code VARCHAR(64), channel INT, result INT, uploadTime DATETIME)");
                 db.Exec("INSERT INTO form_pief_table VALUES (@p0, @p1)", ComputerName.GetIFactoryComputerMacno(1), "TRAY-52");
                 db.Exec("INSERT INTO sc_barcode_table VALUES (@p0, @p1)", "TRAY-52", "CELL-0052");
-                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, null, (wnd, server, fix) =>
+                db.Exec("INSERT INTO form_status_table (mac_no, floor_no, tray_code, battery_status) VALUES (@p0, 1, 'TRAY-52', 1)", ComputerName.GetMacID(1, true));
+                // The MES judged the tray's cell CELL-0052 NG (3), and a cell the tray does not hold.
+                mes.Results["TRAY-52"] = new Dictionary<string, int> { { "CELL-0052", 3 }, { "CELL-X", 0 } };
+                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, (sys, cfg) =>
+                {
+                    cfg.selectMesUrlConfigType = AutoLine.AutoLine.MesUrlConfigType.urlPrefix;
+                    cfg.MesURL = mes.Url;
+                    cfg.MesSite = "2002";
+                    cfg.MesOperation = "FORMATION";
+                    cfg.MesOperVersion = "A";
+                    cfg.MesResource = "RES";
+                    cfg.MesUserName = "line";
+                    cfg.MesPasswd = "line";
+                    cfg.CellMode = "ROW-FIRST";
+                    cfg.MesTimeout = "10000";
+                    cfg.IsMESFinish = true;
+                }, (wnd, server, fix) =>
                 {
                     // The L52 line reads the N2 PLC's bed status: online, and its fixture free.
                     Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
@@ -54,8 +74,15 @@ namespace BTS.Tests
                         Assert.True(server.Device.Channels[0].TotalTime >= 3);
                     }
                     // The export finds the channel's test in the server's database (without it the
-                    // fixture waits in Export for the server) and goes on to the results.
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.GetResult, 120), fix.Errorr);
+                    // fixture waits in Export for the server); the results come from the MES.
+                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 180), fix.Errorr);
+                    // The tray the dispatcher names was asked for and then reported complete
+                    // (the station's resource: its device).
+                    Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
+                    // The MES's judgements of the cells of the barcode file the engine wrote at the
+                    // start went to the dispatcher's cell results, the layer's formation marked done.
+                    Assert.Equal("CELL-0052 1 3", string.Join(";", Rows(db, "SELECT battery_code, channel, result FROM cell_result WHERE tray_code = 'TRAY-52' ORDER BY channel")));
+                    Assert.Equal("1", string.Join(";", Rows(db, "SELECT form_result FROM form_status_table")));
                 });
             }
         }
@@ -76,59 +103,6 @@ namespace BTS.Tests
                     Assert.False(wnd.AutoLinee.IsFixOnLine(0, ref why));
                     Assert.Equal(string.Format(Common.Resource.Resource2.PLCTypeError, (int)Device.PlcType.MiniCell, Device.PlcType.MiniCell), why);
                     Assert.Equal(FixtureStatus.Progress.Undefine, fix.Progres);
-                });
-            }
-        }
-
-        [MariaDbFact]
-        public void AFinishedL52TraysResultsComeFromTheMesWhichIsToldTheTrayIsCompleteAndGoToTheDispatcher()
-        {
-            using (MariaDb db = new MariaDb())
-            using (Mes mes = new Mes())
-            {
-                // The dispatcher's row of this station's layer 1: tray TRAY-52 in formation (status 1).
-                db.Exec("CREATE TABLE form_status_table (mac_no VARCHAR(64), floor_no INT, tray_code VARCHAR(64), battery_status INT, form_result INT, export_path TEXT)");
-                db.Exec("CREATE TABLE cell_result (tray_code VARCHAR(64), battery_code VARCHAR(64), channel INT, result INT, uploadTime DATETIME)");
-                db.Exec("INSERT INTO form_status_table (mac_no, floor_no, tray_code, battery_status) VALUES (@p0, 1, 'TRAY-52', 1)", ComputerName.GetMacID(1, true));
-                // The MES judged the tray's two cells: CELL-A OK (0), CELL-B NG (3).
-                mes.Results["TRAY-52"] = new Dictionary<string, int> { { "CELL-A", 0 }, { "CELL-B", 3 } };
-                string forms = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-                Directory.CreateDirectory(Path.Combine(forms, "FORM_L52"));
-                // The formation's barcode file of fixture 1, one cell a channel (the window's run
-                // deletes the formations' folder).
-                File.WriteAllLines(Path.Combine(Path.Combine(forms, "FORM_L52"), "Fixture1.txt"), new[] { "CELL-A", "CELL-B" });
-                Run(db, SystemSet.StartMode.MM352_L52_Form, "L52_Form", Device.PlcType.PLC_TSC750_N2, (sys, cfg) =>
-                {
-                    sys.sysSet.DefaultFormPath = forms;
-                    cfg.selectMesUrlConfigType = AutoLine.AutoLine.MesUrlConfigType.urlPrefix;
-                    cfg.MesURL = mes.Url;
-                    cfg.MesSite = "2002";
-                    cfg.MesOperation = "FORMATION";
-                    cfg.MesOperVersion = "A";
-                    cfg.MesResource = "RES";
-                    cfg.MesUserName = "line";
-                    cfg.MesPasswd = "line";
-                    cfg.CellMode = "ROW-FIRST";
-                    cfg.MesTimeout = "10000";
-                    cfg.IsMESFinish = true;
-                }, (wnd, server, fix) =>
-                {
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
-                    lock (server.Device)
-                    {
-                        server.Device.Plc.PutTray(0, true);
-                    }
-                    // The fixture's test over and exported.
-                    fix.FormationName = "FORM_L52";
-                    wnd.AutoLinee.SaveProgress(fix, FixtureStatus.Progress.GetResult);
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 60), fix.Errorr);
-                    // The tray the dispatcher names was asked for and then reported complete
-                    // (the station's resource: its device).
-                    Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
-                    // The MES's judgements went to the dispatcher's cell results, the layer's
-                    // formation marked done.
-                    Assert.Equal("CELL-A 1 0;CELL-B 2 3", string.Join(";", Rows(db, "SELECT battery_code, channel, result FROM cell_result WHERE tray_code = 'TRAY-52' ORDER BY channel")));
-                    Assert.Equal("1", string.Join(";", Rows(db, "SELECT form_result FROM form_status_table")));
                 });
             }
         }
