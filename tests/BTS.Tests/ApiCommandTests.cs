@@ -155,7 +155,7 @@ namespace BTS.Tests
                 _pipe.Dispose();
                 _api.Stop();
                 File.Delete(Path.Combine(Common.BTS.ConfigDir(), _name + ".ini"));
-                Frame.Dispose();
+                MainFrameTests.Close(Frame);
                 Server.Dispose();
                 File.Delete(StepPath);
             }

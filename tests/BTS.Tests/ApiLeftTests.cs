@@ -143,12 +143,12 @@ namespace BTS.Tests
                 return answer;
             }
 
-            /// <summary>The channel's address attributes (display numbers, from 1).</summary>
+            /// <summary>The channel's address attributes (the numbers the user sees).</summary>
             public string At
             {
                 get
                 {
-                    return string.Format(" ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\" subdevid=\"{2}\" chlid=\"{3}\"", (int)Chl.DevType, Chl.DevID, Chl.UnitID + 1, Chl.ChlID + 1);
+                    return string.Format(" ip=\"127.0.0.1\" devtype=\"{0}\" devid=\"{1}\" subdevid=\"{2}\" chlid=\"{3}\"", (int)Chl.DevType, Chl.DevID, Chl.UnitIDDisplay, Chl.ChlIDDisplay);
                 }
             }
 
@@ -174,7 +174,7 @@ namespace BTS.Tests
                 _pipe.Dispose();
                 _api.Stop();
                 File.Delete(Path.Combine(Common.BTS.ConfigDir(), _name + ".ini"));
-                Frame.Dispose();
+                MainFrameTests.Close(Frame);
                 Server.Dispose();
                 File.Delete(StepPath);
             }

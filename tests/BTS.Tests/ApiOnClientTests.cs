@@ -162,7 +162,7 @@ namespace BTS.Tests
 
             public void Dispose()
             {
-                Frame.Dispose();
+                MainFrameTests.Close(Frame);
                 Server.Dispose();
                 File.Delete(StepPath);
             }

@@ -102,7 +102,7 @@ namespace BTS.Tests
         /// path (clients, pipe listener and refresh thread stopped). The settings it saves on the
         /// way out are put back as shipped, so later tests read what a first start reads.
         /// </summary>
-        private static void Close(MainFrame frame)
+        internal static void Close(MainFrame frame)
         {
             string settings = System.IO.Path.Combine(global::Common.BTS.ConfigDir(), "SysConfigParam.iconf");
             byte[] shipped = System.IO.File.ReadAllBytes(settings);

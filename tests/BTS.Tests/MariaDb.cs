@@ -77,6 +77,12 @@ namespace BTS.Tests
             Common.MySqlHelper.UserName = User;
             Common.MySqlHelper.Pwd = Password;
             Common.MySqlHelper.Port = Port.ToString();
+            // A new server at 127.0.0.1: the server version and table names Common.MySql keeps for that
+            // address belong to the earlier one.
+            foreach (string name in new[] { "_dicSvrVersion", "_dicSvrVersionStr", "_dicTableName" })
+            {
+                ((System.Collections.IDictionary)typeof(Common.MySql).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
+            }
         }
 
         /// <summary>Runs one statement with parameters on the bts63 database, as the client's user.</summary>
