@@ -66,8 +66,8 @@ namespace BTSPipeAPI.Tests
             Channel chl = req.ListChl[0].Item1;
             Assert.Equal(0, chl.UnitID);
             Assert.Equal(11, chl.ChlID);
-            // Named by the device's uid (type 202 above the low 16 bits, number 1), unit and channel as asked.
-            Assert.Equal("13238273-2-3", chl.devUidUnitChl_ID_ToString());
+            // Named by the device's uid (type 202 times 10000 plus number 1), unit and channel as asked.
+            Assert.Equal("2020001-2-3", chl.devUidUnitChl_ID_ToString());
         }
     }
 }
