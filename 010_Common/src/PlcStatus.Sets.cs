@@ -118,11 +118,12 @@ namespace Common
         public static readonly type[] Merge3PTPlusStatus = { type.empty, type.finished, type.nullcell, type.param };
 
         /// <summary>
-        /// The plain line statuses followed by those named with one of the prefixes.
+        /// The fixture and its stage, the plain line statuses, then those named with one of the prefixes.
         /// </summary>
         private static type[] Line(params string[] prefixes)
         {
             List<type> list = new List<type>(ByName(Device.PlcStatus.StatusWords.Select(t => t.ToString())));
+            list.InsertRange(0, new[] { type.FixID, type.LineStatus }); // the fixture and its stage (the grids' handlers fill these)
             list.AddRange(ByName(Enum.GetNames(typeof(type)).Where(p => prefixes.Any(x => p.StartsWith(x, StringComparison.Ordinal)))));
             return list.Distinct().ToArray();
         }

@@ -56,26 +56,27 @@ namespace BTS.Tests
                 }, (wnd, server, fix) =>
                 {
                     // The L52 line reads the N2 PLC's bed status: online, and its fixture free.
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Free, 40), fix.Errorr);
+                    // Each stage is seen in the window: the fixture grid's stage column.
+                    Assert.True(Until(() => Shows(wnd, FixtureStatus.Progress.Free), 40), fix.Errorr);
                     lock (server.Device)
                     {
                         server.Device.Plc.PutTray(0, true);
                     }
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.WaitStart, 20));
+                    Assert.True(Until(() => Shows(wnd, FixtureStatus.Progress.WaitStart), 20));
                     lock (server.Device)
                     {
                         server.Device.Plc.BedOpenClose(1, false);
                     }
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Running, 60), fix.Errorr);
+                    Assert.True(Until(() => Shows(wnd, FixtureStatus.Progress.Running), 60), fix.Errorr);
                     Assert.Equal("CELL-0052", fix.ListBarcode[0].Barcode);
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.Export, 40), fix.Errorr);
+                    Assert.True(Until(() => Shows(wnd, FixtureStatus.Progress.Export), 40), fix.Errorr);
                     lock (server.Device)
                     {
                         Assert.True(server.Device.Channels[0].TotalTime >= 3);
                     }
                     // The export finds the channel's test in the server's database (without it the
                     // fixture waits in Export for the server); the results come from the MES.
-                    Assert.True(Until(() => fix.Progres == FixtureStatus.Progress.TestFinish, 180), fix.Errorr);
+                    Assert.True(Until(() => Shows(wnd, FixtureStatus.Progress.TestFinish), 180), fix.Errorr);
                     // The tray the dispatcher names was asked for and then reported complete
                     // (the station's resource: its device).
                     Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
@@ -239,6 +240,15 @@ namespace BTS.Tests
         {
             System.Data.DataView v = Common.MySqlHelper.Execute(MariaDb.Host, MariaDb.Database, MariaDb.User, MariaDb.Password, db.Port.ToString(), sql);
             return v.Cast<System.Data.DataRowView>().Select(r => string.Join(" ", r.Row.ItemArray.Select(o => o.ToString()))).ToList();
+        }
+
+        /// <summary>
+        /// The window's fixture grid shows the first fixture at the stage.
+        /// </summary>
+        private static bool Shows(MiniCell wnd, FixtureStatus.Progress stage)
+        {
+            DataGridView grid = (DataGridView)wnd.Controls.Find("dataGridViewFixtureStatus", true)[0];
+            return grid.RowCount > 0 && FixtureStatus.Text(stage).Equals(grid.Rows[0].Cells[PlcStatus.type.LineStatus.ToString()].Value);
         }
 
         private static bool Until(Func<bool> done, int seconds)
