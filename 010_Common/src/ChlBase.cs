@@ -94,5 +94,10 @@ namespace Common
                 DevID = ValueValidate.GetDevIDFromDevUid(value);
             }
         }
+
+        /// <summary>
+        /// The 9-series node's unique ID (a middle machine's NUID; 0 for other devices).
+        /// </summary>
+        public uint Nuid { get; set; }
     }
 }

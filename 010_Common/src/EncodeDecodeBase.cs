@@ -144,5 +144,10 @@ namespace Common
         {
             return DecodeFloat(new List<byte>(data), ref index, bNetOrder);
         }
+
+        public static uint DecodeUInt32(byte[] data, ref int index, bool bNetOrder = true)
+        {
+            return DecodeUInt32(new List<byte>(data), ref index, bNetOrder);
+        }
     }
 }

@@ -403,7 +403,7 @@ namespace Common
             try
             {
                 _errorCode = string.Empty;
-                DataSet ds = GetDataSetPort(strIP, strDbName, strUserName, strPwd, strPort, cmdText, null);
+                DataSet ds = GetDataSetPort(strIP, strDbName, strUserName, strPwd, strPort, cmdText, (MySqlParameter[])null);
                 if (ds == null)
                 {
                     return new DataView();

@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// A 9S step file (.xmlx): header, global protection and record, variables, and its steps.
     /// </summary>
-    public class Step9
+    public partial class Step9
     {
         public string BackupParam { get; set; } = "";
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.Linq;
 
 namespace Common
@@ -63,5 +64,34 @@ namespace Common
             XElement e = root == null ? null : root.Element("AdapterDf");
             return e == null ? string.Empty : e.ToString();
         }
+
+        /// <summary>
+        /// The 9-series form (Step_Start_Xml{yyyyMM}, MySqlHelper9): the step file's XML (the
+        /// same text as StepXml), its advanced protection XML, its name, the server and client
+        /// versions and the middle machine's versions it was started with, and the channels and
+        /// tests it belongs to (middle machine NUID, unit, channel, test).
+        /// </summary>
+        public string StepXmlInfo
+        {
+            get { return StepXml; }
+            set { StepXml = value; }
+        }
+
+        public string AdvancedPrtXmlInfo { get; set; } = string.Empty;
+
+        public string StepName { get; set; } = string.Empty;
+
+        public string SvrVersion { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The client version.
+        /// </summary>
+        public string Version { get; set; } = string.Empty;
+
+        public ushort HardwareVer { get; set; }
+
+        public ushort FirewareVer { get; set; }
+
+        public List<Tuple<uint, uint, int, uint>> ListChlTestID { get; set; }
     }
 }
