@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Common
 {
     public partial class Channel
@@ -28,5 +30,10 @@ namespace Common
         public byte AuxMapChlID { get; set; }
 
         public byte AuxIndex { get; set; }
+
+        /// <summary>
+        /// For a 9-series main channel: the aux channels mapped to it.
+        /// </summary>
+        public List<AuxChlMap> AuxChlMap9s { get; set; } = new List<AuxChlMap>();
     }
 }
