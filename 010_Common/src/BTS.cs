@@ -19,39 +19,6 @@ namespace Common
         private const float Epsilon = 0.000001f;
 
         /// <summary>
-        /// The most loop count a pulse step may take.
-        /// </summary>
-        public const int eCnst_MaxLoopCountInStepPulse = 65535;
-
-        /// <summary>
-        /// The operators of a step's expressions (the C operators, binary unless noted).
-        /// </summary>
-        public enum EnumOperatorID
-        {
-            OP_Plus_2,
-            OP_Sub_2,
-            OP_Mul_2,
-            OP_Div_2,
-            OP_Mod_2,
-            OP_Assign_2,
-            OP_MT_2,
-            OP_LT_2,
-            OP_Equal_2,
-            OP_MTE_2,
-            OP_LTE_2,
-            OP_NE_2,
-            OP_And_2,
-            OP_Or_2,
-            OP_BitAnd_2,
-            OP_BitOr_2,
-            /// <summary>
-            /// ! (one operand).
-            /// </summary>
-            OP_BitNot_2,
-            OP_Xor_2,
-        }
-
-        /// <summary>
         /// Set at start-up when the registered start modes hold the CAPI mode.
         /// </summary>
         public static bool IsRegditCAPI { get; set; }
