@@ -242,6 +242,7 @@ CREATE TABLE IF NOT EXISTS `h_bts_step_move` (
 
 -- 9-series devices (MySqlHelper9): middle machines, their units, moves and the database version.
 CREATE TABLE IF NOT EXISTS `bts902_dbver` (
+  `srvc_nuid` INT UNSIGNED NOT NULL DEFAULT 0,
   `db_ver` VARCHAR(64) NOT NULL DEFAULT ''
 ) ENGINE=InnoDB;
 

@@ -60,6 +60,14 @@ namespace Common.Tests
             Assert.Equal(BTS9.BTS.ChangeNuid(Mid), back[1].dwUnitNuid);
         }
 
+        [Fact]
+        public void TheServerVersionIsTheNewestOneWithoutItsReleaseSuffix()
+        {
+            _db.Exec("INSERT INTO bts902_dbver (srvc_nuid, db_ver) VALUES (1, '9.0.8.R5.12'), (2, '9.0.9.R5.3')");
+
+            Assert.Equal("9.0.9", MySqlHelper9.GetSvrVersionStr(MariaDb.Host, true));
+        }
+
         private static NdaFile.NdaLog9 Log(ulong time, uint code)
         {
             return new NdaFile.NdaLog9
