@@ -188,6 +188,8 @@ namespace Common.Nda
             Loop = 0,
             same = 0,
             ChargeDischarge = 1,
+            // No charge/discharge order chosen: cycles as recorded.
+            NoCycleMode = 0,
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Common;
 using Common.Resource;
+using CycleMode = Common.Nda.Curve.CycleMode;
 using PropertyChanged;
 using WpfCommon;
 using WpfControl.Controls;
