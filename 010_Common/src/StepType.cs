@@ -9,7 +9,7 @@ namespace Common
     /// they are what the server runs. The types from 30 up are the editor's own steps, and the
     /// types from CtrlSlcdCap up are the newest control steps.
     /// </summary>
-    public class StepType
+    public partial class StepType
     {
         public enum type : int
         {

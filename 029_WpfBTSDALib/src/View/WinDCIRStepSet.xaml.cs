@@ -6,7 +6,6 @@ using System.Windows;
 using WpfControl;
 using System.Windows.Interop;
 using WpfControl.Global;
-using Utils;
 using BTSDALib.DCIR;
 
 namespace WpfBTSDALib.View

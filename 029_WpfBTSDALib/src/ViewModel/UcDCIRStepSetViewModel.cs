@@ -1,20 +1,15 @@
 using BTSDALib.DCIR;
 using Common;
-using Common.SysSet;
+using static Common.SysSet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using BTSDALib;
-using BTSDALib.CommonDAL;
-using BTSDALib.Entity;
-using BTSDALib.CycleRate;
-using Common.Event;
 using System.Windows;
 using WpfControl.Utils;
 using Newtonsoft.Json;
 using System.Collections.ObjectModel;
 using NPOI.SS.Formula.Functions;
-using BTSDALib.Code;
 using PropertyChanged;
 using Microsoft.Win32;
 
