@@ -402,6 +402,8 @@ namespace Common
             t_hms = 8,
             I_mA = 35,
             V_V = 18,
+            // a cycle number, counted with no unit (the DCIR view's X axis)
+            CYCLE = 0,
         }
 
         /// <summary>

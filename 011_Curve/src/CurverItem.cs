@@ -13,7 +13,7 @@ namespace Curve
     /// visibility flags and ScaleMagAuto start true, and the background starts white.
     /// </summary>
     [Serializable]
-    public class CurverItem
+    public partial class CurverItem
     {
         /// <summary>
         /// 曲线显示的y名称

@@ -16,7 +16,7 @@ namespace Curve
     /// <summary>
     /// 最多四轴(Y1,Y2,Y3,Y4)
     /// </summary>
-    public class MultiYDemo : DemoBase, IDisposable
+    public partial class MultiYDemo : DemoBase, IDisposable
     {
         public delegate void CurverPointToRelevancyHnadle(string xName, double dXValue);
 
@@ -43,6 +43,8 @@ namespace Curve
             Default = None,
             // the name the WPF channel views set it by (their WinForms twins set None)
             enumNo = None,
+            // the name the DCIR view sets it by: a click sets no mark, the mouse drags the chart
+            DRAG = None,
         }
 
         /// <summary>
@@ -71,6 +73,9 @@ namespace Curve
             // the names the WPF channel views set the mode by (their WinForms twins set None and Click)
             enumNo = ShowNull,
             enum1 = ShowValue,
+            // the names the DCIR view sets it by: the values of the point nearest the mouse
+            ALL = ShowValue,
+            NEAR = ShowValue,
         }
 
         public bool IsCheckModule
@@ -141,6 +146,7 @@ namespace Curve
         public MultiYDemo(CurverItem curverItem, List<double> xList, List<double>[] yList)
             : base(curverItem.Tooltip, curverItem.GetText(), DemoType.Line)
         {
+            _curverItemm = curverItem;
             // Null input leaves the base chart without axes, handlers or curves.
             if (xList == null || yList == null)
             {
@@ -206,6 +212,7 @@ namespace Curve
         public MultiYDemo(CurverItem curverItem)
             : base(curverItem.Tooltip, curverItem.GetText(), DemoType.Line)
         {
+            _curverItemm = curverItem;
             //XY轴
             _XUnitIndex = curverItem.UnitIndex;
             int nYMax = curverItem.YName.Count;
@@ -244,6 +251,7 @@ namespace Curve
         public MultiYDemo(CurverItem curverItem, string CusXName, bool IsUnitOrName = false)
             : base(curverItem.Tooltip, curverItem.GetText(), DemoType.Line)
         {
+            _curverItemm = curverItem;
             _XUnitIndex = curverItem.UnitIndex;
             //XY轴
             int nYMax = curverItem.YName.Count;

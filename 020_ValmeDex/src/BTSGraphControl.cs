@@ -218,7 +218,9 @@ namespace ValmeDex
             Hand = Drag,
             ZoomIn = Zoom,
             // the plain pointer: no drag, zoom or flex gesture
-            None = Arrow
+            None = Arrow,
+            // the name the DCIR view sets the plain pointer by
+            CUSOR_NULL = Arrow
         }
         /// <summary>
         /// 图表交互方式控制器

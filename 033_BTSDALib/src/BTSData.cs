@@ -17,7 +17,7 @@ namespace BTSDALib
     /// The file stays open as File for the analysis windows (DCIR, GITT, filter, export) until
     /// the next load or Dispose.
     /// </summary>
-    public class BTSData : ITestInfo, IDisposable
+    public partial class BTSData : ITestInfo, IDisposable
     {
         /// <summary>
         /// How a load runs: a reload of the opened file, from the refresh button, or a save into

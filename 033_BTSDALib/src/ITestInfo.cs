@@ -25,5 +25,21 @@ namespace BTSDALib
         /// The file's own analysis settings, null when it has none.
         /// </summary>
         Common.XmlNdaxConfig GetNdaxConfig();
+
+        /// <summary>
+        /// The step settings the test ran with, as far as the opened file keeps them; null when no
+        /// file is open.
+        /// </summary>
+        Common.Step GetStep();
+
+        /// <summary>
+        /// The channel the test ran on; null when the file names none.
+        /// </summary>
+        Common.Channel GetChl();
+
+        /// <summary>
+        /// The battery mass of the step settings, 0 when they give none.
+        /// </summary>
+        double GetBatteryMass(Common.Step step);
     }
 }

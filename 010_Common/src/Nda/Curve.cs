@@ -150,6 +150,10 @@ namespace Common.Nda
             energyPercent = 216,
             refreshIrChg = 217,
             refreshIrDchg = 218,
+            // the names the DCIR view's chart axes are set by: cycle number, DCIR, its power
+            CYCLE = 3,
+            DCIR = 22,
+            POWER = 21,
         }
 
         /// <summary>

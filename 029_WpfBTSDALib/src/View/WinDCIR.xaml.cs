@@ -314,7 +314,7 @@ namespace WpfBTSDALib.View
             var colorBack = WpfControl.Global.ResourcesEnums.GetSystemSetColor(WpfControl.Global.ResourcesEnums.Type.GITTCurveBackColor, Color.White);
             var colorAxis = WpfControl.Global.ResourcesEnums.GetSystemSetColor(WpfControl.Global.ResourcesEnums.Type.GITTCurveAxisColor, Color.White);
             curve.BTSGraphControl.BackColor = colorBack;
-            curve.GraphPane.Chart.Fill = new ValmeDex.Fill(colorBack);
+            curve.GraphPane.Chart.Fill = new ZedGraph.Fill(colorBack);
             curve.GraphPane.XAxis.Scale.FontSpec.FontColor = colorAxis;
             curve.GraphPane.XAxis.Title.FontSpec.FontColor = colorAxis;
             curve.GraphPane.XAxis.Color = colorAxis;
@@ -810,11 +810,11 @@ namespace WpfBTSDALib.View
             StylesTable styleTable = workbook.GetStylesSource();
 
             _styleDcir = styleTable.CreateCellStyle() as XSSFCellStyle;
-            _styleDcir.Alignment = HorizontalAlignment.Right;
+            _styleDcir.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
             _styleDcir.FillPattern = FillPattern.SolidForeground;
             // Only the DCIR cells get a fill and borders. The volt, current and power styles set
             // alignment and number format only.
-            _styleDcir.SetFillForegroundColor(new XSSFColor(System.Drawing.Color.FromArgb(220, 232, 255))); //底色
+            _styleDcir.SetFillForegroundColor(new XSSFColor(new byte[] { 220, 232, 255 })); //底色
             _styleDcir.BorderBottom = BorderStyle.Thin; //下边框
             _styleDcir.BorderLeft = BorderStyle.Thin;//左边框
             _styleDcir.BorderRight = BorderStyle.Thin;//右边框
@@ -837,7 +837,7 @@ namespace WpfBTSDALib.View
             }
 
             _styleVolt = styleTable.CreateCellStyle() as XSSFCellStyle;
-            _styleVolt.Alignment = HorizontalAlignment.Right;
+            _styleVolt.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
             nRadio = _sysConfig.SysUnit.GetRadio(Unit.type.VOLT);
             if (nRadio > 0)
             {
@@ -850,7 +850,7 @@ namespace WpfBTSDALib.View
             }
 
             _styleCurr = styleTable.CreateCellStyle() as XSSFCellStyle;
-            _styleCurr.Alignment = HorizontalAlignment.Right;
+            _styleCurr.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
             nRadio = _sysConfig.SysUnit.GetRadio(Unit.type.CURR);
             if (nRadio > 0)
             {
@@ -863,7 +863,7 @@ namespace WpfBTSDALib.View
             }
 
             _stylePow = styleTable.CreateCellStyle() as XSSFCellStyle;
-            _stylePow.Alignment = HorizontalAlignment.Right;
+            _stylePow.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Right;
             nRadio = _sysConfig.SysUnit.GetRadio(Unit.type.POW);
             if (nRadio > 0)
             {
