@@ -186,7 +186,7 @@ namespace WpfBTSDALib.View
         /// </summary>
         private void SetDisplayToConfig()
         {
-            byte rateModeIndex = Step.IsRateModee(this._rateType);
+            bool rateModeIndex = Step.IsRateModee(this._rateType);
             bool isSpecacp = Step.IsSpecificCap(this._rateType);
             // The new RateType comes from the selected unit and keeps the previous rate mode and
             // specific-capacity flag. A null SelectedItem throws here.
