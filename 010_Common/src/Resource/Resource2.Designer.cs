@@ -1271,7 +1271,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pameter 2 error.
+        ///   Looks up a localized string similar to {0} error {1}.
         /// </summary>
         public static string Pameter2Error {
             get {
@@ -1280,7 +1280,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pameter 2 warning.
+        ///   Looks up a localized string similar to {0} warning {1}.
         /// </summary>
         public static string Pameter2Warning {
             get {
@@ -1289,7 +1289,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pameter 2 wprompt.
+        ///   Looks up a localized string similar to {0} prompt {1}.
         /// </summary>
         public static string Pameter2Wprompt {
             get {

@@ -647,7 +647,8 @@ namespace BTS.MiniCell352
         }
 
         /// <summary>
-        /// Shows the fixtures that reported an error since the last tick in the fixture-error box.
+        /// Shows the fixtures that reported an error since the last tick in the fixture-error box,
+        /// then draws the messages the log boxes hold for the selected fixture (RefreshOutPutOnTime).
         /// </summary>
         private void timerFixError_Tick(object sender, EventArgs e)
         {
@@ -669,6 +670,7 @@ namespace BTS.MiniCell352
                 }
                 FixErrorOutPut(ListFixStatus[nFixID - 1].Errorr, richTextBoxFixErrorInfo, nFixID);
             }
+            RefreshOutPutOnTime();
         }
         #endregion
 

@@ -1730,5 +1730,17 @@ namespace BTS.MiniCell352
             cell.Style = style;
         }
         #endregion
+
+        /// <summary>
+        /// The designer's components (the fixture-error timer, the menus) go with the window.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
