@@ -6,7 +6,7 @@ namespace Common
     /// <summary>
     /// A 9S step file (.xmlx): header, global protection and record, variables, and its steps.
     /// </summary>
-    public class Step9
+    public partial class Step9
     {
         public string BackupParam { get; set; } = "";
 
@@ -32,7 +32,7 @@ namespace Common
 
         public string NominalCapacity { get; set; } = "";
 
-        public string Rt { get; set; } = "";
+        public RtCustom Rt { get; set; } = new RtCustom();
 
         public string SN { get; set; } = "";
 
