@@ -30,7 +30,7 @@ namespace Common
 
         public string RecordCurr { get; set; } = "";
 
-        public double RecordTime { get; set; }
+        public string RecordTime { get; set; } = "";
 
         public string RecordVolt { get; set; } = "";
     }

@@ -360,7 +360,7 @@ namespace Steps
                             break;
 
                         case SysStepLimit.type.prtStepSingleVoltH:
-                            str = SetValue(step.GlobalPrt.PrtSingleVoltL, Unit.type.Volt);
+                            str = SetValue(step.GlobalPrt.PrtSingleVoltH, Unit.type.Volt);
                             break;
                         case SysStepLimit.type.prtStepSingleVoltL:
                             str = SetValue(step.GlobalPrt.PrtSingleVoltL, Unit.type.Volt);
