@@ -8,7 +8,7 @@ namespace Common
     /// </summary>
     public partial class Step9
     {
-        public string BackupParam { get; set; } = "";
+        public BackupParam BackupParam { get; set; } = new BackupParam();
 
         public string BatteryMass { get; set; } = "";
 
@@ -16,9 +16,9 @@ namespace Common
 
         public string Creator { get; set; } = "";
 
-        public string Df { get; set; } = "";
+        public DfCustom Df { get; set; } = new DfCustom();
 
-        public string DicVarTypeItem { get; set; } = "";
+        public Dictionary<VarItem.Types, List<VarItem>> DicVarTypeItem { get; set; } = new Dictionary<VarItem.Types, List<VarItem>>();
 
         public StepPrtAndRecord GlobalPrt { get; set; } = new StepPrtAndRecord();
 

@@ -7,7 +7,7 @@ namespace Common
     /// A variable of a step file (built-in, custom, output ...): its name, kind, unit and default.
     /// A built-in one takes its name, unit and value type from its VarBuildIn type.
     /// </summary>
-    public class VarItem
+    public partial class VarItem
     {
         public VarItem()
         {

@@ -7,7 +7,7 @@ namespace BTS9
     /// The 9-series system's own helpers: how a middle machine's NUID is turned into its unit's,
     /// the middle machine types, and the current modes of a 9-series DCR step.
     /// </summary>
-    public static class BTS
+    public static partial class BTS
     {
         /// <summary>
         /// The middle machine (zwj) types as the 9-series server numbers them (bts902_mid's
