@@ -72,6 +72,39 @@ namespace Common
             Value = value ?? "";
         }
 
+        /// <summary>The value as text: the variable's name, or the number in its base unit.</summary>
+        public string Text
+        {
+            get { return ToString(); }
+        }
+
+        /// <summary>
+        /// The value as shown in sysUnit's unit of family t: a variable by its name.
+        /// </summary>
+        public string GetValue(SystemUnit sysUnit, Unit.type t, float currRange = 0)
+        {
+            if (IsVar)
+                return VarName;
+            if (sysUnit == null || string.IsNullOrWhiteSpace(Value))
+                return Value;
+            return sysUnit.ToDisplayValueStr(Value, t, currRange);
+        }
+
+        /// <summary>
+        /// Takes text as shown in sysUnit's unit of family t and keeps it as a number in the base
+        /// unit; the variable's own name leaves the variable in place.
+        /// </summary>
+        public void SetValue(string text, SystemUnit sysUnit, Unit.type t)
+        {
+            if (IsVar && text == VarName)
+                return;
+            Var = null;
+            if (sysUnit == null || string.IsNullOrWhiteSpace(text))
+                Value = text ?? "";
+            else
+                Value = sysUnit.ToBaseValueStr(text, t);
+        }
+
         public ParamValueBase Clone()
         {
             return (ParamValueBase)MemberwiseClone();

@@ -3,6 +3,7 @@ namespace Steps {
     using System.Collections.Generic;
     using System.Windows.Forms;
     using Common;
+    using Resource = Common.Resource;
 
     public partial class DcrWnd9s : Form {
         private ParamValueBase paramValue1;

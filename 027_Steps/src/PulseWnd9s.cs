@@ -10,6 +10,7 @@ using Common;
 using Common.Resource;
 
 using BTS9;
+using BTS = BTS9.BTS;
 using CommonCtrl;
 
 namespace Steps

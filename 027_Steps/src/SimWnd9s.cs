@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BTS9;
+using BTS = BTS9.BTS;
 using Common;
 using Common.Resource;
 using CommonCtrl;
