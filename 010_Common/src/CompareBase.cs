@@ -35,6 +35,10 @@ namespace Common
             // limit, is the larger, as a number or as entered; CompareValue(upper, lower) gives Less.
             BaseNumberLarge = Less,
             BaseLiteralLarge = Less,
+            // the 9S step list's names
+            LARGER_THAN = Larger,
+            LESS_THAN = Less,
+            GreaterEqual = LargerEqual,
         }
 
         /// <summary>

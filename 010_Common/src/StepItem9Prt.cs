@@ -4,34 +4,23 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// Settings of a step file: StepItem9Prt.
+    /// The protections and record conditions of one 9S step (text in base units; "" not set).
+    /// Fields, as the step list fills them by reference.
     /// </summary>
     public class StepItem9Prt
     {
-        public string PrtCapH { get; set; } = "";
-
-        public string PrtCurrH { get; set; } = "";
-
-        public string PrtCurrL { get; set; } = "";
-
-        public string PrtEngH { get; set; } = "";
-
-        public string PrtSingleVoltH { get; set; } = "";
-
-        public string PrtSingleVoltL { get; set; } = "";
-
-        public string PrtTempH { get; set; } = "";
-
-        public string PrtTempL { get; set; } = "";
-
-        public string PrtVoltH { get; set; } = "";
-
-        public string PrtVoltL { get; set; } = "";
-
-        public string RecordCurr { get; set; } = "";
-
-        public double RecordTime { get; set; }
-
-        public string RecordVolt { get; set; } = "";
+        public string PrtCapH = "";
+        public string PrtCurrH = "";
+        public string PrtCurrL = "";
+        public string PrtEngH = "";
+        public string PrtSingleVoltH = "";
+        public string PrtSingleVoltL = "";
+        public string PrtTempH = "";
+        public string PrtTempL = "";
+        public string PrtVoltH = "";
+        public string PrtVoltL = "";
+        public string RecordCurr = "";
+        public string RecordTime = "";
+        public string RecordVolt = "";
     }
 }

@@ -8,7 +8,7 @@ namespace Steps
     /// handler can iterate ListStepPrt, ListIf, ListGARRAVEX and ListSmbusCnd without null checks unless
     /// a caller assigns null through a setter.
     /// </summary>
-    public class MenuEvent:
+    public partial class MenuEvent:
     EventArgs
     {
         Common.StepType.type _stepType;

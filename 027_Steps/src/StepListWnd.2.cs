@@ -215,7 +215,6 @@ namespace Steps
                 return this._isStepChanged;
             }
         }
-        public delegate void EventMenuItemClickHandle(Keys key);
         public event EventHandler ValueChanged;
 
         private bool _enableEdit = true;
@@ -230,7 +229,6 @@ namespace Steps
 
         public event EventMenuItemClickHandle MenuItemClicked;
 
-        public delegate void EventCurrentRowChangedHandle(int rowIndex);
         public event EventCurrentRowChangedHandle CurrentRowChanged;
 
         public int CurrStepID
