@@ -330,7 +330,7 @@ namespace Common
         public float CurrRange { get; set; } = 0;
 
         [IniConventionalAttributes]
-        public float VoltRange { get; set; } = 0;
+        public int VoltRange { get; set; } = 0;
 
         [IniConventionalAttributes]
         public string DefaultFormPath { get; set; } = "";

@@ -6,23 +6,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Regedit;
-using BTSDLL.NetWorkAuto;
 using NWControl;
-using LogPara;
-using RecordPath2;
-using GARRAVEX;
-using Bramedor.Regedit;
 using System.Collections.Concurrent;
 using System.Data.Common;
 using System.Linq.Expressions;
 using System.Xml.Linq;
-using Common.AuxData;
-using Common.Net;
-using Common.Model;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using Common.SocketAux.BarcodeTestDisp;
-using ExSteps;
-using Table = Common.Table;
 
 namespace Steps
 {

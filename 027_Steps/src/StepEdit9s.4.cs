@@ -6,16 +6,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using BDMS;
-using BDMS.Model;
-using BDMS.Model.Variable;
-using BDMS.Service;
 using CommonCtrl;
 using DevComponents.DotNetBar;
-using Log;
 using Regedit;
-using Steps.form;
-using Steps.ViewModels;
 
 #endregion
 

@@ -1,14 +1,13 @@
 using BTS9;
 using Common;
 using CommonCtrl;
-using Log;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
-
+using Resource = Common.Resource;
 using System.IO;
 
 namespace Steps
