@@ -105,5 +105,42 @@ namespace Steps.Tests
             Assert.StartsWith("1-1\t", step.ListCheckErr[1]);    // goto a step the file lacks
             Assert.StartsWith("2\t", step.ListCheckErr[2]);      // a loop starting at itself
         }
+        [Fact]
+        public void StepListGivesBackTheStepsItShows()
+        {
+            SysConfigParam config = new SysConfigParam();
+            using (StepListWnd wnd = new StepListWnd(config))
+            {
+                StepItem9 cc = new StepItem9(StepType.type.CC);
+                cc.StepValuee.SetValue(new StepValueItem(StepValueItem.Type.Curr) { Value = "1.5" });
+                cc.Cutoff.ListCutoff.Add(new CutoffValueItem { T = CutoffValueItem.Type.VOLT, Operator = CompareBase.compareType.LargerEqual, Value = "4.2", Actionn = CutoffValueItem.Action.BREAK_GO_NEXT });
+                wnd.SetStep(new List<StepItem9> { cc, new StepItem9(StepType.type.StepEnd) });
+
+                List<StepItem9> back = wnd.GetStep(new Step9());
+
+                Assert.Equal(2, back.Count);
+                Assert.Equal(StepType.type.CC, back[0].StepValuee.StepType);
+                Assert.Equal("1.5", Assert.Single(back[0].StepValuee.ListStepValue).ValueStr);
+                CutoffValueItem c = Assert.Single(back[0].Cutoff.ListCutoff);
+                Assert.Equal("4.2", c.ValueStr);
+                Assert.Equal(CutoffValueItem.Action.BREAK_GO_NEXT, c.Actionn);
+                Assert.Equal(StepType.type.StepEnd, back[1].StepValuee.StepType);
+            }
+        }
+        [Fact]
+        public void NewStepReportsAndRecordsTheBuiltInVariables()
+        {
+            using (StepEdit9s wnd = new StepEdit9s(new SysConfigParam(), StepEdit.type.newAdd, null))
+            {
+                wnd.Show();
+                Step9 step = wnd.GetStep();
+
+                Assert.Equal(RtCustom.ListBuildInRt.Count, step.Rt.Count());
+                Assert.Equal("AuxVolt_1", step.Rt.GetAllAuxType()[0].Item1);
+                Assert.Equal(DfCustom.ListBuildInDf.Count, step.Df.ListAllDfParam.Count);
+                Assert.Equal(104, step.DicVarTypeItem[VarItem.Types.BuildIn].Count);
+                wnd.Close();
+            }
+        }
     }
 }
