@@ -99,25 +99,30 @@ namespace BTS9
         public static Unit.type GetUnitType(PulseModes mode, bool bLimit)
         {
             if (bLimit)
-                return mode == PulseModes.Volt ? (Unit.type)32 : (Unit.type)16;
-            return ModeUnit(mode.ToString());
+                return mode == PulseModes.Volt ? CurrFamily : VoltFamily;
+            switch (mode)
+            {
+                case PulseModes.Curr: return CurrFamily;
+                case PulseModes.Power: return PowerFamily;
+                default: return VoltFamily;
+            }
         }
 
-        /// <summary>The unit family a simulation step's points are given in.</summary>
+        /// <summary>The unit family a simulation step's points are given in (none for None).</summary>
         public static Unit.type GetUnitType(SimModes mode)
-        {
-            return ModeUnit(mode.ToString());
-        }
-
-        static Unit.type ModeUnit(string mode)
         {
             switch (mode)
             {
-                case "Curr": return (Unit.type)32;
-                case "Power": return (Unit.type)80;
-                case "Volt": return (Unit.type)16;
+                case SimModes.Curr: return CurrFamily;
+                case SimModes.Power: return PowerFamily;
+                case SimModes.Volt: return VoltFamily;
                 default: return (Unit.type)0xFFFF;
             }
         }
+
+        // Unit.type's family numbers (a unit's high bits)
+        const Unit.type VoltFamily = (Unit.type)16;
+        const Unit.type CurrFamily = (Unit.type)32;
+        const Unit.type PowerFamily = (Unit.type)80;
     }
 }
