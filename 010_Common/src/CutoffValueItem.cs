@@ -50,6 +50,20 @@ namespace Common
             }
         }
 
+        // The value in the step file (StepXml writes properties by their declared type).
+
+        public string ValueText
+        {
+            get { return _value is string || _value is IConvertible ? ValueStr : null; }
+            set { if (value != null) _value = value; }
+        }
+
+        public ParamValueBase ValueParam
+        {
+            get { return _value as ParamValueBase; }
+            set { if (value != null) _value = value; }
+        }
+
         public enum Action
         {
             NULL = 0,

@@ -20,6 +20,46 @@ namespace Common
 
         public Dictionary<VarItem.Types, List<VarItem>> DicVarTypeItem { get; set; } = new Dictionary<VarItem.Types, List<VarItem>>();
 
+        /// <summary>
+        /// The variable table as the step file keeps it: every variable, its kind in its T
+        /// (StepXml keeps no dictionaries). Setting it rebuilds DicVarTypeItem; it stands after
+        /// DicVarTypeItem so that a file read sets it last.
+        /// </summary>
+        public List<VarItem> ListVarItem
+        {
+            get
+            {
+                List<VarItem> list = new List<VarItem>();
+                if (DicVarTypeItem != null)
+                {
+                    foreach (KeyValuePair<VarItem.Types, List<VarItem>> kv in DicVarTypeItem)
+                    {
+                        foreach (VarItem v in kv.Value)
+                        {
+                            v.T = kv.Key;
+                            list.Add(v);
+                        }
+                    }
+                }
+                return list;
+            }
+            set
+            {
+                Dictionary<VarItem.Types, List<VarItem>> dic = new Dictionary<VarItem.Types, List<VarItem>>();
+                foreach (VarItem v in value ?? new List<VarItem>())
+                {
+                    List<VarItem> list;
+                    if (!dic.TryGetValue(v.T, out list))
+                    {
+                        list = new List<VarItem>();
+                        dic[v.T] = list;
+                    }
+                    list.Add(v);
+                }
+                DicVarTypeItem = dic;
+            }
+        }
+
         public StepPrtAndRecord GlobalPrt { get; set; } = new StepPrtAndRecord();
 
         public List<string> ListCheckErr { get; set; } = new List<string>();

@@ -53,6 +53,39 @@ namespace Common
             }
         }
 
+        // The value in the step file (StepXml writes properties by their declared type, so each
+        // kind of value has its own): only the one the value is holds anything.
+
+        public string ValueText
+        {
+            get { return _value is string || _value is IConvertible ? ValueStr : null; }
+            set { if (value != null) _value = value; }
+        }
+
+        public ParamValueBase ValueParam
+        {
+            get { return _value as ParamValueBase; }
+            set { if (value != null) _value = value; }
+        }
+
+        public DcrStepValue9 ValueDcr
+        {
+            get { return _value as DcrStepValue9; }
+            set { if (value != null) _value = value; }
+        }
+
+        public PulseStepValue9 ValuePulse
+        {
+            get { return _value as PulseStepValue9; }
+            set { if (value != null) _value = value; }
+        }
+
+        public SimStepValue9 ValueSim
+        {
+            get { return _value as SimStepValue9; }
+            set { if (value != null) _value = value; }
+        }
+
         public SystemUnit SysUnit { get; set; }
 
         public float CurrRange { get; set; } = 1000;

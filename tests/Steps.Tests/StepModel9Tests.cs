@@ -142,5 +142,37 @@ namespace Steps.Tests
                 wnd.Close();
             }
         }
+        [Fact]
+        public void SavedStepFileKeepsValuesVariablesAndConditions()
+        {
+            VarItem x = new VarItem(VarItem.Types.CUSTOM) { Name = "x", Default = "2" };
+            Step9 step = new Step9();
+            step.DicVarTypeItem[VarItem.Types.CUSTOM] = new List<VarItem> { x };
+            StepItem9 cc = new StepItem9(StepType.type.CC);
+            ParamValueBase curr = new ParamValueBase();
+            curr.SetValue(new VarParam(x));
+            cc.StepValuee.SetValue(new StepValueItem(StepValueItem.Type.Curr) { Value = curr });
+            cc.StepValuee.SetValue(new StepValueItem(StepValueItem.Type.Volt) { Value = "4.2" });
+            cc.Cutoff.ListCutoff.Add(new CutoffValueItem { T = CutoffValueItem.Type.TIME, Value = "60", Actionn = (CutoffValueItem.Action)3 });
+            step.ListStep.Add(cc);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "s9_" + Guid.NewGuid().ToString("N") + ".xmlx");
+            try
+            {
+                Assert.True(new XmlStep9().SaveStep(file, step, "9"));
+                Step9 back = new XmlStep9().LoadStep(file);
+
+                Assert.Equal("x", Assert.Single(back.DicVarTypeItem[VarItem.Types.CUSTOM]).Name);
+                List<StepValueItem> values = back.ListStep[0].StepValuee.ListStepValue;
+                Assert.Equal("x", values.Find(v => v.T == StepValueItem.Type.Curr).VarValue.VarName);
+                Assert.Equal("4.2", values.Find(v => v.T == StepValueItem.Type.Volt).ValueStr);
+                CutoffValueItem c = Assert.Single(back.ListStep[0].Cutoff.ListCutoff);
+                Assert.Equal("60", c.ValueStr);
+                Assert.Equal(3, (int)c.Actionn);
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
     }
 }
