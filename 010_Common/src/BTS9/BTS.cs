@@ -8,7 +8,7 @@ namespace BTS9
     /// the middle machine types, the modes of the 9-series DCR, simulation and pulse steps, and
     /// the operators of a step's expressions.
     /// </summary>
-    public static class BTS
+    public static partial class BTS
     {
         /// <summary>
         /// The middle machine (zwj) types as the 9-series server numbers them (bts902_mid's
