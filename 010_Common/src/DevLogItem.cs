@@ -35,6 +35,9 @@ namespace Common
             TestData = Rec,
             pass = Info,
             warning = Warn,
+            UnknowLog = Rec,
+            Tip = PrioTip,
+            Warning = Warn,
         }
 
         /// <summary>

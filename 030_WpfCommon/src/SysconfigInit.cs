@@ -63,5 +63,31 @@ namespace WpfCommon
                 }
             }
         }
+
+        /// <summary>
+        /// Hands the data analysis settings (RuntimeData.SysConfig.SysDA) to the other running
+        /// WPF programs: WM_COPYDATA 9003 with them as JSON, which their main windows take in as
+        /// their own (MainWindow.UpdataConfigDA).
+        /// </summary>
+        public static void NoticeRefreshConfigDA()
+        {
+            string json = JsonConvert.SerializeObject(RuntimeData.SysConfig.SysDA);
+            int currentId = Process.GetCurrentProcess().Id;
+            foreach (string name in new[] { "BTS", "BTSDA" })
+            {
+                foreach (Process process in Process.GetProcessesByName(name))
+                {
+                    if (process.Id == currentId || process.MainWindowHandle == IntPtr.Zero)
+                    {
+                        continue;
+                    }
+                    WndDefine.COPYDATASTRUCT_NDA data;
+                    data.dwData = (IntPtr)9003;
+                    data.lpData = json;
+                    data.cbData = Encoding.Default.GetBytes(json).Length * 2 + 1;
+                    WndDefine.SendMessage(process.MainWindowHandle, WndDefine.WM_COPYDATA, 0, ref data);
+                }
+            }
+        }
     }
 }

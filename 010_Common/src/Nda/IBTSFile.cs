@@ -7,7 +7,7 @@ namespace Common.Nda
     /// A test's data file as the analysis windows take it, whatever its kind (NdaFile, NdcFile):
     /// the cycles of its records.
     /// </summary>
-    public interface IBTSFile
+    public partial interface IBTSFile
     {
         /// <summary>
         /// The steps grouped into cycles as cnd says.

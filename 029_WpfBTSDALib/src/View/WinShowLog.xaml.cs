@@ -1,7 +1,6 @@
 using Common;
 using Common.Ndc;
 using Common.Nda;
-using Common.Nds;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -10,7 +9,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Common.DevLogItem;
+using static Common.DevLogItem;
 using Common.Resource;
 using WpfCommon;
 using WpfControl.Global;
