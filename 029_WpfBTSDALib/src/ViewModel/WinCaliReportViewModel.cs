@@ -1,4 +1,3 @@
-using BTSBusinessControls.DAL;
 using Infrastructure.Core;
 using System;
 using System.Collections.ObjectModel;
@@ -6,13 +5,9 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using System.Diagnostics;
-using BTSDALib.DAO;
-using Common.Entities.DAOEntities;
-using BTSBusiness.BTSBusinessControls.DAL;
 using BTSBusinessControls.ViewModels;
 using WpfCommon;
 using WpfBTSDALib.Models;
-using wcpa = WpfCommon.LocalProperties.ProductActived;
 namespace WpfBTSDALib.ViewModel
 {
     /// <summary>

@@ -36,10 +36,19 @@ namespace BTSBusinessControls.ViewModels
             get { return _currUser; }
             private set
             {
+                bool wasLogined = _currUser != null;
                 _currUser = value;
                 OnPropertyChanged(nameof(CurrUser));
                 OnPropertyChanged(nameof(IsLogined));
                 OnPropertyChanged(nameof(IsEnterpriseVerify));
+                if (!wasLogined && value != null)
+                {
+                    LoginSuccessEvent?.Invoke();
+                }
+                else if (wasLogined && value == null)
+                {
+                    LogOutEvent?.Invoke();
+                }
             }
         }
 
@@ -86,5 +95,15 @@ namespace BTSBusinessControls.ViewModels
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
+
+        /// <summary>
+        /// A user logged in where nobody was.
+        /// </summary>
+        public event Action LoginSuccessEvent;
+
+        /// <summary>
+        /// The user logged in logged out.
+        /// </summary>
+        public event Action LogOutEvent;
     }
 }
