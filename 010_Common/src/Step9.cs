@@ -32,7 +32,7 @@ namespace Common
 
         public string NominalCapacity { get; set; } = "";
 
-        public string Rt { get; set; } = "";
+        public RtCustom Rt { get; set; } = new RtCustom();
 
         public string SN { get; set; } = "";
 
