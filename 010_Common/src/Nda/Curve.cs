@@ -150,6 +150,10 @@ namespace Common.Nda
             energyPercent = 216,
             refreshIrChg = 217,
             refreshIrDchg = 218,
+            // the names the DCIR view's chart axes are set by: cycle number, DCIR, its power
+            CYCLE = 3,
+            DCIR = 22,
+            POWER = 21,
         }
 
         /// <summary>
@@ -188,6 +192,8 @@ namespace Common.Nda
             Loop = 0,
             same = 0,
             ChargeDischarge = 1,
+            // No charge/discharge order chosen: cycles as recorded.
+            NoCycleMode = 0,
         }
 
         /// <summary>
