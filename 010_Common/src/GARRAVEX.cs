@@ -59,6 +59,7 @@ namespace Common
             /// <summary>The names the editors use: a read-only signal (fed back) is also NONE (no write).</summary>
             Read = RADOnly,
             ReadOnly = RADOnly,
+            R = RADOnly,
             NONE = RADOnly,
             Feedback = RADOnly,
             Write = WriteOnly,

@@ -45,6 +45,7 @@ namespace Curve
             enumNo = None,
             // the name the DCIR view sets it by: a click sets no mark, the mouse drags the chart
             DRAG = None,
+            OnlyMaxMinPoint = None,
         }
 
         /// <summary>
@@ -76,6 +77,7 @@ namespace Curve
             // the names the DCIR view sets it by: the values of the point nearest the mouse
             ALL = ShowValue,
             NEAR = ShowValue,
+            ShowTips = ShowValue,
         }
 
         public bool IsCheckModule

@@ -420,6 +420,8 @@ namespace Network
                     ch.DCap = SystemUnit.ToBaseValue(mainRt.DchgCap, Unit.UnitIndex.U50);
                     ch.CEng = SystemUnit.ToBaseValue(mainRt.ChgEnergy, Unit.UnitIndex.U66);
                     ch.DEng = SystemUnit.ToBaseValue(mainRt.DchgEEnergy, Unit.UnitIndex.U66);
+                    ch.TotalCap = SystemUnit.ToBaseValue(mainRt.TotalCap, Unit.UnitIndex.U50);
+                    ch.TotalEng = SystemUnit.ToBaseValue(mainRt.TotalEng, Unit.UnitIndex.U66);
                     ch.CurrStepRange = (int)mainRt.CurRange;
                     ch.PrtCode = mainRt.LogInfo;
                     ch.PrtValue = mainRt.LogValueList.ToArray();

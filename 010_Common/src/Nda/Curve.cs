@@ -37,6 +37,7 @@ namespace Common.Nda
             AbsTime2 = 10,
             MAbsTime = 11,
             AuxTime = 12,
+            RelaTime = AuxTime,
             Volt = 13,
             Vol = 13,
             voltage = 13,

@@ -1,13 +1,7 @@
-using BTSAPI.ScanCodePrecisionServe;
 using BTSDALib;
 using Common;
-using Common.CaliCurve;
-using Common.GARRAVEX;
-using Common.MyEnum;
 using Common.Ndc;
-using Common.SMBUS;
 using static Common.Step;
-using Common.ZWJList;
 using CommonMySql;
 using Newtonsoft.Json;
 using Network;
@@ -32,6 +26,7 @@ using Path = System.IO.Path;
 
 namespace WpfBTS.ChlView
 {
+    using GARRAVEX = Common.GARRAVEX;
     public abstract class BatteryBase
     {
         protected Rect _rect = new Rect(0, 0, 0, 0); //dc区域

@@ -5,6 +5,7 @@ using Curve;
 using GARRAVEX.Net;
 using Network;
 using System;
+using static ZedGraph.GraphPaneBorderSides;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -17,7 +18,7 @@ using WpfCommon.Helpers;
 
 namespace WpfBTS.ChlView
 {
-    public class BatteryLarge : BatteryBase
+    public partial class BatteryLarge : BatteryBase
     {
         const int DevTypeAuxAlignLimit = 27;
         const int TimeUnitIndexCount = 8;
@@ -388,7 +389,7 @@ namespace WpfBTS.ChlView
             }
             else
             {
-                ulong total = _channel.TotalTime;
+                ulong total = (ulong)_channel.TotalTime;
                 if (Common.DevType.Is9S(_channel.DevType))
                 {
                     total = GetChlTotalTime9();
@@ -403,7 +404,7 @@ namespace WpfBTS.ChlView
             string strOpenClose;
 
             // Bit 0 of IR selects open/closed; bit 4 selects the polarity in DrawPolarStatus.
-            if ((_channel.IR & 0x1) == 0)
+            if (((int)_channel.IR & 0x1) == 0)
             {
                 strOpenClose = Common.Resource.Resource.close;
             }
@@ -419,7 +420,7 @@ namespace WpfBTS.ChlView
         {
             string strPolar;
 
-            if ((_channel.IR & 0x10) == 0)
+            if (((int)_channel.IR & 0x10) == 0)
             {
                 strPolar = Common.Resource.Resource.positive;
             }
@@ -1580,7 +1581,7 @@ namespace WpfBTS.ChlView
                     break;
                 }
 
-                DrawSingleCustomValue(aux.ListCustomData[i], (DataFlag.Custom)aux.ListCustomDataType[i], aux.AuxID, i + 1, rtAux, ref rtValue, g, ref index);
+                DrawSingleCustomValue((short)aux.ListCustomData[i], (DataFlag.Custom)aux.ListCustomDataType[i], aux.AuxID, i + 1, rtAux, ref rtValue, g, ref index);
             }
 
             for (int i = 0; i < aux.ListCustomDDataType.Count; i++)

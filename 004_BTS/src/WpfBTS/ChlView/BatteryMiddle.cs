@@ -1,6 +1,7 @@
 using Common;
 using GARRAVEX.Net;
 using System;
+using static ZedGraph.GraphPaneBorderSides;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -18,7 +19,7 @@ using static Common.Nda.Curve;
 
 namespace WpfBTS.ChlView
 {
-    public class BatteryMiddle : BatteryBase
+    public partial class BatteryMiddle : BatteryBase
     {
         private bool _haveEndTime = false;
         private string _endTime = string.Empty;
@@ -345,7 +346,7 @@ namespace WpfBTS.ChlView
             }
             else
             {
-                ulong nValue = _channel.TotalTime;
+                ulong nValue = (ulong)_channel.TotalTime;
                 if (Common.DevType.Is9S(_channel.DevType))
                 {
                     nValue = GetChlTotalTime9();
@@ -367,7 +368,7 @@ namespace WpfBTS.ChlView
         {
             string strValue;
             // Bit 0 of IR is the mode open/close flag.
-            if ((_channel.IR & 0x01) == 0)
+            if (((int)_channel.IR & 0x01) == 0)
             {
                 strValue = Common.Resource.Resource.close;
             }
@@ -389,7 +390,7 @@ namespace WpfBTS.ChlView
         {
             string strValue;
             // Bit 4 of IR selects the negative polarity text.
-            if ((_channel.IR & 0x10) == 0)
+            if (((int)_channel.IR & 0x10) == 0)
             {
                 strValue = Common.Resource.Resource.positive; 
             }
@@ -810,7 +811,6 @@ namespace WpfBTS.ChlView
                 case Unit.type.Current_Charge:
                 case Unit.type.Capacity_Charge:
                 case Unit.type.Energy_Charge:
-                case Unit.type.Energy_Discharge:
                     // Current, capacity and energy are divided by the range-dependent current
                     // scale before they are formatted.
                     dValue /= Unit.GetCurrScale(GetCurrRange(), _channel.DevType);
@@ -1477,7 +1477,7 @@ namespace WpfBTS.ChlView
                     break;
                 }
 
-                DrawSingleCustomValue(aux.ListCustomData[j], (DataFlag.Custom)(aux.ListCustomDataType[j]), aux.AuxID, j + 1, rtAux, ref rtValue, g, ref index);
+                DrawSingleCustomValue((short)aux.ListCustomData[j], (DataFlag.Custom)(aux.ListCustomDataType[j]), aux.AuxID, j + 1, rtAux, ref rtValue, g, ref index);
             }
 
             for (int j = 0; j < aux.ListCustomDDataType.Count; j++)
@@ -1549,7 +1549,6 @@ namespace WpfBTS.ChlView
                 case Unit.type.Current_Charge:
                 case Unit.type.Capacity_Charge:
                 case Unit.type.Energy_Charge:
-                case Unit.type.Energy_Discharge:
                     dValue /= dScale;
                     break;
             }

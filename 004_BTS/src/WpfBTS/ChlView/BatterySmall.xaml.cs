@@ -7,23 +7,17 @@ using System.Windows.Media;
 using Common;
 using Common.Resource;
 using Network;
-using Step.IEC;
-using Step.IEC.TestUnit;
-using Step.Spec;
 using Common.Ndc;
 using GARRAVEX.Net;
 using static Common.Step;
 using WpfControl.Global;
 using WpfCommon;
-using BTSAPI;
 using System.Collections.Concurrent;
 using MySql.Data.MySqlClient;
 
 using CommonMySql;
 using System.Data;
 using System.Net.NetworkInformation;
-using BtsApiMsg = BTSAPI.ApiMsg;
-using Common.MBoard;
 
 namespace WpfBTS.ChlView
 {
@@ -246,7 +240,7 @@ namespace WpfBTS.ChlView
             }
             else
             {
-                ulong totalTime = _channel.TotalTime;
+                ulong totalTime = (ulong)_channel.TotalTime;
                 if (DevType.Is9S(_channel.DevType))
                 {
                     totalTime = GetChlTotalTime9();
@@ -261,7 +255,7 @@ namespace WpfBTS.ChlView
         {
             string str;
             // Bit 0 of IR gives the open/close state.
-            if ((_channel.IR & 1) == 0)
+            if (((int)_channel.IR & 1) == 0)
             {
                 str = Resource.close;
             }
@@ -275,7 +269,7 @@ namespace WpfBTS.ChlView
         {
             string str;
             // Bit 4 of IR gives the polarity.
-            if ((_channel.IR & 0x10) == 0)
+            if (((int)_channel.IR & 0x10) == 0)
             {
                 str = Resource.positive;
             }
@@ -859,7 +853,7 @@ namespace WpfBTS.ChlView
                 {
                     break;
                 }
-                DrawSingleCustomValue(aux.ListCustomData[i], (DataFlag.Custom)custom, aux.AuxID, i + 1, ref rtAux, g);
+                DrawSingleCustomValue((short)aux.ListCustomData[i], (DataFlag.Custom)custom, aux.AuxID, i + 1, ref rtAux, g);
             }
             for (int i = 0; i < aux.ListCustomDDataType.Count; ++i)
             {

@@ -9,6 +9,7 @@ using Network;
 using Newtonsoft.Json.Linq;
 using Proto;
 using System;
+using BTS.Download;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
