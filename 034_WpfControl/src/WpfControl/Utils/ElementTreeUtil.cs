@@ -57,5 +57,30 @@ namespace WpfControl.Utils
         {
             return string.IsNullOrEmpty(name) || (element is FrameworkElement fe && fe.Name == name);
         }
+
+        /// <summary>
+        /// Every element of type T below obj in the visual tree (depth first), e.g. a tree's item
+        /// containers or a menu's separators.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<T> FindVisualChildren<T>(this DependencyObject obj) where T : DependencyObject
+        {
+            if (obj == null)
+            {
+                yield break;
+            }
+            int count = VisualTreeHelper.GetChildrenCount(obj);
+            for (int i = 0; i < count; i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(obj, i);
+                if (child is T found)
+                {
+                    yield return found;
+                }
+                foreach (T below in FindVisualChildren<T>(child))
+                {
+                    yield return below;
+                }
+            }
+        }
     }
 }
