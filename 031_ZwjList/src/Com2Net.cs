@@ -10,7 +10,7 @@ namespace ZwjList
     /// <summary>
     /// 设置串口转以太网的结构体
     /// </summary>
-    public class com2net
+    public partial class com2net
     {
         //搜索0
         private byte[] _des_mac = new byte[6];
@@ -158,6 +158,7 @@ namespace ZwjList
 	        pos += Packet.DecodeValue(Data, pos, ref _is_tcp);
 	        pos += Packet.DecodeValue(Data, pos, ref _is_server);
             pos += Packet.DecodeValue(Data, pos, ref _dev_id);
+            pos += Packet.DecodeValue(Data, pos, ref _dhcp);
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using Common;
 
 namespace ZwjList
 {
-    public class Udp : IDisposable
+    public partial class Udp : IDisposable
     {
         UdpClient _udpClient;
         Thread _threadRecv;
