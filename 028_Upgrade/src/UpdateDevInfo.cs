@@ -11,7 +11,7 @@ namespace Upgrade
     /// Per-device state for one upgrade run: device types, test IDs, serial number, backed-up file
     /// names, channel moves and the file stream in use.
     /// </summary>
-    public class UpdateDevInfo
+    public partial class UpdateDevInfo
     {
         public enum UpdateType
         {

@@ -47,7 +47,8 @@ namespace Upgrade
             Ret,
             WaitExit,
             Finish,                     // 完成
-            Failed                      //失败
+            Failed,                     //失败
+            Cancel, Success, ErAlso, Faile, UpgradeFail, ConnectFail, RestartFail, UpgradeSuccess // the WPF upgrade list's row states (a row's end and its colour)
         }
 
         private type _value;
