@@ -47,7 +47,12 @@ namespace Upgrade
             Ret,
             WaitExit,
             Finish,                     // 完成
-            Failed                      //失败
+            Failed,                     //失败
+            // the names the WPF upgrade list colours a step by: done, or failed (connecting, restarting or upgrading)
+            UpgradeSuccess = Finish,
+            UpgradeFail = Failed,
+            ConnectFail = Failed,
+            RestartFail = Failed
         }
 
         private type _value;
