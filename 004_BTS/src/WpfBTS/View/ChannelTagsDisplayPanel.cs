@@ -116,7 +116,7 @@ namespace WpfBTS.View
             }
             double x = 0;
             double y = 0;
-            return GlyphRunHelper.GetGlyphRunBsae(strText, rectText, dSize, this.FontIconTypeface, t, out x, out y);
+            return GlyphRunHelper.GetGlyphRunBsae(strText, rectText, dSize, this.FontIconTypeface, t, ref x, ref y);
         }
 
         private void SelectedTagChanged()
