@@ -48,7 +48,16 @@ namespace Upgrade
             WaitExit,
             Finish,                     // 完成
             Failed,                     //失败
-            Cancel, Success, ErAlso, Faile, UpgradeFail, ConnectFail, RestartFail, UpgradeSuccess // the WPF upgrade list's row states (a row's end and its colour)
+            // the names the WPF upgrade list colours a step by: done, or failed (connecting, restarting or upgrading)
+            UpgradeSuccess = Finish,
+            UpgradeFail = Failed,
+            ConnectFail = Failed,
+            RestartFail = Failed,
+            // the WPF upgrade list's row ends: done, failed, cancelled, and ErAlso (coloured as a done row)
+            Success = Finish,
+            Faile = Failed,
+            Cancel,
+            ErAlso
         }
 
         private type _value;
