@@ -12,7 +12,7 @@ namespace WpfControl.Controls
     /// limits the characters typed as text: "^" and a list refuses the listed characters (a file
     /// name's "^\\/:*?\"<>|"), a list without "^" takes only the listed ones.
     /// </summary>
-    public class LimitTextBox : TextBox
+    public partial class LimitTextBox : TextBox
     {
         public enum InputType
         {
@@ -20,7 +20,9 @@ namespace WpfControl.Controls
             Double,
             Int,
             NonNegativeInt,
-            All
+            All,
+            Regex, // the whole text matches RegexValue as a regular expression
+            Normal = Text // any text but the refused characters
         }
 
         public static readonly DependencyProperty TextInputTypeProperty =
@@ -36,7 +38,7 @@ namespace WpfControl.Controls
 
         protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
-            if (!IsAllowedText(e.Text, RegexValue))
+            if (TextInputType != InputType.Regex && !IsAllowedText(e.Text, RegexValue))
             {
                 e.Handled = true;
                 return;
@@ -45,6 +47,14 @@ namespace WpfControl.Controls
             {
                 string text = Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text);
                 if (!IsPartOfDouble(text))
+                {
+                    e.Handled = true;
+                    return;
+                }
+            }
+            else if (TextInputType == InputType.Regex)
+            {
+                if (!System.Text.RegularExpressions.Regex.IsMatch(Text.Remove(SelectionStart, SelectionLength).Insert(SelectionStart, e.Text), RegexValue))
                 {
                     e.Handled = true;
                     return;
