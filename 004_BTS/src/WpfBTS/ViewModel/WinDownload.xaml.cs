@@ -1,4 +1,4 @@
-using BTSDALib.BTSData;
+using static BTSDALib.BTSData;
 using Common;
 using System;
 using System.Collections.Generic;
