@@ -18,7 +18,7 @@ using WpfCommon.Helpers;
 
 namespace WpfBTS.ChlView
 {
-    public partial class BatteryLarge : BatteryBase
+    public class BatteryLarge : BatteryBase
     {
         const int DevTypeAuxAlignLimit = 27;
         const int TimeUnitIndexCount = 8;
@@ -1829,5 +1829,31 @@ namespace WpfBTS.ChlView
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// An idle channel's free time: how long it has stood since its finish time (the time
+        /// DrawFinishTime shows), one row.
+        /// </summary>
+        private void DrawFreeTime(System.Windows.Media.DrawingContext g, Rect rect, out int nRows)
+        {
+            nRows = 1;
+            DrawingContextJustify(g, rect, Common.Resource.Resource.freeTime, FreeTimeText(GetEndTime()));
+        }
+
+        /// <summary>
+        /// The time since a finish time as shown ("yyyy.MM.dd HH:mm:ss" or "yyyy-MM-dd HH:mm:ss");
+        /// no or a later finish time gives zero.
+        /// </summary>
+        internal static string FreeTimeText(string strEndTime)
+        {
+            double ms = 0;
+            DateTime end;
+            if (DateTime.TryParseExact(strEndTime, new[] { "yyyy.MM.dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss" },
+                System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out end) && end < DateTime.Now)
+            {
+                ms = (DateTime.Now - end).TotalMilliseconds;
+            }
+            return SystemUnit.SetTimeDispaly(ms, true);
+        }
     }
 }

@@ -19,7 +19,7 @@ using static Common.Nda.Curve;
 
 namespace WpfBTS.ChlView
 {
-    public partial class BatteryMiddle : BatteryBase
+    public class BatteryMiddle : BatteryBase
     {
         private bool _haveEndTime = false;
         private string _endTime = string.Empty;
@@ -1705,6 +1705,19 @@ namespace WpfBTS.ChlView
                 // something sets IsCheckHeightChanged again, such as a fresh GARRAVEX decode.
                 IsCheckHeightChanged = false;
             }
+        }
+
+        /// <summary>
+        /// An idle channel's free time (how long it has stood since its finish time), centred in
+        /// one row as the finish time above it.
+        /// </summary>
+        private void DrawFreeTime(System.Windows.Media.DrawingContext g, Rect rtBrond, Rect rect, out int nRows)
+        {
+            nRows = 1;
+            string strValue = BatteryLarge.FreeTimeText(GetEndTime());
+            Rect rt = new Rect(_rect.X, rect.Y, _rect.Width, rect.Height);
+            GlyphRun valueGlyph = _panelChlView.GetGlyphRun(strValue, rt, TextAlignment.Center);
+            if (valueGlyph != null) g.DrawGlyphRun(_panelChlView.FontSolidColorBrush, valueGlyph);
         }
     }
 }

@@ -3930,5 +3930,19 @@ namespace WpfBTS.ChlView
 
             return tmp1;
         }
+
+        /// <summary>
+        /// Width of the widest unit text the boxes draw beside a main value (voltage, current,
+        /// capacity, energy, power, resistance, temperature) in the units the user has set.
+        /// </summary>
+        private double GetMaxUnitWidth()
+        {
+            double max = 0;
+            foreach (Unit.type t in new[] { Unit.type.V, Unit.type.I, Unit.type.CAP, Unit.type.Energy, Unit.type.Power, Unit.type.IR, Unit.type.Temp })
+            {
+                max = Math.Max(max, GetFormattedText(_systemConfig.SysUnit.GetUnitStr(t), FontSolidColorBrush).Width);
+            }
+            return max;
+        }
     }
 }
