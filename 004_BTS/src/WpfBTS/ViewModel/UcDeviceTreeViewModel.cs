@@ -9,12 +9,9 @@ using System.Windows.Input;
 using System.Resources;
 
 using Infrastructure.Core;
-using WpfControl.Controls.LimitTextBox;
 
 using Network;
 using Common;
-using Common.Model;
-using WpfCommon.ViewModel;
 using WpfControl;
 using WpfControl.Utils;
 using System.IO;
@@ -24,8 +21,6 @@ using System.Windows.Controls;
 using WpfCommon;
 using WpfCommon.Models;
 using Infrastructure.Utils;
-using Common.Model.VersionLogModel;
-using WpfCommon.Model.ChlSet;
 using WpfBTS.ViewModel;
 using Upgrade;
 
