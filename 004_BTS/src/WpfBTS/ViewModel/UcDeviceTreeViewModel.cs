@@ -9,6 +9,7 @@ using System.Windows.Input;
 using System.Resources;
 
 using Infrastructure.Core;
+using static WpfControl.Controls.LimitTextBox;
 
 using Network;
 using Common;
