@@ -14,7 +14,7 @@ namespace WpfCommon.Helpers
         /// <summary>
         /// Every element of type T below obj, depth first, in the order they are drawn.
         /// </summary>
-        public static List<T> GetChildObjects<T>(DependencyObject obj) where T : DependencyObject
+        public static List<T> GetChildObjects<T>(this DependencyObject obj) where T : DependencyObject
         {
             List<T> list = new List<T>();
             if (obj == null)

@@ -16,5 +16,8 @@ namespace WpfBTS.Models
         public bool IsSelected { get; set; }
 
         public bool IsMaped { get; set; }
+
+        /// <summary>The unit (main channel) the box belongs to; an aux box may be mapped only when it is.</summary>
+        public MapAuxDeviceUnitModel MainChl { get; set; }
     }
 }
