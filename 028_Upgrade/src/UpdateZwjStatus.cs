@@ -47,7 +47,17 @@ namespace Upgrade
             Ret,
             WaitExit,
             Finish,                     // 完成
-            Failed                      //失败
+            Failed,                     //失败
+            // the names the WPF upgrade list colours a step by: done, or failed (connecting, restarting or upgrading)
+            UpgradeSuccess = Finish,
+            UpgradeFail = Failed,
+            ConnectFail = Failed,
+            RestartFail = Failed,
+            // the WPF upgrade list's row ends: done, failed, cancelled, and ErAlso (coloured as a done row)
+            Success = Finish,
+            Faile = Failed,
+            Cancel,
+            ErAlso
         }
 
         private type _value;

@@ -5,6 +5,7 @@ using Curve;
 using GARRAVEX.Net;
 using Network;
 using System;
+using static ZedGraph.GraphPaneBorderSides;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -388,7 +389,7 @@ namespace WpfBTS.ChlView
             }
             else
             {
-                ulong total = _channel.TotalTime;
+                ulong total = (ulong)_channel.TotalTime;
                 if (Common.DevType.Is9S(_channel.DevType))
                 {
                     total = GetChlTotalTime9();
@@ -403,7 +404,7 @@ namespace WpfBTS.ChlView
             string strOpenClose;
 
             // Bit 0 of IR selects open/closed; bit 4 selects the polarity in DrawPolarStatus.
-            if ((_channel.IR & 0x1) == 0)
+            if (((int)_channel.IR & 0x1) == 0)
             {
                 strOpenClose = Common.Resource.Resource.close;
             }
@@ -419,7 +420,7 @@ namespace WpfBTS.ChlView
         {
             string strPolar;
 
-            if ((_channel.IR & 0x10) == 0)
+            if (((int)_channel.IR & 0x10) == 0)
             {
                 strPolar = Common.Resource.Resource.positive;
             }
@@ -1580,7 +1581,7 @@ namespace WpfBTS.ChlView
                     break;
                 }
 
-                DrawSingleCustomValue(aux.ListCustomData[i], (DataFlag.Custom)aux.ListCustomDataType[i], aux.AuxID, i + 1, rtAux, ref rtValue, g, ref index);
+                DrawSingleCustomValue((short)aux.ListCustomData[i], (DataFlag.Custom)aux.ListCustomDataType[i], aux.AuxID, i + 1, rtAux, ref rtValue, g, ref index);
             }
 
             for (int i = 0; i < aux.ListCustomDDataType.Count; i++)
@@ -1828,5 +1829,31 @@ namespace WpfBTS.ChlView
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// An idle channel's free time: how long it has stood since its finish time (the time
+        /// DrawFinishTime shows), one row.
+        /// </summary>
+        private void DrawFreeTime(System.Windows.Media.DrawingContext g, Rect rect, out int nRows)
+        {
+            nRows = 1;
+            DrawingContextJustify(g, rect, Common.Resource.Resource.freeTime, FreeTimeText(GetEndTime()));
+        }
+
+        /// <summary>
+        /// The time since a finish time as shown ("yyyy.MM.dd HH:mm:ss" or "yyyy-MM-dd HH:mm:ss");
+        /// no or a later finish time gives zero.
+        /// </summary>
+        internal static string FreeTimeText(string strEndTime)
+        {
+            double ms = 0;
+            DateTime end;
+            if (DateTime.TryParseExact(strEndTime, new[] { "yyyy.MM.dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss" },
+                System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out end) && end < DateTime.Now)
+            {
+                ms = (DateTime.Now - end).TotalMilliseconds;
+            }
+            return SystemUnit.SetTimeDispaly(ms, true);
+        }
     }
 }

@@ -1,6 +1,7 @@
 using Common;
 using GARRAVEX.Net;
 using System;
+using static ZedGraph.GraphPaneBorderSides;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -345,7 +346,7 @@ namespace WpfBTS.ChlView
             }
             else
             {
-                ulong nValue = _channel.TotalTime;
+                ulong nValue = (ulong)_channel.TotalTime;
                 if (Common.DevType.Is9S(_channel.DevType))
                 {
                     nValue = GetChlTotalTime9();
@@ -367,7 +368,7 @@ namespace WpfBTS.ChlView
         {
             string strValue;
             // Bit 0 of IR is the mode open/close flag.
-            if ((_channel.IR & 0x01) == 0)
+            if (((int)_channel.IR & 0x01) == 0)
             {
                 strValue = Common.Resource.Resource.close;
             }
@@ -389,7 +390,7 @@ namespace WpfBTS.ChlView
         {
             string strValue;
             // Bit 4 of IR selects the negative polarity text.
-            if ((_channel.IR & 0x10) == 0)
+            if (((int)_channel.IR & 0x10) == 0)
             {
                 strValue = Common.Resource.Resource.positive; 
             }
@@ -810,7 +811,6 @@ namespace WpfBTS.ChlView
                 case Unit.type.Current_Charge:
                 case Unit.type.Capacity_Charge:
                 case Unit.type.Energy_Charge:
-                case Unit.type.Energy_Discharge:
                     // Current, capacity and energy are divided by the range-dependent current
                     // scale before they are formatted.
                     dValue /= Unit.GetCurrScale(GetCurrRange(), _channel.DevType);
@@ -1477,7 +1477,7 @@ namespace WpfBTS.ChlView
                     break;
                 }
 
-                DrawSingleCustomValue(aux.ListCustomData[j], (DataFlag.Custom)(aux.ListCustomDataType[j]), aux.AuxID, j + 1, rtAux, ref rtValue, g, ref index);
+                DrawSingleCustomValue((short)aux.ListCustomData[j], (DataFlag.Custom)(aux.ListCustomDataType[j]), aux.AuxID, j + 1, rtAux, ref rtValue, g, ref index);
             }
 
             for (int j = 0; j < aux.ListCustomDDataType.Count; j++)
@@ -1549,7 +1549,6 @@ namespace WpfBTS.ChlView
                 case Unit.type.Current_Charge:
                 case Unit.type.Capacity_Charge:
                 case Unit.type.Energy_Charge:
-                case Unit.type.Energy_Discharge:
                     dValue /= dScale;
                     break;
             }
@@ -1706,6 +1705,19 @@ namespace WpfBTS.ChlView
                 // something sets IsCheckHeightChanged again, such as a fresh GARRAVEX decode.
                 IsCheckHeightChanged = false;
             }
+        }
+
+        /// <summary>
+        /// An idle channel's free time (how long it has stood since its finish time), centred in
+        /// one row as the finish time above it.
+        /// </summary>
+        private void DrawFreeTime(System.Windows.Media.DrawingContext g, Rect rtBrond, Rect rect, out int nRows)
+        {
+            nRows = 1;
+            string strValue = BatteryLarge.FreeTimeText(GetEndTime());
+            Rect rt = new Rect(_rect.X, rect.Y, _rect.Width, rect.Height);
+            GlyphRun valueGlyph = _panelChlView.GetGlyphRun(strValue, rt, TextAlignment.Center);
+            if (valueGlyph != null) g.DrawGlyphRun(_panelChlView.FontSolidColorBrush, valueGlyph);
         }
     }
 }
