@@ -191,9 +191,10 @@ namespace Common.Cail
             Pdf,
             csv,
             BtsExcel,
-            excel,
-            txt,
-            pdf,
+            /// <summary>The same format as Excel, as the adjustment export names it.</summary>
+            excel = Excel,
+            txt = Txt,
+            pdf = Pdf,
         }
 
         /// <summary>
@@ -723,6 +724,48 @@ namespace Common.Cail
         public static string Text(StepADType type)
         {
             return type.ToString();
+        }
+
+        /// <summary>
+        /// The kinds of calibration result an export entry writes: the device adjustment, the
+        /// accuracy check, the check-adjust-check comparison, the repeatability, the stability,
+        /// the uncertainty and the laboratory file.
+        /// </summary>
+        public enum CaliTestType
+        {
+            Adjust = 0,
+            Cali,
+            CaliAdjustCali,
+            Repetitive,
+            Stability,
+            Uncertainty,
+            Lab,
+        }
+
+        /// <summary>
+        /// The name of an export kind as the export tips give it.
+        /// </summary>
+        public static string Text(CaliTestType type)
+        {
+            return type.ToString();
+        }
+
+        /// <summary>
+        /// The file extension of an export format (with its dot).
+        /// </summary>
+        public static string TextExportSuffix(eExportType type)
+        {
+            switch (type)
+            {
+                case eExportType.Txt:
+                    return ".txt";
+                case eExportType.Pdf:
+                    return ".pdf";
+                case eExportType.csv:
+                    return ".csv";
+                default:
+                    return ".xlsx";
+            }
         }
     }
 }

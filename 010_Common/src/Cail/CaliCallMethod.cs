@@ -119,5 +119,24 @@ namespace Common.Cail
                     return null;
             }
         }
+
+        /// <summary>
+        /// Replaces the variables of a user's export directory or file name ("CV_" and the
+        /// variable's name, e.g. CV_TaskID, CV_SerialNumber) with their values; text without
+        /// variables comes back as it is. Longer names go first, so CV_DateTime is not taken for
+        /// CV_Date.
+        /// </summary>
+        public static string CustomVariableReplace(System.Collections.Generic.Dictionary<CailEnum.CustomVariableItem, string> dicValue, string strText)
+        {
+            if (string.IsNullOrEmpty(strText))
+            {
+                return strText;
+            }
+            foreach (var item in System.Linq.Enumerable.OrderByDescending(dicValue, f => f.Key.ToString().Length))
+            {
+                strText = strText.Replace("CV_" + item.Key.ToString(), item.Value ?? "");
+            }
+            return strText;
+        }
     }
 }

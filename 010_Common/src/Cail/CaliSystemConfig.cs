@@ -170,5 +170,8 @@ namespace Common.Cail
 
         /// <summary>How many readings of a point the repeatability measurement takes (the lab export writes as many).</summary>
         public int nRepetition { get; set; } = 10;
+
+        /// <summary>The export entries: what is exported (the kind), in which format, where and under which name.</summary>
+        public List<ExConfigpItem> listExConfigpItem { get; set; } = new List<ExConfigpItem>();
     }
 }

@@ -267,7 +267,7 @@ namespace DorveMex.BLL.Export
         /// <param name="listCaliGridDate"></param>
         /// <param name="lastListCaliGridDate"></param>
         /// <param name="baseData"></param>
-        private void WriteSheet_Amps(List<CaliGridDate> listCaliGridDate, List<CaliGridDate> lastListCaliGridDate, XlsxStreamWriter.UseSheet baseData)
+        internal void WriteSheet_Amps(List<CaliGridDate> listCaliGridDate, List<CaliGridDate> lastListCaliGridDate, XlsxStreamWriter.UseSheet baseData)
         {
             int rowID = 1;
             this.SetSheetColWidth(baseData);
@@ -441,7 +441,7 @@ namespace DorveMex.BLL.Export
             this.AddRowNumber(list, baseData, ref row, baseData.DefaultStyleRight());
         }
 
-        private void WriteSheet_Volt(List<CaliGridDate> listCaliGridDate, List<CaliGridDate> lastListCaliGridDate, XlsxStreamWriter.UseSheet baseData)
+        internal void WriteSheet_Volt(List<CaliGridDate> listCaliGridDate, List<CaliGridDate> lastListCaliGridDate, XlsxStreamWriter.UseSheet baseData)
         {
             int rowID = 1;
             this.SetSheetColWidth(baseData);
@@ -1110,7 +1110,7 @@ namespace DorveMex.BLL.Export
         /// <param name="dMeterValue"></param>
         /// <param name="dSetValue"></param>
         /// <returns></returns>
-        private double GetStandardTotalU(CailEnum.MultType type, int nRangeIndex, double dMeterValue,double dSetValue)
+        internal double GetStandardTotalU(CailEnum.MultType type, int nRangeIndex, double dMeterValue,double dSetValue)
         {
             double d = Math.Abs(dMeterValue);
             double SetValue = Math.Abs(dSetValue);

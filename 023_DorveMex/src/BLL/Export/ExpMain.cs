@@ -259,17 +259,17 @@ namespace DorveMex.BLL.Export
 
             if (expItem.exportType == CailEnum.eExportType.Excel)
             {
-                ecdc.ExportCaliDebugCali_Excel(GetMergedExportPath(expItem), _autoCaliAccu.listCaliGridDate, _autoCaliAccu.lastListCaliGridDate);
+                ecdc.ExportCaliDebugCali_Excel(GetMergedExportPath(expItem), listCaliGridDate, lastListCaliGridDate);
                 return;
             }
             if (expItem.exportType == CailEnum.eExportType.Txt)
             {
-                ecdc.ExportCaliDebugCali_Txt(GetMergedExportPath(expItem), _autoCaliAccu.listCaliGridDate, _autoCaliAccu.lastListCaliGridDate);
+                ecdc.ExportCaliDebugCali_Txt(GetMergedExportPath(expItem), listCaliGridDate, lastListCaliGridDate);
                 return;
             }
             if (expItem.exportType == CailEnum.eExportType.csv)
             {
-                ecdc.ExportCaliDebugCali_csv(GetMergedExportPath(expItem),_autoCaliAccu.listCaliGridDate, _autoCaliAccu.lastListCaliGridDate);
+                ecdc.ExportCaliDebugCali_csv(GetMergedExportPath(expItem),listCaliGridDate, lastListCaliGridDate);
                 return;
             }
         }
