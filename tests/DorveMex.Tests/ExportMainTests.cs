@@ -35,7 +35,7 @@ namespace DorveMex.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "expmain_" + Guid.NewGuid().ToString("N"));
             CaliSystemConfig config = new CaliSystemConfig();
-            config.listExConfigpItem.Add(new ExConfigpItem { caliTestType = CailEnum.CaliTestType.CaliAdjustCali, exportType = CailEnum.eExportType.csv, dirName = dir, fileName = "Cmp_CV_SerialNumber_CV_TaskID" });
+            config.listExConfigpItem.Add(new ExConfigpItem { caliTestType = CailEnum.CaliTestType.CaliAdjustCali, exportType = CailEnum.eExportType.csv, dirName = dir, fileName = "Cmp_CV_SN_CV_TaskID" });
             CailBox box = new CailBox(DevType.type.BTS, 1, 0, null) { SerialNumber = "SN42" };
             box.CVRangeHigh[0] = 5.0;
             box.CCRangeHigh[0] = 10.0;

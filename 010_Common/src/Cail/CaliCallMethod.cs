@@ -121,10 +121,11 @@ namespace Common.Cail
         }
 
         /// <summary>
-        /// Replaces the variables of a user's export directory or file name ("CV_" and the
-        /// variable's name, e.g. CV_TaskID, CV_SerialNumber) with their values; text without
-        /// variables comes back as it is. Longer names go first, so CV_DateTime is not taken for
-        /// CV_Date.
+        /// Replaces the variables of a user's export directory or file name with their values; text
+        /// without variables comes back as it is. A variable is written "CV_" and its name, with
+        /// the short names the export manager gives (CV_VA for BoxVA, CV_SN for SerialNumber,
+        /// CV_DevType for DeviceType; CV_TaskID, CV_DateTime, CV_Date ...). Longer variables go
+        /// first, so CV_DateTime is not taken for CV_Date.
         /// </summary>
         public static string CustomVariableReplace(System.Collections.Generic.Dictionary<CailEnum.CustomVariableItem, string> dicValue, string strText)
         {
@@ -132,11 +133,26 @@ namespace Common.Cail
             {
                 return strText;
             }
-            foreach (var item in System.Linq.Enumerable.OrderByDescending(dicValue, f => f.Key.ToString().Length))
+            foreach (var item in System.Linq.Enumerable.OrderByDescending(dicValue, f => CustomVariableText(f.Key).Length))
             {
-                strText = strText.Replace("CV_" + item.Key.ToString(), item.Value ?? "");
+                strText = strText.Replace(CustomVariableText(item.Key), item.Value ?? "");
             }
             return strText;
+        }
+
+        private static string CustomVariableText(CailEnum.CustomVariableItem item)
+        {
+            switch (item)
+            {
+                case CailEnum.CustomVariableItem.BoxVA:
+                    return "CV_VA";
+                case CailEnum.CustomVariableItem.SerialNumber:
+                    return "CV_SN";
+                case CailEnum.CustomVariableItem.DeviceType:
+                    return "CV_DevType";
+                default:
+                    return "CV_" + item.ToString();
+            }
         }
     }
 }
