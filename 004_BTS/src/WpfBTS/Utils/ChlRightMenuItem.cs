@@ -24,9 +24,9 @@ namespace WpfBTS.Utils
         public bool IsSeparator { get; set; }
 
         /// <summary>
-        /// The shortcut text shown beside the entry.
+        /// The shortcut shown beside the entry.
         /// </summary>
-        public string Hotkey { get; set; }
+        public WpfCommon.Models.Config.HotkeyModel Hotkey { get; set; }
 
         /// <summary>
         /// The entry's icon (a MultiPathIcon).

@@ -38,9 +38,11 @@ using WpfBTS.ChlView;
 using static Google.ProtocolBuffers.TextFormat;
 using WpfCommon.Management;
 using WpfCommon.Helpers;
+using WpfCommon.ConverterUtil;
 
 namespace WpfBTS.ViewModel
 {
+    using BTS = Common.BTS;
     /// <summary>
     /// 单独一个UcChannelPanel控件的数据模型
     /// </summary>
