@@ -13,7 +13,7 @@ namespace Common
     /// <summary>
     /// BTS9的数据库操作封装
     /// </summary>
-    public class MySqlHelper9
+    public partial class MySqlHelper9
     {
         private static string _charSet = "latin1";
 
