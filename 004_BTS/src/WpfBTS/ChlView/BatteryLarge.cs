@@ -781,7 +781,7 @@ namespace WpfBTS.ChlView
 
                 if (DevType.Is9S(_channel.DevType))
                 {
-                    DateTime starttime = MySqlHelper9.GetStartTime(this._channel.SvrIP, _channel.Zwj.Nuid, _channel.ChlID);
+                    DateTime starttime = MySqlHelper9.GetStartTime(this._channel.SvrIP, _channel.Zwj.Nuid, _channel.RealChlID);
                     _startDate = starttime.ToString("yyyy.MM.dd");
                 }
                 else
