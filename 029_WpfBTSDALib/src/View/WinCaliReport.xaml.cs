@@ -1,10 +1,7 @@
-using BTSBusinessControls.ViewModel;
 using Common;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using BTSBusinessControls.ViewModel.Login;
-using BTSBusinessControls.ViewModel.Cloud;
 using WpfBTSDALib.ViewModel;
 
 namespace WpfBTSDALib.View

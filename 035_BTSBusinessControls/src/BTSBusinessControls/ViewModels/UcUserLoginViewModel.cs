@@ -105,5 +105,32 @@ namespace BTSBusinessControls.ViewModels
         /// The user logged in logged out.
         /// </summary>
         public event Action LogOutEvent;
-    }
+
+        private bool _isBlink;
+
+        private System.Threading.Timer _blinkTimer;
+
+        /// <summary>
+        /// The login button blinks while this is set.
+        /// </summary>
+        public bool IsBlink
+        {
+            get { return _isBlink; }
+            private set
+            {
+                _isBlink = value;
+                OnPropertyChanged(nameof(IsBlink));
+            }
+        }
+
+        /// <summary>
+        /// Blinks the login button for the given milliseconds, a prompt to log in.
+        /// </summary>
+        public void SetBlink(int milliseconds)
+        {
+            _blinkTimer?.Dispose();
+            IsBlink = true;
+            _blinkTimer = new System.Threading.Timer(_ => IsBlink = false, null, milliseconds, System.Threading.Timeout.Infinite);
+        }
+}
 }
