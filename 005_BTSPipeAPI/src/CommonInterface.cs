@@ -337,9 +337,9 @@ namespace BTS.PipeAPI
                                         {
                                             if (pack.Chl.Item4 == 0 || pack.Chl.Item4 == aux.AuxID)
                                             {
-                                                ndcFile.Seek(aux.AuxKey, i);
+                                                ndcFile.Seek((int)aux.AuxKey, i);
                                                 string auxName = AuxDataType.Text(aux, true);
-                                                double auxValue = Common.Nda.Curve.GetAuxValue(ndcFile, aux.AuxDataTypee, Common.Ndc.AuxKey.GetNdcDataType(aux.AuxKey));
+                                                double auxValue = Common.Nda.Curve.GetAuxValue(ndcFile, aux.AuxDataTypee, Common.Ndc.AuxKey.GetNdcDataType((int)aux.AuxKey));
                                                 Unit.UnitIndex auxUnit = Unit.GetPlusDefaultIndex(AuxDataType.UnitType(aux.AuxDataTypee));
                                                 data.ListAuxData.Add(new PacketDownloadResp.DfData.AuxData(auxName, Common.SystemUnit.ToDisplayValue(auxValue, auxUnit).ToString()));
                                             }

@@ -30,7 +30,7 @@ namespace Common
         /// </summary>
         public static string Text(AuxDataTypeItem item, bool bMap)
         {
-            return Text(item.AuxDataTypee, bMap ? item.AuxID : item.AuxKey, 0);
+            return Text(item.AuxDataTypee, bMap ? item.AuxID : (int)item.AuxKey, 0);
         }
     }
 }

@@ -35,6 +35,8 @@ namespace Common
             Pressure = AuxBase + 4,
             GPSAltitude = AuxBase + 5,
             SpeedofVehicle = AuxBase + 6,
+            // an NDF file's custom data column (NdfAuxKey names it)
+            NDF_CUSTOM_DATA = 6,
         }
 
         /// <summary>

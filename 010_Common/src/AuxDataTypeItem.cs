@@ -10,13 +10,13 @@ namespace Common
     {
         public AuxDataType.type AuxDataTypee { get; set; }
 
-        public int AuxKey { get; set; }
+        public long AuxKey { get; set; }
 
         public int MapAuxID { get; set; }
 
         public int AuxID
         {
-            get { return MapAuxID != 0 ? MapAuxID : AuxKey; }
+            get { return MapAuxID != 0 ? MapAuxID : (int)AuxKey; }
         }
 
         public AuxDataTypeItem()
@@ -29,5 +29,20 @@ namespace Common
             AuxKey = auxKey;
             MapAuxID = mapAuxID;
         }
-    }
+    
+        public int AuxType { get; set; }
+
+        public int TypeID { get; set; }
+
+        /// <summary>The name of an NDF file's custom data column (NDF_CUSTOM_DATA).</summary>
+        public string NdfAuxKey { get; set; } = string.Empty;
+
+        public Unit.UnitIndex NdfAuxUnitIndex { get; set; }
+
+        /// <summary>The kind of record the key seeks (Ndc.AuxKey.GetNdcDataType).</summary>
+        public int NdcDataType
+        {
+            get { return Ndc.AuxKey.GetNdcDataType((int)AuxKey); }
+        }
+}
 }

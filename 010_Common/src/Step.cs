@@ -67,6 +67,8 @@ namespace Common
             Theory6 = 13,
             Theory7 = 14,
             Theory8 = 15,
+            // no step file read yet (a data column's default)
+            Column_1_s = 16,
         }
 
         /// <summary>

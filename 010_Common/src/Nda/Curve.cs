@@ -155,6 +155,10 @@ namespace Common.Nda
             CYCLE = 3,
             DCIR = 22,
             POWER = 21,
+            // the data grid's own columns: an NDF file's custom data, the fold (tree) column, the step type
+            NDF_AUX_DATA = 300001,
+            Fold = 300002,
+            STEP_STTP = 300003,
         }
 
         /// <summary>
@@ -212,6 +216,9 @@ namespace Common.Nda
             CycleDetail = 3,
             // The record layer (the LG export's unit data).
             Unit = 0,
+            // the WPF data grid's layers: cycles (the index rows) and records
+            INDEX = 4,
+            NDR = 5,
         }
 
         /// <summary>
