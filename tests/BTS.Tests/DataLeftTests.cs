@@ -51,15 +51,6 @@ namespace BTS.Tests
             return (T)o.GetType().GetField(name, Inst).GetValue(o);
         }
 
-        /// <summary>
-        /// Mono's file dialogs open on the names and folder kept in ~/.mono/mwf_config by earlier runs; a long list of
-        /// since deleted folders stalls the dialog, so a dialog test starts without them, as on a new machine.
-        /// </summary>
-        private static void ForgetFileDialogs()
-        {
-            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("RemoveClass")?.Invoke(null, new object[] { "FileDialog" });
-        }
-
         /// <summary>The steps run on the channel until it has count records, as the service keeps the test (test, h_test.ndc_path).</summary>
         private List<NdaFile.NdaData29> Run(BtsServer.BtsServer server, Channel chl, List<BtsServer.SimStep> steps, int count, out uint testID)
         {
@@ -302,7 +293,6 @@ namespace BTS.Tests
                     Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RtData && chl.WorkTypee == WorkType.type.Running));
 
                     // The user names the file in the save dialog.
-                    ForgetFileDialogs();
                     Modal.Answer(() => Menu("OnCyclePauseReport", new SysConfigParam(), s.Client, null, "test"), f =>
                     {
                         FileDialog dlg = f.GetType().GetFields(Inst).Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
@@ -371,7 +361,6 @@ namespace BTS.Tests
                     }
 
                     // The user picks the chemistry file, cycle 1 and 50%, and exports.
-                    ForgetFileDialogs();
                     Modal.Answer(() => Menu("OnMenuRss", new SysConfigParam(), s.Client, new List<Channel> { chl }, "", false), f =>
                     {
                         FileDialog dlg = f.GetType().GetFields(Inst).Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
