@@ -228,6 +228,8 @@ namespace Network
                     Thread th = new Thread(RunThreadRecv);
                     th.IsBackground = true;
                     _dicSocketThread[so] = th;
+                    _dicSocketObject[so] = new object();
+                    _dicSocketListPakcet[so] = new List<PacketFC>();
 
                     //开启线程  
                     th.Start(so);
@@ -236,8 +238,6 @@ namespace Network
                     Thread thSend = new Thread(RunThreadSend);
                     thSend.IsBackground = true;
                     _dicSocketThreadSend[so] = thSend;
-                    _dicSocketObject[so] = new object();
-                    _dicSocketListPakcet[so] = new List<PacketFC>();
                     thSend.Start(so);
                 }
             }
