@@ -465,32 +465,8 @@ namespace Common
         // Execute语句，返回一个DataSet(使用传入的参数声明数据库连接信息)
         private static DataSet GetDataSetPort(string strIP, string strDbName, string strUserName, string strPwd, string strPort, string cmdText, params MySqlParameter[] commandParameters)
         {
-            using (new FuncTime(cmdText))
-            {
-                MySqlCommand cmd = new MySqlCommand();
-                cmd.CommandTimeout = _CommandTimeout;
-                _errorCode = string.Empty;
-                using (MySqlConnection conn = new MySqlConnection(Conn(strIP, strDbName, strUserName, strPwd, strPort)))
-                {
-                    try
-                    {
-                        PrepareCommand(cmd, conn, null, cmdText, commandParameters);
-                        MySqlDataAdapter adapter = new MySqlDataAdapter();
-                        adapter.SelectCommand = cmd;
-                        DataSet ds = new DataSet();
-                        adapter.Fill(ds);
-                        cmd.Parameters.Clear();
-                        conn.Close();
-                        return ds;
-                    }
-                    catch (Exception ex)
-                    {
-                        _errorCode = ex.Message;
-                        LogFile.LogErr(string.Format("IP:{0},执行SQL语句{1}失败：{2}", strIP, cmdText, ex.ToString()));
-                        return null;
-                    }
-                }
-            }
+            // No charset given: the server's own from the charset map, else latin1.
+            return GetDataSetPort(strIP, strDbName, strUserName, strPwd, strPort, cmdText, string.Empty, commandParameters);
         }
 
         // ExecuteScalar语句，返回一个object 
