@@ -48,7 +48,7 @@ namespace BTS.Tests
             ProcessStartInfo si = new ProcessStartInfo(Daemon, "--no-defaults --datadir=" + data
                 + " --user=" + user + " --socket=" + _socket + " --port=" + Port + " --bind-address=" + Host
                 + " --pid-file=" + Path.Combine(_dir, "mysqld.pid") + " --log-error=" + Path.Combine(_dir, "error.log")
-                + " --skip-log-bin --innodb-buffer-pool-size=16M --max-connections=1000"
+                + " --skip-log-bin --innodb-buffer-pool-size=16M"
                 // MySql.Data 6.9 reads every collation id, which MariaDB leaves NULL for its newest ones.
                 + " --old-mode=UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS");
             si.UseShellExecute = false;
