@@ -259,19 +259,12 @@ namespace BTS.Tests
                     Assert.True(PumpUntil(() => WcfServiceNotify.Instance.IsStartWCFServer, 20000), "WCF service not open");
                     NetTcpBinding binding = new NetTcpBinding();
                     binding.Security.Mode = SecurityMode.None;
-                    // One connection a call, as a program calling now and then makes it.
-                    Func<string, string> call = xml =>
-                    {
-                        ChannelFactory<IGetAPIStart> factory = new ChannelFactory<IGetAPIStart>(binding, address);
-                        try
-                        {
-                            return Pumped(() => factory.CreateChannel().GetData(xml));
-                        }
-                        finally
-                        {
-                            factory.Abort();
-                        }
-                    };
+                    // One connection for all calls (with a connection a call, Mono's net.tcp listener now and then reset a
+                    // new connection before answering its preamble). Made on a thread of its own, as the calls are: Mono's
+                    // factory leaves a transaction scope open on the thread that opens it, which later MySQL connections join.
+                    ChannelFactory<IGetAPIStart> factory = new ChannelFactory<IGetAPIStart>(binding, address);
+                    IGetAPIStart api = Pumped(() => factory.CreateChannel());
+                    Func<string, string> call = xml => Pumped(() => api.GetData(xml));
                     try
                     {
                         PacketBase devInfo = Answer(call(Head + "<cmd>getdevinfo</cmd></bts>"));
@@ -293,6 +286,7 @@ namespace BTS.Tests
                     }
                     finally
                     {
+                        factory.Abort();
                         WcfServiceNotify.Instance.ColseWCFService();
                     }
                 }

@@ -180,6 +180,9 @@ namespace BTS.Tests
                     List<DownloadProgress> tasks = Field<List<DownloadProgress>>(Field<DownLoadWnd>(frame, "_downLoadWnd"), "_listTask");
                     Assert.True(PumpUntil(() => tasks.Count == 1 && tasks[0].Task != null && tasks[0].Status != DownloadStatus.type.running && tasks[0].Status != DownloadStatus.type.wait));
                     Assert.Equal(DownloadStatus.type.finish, tasks[0].Task.Status);
+                    // The task reads finished as it starts copying its file into the folder; the copy is whole once the
+                    // download's own file is deleted.
+                    Assert.True(PumpUntil(() => !File.Exists(tasks[0].Task.NdaPath)));
                     using (NdaFile file = new NdaFile())
                     {
                         file.FilePath = Assert.Single(Directory.GetFiles(dir, "*.nda"));

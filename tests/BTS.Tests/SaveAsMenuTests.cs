@@ -94,6 +94,10 @@ namespace BTS.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            // The main window's timers take pool threads while they wait on the window (Control.Invoke), which this
+            // thread leaves unpumped as the run goes on; Mono adds pool threads slowly, and a starved pool held the
+            // database connection below past the server's connect timeout (reset by peer).
+            ThreadPool.SetMinThreads(64, 64);
             string settings = Path.Combine(global::Common.BTS.ConfigDir(), "SysConfigParam.iconf");
             byte[] shipped = File.ReadAllBytes(settings);
             string lastPath = BTSAuto.Read("SaveAsPath");

@@ -3,6 +3,8 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using Common;
 using Common.Cail;
 using Common.Resource;
@@ -108,6 +110,8 @@ namespace DorveMex.Tests
                 adjust.RunLow(data);
                 Assert.True(readings.TryTake(out reading, 20000));
                 adjust.Stop(chl);
+                // Stop aborts the sampling thread without waiting for it, and RunHigh starts its own only once that one has ended.
+                ((Thread)typeof(ManualEquipAdjust).GetField("_threadSampling", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adjust)).Join(20000);
                 adjust.RunHigh(data);
                 do
                 {
