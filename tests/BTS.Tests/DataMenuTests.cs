@@ -158,6 +158,9 @@ namespace BTS.Tests
         /// <summary>The main window watching one server (list view), its device selected; the device's channels.</summary>
         private static MainFrame StartFrame(BtsServer.ServerOptions o, out List<Channel> chls)
         {
+            // The window's timers take pool threads while they wait on it (Control.Invoke); the download's socket
+            // replies need pool threads of their own, which Mono adds slowly (as DataLeftTests).
+            ThreadPool.SetMinThreads(64, 64);
             MainFrame frame = new MainFrame(false, false);
             frame.SysConfig.SvrList = new List<string> { o.IP };
             frame.SysConfig.Authority = SysConfigParam.AuthorityType.BTSServer;
