@@ -25,6 +25,11 @@ namespace BTS.Tests
                 Assert.Equal(BTSDALib.ChildFrame.SaveAsStatus.finished, task.SaveAsStatuss);
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, File.ReadAllBytes(target));
 
+                // A new task: the first one's thread tells it finished just before it ends, and a task starts no
+                // second save-as while its thread lives.
+                task = new BTSDALib.ChildFrame();
+                task.SaveAsExcel = false;
+                task.SaveAsFinished += (s, e) => done.Set();
                 task.FilePathName = source + ".gone";
                 task.StartSaveAsThrad(target + "2");
                 Assert.True(done.WaitOne(10000));
