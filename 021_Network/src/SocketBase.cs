@@ -122,7 +122,14 @@ namespace Network
                 if (so != null)
                 {
                     CloseSocket?.Invoke(so);
-                    so.Shutdown(SocketShutdown.Both);
+                    try
+                    {
+                        so.Shutdown(SocketShutdown.Both);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // RemoveClosedSocket (Dispose, or the peer's close) closed it first on another thread.
+                    }
                     so.Close();
                     so = null;
                 }

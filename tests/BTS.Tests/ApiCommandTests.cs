@@ -368,17 +368,20 @@ namespace BTS.Tests
                 }
                 ServerManager tcpApi = new ServerManager();
                 tcpApi.Start(api.Frame.DicClient, api.Frame.SysConfig, api.Frame.ProductVersion);
-                try
+                using (TcpClient tcp = new TcpClient())
                 {
-                    using (TcpClient tcp = new TcpClient())
+                    try
                     {
                         tcp.Connect(IPAddress.Loopback, api.Frame.SysConfig.sysSet.PortTCP);
                         test(api, tcp.GetStream());
                     }
-                }
-                finally
-                {
-                    tcpApi.Dispose();
+                    finally
+                    {
+                        // The API stops while its caller is still connected, as the program closes it (a caller hanging up
+                        // just as the API stopped raced its receive thread's end with the stop's abort of that thread, which
+                        // Mono's runtime answered by aborting the whole process).
+                        tcpApi.Dispose();
+                    }
                 }
             }
             if (kept == null)

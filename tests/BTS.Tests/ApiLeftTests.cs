@@ -128,8 +128,15 @@ namespace BTS.Tests
                     _pipe.Write(data, 0, data.Length);
                     _pipe.Flush();
                     byte[] buf = new byte[409600];
-                    int n = _pipe.Read(buf, 0, buf.Length);
-                    text = Encoding.UTF8.GetString(buf, 0, n);
+                    try
+                    {
+                        int n = _pipe.Read(buf, 0, buf.Length);
+                        text = Encoding.UTF8.GetString(buf, 0, n);
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is ObjectDisposedException)
+                    {
+                        // A call left unanswered (the caller's condition held first) ends as the pipe is closed.
+                    }
                 });
                 caller.IsBackground = true;
                 caller.Start();
@@ -344,9 +351,9 @@ namespace BTS.Tests
                 api.Frame.SysConfig.sysSet.PortUDP = FreePort();
                 ServerManager tcpApi = new ServerManager();
                 tcpApi.Start(api.Frame.DicClient, api.Frame.SysConfig, api.Frame.ProductVersion);
-                try
+                using (TcpClient tcp = new TcpClient())
                 {
-                    using (TcpClient tcp = new TcpClient())
+                    try
                     {
                         tcp.Connect(IPAddress.Loopback, api.Frame.SysConfig.sysSet.PortTCP);
                         NetworkStream stream = tcp.GetStream();
@@ -374,10 +381,11 @@ namespace BTS.Tests
                         // No Kernel32 under Mono: the clock is not set, which the answer says.
                         Assert.Equal(-1, answer.Code);
                     }
-                }
-                finally
-                {
-                    tcpApi.Dispose();
+                    finally
+                    {
+                        // The API stops while its caller is still connected (see ApiCommandTests.OnTcpApi).
+                        tcpApi.Dispose();
+                    }
                 }
             }
         }

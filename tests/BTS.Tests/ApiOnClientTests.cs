@@ -343,10 +343,10 @@ namespace BTS.Tests
                 running.Frame.SysConfig.sysSet.PortUDP = FreePort();
                 ServerManager api = new ServerManager();
                 api.Start(running.Frame.DicClient, running.Frame.SysConfig, running.Frame.ProductVersion);
-                try
+                using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, running.Frame.SysConfig.sysSet.PortUDP)))
+                using (TcpClient tcp = new TcpClient())
                 {
-                    using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, running.Frame.SysConfig.sysSet.PortUDP)))
-                    using (TcpClient tcp = new TcpClient())
+                    try
                     {
                         tcp.Connect(IPAddress.Loopback, running.Frame.SysConfig.sysSet.PortTCP);
                         NetworkStream stream = tcp.GetStream();
@@ -386,10 +386,11 @@ namespace BTS.Tests
                         // A continue asked of an idle channel is refused for that channel.
                         Assert.Equal(new short[] { 0 }, TcpCall(stream, resume, new NetworkBase.DevContinuePacket()).ListErrChnl);
                     }
-                }
-                finally
-                {
-                    api.Dispose();
+                    finally
+                    {
+                        // The API stops while its caller is still connected (see ApiCommandTests.OnTcpApi).
+                        api.Dispose();
+                    }
                 }
             }
             // The API keeps each channel's flow and the caller's address there; the file is left as it was.

@@ -107,7 +107,10 @@ namespace BTS.Tests
                 {
                     if (job != null)
                     {
+                        // The job was saved with the set while it ran; a delete is kept only once the set is saved
+                        // again (a job left in the file would be taken up by the next run's AddTask, folder and all).
                         BackupManager.DelTask(job);
+                        BackupManager.SaveBackupSet();
                     }
                     client.Dispose();
                 }

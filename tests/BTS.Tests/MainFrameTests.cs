@@ -56,12 +56,20 @@ namespace BTS.Tests
                     Assert.True(PumpUntil(() => (dev = (NodeEx)lookForDev.Invoke(frame, new object[] { "127.0.0.1", (DevType.type)options.DevType, options.DevID })) != null && dev.IsOnline && dev.ListChl.Count == 8),
                         "device: " + (dev == null ? "none" : dev.IsOnline + "/" + dev.ListChl.Count));
 
+                    // The channel views' hover timers tick (every 500 ms) while neither view is shown yet.
+                    PumpUntil(() => false, 1200);
                     // The user selects the device: its channels fill the channel view and take the real-time values.
                     tree.SelectedNode = dev;
                     FieldInfo currView = typeof(MainFrame).GetField("_currView", BindingFlags.Instance | BindingFlags.NonPublic);
                     FieldInfo currNode = typeof(MainFrame).GetField("_currNode", BindingFlags.Instance | BindingFlags.NonPublic);
                     Assert.True(PumpUntil(() => (view = currView.GetValue(frame) as PanelChlView) != null && view.Cells.Count == 8 && view.Cells.TrueForAll(c => c.ChlItem.Volt > 0)),
                         "view: " + ((Control)currView.GetValue(frame))?.Name + ", node: " + ((NodeEx)currNode.GetValue(frame))?.Text + ", cells: " + (view == null ? "-" : string.Join(",", view.Cells.ConvertAll(c => c.ChlItem.Volt.ToString()))));
+                    // The views' windows are the window thread's: the hidden view's hover timer made none on its own pool thread
+                    // (whose messages nobody runs: each later tick would wait on it for good).
+                    foreach (string name in new[] { "panelViewSmall", "panelViewMiddle" })
+                    {
+                        Assert.False(((Control)typeof(MainFrame).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frame)).InvokeRequired, name);
+                    }
                 }
                 finally
                 {

@@ -1272,7 +1272,9 @@ namespace BTS.ChlView
         {
             try
             {
-                if (this.IsDisposed)
+                // A view not yet shown has no window: the first tick would make it here, on the pool thread, and
+                // every later tick's Invoke would wait for that thread's messages, which nobody runs (Mono).
+                if (this.IsDisposed || !this.IsHandleCreated)
                 {
                     return;
                 }
