@@ -106,6 +106,35 @@ namespace BTS.Tests
         }
 
         /// <summary>
+        /// With no registration, a line's start mode written into the settings file is not used: the
+        /// normal main window opens, connected to the file's server list, with no line window.
+        /// </summary>
+        [Fact]
+        public void AStartModeTheRegistrationDoesNotListIsNotUsed()
+        {
+            string settings = System.IO.Path.Combine(global::Common.BTS.ConfigDir(), "SysConfigParam.iconf");
+            byte[] shipped = System.IO.File.ReadAllBytes(settings);
+            System.IO.File.WriteAllText(settings, "[SysConfigParam]\r\nSvrList=[\"127.0.0.2\"]\r\n[sysSet]\r\nStartModee=MM352_L52_Form\r\n");
+            MainFrame frame = null;
+            try
+            {
+                frame = new MainFrame(false, false);
+                frame.Show();
+                Assert.Equal(SystemSet.StartMode.Normal, frame.SysConfig.sysSet.StartModee);
+                Assert.Null(typeof(MainFrame).GetField("_miniCellWnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frame));
+                Assert.True(frame.DicClient.ContainsKey("127.0.0.2"));
+            }
+            finally
+            {
+                System.IO.File.WriteAllBytes(settings, shipped);
+                if (frame != null)
+                {
+                    Close(frame);
+                }
+            }
+        }
+
+        /// <summary>
         /// The user closes the window and says yes to the exit question: the program's own close
         /// path (clients, pipe listener and refresh thread stopped). The settings it saves on the
         /// way out are put back as shipped, so later tests read what a first start reads.

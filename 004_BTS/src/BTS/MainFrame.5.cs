@@ -798,6 +798,12 @@ namespace BTS
                         _sysConfig.AddDefaultCutoffVolt();
                     }
                 }
+                // A start mode the registration does not list is not used, as the settings window offers none.
+                if (SystemSet.StartMode.Normal != _sysConfig.sysSet.StartModee && !_btsRegedit.StartMode.Contains((int)_sysConfig.sysSet.StartModee))
+                {
+                    LogFile.LogErr(string.Format("StartModee {0} is not registered", _sysConfig.sysSet.StartModee));
+                    _sysConfig.sysSet.StartModee = SystemSet.StartMode.Normal;
+                }
                 if (false == _isConfigExist)
                 {
                     _sysConfig.Language = (SysConfigParam.Language_Tpye)IniFile.ReadLocalInt("Language.ini", "language", "language", "0");
