@@ -62,17 +62,18 @@ namespace Steps.Tests
         [Fact]
         public void BmsPrtSetWindowSetsTheBitOfEachChosenBus()
         {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
             List<Common.GARRAVEX> buses = new List<Common.GARRAVEX>
             {
-                new Common.GARRAVEX { GARRAVEXFilePath = "/tmp/pack.dbc" },
-                new Common.GARRAVEX { GARRAVEXFilePath = "/tmp/rs485.xml", sendType = Common.GARRAVEX.Type.rs485 },
+                new Common.GARRAVEX { GARRAVEXFilePath = System.IO.Path.Combine(dir, "pack.dbc") },
+                new Common.GARRAVEX { GARRAVEXFilePath = System.IO.Path.Combine(dir, "rs485.xml"), sendType = Common.GARRAVEX.Type.rs485 },
             };
             BmsPrtSetValue prtSet = new BmsPrtSetValue();
             prtSet.ListPrtSet.Add("rs485.xml");
             using (BmsPrtSetWnd wnd = new BmsPrtSetWnd())
             {
                 wnd.ListGarravex = buses;
-                wnd.Smbus = new SMBUS { Path = "/tmp/chip.smbus" };
+                wnd.Smbus = new SMBUS { Path = System.IO.Path.Combine(dir, "chip.smbus") };
                 wnd.BmsPrtSet = prtSet.Clone();
                 wnd.Show();
                 CheckedListBox list = Find<CheckedListBox>(wnd, "checkedListBoxBus");
