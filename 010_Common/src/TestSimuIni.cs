@@ -1,7 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 
 namespace Common
 {
@@ -19,35 +17,12 @@ namespace Common
         }
 
         /// <summary>
-        /// Whether this copy may start. The debug switches (BTSClientDebug, DebugMode) are for the
-        /// debug builds only: a release build does not start while one of them is on.
+        /// Whether this copy may start: no copy starts while one of the debug switches
+        /// (BTSClientDebug, DebugMode) is on.
         /// </summary>
         public static bool DebugVersion()
         {
-            if (IsDebugBuild(Assembly.GetEntryAssembly()))
-            {
-                return true;
-            }
             return !IsBTSClientDebug() && !IsDeBugMode();
-        }
-
-        /// <summary>
-        /// Whether the assembly was built for debugging (its JIT optimizer is switched off).
-        /// </summary>
-        public static bool IsDebugBuild(Assembly assembly)
-        {
-            if (null == assembly)
-            {
-                return false;
-            }
-            foreach (object attribute in assembly.GetCustomAttributes(typeof(DebuggableAttribute), false))
-            {
-                if (((DebuggableAttribute)attribute).IsJITOptimizerDisabled)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         public static bool IsBTSClientDebug()
