@@ -128,9 +128,9 @@ namespace BTS
 				}
 				else
 				{
-					if (this._dicStartMode.ContainsKey(SystemSet.StartMode.UnKnown_None))
+					if (this._dicStartMode.ContainsKey(SystemSet.StartMode.Normal))
 					{
-						this._dicStartMode[SystemSet.StartMode.UnKnown_None].Checked = true;
+						this._dicStartMode[SystemSet.StartMode.Normal].Checked = true;
 					}
 				}
 				if (sysSet.StartModee == SystemSet.StartMode.ECTLocal)
@@ -142,7 +142,7 @@ namespace BTS
 					}
 					this.limitTextURL.Text = sysSet.Urladdress;
 				}
-				if (this._dicStartMode.Count <= 0 || this._dicStartMode.Count == 1 && this._dicStartMode.ContainsKey(SystemSet.StartMode.UnKnown_None))
+				if (this._dicStartMode.Count <= 0 || this._dicStartMode.Count == 1 && this._dicStartMode.ContainsKey(SystemSet.StartMode.Normal))
 				{
 					this.panelStartMode.Visible = false;
 					this.btnItemTypeStartMode.Visible = false;
@@ -228,7 +228,7 @@ namespace BTS
 		}
 		private void GetConfigFromDisplay(SystemSet sysSet)
 		{
-			sysSet.StartModee = SystemSet.StartMode.UnKnown_None;
+			sysSet.StartModee = SystemSet.StartMode.Normal;
 			using (Dictionary<SystemSet.StartMode, ConfigWnd.CheckBoxStartMode>.Enumerator enumerator = this._dicStartMode.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -567,7 +567,7 @@ namespace BTS
 				{
 					IniFile.WriteDocuments("BTS.ini", "DefaultDir", "ConfigExport", Path.GetDirectoryName(saveFileDialog.FileName));
 					SysConfigParam sysconfig = new SysConfigParam();
-					sysconfig.sysSet.StartModee = SystemSet.StartMode.UnKnown_None;
+					sysconfig.sysSet.StartModee = SystemSet.StartMode.Normal;
 					this.GetConfigFromDisplay(sysconfig.sysSet);
 					sysconfig.SysDA = this._downloadWnd2.SysDa;
 					Serializer.SerializeBinary<SysConfigParam>(sysconfig, saveFileDialog.FileName, Encoding.UTF8);
