@@ -24,7 +24,7 @@ namespace Common
             TESTING = 1,
             WRK_RUN = 1,
             Working = 1,
-            running = 1,
+            running = 230,
             workRun = 1,
             working = 1,
             CT_STOP = 2,
