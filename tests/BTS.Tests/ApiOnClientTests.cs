@@ -233,12 +233,14 @@ namespace BTS.Tests
                 Assert.Equal("ok", start.XmlDoc.SelectSingleNode("/bts/list/start").InnerText);
                 Assert.True(running.WaitWork(BTSPLUS.TChStatus.esTesting), "not testing: " + running.Chl.WorkType);
                 status = api.Call(running.ListXml("getchlstatus", "status", "true"));
-                // (Common's WorkType gives running and working one number, so a running channel reads "pause".)
-                Assert.NotEqual("--", status.XmlDoc.SelectSingleNode("/bts/list/status").InnerText);
+                Assert.Equal("working", status.XmlDoc.SelectSingleNode("/bts/list/status").InnerText);
 
+                // A stop pauses the running test.
                 PacketBase stop = api.Call(running.ListXml("stop", "stop", "true"));
                 Assert.Equal("stop_resp", stop.Cmd);
                 Assert.True(running.WaitWork(BTSPLUS.TChStatus.esPause), "not paused: " + running.Chl.WorkType);
+                status = api.Call(running.ListXml("getchlstatus", "status", "true"));
+                Assert.Equal("pause", status.XmlDoc.SelectSingleNode("/bts/list/status").InnerText);
             }
         }
 

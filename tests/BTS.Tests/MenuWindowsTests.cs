@@ -149,11 +149,11 @@ namespace BTS.Tests
         /// <summary>
         /// OK on the system settings with the settings a first start has: no page refuses them (a
         /// custom file name, feeding/cutting times and the pop-up voltage default), the user's
-        /// password is asked, the start mode the licence leaves (none) differs from the default one,
-        /// so a restart is asked; answered No, the client keeps running with the settings saved.
+        /// password is asked; no start mode is ticked (the licence lists none), so the mode stays
+        /// Normal: no restart is asked, and the saved settings keep Normal.
         /// </summary>
         [Fact]
-        public void SystemSettingsOkSavesTheDefaultsAndAsksToRestartOnAStartModeChange()
+        public void SystemSettingsOkSavesTheDefaultsAndKeepsTheStartMode()
         {
             using (RunningFrame r = new RunningFrame())
             {
@@ -179,10 +179,10 @@ namespace BTS.Tests
                     return Modal.Reply(f, DialogResult.No);
                 });
 
-                Assert.Equal(new[] { Common.Resource.Resource.startModeChanged }, boxes);
+                Assert.Empty(boxes);
                 Assert.False(r.Frame.IsDisposed);
                 SysConfigParam saved = SysConfigParam.LoadConfigByIni(null, Path.Combine(Common.BTS.ConfigDir(), "SysConfigParam.iconf"));
-                Assert.Equal(SystemSet.StartMode.UnKnown_None, saved.sysSet.StartModee);
+                Assert.Equal(SystemSet.StartMode.Normal, saved.sysSet.StartModee);
                 Assert.Equal(new[] { SystemSet.CustomFileNameType.BarCode }, saved.sysSet.SelectCustomFileNameType.ToArray());
             }
         }

@@ -46,7 +46,7 @@ namespace BTSPipeAPI.Tests
             Assert.Equal("getchlstatus_resp", answer.Cmd);
             XmlNodeList status = answer.XmlDoc.SelectNodes("/bts/list/status");
             Assert.Equal(2, status.Count);
-            // A Plus device's channel 11 is answered as unit 2, channel 3; a running channel is reported as pause.
+            // A Plus device's channel 11 is answered as unit 2, channel 3; the state running is reported as pause.
             Assert.Equal("2", status[0].Attributes["subdevid"].Value);
             Assert.Equal("3", status[0].Attributes["chlid"].Value);
             Assert.Equal("1", status[0].Attributes["reservepause"].Value);
