@@ -668,7 +668,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 0 log MES 1.
+        ///   Looks up a localized string similar to Auto 10 PPM 0 log MES 1 {0} {1}.
         /// </summary>
         public static string Auto10PPM0LogMES1 {
             get {
@@ -1469,7 +1469,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 20 send 51.
+        ///   Looks up a localized string similar to Auto line n 20 send 51 {0}.
         /// </summary>
         public static string AutoLineN20Send51 {
             get {
@@ -1496,7 +1496,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 20 send 8.
+        ///   Looks up a localized string similar to Auto line n 20 send 8 {0}.
         /// </summary>
         public static string AutoLineN20Send8 {
             get {
@@ -2506,7 +2506,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 0 send 10.
+        ///   Looks up a localized string similar to C atl mes 0 send 10 {0} {1}.
         /// </summary>
         public static string CAtlMes0Send10 {
             get {
@@ -7141,7 +7141,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 0 send 1.
+        ///   Looks up a localized string similar to Export 10 PPM 0 send 1 {0}.
         /// </summary>
         public static string Export10PPM0Send1 {
             get {
@@ -7717,7 +7717,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat 0 send 17.
+        ///   Looks up a localized string similar to FTS locat 0 send 17 {0}.
         /// </summary>
         public static string FTSLocat0Send17 {
             get {
@@ -9760,7 +9760,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 0 send 93.
+        ///   Looks up a localized string similar to I factory 0 send 93 {0}.
         /// </summary>
         public static string IFactory0Send93 {
             get {
@@ -10480,7 +10480,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Judg message 1.
+        ///   Looks up a localized string similar to Judg message 1 {0}.
         /// </summary>
         public static string JudgMessage1 {
             get {
@@ -15907,7 +15907,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 0 log DPT 1.
+        ///   Looks up a localized string similar to Pt interface 0 log DPT 1 {0}.
         /// </summary>
         public static string PtInterface0LogDPT1 {
             get {
@@ -15970,7 +15970,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 0 log DPT 16.
+        ///   Looks up a localized string similar to Pt interface 0 log DPT 16 {0}.
         /// </summary>
         public static string PtInterface0LogDPT16 {
             get {
@@ -15979,7 +15979,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 0 log DPT 17.
+        ///   Looks up a localized string similar to Pt interface 0 log DPT 17 {0}.
         /// </summary>
         public static string PtInterface0LogDPT17 {
             get {
@@ -16006,7 +16006,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 0 log DPT 2.
+        ///   Looks up a localized string similar to Pt interface 0 log DPT 2 {0}.
         /// </summary>
         public static string PtInterface0LogDPT2 {
             get {
@@ -19318,7 +19318,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Temporary no support this mode to get KB value.
+        ///   Looks up a localized string similar to Temporary no support this mode to get KB value {0}.
         /// </summary>
         public static string TemporaryNoSupportThisModeToGetKBValue {
             get {
@@ -26396,7 +26396,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to export failed.
+        ///   Looks up a localized string similar to export failed {0}.
         /// </summary>
         public static string exportFailed {
             get {
@@ -27908,7 +27908,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to import failed.
+        ///   Looks up a localized string similar to import failed {0}.
         /// </summary>
         public static string importFailed {
             get {
@@ -32885,7 +32885,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to splitor can not empty.
+        ///   Looks up a localized string similar to splitor can not empty {0}.
         /// </summary>
         public static string splitorCanNotEmpty {
             get {
@@ -33974,7 +33974,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to test data export param note tip.
+        ///   Looks up a localized string similar to test data export param note tip {0}.
         /// </summary>
         public static string testDataExportParamNoteTip {
             get {

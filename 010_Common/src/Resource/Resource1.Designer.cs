@@ -56,7 +56,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 1.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 1 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT1 {
             get {
@@ -65,7 +65,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 10.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 10 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT10 {
             get {
@@ -74,7 +74,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 11.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 11 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT11 {
             get {
@@ -83,7 +83,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 12.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 12 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT12 {
             get {
@@ -92,7 +92,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 13.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 13 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT13 {
             get {
@@ -101,7 +101,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 2.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 2 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT2 {
             get {
@@ -110,7 +110,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 3.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 3 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT3 {
             get {
@@ -119,7 +119,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 4.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 4 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT4 {
             get {
@@ -128,7 +128,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 5.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 5 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT5 {
             get {
@@ -137,7 +137,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 7.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 7 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT7 {
             get {
@@ -146,7 +146,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 8.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 8 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT8 {
             get {
@@ -155,7 +155,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 9.
+        ///   Looks up a localized string similar to A 1099 m log 1 log DPT 9 {0}.
         /// </summary>
         public static string A1099MLog1LogDPT9 {
             get {
@@ -164,7 +164,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Acquisition failure and channel acquired failed test id.
+        ///   Looks up a localized string similar to Acquisition failure and channel acquired failed test id {0}.
         /// </summary>
         public static string AcquisitionFailureAndChannelAcquiredFailedTestId {
             get {
@@ -173,7 +173,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Acquisition failure and channel does not exist.
+        ///   Looks up a localized string similar to Acquisition failure and channel does not exist {0}.
         /// </summary>
         public static string AcquisitionFailureAndChannelDoesNotExist {
             get {
@@ -182,7 +182,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Adapter file change remap.
+        ///   Looks up a localized string similar to Adapter file change remap {0}.
         /// </summary>
         public static string AdapterFileChangeRemap {
             get {
@@ -191,7 +191,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Adjust xwj no can tool.
+        ///   Looks up a localized string similar to Adjust xwj no can tool {0}.
         /// </summary>
         public static string AdjustXwjNoCanTool {
             get {
@@ -200,7 +200,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to After finding the number of channels in the crew is at 0 correctly configure the channel then channel configuration.
+        ///   Looks up a localized string similar to After finding the number of channels in the crew is at 0 correctly configure the channel then channel configuration {0}.
         /// </summary>
         public static string AfterFindingTheNumberOfChannelsInTheCrewIsAt0CorrectlyConfigureTheChannelThenChannelConfiguration {
             get {
@@ -209,7 +209,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to After receiving the start request the jig automatically clear the flag an amount of.
+        ///   Looks up a localized string similar to After receiving the start request the jig automatically clear the flag an amount of {0}.
         /// </summary>
         public static string AfterReceivingTheStartRequestTheJigAutomaticallyClearTheFlagAnAmountOf {
             get {
@@ -218,7 +218,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to After the conversion parameter results issued.
+        ///   Looks up a localized string similar to After the conversion parameter results issued {0}.
         /// </summary>
         public static string AfterTheConversionParameterResultsIssued {
             get {
@@ -227,7 +227,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Air channel does not start barcode.
+        ///   Looks up a localized string similar to Air channel does not start barcode {0}.
         /// </summary>
         public static string AirChannelDoesNotStartBarcode {
             get {
@@ -236,7 +236,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 1 send 3.
+        ///   Looks up a localized string similar to Alde tor mes 1 send 3 {0}.
         /// </summary>
         public static string AldeTorMes1Send3 {
             get {
@@ -245,7 +245,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to All byte count.
+        ///   Looks up a localized string similar to All byte count {0}.
         /// </summary>
         public static string AllByteCount {
             get {
@@ -254,7 +254,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to All package identification ng.
+        ///   Looks up a localized string similar to All package identification ng {0}.
         /// </summary>
         public static string AllPackageIdentificationNg {
             get {
@@ -263,7 +263,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Analy and post failure.
+        ///   Looks up a localized string similar to Analy and post failure {0}.
         /// </summary>
         public static string AnalyAndPostFailure {
             get {
@@ -272,7 +272,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 1.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 1 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES1 {
             get {
@@ -281,7 +281,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 10.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 10 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES10 {
             get {
@@ -290,7 +290,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 11.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 11 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES11 {
             get {
@@ -299,7 +299,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 12.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 12 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES12 {
             get {
@@ -308,7 +308,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 13.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 13 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES13 {
             get {
@@ -317,7 +317,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 15.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 15 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES15 {
             get {
@@ -326,7 +326,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 16.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 16 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES16 {
             get {
@@ -335,7 +335,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 17.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 17 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES17 {
             get {
@@ -344,7 +344,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 18.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 18 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES18 {
             get {
@@ -353,7 +353,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 19.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 19 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES19 {
             get {
@@ -362,7 +362,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 2.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 2 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES2 {
             get {
@@ -371,7 +371,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 20.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 20 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES20 {
             get {
@@ -380,7 +380,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 21.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 21 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES21 {
             get {
@@ -389,7 +389,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 22.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 22 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES22 {
             get {
@@ -398,7 +398,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 23.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 23 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES23 {
             get {
@@ -407,7 +407,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 24.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 24 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES24 {
             get {
@@ -416,7 +416,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 3.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 3 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES3 {
             get {
@@ -425,7 +425,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 4.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 4 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES4 {
             get {
@@ -434,7 +434,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 5.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 5 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES5 {
             get {
@@ -443,7 +443,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 6.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 6 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES6 {
             get {
@@ -461,7 +461,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 8.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 8 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES8 {
             get {
@@ -470,7 +470,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 9.
+        ///   Looks up a localized string similar to Auto 10 PPM 1 log MES 9 {0}.
         /// </summary>
         public static string Auto10PPM1LogMES9 {
             get {
@@ -479,7 +479,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto l ine STF 1 send 2.
+        ///   Looks up a localized string similar to Auto l ine STF 1 send 2 {0}.
         /// </summary>
         public static string AutoLIneSTF1Send2 {
             get {
@@ -488,7 +488,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto l ine STF 1 send 3.
+        ///   Looks up a localized string similar to Auto l ine STF 1 send 3 {0}.
         /// </summary>
         public static string AutoLIneSTF1Send3 {
             get {
@@ -497,7 +497,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto l ine STF 1 send 4.
+        ///   Looks up a localized string similar to Auto l ine STF 1 send 4 {0}.
         /// </summary>
         public static string AutoLIneSTF1Send4 {
             get {
@@ -506,7 +506,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line 1 send 1.
+        ///   Looks up a localized string similar to Auto line 1 send 1 {0}.
         /// </summary>
         public static string AutoLine1Send1 {
             get {
@@ -515,7 +515,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line 1 send 2.
+        ///   Looks up a localized string similar to Auto line 1 send 2 {0}.
         /// </summary>
         public static string AutoLine1Send2 {
             get {
@@ -524,7 +524,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line 1 send 3.
+        ///   Looks up a localized string similar to Auto line 1 send 3 {0}.
         /// </summary>
         public static string AutoLine1Send3 {
             get {
@@ -533,7 +533,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 1.
+        ///   Looks up a localized string similar to Auto line log log file 1 {0}.
         /// </summary>
         public static string AutoLineLogLogFile1 {
             get {
@@ -542,7 +542,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 11.
+        ///   Looks up a localized string similar to Auto line log log file 11 {0}.
         /// </summary>
         public static string AutoLineLogLogFile11 {
             get {
@@ -551,7 +551,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 17.
+        ///   Looks up a localized string similar to Auto line log log file 17 {0}.
         /// </summary>
         public static string AutoLineLogLogFile17 {
             get {
@@ -560,7 +560,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 2.
+        ///   Looks up a localized string similar to Auto line log log file 2 {0}.
         /// </summary>
         public static string AutoLineLogLogFile2 {
             get {
@@ -569,7 +569,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 3.
+        ///   Looks up a localized string similar to Auto line log log file 3 {0}.
         /// </summary>
         public static string AutoLineLogLogFile3 {
             get {
@@ -578,7 +578,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 4.
+        ///   Looks up a localized string similar to Auto line log log file 4 {0}.
         /// </summary>
         public static string AutoLineLogLogFile4 {
             get {
@@ -596,7 +596,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line log log file 8.
+        ///   Looks up a localized string similar to Auto line log log file 8 {0}.
         /// </summary>
         public static string AutoLineLogLogFile8 {
             get {
@@ -605,7 +605,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 log DPT 1.
+        ///   Looks up a localized string similar to Auto line n 21 log DPT 1 {0}.
         /// </summary>
         public static string AutoLineN21LogDPT1 {
             get {
@@ -614,7 +614,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 log DPT 2.
+        ///   Looks up a localized string similar to Auto line n 21 log DPT 2 {0}.
         /// </summary>
         public static string AutoLineN21LogDPT2 {
             get {
@@ -623,7 +623,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 log DPT 3.
+        ///   Looks up a localized string similar to Auto line n 21 log DPT 3 {0}.
         /// </summary>
         public static string AutoLineN21LogDPT3 {
             get {
@@ -632,7 +632,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 log DPT 4.
+        ///   Looks up a localized string similar to Auto line n 21 log DPT 4 {0}.
         /// </summary>
         public static string AutoLineN21LogDPT4 {
             get {
@@ -641,7 +641,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 1.
+        ///   Looks up a localized string similar to Auto line n 21 send 1 {0}.
         /// </summary>
         public static string AutoLineN21Send1 {
             get {
@@ -650,7 +650,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 10.
+        ///   Looks up a localized string similar to Auto line n 21 send 10 {0}.
         /// </summary>
         public static string AutoLineN21Send10 {
             get {
@@ -659,7 +659,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 11.
+        ///   Looks up a localized string similar to Auto line n 21 send 11 {0}.
         /// </summary>
         public static string AutoLineN21Send11 {
             get {
@@ -668,7 +668,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 12.
+        ///   Looks up a localized string similar to Auto line n 21 send 12 {0}.
         /// </summary>
         public static string AutoLineN21Send12 {
             get {
@@ -677,7 +677,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 13.
+        ///   Looks up a localized string similar to Auto line n 21 send 13 {0}.
         /// </summary>
         public static string AutoLineN21Send13 {
             get {
@@ -686,7 +686,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 14.
+        ///   Looks up a localized string similar to Auto line n 21 send 14 {0}.
         /// </summary>
         public static string AutoLineN21Send14 {
             get {
@@ -695,7 +695,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 15.
+        ///   Looks up a localized string similar to Auto line n 21 send 15 {0}.
         /// </summary>
         public static string AutoLineN21Send15 {
             get {
@@ -704,7 +704,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 17.
+        ///   Looks up a localized string similar to Auto line n 21 send 17 {0}.
         /// </summary>
         public static string AutoLineN21Send17 {
             get {
@@ -713,7 +713,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 2.
+        ///   Looks up a localized string similar to Auto line n 21 send 2 {0}.
         /// </summary>
         public static string AutoLineN21Send2 {
             get {
@@ -722,7 +722,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 3.
+        ///   Looks up a localized string similar to Auto line n 21 send 3 {0}.
         /// </summary>
         public static string AutoLineN21Send3 {
             get {
@@ -731,7 +731,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 4.
+        ///   Looks up a localized string similar to Auto line n 21 send 4 {0}.
         /// </summary>
         public static string AutoLineN21Send4 {
             get {
@@ -740,7 +740,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 5.
+        ///   Looks up a localized string similar to Auto line n 21 send 5 {0}.
         /// </summary>
         public static string AutoLineN21Send5 {
             get {
@@ -749,7 +749,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 6.
+        ///   Looks up a localized string similar to Auto line n 21 send 6 {0}.
         /// </summary>
         public static string AutoLineN21Send6 {
             get {
@@ -758,7 +758,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 7.
+        ///   Looks up a localized string similar to Auto line n 21 send 7 {0}.
         /// </summary>
         public static string AutoLineN21Send7 {
             get {
@@ -767,7 +767,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 8.
+        ///   Looks up a localized string similar to Auto line n 21 send 8 {0}.
         /// </summary>
         public static string AutoLineN21Send8 {
             get {
@@ -776,7 +776,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 21 send 9.
+        ///   Looks up a localized string similar to Auto line n 21 send 9 {0}.
         /// </summary>
         public static string AutoLineN21Send9 {
             get {
@@ -785,7 +785,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line TSC 1 send 1.
+        ///   Looks up a localized string similar to Auto line TSC 1 send 1 {0}.
         /// </summary>
         public static string AutoLineTSC1Send1 {
             get {
@@ -794,7 +794,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line TSC 1 send 2.
+        ///   Looks up a localized string similar to Auto line TSC 1 send 2 {0}.
         /// </summary>
         public static string AutoLineTSC1Send2 {
             get {
@@ -803,7 +803,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line TSC 1 send 3.
+        ///   Looks up a localized string similar to Auto line TSC 1 send 3 {0}.
         /// </summary>
         public static string AutoLineTSC1Send3 {
             get {
@@ -812,7 +812,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto lock tip.
+        ///   Looks up a localized string similar to Auto lock tip {0}.
         /// </summary>
         public static string AutoLockTip {
             get {
@@ -821,7 +821,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto scan.
+        ///   Looks up a localized string similar to Auto scan {0}.
         /// </summary>
         public static string AutoScan {
             get {
@@ -830,7 +830,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Back up bar code path.
+        ///   Looks up a localized string similar to Back up bar code path {0}.
         /// </summary>
         public static string BackUpBarCodePath {
             get {
@@ -839,7 +839,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Back up data complete.
+        ///   Looks up a localized string similar to Back up data complete {0}.
         /// </summary>
         public static string BackUpDataComplete {
             get {
@@ -848,7 +848,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Backup barcode to.
+        ///   Looks up a localized string similar to Backup barcode to {0}.
         /// </summary>
         public static string BackupBarcodeTo {
             get {
@@ -857,7 +857,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Bar code was successfully acquired.
+        ///   Looks up a localized string similar to Bar code was successfully acquired {0}.
         /// </summary>
         public static string BarCodeWasSuccessfullyAcquired {
             get {
@@ -866,7 +866,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Barcode backed up to.
+        ///   Looks up a localized string similar to Barcode backed up to {0}.
         /// </summary>
         public static string BarcodeBackedUpTo {
             get {
@@ -875,7 +875,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Barcode foolproof there is an empty bar code channel.
+        ///   Looks up a localized string similar to Barcode foolproof there is an empty bar code channel {0}.
         /// </summary>
         public static string BarcodeFoolproofThereIsAnEmptyBarCodeChannel {
             get {
@@ -884,7 +884,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Barcode sheared to.
+        ///   Looks up a localized string similar to Barcode sheared to {0}.
         /// </summary>
         public static string BarcodeShearedTo {
             get {
@@ -893,7 +893,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Burn in.
+        ///   Looks up a localized string similar to Burn in {0}.
         /// </summary>
         public static string BurnIn {
             get {
@@ -902,7 +902,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Byd 8 CH 1 send 3.
+        ///   Looks up a localized string similar to Byd 8 CH 1 send 3 {0}.
         /// </summary>
         public static string Byd8CH1Send3 {
             get {
@@ -911,7 +911,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 1 send 1.
+        ///   Looks up a localized string similar to C atl mes 1 send 1 {0}.
         /// </summary>
         public static string CAtlMes1Send1 {
             get {
@@ -920,7 +920,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 1 send 2.
+        ///   Looks up a localized string similar to C atl mes 1 send 2 {0}.
         /// </summary>
         public static string CAtlMes1Send2 {
             get {
@@ -929,7 +929,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Calculate KB value.
+        ///   Looks up a localized string similar to Calculate KB value {0}.
         /// </summary>
         public static string CalculateKBValue {
             get {
@@ -938,7 +938,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali mode give up calculation.
+        ///   Looks up a localized string similar to Cali mode give up calculation {0}.
         /// </summary>
         public static string CaliModeGiveUpCalculation {
             get {
@@ -947,7 +947,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali mode value exceeds 5 give up calcul.
+        ///   Looks up a localized string similar to Cali mode value exceeds 5 give up calcul {0}.
         /// </summary>
         public static string CaliModeValueExceeds5GiveUpCalcul {
             get {
@@ -956,7 +956,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali segm chls lower computer is 0.
+        ///   Looks up a localized string similar to Cali segm chls lower computer is 0 {0}.
         /// </summary>
         public static string CaliSegmChlsLowerComputerIs0 {
             get {
@@ -965,7 +965,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chang dev error.
+        ///   Looks up a localized string similar to Chang dev error {0}.
         /// </summary>
         public static string ChangDevError {
             get {
@@ -974,7 +974,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Change adapter file fail.
+        ///   Looks up a localized string similar to Change adapter file fail {0}.
         /// </summary>
         public static string ChangeAdapterFileFail {
             get {
@@ -983,7 +983,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel failed to obtain adjustment information.
+        ///   Looks up a localized string similar to Channel failed to obtain adjustment information {0}.
         /// </summary>
         public static string ChannelFailedToObtainAdjustmentInformation {
             get {
@@ -992,7 +992,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel failed to send low voltage charge command to the device.
+        ///   Looks up a localized string similar to Channel failed to send low voltage charge command to the device {0}.
         /// </summary>
         public static string ChannelFailedToSendLowVoltageChargeCommandToTheDevice {
             get {
@@ -1001,7 +1001,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel failed to set the trim time.
+        ///   Looks up a localized string similar to Channel failed to set the trim time {0}.
         /// </summary>
         public static string ChannelFailedToSetTheTrimTime {
             get {
@@ -1010,7 +1010,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel failed to write kb value.
+        ///   Looks up a localized string similar to Channel failed to write kb value {0}.
         /// </summary>
         public static string ChannelFailedToWriteKbValue {
             get {
@@ -1019,7 +1019,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel get adjustment information.
+        ///   Looks up a localized string similar to Channel get adjustment information {0}.
         /// </summary>
         public static string ChannelGetAdjustmentInformation {
             get {
@@ -1028,7 +1028,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel send a low voltage charging command to the device.
+        ///   Looks up a localized string similar to Channel send a low voltage charging command to the device {0}.
         /// </summary>
         public static string ChannelSendALowVoltageChargingCommandToTheDevice {
             get {
@@ -1037,7 +1037,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel send a small discharge current command to the device.
+        ///   Looks up a localized string similar to Channel send a small discharge current command to the device {0}.
         /// </summary>
         public static string ChannelSendASmallDischargeCurrentCommandToTheDevice {
             get {
@@ -1046,7 +1046,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel set trim time.
+        ///   Looks up a localized string similar to Channel set trim time {0}.
         /// </summary>
         public static string ChannelSetTrimTime {
             get {
@@ -1055,7 +1055,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel write KB value.
+        ///   Looks up a localized string similar to Channel write KB value {0}.
         /// </summary>
         public static string ChannelWriteKBValue {
             get {
@@ -1064,7 +1064,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check failed to upload single channel data channel acquisition faled test id.
+        ///   Looks up a localized string similar to Check failed to upload single channel data channel acquisition faled test id {0}.
         /// </summary>
         public static string CheckFailedToUploadSingleChannelDataChannelAcquisitionFaledTestId {
             get {
@@ -1073,7 +1073,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check failed to upload single channel data channel does not exist.
+        ///   Looks up a localized string similar to Check failed to upload single channel data channel does not exist {0}.
         /// </summary>
         public static string CheckFailedToUploadSingleChannelDataChannelDoesNotExist {
             get {
@@ -1082,7 +1082,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl end cali end adjus.
+        ///   Looks up a localized string similar to Chl end cali end adjus {0}.
         /// </summary>
         public static string ChlEndCaliEndAdjus {
             get {
@@ -1091,7 +1091,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl failed enter end adjustment.
+        ///   Looks up a localized string similar to Chl failed enter end adjustment {0}.
         /// </summary>
         public static string ChlFailedEnterEndAdjustment {
             get {
@@ -1100,7 +1100,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl failed occupy end adjustment.
+        ///   Looks up a localized string similar to Chl failed occupy end adjustment {0}.
         /// </summary>
         public static string ChlFailedOccupyEndAdjustment {
             get {
@@ -1109,7 +1109,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl not send adapter map.
+        ///   Looks up a localized string similar to Chl not send adapter map {0}.
         /// </summary>
         public static string ChlNotSendAdapterMap {
             get {
@@ -1118,7 +1118,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl query box param fail.
+        ///   Looks up a localized string similar to Chl query box param fail {0}.
         /// </summary>
         public static string ChlQueryBoxParamFail {
             get {
@@ -1127,7 +1127,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl run cannot send config file to converter.
+        ///   Looks up a localized string similar to Chl run cannot send config file to converter {0}.
         /// </summary>
         public static string ChlRunCannotSendConfigFileToConverter {
             get {
@@ -1136,7 +1136,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl set wnd show 1.
+        ///   Looks up a localized string similar to Chl set wnd show 1 {0}.
         /// </summary>
         public static string ChlSetWndShow1 {
             get {
@@ -1145,7 +1145,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl shut end adjust.
+        ///   Looks up a localized string similar to Chl shut end adjust {0}.
         /// </summary>
         public static string ChlShutEndAdjust {
             get {
@@ -1154,7 +1154,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Clear prt.
+        ///   Looks up a localized string similar to Clear prt {0}.
         /// </summary>
         public static string ClearPrt {
             get {
@@ -1163,7 +1163,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Code the content is less than the number of columns.
+        ///   Looks up a localized string similar to Code the content is less than the number of columns {0}.
         /// </summary>
         public static string CodeTheContentIsLessThanTheNumberOfColumns {
             get {
@@ -1172,7 +1172,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Comm box set baud fail.
+        ///   Looks up a localized string similar to Comm box set baud fail {0}.
         /// </summary>
         public static string CommBoxSetBaudFail {
             get {
@@ -1181,7 +1181,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Comm box set param reboot fail.
+        ///   Looks up a localized string similar to Comm box set param reboot fail {0}.
         /// </summary>
         public static string CommBoxSetParamRebootFail {
             get {
@@ -1190,7 +1190,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Completion check failed channel channel 0 failed open data.
+        ///   Looks up a localized string similar to Completion check failed channel channel 0 failed open data {0}.
         /// </summary>
         public static string CompletionCheckFailedChannelChannel0FailedOpenData {
             get {
@@ -1199,7 +1199,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Completion check failed channel channel 0 path failed query to obtain ndc.
+        ///   Looks up a localized string similar to Completion check failed channel channel 0 path failed query to obtain ndc {0}.
         /// </summary>
         public static string CompletionCheckFailedChannelChannel0PathFailedQueryToObtainNdc {
             get {
@@ -1208,7 +1208,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Config mes log file 1.
+        ///   Looks up a localized string similar to Config mes log file 1 {0}.
         /// </summary>
         public static string ConfigMesLogFile1 {
             get {
@@ -1217,7 +1217,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Config mes log file 2.
+        ///   Looks up a localized string similar to Config mes log file 2 {0}.
         /// </summary>
         public static string ConfigMesLogFile2 {
             get {
@@ -1226,7 +1226,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Csv loading process step path.
+        ///   Looks up a localized string similar to Csv loading process step path {0}.
         /// </summary>
         public static string CsvLoadingProcessStepPath {
             get {
@@ -1235,7 +1235,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Curr plc.
+        ///   Looks up a localized string similar to Curr plc {0}.
         /// </summary>
         public static string CurrPlc {
             get {
@@ -1244,7 +1244,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Custom value is not float.
+        ///   Looks up a localized string similar to Custom value is not float {0}.
         /// </summary>
         public static string CustomValueIsNotFloat {
             get {
@@ -1253,7 +1253,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cycle cnt must be less than.
+        ///   Looks up a localized string similar to Cycle cnt must be less than {0}.
         /// </summary>
         public static string CycleCntMustBeLessThan {
             get {
@@ -1262,7 +1262,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DCR completed.
+        ///   Looks up a localized string similar to DCR completed {0}.
         /// </summary>
         public static string DCRCompleted {
             get {
@@ -1271,7 +1271,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DCR get current tray info.
+        ///   Looks up a localized string similar to DCR get current tray info {0}.
         /// </summary>
         public static string DCRGetCurrentTrayInfo {
             get {
@@ -1280,7 +1280,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data add supports max.
+        ///   Looks up a localized string similar to Data add supports max {0}.
         /// </summary>
         public static string DataAddSupportsMax {
             get {
@@ -1289,7 +1289,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Directory can not be empty.
+        ///   Looks up a localized string similar to Directory can not be empty {0}.
         /// </summary>
         public static string DirectoryCanNotBeEmpty {
             get {
@@ -1298,7 +1298,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Directory directory does not exist.
+        ///   Looks up a localized string similar to Directory directory does not exist {0}.
         /// </summary>
         public static string DirectoryDirectoryDoesNotExist {
             get {
@@ -1307,7 +1307,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Directory not found csv file.
+        ///   Looks up a localized string similar to Directory not found csv file {0}.
         /// </summary>
         public static string DirectoryNotFoundCsvFile {
             get {
@@ -1316,7 +1316,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Directory plurality csv file.
+        ///   Looks up a localized string similar to Directory plurality csv file {0}.
         /// </summary>
         public static string DirectoryPluralityCsvFile {
             get {
@@ -1325,7 +1325,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do not do DCDC is copem CC.
+        ///   Looks up a localized string similar to Do not do DCDC is copem CC {0}.
         /// </summary>
         public static string DoNotDoDCDCIsCopemCC {
             get {
@@ -1334,7 +1334,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do not do DV dv cope CV.
+        ///   Looks up a localized string similar to Do not do DV dv cope CV {0}.
         /// </summary>
         public static string DoNotDoDVDvCopeCV {
             get {
@@ -1343,7 +1343,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Donot exist.
+        ///   Looks up a localized string similar to Donot exist {0}.
         /// </summary>
         public static string DonotExist {
             get {
@@ -1352,7 +1352,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Empty barcode chl count.
+        ///   Looks up a localized string similar to Empty barcode chl count {0}.
         /// </summary>
         public static string EmptyBarcodeChlCount {
             get {
@@ -1361,7 +1361,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Equipment to start the test fails.
+        ///   Looks up a localized string similar to Equipment to start the test fails {0}.
         /// </summary>
         public static string EquipmentToStartTheTestFails {
             get {
@@ -1370,7 +1370,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 1 log MES 1.
+        ///   Looks up a localized string similar to Export 10 PPM 1 log MES 1 {0}.
         /// </summary>
         public static string Export10PPM1LogMES1 {
             get {
@@ -1379,7 +1379,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 1 log MES 2.
+        ///   Looks up a localized string similar to Export 10 PPM 1 log MES 2 {0}.
         /// </summary>
         public static string Export10PPM1LogMES2 {
             get {
@@ -1388,7 +1388,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 1 log MES 3.
+        ///   Looks up a localized string similar to Export 10 PPM 1 log MES 3 {0}.
         /// </summary>
         public static string Export10PPM1LogMES3 {
             get {
@@ -1397,7 +1397,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 1 send 1.
+        ///   Looks up a localized string similar to Export 10 PPM 1 send 1 {0}.
         /// </summary>
         public static string Export10PPM1Send1 {
             get {
@@ -1406,7 +1406,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 1 send 3.
+        ///   Looks up a localized string similar to Export 10 PPM 1 send 3 {0}.
         /// </summary>
         public static string Export10PPM1Send3 {
             get {
@@ -1415,7 +1415,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 1 send 4.
+        ///   Looks up a localized string similar to Export 10 PPM 1 send 4 {0}.
         /// </summary>
         public static string Export10PPM1Send4 {
             get {
@@ -1424,7 +1424,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 1.
+        ///   Looks up a localized string similar to Export 1 send 1 {0}.
         /// </summary>
         public static string Export1Send1 {
             get {
@@ -1433,7 +1433,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 10.
+        ///   Looks up a localized string similar to Export 1 send 10 {0} {1}.
         /// </summary>
         public static string Export1Send10 {
             get {
@@ -1442,7 +1442,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 11.
+        ///   Looks up a localized string similar to Export 1 send 11 {0}.
         /// </summary>
         public static string Export1Send11 {
             get {
@@ -1451,7 +1451,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 12.
+        ///   Looks up a localized string similar to Export 1 send 12 {0}.
         /// </summary>
         public static string Export1Send12 {
             get {
@@ -1460,7 +1460,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 13.
+        ///   Looks up a localized string similar to Export 1 send 13 {0}.
         /// </summary>
         public static string Export1Send13 {
             get {
@@ -1469,7 +1469,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 14.
+        ///   Looks up a localized string similar to Export 1 send 14 {0}.
         /// </summary>
         public static string Export1Send14 {
             get {
@@ -1478,7 +1478,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 15.
+        ///   Looks up a localized string similar to Export 1 send 15 {0}.
         /// </summary>
         public static string Export1Send15 {
             get {
@@ -1487,7 +1487,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 16.
+        ///   Looks up a localized string similar to Export 1 send 16 {0}.
         /// </summary>
         public static string Export1Send16 {
             get {
@@ -1496,7 +1496,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 17.
+        ///   Looks up a localized string similar to Export 1 send 17 {0}.
         /// </summary>
         public static string Export1Send17 {
             get {
@@ -1505,7 +1505,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 18.
+        ///   Looks up a localized string similar to Export 1 send 18 {0}.
         /// </summary>
         public static string Export1Send18 {
             get {
@@ -1514,7 +1514,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 2.
+        ///   Looks up a localized string similar to Export 1 send 2 {0}.
         /// </summary>
         public static string Export1Send2 {
             get {
@@ -1523,7 +1523,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 21.
+        ///   Looks up a localized string similar to Export 1 send 21 {0}.
         /// </summary>
         public static string Export1Send21 {
             get {
@@ -1532,7 +1532,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 22.
+        ///   Looks up a localized string similar to Export 1 send 22 {0}.
         /// </summary>
         public static string Export1Send22 {
             get {
@@ -1541,7 +1541,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 23.
+        ///   Looks up a localized string similar to Export 1 send 23 {0}.
         /// </summary>
         public static string Export1Send23 {
             get {
@@ -1550,7 +1550,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 24.
+        ///   Looks up a localized string similar to Export 1 send 24 {0}.
         /// </summary>
         public static string Export1Send24 {
             get {
@@ -1559,7 +1559,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 25.
+        ///   Looks up a localized string similar to Export 1 send 25 {0}.
         /// </summary>
         public static string Export1Send25 {
             get {
@@ -1568,7 +1568,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 27.
+        ///   Looks up a localized string similar to Export 1 send 27 {0}.
         /// </summary>
         public static string Export1Send27 {
             get {
@@ -1577,7 +1577,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 28.
+        ///   Looks up a localized string similar to Export 1 send 28 {0}.
         /// </summary>
         public static string Export1Send28 {
             get {
@@ -1586,7 +1586,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 29.
+        ///   Looks up a localized string similar to Export 1 send 29 {0}.
         /// </summary>
         public static string Export1Send29 {
             get {
@@ -1595,7 +1595,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 3.
+        ///   Looks up a localized string similar to Export 1 send 3 {0}.
         /// </summary>
         public static string Export1Send3 {
             get {
@@ -1604,7 +1604,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 30.
+        ///   Looks up a localized string similar to Export 1 send 30 {0}.
         /// </summary>
         public static string Export1Send30 {
             get {
@@ -1613,7 +1613,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 31.
+        ///   Looks up a localized string similar to Export 1 send 31 {0}.
         /// </summary>
         public static string Export1Send31 {
             get {
@@ -1622,7 +1622,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 4.
+        ///   Looks up a localized string similar to Export 1 send 4 {0}.
         /// </summary>
         public static string Export1Send4 {
             get {
@@ -1631,7 +1631,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 5.
+        ///   Looks up a localized string similar to Export 1 send 5 {0}.
         /// </summary>
         public static string Export1Send5 {
             get {
@@ -1640,7 +1640,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 6.
+        ///   Looks up a localized string similar to Export 1 send 6 {0}.
         /// </summary>
         public static string Export1Send6 {
             get {
@@ -1649,7 +1649,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 7.
+        ///   Looks up a localized string similar to Export 1 send 7 {0}.
         /// </summary>
         public static string Export1Send7 {
             get {
@@ -1658,7 +1658,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 8.
+        ///   Looks up a localized string similar to Export 1 send 8 {0}.
         /// </summary>
         public static string Export1Send8 {
             get {
@@ -1667,7 +1667,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 1 send 9.
+        ///   Looks up a localized string similar to Export 1 send 9 {0}.
         /// </summary>
         public static string Export1Send9 {
             get {
@@ -1676,7 +1676,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export adjustment data completed.
+        ///   Looks up a localized string similar to Export adjustment data completed {0}.
         /// </summary>
         public static string ExportAdjustmentDataCompleted {
             get {
@@ -1685,7 +1685,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export calibration accuracy error.
+        ///   Looks up a localized string similar to Export calibration accuracy error {0}.
         /// </summary>
         public static string ExportCalibrationAccuracyError {
             get {
@@ -1694,7 +1694,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export device adjustment error.
+        ///   Looks up a localized string similar to Export device adjustment error {0}.
         /// </summary>
         public static string ExportDeviceAdjustmentError {
             get {
@@ -1703,7 +1703,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export m 2 AU 1 send 2.
+        ///   Looks up a localized string similar to Export m 2 AU 1 send 2 {0}.
         /// </summary>
         public static string ExportM2AU1Send2 {
             get {
@@ -1712,7 +1712,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export minicell 1 send 1.
+        ///   Looks up a localized string similar to Export minicell 1 send 1 {0}.
         /// </summary>
         public static string ExportMinicell1Send1 {
             get {
@@ -1721,7 +1721,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export minicell 1 send 2.
+        ///   Looks up a localized string similar to Export minicell 1 send 2 {0}.
         /// </summary>
         public static string ExportMinicell1Send2 {
             get {
@@ -1730,7 +1730,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export minicell 1 send 3.
+        ///   Looks up a localized string similar to Export minicell 1 send 3 {0}.
         /// </summary>
         public static string ExportMinicell1Send3 {
             get {
@@ -1739,7 +1739,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export minicell 1 send 4.
+        ///   Looks up a localized string similar to Export minicell 1 send 4 {0}.
         /// </summary>
         public static string ExportMinicell1Send4 {
             get {
@@ -1748,7 +1748,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export n 2 error configuring station type.
+        ///   Looks up a localized string similar to Export n 2 error configuring station type {0}.
         /// </summary>
         public static string ExportN2ErrorConfiguringStationType {
             get {
@@ -1757,7 +1757,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export stability error.
+        ///   Looks up a localized string similar to Export stability error {0}.
         /// </summary>
         public static string ExportStabilityError {
             get {
@@ -1766,7 +1766,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export uncertainty error.
+        ///   Looks up a localized string similar to Export uncertainty error {0}.
         /// </summary>
         public static string ExportUncertaintyError {
             get {
@@ -1775,7 +1775,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Expression empty.
+        ///   Looks up a localized string similar to Expression empty {0}.
         /// </summary>
         public static string ExpressionEmpty {
             get {
@@ -1784,7 +1784,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat 1 send 2.
+        ///   Looks up a localized string similar to FTS locat 1 send 2 {0}.
         /// </summary>
         public static string FTSLocat1Send2 {
             get {
@@ -1793,7 +1793,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat 1 send 3.
+        ///   Looks up a localized string similar to FTS locat 1 send 3 {0}.
         /// </summary>
         public static string FTSLocat1Send3 {
             get {
@@ -1802,7 +1802,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTW 1 send 1.
+        ///   Looks up a localized string similar to FTW 1 send 1 {0}.
         /// </summary>
         public static string FTW1Send1 {
             get {
@@ -1811,7 +1811,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTW 1 send 2.
+        ///   Looks up a localized string similar to FTW 1 send 2 {0}.
         /// </summary>
         public static string FTW1Send2 {
             get {
@@ -1820,7 +1820,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fail to occupy channel end type of calibration.
+        ///   Looks up a localized string similar to Fail to occupy channel end type of calibration {0}.
         /// </summary>
         public static string FailToOccupyChannelEndTypeOfCalibration {
             get {
@@ -1829,7 +1829,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to calculate KB value.
+        ///   Looks up a localized string similar to Failed to calculate KB value {0}.
         /// </summary>
         public static string FailedToCalculateKBValue {
             get {
@@ -1838,7 +1838,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to get online.
+        ///   Looks up a localized string similar to Failed to get online {0}.
         /// </summary>
         public static string FailedToGetOnline {
             get {
@@ -1847,7 +1847,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain basic information.
+        ///   Looks up a localized string similar to Failed to obtain basic information {0}.
         /// </summary>
         public static string FailedToObtainBasicInformation {
             get {
@@ -1856,7 +1856,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain basic temperature information.
+        ///   Looks up a localized string similar to Failed to obtain basic temperature information {0}.
         /// </summary>
         public static string FailedToObtainBasicTemperatureInformation {
             get {
@@ -1865,7 +1865,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain calibration information.
+        ///   Looks up a localized string similar to Failed to obtain calibration information {0}.
         /// </summary>
         public static string FailedToObtainCalibrationInformation {
             get {
@@ -1874,7 +1874,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain special function of lower computer.
+        ///   Looks up a localized string similar to Failed to obtain special function of lower computer {0}.
         /// </summary>
         public static string FailedToObtainSpecialFunctionOfLowerComputer {
             get {
@@ -1883,7 +1883,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to query the occupied state of the channel device.
+        ///   Looks up a localized string similar to Failed to query the occupied state of the channel device {0}.
         /// </summary>
         public static string FailedToQueryTheOccupiedStateOfTheChannelDevice {
             get {
@@ -1892,7 +1892,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to query the working status of the channel device.
+        ///   Looks up a localized string similar to Failed to query the working status of the channel device {0}.
         /// </summary>
         public static string FailedToQueryTheWorkingStatusOfTheChannelDevice {
             get {
@@ -1901,7 +1901,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to reportch.
+        ///   Looks up a localized string similar to Failed to reportch {0}.
         /// </summary>
         public static string FailedToReportch {
             get {
@@ -1910,7 +1910,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to set channel working status.
+        ///   Looks up a localized string similar to Failed to set channel working status {0}.
         /// </summary>
         public static string FailedToSetChannelWorkingStatus {
             get {
@@ -1919,7 +1919,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to set high point end the adjustment of this segment.
+        ///   Looks up a localized string similar to Failed to set high point end the adjustment of this segment {0}.
         /// </summary>
         public static string FailedToSetHighPointEndTheAdjustmentOfThisSegment {
             get {
@@ -1928,7 +1928,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to set low point end the adjustment of this segment.
+        ///   Looks up a localized string similar to Failed to set low point end the adjustment of this segment {0}.
         /// </summary>
         public static string FailedToSetLowPointEndTheAdjustmentOfThisSegment {
             get {
@@ -1937,7 +1937,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to switch tooling end the adjustment of this section.
+        ///   Looks up a localized string similar to Failed to switch tooling end the adjustment of this section {0}.
         /// </summary>
         public static string FailedToSwitchToolingEndTheAdjustmentOfThisSection {
             get {
@@ -1946,7 +1946,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to switch tooling end the calibration of this segment.
+        ///   Looks up a localized string similar to Failed to switch tooling end the calibration of this segment {0}.
         /// </summary>
         public static string FailedToSwitchToolingEndTheCalibrationOfThisSegment {
             get {
@@ -1955,7 +1955,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to write kb value.
+        ///   Looks up a localized string similar to Failed to write kb value {0}.
         /// </summary>
         public static string FailedToWriteKbValue {
             get {
@@ -1964,7 +1964,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File does not exist.
+        ///   Looks up a localized string similar to File does not exist {0}.
         /// </summary>
         public static string FileDoesNotExist {
             get {
@@ -1973,7 +1973,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File name format err.
+        ///   Looks up a localized string similar to File name format err {0}.
         /// </summary>
         public static string FileNameFormatErr {
             get {
@@ -1982,7 +1982,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File name step count.
+        ///   Looks up a localized string similar to File name step count {0}.
         /// </summary>
         public static string FileNameStepCount {
             get {
@@ -1991,7 +1991,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File path format err.
+        ///   Looks up a localized string similar to File path format err {0}.
         /// </summary>
         public static string FilePathFormatErr {
             get {
@@ -2000,7 +2000,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Finished exporting precision data.
+        ///   Looks up a localized string similar to Finished exporting precision data {0}.
         /// </summary>
         public static string FinishedExportingPrecisionData {
             get {
@@ -2009,7 +2009,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fix calculation complete.
+        ///   Looks up a localized string similar to Fix calculation complete {0}.
         /// </summary>
         public static string FixCalculationComplete {
             get {
@@ -2018,7 +2018,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fix gen pro name.
+        ///   Looks up a localized string similar to Fix gen pro name {0}.
         /// </summary>
         public static string FixGenProName {
             get {
@@ -2027,7 +2027,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fix not in status cannot continue.
+        ///   Looks up a localized string similar to Fix not in status cannot continue {0}.
         /// </summary>
         public static string FixNotInStatusCannotContinue {
             get {
@@ -2036,7 +2036,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Form NG chl.
+        ///   Looks up a localized string similar to Form NG chl {0}.
         /// </summary>
         public static string FormNGChl {
             get {
@@ -2045,7 +2045,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Formation name create failed.
+        ///   Looks up a localized string similar to Formation name create failed {0}.
         /// </summary>
         public static string FormationNameCreateFailed {
             get {
@@ -2054,7 +2054,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get bar failed to mes.
+        ///   Looks up a localized string similar to Get bar failed to mes {0}.
         /// </summary>
         public static string GetBarFailedToMes {
             get {
@@ -2063,7 +2063,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get barcode return tray count is not 2.
+        ///   Looks up a localized string similar to Get barcode return tray count is not 2 {0}.
         /// </summary>
         public static string GetBarcodeReturnTrayCountIsNot2 {
             get {
@@ -2072,7 +2072,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get complete process step.
+        ///   Looks up a localized string similar to Get complete process step {0}.
         /// </summary>
         public static string GetCompleteProcessStep {
             get {
@@ -2081,7 +2081,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get result continue.
+        ///   Looks up a localized string similar to Get result continue {0}.
         /// </summary>
         public static string GetResultContinue {
             get {
@@ -2090,7 +2090,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get result diff.
+        ///   Looks up a localized string similar to Get result diff {0}.
         /// </summary>
         public static string GetResultDiff {
             get {
@@ -2099,7 +2099,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get result ng count empty.
+        ///   Looks up a localized string similar to Get result ng count empty {0}.
         /// </summary>
         public static string GetResultNgCountEmpty {
             get {
@@ -2108,7 +2108,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get result repeat.
+        ///   Looks up a localized string similar to Get result repeat {0}.
         /// </summary>
         public static string GetResultRepeat {
             get {
@@ -2117,7 +2117,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get result same.
+        ///   Looks up a localized string similar to Get result same {0}.
         /// </summary>
         public static string GetResultSame {
             get {
@@ -2126,7 +2126,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get the device ip local ip same network segment is empty.
+        ///   Looks up a localized string similar to Get the device ip local ip same network segment is empty {0}.
         /// </summary>
         public static string GetTheDeviceIpLocalIpSameNetworkSegmentIsEmpty {
             get {
@@ -2135,7 +2135,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get zwj info fail.
+        ///   Looks up a localized string similar to Get zwj info fail {0}.
         /// </summary>
         public static string GetZwjInfoFail {
             get {
@@ -2144,7 +2144,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get zwj ip fail.
+        ///   Looks up a localized string similar to Get zwj ip fail {0}.
         /// </summary>
         public static string GetZwjIpFail {
             get {
@@ -2153,7 +2153,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Has checked NG number is empty.
+        ///   Looks up a localized string similar to Has checked NG number is empty {0}.
         /// </summary>
         public static string HasCheckedNGNumberIsEmpty {
             get {
@@ -2162,7 +2162,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Hex dec.
+        ///   Looks up a localized string similar to Hex dec {0}.
         /// </summary>
         public static string HexDec {
             get {
@@ -2171,7 +2171,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 log MES 1.
+        ///   Looks up a localized string similar to I factory 1 log MES 1 {0}.
         /// </summary>
         public static string IFactory1LogMES1 {
             get {
@@ -2180,7 +2180,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 log MES 4.
+        ///   Looks up a localized string similar to I factory 1 log MES 4 {0}.
         /// </summary>
         public static string IFactory1LogMES4 {
             get {
@@ -2189,7 +2189,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 1.
+        ///   Looks up a localized string similar to I factory 1 send 1 {0}.
         /// </summary>
         public static string IFactory1Send1 {
             get {
@@ -2198,7 +2198,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 10.
+        ///   Looks up a localized string similar to I factory 1 send 10 {0}.
         /// </summary>
         public static string IFactory1Send10 {
             get {
@@ -2207,7 +2207,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 11.
+        ///   Looks up a localized string similar to I factory 1 send 11 {0}.
         /// </summary>
         public static string IFactory1Send11 {
             get {
@@ -2216,7 +2216,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 13.
+        ///   Looks up a localized string similar to I factory 1 send 13 {0}.
         /// </summary>
         public static string IFactory1Send13 {
             get {
@@ -2225,7 +2225,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 14.
+        ///   Looks up a localized string similar to I factory 1 send 14 {0}.
         /// </summary>
         public static string IFactory1Send14 {
             get {
@@ -2234,7 +2234,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 15.
+        ///   Looks up a localized string similar to I factory 1 send 15 {0}.
         /// </summary>
         public static string IFactory1Send15 {
             get {
@@ -2243,7 +2243,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 16.
+        ///   Looks up a localized string similar to I factory 1 send 16 {0}.
         /// </summary>
         public static string IFactory1Send16 {
             get {
@@ -2252,7 +2252,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 17.
+        ///   Looks up a localized string similar to I factory 1 send 17 {0}.
         /// </summary>
         public static string IFactory1Send17 {
             get {
@@ -2261,7 +2261,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 18.
+        ///   Looks up a localized string similar to I factory 1 send 18 {0}.
         /// </summary>
         public static string IFactory1Send18 {
             get {
@@ -2270,7 +2270,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 2.
+        ///   Looks up a localized string similar to I factory 1 send 2 {0}.
         /// </summary>
         public static string IFactory1Send2 {
             get {
@@ -2279,7 +2279,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 24.
+        ///   Looks up a localized string similar to I factory 1 send 24 {0}.
         /// </summary>
         public static string IFactory1Send24 {
             get {
@@ -2288,7 +2288,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 25.
+        ///   Looks up a localized string similar to I factory 1 send 25 {0}.
         /// </summary>
         public static string IFactory1Send25 {
             get {
@@ -2297,7 +2297,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 3.
+        ///   Looks up a localized string similar to I factory 1 send 3 {0}.
         /// </summary>
         public static string IFactory1Send3 {
             get {
@@ -2306,7 +2306,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 31.
+        ///   Looks up a localized string similar to I factory 1 send 31 {0}.
         /// </summary>
         public static string IFactory1Send31 {
             get {
@@ -2315,7 +2315,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 34.
+        ///   Looks up a localized string similar to I factory 1 send 34 {0}.
         /// </summary>
         public static string IFactory1Send34 {
             get {
@@ -2324,7 +2324,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 36.
+        ///   Looks up a localized string similar to I factory 1 send 36 {0}.
         /// </summary>
         public static string IFactory1Send36 {
             get {
@@ -2333,7 +2333,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 38.
+        ///   Looks up a localized string similar to I factory 1 send 38 {0}.
         /// </summary>
         public static string IFactory1Send38 {
             get {
@@ -2342,7 +2342,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 4.
+        ///   Looks up a localized string similar to I factory 1 send 4 {0}.
         /// </summary>
         public static string IFactory1Send4 {
             get {
@@ -2351,7 +2351,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 49.
+        ///   Looks up a localized string similar to I factory 1 send 49 {0}.
         /// </summary>
         public static string IFactory1Send49 {
             get {
@@ -2360,7 +2360,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 5.
+        ///   Looks up a localized string similar to I factory 1 send 5 {0}.
         /// </summary>
         public static string IFactory1Send5 {
             get {
@@ -2369,7 +2369,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 50.
+        ///   Looks up a localized string similar to I factory 1 send 50 {0}.
         /// </summary>
         public static string IFactory1Send50 {
             get {
@@ -2378,7 +2378,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 51.
+        ///   Looks up a localized string similar to I factory 1 send 51 {0}.
         /// </summary>
         public static string IFactory1Send51 {
             get {
@@ -2387,7 +2387,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 52.
+        ///   Looks up a localized string similar to I factory 1 send 52 {0}.
         /// </summary>
         public static string IFactory1Send52 {
             get {
@@ -2396,7 +2396,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 53.
+        ///   Looks up a localized string similar to I factory 1 send 53 {0}.
         /// </summary>
         public static string IFactory1Send53 {
             get {
@@ -2405,7 +2405,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 55.
+        ///   Looks up a localized string similar to I factory 1 send 55 {0}.
         /// </summary>
         public static string IFactory1Send55 {
             get {
@@ -2414,7 +2414,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 56.
+        ///   Looks up a localized string similar to I factory 1 send 56 {0}.
         /// </summary>
         public static string IFactory1Send56 {
             get {
@@ -2423,7 +2423,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 57.
+        ///   Looks up a localized string similar to I factory 1 send 57 {0}.
         /// </summary>
         public static string IFactory1Send57 {
             get {
@@ -2432,7 +2432,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 59.
+        ///   Looks up a localized string similar to I factory 1 send 59 {0}.
         /// </summary>
         public static string IFactory1Send59 {
             get {
@@ -2441,7 +2441,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 6.
+        ///   Looks up a localized string similar to I factory 1 send 6 {0}.
         /// </summary>
         public static string IFactory1Send6 {
             get {
@@ -2450,7 +2450,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 60.
+        ///   Looks up a localized string similar to I factory 1 send 60 {0}.
         /// </summary>
         public static string IFactory1Send60 {
             get {
@@ -2459,7 +2459,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 7.
+        ///   Looks up a localized string similar to I factory 1 send 7 {0}.
         /// </summary>
         public static string IFactory1Send7 {
             get {
@@ -2468,7 +2468,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 8.
+        ///   Looks up a localized string similar to I factory 1 send 8 {0}.
         /// </summary>
         public static string IFactory1Send8 {
             get {
@@ -2477,7 +2477,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 9.
+        ///   Looks up a localized string similar to I factory 1 send 9 {0}.
         /// </summary>
         public static string IFactory1Send9 {
             get {
@@ -2486,7 +2486,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to IP tcp cant connect.
+        ///   Looks up a localized string similar to IP tcp cant connect {0}.
         /// </summary>
         public static string IPTcpCantConnect {
             get {
@@ -2495,7 +2495,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Insert err.
+        ///   Looks up a localized string similar to Insert err {0}.
         /// </summary>
         public static string InsertErr {
             get {
@@ -2504,7 +2504,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Interval config value.
+        ///   Looks up a localized string similar to Interval config value {0}.
         /// </summary>
         public static string IntervalConfigValue {
             get {
@@ -2513,7 +2513,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Interval period.
+        ///   Looks up a localized string similar to Interval period {0}.
         /// </summary>
         public static string IntervalPeriod {
             get {
@@ -2522,7 +2522,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Judg msg cnd.
+        ///   Looks up a localized string similar to Judg msg cnd {0}.
         /// </summary>
         public static string JudgMsgCnd {
             get {
@@ -2531,7 +2531,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to KB auto 1 send 2.
+        ///   Looks up a localized string similar to KB auto 1 send 2 {0}.
         /// </summary>
         public static string KBAuto1Send2 {
             get {
@@ -2540,7 +2540,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to L auto line n 21 show 1.
+        ///   Looks up a localized string similar to L auto line n 21 show 1 {0}.
         /// </summary>
         public static string LAutoLineN21Show1 {
             get {
@@ -2549,7 +2549,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to L main frame 1 show 1.
+        ///   Looks up a localized string similar to L main frame 1 show 1 {0}.
         /// </summary>
         public static string LMainFrame1Show1 {
             get {
@@ -2558,7 +2558,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to L thread 1 show 1.
+        ///   Looks up a localized string similar to L thread 1 show 1 {0}.
         /// </summary>
         public static string LThread1Show1 {
             get {
@@ -2567,7 +2567,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Length can not large than.
+        ///   Looks up a localized string similar to Length can not large than {0}.
         /// </summary>
         public static string LengthCanNotLargeThan {
             get {
@@ -2576,7 +2576,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load debug mes lock chl.
+        ///   Looks up a localized string similar to Load debug mes lock chl {0}.
         /// </summary>
         public static string LoadDebugMesLockChl {
             get {
@@ -2585,7 +2585,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load debug no start chl.
+        ///   Looks up a localized string similar to Load debug no start chl {0}.
         /// </summary>
         public static string LoadDebugNoStartChl {
             get {
@@ -2594,7 +2594,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load fail.
+        ///   Looks up a localized string similar to Load fail {0}.
         /// </summary>
         public static string LoadFail {
             get {
@@ -2603,7 +2603,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Load file csv col no 11.
+        ///   Looks up a localized string similar to Load file csv col no 11 {0}.
         /// </summary>
         public static string LoadFileCsvColNo11 {
             get {
@@ -2612,7 +2612,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Lock chl count.
+        ///   Looks up a localized string similar to Lock chl count {0}.
         /// </summary>
         public static string LockChlCount {
             get {
@@ -2621,7 +2621,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to M bstart barcode save position.
+        ///   Looks up a localized string similar to M bstart barcode save position {0}.
         /// </summary>
         public static string MBstartBarcodeSavePosition {
             get {
@@ -2630,7 +2630,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Make progress 1 send 1.
+        ///   Looks up a localized string similar to Make progress 1 send 1 {0}.
         /// </summary>
         public static string MakeProgress1Send1 {
             get {
@@ -2639,7 +2639,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Make progress 1 send 2.
+        ///   Looks up a localized string similar to Make progress 1 send 2 {0}.
         /// </summary>
         public static string MakeProgress1Send2 {
             get {
@@ -2648,7 +2648,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 10.
+        ///   Looks up a localized string similar to Manual entry show 10 {0}.
         /// </summary>
         public static string ManualEntryShow10 {
             get {
@@ -2657,7 +2657,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 2.
+        ///   Looks up a localized string similar to Manual entry show 2 {0}.
         /// </summary>
         public static string ManualEntryShow2 {
             get {
@@ -2666,7 +2666,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 3.
+        ///   Looks up a localized string similar to Manual entry show 3 {0}.
         /// </summary>
         public static string ManualEntryShow3 {
             get {
@@ -2675,7 +2675,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 4.
+        ///   Looks up a localized string similar to Manual entry show 4 {0}.
         /// </summary>
         public static string ManualEntryShow4 {
             get {
@@ -2684,7 +2684,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 5.
+        ///   Looks up a localized string similar to Manual entry show 5 {0}.
         /// </summary>
         public static string ManualEntryShow5 {
             get {
@@ -2693,7 +2693,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 6.
+        ///   Looks up a localized string similar to Manual entry show 6 {0}.
         /// </summary>
         public static string ManualEntryShow6 {
             get {
@@ -2702,7 +2702,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 7.
+        ///   Looks up a localized string similar to Manual entry show 7 {0}.
         /// </summary>
         public static string ManualEntryShow7 {
             get {
@@ -2711,7 +2711,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 8.
+        ///   Looks up a localized string similar to Manual entry show 8 {0}.
         /// </summary>
         public static string ManualEntryShow8 {
             get {
@@ -2720,7 +2720,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 9.
+        ///   Looks up a localized string similar to Manual entry show 9 {0}.
         /// </summary>
         public static string ManualEntryShow9 {
             get {
@@ -2729,7 +2729,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual locking is not activated channel.
+        ///   Looks up a localized string similar to Manual locking is not activated channel {0}.
         /// </summary>
         public static string ManualLockingIsNotActivatedChannel {
             get {
@@ -2738,7 +2738,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mes bind already.
+        ///   Looks up a localized string similar to Mes bind already {0}.
         /// </summary>
         public static string MesBindAlready {
             get {
@@ -2747,7 +2747,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Message ID invalid.
+        ///   Looks up a localized string similar to Message ID invalid {0}.
         /// </summary>
         public static string MessageIDInvalid {
             get {
@@ -2756,7 +2756,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 1.
+        ///   Looks up a localized string similar to Min cell 3521 send 1 {0}.
         /// </summary>
         public static string MinCell3521Send1 {
             get {
@@ -2765,7 +2765,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 2.
+        ///   Looks up a localized string similar to Min cell 3521 send 2 {0}.
         /// </summary>
         public static string MinCell3521Send2 {
             get {
@@ -2774,7 +2774,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 3.
+        ///   Looks up a localized string similar to Min cell 3521 send 3 {0}.
         /// </summary>
         public static string MinCell3521Send3 {
             get {
@@ -2783,7 +2783,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 5.
+        ///   Looks up a localized string similar to Min cell 3521 send 5 {0}.
         /// </summary>
         public static string MinCell3521Send5 {
             get {
@@ -2792,7 +2792,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 6.
+        ///   Looks up a localized string similar to Min cell 3521 send 6 {0}.
         /// </summary>
         public static string MinCell3521Send6 {
             get {
@@ -2801,7 +2801,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 7.
+        ///   Looks up a localized string similar to Min cell 3521 send 7 {0}.
         /// </summary>
         public static string MinCell3521Send7 {
             get {
@@ -2810,7 +2810,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 8.
+        ///   Looks up a localized string similar to Min cell 3521 send 8 {0}.
         /// </summary>
         public static string MinCell3521Send8 {
             get {
@@ -2819,7 +2819,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3521 send 9.
+        ///   Looks up a localized string similar to Min cell 3521 send 9 {0}.
         /// </summary>
         public static string MinCell3521Send9 {
             get {
@@ -2828,7 +2828,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Negative press logfile 1.
+        ///   Looks up a localized string similar to Negative press logfile 1 {0}.
         /// </summary>
         public static string NegativePressLogfile1 {
             get {
@@ -2837,7 +2837,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Net work msg 1 send 1.
+        ///   Looks up a localized string similar to Net work msg 1 send 1 {0}.
         /// </summary>
         public static string NetWorkMsg1Send1 {
             get {
@@ -2846,7 +2846,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Net work msg 1 send 2.
+        ///   Looks up a localized string similar to Net work msg 1 send 2 {0}.
         /// </summary>
         public static string NetWorkMsg1Send2 {
             get {
@@ -2855,7 +2855,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Net work msg 1 send 3.
+        ///   Looks up a localized string similar to Net work msg 1 send 3 {0}.
         /// </summary>
         public static string NetWorkMsg1Send3 {
             get {
@@ -2864,7 +2864,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No arrsendclosefail.
+        ///   Looks up a localized string similar to No arrsendclosefail {0}.
         /// </summary>
         public static string NoArrsendclosefail {
             get {
@@ -2873,7 +2873,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No export data tier.
+        ///   Looks up a localized string similar to No export data tier {0}.
         /// </summary>
         public static string NoExportDataTier {
             get {
@@ -2882,7 +2882,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No select sig.
+        ///   Looks up a localized string similar to No select sig {0}.
         /// </summary>
         public static string NoSelectSig {
             get {
@@ -2891,7 +2891,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No select write cmd.
+        ///   Looks up a localized string similar to No select write cmd {0}.
         /// </summary>
         public static string NoSelectWriteCmd {
             get {
@@ -2900,7 +2900,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No set fix form or cap.
+        ///   Looks up a localized string similar to No set fix form or cap {0}.
         /// </summary>
         public static string NoSetFixFormOrCap {
             get {
@@ -2909,7 +2909,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Not supported dev type.
+        ///   Looks up a localized string similar to Not supported dev type {0}.
         /// </summary>
         public static string NotSupportedDevType {
             get {
@@ -2918,7 +2918,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Notraysendclosefail.
+        ///   Looks up a localized string similar to Notraysendclosefail {0}.
         /// </summary>
         public static string Notraysendclosefail {
             get {
@@ -2927,7 +2927,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Number of auxiliary channel cali segments number lower computer chl.
+        ///   Looks up a localized string similar to Number of auxiliary channel cali segments number lower computer chl {0}.
         /// </summary>
         public static string NumberOfAuxiliaryChannelCaliSegmentsNumberLowerComputerChl {
             get {
@@ -2936,7 +2936,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Number of error retests.
+        ///   Looks up a localized string similar to Number of error retests {0}.
         /// </summary>
         public static string NumberOfErrorRetests {
             get {
@@ -2945,7 +2945,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Number of error retests count.
+        ///   Looks up a localized string similar to Number of error retests count {0}.
         /// </summary>
         public static string NumberOfErrorRetestsCount {
             get {
@@ -2954,7 +2954,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Obtaining start time channel acquisition failed test id.
+        ///   Looks up a localized string similar to Obtaining start time channel acquisition failed test id {0}.
         /// </summary>
         public static string ObtainingStartTimeChannelAcquisitionFailedTestId {
             get {
@@ -2963,7 +2963,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Output stat mdf text 1.
+        ///   Looks up a localized string similar to Output stat mdf text 1 {0}.
         /// </summary>
         public static string OutputStatMdfText1 {
             get {
@@ -2972,7 +2972,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Output stat mdf text 2.
+        ///   Looks up a localized string similar to Output stat mdf text 2 {0}.
         /// </summary>
         public static string OutputStatMdfText2 {
             get {
@@ -2981,7 +2981,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to PPM logis 1 send 1.
+        ///   Looks up a localized string similar to PPM logis 1 send 1 {0}.
         /// </summary>
         public static string PPMLogis1Send1 {
             get {
@@ -2990,7 +2990,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to PT num column wrong.
+        ///   Looks up a localized string similar to PT num column wrong {0}.
         /// </summary>
         public static string PTNumColumnWrong {
             get {
@@ -2999,7 +2999,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Plat cap.
+        ///   Looks up a localized string similar to Plat cap {0}.
         /// </summary>
         public static string PlatCap {
             get {
@@ -3008,7 +3008,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Plat time.
+        ///   Looks up a localized string similar to Plat time {0}.
         /// </summary>
         public static string PlatTime {
             get {
@@ -3017,7 +3017,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pre press temp send fail.
+        ///   Looks up a localized string similar to Pre press temp send fail {0}.
         /// </summary>
         public static string PrePressTempSendFail {
             get {
@@ -3026,7 +3026,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Priralor 8 CH 1 send 3.
+        ///   Looks up a localized string similar to Priralor 8 CH 1 send 3 {0}.
         /// </summary>
         public static string Priralor8CH1Send3 {
             get {
@@ -3035,7 +3035,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Priralor 8 CH 1 send 4.
+        ///   Looks up a localized string similar to Priralor 8 CH 1 send 4 {0}.
         /// </summary>
         public static string Priralor8CH1Send4 {
             get {
@@ -3044,7 +3044,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Priralor 8 CH 1 send 5.
+        ///   Looks up a localized string similar to Priralor 8 CH 1 send 5 {0}.
         /// </summary>
         public static string Priralor8CH1Send5 {
             get {
@@ -3053,7 +3053,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Priralor 8 CH 1 send 6.
+        ///   Looks up a localized string similar to Priralor 8 CH 1 send 6 {0}.
         /// </summary>
         public static string Priralor8CH1Send6 {
             get {
@@ -3062,7 +3062,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Priralor 8 CH 1 send 7.
+        ///   Looks up a localized string similar to Priralor 8 CH 1 send 7 {0}.
         /// </summary>
         public static string Priralor8CH1Send7 {
             get {
@@ -3071,7 +3071,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Process step the content is less than the number of columns 1.
+        ///   Looks up a localized string similar to Process step the content is less than the number of columns 1 {0}.
         /// </summary>
         public static string ProcessStepTheContentIsLessThanTheNumberOfColumns1 {
             get {
@@ -3080,7 +3080,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 1 log DPT 1.
+        ///   Looks up a localized string similar to Pt interface 1 log DPT 1 {0}.
         /// </summary>
         public static string PtInterface1LogDPT1 {
             get {
@@ -3089,7 +3089,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Qccupy release failed end adjus.
+        ///   Looks up a localized string similar to Qccupy release failed end adjus {0}.
         /// </summary>
         public static string QccupyReleaseFailedEndAdjus {
             get {
@@ -3098,7 +3098,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Query bus index map info fail.
+        ///   Looks up a localized string similar to Query bus index map info fail {0}.
         /// </summary>
         public static string QueryBusIndexMapInfoFail {
             get {
@@ -3107,7 +3107,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to RS 485 has the same bus serial number.
+        ///   Looks up a localized string similar to RS 485 has the same bus serial number {0}.
         /// </summary>
         public static string RS485HasTheSameBusSerialNumber {
             get {
@@ -3116,7 +3116,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Reads the first process step of the process step number is malformed.
+        ///   Looks up a localized string similar to Reads the first process step of the process step number is malformed {0}.
         /// </summary>
         public static string ReadsTheFirstProcessStepOfTheProcessStepNumberIsMalformed {
             get {
@@ -3125,7 +3125,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Record count can not large than.
+        ///   Looks up a localized string similar to Record count can not large than {0}.
         /// </summary>
         public static string RecordCountCanNotLargeThan {
             get {
@@ -3134,7 +3134,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Register must all be type.
+        ///   Looks up a localized string similar to Register must all be type {0}.
         /// </summary>
         public static string RegisterMustAllBeType {
             get {
@@ -3143,7 +3143,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Rename device can not be empty.
+        ///   Looks up a localized string similar to Rename device can not be empty {0}.
         /// </summary>
         public static string RenameDeviceCanNotBeEmpty {
             get {
@@ -3152,7 +3152,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Rename fix can not be empty.
+        ///   Looks up a localized string similar to Rename fix can not be empty {0}.
         /// </summary>
         public static string RenameFixCanNotBeEmpty {
             get {
@@ -3161,7 +3161,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Res num exception.
+        ///   Looks up a localized string similar to Res num exception {0}.
         /// </summary>
         public static string ResNumException {
             get {
@@ -3170,7 +3170,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Round error retest ends.
+        ///   Looks up a localized string similar to Round error retest ends {0}.
         /// </summary>
         public static string RoundErrorRetestEnds {
             get {
@@ -3179,7 +3179,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Row custom name empty.
+        ///   Looks up a localized string similar to Row custom name empty {0}.
         /// </summary>
         public static string RowCustomNameEmpty {
             get {
@@ -3188,7 +3188,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Row custom type empty.
+        ///   Looks up a localized string similar to Row custom type empty {0}.
         /// </summary>
         public static string RowCustomTypeEmpty {
             get {
@@ -3197,7 +3197,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Row fun name not exist.
+        ///   Looks up a localized string similar to Row fun name not exist {0}.
         /// </summary>
         public static string RowFunNameNotExist {
             get {
@@ -3206,7 +3206,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Row not set post param.
+        ///   Looks up a localized string similar to Row not set post param {0}.
         /// </summary>
         public static string RowNotSetPostParam {
             get {
@@ -3215,7 +3215,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Running notice out put tray thread.
+        ///   Looks up a localized string similar to Running notice out put tray thread {0}.
         /// </summary>
         public static string RunningNoticeOutPutTrayThread {
             get {
@@ -3224,7 +3224,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Same cycle time.
+        ///   Looks up a localized string similar to Same cycle time {0}.
         /// </summary>
         public static string SameCycleTime {
             get {
@@ -3233,7 +3233,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Save fail.
+        ///   Looks up a localized string similar to Save fail {0}.
         /// </summary>
         public static string SaveFail {
             get {
@@ -3242,7 +3242,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sd cls press com.
+        ///   Looks up a localized string similar to Sd cls press com {0}.
         /// </summary>
         public static string SdClsPressCom {
             get {
@@ -3251,7 +3251,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sd op press com.
+        ///   Looks up a localized string similar to Sd op press com {0}.
         /// </summary>
         public static string SdOpPressCom {
             get {
@@ -3260,7 +3260,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send ma cls pre cmd.
+        ///   Looks up a localized string similar to Send ma cls pre cmd {0}.
         /// </summary>
         public static string SendMaClsPreCmd {
             get {
@@ -3269,7 +3269,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send result to PLC.
+        ///   Looks up a localized string similar to Send result to PLC {0}.
         /// </summary>
         public static string SendResultToPLC {
             get {
@@ -3278,7 +3278,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sig count.
+        ///   Looks up a localized string similar to Sig count {0}.
         /// </summary>
         public static string SigCount {
             get {
@@ -3287,7 +3287,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Signal is float.
+        ///   Looks up a localized string similar to Signal is float {0}.
         /// </summary>
         public static string SignalIsFloat {
             get {
@@ -3296,7 +3296,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Signal type undefined.
+        ///   Looks up a localized string similar to Signal type undefined {0}.
         /// </summary>
         public static string SignalTypeUndefined {
             get {
@@ -3305,7 +3305,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start calibration.
+        ///   Looks up a localized string similar to Start calibration {0}.
         /// </summary>
         public static string StartCalibration {
             get {
@@ -3314,7 +3314,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start getting online.
+        ///   Looks up a localized string similar to Start getting online {0}.
         /// </summary>
         public static string StartGettingOnline {
             get {
@@ -3323,7 +3323,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start to get basic information.
+        ///   Looks up a localized string similar to Start to get basic information {0}.
         /// </summary>
         public static string StartToGetBasicInformation {
             get {
@@ -3332,7 +3332,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start to query detailed device data.
+        ///   Looks up a localized string similar to Start to query detailed device data {0}.
         /// </summary>
         public static string StartToQueryDetailedDeviceData {
             get {
@@ -3341,7 +3341,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start to query the working status of channel equipment.
+        ///   Looks up a localized string similar to Start to query the working status of channel equipment {0}.
         /// </summary>
         public static string StartToQueryTheWorkingStatusOfChannelEquipment {
             get {
@@ -3350,7 +3350,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Step file name invalid.
+        ///   Looks up a localized string similar to Step file name invalid {0}.
         /// </summary>
         public static string StepFileNameInvalid {
             get {
@@ -3359,7 +3359,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Temp detect shield check num.
+        ///   Looks up a localized string similar to Temp detect shield check num {0}.
         /// </summary>
         public static string TempDetectShieldCheckNum {
             get {
@@ -3368,7 +3368,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Temp mode maped.
+        ///   Looks up a localized string similar to Temp mode maped {0}.
         /// </summary>
         public static string TempModeMaped {
             get {
@@ -3377,7 +3377,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The channel exits cali mode and fails type of cali ends.
+        ///   Looks up a localized string similar to The channel exits cali mode and fails type of cali ends {0}.
         /// </summary>
         public static string TheChannelExitsCaliModeAndFailsTypeOfCaliEnds {
             get {
@@ -3386,7 +3386,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The limit type of line is not defined.
+        ///   Looks up a localized string similar to The limit type of line is not defined {0}.
         /// </summary>
         public static string TheLimitTypeOfLineIsNotDefined {
             get {
@@ -3395,7 +3395,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The same CAN interface exists.
+        ///   Looks up a localized string similar to The same CAN interface exists {0}.
         /// </summary>
         public static string TheSameCANInterfaceExists {
             get {
@@ -3404,7 +3404,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 10.
+        ///   Looks up a localized string similar to Therr PT 1 send 10 {0}.
         /// </summary>
         public static string TherrPT1Send10 {
             get {
@@ -3413,7 +3413,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 2.
+        ///   Looks up a localized string similar to Therr PT 1 send 2 {0}.
         /// </summary>
         public static string TherrPT1Send2 {
             get {
@@ -3422,7 +3422,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 3.
+        ///   Looks up a localized string similar to Therr PT 1 send 3 {0}.
         /// </summary>
         public static string TherrPT1Send3 {
             get {
@@ -3431,7 +3431,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 4.
+        ///   Looks up a localized string similar to Therr PT 1 send 4 {0}.
         /// </summary>
         public static string TherrPT1Send4 {
             get {
@@ -3440,7 +3440,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 5.
+        ///   Looks up a localized string similar to Therr PT 1 send 5 {0}.
         /// </summary>
         public static string TherrPT1Send5 {
             get {
@@ -3449,7 +3449,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 6.
+        ///   Looks up a localized string similar to Therr PT 1 send 6 {0}.
         /// </summary>
         public static string TherrPT1Send6 {
             get {
@@ -3458,7 +3458,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 7.
+        ///   Looks up a localized string similar to Therr PT 1 send 7 {0}.
         /// </summary>
         public static string TherrPT1Send7 {
             get {
@@ -3467,7 +3467,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 8.
+        ///   Looks up a localized string similar to Therr PT 1 send 8 {0}.
         /// </summary>
         public static string TherrPT1Send8 {
             get {
@@ -3476,7 +3476,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 1 send 9.
+        ///   Looks up a localized string similar to Therr PT 1 send 9 {0}.
         /// </summary>
         public static string TherrPT1Send9 {
             get {
@@ -3485,7 +3485,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 long MES 1.
+        ///   Looks up a localized string similar to Thread 1 long MES 1 {0}.
         /// </summary>
         public static string Thread1LongMES1 {
             get {
@@ -3494,7 +3494,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 long MES 2.
+        ///   Looks up a localized string similar to Thread 1 long MES 2 {0}.
         /// </summary>
         public static string Thread1LongMES2 {
             get {
@@ -3503,7 +3503,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 long MES 3.
+        ///   Looks up a localized string similar to Thread 1 long MES 3 {0}.
         /// </summary>
         public static string Thread1LongMES3 {
             get {
@@ -3512,7 +3512,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 10.
+        ///   Looks up a localized string similar to Thread 1 send 10 {0}.
         /// </summary>
         public static string Thread1Send10 {
             get {
@@ -3521,7 +3521,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 11.
+        ///   Looks up a localized string similar to Thread 1 send 11 {0}.
         /// </summary>
         public static string Thread1Send11 {
             get {
@@ -3530,7 +3530,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 12.
+        ///   Looks up a localized string similar to Thread 1 send 12 {0}.
         /// </summary>
         public static string Thread1Send12 {
             get {
@@ -3539,7 +3539,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 13.
+        ///   Looks up a localized string similar to Thread 1 send 13 {0}.
         /// </summary>
         public static string Thread1Send13 {
             get {
@@ -3548,7 +3548,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 14.
+        ///   Looks up a localized string similar to Thread 1 send 14 {0}.
         /// </summary>
         public static string Thread1Send14 {
             get {
@@ -3557,7 +3557,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 15.
+        ///   Looks up a localized string similar to Thread 1 send 15 {0}.
         /// </summary>
         public static string Thread1Send15 {
             get {
@@ -3566,7 +3566,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 16.
+        ///   Looks up a localized string similar to Thread 1 send 16 {0}.
         /// </summary>
         public static string Thread1Send16 {
             get {
@@ -3575,7 +3575,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 17.
+        ///   Looks up a localized string similar to Thread 1 send 17 {0}.
         /// </summary>
         public static string Thread1Send17 {
             get {
@@ -3584,7 +3584,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 18.
+        ///   Looks up a localized string similar to Thread 1 send 18 {0}.
         /// </summary>
         public static string Thread1Send18 {
             get {
@@ -3593,7 +3593,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 20.
+        ///   Looks up a localized string similar to Thread 1 send 20 {0}.
         /// </summary>
         public static string Thread1Send20 {
             get {
@@ -3602,7 +3602,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 21.
+        ///   Looks up a localized string similar to Thread 1 send 21 {0}.
         /// </summary>
         public static string Thread1Send21 {
             get {
@@ -3611,7 +3611,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 22.
+        ///   Looks up a localized string similar to Thread 1 send 22 {0}.
         /// </summary>
         public static string Thread1Send22 {
             get {
@@ -3620,7 +3620,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 23.
+        ///   Looks up a localized string similar to Thread 1 send 23 {0}.
         /// </summary>
         public static string Thread1Send23 {
             get {
@@ -3629,7 +3629,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 5.
+        ///   Looks up a localized string similar to Thread 1 send 5 {0}.
         /// </summary>
         public static string Thread1Send5 {
             get {
@@ -3638,7 +3638,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 6.
+        ///   Looks up a localized string similar to Thread 1 send 6 {0}.
         /// </summary>
         public static string Thread1Send6 {
             get {
@@ -3647,7 +3647,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 7.
+        ///   Looks up a localized string similar to Thread 1 send 7 {0}.
         /// </summary>
         public static string Thread1Send7 {
             get {
@@ -3656,7 +3656,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 8.
+        ///   Looks up a localized string similar to Thread 1 send 8 {0}.
         /// </summary>
         public static string Thread1Send8 {
             get {
@@ -3665,7 +3665,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 1 send 9.
+        ///   Looks up a localized string similar to Thread 1 send 9 {0}.
         /// </summary>
         public static string Thread1Send9 {
             get {
@@ -3674,7 +3674,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Time.
+        ///   Looks up a localized string similar to Time {0}.
         /// </summary>
         public static string Time {
             get {
@@ -3683,7 +3683,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Time consuming accuracy test.
+        ///   Looks up a localized string similar to Time consuming accuracy test {0}.
         /// </summary>
         public static string TimeConsumingAccuracyTest {
             get {
@@ -3692,7 +3692,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Time consuming equipment adjustment test.
+        ///   Looks up a localized string similar to Time consuming equipment adjustment test {0}.
         /// </summary>
         public static string TimeConsumingEquipmentAdjustmentTest {
             get {
@@ -3701,7 +3701,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tool dev dv no end jdjust.
+        ///   Looks up a localized string similar to Tool dev dv no end jdjust {0}.
         /// </summary>
         public static string ToolDevDvNoEndJdjust {
             get {
@@ -3710,7 +3710,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tool enter adjust fail end adjust.
+        ///   Looks up a localized string similar to Tool enter adjust fail end adjust {0}.
         /// </summary>
         public static string ToolEnterAdjustFailEndAdjust {
             get {
@@ -3719,7 +3719,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tool exit adjus fail end adjust.
+        ///   Looks up a localized string similar to Tool exit adjus fail end adjust {0}.
         /// </summary>
         public static string ToolExitAdjusFailEndAdjust {
             get {
@@ -3728,7 +3728,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tool exit cali mode fail cali chl.
+        ///   Looks up a localized string similar to Tool exit cali mode fail cali chl {0}.
         /// </summary>
         public static string ToolExitCaliModeFailCaliChl {
             get {
@@ -3737,7 +3737,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tooling failed to set the calibration mode MODE CV.
+        ///   Looks up a localized string similar to Tooling failed to set the calibration mode MODE CV {0}.
         /// </summary>
         public static string ToolingFailedToSetTheCalibrationModeMODE_CV {
             get {
@@ -3746,7 +3746,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tooling set calibration mode MODE CV.
+        ///   Looks up a localized string similar to Tooling set calibration mode MODE CV {0}.
         /// </summary>
         public static string ToolingSetCalibrationModeMODE_CV {
             get {
@@ -3755,7 +3755,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tooling switching waiting time ms.
+        ///   Looks up a localized string similar to Tooling switching waiting time ms {0}.
         /// </summary>
         public static string ToolingSwitchingWaitingTimeMs {
             get {
@@ -3764,7 +3764,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Undef tray type.
+        ///   Looks up a localized string similar to Undef tray type {0}.
         /// </summary>
         public static string UndefTrayType {
             get {
@@ -3773,7 +3773,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unstart WCF.
+        ///   Looks up a localized string similar to Unstart WCF {0}.
         /// </summary>
         public static string UnstartWCF {
             get {
@@ -3782,7 +3782,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unsupported.
+        ///   Looks up a localized string similar to Unsupported {0}.
         /// </summary>
         public static string Unsupported {
             get {
@@ -3791,7 +3791,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unsupported export type.
+        ///   Looks up a localized string similar to Unsupported export type {0}.
         /// </summary>
         public static string UnsupportedExportType {
             get {
@@ -3800,7 +3800,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User log out with name.
+        ///   Looks up a localized string similar to User log out with name {0}.
         /// </summary>
         public static string UserLogOutWithName {
             get {
@@ -3809,7 +3809,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User login with name.
+        ///   Looks up a localized string similar to User login with name {0}.
         /// </summary>
         public static string UserLoginWithName {
             get {
@@ -3818,7 +3818,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Ver not enable can fd data.
+        ///   Looks up a localized string similar to Ver not enable can fd data {0}.
         /// </summary>
         public static string VerNotEnableCanFdData {
             get {
@@ -3827,7 +3827,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Wait fix get result.
+        ///   Looks up a localized string similar to Wait fix get result {0}.
         /// </summary>
         public static string WaitFixGetResult {
             get {
@@ -3836,7 +3836,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Write KB value.
+        ///   Looks up a localized string similar to Write KB value {0}.
         /// </summary>
         public static string WriteKBValue {
             get {
@@ -3845,7 +3845,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to add var failed.
+        ///   Looks up a localized string similar to add var failed {0}.
         /// </summary>
         public static string addVarFailed {
             get {
@@ -3854,7 +3854,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to apply to same step.
+        ///   Looks up a localized string similar to apply to same step {0}.
         /// </summary>
         public static string applyToSameStep {
             get {
@@ -3863,7 +3863,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to aux offline disable start.
+        ///   Looks up a localized string similar to aux offline disable start {0}.
         /// </summary>
         public static string auxOfflineDisableStart {
             get {
@@ -3872,7 +3872,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to aux offline judge temp failed.
+        ///   Looks up a localized string similar to aux offline judge temp failed {0}.
         /// </summary>
         public static string auxOfflineJudgeTempFailed {
             get {
@@ -3881,7 +3881,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to aux temp var name err top format.
+        ///   Looks up a localized string similar to aux temp var name err top format {0}.
         /// </summary>
         public static string auxTempVarNameErrTopFormat {
             get {
@@ -3890,7 +3890,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to aux volt var name err top format.
+        ///   Looks up a localized string similar to aux volt var name err top format {0}.
         /// </summary>
         public static string auxVoltVarNameErrTopFormat {
             get {
@@ -3899,7 +3899,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to axis.
+        ///   Looks up a localized string similar to axis {0}.
         /// </summary>
         public static string axis {
             get {
@@ -3908,7 +3908,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to backup task exist.
+        ///   Looks up a localized string similar to backup task exist {0}.
         /// </summary>
         public static string backupTaskExist {
             get {
@@ -3917,7 +3917,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to bulid failed.
+        ///   Looks up a localized string similar to bulid failed {0}.
         /// </summary>
         public static string bulidFailed {
             get {
@@ -3926,7 +3926,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to can not empty.
+        ///   Looks up a localized string similar to can not empty {0}.
         /// </summary>
         public static string canNotEmpty {
             get {
@@ -3935,7 +3935,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to can not negative.
+        ///   Looks up a localized string similar to can not negative {0}.
         /// </summary>
         public static string canNotNegative {
             get {
@@ -3944,7 +3944,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to can not zero.
+        ///   Looks up a localized string similar to can not zero {0}.
         /// </summary>
         public static string canNotZero {
             get {
@@ -3953,7 +3953,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to channel status no cleared mapping.
+        ///   Looks up a localized string similar to channel status no cleared mapping {0}.
         /// </summary>
         public static string channelStatusNoClearedMapping {
             get {
@@ -3962,7 +3962,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to col can not large than IV.
+        ///   Looks up a localized string similar to col can not large than IV {0}.
         /// </summary>
         public static string colCanNotLargeThanIV {
             get {
@@ -3971,7 +3971,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to col err.
+        ///   Looks up a localized string similar to col err {0}.
         /// </summary>
         public static string colErr {
             get {
@@ -3980,7 +3980,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to create project failed.
+        ///   Looks up a localized string similar to create project failed {0}.
         /// </summary>
         public static string createProjectFailed {
             get {
@@ -3989,7 +3989,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to del curr test failed.
+        ///   Looks up a localized string similar to del curr test failed {0}.
         /// </summary>
         public static string delCurrTestFailed {
             get {
@@ -3998,7 +3998,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to delete failed.
+        ///   Looks up a localized string similar to delete failed {0}.
         /// </summary>
         public static string deleteFailed {
             get {
@@ -4007,7 +4007,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to dev ID exist.
+        ///   Looks up a localized string similar to dev ID exist {0}.
         /// </summary>
         public static string devIDExist {
             get {
@@ -4016,7 +4016,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to df uploading.
+        ///   Looks up a localized string similar to df uploading {0}.
         /// </summary>
         public static string dfUploading {
             get {
@@ -4025,7 +4025,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to disable set color.
+        ///   Looks up a localized string similar to disable set color {0}.
         /// </summary>
         public static string disableSetColor {
             get {
@@ -4034,7 +4034,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to disk alarm.
+        ///   Looks up a localized string similar to disk alarm {0}.
         /// </summary>
         public static string diskAlarm {
             get {
@@ -4043,7 +4043,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to do not faind flow type.
+        ///   Looks up a localized string similar to do not faind flow type {0}.
         /// </summary>
         public static string doNotFaindFlowType {
             get {
@@ -4052,7 +4052,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to duplicate barcode.
+        ///   Looks up a localized string similar to duplicate barcode {0}.
         /// </summary>
         public static string duplicateBarcode {
             get {
@@ -4061,7 +4061,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to empty.
+        ///   Looks up a localized string similar to empty {0}.
         /// </summary>
         public static string empty {
             get {
@@ -4070,7 +4070,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to exist.
+        ///   Looks up a localized string similar to exist {0}.
         /// </summary>
         public static string exist {
             get {
@@ -4079,7 +4079,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to expression name repeat.
+        ///   Looks up a localized string similar to expression name repeat {0}.
         /// </summary>
         public static string expressionNameRepeat {
             get {
@@ -4088,7 +4088,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to expression over write.
+        ///   Looks up a localized string similar to expression over write {0}.
         /// </summary>
         public static string expressionOverWrite {
             get {
@@ -4097,7 +4097,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to failed.
+        ///   Looks up a localized string similar to failed {0}.
         /// </summary>
         public static string failed {
             get {
@@ -4106,7 +4106,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to file donot exist.
+        ///   Looks up a localized string similar to file donot exist {0}.
         /// </summary>
         public static string fileDonotExist {
             get {
@@ -4115,7 +4115,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to file exist.
+        ///   Looks up a localized string similar to file exist {0}.
         /// </summary>
         public static string fileExist {
             get {
@@ -4124,7 +4124,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to file is used.
+        ///   Looks up a localized string similar to file is used {0}.
         /// </summary>
         public static string fileIsUsed {
             get {
@@ -4133,7 +4133,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to first step can not be.
+        ///   Looks up a localized string similar to first step can not be {0}.
         /// </summary>
         public static string firstStepCanNotBe {
             get {
@@ -4151,7 +4151,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to font size.
+        ///   Looks up a localized string similar to font size {0}.
         /// </summary>
         public static string fontSize {
             get {
@@ -4160,7 +4160,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to format error.
+        ///   Looks up a localized string similar to format error {0}.
         /// </summary>
         public static string formatError {
             get {
@@ -4169,7 +4169,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to formation name already used.
+        ///   Looks up a localized string similar to formation name already used {0}.
         /// </summary>
         public static string formationNameAlreadyUsed {
             get {
@@ -4178,7 +4178,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to get c onfig mult xwj fail.
+        ///   Looks up a localized string similar to get c onfig mult xwj fail {0}.
         /// </summary>
         public static string getCOnfigMultXwjFail {
             get {
@@ -4187,7 +4187,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to globle user ID repeat.
+        ///   Looks up a localized string similar to globle user ID repeat {0}.
         /// </summary>
         public static string globleUserIDRepeat {
             get {
@@ -4196,7 +4196,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to grade cnd err.
+        ///   Looks up a localized string similar to grade cnd err {0}.
         /// </summary>
         public static string gradeCndErr {
             get {
@@ -4205,7 +4205,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to grade upper lower.
+        ///   Looks up a localized string similar to grade upper lower {0}.
         /// </summary>
         public static string gradeUpperLower {
             get {
@@ -4214,7 +4214,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to havent set post param with process type.
+        ///   Looks up a localized string similar to havent set post param with process type {0}.
         /// </summary>
         public static string haventSetPostParamWithProcessType {
             get {
@@ -4223,7 +4223,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to height guage maped.
+        ///   Looks up a localized string similar to height guage maped {0}.
         /// </summary>
         public static string heightGuageMaped {
             get {
@@ -4232,7 +4232,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to help file not exist.
+        ///   Looks up a localized string similar to help file not exist {0}.
         /// </summary>
         public static string helpFileNotExist {
             get {
@@ -4241,7 +4241,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to high prt count.
+        ///   Looks up a localized string similar to high prt count {0}.
         /// </summary>
         public static string highPrtCount {
             get {
@@ -4250,7 +4250,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to if count.
+        ///   Looks up a localized string similar to if count {0}.
         /// </summary>
         public static string ifCount {
             get {
@@ -4259,7 +4259,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to import failed.
+        ///   Looks up a localized string similar to import failed {0}.
         /// </summary>
         public static string importFailed {
             get {
@@ -4268,7 +4268,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to input format err.
+        ///   Looks up a localized string similar to input format err {0}.
         /// </summary>
         public static string inputFormatErr {
             get {
@@ -4277,7 +4277,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to invalid.
+        ///   Looks up a localized string similar to invalid {0}.
         /// </summary>
         public static string invalid {
             get {
@@ -4286,7 +4286,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to invalid char.
+        ///   Looks up a localized string similar to invalid char {0}.
         /// </summary>
         public static string invalidChar {
             get {
@@ -4295,7 +4295,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to invalid file type.
+        ///   Looks up a localized string similar to invalid file type {0}.
         /// </summary>
         public static string invalidFileType {
             get {
@@ -4304,7 +4304,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to load atl prt failed.
+        ///   Looks up a localized string similar to load atl prt failed {0}.
         /// </summary>
         public static string loadAtlPrtFailed {
             get {
@@ -4313,7 +4313,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to load file failed.
+        ///   Looks up a localized string similar to load file failed {0}.
         /// </summary>
         public static string loadFileFailed {
             get {
@@ -4322,7 +4322,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to location in cell.
+        ///   Looks up a localized string similar to location in cell {0}.
         /// </summary>
         public static string locationInCell {
             get {
@@ -4331,7 +4331,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to lug temp upper must large then less.
+        ///   Looks up a localized string similar to lug temp upper must large then less {0}.
         /// </summary>
         public static string lugTempUpperMustLargeThenLess {
             get {
@@ -4340,7 +4340,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to modify step failed.
+        ///   Looks up a localized string similar to modify step failed {0}.
         /// </summary>
         public static string modifyStepFailed {
             get {
@@ -4349,7 +4349,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to need xwj dev not found dev.
+        ///   Looks up a localized string similar to need xwj dev not found dev {0}.
         /// </summary>
         public static string needXwjDevNotFoundDev {
             get {
@@ -4358,7 +4358,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no compare value.
+        ///   Looks up a localized string similar to no compare value {0}.
         /// </summary>
         public static string noCompareValue {
             get {
@@ -4367,7 +4367,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no cycle param.
+        ///   Looks up a localized string similar to no cycle param {0}.
         /// </summary>
         public static string noCycleParam {
             get {
@@ -4376,7 +4376,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no detail param.
+        ///   Looks up a localized string similar to no detail param {0}.
         /// </summary>
         public static string noDetailParam {
             get {
@@ -4385,7 +4385,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no GARRAVEX compare value.
+        ///   Looks up a localized string similar to no GARRAVEX compare value {0}.
         /// </summary>
         public static string noGARRAVEXCompareValue {
             get {
@@ -4394,7 +4394,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no GARRAVEX go to.
+        ///   Looks up a localized string similar to no GARRAVEX go to {0}.
         /// </summary>
         public static string noGARRAVEXGoTo {
             get {
@@ -4403,7 +4403,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no GARRAVEX operatore.
+        ///   Looks up a localized string similar to no GARRAVEX operatore {0}.
         /// </summary>
         public static string noGARRAVEXOperatore {
             get {
@@ -4412,7 +4412,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no go to.
+        ///   Looks up a localized string similar to no go to {0}.
         /// </summary>
         public static string noGoTo {
             get {
@@ -4421,7 +4421,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no operatore.
+        ///   Looks up a localized string similar to no operatore {0}.
         /// </summary>
         public static string noOperatore {
             get {
@@ -4430,7 +4430,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no smbus compare value.
+        ///   Looks up a localized string similar to no smbus compare value {0}.
         /// </summary>
         public static string noSmbusCompareValue {
             get {
@@ -4439,7 +4439,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no smbus go to.
+        ///   Looks up a localized string similar to no smbus go to {0}.
         /// </summary>
         public static string noSmbusGoTo {
             get {
@@ -4448,7 +4448,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no smbus operatore.
+        ///   Looks up a localized string similar to no smbus operatore {0}.
         /// </summary>
         public static string noSmbusOperatore {
             get {
@@ -4457,7 +4457,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to outof range.
+        ///   Looks up a localized string similar to outof range {0}.
         /// </summary>
         public static string outofRange {
             get {
@@ -4466,7 +4466,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to path donot exist.
+        ///   Looks up a localized string similar to path donot exist {0}.
         /// </summary>
         public static string pathDonotExist {
             get {
@@ -4475,7 +4475,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to plat count.
+        ///   Looks up a localized string similar to plat count {0}.
         /// </summary>
         public static string platCount {
             get {
@@ -4484,7 +4484,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to please input u number.
+        ///   Looks up a localized string similar to please input u number {0}.
         /// </summary>
         public static string pleaseInputUNumber {
             get {
@@ -4493,7 +4493,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to pressure count each chl.
+        ///   Looks up a localized string similar to pressure count each chl {0}.
         /// </summary>
         public static string pressureCountEachChl {
             get {
@@ -4502,7 +4502,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to pressure maped.
+        ///   Looks up a localized string similar to pressure maped {0}.
         /// </summary>
         public static string pressureMaped {
             get {
@@ -4511,7 +4511,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to prt count.
+        ///   Looks up a localized string similar to prt count {0}.
         /// </summary>
         public static string prtCount {
             get {
@@ -4520,7 +4520,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to range count.
+        ///   Looks up a localized string similar to range count {0}.
         /// </summary>
         public static string rangeCount {
             get {
@@ -4529,7 +4529,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to record count.
+        ///   Looks up a localized string similar to record count {0}.
         /// </summary>
         public static string recordCount {
             get {
@@ -4538,7 +4538,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to restart svr failed.
+        ///   Looks up a localized string similar to restart svr failed {0}.
         /// </summary>
         public static string restartSvrFailed {
             get {
@@ -4547,7 +4547,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row empty.
+        ///   Looks up a localized string similar to row empty {0}.
         /// </summary>
         public static string rowEmpty {
             get {
@@ -4556,7 +4556,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row empty time.
+        ///   Looks up a localized string similar to row empty time {0}.
         /// </summary>
         public static string rowEmptyTime {
             get {
@@ -4565,7 +4565,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row time not number.
+        ///   Looks up a localized string similar to row time not number {0}.
         /// </summary>
         public static string rowTimeNotNumber {
             get {
@@ -4574,7 +4574,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row value empty.
+        ///   Looks up a localized string similar to row value empty {0}.
         /// </summary>
         public static string rowValueEmpty {
             get {
@@ -4583,7 +4583,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to save file failed.
+        ///   Looks up a localized string similar to save file failed {0}.
         /// </summary>
         public static string saveFileFailed {
             get {
@@ -4592,7 +4592,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to select chl count.
+        ///   Looks up a localized string similar to select chl count {0}.
         /// </summary>
         public static string selectChlCount {
             get {
@@ -4601,7 +4601,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to select from h test failed.
+        ///   Looks up a localized string similar to select from h test failed {0}.
         /// </summary>
         public static string selectFromHTestFailed {
             get {
@@ -4610,7 +4610,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to set project failed.
+        ///   Looks up a localized string similar to set project failed {0}.
         /// </summary>
         public static string setProjectFailed {
             get {
@@ -4619,7 +4619,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to step count.
+        ///   Looks up a localized string similar to step count {0}.
         /// </summary>
         public static string stepCount {
             get {
@@ -4628,7 +4628,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to step no.
+        ///   Looks up a localized string similar to step no {0}.
         /// </summary>
         public static string stepNo {
             get {
@@ -4637,7 +4637,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to step number not match.
+        ///   Looks up a localized string similar to step number not match {0}.
         /// </summary>
         public static string stepNumberNotMatch {
             get {
@@ -4646,7 +4646,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to step too much.
+        ///   Looks up a localized string similar to step too much {0}.
         /// </summary>
         public static string stepTooMuch {
             get {
@@ -4655,7 +4655,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to step value count.
+        ///   Looks up a localized string similar to step value count {0}.
         /// </summary>
         public static string stepValueCount {
             get {
@@ -4673,7 +4673,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to time col same.
+        ///   Looks up a localized string similar to time col same {0}.
         /// </summary>
         public static string timeColSame {
             get {
@@ -4682,7 +4682,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to time negative.
+        ///   Looks up a localized string similar to time negative {0}.
         /// </summary>
         public static string timeNegative {
             get {
@@ -4691,7 +4691,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to too large.
+        ///   Looks up a localized string similar to too large {0}.
         /// </summary>
         public static string tooLarge {
             get {
@@ -4700,7 +4700,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to too small.
+        ///   Looks up a localized string similar to too small {0}.
         /// </summary>
         public static string tooSmall {
             get {
@@ -4709,7 +4709,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to too small range.
+        ///   Looks up a localized string similar to too small range {0}.
         /// </summary>
         public static string tooSmallRange {
             get {
@@ -4718,7 +4718,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to unable upgrade file.
+        ///   Looks up a localized string similar to unable upgrade file {0}.
         /// </summary>
         public static string unableUpgradeFile {
             get {
@@ -4727,7 +4727,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to undefine.
+        ///   Looks up a localized string similar to undefine {0}.
         /// </summary>
         public static string undefine {
             get {
@@ -4736,7 +4736,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to upper lager then lower.
+        ///   Looks up a localized string similar to upper lager then lower {0}.
         /// </summary>
         public static string upperLagerThenLower {
             get {
@@ -4745,7 +4745,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to user group exist.
+        ///   Looks up a localized string similar to user group exist {0}.
         /// </summary>
         public static string userGroupExist {
             get {
@@ -4754,7 +4754,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to user name exist.
+        ///   Looks up a localized string similar to user name exist {0}.
         /// </summary>
         public static string userNameExist {
             get {
@@ -4763,7 +4763,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to var name repeat tip format.
+        ///   Looks up a localized string similar to var name repeat tip format {0}.
         /// </summary>
         public static string varNameRepeatTipFormat {
             get {

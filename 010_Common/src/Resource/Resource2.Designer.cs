@@ -56,7 +56,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 1.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 1 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT1 {
             get {
@@ -65,7 +65,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 2.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 2 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT2 {
             get {
@@ -74,7 +74,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 3.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 3 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT3 {
             get {
@@ -83,7 +83,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 4.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 4 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT4 {
             get {
@@ -92,7 +92,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 5.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 5 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT5 {
             get {
@@ -101,7 +101,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 6.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 6 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT6 {
             get {
@@ -110,7 +110,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 7.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 7 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT7 {
             get {
@@ -119,7 +119,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 8.
+        ///   Looks up a localized string similar to A 1099 m log 2 log DPT 8 {0} {1}.
         /// </summary>
         public static string A1099MLog2LogDPT8 {
             get {
@@ -128,7 +128,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Accept information.
+        ///   Looks up a localized string similar to Accept information {0} {1}.
         /// </summary>
         public static string AcceptInformation {
             get {
@@ -137,7 +137,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 1.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 1 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send1 {
             get {
@@ -146,7 +146,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 10.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 10 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send10 {
             get {
@@ -155,7 +155,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 11.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 11 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send11 {
             get {
@@ -164,7 +164,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 2.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 2 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send2 {
             get {
@@ -173,7 +173,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 3.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 3 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send3 {
             get {
@@ -182,7 +182,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 4.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 4 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send4 {
             get {
@@ -191,7 +191,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 5.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 5 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send5 {
             get {
@@ -200,7 +200,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 6.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 6 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send6 {
             get {
@@ -209,7 +209,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 7.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 7 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send7 {
             get {
@@ -218,7 +218,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 8.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 8 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send8 {
             get {
@@ -227,7 +227,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes 2 send 9.
+        ///   Looks up a localized string similar to Alde tor mes 2 send 9 {0} {1}.
         /// </summary>
         public static string AldeTorMes2Send9 {
             get {
@@ -236,7 +236,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 1.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 1 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES1 {
             get {
@@ -245,7 +245,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 10.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 10 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPM2LogMES10 {
             get {
@@ -254,7 +254,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 11.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 11 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES11 {
             get {
@@ -263,7 +263,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 12.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 12 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPM2LogMES12 {
             get {
@@ -272,7 +272,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 2.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 2 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES2 {
             get {
@@ -281,7 +281,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 3.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 3 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES3 {
             get {
@@ -290,7 +290,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 4.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 4 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES4 {
             get {
@@ -299,7 +299,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 5.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 5 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES5 {
             get {
@@ -308,7 +308,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 6.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 6 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES6 {
             get {
@@ -317,7 +317,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 7.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 7 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES7 {
             get {
@@ -326,7 +326,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 8.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 8 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES8 {
             get {
@@ -335,7 +335,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 9.
+        ///   Looks up a localized string similar to Auto 10 PPM 2 log MES 9 {0} {1}.
         /// </summary>
         public static string Auto10PPM2LogMES9 {
             get {
@@ -344,7 +344,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line 2 send 1.
+        ///   Looks up a localized string similar to Auto line 2 send 1 {0} {1}.
         /// </summary>
         public static string AutoLine2Send1 {
             get {
@@ -353,7 +353,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 22 log DPT 1.
+        ///   Looks up a localized string similar to Auto line n 22 log DPT 1 {0} {1}.
         /// </summary>
         public static string AutoLineN22LogDPT1 {
             get {
@@ -362,7 +362,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 22 log DPT 2.
+        ///   Looks up a localized string similar to Auto line n 22 log DPT 2 {0} {1}.
         /// </summary>
         public static string AutoLineN22LogDPT2 {
             get {
@@ -371,7 +371,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 22 log DPT 3.
+        ///   Looks up a localized string similar to Auto line n 22 log DPT 3 {0} {1}.
         /// </summary>
         public static string AutoLineN22LogDPT3 {
             get {
@@ -380,7 +380,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 22 log DPT 4.
+        ///   Looks up a localized string similar to Auto line n 22 log DPT 4 {0} {1} {2}.
         /// </summary>
         public static string AutoLineN22LogDPT4 {
             get {
@@ -389,7 +389,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Automatic production line switching state the current state of the production line production line is not configured to use centralized production line.
+        ///   Looks up a localized string similar to Automatic production line switching state the current state of the production line production line is not configured to use centralized production line {0} {1}.
         /// </summary>
         public static string AutomaticProductionLineSwitchingStateTheCurrentStateOfTheProductionLineProductionLineIsNotConfiguredToUseCentralizedProductionLine {
             get {
@@ -398,7 +398,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Aux chl cali segm curr effective range exceeds max range index num.
+        ///   Looks up a localized string similar to Aux chl cali segm curr effective range exceeds max range index num {0} {1}.
         /// </summary>
         public static string AuxChlCaliSegmCurrEffectiveRangeExceedsMaxRangeIndexNum {
             get {
@@ -407,7 +407,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Basic current info number effective curr ranges exceeds index number of max range.
+        ///   Looks up a localized string similar to Basic current info number effective curr ranges exceeds index number of max range {0} {1}.
         /// </summary>
         public static string BasicCurrentInfoNumberEffectiveCurrRangesExceedsIndexNumberOfMaxRange {
             get {
@@ -416,7 +416,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Basic voltage info number of effective voltage ranges exceeds the maximum range index.
+        ///   Looks up a localized string similar to Basic voltage info number of effective voltage ranges exceeds the maximum range index {0} {1}.
         /// </summary>
         public static string BasicVoltageInfoNumberOfEffectiveVoltageRangesExceedsTheMaximumRangeIndex {
             get {
@@ -425,7 +425,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 1.
+        ///   Looks up a localized string similar to C atl mes 2 send 1 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send1 {
             get {
@@ -434,7 +434,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 10.
+        ///   Looks up a localized string similar to C atl mes 2 send 10 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send10 {
             get {
@@ -443,7 +443,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 2.
+        ///   Looks up a localized string similar to C atl mes 2 send 2 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send2 {
             get {
@@ -452,7 +452,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 3.
+        ///   Looks up a localized string similar to C atl mes 2 send 3 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send3 {
             get {
@@ -461,7 +461,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 4.
+        ///   Looks up a localized string similar to C atl mes 2 send 4 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send4 {
             get {
@@ -470,7 +470,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 5.
+        ///   Looks up a localized string similar to C atl mes 2 send 5 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send5 {
             get {
@@ -479,7 +479,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to C atl mes 2 send 6.
+        ///   Looks up a localized string similar to C atl mes 2 send 6 {0} {1}.
         /// </summary>
         public static string CAtlMes2Send6 {
             get {
@@ -488,7 +488,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali segm curr effective ranges exceeds maxi range index.
+        ///   Looks up a localized string similar to Cali segm curr effective ranges exceeds maxi range index {0} {1}.
         /// </summary>
         public static string CaliSegmCurrEffectiveRangesExceedsMaxiRangeIndex {
             get {
@@ -497,7 +497,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali segm volt effective ranges exceeds maxi range index.
+        ///   Looks up a localized string similar to Cali segm volt effective ranges exceeds maxi range index {0} {1}.
         /// </summary>
         public static string CaliSegmVoltEffectiveRangesExceedsMaxiRangeIndex {
             get {
@@ -506,7 +506,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Calibration channel number channel point.
+        ///   Looks up a localized string similar to Calibration channel number channel point {0} {1}.
         /// </summary>
         public static string CalibrationChannelNumberChannelPoint {
             get {
@@ -515,7 +515,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Can only select for type string.
+        ///   Looks up a localized string similar to Can only select for type string {0} {1}.
         /// </summary>
         public static string CanOnlySelectForType_String {
             get {
@@ -524,7 +524,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel adjustment mode.
+        ///   Looks up a localized string similar to Channel adjustment mode {0} {1}.
         /// </summary>
         public static string ChannelAdjustmentMode {
             get {
@@ -533,7 +533,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel adjustment mode failed.
+        ///   Looks up a localized string similar to Channel adjustment mode failed {0} {1}.
         /// </summary>
         public static string ChannelAdjustmentModeFailed {
             get {
@@ -542,7 +542,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel number of repetitions.
+        ///   Looks up a localized string similar to Channel number of repetitions {0} {1}.
         /// </summary>
         public static string ChannelNumberOfRepetitions {
             get {
@@ -551,7 +551,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel number of sampling channel sampling failed.
+        ///   Looks up a localized string similar to Channel number of sampling channel sampling failed {0} {1}.
         /// </summary>
         public static string ChannelNumberOfSamplingChannelSamplingFailed {
             get {
@@ -560,7 +560,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel switching waiting time between channels ms.
+        ///   Looks up a localized string similar to Channel switching waiting time between channels ms {0} {1}.
         /// </summary>
         public static string ChannelSwitchingWaitingTimeBetweenChannelsMs {
             get {
@@ -569,7 +569,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel voltage stabilization time ms.
+        ///   Looks up a localized string similar to Channel voltage stabilization time ms {0} {1}.
         /// </summary>
         public static string ChannelVoltageStabilizationTimeMs {
             get {
@@ -578,7 +578,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check sig count.
+        ///   Looks up a localized string similar to Check sig count {0} {1}.
         /// </summary>
         public static string CheckSigCount {
             get {
@@ -587,7 +587,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl bind box ip count.
+        ///   Looks up a localized string similar to Chl bind box ip count {0} {1}.
         /// </summary>
         public static string ChlBindBoxIpCount {
             get {
@@ -596,7 +596,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl does not support cali end cali of this channel.
+        ///   Looks up a localized string similar to Chl does not support cali end cali of this channel {0} {1}.
         /// </summary>
         public static string ChlDoesNotSupportCaliEndCaliOfThisChannel {
             get {
@@ -605,7 +605,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl failed to write bk value.
+        ///   Looks up a localized string similar to Chl failed to write bk value {0} {1}.
         /// </summary>
         public static string ChlFailedToWriteBkValue {
             get {
@@ -614,7 +614,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl set work.
+        ///   Looks up a localized string similar to Chl set work {0} {1}.
         /// </summary>
         public static string ChlSetWork {
             get {
@@ -623,7 +623,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Clamp device has been started successfully.
+        ///   Looks up a localized string similar to Clamp device has been started successfully {0} {1}.
         /// </summary>
         public static string ClampDeviceHasBeenStartedSuccessfully {
             get {
@@ -632,7 +632,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Clip the last start time to re start the counting number.
+        ///   Looks up a localized string similar to Clip the last start time to re start the counting number {0} {1}.
         /// </summary>
         public static string ClipTheLastStartTimeToReStartTheCountingNumber {
             get {
@@ -641,7 +641,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Current effective range modified successfully.
+        ///   Looks up a localized string similar to Current effective range modified successfully {0} {1}.
         /// </summary>
         public static string CurrentEffectiveRangeModifiedSuccessfully {
             get {
@@ -650,7 +650,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Current value voltage value.
+        ///   Looks up a localized string similar to Current value voltage value {0} {1}.
         /// </summary>
         public static string CurrentValueVoltageValue {
             get {
@@ -659,7 +659,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DCR completed fail.
+        ///   Looks up a localized string similar to DCR completed fail {0} {1}.
         /// </summary>
         public static string DCRCompletedFail {
             get {
@@ -668,7 +668,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DCR get current tray info fail.
+        ///   Looks up a localized string similar to DCR get current tray info fail {0} {1}.
         /// </summary>
         public static string DCRGetCurrentTrayInfoFail {
             get {
@@ -677,7 +677,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Data is not uploaded.
+        ///   Looks up a localized string similar to Data is not uploaded {0} {1}.
         /// </summary>
         public static string DataIsNotUploaded {
             get {
@@ -686,7 +686,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Debug iformation.
+        ///   Looks up a localized string similar to Debug iformation {0} {1}.
         /// </summary>
         public static string DebugIformation {
             get {
@@ -695,7 +695,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Dev rep pars exception.
+        ///   Looks up a localized string similar to Dev rep pars exception {0} {1}.
         /// </summary>
         public static string DevRepParsException {
             get {
@@ -704,7 +704,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device IP modify the designated server to be the local ip.
+        ///   Looks up a localized string similar to Device IP modify the designated server to be the local ip {0} {1}.
         /// </summary>
         public static string DeviceIPModifyTheDesignatedServerToBeTheLocalIp {
             get {
@@ -713,7 +713,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Different process with.
+        ///   Looks up a localized string similar to Different process with {0} {1}.
         /// </summary>
         public static string DifferentProcessWith {
             get {
@@ -722,7 +722,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Different tray with.
+        ///   Looks up a localized string similar to Different tray with {0} {1}.
         /// </summary>
         public static string DifferentTrayWith {
             get {
@@ -731,7 +731,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Error message.
+        ///   Looks up a localized string similar to Error message {0} {1}.
         /// </summary>
         public static string ErrorMessage {
             get {
@@ -740,7 +740,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 2 log l 1.
+        ///   Looks up a localized string similar to Export 10 PPM 2 log l 1 {0} {1}.
         /// </summary>
         public static string Export10PPM2LogL1 {
             get {
@@ -749,7 +749,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 2 log MES 1.
+        ///   Looks up a localized string similar to Export 10 PPM 2 log MES 1 {0} {1}.
         /// </summary>
         public static string Export10PPM2LogMES1 {
             get {
@@ -758,7 +758,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 2 log MES 2.
+        ///   Looks up a localized string similar to Export 10 PPM 2 log MES 2 {0} {1}.
         /// </summary>
         public static string Export10PPM2LogMES2 {
             get {
@@ -767,7 +767,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 2 log MES 3.
+        ///   Looks up a localized string similar to Export 10 PPM 2 log MES 3 {0} {1}.
         /// </summary>
         public static string Export10PPM2LogMES3 {
             get {
@@ -776,7 +776,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 2 send 1.
+        ///   Looks up a localized string similar to Export 10 PPM 2 send 1 {0} {1}.
         /// </summary>
         public static string Export10PPM2Send1 {
             get {
@@ -785,7 +785,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPM 2 send 2.
+        ///   Looks up a localized string similar to Export 10 PPM 2 send 2 {0} {1}.
         /// </summary>
         public static string Export10PPM2Send2 {
             get {
@@ -794,7 +794,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 2 send 1.
+        ///   Looks up a localized string similar to Export 2 send 1 {0} {1}.
         /// </summary>
         public static string Export2Send1 {
             get {
@@ -803,7 +803,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 2 send 2.
+        ///   Looks up a localized string similar to Export 2 send 2 {0} {1}.
         /// </summary>
         public static string Export2Send2 {
             get {
@@ -812,7 +812,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export exception.
+        ///   Looks up a localized string similar to Export exception {0} {1}.
         /// </summary>
         public static string ExportException {
             get {
@@ -821,7 +821,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export m 2 AU 2 send 1.
+        ///   Looks up a localized string similar to Export m 2 AU 2 send 1 {0} {1}.
         /// </summary>
         public static string ExportM2AU2Send1 {
             get {
@@ -830,7 +830,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS cfg message 1.
+        ///   Looks up a localized string similar to FTS cfg message 1 {0} {1}.
         /// </summary>
         public static string FTSCfgMessage1 {
             get {
@@ -839,7 +839,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat 2 send 1.
+        ///   Looks up a localized string similar to FTS locat 2 send 1 {0} {1} {2}.
         /// </summary>
         public static string FTSLocat2Send1 {
             get {
@@ -848,7 +848,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to calculate KB value.
+        ///   Looks up a localized string similar to Failed to calculate KB value {0} {1}.
         /// </summary>
         public static string FailedToCalculateKBValue {
             get {
@@ -857,7 +857,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to modify current effective range.
+        ///   Looks up a localized string similar to Failed to modify current effective range {0} {1}.
         /// </summary>
         public static string FailedToModifyCurrentEffectiveRange {
             get {
@@ -866,7 +866,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain basic charging current information measurement program number.
+        ///   Looks up a localized string similar to Failed to obtain basic charging current information measurement program number {0} {1}.
         /// </summary>
         public static string FailedToObtainBasicChargingCurrentInformationMeasurementProgramNumber {
             get {
@@ -875,7 +875,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain basic information of discharge current measurement program number.
+        ///   Looks up a localized string similar to Failed to obtain basic information of discharge current measurement program number {0} {1}.
         /// </summary>
         public static string FailedToObtainBasicInformationOfDischargeCurrentMeasurementProgramNumber {
             get {
@@ -884,7 +884,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain basic voltage information measurement program number.
+        ///   Looks up a localized string similar to Failed to obtain basic voltage information measurement program number {0} {1}.
         /// </summary>
         public static string FailedToObtainBasicVoltageInformationMeasurementProgramNumber {
             get {
@@ -893,7 +893,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain fixed information fixed information.
+        ///   Looks up a localized string similar to Failed to obtain fixed information fixed information {0} {1}.
         /// </summary>
         public static string FailedToObtainFixedInformationFixedInformation {
             get {
@@ -902,7 +902,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to obtain the used shunt value measurement program number.
+        ///   Looks up a localized string similar to Failed to obtain the used shunt value measurement program number {0} {1}.
         /// </summary>
         public static string FailedToObtainTheUsedShuntValueMeasurementProgramNumber {
             get {
@@ -911,7 +911,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Failed to set up comparison table package.
+        ///   Looks up a localized string similar to Failed to set up comparison table package {0} {1}.
         /// </summary>
         public static string FailedToSetUpComparisonTablePackage {
             get {
@@ -920,7 +920,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File name length.
+        ///   Looks up a localized string similar to File name length {0} {1}.
         /// </summary>
         public static string FileNameLength {
             get {
@@ -929,7 +929,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fix offline ma fail.
+        ///   Looks up a localized string similar to Fix offline ma fail {0} {1}.
         /// </summary>
         public static string FixOfflineMaFail {
             get {
@@ -938,7 +938,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Foolproof barcode acquiring the barcode data file is valid the number of bar code channel configuration information of the jig is.
+        ///   Looks up a localized string similar to Foolproof barcode acquiring the barcode data file is valid the number of bar code channel configuration information of the jig is {0} {1}.
         /// </summary>
         public static string FoolproofBarcodeAcquiringTheBarcodeDataFileIsValidTheNumberOfBarCodeChannelConfigurationInformationOfTheJigIs {
             get {
@@ -947,7 +947,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Get barcode exception.
+        ///   Looks up a localized string similar to Get barcode exception {0} {1}.
         /// </summary>
         public static string GetBarcodeException {
             get {
@@ -956,7 +956,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Grid wnd show 1.
+        ///   Looks up a localized string similar to Grid wnd show 1 {0} {1}.
         /// </summary>
         public static string GridWndShow1 {
             get {
@@ -965,7 +965,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Grid wnd show 2.
+        ///   Looks up a localized string similar to Grid wnd show 2 {0} {1}.
         /// </summary>
         public static string GridWndShow2 {
             get {
@@ -974,7 +974,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 1 send 63.
+        ///   Looks up a localized string similar to I factory 1 send 63 {0} {1}.
         /// </summary>
         public static string IFactory1Send63 {
             get {
@@ -983,7 +983,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 log MES 1.
+        ///   Looks up a localized string similar to I factory 2 log MES 1 {0} {1}.
         /// </summary>
         public static string IFactory2LogMES1 {
             get {
@@ -992,7 +992,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 log MES 2.
+        ///   Looks up a localized string similar to I factory 2 log MES 2 {0} {1}.
         /// </summary>
         public static string IFactory2LogMES2 {
             get {
@@ -1001,7 +1001,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 log MES 5.
+        ///   Looks up a localized string similar to I factory 2 log MES 5 {0} {1}.
         /// </summary>
         public static string IFactory2LogMES5 {
             get {
@@ -1010,7 +1010,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 1.
+        ///   Looks up a localized string similar to I factory 2 send 1 {0} {1}.
         /// </summary>
         public static string IFactory2Send1 {
             get {
@@ -1019,7 +1019,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 12.
+        ///   Looks up a localized string similar to I factory 2 send 12 {0} {1}.
         /// </summary>
         public static string IFactory2Send12 {
             get {
@@ -1028,7 +1028,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 16.
+        ///   Looks up a localized string similar to I factory 2 send 16 {0} {1}.
         /// </summary>
         public static string IFactory2Send16 {
             get {
@@ -1037,7 +1037,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 17.
+        ///   Looks up a localized string similar to I factory 2 send 17 {0} {1}.
         /// </summary>
         public static string IFactory2Send17 {
             get {
@@ -1046,7 +1046,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 18.
+        ///   Looks up a localized string similar to I factory 2 send 18 {0} {1}.
         /// </summary>
         public static string IFactory2Send18 {
             get {
@@ -1055,7 +1055,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 19.
+        ///   Looks up a localized string similar to I factory 2 send 19 {0} {1}.
         /// </summary>
         public static string IFactory2Send19 {
             get {
@@ -1064,7 +1064,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 2.
+        ///   Looks up a localized string similar to I factory 2 send 2 {0} {1}.
         /// </summary>
         public static string IFactory2Send2 {
             get {
@@ -1073,7 +1073,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 3.
+        ///   Looks up a localized string similar to I factory 2 send 3 {0} {1}.
         /// </summary>
         public static string IFactory2Send3 {
             get {
@@ -1082,7 +1082,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 4.
+        ///   Looks up a localized string similar to I factory 2 send 4 {0} {1}.
         /// </summary>
         public static string IFactory2Send4 {
             get {
@@ -1091,7 +1091,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 5.
+        ///   Looks up a localized string similar to I factory 2 send 5 {0} {1}.
         /// </summary>
         public static string IFactory2Send5 {
             get {
@@ -1100,7 +1100,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 7.
+        ///   Looks up a localized string similar to I factory 2 send 7 {0} {1}.
         /// </summary>
         public static string IFactory2Send7 {
             get {
@@ -1109,7 +1109,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory 2 send 8.
+        ///   Looks up a localized string similar to I factory 2 send 8 {0} {1}.
         /// </summary>
         public static string IFactory2Send8 {
             get {
@@ -1118,7 +1118,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Initial NVRAM query times.
+        ///   Looks up a localized string similar to Initial NVRAM query times {0} {1}.
         /// </summary>
         public static string InitialNVRAMQueryTimes {
             get {
@@ -1127,7 +1127,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Input range.
+        ///   Looks up a localized string similar to Input range {0} {1}.
         /// </summary>
         public static string InputRange {
             get {
@@ -1136,7 +1136,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Level range.
+        ///   Looks up a localized string similar to Level range {0} {1}.
         /// </summary>
         public static string LevelRange {
             get {
@@ -1145,7 +1145,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Line is 0.
+        ///   Looks up a localized string similar to Line is 0 {0} {1}.
         /// </summary>
         public static string LineIs0 {
             get {
@@ -1154,7 +1154,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Line is empty.
+        ///   Looks up a localized string similar to Line is empty {0} {1}.
         /// </summary>
         public static string LineIsEmpty {
             get {
@@ -1163,7 +1163,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Manual entry show 1.
+        ///   Looks up a localized string similar to Manual entry show 1 {0} {1}.
         /// </summary>
         public static string ManualEntryShow1 {
             get {
@@ -1172,7 +1172,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Message list line.
+        ///   Looks up a localized string similar to Message list line {0} {1}.
         /// </summary>
         public static string MessageListLine {
             get {
@@ -1181,7 +1181,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Min cell 3522 send 2.
+        ///   Looks up a localized string similar to Min cell 3522 send 2 {0} {1}.
         /// </summary>
         public static string MinCell3522Send2 {
             get {
@@ -1190,7 +1190,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mini show 12.
+        ///   Looks up a localized string similar to Mini show 12 {0} {1}.
         /// </summary>
         public static string MiniShow12 {
             get {
@@ -1199,7 +1199,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mini show 13.
+        ///   Looks up a localized string similar to Mini show 13 {0} {1}.
         /// </summary>
         public static string MiniShow13 {
             get {
@@ -1208,7 +1208,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Minicell 2 log DPT 1.
+        ///   Looks up a localized string similar to Minicell 2 log DPT 1 {0} {1}.
         /// </summary>
         public static string Minicell2LogDPT1 {
             get {
@@ -1217,7 +1217,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Minicell 2 log DPT 2.
+        ///   Looks up a localized string similar to Minicell 2 log DPT 2 {0} {1}.
         /// </summary>
         public static string Minicell2LogDPT2 {
             get {
@@ -1226,7 +1226,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Net work msg 2 send 1.
+        ///   Looks up a localized string similar to Net work msg 2 send 1 {0} {1}.
         /// </summary>
         public static string NetWorkMsg2Send1 {
             get {
@@ -1235,7 +1235,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Net work msg 2 send 2.
+        ///   Looks up a localized string similar to Net work msg 2 send 2 {0} {1}.
         /// </summary>
         public static string NetWorkMsg2Send2 {
             get {
@@ -1244,7 +1244,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Open channel ndc continuous query data file 20 forward have been uploaded.
+        ///   Looks up a localized string similar to Open channel ndc continuous query data file 20 forward have been uploaded {0} {1}.
         /// </summary>
         public static string OpenChannelNdcContinuousQueryDataFile20ForwardHaveBeenUploaded {
             get {
@@ -1253,7 +1253,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Open step file error.
+        ///   Looks up a localized string similar to Open step file error {0} {1}.
         /// </summary>
         public static string OpenStepFileError {
             get {
@@ -1262,7 +1262,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to PLC type error.
+        ///   Looks up a localized string similar to PLC type error {0} {1}.
         /// </summary>
         public static string PLCTypeError {
             get {
@@ -1298,7 +1298,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Param set err.
+        ///   Looks up a localized string similar to Param set err {0} {1}.
         /// </summary>
         public static string ParamSetErr {
             get {
@@ -1307,7 +1307,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Process step number marks the file name an the number of process step xml inconsistencies.
+        ///   Looks up a localized string similar to Process step number marks the file name an the number of process step xml inconsistencies {0} {1}.
         /// </summary>
         public static string ProcessStepNumberMarksTheFileNameAnTheNumberOfProcessStepXmlInconsistencies {
             get {
@@ -1316,7 +1316,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 1.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 1 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT1 {
             get {
@@ -1325,7 +1325,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 10.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 10 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT10 {
             get {
@@ -1334,7 +1334,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 11.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 11 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT11 {
             get {
@@ -1343,7 +1343,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 12.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 12 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT12 {
             get {
@@ -1352,7 +1352,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 13.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 13 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT13 {
             get {
@@ -1361,7 +1361,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 14.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 14 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT14 {
             get {
@@ -1370,7 +1370,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 15.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 15 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT15 {
             get {
@@ -1379,7 +1379,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 16.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 16 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT16 {
             get {
@@ -1388,7 +1388,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 17.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 17 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT17 {
             get {
@@ -1397,7 +1397,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 18.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 18 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT18 {
             get {
@@ -1406,7 +1406,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 2.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 2 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT2 {
             get {
@@ -1415,7 +1415,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 4.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 4 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT4 {
             get {
@@ -1424,7 +1424,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 5.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 5 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT5 {
             get {
@@ -1433,7 +1433,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 6.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 6 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT6 {
             get {
@@ -1442,7 +1442,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 7.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 7 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT7 {
             get {
@@ -1451,7 +1451,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 8.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 8 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT8 {
             get {
@@ -1460,7 +1460,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 2 log DPT 9.
+        ///   Looks up a localized string similar to Pt interface 2 log DPT 9 {0} {1}.
         /// </summary>
         public static string PtInterface2LogDPT9 {
             get {
@@ -1469,7 +1469,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Range modification failed.
+        ///   Looks up a localized string similar to Range modification failed {0} {1}.
         /// </summary>
         public static string RangeModificationFailed {
             get {
@@ -1478,7 +1478,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Range modified successfully.
+        ///   Looks up a localized string similar to Range modified successfully {0} {1}.
         /// </summary>
         public static string RangeModifiedSuccessfully {
             get {
@@ -1487,7 +1487,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Ranks the value of the illegal can not resolve.
+        ///   Looks up a localized string similar to Ranks the value of the illegal can not resolve {0} {1}.
         /// </summary>
         public static string RanksTheValueOfTheIllegalCanNotResolve {
             get {
@@ -1496,7 +1496,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Reads the first process step of the process step sequence numbers incorrect value of.
+        ///   Looks up a localized string similar to Reads the first process step of the process step sequence numbers incorrect value of {0} {1}.
         /// </summary>
         public static string ReadsTheFirstProcessStepOfTheProcessStepSequenceNumbersIncorrectValueOf {
             get {
@@ -1505,7 +1505,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Row must edit count data.
+        ///   Looks up a localized string similar to Row must edit count data {0} {1}.
         /// </summary>
         public static string RowMustEditCountData {
             get {
@@ -1514,7 +1514,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Row of the data increment list is empty.
+        ///   Looks up a localized string similar to Row of the data increment list is empty {0} {1}.
         /// </summary>
         public static string RowOfTheDataIncrementListIsEmpty {
             get {
@@ -1523,7 +1523,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Sampling value multimeter value.
+        ///   Looks up a localized string similar to Sampling value multimeter value {0} {1}.
         /// </summary>
         public static string SamplingValueMultimeterValue {
             get {
@@ -1532,7 +1532,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Search comm box fail.
+        ///   Looks up a localized string similar to Search comm box fail {0} {1}.
         /// </summary>
         public static string SearchCommBoxFail {
             get {
@@ -1541,7 +1541,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Section empty.
+        ///   Looks up a localized string similar to Section empty {0} {1}.
         /// </summary>
         public static string SectionEmpty {
             get {
@@ -1550,7 +1550,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Select msg count upper.
+        ///   Looks up a localized string similar to Select msg count upper {0} {1}.
         /// </summary>
         public static string SelectMsgCountUpper {
             get {
@@ -1559,7 +1559,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send manual cmd.
+        ///   Looks up a localized string similar to Send manual cmd {0} {1}.
         /// </summary>
         public static string SendManualCmd {
             get {
@@ -1568,7 +1568,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send message.
+        ///   Looks up a localized string similar to Send message {0} {1}.
         /// </summary>
         public static string SendMessage {
             get {
@@ -1577,7 +1577,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Set channel working status.
+        ///   Looks up a localized string similar to Set channel working status {0} {1}.
         /// </summary>
         public static string SetChannelWorkingStatus {
             get {
@@ -1586,7 +1586,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Set up the comparison table package successfully.
+        ///   Looks up a localized string similar to Set up the comparison table package successfully {0} {1}.
         /// </summary>
         public static string SetUpTheComparisonTablePackageSuccessfully {
             get {
@@ -1595,7 +1595,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Signal list line is empty.
+        ///   Looks up a localized string similar to Signal list line is empty {0} {1}.
         /// </summary>
         public static string SignalListLineIsEmpty {
             get {
@@ -1604,7 +1604,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Signal list line is empty 1.
+        ///   Looks up a localized string similar to Signal list line is empty 1 {0} {1}.
         /// </summary>
         public static string SignalListLineIsEmpty1 {
             get {
@@ -1613,7 +1613,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start adjustment type.
+        ///   Looks up a localized string similar to Start adjustment type {0} {1}.
         /// </summary>
         public static string StartAdjustmentType {
             get {
@@ -1622,7 +1622,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Stat var and sig must be the same.
+        ///   Looks up a localized string similar to Stat var and sig must be the same {0} {1} {2}.
         /// </summary>
         public static string StatVarAndSigMustBeTheSame {
             get {
@@ -1631,7 +1631,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Stat var sig empty.
+        ///   Looks up a localized string similar to Stat var sig empty {0} {1}.
         /// </summary>
         public static string StatVarSigEmpty {
             get {
@@ -1640,7 +1640,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Stat var unit err.
+        ///   Looks up a localized string similar to Stat var unit err {0} {1}.
         /// </summary>
         public static string StatVarUnitErr {
             get {
@@ -1649,7 +1649,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to There are repeated increment bytes in rows and of the data increment list.
+        ///   Looks up a localized string similar to There are repeated increment bytes in rows and of the data increment list {0} {1}.
         /// </summary>
         public static string ThereAreRepeatedIncrementBytesInRowsAndOfTheDataIncrementList {
             get {
@@ -1658,7 +1658,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 2 send 1.
+        ///   Looks up a localized string similar to Therr PT 2 send 1 {0} {1}.
         /// </summary>
         public static string TherrPT2Send1 {
             get {
@@ -1667,7 +1667,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Therr PT 2 send 2.
+        ///   Looks up a localized string similar to Therr PT 2 send 2 {0} {1}.
         /// </summary>
         public static string TherrPT2Send2 {
             get {
@@ -1676,7 +1676,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 2 long MES 1.
+        ///   Looks up a localized string similar to Thread 2 long MES 1 {0} {1}.
         /// </summary>
         public static string Thread2LongMES1 {
             get {
@@ -1685,7 +1685,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 2 long MES 2.
+        ///   Looks up a localized string similar to Thread 2 long MES 2 {0} {1}.
         /// </summary>
         public static string Thread2LongMES2 {
             get {
@@ -1694,7 +1694,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 2 send 1.
+        ///   Looks up a localized string similar to Thread 2 send 1 {0} {1}.
         /// </summary>
         public static string Thread2Send1 {
             get {
@@ -1703,7 +1703,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 2 send 2.
+        ///   Looks up a localized string similar to Thread 2 send 2 {0} {1}.
         /// </summary>
         public static string Thread2Send2 {
             get {
@@ -1712,7 +1712,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread 2 send 3.
+        ///   Looks up a localized string similar to Thread 2 send 3 {0} {1}.
         /// </summary>
         public static string Thread2Send3 {
             get {
@@ -1721,7 +1721,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tips.
+        ///   Looks up a localized string similar to Tips {0} {1}.
         /// </summary>
         public static string Tips {
             get {
@@ -1730,7 +1730,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tooling failed to set calibration mode.
+        ///   Looks up a localized string similar to Tooling failed to set calibration mode {0} {1}.
         /// </summary>
         public static string ToolingFailedToSetCalibrationMode {
             get {
@@ -1739,7 +1739,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Tooling set calibration mode.
+        ///   Looks up a localized string similar to Tooling set calibration mode {0} {1}.
         /// </summary>
         public static string ToolingSetCalibrationMode {
             get {
@@ -1748,7 +1748,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unit empty cannot follow signal.
+        ///   Looks up a localized string similar to Unit empty cannot follow signal {0} {1}.
         /// </summary>
         public static string UnitEmptyCannotFollowSignal {
             get {
@@ -1757,7 +1757,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Upgrade package type inconsistent.
+        ///   Looks up a localized string similar to Upgrade package type inconsistent {0} {1}.
         /// </summary>
         public static string UpgradePackageTypeInconsistent {
             get {
@@ -1766,7 +1766,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Upgrade unable.
+        ///   Looks up a localized string similar to Upgrade unable {0} {1}.
         /// </summary>
         public static string UpgradeUnable {
             get {
@@ -1775,7 +1775,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Used shunt value current effective range number exceeds the maximum range index number.
+        ///   Looks up a localized string similar to Used shunt value current effective range number exceeds the maximum range index number {0} {1}.
         /// </summary>
         public static string UsedShuntValueCurrentEffectiveRangeNumberExceedsTheMaximumRangeIndexNumber {
             get {
@@ -1784,7 +1784,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User the mode is switched to the production line.
+        ///   Looks up a localized string similar to User the mode is switched to the production line {0} {1}.
         /// </summary>
         public static string UserTheModeIsSwitchedToTheProductionLine {
             get {
@@ -1793,7 +1793,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Voltage stabilization time ms.
+        ///   Looks up a localized string similar to Voltage stabilization time ms {0} {1}.
         /// </summary>
         public static string VoltageStabilizationTimeMs {
             get {
@@ -1802,7 +1802,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Warning message.
+        ///   Looks up a localized string similar to Warning message {0} {1}.
         /// </summary>
         public static string WarningMessage {
             get {
@@ -1811,7 +1811,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to barcode f ile dev inconsistent.
+        ///   Looks up a localized string similar to barcode f ile dev inconsistent {0} {1}.
         /// </summary>
         public static string barcodeFIleDevInconsistent {
             get {
@@ -1820,7 +1820,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to barcode length err.
+        ///   Looks up a localized string similar to barcode length err {0} {1}.
         /// </summary>
         public static string barcodeLengthErr {
             get {
@@ -1829,7 +1829,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ccchg volt adj err.
+        ///   Looks up a localized string similar to ccchg volt adj err {0} {1}.
         /// </summary>
         public static string ccchgVoltAdjErr {
             get {
@@ -1838,7 +1838,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ccchg volt bias err.
+        ///   Looks up a localized string similar to ccchg volt bias err {0} {1}.
         /// </summary>
         public static string ccchgVoltBiasErr {
             get {
@@ -1847,7 +1847,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ccchg volt rise err.
+        ///   Looks up a localized string similar to ccchg volt rise err {0} {1}.
         /// </summary>
         public static string ccchgVoltRiseErr {
             get {
@@ -1856,7 +1856,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ccdchg volt bias err.
+        ///   Looks up a localized string similar to ccdchg volt bias err {0} {1}.
         /// </summary>
         public static string ccdchgVoltBiasErr {
             get {
@@ -1865,7 +1865,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ccdchg volt rise err.
+        ///   Looks up a localized string similar to ccdchg volt rise err {0} {1}.
         /// </summary>
         public static string ccdchgVoltRiseErr {
             get {
@@ -1874,7 +1874,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to chl no adjust end adjust.
+        ///   Looks up a localized string similar to chl no adjust end adjust {0} {1}.
         /// </summary>
         public static string chlNoAdjustEndAdjust {
             get {
@@ -1883,7 +1883,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to confirm test move.
+        ///   Looks up a localized string similar to confirm test move {0} {1}.
         /// </summary>
         public static string confirmTestMove {
             get {
@@ -1892,7 +1892,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to cv curr rise err.
+        ///   Looks up a localized string similar to cv curr rise err {0} {1}.
         /// </summary>
         public static string cvCurrRiseErr {
             get {
@@ -1901,7 +1901,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to cvchg curr bias err.
+        ///   Looks up a localized string similar to cvchg curr bias err {0} {1}.
         /// </summary>
         public static string cvchgCurrBiasErr {
             get {
@@ -1910,7 +1910,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to del move test failed.
+        ///   Looks up a localized string similar to del move test failed {0} {1}.
         /// </summary>
         public static string delMoveTestFailed {
             get {
@@ -1919,7 +1919,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to del test failed.
+        ///   Looks up a localized string similar to del test failed {0} {1}.
         /// </summary>
         public static string delTestFailed {
             get {
@@ -1928,7 +1928,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to delete range.
+        ///   Looks up a localized string similar to delete range {0} {1}.
         /// </summary>
         public static string deleteRange {
             get {
@@ -1937,7 +1937,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to large than.
+        ///   Looks up a localized string similar to large than {0} {1}.
         /// </summary>
         public static string largeThan {
             get {
@@ -1946,7 +1946,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to less than.
+        ///   Looks up a localized string similar to less than {0} {1}.
         /// </summary>
         public static string lessThan {
             get {
@@ -1955,7 +1955,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to load file failed when compare.
+        ///   Looks up a localized string similar to load file failed when compare {0} {1}.
         /// </summary>
         public static string loadFileFailedWhenCompare {
             get {
@@ -1964,7 +1964,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no cycle and detail param.
+        ///   Looks up a localized string similar to no cycle and detail param {0} {1}.
         /// </summary>
         public static string noCycleAndDetailParam {
             get {
@@ -1973,7 +1973,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to only input uint cycle range.
+        ///   Looks up a localized string similar to only input uint cycle range {0} {1}.
         /// </summary>
         public static string onlyInputUintCycleRange {
             get {
@@ -1982,7 +1982,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row col empty.
+        ///   Looks up a localized string similar to row col empty {0} {1}.
         /// </summary>
         public static string rowColEmpty {
             get {
@@ -1991,7 +1991,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row col not number.
+        ///   Looks up a localized string similar to row col not number {0} {1}.
         /// </summary>
         public static string rowColNotNumber {
             get {
@@ -2000,7 +2000,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row count err.
+        ///   Looks up a localized string similar to row count err {0} {1}.
         /// </summary>
         public static string rowCountErr {
             get {
@@ -2009,7 +2009,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to row empty.
+        ///   Looks up a localized string similar to row empty {0} {1}.
         /// </summary>
         public static string rowEmpty {
             get {
@@ -2018,7 +2018,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to steps file name and actual number steps.
+        ///   Looks up a localized string similar to steps file name and actual number steps {0} {1}.
         /// </summary>
         public static string stepsFileNameAndActualNumberSteps {
             get {
@@ -2027,7 +2027,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to time large next row.
+        ///   Looks up a localized string similar to time large next row {0} {1}.
         /// </summary>
         public static string timeLargeNextRow {
             get {
@@ -2036,7 +2036,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to too small range.
+        ///   Looks up a localized string similar to too small range {0} {1}.
         /// </summary>
         public static string tooSmallRange {
             get {

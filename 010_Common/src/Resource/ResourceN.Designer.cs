@@ -56,7 +56,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log n log DPT 1.
+        ///   Looks up a localized string similar to A 1099 m log n log DPT 1 {0} {1} {2} {3}.
         /// </summary>
         public static string A1099MLogNLogDPT1 {
             get {
@@ -65,7 +65,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log n log DPT 2.
+        ///   Looks up a localized string similar to A 1099 m log n log DPT 2 {0} {1} {2} {3} {4} {5} {6}.
         /// </summary>
         public static string A1099MLogNLogDPT2 {
             get {
@@ -74,7 +74,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log n log DPT 3.
+        ///   Looks up a localized string similar to A 1099 m log n log DPT 3 {0} {1} {2} {3}.
         /// </summary>
         public static string A1099MLogNLogDPT3 {
             get {
@@ -83,7 +83,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to A 1099 m log n log DPT 4.
+        ///   Looks up a localized string similar to A 1099 m log n log DPT 4 {0} {1} {2} {3} {4} {5}.
         /// </summary>
         public static string A1099MLogNLogDPT4 {
             get {
@@ -92,7 +92,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Accuracy negative give up calculat.
+        ///   Looks up a localized string similar to Accuracy negative give up calculat {0} {1} {2}.
         /// </summary>
         public static string AccuracyNegativeGiveUpCalculat {
             get {
@@ -101,7 +101,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Accuracy positive give up calculat.
+        ///   Looks up a localized string similar to Accuracy positive give up calculat {0} {1} {2}.
         /// </summary>
         public static string AccuracyPositiveGiveUpCalculat {
             get {
@@ -110,7 +110,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alde tor mes n send 1.
+        ///   Looks up a localized string similar to Alde tor mes n send 1 {0} {1} {2}.
         /// </summary>
         public static string AldeTorMesNSend1 {
             get {
@@ -119,7 +119,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 1.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 1 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPMnLogMES1 {
             get {
@@ -128,7 +128,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 10.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 10 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPMnLogMES10 {
             get {
@@ -137,7 +137,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 2.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 2 {0} {1} {2} {3} {4} {5} {6}.
         /// </summary>
         public static string Auto10PPMnLogMES2 {
             get {
@@ -146,7 +146,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 3.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 3 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPMnLogMES3 {
             get {
@@ -155,7 +155,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 4.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 4 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10}.
         /// </summary>
         public static string Auto10PPMnLogMES4 {
             get {
@@ -164,7 +164,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 5.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 5 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPMnLogMES5 {
             get {
@@ -173,7 +173,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 6.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 6 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10}.
         /// </summary>
         public static string Auto10PPMnLogMES6 {
             get {
@@ -182,7 +182,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 7.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 7 {0} {1} {2}.
         /// </summary>
         public static string Auto10PPMnLogMES7 {
             get {
@@ -191,7 +191,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 8.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 8 {0} {1} {2} {3} {4} {5}.
         /// </summary>
         public static string Auto10PPMnLogMES8 {
             get {
@@ -200,7 +200,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto 10 PP mn log MES 9.
+        ///   Looks up a localized string similar to Auto 10 PP mn log MES 9 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11} {12}.
         /// </summary>
         public static string Auto10PPMnLogMES9 {
             get {
@@ -209,7 +209,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto code wnd send 1.
+        ///   Looks up a localized string similar to Auto code wnd send 1 {0} {1} {2}.
         /// </summary>
         public static string AutoCodeWndSend1 {
             get {
@@ -218,7 +218,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto code wnd send 2.
+        ///   Looks up a localized string similar to Auto code wnd send 2 {0} {1} {2} {3} {4}.
         /// </summary>
         public static string AutoCodeWndSend2 {
             get {
@@ -227,7 +227,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 2 n send 1.
+        ///   Looks up a localized string similar to Auto line n 2 n send 1 {0} {1} {2}.
         /// </summary>
         public static string AutoLineN2NSend1 {
             get {
@@ -236,7 +236,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Auto line n 2 n send 2.
+        ///   Looks up a localized string similar to Auto line n 2 n send 2 {0} {1} {2}.
         /// </summary>
         public static string AutoLineN2NSend2 {
             get {
@@ -245,7 +245,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali mode negative give up calcu.
+        ///   Looks up a localized string similar to Cali mode negative give up calcu {0} {1} {2} {3} {4}.
         /// </summary>
         public static string CaliModeNegativeGiveUpCalcu {
             get {
@@ -254,7 +254,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali mode positive give up calcu.
+        ///   Looks up a localized string similar to Cali mode positive give up calcu {0} {1} {2} {3} {4}.
         /// </summary>
         public static string CaliModePositiveGiveUpCalcu {
             get {
@@ -263,7 +263,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali mode similar give up calcu.
+        ///   Looks up a localized string similar to Cali mode similar give up calcu {0} {1} {2} {3}.
         /// </summary>
         public static string CaliModeSimilarGiveUpCalcu {
             get {
@@ -272,7 +272,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cali segm cali step measur program number.
+        ///   Looks up a localized string similar to Cali segm cali step measur program number {0} {1} {2}.
         /// </summary>
         public static string CaliSegmCaliStepMeasurProgramNumber {
             get {
@@ -281,7 +281,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Calibration channel number channel paragraph point.
+        ///   Looks up a localized string similar to Calibration channel number channel paragraph point {0} {1} {2}.
         /// </summary>
         public static string CalibrationChannelNumberChannelParagraphPoint {
             get {
@@ -290,7 +290,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel connection occurs the completed log sequence number log sequence number succeeding 3 that data is not uploaded.
+        ///   Looks up a localized string similar to Channel connection occurs the completed log sequence number log sequence number succeeding 3 that data is not uploaded {0} {1} {2} {3}.
         /// </summary>
         public static string ChannelConnectionOccursTheCompletedLogSequenceNumberLogSequenceNumberSucceeding3ThatDataIsNotUploaded {
             get {
@@ -299,7 +299,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channel number query log the number of pieces of data the data that have been uploaded.
+        ///   Looks up a localized string similar to Channel number query log the number of pieces of data the data that have been uploaded {0} {1} {2} {3}.
         /// </summary>
         public static string ChannelNumberQueryLogTheNumberOfPiecesOfDataTheDataThatHaveBeenUploaded {
             get {
@@ -308,7 +308,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Channels open query log log ndc code fails and the current time ndc file update time 200 seconds that data is not uploaded.
+        ///   Looks up a localized string similar to Channels open query log log ndc code fails and the current time ndc file update time 200 seconds that data is not uploaded {0} {1} {2}.
         /// </summary>
         public static string ChannelsOpenQueryLogLogNdcCodeFailsAndTheCurrentTimeNdcFileUpdateTime200SecondsThatDataIsNotUploaded {
             get {
@@ -317,7 +317,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check completion flag culling channel device number unit number channel number.
+        ///   Looks up a localized string similar to Check completion flag culling channel device number unit number channel number {0} {1} {2}.
         /// </summary>
         public static string CheckCompletionFlagCullingChannelDeviceNumberUnitNumberChannelNumber {
             get {
@@ -326,7 +326,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check infor error.
+        ///   Looks up a localized string similar to Check infor error {0} {1} {2}.
         /// </summary>
         public static string CheckInforError {
             get {
@@ -335,7 +335,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Check sig count.
+        ///   Looks up a localized string similar to Check sig count {0} {1} {2}.
         /// </summary>
         public static string CheckSigCount {
             get {
@@ -344,7 +344,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl box set param fail.
+        ///   Looks up a localized string similar to Chl box set param fail {0} {1} {2}.
         /// </summary>
         public static string ChlBoxSetParamFail {
             get {
@@ -353,7 +353,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl curr segm set fail.
+        ///   Looks up a localized string similar to Chl curr segm set fail {0} {1} {2} {3}.
         /// </summary>
         public static string ChlCurrSegmSetFail {
             get {
@@ -362,7 +362,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl curr segm set succ.
+        ///   Looks up a localized string similar to Chl curr segm set succ {0} {1} {2}.
         /// </summary>
         public static string ChlCurrSegmSetSucc {
             get {
@@ -371,7 +371,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl curr segm set type fail.
+        ///   Looks up a localized string similar to Chl curr segm set type fail {0} {1} {2} {3} {4} {5}.
         /// </summary>
         public static string ChlCurrSegmSetTypeFail {
             get {
@@ -380,7 +380,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl curr segm set type succ.
+        ///   Looks up a localized string similar to Chl curr segm set type succ {0} {1} {2} {3} {4}.
         /// </summary>
         public static string ChlCurrSegmSetTypeSucc {
             get {
@@ -389,7 +389,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl volit segm set fail.
+        ///   Looks up a localized string similar to Chl volit segm set fail {0} {1} {2} {3}.
         /// </summary>
         public static string ChlVolitSegmSetFail {
             get {
@@ -398,7 +398,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl volit segm set succ.
+        ///   Looks up a localized string similar to Chl volit segm set succ {0} {1} {2}.
         /// </summary>
         public static string ChlVolitSegmSetSucc {
             get {
@@ -407,7 +407,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl volit segm set type fail.
+        ///   Looks up a localized string similar to Chl volit segm set type fail {0} {1} {2} {3} {4}.
         /// </summary>
         public static string ChlVolitSegmSetTypeFail {
             get {
@@ -416,7 +416,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Chl volit segm set type succ.
+        ///   Looks up a localized string similar to Chl volit segm set type succ {0} {1} {2} {3}.
         /// </summary>
         public static string ChlVolitSegmSetTypeSucc {
             get {
@@ -425,7 +425,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Clip has a channel protection status passage into stopped total number of states exceeds a preset value does not switch to the next state.
+        ///   Looks up a localized string similar to Clip has a channel protection status passage into stopped total number of states exceeds a preset value does not switch to the next state {0} {1} {2} {3}.
         /// </summary>
         public static string ClipHasAChannelProtectionStatusPassageIntoStoppedTotalNumberOfStatesExceedsAPresetValueDoesNotSwitchToTheNextState {
             get {
@@ -434,7 +434,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Column process step csv file the actual column name template defines the column name inconsistency.
+        ///   Looks up a localized string similar to Column process step csv file the actual column name template defines the column name inconsistency {0} {1} {2}.
         /// </summary>
         public static string ColumnProcessStepCsvFileTheActualColumnNameTemplateDefinesTheColumnNameInconsistency {
             get {
@@ -443,7 +443,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Debug mode single channel data upload failures inspection channel device number unit number channel number also derived.
+        ///   Looks up a localized string similar to Debug mode single channel data upload failures inspection channel device number unit number channel number also derived {0} {1} {2}.
         /// </summary>
         public static string DebugModeSingleChannelDataUploadFailuresInspectionChannelDeviceNumberUnitNumberChannelNumberAlsoDerived {
             get {
@@ -452,7 +452,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Delete corr barcode.
+        ///   Looks up a localized string similar to Delete corr barcode {0} {1} {2} {3} {4}.
         /// </summary>
         public static string DeleteCorrBarcode {
             get {
@@ -461,7 +461,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Dev repexception.
+        ///   Looks up a localized string similar to Dev repexception {0} {1} {2}.
         /// </summary>
         public static string DevRepexception {
             get {
@@ -470,7 +470,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Device reports.
+        ///   Looks up a localized string similar to Device reports {0} {1} {2}.
         /// </summary>
         public static string DeviceReports {
             get {
@@ -479,7 +479,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Duplicate lines and.
+        ///   Looks up a localized string similar to Duplicate lines and {0} {1} {2} {3}.
         /// </summary>
         public static string DuplicateLinesAnd {
             get {
@@ -488,7 +488,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Ecu liste same as line.
+        ///   Looks up a localized string similar to Ecu liste same as line {0} {1} {2}.
         /// </summary>
         public static string EcuListeSameAsLine {
             get {
@@ -497,7 +497,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPMN log MES 1.
+        ///   Looks up a localized string similar to Export 10 PPMN log MES 1 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9}.
         /// </summary>
         public static string Export10PPMNLogMES1 {
             get {
@@ -506,7 +506,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPMN log MES 2.
+        ///   Looks up a localized string similar to Export 10 PPMN log MES 2 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9}.
         /// </summary>
         public static string Export10PPMNLogMES2 {
             get {
@@ -515,7 +515,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPMN log MES 3.
+        ///   Looks up a localized string similar to Export 10 PPMN log MES 3 {0} {1} {2}.
         /// </summary>
         public static string Export10PPMNLogMES3 {
             get {
@@ -524,7 +524,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Export 10 PPMN log MES 4.
+        ///   Looks up a localized string similar to Export 10 PPMN log MES 4 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11} {12} {13} {14}.
         /// </summary>
         public static string Export10PPMNLogMES4 {
             get {
@@ -533,7 +533,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS get assemble barcode data.
+        ///   Looks up a localized string similar to FTS get assemble barcode data {0} {1} {2} {3} {4} {5}.
         /// </summary>
         public static string FTSGetAssembleBarcodeData {
             get {
@@ -542,7 +542,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS get tray info data.
+        ///   Looks up a localized string similar to FTS get tray info data {0} {1} {2} {3} {4} {5} {6} {7}.
         /// </summary>
         public static string FTSGetTrayInfoData {
             get {
@@ -551,7 +551,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 1.
+        ///   Looks up a localized string similar to FTS locat n send 1 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend1 {
             get {
@@ -560,7 +560,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 10.
+        ///   Looks up a localized string similar to FTS locat n send 10 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend10 {
             get {
@@ -569,7 +569,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 11.
+        ///   Looks up a localized string similar to FTS locat n send 11 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend11 {
             get {
@@ -578,7 +578,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 12.
+        ///   Looks up a localized string similar to FTS locat n send 12 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend12 {
             get {
@@ -587,7 +587,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 13.
+        ///   Looks up a localized string similar to FTS locat n send 13 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend13 {
             get {
@@ -596,7 +596,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 14.
+        ///   Looks up a localized string similar to FTS locat n send 14 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend14 {
             get {
@@ -605,7 +605,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 15.
+        ///   Looks up a localized string similar to FTS locat n send 15 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend15 {
             get {
@@ -614,7 +614,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 16.
+        ///   Looks up a localized string similar to FTS locat n send 16 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend16 {
             get {
@@ -623,7 +623,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 17.
+        ///   Looks up a localized string similar to FTS locat n send 17 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend17 {
             get {
@@ -632,7 +632,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 3.
+        ///   Looks up a localized string similar to FTS locat n send 3 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend3 {
             get {
@@ -641,7 +641,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 4.
+        ///   Looks up a localized string similar to FTS locat n send 4 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend4 {
             get {
@@ -650,7 +650,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 5.
+        ///   Looks up a localized string similar to FTS locat n send 5 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend5 {
             get {
@@ -659,7 +659,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 6.
+        ///   Looks up a localized string similar to FTS locat n send 6 {0} {1} {2} {3}.
         /// </summary>
         public static string FTSLocatNSend6 {
             get {
@@ -668,7 +668,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 7.
+        ///   Looks up a localized string similar to FTS locat n send 7 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend7 {
             get {
@@ -677,7 +677,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 8.
+        ///   Looks up a localized string similar to FTS locat n send 8 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend8 {
             get {
@@ -686,7 +686,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to FTS locat n send 9.
+        ///   Looks up a localized string similar to FTS locat n send 9 {0} {1} {2}.
         /// </summary>
         public static string FTSLocatNSend9 {
             get {
@@ -695,7 +695,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Fix test data.
+        ///   Looks up a localized string similar to Fix test data {0} {1} {2}.
         /// </summary>
         public static string FixTestData {
             get {
@@ -704,7 +704,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex signal 2000 dev type stay.
+        ///   Looks up a localized string similar to Garravex signal 2000 dev type stay {0} {1} {2} {3}.
         /// </summary>
         public static string GarravexSignal2000DevTypeStay {
             get {
@@ -713,7 +713,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex signal 2000 dev type svr stay.
+        ///   Looks up a localized string similar to Garravex signal 2000 dev type svr stay {0} {1} {2} {3} {4}.
         /// </summary>
         public static string GarravexSignal2000DevTypeSvrStay {
             get {
@@ -722,7 +722,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex signal 2000 svr stay.
+        ///   Looks up a localized string similar to Garravex signal 2000 svr stay {0} {1} {2} {3}.
         /// </summary>
         public static string GarravexSignal2000SvrStay {
             get {
@@ -731,7 +731,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 1.
+        ///   Looks up a localized string similar to I factory n log MES 1 {0} {1} {2} {3} {4} {5} {6} {7} {8}.
         /// </summary>
         public static string IFactoryNLogMES1 {
             get {
@@ -740,7 +740,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 10.
+        ///   Looks up a localized string similar to I factory n log MES 10 {0} {1} {2}.
         /// </summary>
         public static string IFactoryNLogMES10 {
             get {
@@ -749,7 +749,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 2.
+        ///   Looks up a localized string similar to I factory n log MES 2 {0} {1} {2} {3}.
         /// </summary>
         public static string IFactoryNLogMES2 {
             get {
@@ -758,7 +758,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 3.
+        ///   Looks up a localized string similar to I factory n log MES 3 {0} {1} {2} {3} {4} {5} {6} {7} {8}.
         /// </summary>
         public static string IFactoryNLogMES3 {
             get {
@@ -767,7 +767,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 4.
+        ///   Looks up a localized string similar to I factory n log MES 4 {0} {1} {2}.
         /// </summary>
         public static string IFactoryNLogMES4 {
             get {
@@ -776,7 +776,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 7.
+        ///   Looks up a localized string similar to I factory n log MES 7 {0} {1} {2} {3} {4} {5} {6} {7} {8}.
         /// </summary>
         public static string IFactoryNLogMES7 {
             get {
@@ -785,7 +785,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 8.
+        ///   Looks up a localized string similar to I factory n log MES 8 {0} {1} {2}.
         /// </summary>
         public static string IFactoryNLogMES8 {
             get {
@@ -794,7 +794,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n log MES 9.
+        ///   Looks up a localized string similar to I factory n log MES 9 {0} {1} {2} {3} {4} {5} {6} {7} {8}.
         /// </summary>
         public static string IFactoryNLogMES9 {
             get {
@@ -803,7 +803,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to I factory n send 3.
+        ///   Looks up a localized string similar to I factory n send 3 {0} {1} {2}.
         /// </summary>
         public static string IFactoryNSend3 {
             get {
@@ -812,7 +812,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Input invalid range.
+        ///   Looks up a localized string similar to Input invalid range {0} {1} {2}.
         /// </summary>
         public static string InputInvalidRange {
             get {
@@ -821,7 +821,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Is off no send cmd.
+        ///   Looks up a localized string similar to Is off no send cmd {0} {1}.
         /// </summary>
         public static string IsOffNoSendCmd {
             get {
@@ -830,7 +830,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Is open no send cmd.
+        ///   Looks up a localized string similar to Is open no send cmd {0} {1}.
         /// </summary>
         public static string IsOpenNoSendCmd {
             get {
@@ -839,7 +839,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Jig unit channel barcode if doing so please check down test.
+        ///   Looks up a localized string similar to Jig unit channel barcode if doing so please check down test {0} {1} {2} {3}.
         /// </summary>
         public static string JigUnitChannelBarcodeIfDoingSoPleaseCheckDownTest {
             get {
@@ -848,7 +848,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Jig unit channel the bar code does not exist.
+        ///   Looks up a localized string similar to Jig unit channel the bar code does not exist {0} {1} {2}.
         /// </summary>
         public static string JigUnitChannelTheBarCodeDoesNotExist {
             get {
@@ -857,7 +857,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Line is 0.
+        ///   Looks up a localized string similar to Line is 0 {0} {1} {2}.
         /// </summary>
         public static string LineIs0 {
             get {
@@ -866,7 +866,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Line is empty.
+        ///   Looks up a localized string similar to Line is empty {0} {1} {2}.
         /// </summary>
         public static string LineIsEmpty {
             get {
@@ -875,7 +875,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Line is less than.
+        ///   Looks up a localized string similar to Line is less than {0} {1} {2} {3}.
         /// </summary>
         public static string LineIsLessThan {
             get {
@@ -884,7 +884,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Line same limit type.
+        ///   Looks up a localized string similar to Line same limit type {0} {1} {2} {3} {4} {5}.
         /// </summary>
         public static string LineSameLimitType {
             get {
@@ -893,7 +893,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to MLDLL writ data 2.
+        ///   Looks up a localized string similar to MLDLL writ data 2 {0} {1} {2} {3} {4} {5} {6} {7} {8}.
         /// </summary>
         public static string MLDLLWritData2 {
             get {
@@ -902,7 +902,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mes return exception.
+        ///   Looks up a localized string similar to Mes return exception {0} {1} {2}.
         /// </summary>
         public static string MesReturnException {
             get {
@@ -911,7 +911,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Open channel data number ndc failed and the current time ndc file update time 200 seconds that data is not uploaded.
+        ///   Looks up a localized string similar to Open channel data number ndc failed and the current time ndc file update time 200 seconds that data is not uploaded {0} {1} {2} {3}.
         /// </summary>
         public static string OpenChannelDataNumberNdcFailedAndTheCurrentTimeNdcFileUpdateTime200SecondsThatDataIsNotUploaded {
             get {
@@ -920,7 +920,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Open channel data number ndc failed however the current time ndc file update time 200 seconds.
+        ///   Looks up a localized string similar to Open channel data number ndc failed however the current time ndc file update time 200 seconds {0} {1} {2} {3}.
         /// </summary>
         public static string OpenChannelDataNumberNdcFailedHoweverTheCurrentTimeNdcFileUpdateTime200Seconds {
             get {
@@ -929,7 +929,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pre press temp send success.
+        ///   Looks up a localized string similar to Pre press temp send success {0} {1} {2} {3}.
         /// </summary>
         public static string PrePressTempSendSuccess {
             get {
@@ -938,7 +938,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Preset reserve time pause tip.
+        ///   Looks up a localized string similar to Preset reserve time pause tip {0} {1} {2}.
         /// </summary>
         public static string PresetReserveTimePauseTip {
             get {
@@ -947,7 +947,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 1.
+        ///   Looks up a localized string similar to Pt interface n log DPT 1 {0} {1} {2} {3} {4} {5} {6}.
         /// </summary>
         public static string PtInterfaceNLogDPT1 {
             get {
@@ -956,7 +956,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 10.
+        ///   Looks up a localized string similar to Pt interface n log DPT 10 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT10 {
             get {
@@ -965,7 +965,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 11.
+        ///   Looks up a localized string similar to Pt interface n log DPT 11 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9}.
         /// </summary>
         public static string PtInterfaceNLogDPT11 {
             get {
@@ -974,7 +974,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 12.
+        ///   Looks up a localized string similar to Pt interface n log DPT 12 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT12 {
             get {
@@ -983,7 +983,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 13.
+        ///   Looks up a localized string similar to Pt interface n log DPT 13 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10}.
         /// </summary>
         public static string PtInterfaceNLogDPT13 {
             get {
@@ -992,7 +992,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 14.
+        ///   Looks up a localized string similar to Pt interface n log DPT 14 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT14 {
             get {
@@ -1001,7 +1001,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 15.
+        ///   Looks up a localized string similar to Pt interface n log DPT 15 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT15 {
             get {
@@ -1010,7 +1010,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 16.
+        ///   Looks up a localized string similar to Pt interface n log DPT 16 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11} {12}.
         /// </summary>
         public static string PtInterfaceNLogDPT16 {
             get {
@@ -1019,7 +1019,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 17.
+        ///   Looks up a localized string similar to Pt interface n log DPT 17 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT17 {
             get {
@@ -1028,7 +1028,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 18.
+        ///   Looks up a localized string similar to Pt interface n log DPT 18 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11} {12}.
         /// </summary>
         public static string PtInterfaceNLogDPT18 {
             get {
@@ -1037,7 +1037,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 19.
+        ///   Looks up a localized string similar to Pt interface n log DPT 19 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT19 {
             get {
@@ -1046,7 +1046,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 2.
+        ///   Looks up a localized string similar to Pt interface n log DPT 2 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT2 {
             get {
@@ -1055,7 +1055,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 20.
+        ///   Looks up a localized string similar to Pt interface n log DPT 20 {0} {1} {2} {3} {4} {5} {6} {7} {8}.
         /// </summary>
         public static string PtInterfaceNLogDPT20 {
             get {
@@ -1064,7 +1064,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 21.
+        ///   Looks up a localized string similar to Pt interface n log DPT 21 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT21 {
             get {
@@ -1073,7 +1073,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 22.
+        ///   Looks up a localized string similar to Pt interface n log DPT 22 {0} {1} {2} {3} {4} {5} {6} {7}.
         /// </summary>
         public static string PtInterfaceNLogDPT22 {
             get {
@@ -1082,7 +1082,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 23.
+        ///   Looks up a localized string similar to Pt interface n log DPT 23 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT23 {
             get {
@@ -1091,7 +1091,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 24.
+        ///   Looks up a localized string similar to Pt interface n log DPT 24 {0} {1} {2} {3} {4} {5} {6}.
         /// </summary>
         public static string PtInterfaceNLogDPT24 {
             get {
@@ -1100,7 +1100,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 25.
+        ///   Looks up a localized string similar to Pt interface n log DPT 25 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT25 {
             get {
@@ -1109,7 +1109,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 26.
+        ///   Looks up a localized string similar to Pt interface n log DPT 26 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9}.
         /// </summary>
         public static string PtInterfaceNLogDPT26 {
             get {
@@ -1118,7 +1118,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 27.
+        ///   Looks up a localized string similar to Pt interface n log DPT 27 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT27 {
             get {
@@ -1127,7 +1127,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 28.
+        ///   Looks up a localized string similar to Pt interface n log DPT 28 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10}.
         /// </summary>
         public static string PtInterfaceNLogDPT28 {
             get {
@@ -1136,7 +1136,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 29.
+        ///   Looks up a localized string similar to Pt interface n log DPT 29 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT29 {
             get {
@@ -1145,7 +1145,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 3.
+        ///   Looks up a localized string similar to Pt interface n log DPT 3 {0} {1} {2} {3}.
         /// </summary>
         public static string PtInterfaceNLogDPT3 {
             get {
@@ -1154,7 +1154,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 30.
+        ///   Looks up a localized string similar to Pt interface n log DPT 30 {0} {1} {2} {3}.
         /// </summary>
         public static string PtInterfaceNLogDPT30 {
             get {
@@ -1163,7 +1163,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 31.
+        ///   Looks up a localized string similar to Pt interface n log DPT 31 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT31 {
             get {
@@ -1172,7 +1172,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 32.
+        ///   Looks up a localized string similar to Pt interface n log DPT 32 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT32 {
             get {
@@ -1181,7 +1181,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 33.
+        ///   Looks up a localized string similar to Pt interface n log DPT 33 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11} {12} {13}.
         /// </summary>
         public static string PtInterfaceNLogDPT33 {
             get {
@@ -1190,7 +1190,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 34.
+        ///   Looks up a localized string similar to Pt interface n log DPT 34 {0} {1} {2} {3} {4} {5} {6} {7}.
         /// </summary>
         public static string PtInterfaceNLogDPT34 {
             get {
@@ -1199,7 +1199,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 35.
+        ///   Looks up a localized string similar to Pt interface n log DPT 35 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT35 {
             get {
@@ -1208,7 +1208,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 4.
+        ///   Looks up a localized string similar to Pt interface n log DPT 4 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT4 {
             get {
@@ -1217,7 +1217,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 7.
+        ///   Looks up a localized string similar to Pt interface n log DPT 7 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10} {11} {12} {13} {14}.
         /// </summary>
         public static string PtInterfaceNLogDPT7 {
             get {
@@ -1226,7 +1226,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 8.
+        ///   Looks up a localized string similar to Pt interface n log DPT 8 {0} {1} {2}.
         /// </summary>
         public static string PtInterfaceNLogDPT8 {
             get {
@@ -1235,7 +1235,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface n log DPT 9.
+        ///   Looks up a localized string similar to Pt interface n log DPT 9 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10}.
         /// </summary>
         public static string PtInterfaceNLogDPT9 {
             get {
@@ -1244,7 +1244,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Range paragraph did not calculate the kb value do not write.
+        ///   Looks up a localized string similar to Range paragraph did not calculate the kb value do not write {0} {1} {2} {3}.
         /// </summary>
         public static string RangeParagraphDidNotCalculateTheKbValueDoNotWrite {
             get {
@@ -1253,7 +1253,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Range paragraph uninitialized kb value calculation do not write.
+        ///   Looks up a localized string similar to Range paragraph uninitialized kb value calculation do not write {0} {1} {2} {3}.
         /// </summary>
         public static string RangeParagraphUninitializedKbValueCalculationDoNotWrite {
             get {
@@ -1262,7 +1262,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Ranks value can not be converted to the corresponding process step.
+        ///   Looks up a localized string similar to Ranks value can not be converted to the corresponding process step {0} {1} {2}.
         /// </summary>
         public static string RanksValueCanNotBeConvertedToTheCorrespondingProcessStep {
             get {
@@ -1271,7 +1271,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Run progress n log DPT 1.
+        ///   Looks up a localized string similar to Run progress n log DPT 1 {0} {1} {2} {3} {4} {5}.
         /// </summary>
         public static string RunProgressNLogDPT1 {
             get {
@@ -1280,7 +1280,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Same line info.
+        ///   Looks up a localized string similar to Same line info {0} {1} {2}.
         /// </summary>
         public static string SameLineInfo {
             get {
@@ -1289,7 +1289,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Signal liste same as line.
+        ///   Looks up a localized string similar to Signal liste same as line {0} {1} {2}.
         /// </summary>
         public static string SignalListeSameAsLine {
             get {
@@ -1298,7 +1298,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Start lem than req data len.
+        ///   Looks up a localized string similar to Start lem than req data len {0} {1} {2}.
         /// </summary>
         public static string StartLemThanReqDataLen {
             get {
@@ -1307,7 +1307,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n long MES 1.
+        ///   Looks up a localized string similar to Thread n long MES 1 {0} {1} {2} {3} {4} {5} {6}.
         /// </summary>
         public static string ThreadNLongMES1 {
             get {
@@ -1316,7 +1316,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n long MES 2.
+        ///   Looks up a localized string similar to Thread n long MES 2 {0} {1} {2}.
         /// </summary>
         public static string ThreadNLongMES2 {
             get {
@@ -1325,7 +1325,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n long MES 3.
+        ///   Looks up a localized string similar to Thread n long MES 3 {0} {1} {2} {3} {4} {5} {6} {7} {8} {9}.
         /// </summary>
         public static string ThreadNLongMES3 {
             get {
@@ -1334,7 +1334,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n long MES 4.
+        ///   Looks up a localized string similar to Thread n long MES 4 {0} {1} {2} {3}.
         /// </summary>
         public static string ThreadNLongMES4 {
             get {
@@ -1343,7 +1343,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n send 1.
+        ///   Looks up a localized string similar to Thread n send 1 {0} {1} {2}.
         /// </summary>
         public static string ThreadNSend1 {
             get {
@@ -1352,7 +1352,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n send 2.
+        ///   Looks up a localized string similar to Thread n send 2 {0} {1} {2}.
         /// </summary>
         public static string ThreadNSend2 {
             get {
@@ -1361,7 +1361,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Thread n send 3.
+        ///   Looks up a localized string similar to Thread n send 3 {0} {1} {2}.
         /// </summary>
         public static string ThreadNSend3 {
             get {
@@ -1370,7 +1370,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unable to resolve unit.
+        ///   Looks up a localized string similar to Unable to resolve unit {0} {1} {2} {3}.
         /// </summary>
         public static string UnableToResolveUnit {
             get {
@@ -1379,7 +1379,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unit cannot be parsed.
+        ///   Looks up a localized string similar to Unit cannot be parsed {0}.
         /// </summary>
         public static string UnitCannotBeParsed {
             get {
@@ -1388,7 +1388,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to User the switching state of the switching from the production line to enforcement.
+        ///   Looks up a localized string similar to User the switching state of the switching from the production line to enforcement {0} {1} {2} {3}.
         /// </summary>
         public static string UserTheSwitchingStateOfTheSwitchingFromTheProductionLineToEnforcement {
             get {
@@ -1397,7 +1397,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Zwj backup enable.
+        ///   Looks up a localized string similar to Zwj backup enable {0} {1} {2}.
         /// </summary>
         public static string ZwjBackupEnable {
             get {
@@ -1406,7 +1406,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Zwj recovery enable.
+        ///   Looks up a localized string similar to Zwj recovery enable {0} {1} {2}.
         /// </summary>
         public static string ZwjRecoveryEnable {
             get {
@@ -1415,7 +1415,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Zwj upgrade enable.
+        ///   Looks up a localized string similar to Zwj upgrade enable {0} {1} {2} {3}.
         /// </summary>
         public static string ZwjUpgradeEnable {
             get {
@@ -1424,7 +1424,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Zwj upgrade smooth enable.
+        ///   Looks up a localized string similar to Zwj upgrade smooth enable {0} {1} {2} {3}.
         /// </summary>
         public static string ZwjUpgradeSmoothEnable {
             get {
@@ -1433,7 +1433,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to chl no df.
+        ///   Looks up a localized string similar to chl no df {0} {1}.
         /// </summary>
         public static string chlNoDf {
             get {
@@ -1442,7 +1442,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to chl no df min.
+        ///   Looks up a localized string similar to chl no df min {0} {1} {2}.
         /// </summary>
         public static string chlNoDfMin {
             get {
@@ -1451,7 +1451,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to cyccle cross.
+        ///   Looks up a localized string similar to cyccle cross {0} {1} {2} {3}.
         /// </summary>
         public static string cyccleCross {
             get {
@@ -1460,7 +1460,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to dev exist.
+        ///   Looks up a localized string similar to dev exist {0} {1} {2} {3}.
         /// </summary>
         public static string devExist {
             get {
@@ -1469,7 +1469,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to dev no df.
+        ///   Looks up a localized string similar to dev no df {0} {1} {2}.
         /// </summary>
         public static string devNoDf {
             get {
@@ -1478,7 +1478,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to dev no df min.
+        ///   Looks up a localized string similar to dev no df min {0} {1} {2} {3}.
         /// </summary>
         public static string devNoDfMin {
             get {
@@ -1487,7 +1487,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to grad range err.
+        ///   Looks up a localized string similar to grad range err {0} {1} {2}.
         /// </summary>
         public static string gradRangeErr {
             get {
@@ -1496,7 +1496,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to lock chl.
+        ///   Looks up a localized string similar to lock chl {0} {1} {2}.
         /// </summary>
         public static string lockChl {
             get {
@@ -1505,7 +1505,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to unable upgrade ver.
+        ///   Looks up a localized string similar to unable upgrade ver {0} {1} {2}.
         /// </summary>
         public static string unableUpgradeVer {
             get {
