@@ -48,6 +48,11 @@ namespace BtsServer
         /// </summary>
         public System.Collections.Generic.List<int> PlcTrays = new System.Collections.Generic.List<int>();
 
+        /// <summary>
+        /// Temperature points of the device's aux lower machine (0: none).
+        /// </summary>
+        public int AuxTemps;
+
         public static ServerOptions Parse(string[] args)
         {
             ServerOptions o = new ServerOptions();
@@ -77,6 +82,7 @@ namespace BtsServer
                     case "--mysql": o.MySqlConnection = value; break;
                     case "--upgraded-devtype": o.UpgradedDevType = ParseDevType(value); break;
                     case "--plc-type": o.PlcType = ParsePlcType(value); break;
+                    case "--aux-temps": o.AuxTemps = int.Parse(value, CultureInfo.InvariantCulture); break;
                     case "--plc-trays":
                         foreach (string layer in value.Split(','))
                         {

@@ -1,6 +1,7 @@
 // Stands in for the BtsServer service: the aux channels of the device (a lower machine of
 // temperature points after the main units, when the device has one) and the map of them to the
-// main channels, as the client's channel map sets it and the device information reports it.
+// main channels, as the client's channel map sets it and the device information reports it; the
+// channel map a device of the 8.3 protocol is given.
 using System.Collections.Generic;
 using BTSPLUS;
 
@@ -95,6 +96,30 @@ namespace BtsServer
             foreach (TAuxChlMap one in AuxMaps.Values)
             {
                 info.AddAuxChlMap(one);
+            }
+        }
+
+        /// <summary>
+        /// The channel map of a device of the 8.3 protocol as the client last set it (unit, main
+        /// channel, aux channel (0: the main channel itself), real channel); null: each channel on
+        /// unit 0 by its own number, as the device starts.
+        /// </summary>
+        public List<BTSCS.PacketSetChlMapDb.ChlMap> ChlMap83;
+
+        /// <summary>
+        /// Sets the 8.3 channel map: every real channel a main entry names takes that entry's
+        /// channel number, so its real-time data go out under it.
+        /// </summary>
+        public void SetChlMap83(List<BTSCS.PacketSetChlMapDb.ChlMap> map)
+        {
+            ChlMap83 = map;
+            foreach (BTSCS.PacketSetChlMapDb.ChlMap one in map)
+            {
+                SimChannel c = Channels.Find(x => x.RealChlID == one.RealChlID);
+                if (c != null && one.AuxChlIDMap == 0)
+                {
+                    c.ChlID = one.ChlIDMap;
+                }
             }
         }
 

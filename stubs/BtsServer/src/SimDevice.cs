@@ -148,6 +148,21 @@ namespace BtsServer
                 x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
                 info.AddXwjInfo(x.Build());
             }
+            if (ChlMap83 != null)
+            {
+                // The map the client set (SetChlMap83).
+                foreach (BTSCS.PacketSetChlMapDb.ChlMap one in ChlMap83)
+                {
+                    TProtoChlMap83.Builder m = TProtoChlMap83.CreateBuilder();
+                    m.UnitID = one.UnitIDMap;
+                    m.ChlID = one.ChlIDMap;
+                    m.RealChlID = one.RealChlID;
+                    m.AuxID = one.AuxChlIDMap;
+                    m.ChlType = (uint)Common.ChlType.type.Q_MASTER;
+                    info.AddChlMap(m.Build());
+                }
+                return info.Build();
+            }
             foreach (SimChannel c in Channels)
             {
                 TProtoChlMap83.Builder m = TProtoChlMap83.CreateBuilder();

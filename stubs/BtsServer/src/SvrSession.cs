@@ -345,7 +345,7 @@ namespace BtsServer
                         return;
                     }
             }
-            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data)) return;
+            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data) || OnChlMapDb(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
