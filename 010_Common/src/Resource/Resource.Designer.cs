@@ -15979,7 +15979,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pt interface 0 log DPT 17 {0}.
+        ///   Looks up a localized string similar to Pt interface 0 log DPT 17.
         /// </summary>
         public static string PtInterface0LogDPT17 {
             get {
@@ -26396,7 +26396,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to export failed {0}.
+        ///   Looks up a localized string similar to export failed.
         /// </summary>
         public static string exportFailed {
             get {
@@ -27908,7 +27908,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to import failed {0}.
+        ///   Looks up a localized string similar to import failed.
         /// </summary>
         public static string importFailed {
             get {

@@ -1973,7 +1973,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to File name format err {0}.
+        ///   Looks up a localized string similar to File name format err.
         /// </summary>
         public static string FileNameFormatErr {
             get {
@@ -3350,7 +3350,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Step file name invalid {0}.
+        ///   Looks up a localized string similar to Step file name invalid.
         /// </summary>
         public static string StepFileNameInvalid {
             get {
@@ -3782,7 +3782,7 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unsupported {0}.
+        ///   Looks up a localized string similar to Unsupported.
         /// </summary>
         public static string Unsupported {
             get {
