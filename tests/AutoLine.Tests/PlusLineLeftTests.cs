@@ -172,7 +172,7 @@ namespace AutoLineTests
                     Assert.Equal(new[] { "1", "2", "3", "4" }, Enumerable.Range(1, 4).Select(r => sheet.GetRow(r).GetCell(1).StringCellValue));
                     Assert.Equal("1", sheet.GetRow(1).GetCell(0).StringCellValue);
                     Assert.Equal("断开", sheet.GetRow(1).GetCell(2).StringCellValue);
-                    Assert.Equal(Common.Resource.Resource2.PLCTypeError, sheet.GetRow(1).GetCell(5).StringCellValue);
+                    Assert.Equal(string.Format(Common.Resource.Resource2.PLCTypeError, (int)s.Options.PlcType, s.Options.PlcType), sheet.GetRow(1).GetCell(5).StringCellValue);
                 }
                 wnd.AllowDispose = true;
                 wnd.Close();

@@ -201,5 +201,48 @@ namespace BTS.Tests
                 Assert.Null(s.Client.LookForChl(DevType.type.combDev, 5, 1, 2));
             }
         }
+
+        /// <summary>
+        /// The channel map of a device of the 8.3 protocol: the set-map window opens laid out (the
+        /// channel grid and the map side by side, filling it, the default map items named); the
+        /// map cleared and saved reaches the server as the old map deleted and the new one set.
+        /// </summary>
+        [Fact]
+        public void TheMapWindowOfAn83DeviceOpensLaidOutAndItsSavedMapReachesTheServer()
+        {
+            using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.DevType83))
+            {
+                List<Channel> chls = LoggedIn(s);
+                bool shown = false;
+                Modal.Answer(() => Menu("OnMenuMap", new SysConfigParam(), s.Client, DeviceNode(s)), f =>
+                {
+                    ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
+                    if (wnd == null)
+                    {
+                        return false;
+                    }
+                    SplitContainer split = (SplitContainer)typeof(ChlMap.ChlMapView).GetField("splitContainer1", Flags).GetValue(wnd);
+                    Control grid = (Control)typeof(ChlMap.ChlMapView).GetField("dataGridViewChlInfo", Flags).GetValue(wnd);
+                    Control map = (Control)typeof(ChlMap.ChlMapView).GetField("panelMap", Flags).GetValue(wnd);
+                    ToolStripItem main8 = (ToolStripItem)typeof(ChlMap.ChlMapView).GetField("StripMenuItemMain8", Flags).GetValue(wnd);
+                    Assert.Equal(DockStyle.Fill, split.Dock);
+                    Assert.Equal(250, split.SplitterDistance);
+                    Assert.Equal(DockStyle.Fill, grid.Dock);
+                    Assert.Equal(DockStyle.Fill, map.Dock);
+                    Assert.True(map.Width > grid.Width, map.Width + " " + grid.Width);
+                    Assert.NotEqual(string.Empty, main8.Text);
+                    Assert.Equal(chls.Count, ((DataGridView)grid).Rows.Count);
+
+                    typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemClear_Click", Flags).Invoke(wnd, new object[] { null, null });
+                    typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemSave_Click", Flags).Invoke(wnd, new object[] { null, null });
+                    shown = true;
+                    return true;
+                });
+                Assert.True(shown);
+
+                Assert.NotNull(s.WaitFor(e => s.Server.Device.ChlMap83 != null));
+                Assert.Empty(s.Server.Device.ChlMap83);
+            }
+        }
     }
 }

@@ -45,6 +45,8 @@ namespace BTS.Tests
                     return Modal.Reply(f, DialogResult.OK);
                 });
                 Assert.Equal(new[] { string.Format(Common.Resource.Resource1.helpFileNotExist, "Specification\\BTS8.0.chm") }, boxes);
+                // The message names the file it looked for.
+                Assert.Contains("Specification\\BTS8.0.chm", boxes[0]);
             }
         }
 

@@ -81,7 +81,7 @@ namespace BTS.Tests
                     // (the station's resource: its device).
                     Assert.Equal(new[] { "result TRAY-52 1", "complete TRAY-52 1" }, mes.Calls.ToArray());
                     // The tray's completion and the MES's answer are seen in the window's MES pane.
-                    Assert.True(Until(() => ((RichTextBox)wnd.Controls.Find("richTextBoxMES", true)[0]).Text.Contains(Common.Resource.ResourceN.IFactoryNLogMES8), 10));
+                    Assert.True(Until(() => ((RichTextBox)wnd.Controls.Find("richTextBoxMES", true)[0]).Text.Contains(Common.Resource.ResourceN.IFactoryNLogMES8.Substring(0, Common.Resource.ResourceN.IFactoryNLogMES8.IndexOf('{'))), 10));
                     // The MES's judgements of the cells of the barcode file the engine wrote at the
                     // start went to the dispatcher's cell results, the layer's formation marked done.
                     Assert.Equal("CELL-0052 1 3", string.Join(";", Rows(db, "SELECT battery_code, channel, result FROM cell_result WHERE tray_code = 'TRAY-52' ORDER BY channel")));
@@ -105,6 +105,8 @@ namespace BTS.Tests
                     }, 30));
                     Assert.False(wnd.AutoLinee.IsFixOnLine(0, ref why));
                     Assert.Equal(string.Format(Common.Resource.Resource2.PLCTypeError, (int)Device.PlcType.MiniCell, Device.PlcType.MiniCell), why);
+                    // The reason names the PLC type by its number and name.
+                    Assert.EndsWith(string.Format(" {0} {1}", (int)Device.PlcType.MiniCell, Device.PlcType.MiniCell), why);
                     Assert.Equal(FixtureStatus.Progress.Undefine, fix.Progres);
                 });
             }

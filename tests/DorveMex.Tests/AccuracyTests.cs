@@ -51,7 +51,7 @@ namespace DorveMex.Tests
             // Discharge readings are negative; a positive one is refused before the limits.
             prec.CalculatePrec(-2.0, 2.0, 2.0);
 
-            Assert.Equal(ResourceN.AccuracyPositiveGiveUpCalculat, prec.strError);
+            Assert.Equal(string.Format(ResourceN.AccuracyPositiveGiveUpCalculat, CaliType.Text(CaliType.GetType(CaliType.CHG_BAT_CURR)), 2.0, 2.0), prec.strError);
         }
     }
 }
