@@ -635,6 +635,11 @@ namespace AutoLine
                 {
                     ClearHistoryIdentification(status);
                 }
+                // The window's fixture grid shows the new stage.
+                if (FixStatusChanged != null)
+                {
+                    FixStatusChanged(this, new EventArgs());
+                }
             }
             catch (Exception ex)
             {

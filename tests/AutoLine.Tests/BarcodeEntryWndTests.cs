@@ -48,5 +48,38 @@ namespace AutoLineTests
                 }
             }
         }
+
+        [Fact]
+        public void OnANewConfigurationTheWindowOpensOnItsDefaultFolder()
+        {
+            AutoLineConfigPlus cfg = new AutoLineConfigPlus();
+            bool created = !Directory.Exists(cfg.meb_StoreDir);
+            string box = null;
+            try
+            {
+                using (mebPlusWnd wnd = new mebPlusWnd(cfg, 1, 1))
+                {
+                    BTS.Tests.Modal.Answer(() =>
+                    {
+                        wnd.Show();
+                        Application.DoEvents();
+                    }, f =>
+                    {
+                        box = f.Text;
+                        return BTS.Tests.Modal.Reply(f, DialogResult.OK);
+                    });
+                    Assert.Null(box);
+                    Assert.True(Directory.Exists(cfg.meb_StoreDir));
+                    wnd.Close();
+                }
+            }
+            finally
+            {
+                if (created && Directory.Exists(cfg.meb_StoreDir))
+                {
+                    Directory.Delete(cfg.meb_StoreDir, true);
+                }
+            }
+        }
     }
 }

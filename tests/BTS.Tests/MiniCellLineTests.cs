@@ -206,6 +206,17 @@ namespace BTS.Tests
                     wnd.AutoLineConfig.FloorCountEachFix = 1;
                     wnd.AutoLineConfig.FloorChlCount = 1;
                     wnd.AutoLineConfig.ListFixtureConfig.Add(new FixtureConfig { DevID = options.DevID, UnitID = 1, ChlID = 1 });
+                    // The stage the fixture grid last drew for the first fixture (its cells ask
+                    // for their values as they are drawn).
+                    DataGridView grid = (DataGridView)wnd.Controls.Find("dataGridViewFixtureStatus", true)[0];
+                    _drawn = null;
+                    grid.CellValueNeeded += (s, e) =>
+                    {
+                        if (e.RowIndex == 0 && grid.Columns[e.ColumnIndex].Name == PlcStatus.type.LineStatus.ToString())
+                        {
+                            _drawn = e.Value;
+                        }
+                    };
                     wnd.Show();
                     wnd.StartProcess();
                     body(wnd, server, fix);
@@ -244,13 +255,14 @@ namespace BTS.Tests
             return v.Cast<System.Data.DataRowView>().Select(r => string.Join(" ", r.Row.ItemArray.Select(o => o.ToString()))).ToList();
         }
 
+        private static object _drawn;
+
         /// <summary>
-        /// The window's fixture grid shows the first fixture at the stage.
+        /// The window's fixture grid shows the first fixture at the stage: the stage column drew it.
         /// </summary>
         private static bool Shows(MiniCell wnd, FixtureStatus.Progress stage)
         {
-            DataGridView grid = (DataGridView)wnd.Controls.Find("dataGridViewFixtureStatus", true)[0];
-            return grid.RowCount > 0 && FixtureStatus.Text(stage).Equals(grid.Rows[0].Cells[PlcStatus.type.LineStatus.ToString()].Value);
+            return FixtureStatus.Text(stage).Equals(_drawn);
         }
 
         private static bool Until(Func<bool> done, int seconds)

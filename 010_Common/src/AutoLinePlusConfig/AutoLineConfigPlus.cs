@@ -100,9 +100,9 @@ namespace Common.AutoLinePlusConfig
         [IniConventionalAttributes]
         public Color meb_Blank { get; set; } = Color.Empty;
 
-        /// <summary>Directory and file name pattern (EditFileNameReplace variables) of the barcode csv.</summary>
+        /// <summary>Directory and file name pattern (EditFileNameReplace variables) of the barcode csv (the directory: Barcode beside the program, until set).</summary>
         [IniConventionalAttributes]
-        public string meb_StoreDir { get; set; } = string.Empty;
+        public string meb_StoreDir { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Barcode");
 
         [IniConventionalAttributes]
         public string meb_StoreFileName { get; set; } = string.Empty;
