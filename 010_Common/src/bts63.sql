@@ -189,12 +189,13 @@ CREATE TABLE IF NOT EXISTS `garravex` (
   KEY `chl` (`dev_uid`, `unit_id`, `chl_id`, `test_id`, `modify_index`)
 ) ENGINE=InnoDB;
 
--- Tests whose data download has finished.
+-- Tests whose data download has finished, with the event they ended with (Common.Port).
 CREATE TABLE IF NOT EXISTS `bts_dfdata_finish` (
   `dev_uid` INT UNSIGNED NOT NULL DEFAULT 0,
   `unit_id` TINYINT UNSIGNED NOT NULL DEFAULT 0,
   `chl_id` INT NOT NULL DEFAULT 0,
   `test_id` INT UNSIGNED NOT NULL DEFAULT 0,
+  `finish_status` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`dev_uid`, `unit_id`, `chl_id`, `test_id`)
 ) ENGINE=InnoDB;
 

@@ -2,7 +2,8 @@
 // a server keeps for the tests it runs, as the client's finish check, export and history read them. A
 // channel's newest test has its row in test (and its start data in test_note and barcode_current), which
 // the channel's next start replaces; when the test ends its row is copied into the history table
-// h_test<yyyyMMdd> of its start day, which test_table names, and its barcode into barcode_history. db_ver holds the version the server reports at login.
+// h_test<yyyyMMdd> of its start day, which test_table names, and its barcode into barcode_history; the channel's
+// row in channel names the test (Bts63Store.Channel.cs). db_ver holds the version the server reports at login.
 using System;
 using MySql.Data.MySqlClient;
 
@@ -57,6 +58,7 @@ namespace BtsServer
             Exec("delete from barcode_current where dev_uid = @p0 and unit_id = @p2 and chl_id = @p1", devUid, chlID, unitID);
             Exec("insert into barcode_current (dev_uid, unit_id, chl_id, test_id, battery_code) values (@p0, @p4, @p1, @p2, @p3)",
                 devUid, chlID, testID, barcode, unitID);
+            Exec("update channel set test_id = @p2 where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1", devUid, chlID, testID, unitID);
         }
 
         /// <summary>
@@ -84,6 +86,7 @@ namespace BtsServer
             Exec("insert into barcode_history select * from barcode_current where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
                 devUid, chlID, testID, unitID);
             StepsEnded(devUid, unitID, chlID, testID, suffix);
+            FinishKept(devUid, unitID, chlID, testID, suffix);
         }
 
         private void Exec(string sql, params object[] values)

@@ -24,12 +24,16 @@ namespace BtsServer
         public Dictionary<string, TPacketRemarkInfo> StartRemarks = new Dictionary<string, TPacketRemarkInfo>();
 
         /// <summary>
-        /// Opens the server's database: its version row, and the device's test IDs going on after
-        /// the ones it has kept.
+        /// Opens the server's database: its version row, the device's channels with the ranges its
+        /// device information gives, and the device's test IDs going on after the ones it has kept.
         /// </summary>
         public void OpenBts63(ushort version)
         {
             Bts63.WriteVersion(version);
+            foreach (SimChannel c in Channels)
+            {
+                Bts63.ChannelKept(Common.ValueValidate.MakeDevUid(DevType, DevID), DbUnitID(c), DbChlID(c), 5, 10, 10);
+            }
             _nextTestID = Math.Max(_nextTestID, Bts63.LastTestID(Common.ValueValidate.MakeDevUid(DevType, DevID)) + 1);
         }
 
