@@ -30,6 +30,9 @@ namespace AutoLineTests
         private readonly string _configName = "PlusLineExportTests" + Guid.NewGuid().ToString("N");
         private readonly McServer _plc = new McServer(0);
         private string _prtPath;
+        /// <summary>The cabinet's type, and the unit its channel 1 stands on in the line's channel list.</summary>
+        private byte _devType = new BtsServer.ServerOptions().DevType;
+        private byte _unitID = 0;
 
         public PlusLineExportTests(MariaDb db)
         {
@@ -72,6 +75,7 @@ namespace AutoLineTests
             BtsServer.ServerOptions options = new BtsServer.ServerOptions();
             options.Port = LinePlcCommandTests.FreePort();
             options.Units = 1;
+            options.DevType = _devType;
             options.RtPeriodMs = 200;
             options.Speed = 5;
             options.DataDir = Path.Combine(_dir, "server");
@@ -99,7 +103,7 @@ namespace AutoLineTests
             config.plcTcpClientIp = "127.0.0.1";
             config.plcTcpClientProt = _plc.Port;
             config.listFixDeviceMapping.Add(new FixDeviceMapping { nIndex = 0, FixID = 1, DevID = options.DevID, ExtensionName = 1 });
-            config.ListFixtureConfig.Add(new FixtureConfig { FixID = 1, DevID = 1, UnitID = 0, ChlID = 1, Index = 0, Remark = "1-1" });
+            config.ListFixtureConfig.Add(new FixtureConfig { FixID = 1, DevID = 1, UnitID = _unitID, ChlID = 1, Index = 0, Remark = "1-1" });
             config.listalStatusProgress.AddRange(new[]
             {
                 P.alStatusProgress_1PutIn, P.alStatusProgress_2WaitStart, P.alStatusProgress_3GetBarcode, P.alStatusProgress_4GetStep,
@@ -176,6 +180,22 @@ namespace AutoLineTests
 
             string result = Assert.Single(Directory.GetFiles(_dir, "*result.csv", SearchOption.AllDirectories));
             Assert.Contains("CELL0001", File.ReadAllText(result));
+        }
+
+        [MariaDbFact]
+        public void ATrayOnAnOlderProtocolsCabinetRunsItsStepsAndIsExported()
+        {
+            // The Btscn cabinet takes the start in the older protocol (CmdStart76) and numbers its
+            // channels by lower machine and place: the tray's cell is on 1-1.
+            _devType = (byte)DevType.type.Btscn;
+            _unitID = 1;
+            Directory.CreateDirectory(Path.Combine(_dir, "barcode"));
+            File.WriteAllText(Path.Combine(_dir, "barcode", "Fixture1.csv"), "1,1,CELL0029\r\n");
+
+            RunTray(c => { }, P.alStatusProgress_9Export);
+
+            string result = Assert.Single(Directory.GetFiles(_dir, "*result.csv", SearchOption.AllDirectories));
+            Assert.Contains("CELL0029", File.ReadAllText(result));
         }
 
         [MariaDbFact]

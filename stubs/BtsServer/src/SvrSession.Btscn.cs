@@ -168,7 +168,11 @@ namespace BtsServer
                     System.Guid cndFile;
                     item.DecodeBts(records, 1, false, ref index, out cndFile);
                     KeepStepRow612(key, item);
-                    steps.Add(SimStep.FromProto(ProtoStep.StepItemToProto(item, 0).Build()));
+                    // The step's number and type as the Plus start (CmdStart85) sets them beside its values.
+                    BTSPLUS.TStepInfo.Builder info = ProtoStep.StepItemToProto(item, 0);
+                    info.StepID = (uint)item.StepID;
+                    info.StepType = (BTSPLUS.TStepType)item.StepTypee;
+                    steps.Add(SimStep.FromProto(info.Build()));
                 }
             }
             catch (System.Exception ex)
