@@ -48,9 +48,7 @@ namespace BTS.Tests
             ProcessStartInfo si = new ProcessStartInfo(Daemon, "--no-defaults --datadir=" + data
                 + " --user=" + user + " --socket=" + _socket + " --port=" + Port + " --bind-address=" + Host
                 + " --pid-file=" + Path.Combine(_dir, "mysqld.pid") + " --log-error=" + Path.Combine(_dir, "error.log")
-                + " --skip-log-bin --innodb-buffer-pool-size=16M"
-                // MySql.Data 6.9 reads every collation id, which MariaDB leaves NULL for its newest ones.
-                + " --old-mode=UTF8_IS_UTF8MB3,NO_NULL_COLLATION_IDS");
+                + " --skip-log-bin --innodb-buffer-pool-size=16M");
             si.UseShellExecute = false;
             _server = Process.Start(si);
 
@@ -70,8 +68,6 @@ namespace BTS.Tests
                 + "\nGRANT ALL ON `" + Database + "`.* TO '" + User + "'@'127.0.0.1';"
                 + "\nGRANT ALL ON `" + Database + "`.* TO '" + User + "'@'localhost';\n";
             Run("mariadb", "--no-defaults --socket=" + _socket + " -u root", schema + grant);
-
-            KnowUtf8mb3();
 
             Common.MySqlHelper.DbName = Database;
             Common.MySqlHelper.UserName = User;
@@ -99,26 +95,6 @@ namespace BTS.Tests
                 }
                 c.Open();
                 cmd.ExecuteNonQuery();
-            }
-        }
-
-        /// <summary>
-        /// MariaDB 10.6 and later name MySQL's utf8 "utf8mb3" in the column metadata; MySql.Data 6.9
-        /// predates the name and refuses such columns. Its character set map gets the new name for
-        /// the same set (the test process only).
-        /// </summary>
-        private static void KnowUtf8mb3()
-        {
-            Type map = typeof(MySqlConnection).Assembly.GetType("MySql.Data.MySqlClient.CharSetMap");
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(map.TypeHandle);
-            System.Collections.IDictionary mapping = (System.Collections.IDictionary)map
-                .GetField("mapping", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            lock (mapping)
-            {
-                if (!mapping.Contains("utf8mb3"))
-                {
-                    mapping["utf8mb3"] = mapping["utf8"];
-                }
             }
         }
 
