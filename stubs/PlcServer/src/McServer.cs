@@ -41,6 +41,9 @@ namespace PlcServer
 
         public int Port { get; private set; }
 
+        /// <summary>The address it listens on (127.0.0.1 unless set before Start).</summary>
+        public IPAddress Address { get; set; } = IPAddress.Loopback;
+
         public McServer(int port)
         {
             Port = port;
@@ -48,7 +51,7 @@ namespace PlcServer
 
         public void Start()
         {
-            _listener = new TcpListener(IPAddress.Loopback, Port);
+            _listener = new TcpListener(Address, Port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             _run = true;
