@@ -16,6 +16,7 @@ namespace DorveMex.Tests
             box.VoltPeriodNumber = 1;
             CaliSystemConfig config = new CaliSystemConfig();
             config.CaliSegmGather_1.selectValueWay = CailEnum.SelectValueWay.Ratio;
+            config.CaliSegmGather_1.listCaliSegm.Clear();
             config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 1, sType = CailEnum.CaliStype.CV, IsSelect = true, lowValueRatio = 10, HighValueRatio = 50 });
             config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 2, sType = CailEnum.CaliStype.CV, IsSelect = false, lowValueRatio = 60, HighValueRatio = 90 });
             config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 3, sType = CailEnum.CaliStype.CC, IsSelect = true, lowValueRatio = 5, HighValueRatio = 95 });

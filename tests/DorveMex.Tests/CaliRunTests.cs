@@ -177,10 +177,8 @@ namespace DorveMex.Tests
                     {
                         wnd.Show();
                         Field<List<Client>>(wnd, "_listClient").Add(client);
-                        // The calibration settings: one voltage segment, 10 % to 90 % of the range; the
-                        // accuracy of the voltage only.
+                        // The calibration settings: the accuracy of the voltage only.
                         CaliSystemConfig config = Field<CaliSystemConfig>(wnd, "_configCali");
-                        config.CaliSegmGather_1.listCaliSegm.Add(new CaliSegm { SegmID = 1, sType = CailEnum.CaliStype.CV, IsSelect = true, lowValueRatio = 10, HighValueRatio = 90 });
                         config.PrecisDefault = false;
                         config.PrecTypeSel = new CaliTypeSelect { bCV = true, bDV = false, bCC = false, bDC = false };
                         config.ToolWaitTime = config.VoltOutputWait = config.ChlSwitchWaitTime = 0;

@@ -48,10 +48,24 @@ namespace Common.Cail
         /// <summary>The temperature calibration tool compensates its reference.</summary>
         public bool OpenTemperatureCompensation { get; set; }
 
-        /// <summary>The segments of a box with one, two and three segments a range.</summary>
-        public CaliSegmGather CaliSegmGather_1 { get; set; } = new CaliSegmGather();
-        public CaliSegmGather CaliSegmGather_2 { get; set; } = new CaliSegmGather();
-        public CaliSegmGather CaliSegmGather_3 { get; set; } = new CaliSegmGather();
+        /// <summary>The segments of a box with one, two and three segments a range: each set's
+        /// 10 % to 90 % of the range, split evenly.</summary>
+        public CaliSegmGather CaliSegmGather_1 { get; set; } = EvenSegments(1);
+        public CaliSegmGather CaliSegmGather_2 { get; set; } = EvenSegments(2);
+        public CaliSegmGather CaliSegmGather_3 { get; set; } = EvenSegments(3);
+
+        private static CaliSegmGather EvenSegments(int nCount)
+        {
+            CaliSegmGather gather = new CaliSegmGather();
+            foreach (CailEnum.CaliStype sType in new[] { CailEnum.CaliStype.CV, CailEnum.CaliStype.CC, CailEnum.CaliStype.DV, CailEnum.CaliStype.DC })
+            {
+                for (int i = 0; i < nCount; i++)
+                {
+                    gather.listCaliSegm.Add(new CaliSegm { SegmID = i + 1, sType = sType, IsSelect = true, lowValueRatio = 10 + 80.0 * i / nCount, HighValueRatio = 10 + 80.0 * (i + 1) / nCount });
+                }
+            }
+            return gather;
+        }
 
         /// <summary>Accuracy check points: the defaults or the custom list.</summary>
         public CailEnum.SelectType precisionSelectType { get; set; } = CailEnum.SelectType.Default;
