@@ -31,7 +31,9 @@ namespace Common
 
         public bool IsTcpConnect
         {
-            get { return _client != null && _client.Connected && _stream != null; }
+            // The stream first: Close drops it before it closes the client, whose Connected a
+            // closed client cannot answer.
+            get { return _stream != null && _client != null && _client.Connected; }
         }
 
         /// <summary>
