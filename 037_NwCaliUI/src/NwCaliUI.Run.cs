@@ -151,7 +151,9 @@ namespace NwCaliUI
                 CaliFunction caliFunction = new CaliFunction(_listClient, ++_nTaskID);
                 CailBox box = client.GetCailBox(request.DevType, request.DevID, request.BoxIndex);
                 CailBox toolBox = client.GetCailBox(request.DevType, request.DevID, request.ToolBoxIndex);
-                if (!ReadBox(caliFunction, box) || !ReadBox(caliFunction, toolBox))
+                // The tool's shunt too: the meter reads a current as the shunt's voltage (its range
+                // is chosen from it, and the reading is divided by it).
+                if (!ReadBox(caliFunction, box) || !ReadBox(caliFunction, toolBox) || !caliFunction.GetBoxResisValue(toolBox, 0))
                 {
                     SendTip(Leaver.Error, "the boxes do not answer");
                     return;

@@ -1,12 +1,18 @@
 // Stands in for the BtsServer service's relay to the calibration boards: the calibration tool's own
 // commands. Setting the tool's mode (the calibration type it switches the meter and shunt to, and
-// its range) and its output voltage are kept for the tool's channel and answered at once.
+// its range) and its output voltage are kept for the tool's channel and answered at once; its shunt
+// (Shunt) is answered as the board sends it, a float in hundred-thousandths of an ohm.
 using Common.Cail;
 
 namespace BtsServer
 {
     public static partial class XwjService
     {
+        /// <summary>
+        /// The tool's shunt (ohm): the meter reads a current as its voltage.
+        /// </summary>
+        public const double Shunt = 0.001;
+
         /// <summary>
         /// The board's answer to a command the main switch does not serve (null: not served).
         /// </summary>
@@ -34,6 +40,8 @@ namespace BtsServer
                         dev.ToolVoltages[key] = volt.Voltage;
                         return new CaliXWJSetToolOutPutVoltageResp();
                     }
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_GetResisValue:
+                    return new CaliXWJGetResisValueResp { ResisValue = System.BitConverter.ToUInt32(System.BitConverter.GetBytes((float)(Shunt * 100000)), 0) };
                 default:
                     return HandleOnline(dev, head, msg, key);
             }

@@ -7,8 +7,9 @@
 // written (kept by channel, type, ranges and segment) with the check of the last operation, the
 // board's calibration information written and read back, and what the board tells of itself as it
 // comes online (connect, base information: its 8 channels and one range of each kind, the 5 V voltage
-// range and the 10 A charge and discharge ranges the device list gives). Other board commands are not
-// served.
+// range and the 10 A charge and discharge ranges the device list gives). Steps set and K/B sets written
+// are logged. Other board commands are not served.
+using System;
 using System.Collections.Generic;
 using Common.Cail;
 
@@ -64,6 +65,7 @@ namespace BtsServer
                             return null;
                         }
                         dev.CaliSteps[key] = new SimDevice.CaliStep { Cmd = head.XwjCmdID, Value = step.SetValue };
+                        Log("calibration {0}: {1} step set to code {2}", key, StepKind(head.XwjCmdID), step.SetValue);
                         answer = new CaliXWJSetStepCVResp();
                         break;
                     }
@@ -99,6 +101,8 @@ namespace BtsServer
                             dev.CaliData[key] = sets;
                         }
                         sets[kb.CaliType + "-" + kb.CurRangeType + "-" + kb.VolRangeType + "-" + kb.CaliPlace1] = kb;
+                        Log("calibration {0}: K/B written, type {1}, current range {2}, voltage range {3}, segment {4}: K {5}, B {6}, points {7}-{8}",
+                            key, kb.CaliType, kb.CurRangeType, kb.VolRangeType, kb.CaliPlace1, kb.KValue, kb.BValue, kb.LowPoint, kb.HighPoint);
                         answer = new CaliXWJSetCaliDataResp();
                         break;
                     }
@@ -166,6 +170,26 @@ namespace BtsServer
             CaliPacketZWJMsgTransmitResp resp = new CaliPacketZWJMsgTransmitResp();
             resp.SetXWJMsg(answer);
             return resp;
+        }
+
+        private static void Log(string format, params object[] args)
+        {
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff ") + string.Format(format, args));
+        }
+
+        private static string StepKind(byte cmd)
+        {
+            switch ((CailEnum.CaliXWJPacketType)cmd)
+            {
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepCVReq:
+                    return "CV";
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepDVReq:
+                    return "DV";
+                case CailEnum.CaliXWJPacketType.CALI_XWJ_SetStepCCReq:
+                    return "CC";
+                default:
+                    return "DC";
+            }
         }
 
         /// <summary>
