@@ -143,7 +143,8 @@ namespace NwCaliUI.TaskPage
             int nToolXwj = (_info.ListToolwjID != null && _info.ListToolwjID.Count > 0 && _info.ListToolwjID[0] > 0) ? _info.ListToolwjID[0] - 1 : 0;
             CaliFunction caliFunction = new CaliFunction(_listClient, _nTaskID);
             CailBox toolBox = client.GetCailBox(toolDev.DevType, toolDev.DevID, nToolXwj);
-            if (!NwCaliUI.ReadBox(caliFunction, toolBox))
+            // With its shunt, as the window reads it.
+            if (!NwCaliUI.ReadBox(caliFunction, toolBox) || !caliFunction.GetBoxResisValue(toolBox, 0))
             {
                 Tip(Leaver.Error, string.Format("the calibration tool {0} (lower machine {1}) does not answer", _info.strToolIP, nToolXwj + 1));
                 return false;
