@@ -13,6 +13,7 @@ namespace BtsServer
             try
             {
                 options = ServerOptions.Parse(args);
+                options.ApplyIni(typeof(Program).Assembly.Location, System.Array.IndexOf(args, "--port") >= 0, System.Array.IndexOf(args, "--data") >= 0);
             }
             catch (ArgumentException ex)
             {

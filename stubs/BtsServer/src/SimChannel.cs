@@ -103,6 +103,7 @@ namespace BtsServer
                 || Status == TChStatus.esProtected) && CurrentStep != null)
             {
                 Status = TChStatus.esTesting;
+                LogCode = 0;
                 return true;
             }
             return false;
@@ -196,6 +197,7 @@ namespace BtsServer
             {
                 Data.Record(this);
             }
+            if (Protect(step)) return;
 
             if (CutOff(step))
             {

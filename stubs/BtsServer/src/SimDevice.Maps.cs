@@ -23,7 +23,7 @@ namespace BtsServer
         /// The aux lower machine's number and its one channel's real ID, counted as the client
         /// counts lower machines' channels ((XwjNo - 1) * 8 + 1).
         /// </summary>
-        private uint AuxXwjNo
+        public uint AuxXwjNo
         {
             get { return (uint)Units + 1; }
         }

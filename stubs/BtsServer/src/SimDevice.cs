@@ -212,6 +212,7 @@ namespace BtsServer
                 main.TestID = c.TestID;
                 c.FillReserve(main);
                 main.VoiceLightState = c.VoiceLightState;
+                if (c.LogCode != 0) main.SetLogInfo(c.LogCode).AddLogValue((float)c.LogValue);
 
                 TProtoOneRt.Builder one = TProtoOneRt.CreateBuilder();
                 one.ChNo = c.ChlID;

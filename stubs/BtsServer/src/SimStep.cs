@@ -4,7 +4,7 @@ using BTSPLUS;
 
 namespace BtsServer
 {
-    public class SimStep
+    public partial class SimStep
     {
         public uint StepID;
         public TStepType Type;
@@ -43,6 +43,7 @@ namespace BtsServer
                 if (cut.HasCurrent) s.CutCurr = cut.Current.Value;
                 if (cut.HasCapacity) s.CutCap = cut.Capacity.Value;
             }
+            if (info.HasStepProtect) s.ReadProtect(info.StepProtect);
             return s;
         }
 

@@ -17,7 +17,7 @@ namespace BtsServer
         {
             if ((NetSvrCmd)cmd != NetSvrCmd.TPlusCmdResetStep)
             {
-                return null;
+                return OnPlusDevInfoMessage(req, cmd, payload, ref result);
             }
             // Only a running or paused test's steps are reset (as the client's menu allows it).
             TPacketStepReset reset = TPacketStepReset.ParseFrom(payload);

@@ -345,7 +345,7 @@ namespace BtsServer
                         return;
                     }
             }
-            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data)) return;
+            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data) || OnDevInfo(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
@@ -532,6 +532,7 @@ namespace BtsServer
                         info.IP = ByteString.CopyFromUtf8(_server.Options.DevIP ?? _server.Options.IP);
                         info.DeviceInfo83 = Dev.BuildDevInfo83();
                         info.DeviceInfo = Dev.BuildDevInfo();
+                        info.Remark = Dev.Remark;
                         return info.Build();
                     }
                 case NetSvrCmd.TPlusCmdStartInfo:
