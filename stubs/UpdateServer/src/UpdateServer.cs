@@ -1,7 +1,10 @@
-// Stands in for the update server (not in this repository) that 028's ZwjUpdateAllEx and 004's version
-// checks ask over HTTP: GET /api/Version/MiddleDevice?version=&type= answers the newest version of a
-// middle machine's program of that type ({"success","msg","response": VersionInfoModel}); GET
-// /api/Version/Download?fileName= gives the file. The versions are listed in the folder's versions.json.
+// Stands in for the update server (not in this repository) that 028's ZwjUpdateAllEx, 004's version
+// checks and 009's updater ask over HTTP: GET /api/Version/UpdateEnable answers that it is there; GET
+// /api/Version/MiddleDevice?version=&type=, /api/Version/LowerDevice?version=&type= and
+// /api/Version/App?versionDate=&type= answer the newest version of that type, a middle or lower
+// machine's program or an application (BTSClient-64, BTSServer-8.0, BTSUpdater ...), ({"success","msg",
+// "response": VersionInfoModel}), the caller comparing it with its own; GET /api/Version/Download?fileName=
+// gives the file. The versions are listed in the folder's versions.json.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,7 +67,14 @@ namespace UpdateServer
         private void Answer(HttpListenerContext ctx)
         {
             string path = ctx.Request.Url.AbsolutePath.TrimEnd('/');
-            if (path.Equals("/api/Version/MiddleDevice", StringComparison.OrdinalIgnoreCase))
+            if (path.Equals("/api/Version/UpdateEnable", StringComparison.OrdinalIgnoreCase))
+            {
+                // The server is there to ask.
+                Write(ctx, 200, Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new { success = true, msg = string.Empty, response = true })));
+            }
+            else if (path.Equals("/api/Version/MiddleDevice", StringComparison.OrdinalIgnoreCase)
+                || path.Equals("/api/Version/LowerDevice", StringComparison.OrdinalIgnoreCase)
+                || path.Equals("/api/Version/App", StringComparison.OrdinalIgnoreCase))
             {
                 VersionInfoModel newest = Versions().LastOrDefault(v => string.Equals(v.Type, ctx.Request.QueryString["type"], StringComparison.OrdinalIgnoreCase));
                 object answer = newest != null
