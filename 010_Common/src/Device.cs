@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Common
 {
@@ -526,10 +527,11 @@ namespace Common
         public TempBoxMap TempMap { get; set; } = new TempBoxMap();
 
         /// <summary>
-        /// The language each lower machine speaks, by lower machine number; a machine not listed
-        /// has not reported one (the channel views and the right menu then allow it).
+        /// The language each lower machine speaks, by its slot (lower machine number - 1), 32 slots
+        /// as the device information's box numbers run; None: not reported (the channel views and
+        /// the right menu then allow it).
         /// </summary>
-        public Dictionary<int, SysConfigParam.Language_Tpye> XwjLanguage { get; set; } = new Dictionary<int, SysConfigParam.Language_Tpye>();
+        public Dictionary<int, SysConfigParam.Language_Tpye> XwjLanguage { get; set; } = Enumerable.Range(0, 32).ToDictionary(i => i, i => SysConfigParam.Language_Tpye.None);
 
         public PlcStatus PlcStatuss { get; set; } = new PlcStatus();
 

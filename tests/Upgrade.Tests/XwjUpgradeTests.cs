@@ -148,5 +148,64 @@ namespace Upgrade.Tests
                 }
             }
         }
+    
+        /// <summary>
+        /// A device below the Plus types (FORMAT_4BASE) takes the image in the old packets (ask,
+        /// blocks, end), and its lower machines' progress ends the run at 100 %.
+        /// </summary>
+        [Fact]
+        public void AnOlderDeviceTakesTheImageInTheOldPacketsAndItsProgressEndsTheRun()
+        {
+            BtsServer.ServerOptions options = new BtsServer.ServerOptions();
+            options.Port = FreePort();
+            options.Units = 1;
+            options.DevType = (byte)DevType.type.FORMAT_4BASE;
+            string dir = Path.Combine(Path.GetTempPath(), "xwjup" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            using (BtsServer.BtsServer server = new BtsServer.BtsServer(options))
+            {
+                server.Start();
+                Client client = new Client("127.0.0.1", null, Common.Version.ClientVersion.VerGuaDanFlgNormal, false);
+                client.Port = options.Port.ToString();
+                ManualResetEvent devList = new ManualResetEvent(false);
+                client.OnLineMsg += e =>
+                {
+                    if (e.MsgType == NetEvent.type.updateChlMap)
+                    {
+                        devList.Set();
+                    }
+                };
+                try
+                {
+                    client.Start();
+                    Assert.True(devList.WaitOne(20000));
+                    using (XwjUpdateAll wnd = new XwjUpdateAll(client, DevType.type.FORMAT_4BASE, new List<ushort> { (ushort)options.DevID }))
+                    {
+                        DataGridView grid = wnd.Controls.OfType<DataGridView>().Single();
+                        grid.Rows[0].Cells["colCheck"].Value = true;
+                        EventUpgradeResult result = null;
+                        ManualResetEvent finished = new ManualResetEvent(false);
+                        wnd.OnUpgradeResult += (sender, e) =>
+                        {
+                            result = e;
+                            finished.Set();
+                        };
+                        wnd.UpgradeFilePath = Path.Combine(dir, "XWJ_V3.bin");
+                        File.WriteAllBytes(wnd.UpgradeFilePath, Enumerable.Range(0, 2500).Select(i => (byte)i).ToArray());
+                        wnd.StartUpgrade();
+                        wnd.NextZwj();
+
+                        Assert.True(finished.WaitOne(20000));
+                        Assert.True(result.Success);
+                        Assert.Equal(100, grid.Rows[0].Cells["colProgress"].Value);
+                    }
+                }
+                finally
+                {
+                    client.Dispose();
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }
