@@ -108,7 +108,7 @@ namespace BtsServer
                         if (req.Decode(data) < 0) return true;
                         ProtocLastRecDf get = (ProtocLastRecDf)req.Proto;
                         ProtocLastRecDfResp.Builder resp = ProtocLastRecDfResp.CreateBuilder()
-                            .SetDevType(get.DevType).SetDevID(get.DevID).SetUnitID(get.UnitID);
+                            .SetDevType(get.DevType).SetDevID(get.DevID).SetUnitID(get.UnitID).SetResult(0);
                         foreach (TZwjLastDfTime dev in get.DevsList)
                         {
                             bool ours = dev.DevType == Dev.DevType && dev.DevID == Dev.DevID;
