@@ -146,6 +146,8 @@ namespace BtsServer
                 x.ChgRange = 10;
                 x.DChgRange = 10;
                 x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
+                // The top bit: the lower machine speaks Chinese (as the Plus layout's Language 0).
+                x.Function = 0x80000000;
                 info.AddXwjInfo(x.Build());
             }
             foreach (SimChannel c in Channels)

@@ -282,6 +282,7 @@ namespace BtsServer
                                 sn.XwjID = (byte)(xwj - 1);
                                 sn.Guid = Dev.Guid(xwj);
                                 sn.SN = Ascii(string.Format("X{0:D3}{1:D3}{2:D2}", Dev.DevType, Dev.DevID, xwj));
+                                sn.XwjFuncTion = 0x80000000;
                                 resp.ListXwjSn.Add(sn);
                             }
                         }
