@@ -146,6 +146,8 @@ namespace BtsServer
                 x.ChgRange = 10;
                 x.DChgRange = 10;
                 x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
+                // The top bit: the lower machine speaks Chinese (as the Plus layout's Language 0).
+                x.Function = 0x80000000;
                 info.AddXwjInfo(x.Build());
             }
             if (ChlMap83 != null)
@@ -227,6 +229,7 @@ namespace BtsServer
                 main.TestID = c.TestID;
                 c.FillReserve(main);
                 main.VoiceLightState = c.VoiceLightState;
+                if (c.LogCode != 0) main.SetLogInfo(c.LogCode).AddLogValue((float)c.LogValue);
 
                 TProtoOneRt.Builder one = TProtoOneRt.CreateBuilder();
                 one.ChNo = c.ChlID;

@@ -282,6 +282,7 @@ namespace BtsServer
                                 sn.XwjID = (byte)(xwj - 1);
                                 sn.Guid = Dev.Guid(xwj);
                                 sn.SN = Ascii(string.Format("X{0:D3}{1:D3}{2:D2}", Dev.DevType, Dev.DevID, xwj));
+                                sn.XwjFuncTion = 0x80000000;
                                 resp.ListXwjSn.Add(sn);
                             }
                         }
@@ -345,7 +346,7 @@ namespace BtsServer
                         return;
                     }
             }
-            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data) || OnChlMapDb(cmdEx, data)) return;
+            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data) || OnChlMapDb(cmdEx, data) || OnDevInfo(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
@@ -532,6 +533,7 @@ namespace BtsServer
                         info.IP = ByteString.CopyFromUtf8(_server.Options.DevIP ?? _server.Options.IP);
                         info.DeviceInfo83 = Dev.BuildDevInfo83();
                         info.DeviceInfo = Dev.BuildDevInfo();
+                        info.Remark = Dev.Remark;
                         return info.Build();
                     }
                 case NetSvrCmd.TPlusCmdStartInfo:
