@@ -4,8 +4,8 @@ namespace Common
 {
     public partial class ChlType
     {
-        /// <summary>No channel (a cell of the channel view that holds none).</summary>
-        public const type Invalid = type.INVALID;
+        /// <summary>No channel (a cell of the channel view that holds none): a value no channel carries.</summary>
+        public const type Invalid = (type)int.MaxValue;
 
         /// <summary>A separator cell of the channel view, not a channel.</summary>
         public const type DIVISION = type.DIVISION;

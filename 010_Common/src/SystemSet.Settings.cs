@@ -690,7 +690,7 @@ namespace Common
         public List<SysConfigParam.View_Type> ListViewType { get; set; } = new List<SysConfigParam.View_Type>(SysConfigParam.DefaultViewType);
 
         [IniConventionalAttributes]
-        public List<SysConfigParam.RightMenuType> ListDisplayRightMenu { get; set; } = new List<SysConfigParam.RightMenuType>();
+        public List<SysConfigParam.RightMenuType> ListDisplayRightMenu { get; set; } = new List<SysConfigParam.RightMenuType>(SysConfigParam.DefaultRigthMenuType);
 
         [IniConventionalAttributes]
         public List<CustomFileNameType> SelectCustomFileNameType { get; set; } = new List<CustomFileNameType> { CustomFileNameType.BarCode };

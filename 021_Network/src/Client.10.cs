@@ -70,9 +70,9 @@ namespace Network
             foreach (var xwj in pkRes.DeviceInfo.XwjInfoList)
             {
                 int xwjIndex = (int)xwj.XwjNo - 1;
-                // XwjNo is 1-based, so unit 1 writes XwjLanguage[0]; an XwjNo of 0 or beyond the
-                // array is only logged, and the unit is still registered by AddXwjInfo below.
-                if (dev.XwjLanguage != null && xwjIndex >= 0 && xwjIndex < dev.XwjLanguage.Count())
+                // XwjNo is 1-based, so unit 1 writes XwjLanguage[0]; an XwjNo of 0 is only logged,
+                // and the unit is still registered by AddXwjInfo below.
+                if (dev.XwjLanguage != null && xwjIndex >= 0)
                 {
                     if (xwj.Language == 0)
                     {
