@@ -11,7 +11,6 @@ namespace Common
     {
         public enum type : int
         {
-            Free = 0,
             Idle = 0,
             NONE = 0,
             None = 0,
@@ -276,6 +275,7 @@ namespace Common
             BarcodePosScan = 227,
             PrtJudgeTest = 228,
             PrtAnnealTest = 229,
+            Free = 230,
         }
 
         /// <summary>
