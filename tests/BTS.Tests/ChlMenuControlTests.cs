@@ -11,52 +11,21 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// Test control from the channel menu as MainFrame.OnRigthMenu calls it: the static
-    /// ChlViewRightMenu.OnMenu* handlers (stop, stop all, continue, negative-pressure continue,
-    /// jump next, move, reserve pause, pause pre-time) with a logged-in Network.Client on the
-    /// BtsServer stand-in, each seen in the channel's real-time data.
+    /// Test control from the channel menu of the main window on the BtsServer stand-in: the user
+    /// clicks the channels and chooses stop, stop all, continue, negative-pressure continue, jump,
+    /// jump next, move, reserve pause or pause pre-time (MainFrame.OnRigthMenu -> ChlViewRightMenu),
+    /// each seen in the channel's real-time data.
     /// </summary>
     public class ChlMenuControlTests
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>ChlViewRightMenu is internal to BTS: its handlers are called by name.</summary>
-        private static void Menu(string name, params object[] args)
+        /// <summary>The main window on the stand-in, logged in as admin (the menu's rights).</summary>
+        private static MainWindow LoggedIn(StandIn s)
         {
-            Type t = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu");
-            MethodInfo m = t.GetMethods(Flags).Single(x => x.Name == name);
-            try
-            {
-                m.Invoke(null, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        /// <summary>The operator logs in with UserLogin; the upper layer marks the client logged in.</summary>
-        private static List<Channel> LoggedIn(StandIn s)
-        {
-            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
-            return Login(s);
-        }
-
-        private static List<Channel> Login(StandIn s)
-        {
-            SysConfigParam config = new SysConfigParam();
-            config.Authority = SysConfigParam.AuthorityType.BTSServer;
-            using (UserLogin wnd = new UserLogin(s.Client, "admin", UserLogin.type.Login, config))
-            {
-                wnd.UserName = "admin";
-                ((Control)typeof(UserLogin).GetField("txtPwd", Flags).GetValue(wnd)).Text = "admin";
-                typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(wnd, null);
-                NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
-                Assert.NotNull(e);
-                s.Client.SetUserLoginSuccess(((List<PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0],
-                    ((List<PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
-            }
-            return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
+            MainWindow w = new MainWindow(s);
+            w.LogIn();
+            return w;
         }
 
         private static StepItem Item(int id, StepType.type type, string curr)
@@ -71,7 +40,7 @@ namespace BTS.Tests
         }
 
         /// <summary>A three-step test started on the channels (the start path has its own tests).</summary>
-        private static void StartTest(StandIn s, params Channel[] chls)
+        private static void StartTest(StandIn s, MainWindow w, params Channel[] chls)
         {
             Step step = new Step();
             step.ListStep.Add(Item(1, StepType.type.CCChg, "1000"));
@@ -88,13 +57,13 @@ namespace BTS.Tests
             Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.successSendStart));
             foreach (Channel chl in chls)
             {
-                See(s, () => chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting);
+                See(w, () => chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting);
             }
         }
 
-        private static void See(StandIn s, Func<bool> state)
+        private static void See(MainWindow w, Func<bool> state)
         {
-            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && state()));
+            Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && state()));
         }
 
         private static bool Is(Channel chl, BTSPLUS.TChStatus status)
@@ -135,17 +104,15 @@ namespace BTS.Tests
         public void StopPausesTheChannelAndIsRefusedWithoutALogin()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
-                Channel chl = s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).First();
-                StartTest(s, chl);
-                SysConfigParam config = new SysConfigParam();
-                Menu("OnMenuStopSingle", config, s.Client, chl, new List<Channel> { chl }, false);
-                Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && Is(chl, BTSPLUS.TChStatus.esPause), 1500));
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
+                Assert.False(w.Offers(chl, SysConfigParam.RightMenuType.StopSingle));
 
-                Login(s);
-                Menu("OnMenuStopSingle", config, s.Client, chl, new List<Channel> { chl }, false);
-                See(s, () => Is(chl, BTSPLUS.TChStatus.esPause));
+                w.LogIn();
+                w.Menu(chl, SysConfigParam.RightMenuType.StopSingle);
+                See(w, () => Is(chl, BTSPLUS.TChStatus.esPause));
             }
         }
 
@@ -153,12 +120,12 @@ namespace BTS.Tests
         public void StopAllPausesEveryRunningChannelOfTheDevice()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                List<Channel> chls = LoggedIn(s);
-                StartTest(s, chls[0], chls[1]);
-                NodeEx node = new NodeEx { NodeType = NodeEx.type.device, DeviceType = chls[0].DevType, DevID = chls[0].DevID, IsOnline = true };
-                Menu("OnMenuStopAll", new SysConfigParam(), s.Client, node, chls[0]);
-                See(s, () => Is(chls[0], BTSPLUS.TChStatus.esPause) && Is(chls[1], BTSPLUS.TChStatus.esPause));
+                List<Channel> chls = w.Chls;
+                StartTest(s, w, chls[0], chls[1]);
+                Modal.Answer(() => w.Menu(chls[0], SysConfigParam.RightMenuType.StopAll), f => Modal.Reply(f, DialogResult.Yes));
+                See(w, () => Is(chls[0], BTSPLUS.TChStatus.esPause) && Is(chls[1], BTSPLUS.TChStatus.esPause));
             }
         }
 
@@ -166,15 +133,15 @@ namespace BTS.Tests
         public void ContinueResumesAStoppedChannel()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                Channel chl = LoggedIn(s)[0];
-                StartTest(s, chl);
-                SysConfigParam config = new SysConfigParam();
-                Menu("OnMenuStopSingle", config, s.Client, chl, new List<Channel> { chl }, false);
-                See(s, () => Is(chl, BTSPLUS.TChStatus.esPause));
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
+                w.Menu(chl, SysConfigParam.RightMenuType.StopSingle);
+                See(w, () => Is(chl, BTSPLUS.TChStatus.esPause));
 
-                Menu("OnMenuContinue", config, s.Client, chl, new List<Channel> { chl });
-                See(s, () => Is(chl, BTSPLUS.TChStatus.esTesting));
+                w.Menu(chl, SysConfigParam.RightMenuType.Continue);
+                See(w, () => Is(chl, BTSPLUS.TChStatus.esTesting));
             }
         }
 
@@ -182,15 +149,15 @@ namespace BTS.Tests
         public void NegativePressureContinueResumesAStoppedChannel()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                Channel chl = LoggedIn(s)[0];
-                StartTest(s, chl);
-                SysConfigParam config = new SysConfigParam();
-                Menu("OnMenuStopSingle", config, s.Client, chl, new List<Channel> { chl }, false);
-                See(s, () => Is(chl, BTSPLUS.TChStatus.esPause));
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
+                w.Menu(chl, SysConfigParam.RightMenuType.StopSingle);
+                See(w, () => Is(chl, BTSPLUS.TChStatus.esPause));
 
-                Menu("OnMenuNegativePressureContinue", config, s.Client, chl, new List<Channel> { chl });
-                See(s, () => Is(chl, BTSPLUS.TChStatus.esTesting));
+                w.Menu(chl, SysConfigParam.RightMenuType.NegativePressureContinue);
+                See(w, () => Is(chl, BTSPLUS.TChStatus.esTesting));
             }
         }
 
@@ -198,9 +165,10 @@ namespace BTS.Tests
         public void JumpTakesTheTestToTheStepChosenInTheDialog()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                Channel chl = LoggedIn(s)[0];
-                StartTest(s, chl);
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
                 // The channel's steps as the server's database holds them (no MySQL here: the
                 // handler's own read comes back empty and the dialog keeps what it is given).
                 Step step = new Step();
@@ -212,8 +180,8 @@ namespace BTS.Tests
                     form.SetStep(step);
                     form.StepID = 3;
                     Click(form, "btnOK_Click");
-                }, () => Menu("OnMenuJump", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }));
-                See(s, () => chl.StepID == 3);
+                }, () => w.Menu(chl, SysConfigParam.RightMenuType.Jump));
+                See(w, () => chl.StepID == 3);
                 Assert.True(Is(chl, BTSPLUS.TChStatus.esTesting));
             }
         }
@@ -222,13 +190,14 @@ namespace BTS.Tests
         public void JumpNextTakesTheTestToTheFollowingStep()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                Channel chl = LoggedIn(s)[0];
-                StartTest(s, chl);
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
                 Assert.Equal(1u, chl.StepID);
 
-                Menu("OnMenuJumpNext", new SysConfigParam(), s.Client, chl, new List<Channel> { chl });
-                See(s, () => chl.StepID == 2);
+                w.Menu(chl, SysConfigParam.RightMenuType.JumpNext);
+                See(w, () => chl.StepID == 2);
                 Assert.True(Is(chl, BTSPLUS.TChStatus.esTesting));
             }
         }
@@ -237,18 +206,20 @@ namespace BTS.Tests
         public void MoveTakesAStoppedTestToTheIdleChannel()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                List<Channel> chls = LoggedIn(s);
+                List<Channel> chls = w.Chls;
                 Channel from = chls[0];
                 Channel to = chls[1];
-                StartTest(s, from);
-                SysConfigParam config = new SysConfigParam();
-                Menu("OnMenuStopSingle", config, s.Client, from, new List<Channel> { from }, false);
-                See(s, () => Is(from, BTSPLUS.TChStatus.esPause));
+                StartTest(s, w, from);
+                w.Menu(from, SysConfigParam.RightMenuType.StopSingle);
+                See(w, () => Is(from, BTSPLUS.TChStatus.esPause));
 
-                // The idle channel is selected first: the handler finds the source itself.
-                Menu("OnMenuMove", config, s.Client, new List<Channel> { to, from }, null);
-                See(s, () => Is(from, BTSPLUS.TChStatus.esIdle) && Is(to, BTSPLUS.TChStatus.esStop));
+                // The idle channel is clicked first, the stopped one added: the handler finds the source itself.
+                w.Click(to);
+                w.CtrlClick(from);
+                w.Menu(to, SysConfigParam.RightMenuType.Move);
+                See(w, () => Is(from, BTSPLUS.TChStatus.esIdle) && Is(to, BTSPLUS.TChStatus.esStop));
             }
         }
 
@@ -256,25 +227,26 @@ namespace BTS.Tests
         public void AReservePauseSetInItsDialogShowsOnTheChannelAndCancelLiftsIt()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                List<Channel> chls = LoggedIn(s);
-                StartTest(s, chls[0], chls[1]);
-                List<Channel> both = new List<Channel> { chls[0], chls[1] };
-                SysConfigParam config = new SysConfigParam();
+                List<Channel> chls = w.Chls;
+                StartTest(s, w, chls[0], chls[1]);
+                w.Click(chls[0]);
+                w.CtrlClick(chls[1]);
                 WithDialog<BTS.RigthMenuView.ReservePauseSpecity>(form =>
                 {
                     ((Control)typeof(BTS.RigthMenuView.ReservePauseSpecity).GetField("comboBoxStepID", Flags).GetValue(form)).Text = "3";
                     Click(form, "btnOK_Click");
-                }, () => Menu("OnMenuSetReservePause", config, s.Client, chls[0], both));
-                See(s, () => chls[0].HaveReservePause && chls[0].ReservePauseStep == 3 && chls[1].ReservePauseStep == 3);
+                }, () => w.Menu(chls[0], SysConfigParam.RightMenuType.SetReservePause));
+                See(w, () => chls[0].HaveReservePause && chls[0].ReservePauseStep == 3 && chls[1].ReservePauseStep == 3);
 
                 // Several channels: the cancel dialog lifts the pause given.
                 WithDialog<BTS.RigthMenuView.ReservePauseSpecity>(form =>
                 {
                     ((Control)typeof(BTS.RigthMenuView.ReservePauseSpecity).GetField("comboBoxStepID", Flags).GetValue(form)).Text = "3";
                     Click(form, "btnOK_Click");
-                }, () => Menu("OnMenuCancelReservePause", config, s.Client, chls[0], both));
-                See(s, () => !chls[0].HaveReservePause && !chls[1].HaveReservePause);
+                }, () => w.Menu(chls[0], SysConfigParam.RightMenuType.CancelReservePause));
+                See(w, () => !chls[0].HaveReservePause && !chls[1].HaveReservePause);
             }
         }
 
@@ -282,16 +254,15 @@ namespace BTS.Tests
         public void PausePreTimeIsEnabledAndCancelled()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
             {
-                Channel chl = LoggedIn(s)[0];
-                StartTest(s, chl);
-                SysConfigParam config = new SysConfigParam();
-                List<Channel> list = new List<Channel> { chl };
-                Menu("OnMenuEnablePausePreTime", config, s.Client, chl, list);
-                See(s, () => chl.HaveReservePausePreTime);
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
+                w.Menu(chl, SysConfigParam.RightMenuType.EnabledPausePreTime);
+                See(w, () => chl.HaveReservePausePreTime);
 
-                Menu("OnMenuCancelPausePreTime", config, s.Client, chl, list);
-                See(s, () => !chl.HaveReservePausePreTime);
+                w.Menu(chl, SysConfigParam.RightMenuType.CancelDisabledPausePreTime);
+                See(w, () => !chl.HaveReservePausePreTime);
             }
         }
     }

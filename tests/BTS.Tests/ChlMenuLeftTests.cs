@@ -13,27 +13,14 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's jobs left from the earlier rounds, as MainFrame.OnRigthMenu calls them
-    /// (ChlViewRightMenu), with a logged-in Network.Client on the BtsServer stand-in: the
-    /// communication box settings (UsrWnd, against the USR box stand-in) and, from the device tree,
-    /// a combined device's map.
+    /// The channel menu's jobs left from the earlier rounds on the BtsServer stand-in: the
+    /// communication box settings chosen on a channel clicked in the main window (UsrWnd, against
+    /// the USR box stand-in) and, from the device tree with a logged-in Network.Client, a combined
+    /// device's map.
     /// </summary>
     public class ChlMenuLeftTests
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static void Menu(string name, params object[] args)
-        {
-            MethodInfo m = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethods(Flags).Single(x => x.Name == name);
-            try
-            {
-                m.Invoke(null, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
 
         private static object Field(object o, string name)
         {
@@ -80,14 +67,15 @@ namespace BTS.Tests
         {
             using (StandIn s = new StandIn())
             using (UsrBox.UsrBox box = new UsrBox.UsrBox(IPAddress.Loopback, CommBoxParam.SEARCH_PORT))
+            using (MainWindow w = new MainWindow(s))
             {
                 box.Start();
-                List<Channel> chls = LoggedIn(s);
+                w.LogIn();
                 int step = 0;
                 string shown = null;
                 string done = null;
                 DateTime shownAt = DateTime.MinValue;
-                Modal.Answer(() => Menu("OnCommonSet", new SysConfigParam(), s.Client, chls[0], new List<Channel> { chls[0] }), f =>
+                Modal.Answer(() => w.Menu(w.Chls[0], SysConfigParam.RightMenuType.CommSet), f =>
                 {
                     if (f is Steps.AddCommBox)
                     {
@@ -148,13 +136,14 @@ namespace BTS.Tests
         public void AnAddressNoBoxAnswersIsRefusedAndNothingIsListed()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LoggedIn(s);
+                w.LogIn();
                 Form add = null;
                 bool opened = false;
                 string refusal = null;
                 int listed = -1;
-                Modal.Answer(() => Menu("OnCommonSet", new SysConfigParam(), s.Client, chls[0], new List<Channel> { chls[0] }), f =>
+                Modal.Answer(() => w.Menu(w.Chls[0], SysConfigParam.RightMenuType.CommSet), f =>
                 {
                     if (f is Steps.AddCommBox && add == null)
                     {

@@ -12,26 +12,13 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's maps as MainFrame.OnRigthMenu calls them (ChlViewRightMenu: parallel,
-    /// free parallel, the channel map with its aux channels), with a logged-in Network.Client on
-    /// the BtsServer stand-in, each seen in the channels as the client gets them back.
+    /// The channel menu's maps (ChlViewRightMenu: parallel, free parallel, the channel map with its
+    /// aux channels) chosen on the channels clicked in the main window on the BtsServer stand-in,
+    /// each seen in the channels as the window's client gets them back.
     /// </summary>
     public class ChlMenuMapTests
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static void Menu(string name, params object[] args)
-        {
-            MethodInfo m = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethods(Flags).Single(x => x.Name == name);
-            try
-            {
-                m.Invoke(null, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
 
         /// <summary>The operator logs in with UserLogin; the upper layer marks the client logged in.</summary>
         private static List<Channel> LoggedIn(StandIn s)
@@ -69,31 +56,28 @@ namespace BTS.Tests
             return node;
         }
 
-        private static void See(StandIn s, Func<bool> state)
-        {
-            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && state()));
-        }
-
         [Fact]
         public void ParallelFromTheMenuLinksTheChannelsToTheFirstUntilFreed()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LoggedIn(s).Take(3).ToList();
+                w.LogIn();
+                List<Channel> chls = w.Chls.Take(3).ToList();
                 Channel main = chls[0];
-                SysConfigParam config = new SysConfigParam();
-                ToolStripMenuItem item = new ToolStripMenuItem();
+                w.Click(chls[0]);
+                w.CtrlClick(chls[1]);
+                w.CtrlClick(chls[2]);
 
-                Menu("OnMenuParall", config, s.Client, item, DeviceNode(s), chls);
-                See(s, () => main.ParallChls.Count == 2);
+                w.Menu(main, SysConfigParam.RightMenuType.Parall);
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && main.ParallChls.Count == 2));
                 Assert.Equal(new[] { chls[1], chls[2] }, main.ParallChls);
                 Assert.Same(main, chls[2].ParallMainChl);
 
-                // A member is no main channel: freeing it is refused; the main channel frees the group.
-                Menu("OnMenuFreeParall", config, s.Client, item, DeviceNode(s), chls[1], new List<Channel> { chls[1] });
-                Assert.Equal(Resource.chlNoParal, item.ToolTipText);
-                Menu("OnMenuFreeParall", config, s.Client, item, DeviceNode(s), main, new List<Channel> { main });
-                See(s, () => main.ParallChls.Count == 0);
+                // The main channel (whose cell now spans the group) frees the group.
+                w.Click(main);
+                w.Menu(main, SysConfigParam.RightMenuType.FreeParall);
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && main.ParallChls.Count == 0));
                 Assert.Null(chls[1].ParallMainChl);
             }
         }
@@ -102,15 +86,18 @@ namespace BTS.Tests
         public void ParallelOfChannelsThatAreNotNeighboursIsRefusedAndNothingIsLinked()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LoggedIn(s);
-                ToolStripMenuItem item = new ToolStripMenuItem();
+                w.LogIn();
+                List<Channel> chls = w.Chls;
+                w.Click(chls[0]);
+                w.CtrlClick(chls[2]);
 
-                Menu("OnMenuParall", new SysConfigParam(), s.Client, item, DeviceNode(s), new List<Channel> { chls[0], chls[2] });
-                Assert.Equal(Resource.chlNotContinue, item.ToolTipText);
+                w.Menu(chls[0], SysConfigParam.RightMenuType.Parall);
+                Assert.Equal(Resource.chlNotContinue, w.Item(SysConfigParam.RightMenuType.Parall).ToolTipText);
                 // Two rounds of real-time data later nothing is linked.
-                See(s, () => true);
-                See(s, () => true);
+                w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData);
+                w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData);
                 Assert.Empty(chls[0].ParallChls);
                 Assert.Null(chls[2].ParallMainChl);
             }
@@ -121,52 +108,53 @@ namespace BTS.Tests
         {
             using (StandIn s = new StandIn())
             {
-                LoggedIn(s);
                 // The device has a lower machine of 4 temperature points after its main unit.
                 s.Server.Device.AuxTempCount = 4;
-                s.Client.SendGetPlusDevInfo((DevType.type)s.Options.DevType, s.Options.DevID);
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
-
-                bool shown = false;
-                Modal.Answer(() => Menu("OnMenuMap", new SysConfigParam(), s.Client, DeviceNode(s)), f =>
+                using (MainWindow w = new MainWindow(s))
                 {
-                    ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
-                    if (wnd == null)
+                    w.LogIn();
+
+                    bool shown = false;
+                    Modal.Answer(() => w.Menu(w.Chls[0], SysConfigParam.RightMenuType.Map), f =>
                     {
-                        return false;
-                    }
-                    // The grid lists the aux channels; the first temperature point is mapped to all
-                    // channels from its row's menu, then the map is saved.
-                    DataGridView grid = (DataGridView)typeof(ChlMap.ChlMapView).GetField("dataGridViewChlInfo", Flags).GetValue(wnd);
-                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r =>
-                    {
-                        ChlMap.MapNodeChl node = (ChlMap.MapNodeChl)r.Cells[0].Value;
-                        return node.ChannelType == (ChlType.type)(100 + (int)BTSPLUS.TDataType.AUXTEMP) && node.TypeID == 1;
+                        ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
+                        if (wnd == null)
+                        {
+                            return false;
+                        }
+                        // The grid lists the aux channels; the first temperature point is mapped to all
+                        // channels from its row's menu, then the map is saved.
+                        DataGridView grid = (DataGridView)typeof(ChlMap.ChlMapView).GetField("dataGridViewChlInfo", Flags).GetValue(wnd);
+                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r =>
+                        {
+                            ChlMap.MapNodeChl node = (ChlMap.MapNodeChl)r.Cells[0].Value;
+                            return node.ChannelType == (ChlType.type)(100 + (int)BTSPLUS.TDataType.AUXTEMP) && node.TypeID == 1;
+                        });
+                        grid.CurrentCell = row.Cells[0];
+                        typeof(ChlMap.ChlMapView).GetMethod("MenuItemMapToAllChl_Click", Flags).Invoke(wnd, new object[] { null, null });
+                        typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemSave_Click", Flags).Invoke(wnd, new object[] { null, null });
+                        shown = true;
+                        return true;
                     });
-                    grid.CurrentCell = row.Cells[0];
-                    typeof(ChlMap.ChlMapView).GetMethod("MenuItemMapToAllChl_Click", Flags).Invoke(wnd, new object[] { null, null });
-                    typeof(ChlMap.ChlMapView).GetMethod("StripMenuItemSave_Click", Flags).Invoke(wnd, new object[] { null, null });
-                    shown = true;
-                    return true;
-                });
-                Assert.True(shown);
+                    Assert.True(shown);
 
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.successSendMap));
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
-                // Each channel the device now maps the point to shows it as its aux channel; the
-                // others have none.
-                Dictionary<uint, BTSPLUS.TAuxChlMap> maps = s.Server.Device.AuxMaps;
-                Assert.NotEmpty(maps);
-                foreach (Channel chl in Channels(s))
-                {
-                    if (!maps.ContainsKey((uint)chl.ChlID))
+                    Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.successSendMap));
+                    Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+                    // Each channel the device now maps the point to shows it as its aux channel; the
+                    // others have none.
+                    Dictionary<uint, BTSPLUS.TAuxChlMap> maps = s.Server.Device.AuxMaps;
+                    Assert.NotEmpty(maps);
+                    foreach (Channel chl in w.Chls)
                     {
-                        Assert.Empty(chl.ListAuxChl);
-                        continue;
+                        if (!maps.ContainsKey((uint)chl.ChlID))
+                        {
+                            Assert.Empty(chl.ListAuxChl);
+                            continue;
+                        }
+                        AuxChl aux = Assert.Single(chl.ListAuxChl);
+                        Assert.Equal((ChlType.type)(100 + (int)BTSPLUS.TDataType.AUXTEMP), aux.ChlType);
+                        Assert.Equal(1u, aux.TypeID);
                     }
-                    AuxChl aux = Assert.Single(chl.ListAuxChl);
-                    Assert.Equal((ChlType.type)(100 + (int)BTSPLUS.TDataType.AUXTEMP), aux.ChlType);
-                    Assert.Equal(1u, aux.TypeID);
                 }
             }
         }

@@ -9,13 +9,12 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's housekeeping as ChlViewRightMenu runs it (lock, unlock, light, unlight, reset alarm, set unit), through a
-    /// Network.Client logged in to the BtsServer stand-in, each seen in the channel's real-time data.
+    /// The channel menu's housekeeping (lock, unlock, light, unlight, reset alarm, set unit) on the
+    /// BtsServer stand-in, chosen on the channels clicked in the main window, each seen in the
+    /// channel's real-time data.
     /// </summary>
     public class ChlMenuMiscTests
     {
-        private const BindingFlags Flags = BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
         private static List<Channel> LoggedInChannels(StandIn s)
         {
             Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
@@ -38,34 +37,32 @@ namespace BTS.Tests
             return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
         }
 
-        /// <summary>A ChlViewRightMenu.OnMenu* handler as OnRigthMenu calls it.</summary>
-        private static void Menu(string name, StandIn s, Channel chl, List<Channel> listChl)
+        private static void SeeStatus(MainWindow w, Channel chl, WorkType.type status)
         {
-            MethodInfo m = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod(name, Flags);
-            m.Invoke(null, new object[] { new SysConfigParam(), s.Client, chl, listChl });
-        }
-
-        private static void SeeStatus(StandIn s, Channel chl, WorkType.type status)
-        {
-            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.WorkTypee == status));
+            Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.WorkTypee == status));
         }
 
         [Fact]
         public void ALitChannelShowsLitUntilItsLightIsPutOut()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LoggedInChannels(s).Take(2).ToList();
+                w.LogIn();
+                List<Channel> chls = w.Chls.Take(2).ToList();
                 Channel chl = chls[0];
-                SeeStatus(s, chl, WorkType.type.Idle);
+                SeeStatus(w, chl, WorkType.type.Idle);
 
-                Menu("OnMenuLight", s, chl, chls);
-                SeeStatus(s, chl, WorkType.type.WORK_LIGHT);
-                SeeStatus(s, chls[1], WorkType.type.WORK_LIGHT);
+                w.Click(chl);
+                w.CtrlClick(chls[1]);
+                w.Menu(chl, SysConfigParam.RightMenuType.Light);
+                SeeStatus(w, chl, WorkType.type.WORK_LIGHT);
+                SeeStatus(w, chls[1], WorkType.type.WORK_LIGHT);
 
-                // A lit channel cannot be lit again; it can be put out.
-                Menu("OnMenuUnLight", s, chl, new List<Channel> { chl });
-                SeeStatus(s, chl, WorkType.type.Idle);
+                // A lit channel cannot be lit again; it can be put out (clicked alone).
+                w.Click(chl);
+                w.Menu(chl, SysConfigParam.RightMenuType.UnLight);
+                SeeStatus(w, chl, WorkType.type.Idle);
                 Assert.Equal(WorkType.type.WORK_LIGHT, chls[1].WorkTypee);
             }
         }
@@ -102,51 +99,41 @@ namespace BTS.Tests
         public void AResetAlarmSilencesTheProtectedChannelsAlarm()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LoggedInChannels(s);
-                Channel chl = chls[0];
+                w.LogIn();
+                Channel chl = w.Chls[0];
                 // The cabinet has protected the channel and raised its sound-and-light alarm.
                 BtsServer.SimChannel sim = s.Server.Device.Channels.First(c => c.ChlID == (uint)chl.ChlID);
                 sim.Status = BTSPLUS.TChStatus.esProtected;
                 sim.VoiceLightState = 1;
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
                     && chl.WorkTypee == WorkType.type.Protect && chl.VoiceLightState != 0));
 
-                Menu("OnMenuResetAlarm", s, chl, new List<Channel> { chl });
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.VoiceLightState == 0));
+                w.Menu(chl, SysConfigParam.RightMenuType.ResetAlarm);
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.VoiceLightState == 0));
                 Assert.Equal(WorkType.type.Protect, chl.WorkTypee);
             }
         }
 
         /// <summary>
         /// Answers the dialogs the handler opens, as a user would: the password check (admin's
-        /// password, OK, and on the server's reply the rights asked for, as MainFrame checks them)
-        /// and the lock reason.
+        /// password, OK; the main window takes the server's reply) and the lock reason.
         /// </summary>
-        private static System.Windows.Forms.Timer AnswerDialogs(StandIn s, string reason)
+        private static System.Windows.Forms.Timer AnswerDialogs(string reason)
         {
             BindingFlags inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            HashSet<System.Windows.Forms.Form> done = new HashSet<System.Windows.Forms.Form>();
             timer.Tick += (o, a) =>
             {
                 foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
                 {
                     UserLogin login = f as UserLogin;
-                    if (login != null && login.Visible)
+                    if (login != null && login.Visible && done.Add(login))
                     {
                         ((System.Windows.Forms.Control)typeof(UserLogin).GetField("txtPwd", inst).GetValue(login)).Text = "admin";
                         typeof(UserLogin).GetMethod("OnOK", inst).Invoke(login, null);
-                        NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == login);
-                        BTSCS.PacketGetPopedomResp.UGroupInfo group = ((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0];
-                        byte[] popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
-                        if (login.PopedomTypeList.All(t => UserManager.Allow(group.IsAdmin, popedom, t, true)))
-                        {
-                            login.OnLoginSuccess();
-                        }
-                        else
-                        {
-                            login.OnLoginFailed();
-                        }
                     }
                     CommonCtrl.TextBoxWndEx text = f as CommonCtrl.TextBoxWndEx;
                     if (text != null && text.Visible)
@@ -164,31 +151,29 @@ namespace BTS.Tests
         public void ALockedChannelKeepsItsReasonAndCannotBeLockedAgainUntilUnlocked()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                Channel chl = LoggedInChannels(s)[0];
-                SysConfigParam config = new SysConfigParam();
-                config.Authority = SysConfigParam.AuthorityType.BTSServer;
-                Type menu = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu");
-                Func<bool> lockAllowed = () => (bool)menu.GetMethod("OnMenuLockOpening", Flags).Invoke(null, new object[] { config, s.Client, chl, null });
+                w.LogIn();
+                Channel chl = w.Chls[0];
 
-                using (AnswerDialogs(s, "cell swollen"))
+                using (AnswerDialogs("cell swollen"))
                 {
-                    menu.GetMethod("OnMenuLock", Flags).Invoke(null, new object[] { config, s.Client, chl, new List<Channel> { chl } });
+                    w.Menu(chl, SysConfigParam.RightMenuType.Lock);
                 }
                 Assert.True(chl.Locked);
                 Assert.Contains("cell swollen", chl.ChlLockReason);
-                Assert.False(lockAllowed());
-                ChlLock saved = ChlLock.LoadLockedDic(s.Client.SvrIP, (byte)chl.DevType, chl.DevID)[ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID)];
+                Assert.False(w.Offers(chl, SysConfigParam.RightMenuType.Lock));
+                ChlLock saved = ChlLock.LoadLockedDic(w.Client.SvrIP, (byte)chl.DevType, chl.DevID)[ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID)];
                 Assert.True(saved.Locked);
                 Assert.Equal(chl.ChlLockReason, saved.LockReason);
 
-                using (AnswerDialogs(s, ""))
+                using (AnswerDialogs(""))
                 {
-                    menu.GetMethod("OnMenuUnLocK", Flags).Invoke(null, new object[] { config, s.Client, chl, new List<Channel> { chl } });
+                    w.Menu(chl, SysConfigParam.RightMenuType.Unlock);
                 }
                 Assert.False(chl.Locked);
-                Assert.True(lockAllowed());
-                Assert.False(ChlLock.LoadLockedDic(s.Client.SvrIP, (byte)chl.DevType, chl.DevID)[ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID)].Locked);
+                Assert.True(w.Offers(chl, SysConfigParam.RightMenuType.Lock));
+                Assert.False(ChlLock.LoadLockedDic(w.Client.SvrIP, (byte)chl.DevType, chl.DevID)[ValueValidate.MakeUint32(chl.UnitID, (ushort)chl.ChlID)].Locked);
             }
         }
     }

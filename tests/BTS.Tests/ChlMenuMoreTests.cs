@@ -14,9 +14,9 @@ namespace BTS.Tests
 {
     /// <summary>
     /// The channel menu's cycle start, history continue, reset step, reset barcode, clear flag and
-    /// view log as MainFrame.OnRigthMenu calls them (ChlViewRightMenu.* and their dialogs), with a
-    /// logged-in Network.Client on the BtsServer stand-in and the server's database in a private
-    /// MariaDB.
+    /// view log chosen on the channels clicked in the main window (MainFrame.OnRigthMenu ->
+    /// ChlViewRightMenu.* and their dialogs), on the BtsServer stand-in with the server's database
+    /// in a private MariaDB.
     /// </summary>
     public class ChlMenuMoreTests : IClassFixture<MariaDb>, IDisposable
     {
@@ -48,37 +48,12 @@ namespace BTS.Tests
             return dir;
         }
 
-        /// <summary>The stand-in's channels, with admin logged in as UserLogin hands it on.</summary>
-        private static List<Channel> LogIn(StandIn s)
+        /// <summary>The main window on the stand-in, admin logged in with its login button.</summary>
+        private static MainWindow LogIn(StandIn s)
         {
-            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
-            SysConfigParam config = new SysConfigParam();
-            config.Authority = SysConfigParam.AuthorityType.BTSServer;
-            using (UserLogin wnd = new UserLogin(s.Client, "admin", UserLogin.type.Login, config))
-            {
-                wnd.UserName = "admin";
-                ((Control)typeof(UserLogin).GetField("txtPwd", Flags).GetValue(wnd)).Text = "admin";
-                typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(wnd, null);
-                NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
-                Assert.NotNull(e);
-                BTSCS.PacketGetPopedomResp.UGroupInfo group = ((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0];
-                s.Client.SetUserLoginSuccess(group, ((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
-            }
-            return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
-        }
-
-        /// <summary>A static handler of the (internal) ChlViewRightMenu, as OnRigthMenu calls it.</summary>
-        private static void Menu(string name, params object[] args)
-        {
-            MethodInfo m = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod(name, BindingFlags.Static | BindingFlags.Public);
-            try
-            {
-                m.Invoke(null, args.Concat(Enumerable.Repeat(Type.Missing, m.GetParameters().Length - args.Length)).ToArray());
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
+            MainWindow w = new MainWindow(s);
+            w.LogIn();
+            return w;
         }
 
         /// <summary>
@@ -120,9 +95,9 @@ namespace BTS.Tests
             form.GetType().GetMethod(handler, Flags).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
-        private static void See(StandIn s, Func<bool> state, int timeoutMs = 20000)
+        private static void See(MainWindow w, Func<bool> state, int timeoutMs = 20000)
         {
-            Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && state(), timeoutMs));
+            Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && state(), timeoutMs));
         }
 
         private static bool Is(Channel chl, TChStatus status)
@@ -152,7 +127,7 @@ namespace BTS.Tests
         }
 
         /// <summary>A test of charge and discharge steps running in the cabinet on the channel.</summary>
-        private static void Running(StandIn s, Channel chl)
+        private static void Running(StandIn s, MainWindow w, Channel chl)
         {
             BtsServer.SimChannel sim = s.Server.Device.FindChannel((uint)chl.ChlID);
             List<BtsServer.SimStep> steps = new List<BtsServer.SimStep>
@@ -164,33 +139,32 @@ namespace BTS.Tests
             {
                 s.Server.Device.StartTest(sim, steps, 1, 1, 7);
             }
-            See(s, () => Is(chl, TChStatus.esTesting) && chl.StepID == 1);
+            See(w, () => Is(chl, TChStatus.esTesting) && chl.StepID == 1);
         }
 
         [MariaDbFact]
         public void ClearFlagLeavesAPausedChannelIdleAndIsRefusedWhileATestRuns()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LogIn(s))
             {
-                List<Channel> chls = LogIn(s);
-                Running(s, chls[0]);
-                SysConfigParam config = new SysConfigParam();
-                Menu("OnMenuCLearFlag", config, s.Client, chls[0], new List<Channel> { chls[0] });
-                Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !Is(chls[0], TChStatus.esTesting), 1500));
+                List<Channel> chls = w.Chls;
+                Running(s, w, chls[0]);
+                w.Menu(chls[0], SysConfigParam.RightMenuType.CLearFlag);
+                Assert.Null(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !Is(chls[0], TChStatus.esTesting), 1500));
 
-                Menu("OnMenuStopSingle", config, s.Client, chls[0], new List<Channel> { chls[0] }, false);
-                See(s, () => Is(chls[0], TChStatus.esPause));
-                Menu("OnMenuCLearFlag", config, s.Client, chls[0], new List<Channel> { chls[0] });
-                See(s, () => Is(chls[0], TChStatus.esIdle));
+                w.Menu(chls[0], SysConfigParam.RightMenuType.StopSingle);
+                See(w, () => Is(chls[0], TChStatus.esPause));
+                w.Menu(chls[0], SysConfigParam.RightMenuType.CLearFlag);
+                See(w, () => Is(chls[0], TChStatus.esIdle));
             }
         }
 
-        /// <summary>OnMenuResetStep with the editor's step started at startStepID (its OK).</summary>
-        private static void ResetStep(StandIn s, Channel chl, int startStepID)
+        /// <summary>The menu's reset step with the editor's step started at startStepID (its OK).</summary>
+        private static void ResetStep(MainWindow w, Channel chl, int startStepID)
         {
-            NodeEx node = new NodeEx { NodeType = NodeEx.type.device, DeviceType = chl.DevType, DevID = chl.DevID, IsOnline = true, SvrIP = "127.0.0.1" };
             WithDialog<Steps.StepEdit>(
-                () => Menu("OnMenuResetStep", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }, node),
+                () => w.Menu(chl, SysConfigParam.RightMenuType.ResetStep),
                 wnd =>
                 {
                     wnd.SetStep(ThreeSteps(startStepID), false);
@@ -201,13 +175,43 @@ namespace BTS.Tests
         [MariaDbFact]
         public void ResetStepTakesTheRunningTestToTheEditorsStartStep()
         {
-            // The 85-generation cabinet: the client resets its steps (CmdResetStep85).
+            // The 85-generation cabinet: the client resets its steps (CmdResetStep85). The main
+            // window's cell view of this cabinet repaints without end under Mono, so the handler is
+            // called as OnRigthMenu calls it, with a Network.Client logged in as UserLogin hands it on.
             using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.TYPE_5V100A))
             {
-                Channel chl = LogIn(s)[0];
-                Running(s, chl);
-                ResetStep(s, chl, 3);
-                See(s, () => chl.StepID == 3);
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
+                SysConfigParam config = new SysConfigParam();
+                config.Authority = SysConfigParam.AuthorityType.BTSServer;
+                using (UserLogin wnd = new UserLogin(s.Client, "admin", UserLogin.type.Login, config))
+                {
+                    wnd.UserName = "admin";
+                    ((Control)typeof(UserLogin).GetField("txtPwd", Flags).GetValue(wnd)).Text = "admin";
+                    typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(wnd, null);
+                    NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
+                    s.Client.SetUserLoginSuccess(((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0], ((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
+                }
+                Channel chl = s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).First();
+                BtsServer.SimChannel sim = s.Server.Device.FindChannel((uint)chl.ChlID);
+                lock (s.Server.Device)
+                {
+                    s.Server.Device.StartTest(sim, new List<BtsServer.SimStep>
+                    {
+                        new BtsServer.SimStep { StepID = 1, Type = TStepType.stCCC, Current = 1, CutTime = 3600, CutVolt = 4.2 },
+                        new BtsServer.SimStep { StepID = 2, Type = TStepType.stCCD, Current = 1, CutTime = 3600, CutVolt = 2.8 },
+                    }, 1, 1, 7);
+                }
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && Is(chl, TChStatus.esTesting) && chl.StepID == 1));
+                NodeEx node = new NodeEx { NodeType = NodeEx.type.device, DeviceType = chl.DevType, DevID = chl.DevID, IsOnline = true, SvrIP = "127.0.0.1" };
+                MethodInfo reset = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod("OnMenuResetStep", BindingFlags.Static | BindingFlags.Public);
+                WithDialog<Steps.StepEdit>(
+                    () => reset.Invoke(null, new object[] { new SysConfigParam(), s.Client, chl, new List<Channel> { chl }, node }.Concat(Enumerable.Repeat(Type.Missing, reset.GetParameters().Length - 5)).ToArray()),
+                    wnd =>
+                    {
+                        wnd.SetStep(ThreeSteps(3), false);
+                        Click(wnd, "btnStart_Click");
+                    });
+                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID == 3));
                 Assert.True(Is(chl, TChStatus.esTesting));
                 Assert.Equal(3, s.Server.Device.FindChannel((uint)chl.ChlID).Steps.Count);
             }
@@ -218,11 +222,12 @@ namespace BTS.Tests
         {
             // BTSEIS8, the stand-in's own type: SendResetStep only logs that it does not serve it.
             using (StandIn s = new StandIn())
+            using (MainWindow w = LogIn(s))
             {
-                Channel chl = LogIn(s)[0];
-                Running(s, chl);
-                ResetStep(s, chl, 2);
-                Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID != 1, 2000));
+                Channel chl = w.Chls[0];
+                Running(s, w, chl);
+                ResetStep(w, chl, 2);
+                Assert.Null(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID != 1, 2000));
                 Assert.Equal(2, s.Server.Device.FindChannel((uint)chl.ChlID).Steps.Count);
             }
         }
@@ -233,19 +238,18 @@ namespace BTS.Tests
             try
             {
                 using (StandIn s = new StandIn(o => o.DataDir = dir))
+                using (MainWindow w = LogIn(s))
                 {
-                    Channel chl = LogIn(s)[1];
-                    Running(s, chl);
-                    SysConfigParam config = new SysConfigParam();
-                    List<Channel> list = new List<Channel> { chl };
-                    Menu("OnMenuStopSingle", config, s.Client, chl, list, false);
-                    See(s, () => Is(chl, TChStatus.esPause));
+                    Channel chl = w.Chls[1];
+                    Running(s, w, chl);
+                    w.Menu(chl, SysConfigParam.RightMenuType.StopSingle);
+                    See(w, () => Is(chl, TChStatus.esPause));
                     // The test's data file (written at the stop) and its log: two entries, at records 1 and 2.
                     string ndc = s.Server.Device.FindChannel((uint)chl.ChlID).Data.Path;
-                    using (System.IO.BinaryWriter w = new System.IO.BinaryWriter(System.IO.File.Create(Common.Ndc.NdcFile.LogFilePath(ndc))))
+                    using (System.IO.BinaryWriter log = new System.IO.BinaryWriter(System.IO.File.Create(Common.Ndc.NdcFile.LogFilePath(ndc))))
                     {
-                        w.Write(1u); w.Write(0x1234u); w.Write(1700000000L);
-                        w.Write(2u); w.Write(0x1235u); w.Write(1700000060L);
+                        log.Write(1u); log.Write(0x1234u); log.Write(1700000000L);
+                        log.Write(2u); log.Write(0x1235u); log.Write(1700000060L);
                     }
                     // The window asks for the channel by its shown unit and channel, folded into one
                     // number for these devices: (unit - 1) * 8 + channel.
@@ -255,7 +259,7 @@ namespace BTS.Tests
 
                     List<ViewLog.DevLogItem> shown = null;
                     System.Reflection.FieldInfo rows = typeof(ViewLog).GetField("_listDevLog", Flags);
-                    WithDialog<ViewLog>(() => Menu("OnMenuViewLog", config, s.Client, chl, list),
+                    WithDialog<ViewLog>(() => w.Menu(chl, SysConfigParam.RightMenuType.ViewLog),
                         wnd => { shown = (List<ViewLog.DevLogItem>)rows.GetValue(wnd); wnd.Close(); },
                         wnd => ((List<ViewLog.DevLogItem>)rows.GetValue(wnd)).Count > 0);
                     Assert.Equal(new uint[] { 0x1234, 0x1235 }, shown.Select(l => l.LogCode));
@@ -274,27 +278,25 @@ namespace BTS.Tests
         public void ResetBarcodeWritesTheEnteredBarcodeToTheChannelsTest()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LogIn(s))
             {
-                Channel chl = LogIn(s)[2];
+                Channel chl = w.Chls[2];
                 uint uid = ValueValidate.MakeDevUid(chl.DevType, chl.DevID);
                 // The channel's test 9, kept in the history table of suffix 20261201 too.
                 _db.Exec("create table if not exists h_test20261201 like test");
                 _db.Exec("insert into test (dev_uid,unit_id,chl_id,test_id,battery_code,table_name) values (@p0,0,@p1,9,'OLD1','20261201')", uid, chl.ChlID);
                 _db.Exec("insert into h_test20261201 (dev_uid,unit_id,chl_id,test_id,battery_code,table_name) values (@p0,0,@p1,9,'OLD1','20261201')", uid, chl.ChlID);
 
-                SysConfigParam config = new SysConfigParam();
-                config.Authority = SysConfigParam.AuthorityType.BTSServer;
                 string opened = null;
                 WithDialog<CurrentView.ResetBarcode>(
-                    () => Menu("OnMenuResetBarcode", config, s.Client, new List<Channel> { chl }, null),
+                    () => w.Menu(chl, SysConfigParam.RightMenuType.ResetBarcode),
                     wnd =>
                     {
                         DataGridView grid = (DataGridView)typeof(CurrentView.ResetBarcode).GetField("dataGridView1", Flags).GetValue(wnd);
                         opened = (string)grid.Rows[0].Cells[2].Value;
                         grid.Rows[0].Cells[2].Value = "NEW2";
-                        // The OK asks for the user's password (checked by the server).
-                        bool sent = false;
-                        Modal.Answer(() => Click(wnd, "btnOK_Click"), f => Modal.LogIn(s, f, ref sent));
+                        // The OK asks for the user's password (checked by the server, its reply taken by the main window).
+                        Modal.Answer(() => Click(wnd, "btnOK_Click"), MainWindow.Password);
                     });
 
                 Assert.Equal("OLD1", opened);
@@ -350,11 +352,11 @@ namespace BTS.Tests
         /// dialog's own thread reads it) and its OK; the text of a message box the OK shows is
         /// returned (null: none).
         /// </summary>
-        private static string HisContinue(StandIn s, Channel chl, string path)
+        private static string HisContinue(MainWindow w, Channel chl, string path)
         {
             string refusal = null;
             WithDialog<RigthMenuView.HisContinueWnd>(
-                () => Menu("OnMenuHisContinue", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }),
+                () => w.Menu(chl, SysConfigParam.RightMenuType.HisContinue),
                 wnd =>
                 {
                     ((Control)typeof(RigthMenuView.HisContinueWnd).GetField("txtDataFile", Flags).GetValue(wnd)).Text = path;
@@ -380,8 +382,9 @@ namespace BTS.Tests
             try
             {
                 using (StandIn s = new StandIn())
+                using (MainWindow w = LogIn(s))
                 {
-                    Channel chl = LogIn(s)[3];
+                    Channel chl = w.Chls[3];
                     uint uid = ValueValidate.MakeDevUid(chl.DevType, chl.DevID);
                     // The test as the server's database keeps it: in the history table of suffix 20261202.
                     _db.Exec("create table if not exists h_test20261202 like test");
@@ -389,12 +392,12 @@ namespace BTS.Tests
                     _db.Exec("insert into h_test20261202 (dev_uid,unit_id,chl_id,test_id,test_guid) values (@p0,0,@p1,41,'G41')", uid, chl.ChlID);
 
                     // A file without a saved state is refused.
-                    Assert.Equal(Common.Resource.Resource.EsDataFailed, HisContinue(s, chl, HistoryFile(dir, chl, null)));
-                    Assert.Null(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !Is(chl, TChStatus.esIdle), 1500));
+                    Assert.Equal(Common.Resource.Resource.EsDataFailed, HisContinue(w, chl, HistoryFile(dir, chl, null)));
+                    Assert.Null(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && !Is(chl, TChStatus.esIdle), 1500));
 
                     uint next = Common.MySql.GetMaxTestID("127.0.0.1", chl.DevType, chl.DevID) + 1;
-                    Assert.Null(HisContinue(s, chl, HistoryFile(dir, chl, new byte[] { 1, 2, 3, 4 })));
-                    See(s, () => Is(chl, TChStatus.esTesting));
+                    Assert.Null(HisContinue(w, chl, HistoryFile(dir, chl, new byte[] { 1, 2, 3, 4 })));
+                    See(w, () => Is(chl, TChStatus.esTesting));
                     // The test goes on at the step of the saved state, as the next test of the device.
                     Assert.Equal(2u, chl.StepID);
                     Assert.Equal(next, s.Server.Device.FindChannel((uint)chl.ChlID).TestID);
@@ -406,10 +409,10 @@ namespace BTS.Tests
             }
         }
             /// <summary>OnMenuCycleStart, its question answered Yes; the text of the first message box.</summary>
-        private static string CycleStart(StandIn s, Channel chl)
+        private static string CycleStart(MainWindow w, Channel chl)
         {
             string text = null;
-            Modal.Answer(() => Menu("OnMenuCycleStart", new SysConfigParam(), s.Client, chl, new List<Channel> { chl }, false), f =>
+            Modal.Answer(() => w.Menu(chl, SysConfigParam.RightMenuType.CycleStart), f =>
             {
                 if (f.GetType().Name != "MessageBoxForm") return false;
                 text = text ?? (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f);
@@ -422,8 +425,9 @@ namespace BTS.Tests
         public void CycleStartRunsTheChannelsLastTestAgainWithTheStepsTheServerKept()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = LogIn(s))
             {
-                List<Channel> chls = LogIn(s);
+                List<Channel> chls = w.Chls;
                 Channel chl = chls[4];
                 uint uid = ValueValidate.MakeDevUid(chl.DevType, chl.DevID);
                 // The channel's last test 50, started at step 2, kept in the tables of suffix 20261203:
@@ -445,10 +449,10 @@ namespace BTS.Tests
                 }
 
                 // A channel that has run no test has none to run again.
-                Assert.Equal(Common.Resource.Resource.noHisTestCycleStart, CycleStart(s, chls[5]));
+                Assert.Equal(Common.Resource.Resource.noHisTestCycleStart, CycleStart(w, chls[5]));
 
-                Assert.Equal(Common.Resource.Resource.makesureCycleStart, CycleStart(s, chl));
-                See(s, () => Is(chl, TChStatus.esTesting));
+                Assert.Equal(Common.Resource.Resource.makesureCycleStart, CycleStart(w, chl));
+                See(w, () => Is(chl, TChStatus.esTesting));
                 Assert.Equal(2u, chl.StepID);
                 Assert.Equal(new uint[] { 1, 2, 3 }, s.Server.Device.FindChannel((uint)chl.ChlID).Steps.Select(st => st.StepID));
                 Assert.Equal(TChStatus.esIdle, s.Server.Device.FindChannel((uint)chls[5].ChlID).Status);

@@ -12,8 +12,8 @@ namespace BTS.Tests
 {
     /// <summary>
     /// The channel menu's starts (ChlViewRightMenu.4/.6: OnMenuStartSingle, OnMenuStartFloor ...)
-    /// with their dialogs, through a logged-in Network.Client to the BtsServer stand-in, each seen
-    /// in the channel's real-time data.
+    /// with their dialogs, on the BtsServer stand-in, each seen in the channel's real-time data;
+    /// the menu's own items chosen on the channels clicked in the main window.
     /// </summary>
     public class ChlMenuStartTests
     {
@@ -37,13 +37,6 @@ namespace BTS.Tests
                     ((List<PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
             }
             return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).ToList();
-        }
-
-        /// <summary>A static handler of the (internal) ChlViewRightMenu, as OnRigthMenu calls it.</summary>
-        private static void Menu(string name, params object[] args)
-        {
-            MethodInfo m = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod(name, BindingFlags.Static | BindingFlags.Public);
-            m.Invoke(null, args.Concat(Enumerable.Repeat(Type.Missing, m.GetParameters().Length - args.Length)).ToArray());
         }
 
         private static NodeEx DeviceNode(StandIn s)
@@ -109,22 +102,20 @@ namespace BTS.Tests
         public void StartSingleSendsTheEditorsStepAndTheChannelTests()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                Channel chl = LogIn(s)[0];
-                SysConfigParam config = new SysConfigParam();
-                config.sysSet.NotShowLastStepInSingleStart = true;
-                config.sysSet.AllowStartWhenFree = true;
+                w.LogIn();
+                Channel chl = w.Chls[0];
 
                 WithDialog<Steps.StepEdit>(
-                    () => Menu("OnMenuStartSingle", config, s.Client, chl, new List<Channel> { chl },
-                        s.Client.LookForChls(chl.DevType, chl.DevID), DeviceNode(s)),
+                    () => w.Menu(chl, SysConfigParam.RightMenuType.StartSingle),
                     wnd =>
                     {
                         wnd.SetStep(TwoSteps(), false);
                         typeof(Steps.StepEdit).GetMethod("btnStart_Click", Flags).Invoke(wnd, new object[] { null, EventArgs.Empty });
                     });
 
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
                     && chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting));
                 Assert.Equal(1u, chl.StepID);
             }
@@ -193,12 +184,14 @@ namespace BTS.Tests
         public void StartAllRefusesAnEmptyFormationNameAndStartsNothing()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LogIn(s);
+                w.LogIn();
+                List<Channel> chls = w.Chls;
                 string refusal = null;
                 WithDialog<BTS.RigthMenuView.StepEditAndView.AllStart>(
-                    () => Menu("OnMenuStartAll", new SysConfigParam(), DeviceNode(s), s.Client, chls[0], chls),
-                    wnd => WithDialog<Form>(f => f != wnd,
+                    () => w.Menu(chls[0], SysConfigParam.RightMenuType.StartAll),
+                    wnd => WithDialog<Form>(f => f != wnd && f.Modal,
                         () => typeof(BTS.RigthMenuView.StepEditAndView.AllStart).GetMethod("btnAllStart_Click", Flags).Invoke(wnd, new object[] { null, EventArgs.Empty }),
                         box =>
                         {
@@ -209,7 +202,7 @@ namespace BTS.Tests
                         }));
 
                 Assert.Equal(Common.Resource.Resource.FormationName + " " + Common.Resource.Resource.cannotBeEmpty, refusal);
-                Assert.Null(s.WaitFor(x => x.MsgType == NetEvent.type.successSendStart, 1500));
+                Assert.Null(w.WaitFor(x => x.MsgType == NetEvent.type.successSendStart, 1500));
                 Assert.All(chls, c => Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, c.WorkType));
             }
         }
@@ -218,13 +211,14 @@ namespace BTS.Tests
         public void ChannelCopyStartsTheEditorsStepOnTheChannelsCopiedTo()
         {
             using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LogIn(s);
+                w.LogIn();
+                List<Channel> chls = w.Chls;
                 Channel from = chls[0];
-                SysConfigParam config = new SysConfigParam();
 
                 WithDialog<Steps.StepEdit>(
-                    () => Menu("OnMenuChlCopy", config, s.Client, from, new List<Channel> { from }, DeviceNode(s)),
+                    () => w.Menu(from, SysConfigParam.RightMenuType.ChlCopy),
                     wnd =>
                     {
                         wnd.SetStep(TwoSteps(), false);
@@ -234,7 +228,7 @@ namespace BTS.Tests
                         typeof(Steps.StepEdit).GetMethod("btnStart_Click", Flags).Invoke(wnd, new object[] { null, EventArgs.Empty });
                     });
 
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData
                     && chls[2].WorkType == (uint)BTSPLUS.TChStatus.esTesting && chls[3].WorkType == (uint)BTSPLUS.TChStatus.esTesting));
                 Assert.Equal((uint)BTSPLUS.TChStatus.esIdle, from.WorkType);
             }
