@@ -79,6 +79,38 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void TheListViewShowsTheDevicesChannels()
+        {
+            using (StandIn s = new StandIn())
+            {
+                MainFrame frame = new MainFrame(false, false);
+                try
+                {
+                    frame.SysConfig.ViewType = SysConfigParam.View_Type.List;
+                    frame.Show();
+                    frame.DicClient["127.0.0.1"].Port = s.Options.Port.ToString();
+                    BindingFlags inst = BindingFlags.Instance | BindingFlags.NonPublic;
+                    NodeEx dev = null;
+                    Assert.True(PumpUntil(() => (dev = (NodeEx)typeof(MainFrame).GetMethod("LookForDev", inst).Invoke(frame,
+                        new object[] { "127.0.0.1", (DevType.type)s.Options.DevType, s.Options.DevID })) != null && dev.IsOnline && dev.ListChl.Count == 8));
+                    // The user selects the device: the list view shows a row a channel.
+                    ((DevComponents.AdvTree.AdvTree)typeof(MainFrame).GetField("advTree1", inst).GetValue(frame)).SelectedNode = dev;
+                    DataGridView grid = null;
+                    Assert.True(PumpUntil(() =>
+                    {
+                        ViewList list = (ViewList)typeof(MainFrame).GetField("_listViewWnd", inst).GetValue(frame);
+                        grid = list == null ? null : (DataGridView)typeof(ViewList).GetField("dataGridView", inst).GetValue(list);
+                        return grid != null && grid.Rows.Count == 8;
+                    }));
+                }
+                finally
+                {
+                    Close(frame);
+                }
+            }
+        }
+
+        [Fact]
         public void ASecondStartHandsOverToTheFirst()
         {
             MainFrame frame = new MainFrame(false, false);

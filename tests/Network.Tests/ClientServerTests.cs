@@ -55,6 +55,8 @@ namespace Network.Tests
                     List<Channel> channels = client.LookForChls(devType, options.DevID);
                     Assert.Equal(8, channels.Count);
                     Assert.All(channels, c => Assert.True(c.IsOnline));
+                    // The device's lower machine (unit 1) keeps its language under its index.
+                    Assert.Equal(SysConfigParam.Language_Tpye.Normal, client.LookForDev(devType, options.DevID).XwjLanguage[0]);
 
                     NetEvent rt = WaitFor(events, e => e.MsgType == NetEvent.type.RecRtData
                         && ((List<Channel>)e.Msg1).Count > 0, 20000);
