@@ -1,6 +1,6 @@
 // Stands in for the BtsServer service: its users and user groups (the authority the client reads
 // with GetPopedom and changes with SetPopedom). A group has a name, an administrator flag and its
-// rights code (64 bytes, a bit per right, as the client sends and reads it); a user has a name, a password, a group
+// rights code (a bit per right, as the client sends it); a user has a name, a password, a group
 // and a remark. Kept in memory for the life of the server, which starts with one administrator.
 using System;
 using System.Collections.Generic;
