@@ -11,7 +11,6 @@ namespace Common
     {
         public enum type : int
         {
-            Free = 0,
             Idle = 0,
             NONE = 0,
             None = 0,
@@ -24,7 +23,7 @@ namespace Common
             TESTING = 1,
             WRK_RUN = 1,
             Working = 1,
-            running = 230,
+            running = 231,
             workRun = 1,
             working = 1,
             CT_STOP = 2,
@@ -276,6 +275,7 @@ namespace Common
             BarcodePosScan = 227,
             PrtJudgeTest = 228,
             PrtAnnealTest = 229,
+            Free = 230,
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace BtsServer
         {
             public string Name;
             public bool IsAdmin;
-            public byte[] Popedom = new byte[0];
+            public byte[] Popedom = new byte[64];
         }
 
         public class User
