@@ -199,10 +199,12 @@ namespace BTS.Tests
         public void TheMapWindowOfAn83DeviceOpensLaidOutAndItsSavedMapReachesTheServer()
         {
             using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.DevType83))
+            using (MainWindow w = new MainWindow(s))
             {
-                List<Channel> chls = LoggedIn(s);
+                w.LogIn();
+                List<Channel> chls = w.Chls;
                 bool shown = false;
-                Modal.Answer(() => Menu("OnMenuMap", new SysConfigParam(), s.Client, DeviceNode(s)), f =>
+                Modal.Answer(() => w.Menu(chls[0], SysConfigParam.RightMenuType.Map), f =>
                 {
                     ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
                     if (wnd == null)
