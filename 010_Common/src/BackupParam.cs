@@ -11,7 +11,8 @@ namespace Common
     public partial class BackupParam
     {
         /// <summary>
-        /// When a backup runs (combinable).
+        /// When a backup runs (combinable). The settings page's names (Finish, Free, OnTimeInterval,
+        /// OnTimePoint) are the backup window's (TestFinsih, TestFree, OnTime, FixedTime).
         /// </summary>
         [Flags]
         public enum BackupType
@@ -22,15 +23,15 @@ namespace Common
             BackupOnFinished = 1 << 1,
             BackupOnTime = 1 << 2,
             Default = 1 << 3,
-            Finish = 1 << 4,
+            Finish = TestFinsih,
             Fixed = 1 << 5,
             FixedTime = 1 << 6,
-            Free = 1 << 7,
+            Free = TestFree,
             Manual = 1 << 8,
             NEXT_STEP_AFTER_BACKUP_SUCCESS = 1 << 9,
             OnTime = 1 << 10,
-            OnTimeInterval = 1 << 11,
-            OnTimePoint = 1 << 12,
+            OnTimeInterval = OnTime,
+            OnTimePoint = FixedTime,
             STEPFILE = 1 << 13,
             StepEnd = 1 << 14,
             TOP_COPY = 1 << 15,

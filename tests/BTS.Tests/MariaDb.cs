@@ -19,6 +19,8 @@ namespace BTS.Tests
     {
         public const string Daemon = "/usr/sbin/mariadbd";
         public const string Host = "127.0.0.1";
+        /// <summary>The address of a server the client reaches as another machine (downloads go through its session).</summary>
+        public const string RemoteHost = "127.0.0.2";
         public const string User = "BtsClient";
         public const string Password = "<db-password>";
         public const string Database = "bts63";
@@ -46,7 +48,7 @@ namespace BTS.Tests
                 + " --auth-root-authentication-method=normal --skip-test-db", null);
 
             ProcessStartInfo si = new ProcessStartInfo(Daemon, "--no-defaults --datadir=" + data
-                + " --user=" + user + " --socket=" + _socket + " --port=" + Port + " --bind-address=" + Host
+                + " --user=" + user + " --socket=" + _socket + " --port=" + Port + " --bind-address=" + Host + "," + RemoteHost
                 + " --pid-file=" + Path.Combine(_dir, "mysqld.pid") + " --log-error=" + Path.Combine(_dir, "error.log")
                 + " --skip-log-bin --innodb-buffer-pool-size=16M");
             si.UseShellExecute = false;
