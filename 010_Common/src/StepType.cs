@@ -220,7 +220,9 @@ namespace Common
             Charge = 64,
             Chg = 65,
             Chl_SIMTest = 66,
-            ClearData = 67,
+            // the step list's end-marker row, numbered above OPTION_M so the list colours it as a
+            // control-type row whose type cell stays open for the next step
+            ClearData = 256,
             ConstPDsch = 68,
             Cs = 69,
             DC = 70,

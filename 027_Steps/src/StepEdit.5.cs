@@ -92,6 +92,7 @@ namespace Steps
       // bar1
       // 
       this.bar1.AntiAlias = true;
+      this.bar1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
       this.bar1.BackColor = System.Drawing.Color.Transparent;
       this.bar1.BarType = DevComponents.DotNetBar.eBarType.StatusBar;
       this.bar1.CanCustomize = false;

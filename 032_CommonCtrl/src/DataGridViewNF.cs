@@ -139,6 +139,37 @@ namespace CommonCtrl
             }
         }
 
+        /// <summary>
+        /// A cell set writable inside a read-only row or column unlocks that row or column and locks
+        /// its other cells one by one, as .NET's grid does; Mono's grid keeps the row's or column's
+        /// lock, so the cell could not be edited.
+        /// </summary>
+        protected override void OnCellStateChanged(DataGridViewCellStateChangedEventArgs e)
+        {
+            base.OnCellStateChanged(e);
+            DataGridViewCell cell = e.Cell;
+            if (cell == null || cell.RowIndex < 0 || cell.ColumnIndex < 0 || cell.ReadOnly)
+            {
+                return;
+            }
+            if (cell.OwningRow.ReadOnly)
+            {
+                cell.OwningRow.ReadOnly = false;
+                foreach (DataGridViewCell other in cell.OwningRow.Cells)
+                {
+                    other.ReadOnly = other != cell;
+                }
+            }
+            if (cell.OwningColumn.ReadOnly)
+            {
+                cell.OwningColumn.ReadOnly = false;
+                foreach (DataGridViewRow row in Rows)
+                {
+                    row.Cells[cell.ColumnIndex].ReadOnly = row.Index != cell.RowIndex;
+                }
+            }
+        }
+
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
