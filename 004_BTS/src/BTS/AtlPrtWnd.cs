@@ -133,6 +133,9 @@ namespace BTS
         /// </summary>
         private void AtlPrtWnd_Load(object sender, EventArgs e)
         {
+            // Mono's ShowDialog disables every open form, the page placed in this window too
+            // (.NET disables only top-level windows), so the page is enabled again here.
+            _wnd.Enabled = true;
             // 是否应用到所有设备
             checkBoxApplyAll.Checked = _applyToAllDev;
             // 设置流程参数
