@@ -190,7 +190,8 @@ namespace Common
             BUZZER = 34,
             C = 35,
             CCCD = 36,
-            CCD_CHG = 37,
+            // the step list's name of the CC discharge step (its colouring and unlocked cells)
+            CCD_CHG = 2,
             CCIR_Chg = 38,
             CCIR_DChg = 39,
             CCP_CHARGE = 40,
