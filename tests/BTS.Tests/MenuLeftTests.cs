@@ -116,6 +116,55 @@ namespace BTS.Tests
             }
         }
 
+        private static GridItem FindItem(GridItem item, string label)
+        {
+            if (item.Label == label)
+            {
+                return item;
+            }
+            foreach (GridItem child in item.GridItems)
+            {
+                GridItem found = FindItem(child, label);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private static TextBox FindBox(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                TextBox box = child as TextBox ?? FindBox(child);
+                if (box != null)
+                {
+                    return box;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A value typed into a property grid as the user types it: the row chosen, the text typed
+        /// into the grid's edit box and Enter pressed there (a disabled grid takes no typing).
+        /// </summary>
+        private static void TypeInto(PropertyGrid grid, string label, string text)
+        {
+            Assert.True(grid.Enabled, "the grid takes no input");
+            GridItem root = grid.SelectedGridItem;
+            while (root.Parent != null)
+            {
+                root = root.Parent;
+            }
+            grid.SelectedGridItem = FindItem(root, label);
+            TextBox box = FindBox(grid);
+            box.Text = text;
+            Message enter = Message.Create(box.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            box.PreProcessMessage(ref enter);
+        }
+
         /// <summary>
         /// Protection settings from their button (a user logged in): a value changed and saved,
         /// the password asked, is shown again when the window next opens.
@@ -141,7 +190,8 @@ namespace BTS.Tests
                             if (f is AtlPrtWnd)
                             {
                                 Steps.AtlPrtItem form = RunningFrame.Field<Steps.AtlPrtItem>(RunningFrame.Field<Steps.AtlPrt>(f, "_wnd"), "_wndForm");
-                                AtlPrtCCChg section = (AtlPrtCCChg)RunningFrame.Field<Dictionary<string, PropertyGrid>>(form, "_grids")["CCChg"].SelectedObject;
+                                PropertyGrid grid = RunningFrame.Field<Dictionary<string, PropertyGrid>>(form, "_grids")["CCChg"];
+                                AtlPrtCCChg section = (AtlPrtCCChg)grid.SelectedObject;
                                 if (pass == 1 || boxes.Count > 0)
                                 {
                                     shown = section.P2Press;
@@ -151,7 +201,7 @@ namespace BTS.Tests
                                 if (!clicked)
                                 {
                                     clicked = true;
-                                    section.P2Press = "1.5";
+                                    TypeInto(grid, "P2Press", "1.5");
                                     f.BeginInvoke(new Action(() => typeof(AtlPrtWnd).GetMethod("btnSave_Click", RunningFrame.Flags).Invoke(f, new object[] { null, EventArgs.Empty })));
                                 }
                                 return false;
