@@ -316,6 +316,9 @@ namespace Steps
         {
             try
             {
+                // Mono's ShowDialog disables every open form, the backup page placed in this
+                // window too (.NET disables only top-level windows), so it is enabled again here.
+                _backup.Enabled = true;
                 barLeft.AutoHide = BTSAuto.ReadInt("AutoHideStepEditManager", "0") == 1;
                 barRight.AutoHide = BTSAuto.ReadInt("AutoHideStepEditPrt", "0") == 1;
                 Size left = BTSAuto.ReadSize("StepLeftSize", "");
