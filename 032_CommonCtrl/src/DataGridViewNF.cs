@@ -148,7 +148,7 @@ namespace CommonCtrl
         {
             base.OnCellStateChanged(e);
             DataGridViewCell cell = e.Cell;
-            if (cell == null || cell.RowIndex < 0 || cell.ColumnIndex < 0 || cell.ReadOnly)
+            if (cell == null || cell.OwningRow == null || cell.OwningColumn == null || cell.RowIndex < 0 || cell.ReadOnly)
             {
                 return;
             }
