@@ -190,7 +190,8 @@ namespace Common
             BUZZER = 34,
             C = 35,
             CCCD = 36,
-            CCD_CHG = 37,
+            // the step list's name of the CC discharge step (its colouring and unlocked cells)
+            CCD_CHG = 2,
             CCIR_Chg = 38,
             CCIR_DChg = 39,
             CCP_CHARGE = 40,
@@ -220,7 +221,9 @@ namespace Common
             Charge = 64,
             Chg = 65,
             Chl_SIMTest = 66,
-            ClearData = 67,
+            // the step list's end-marker row, numbered above OPTION_M so the list colours it as a
+            // control-type row whose type cell stays open for the next step
+            ClearData = 256,
             ConstPDsch = 68,
             Cs = 69,
             DC = 70,
