@@ -373,6 +373,30 @@ namespace BTS.Tests
         }
 
         /// <summary>
+        /// The status bar's backup button is drawn on the bar, and a click on it opens the automatic backup window.
+        /// </summary>
+        [Fact]
+        public void TheStatusBarsBackupButtonIsDrawnAndOpensTheBackupWindow()
+        {
+            using (RunningFrame r = new RunningFrame())
+            {
+                ToolStrip strip = ((Control)r.Get("barStatusCurrent")).Controls.OfType<ToolStrip>().Single();
+                ToolStripItem backup = strip.Items["btnBackup"];
+                Assert.True(backup.Available);
+                using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(strip.Width, strip.Height))
+                {
+                    strip.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, strip.Width, strip.Height));
+                    System.Drawing.Color back = shot.GetPixel(backup.Bounds.Left, backup.Bounds.Top);
+                    Assert.Contains(Enumerable.Range(backup.Bounds.Left, backup.Bounds.Width), x => shot.GetPixel(x, backup.Bounds.Top + backup.Bounds.Height / 2) != back);
+                }
+                backup.PerformClick();
+                Form wnd = (Form)r.Get("_backupWnd");
+                Assert.True(wnd != null && wnd.Visible);
+                wnd.Close();
+            }
+        }
+
+        /// <summary>
         /// A language chosen from the language menu: the client's texts are taken in its culture
         /// at once and the choice is saved for the next start.
         /// </summary>
