@@ -346,7 +346,7 @@ namespace BtsServer
                         return;
                     }
             }
-            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data) || OnChlMapDb(cmdEx, data) || OnDevInfo(cmdEx, data)) return;
+            if (OnExtendedMenu(cmdEx, data) || OnCombMap(cmdEx, data) || OnChlMapDb(cmdEx, data) || OnDevInfo(cmdEx, data) || OnFlushDf(cmdEx, data)) return;
             _server.Log("extended command 0x{0:X4} not served", cmdEx);
         }
 
