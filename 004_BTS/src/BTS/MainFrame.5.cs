@@ -477,7 +477,7 @@ namespace BTS
         {
             if (!LoadSysRegeditCode(Registry.LocalMachine) && !LoadSysRegeditCode(Registry.CurrentUser))
             {
-                string tempFolder = Environment.GetEnvironmentVariable("TEMP") + "\\BRAMEDOR";
+                string tempFolder = (Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath()) + "\\BRAMEDOR";
                 DirectoryInfo di = new DirectoryInfo(tempFolder);
                 di.Create();
                 tempFolder += "\\BtsRegedit";
