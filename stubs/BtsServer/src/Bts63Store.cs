@@ -1,9 +1,10 @@
 // Stands in for the BtsServer service's database (MySQL bts63, schema 010_Common/src/bts63.sql): the rows
 // a server keeps for the tests it runs, as the client's finish check, export and history read them. A
 // channel's newest test has its row in test (and its start data in test_note and barcode_current), which
-// the channel's next start replaces; when the test ends its row is copied into the history table
-// h_test<yyyyMMdd> of its start day, which test_table names, and its barcode into barcode_history; the channel's
-// row in channel names the test (Bts63Store.Channel.cs). db_ver holds the version the server reports at login.
+// the channel's next start replaces, and from its start a copy in the history table h_test<yyyyMMdd> of its
+// start day (end_time empty, rec_num 0), which its end brings up to date; when the test ends test_table names
+// that table and its barcode goes into barcode_history; the channel's row in channel names the test
+// (Bts63Store.Channel.cs). db_ver holds the version the server reports at login.
 using System;
 using MySql.Data.MySqlClient;
 
@@ -52,6 +53,8 @@ namespace BtsServer
             Exec("insert into test (dev_uid, unit_id, chl_id, test_id, step_id, test_name, step_name, creator, batch_no, battery_code,"
                 + " table_name, start_time, ndc_path) values (@p0, @p12, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11)",
                 devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, table, now, ndcPath, unitID);
+            Exec("insert into h_test" + table + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
+                devUid, chlID, testID, unitID);
             Exec("insert into test_note (dev_uid, unit_id, chl_id, test_id, step_id, test_name, step_name, creator, batch_no,"
                 + " battery_code, update_time) values (@p0, @p10, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9)",
                 devUid, chlID, testID, stepID, testName, stepName, creator, batchNo, barcode, now, unitID);
@@ -62,7 +65,7 @@ namespace BtsServer
         }
 
         /// <summary>
-        /// A test ended with recNum records: its row is copied into its history table.
+        /// A test ended with recNum records: its row in its history table is brought up to date.
         /// </summary>
         public void TestEnded(uint devUid, uint unitID, uint chlID, uint testID, uint recNum)
         {
@@ -79,7 +82,7 @@ namespace BtsServer
             }
             Exec("update test set end_time = @p3, rec_num = @p4 where dev_uid = @p0 and unit_id = @p5 and chl_id = @p1 and test_id = @p2",
                 devUid, chlID, testID, DateTime.Now, recNum, unitID);
-            Exec("insert into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
+            Exec("replace into h_test" + suffix + " select * from test where dev_uid = @p0 and unit_id = @p3 and chl_id = @p1 and test_id = @p2",
                 devUid, chlID, testID, unitID);
             Exec("replace into test_table (dev_uid, unit_id, chl_id, test_id, table_name) values (@p0, @p4, @p1, @p2, @p3)",
                 devUid, chlID, testID, suffix, unitID);

@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BTS.DownLoad;
+using Common;
+using Network;
+using Xunit;
+
+namespace BTS.Tests
+{
+    /// <summary>
+    /// The channel menu's view data on a test the BtsServer stand-in runs, as a server the client reaches
+    /// as another machine (127.0.0.2) keeps it in the private MariaDB; the main window watching it, the admin logged in.
+    /// </summary>
+    public class RunningTestTests : IClassFixture<MariaDb>
+    {
+        private const BindingFlags Inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly MariaDb _db;
+
+        public RunningTestTests(MariaDb db)
+        {
+            _db = db;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Inst).GetValue(o);
+        }
+
+        private sealed class Running : IDisposable
+        {
+            public readonly BtsServer.BtsServer Server;
+            public readonly MainFrame Frame;
+            public readonly Channel Chl;
+
+            public Running(MariaDb db)
+            {
+                BtsServer.ServerOptions o = new BtsServer.ServerOptions();
+                o.IP = MariaDb.RemoteHost;
+                TcpListener l = new TcpListener(IPAddress.Parse(o.IP), 0);
+                l.Start();
+                o.Port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                o.Units = 1;
+                o.RtPeriodMs = 200;
+                o.DataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+                o.MySqlConnection = "Database=" + MariaDb.Database + ";Data Source=" + MariaDb.Host + ";Port=" + db.Port
+                    + ";User Id=" + MariaDb.User + ";Password=" + MariaDb.Password + ";SslMode=None;charset=utf8";
+                Server = new BtsServer.BtsServer(o);
+                Server.Start();
+                ThreadPool.SetMinThreads(64, 64);
+                Frame = new MainFrame(false, false);
+                Frame.SysConfig.SvrList = new List<string> { o.IP };
+                Frame.SysConfig.Authority = SysConfigParam.AuthorityType.BTSServer;
+                Frame.SysConfig.ViewType = SysConfigParam.View_Type.List;
+                Frame.Show();
+                Client client = Frame.DicClient[o.IP];
+                client.Port = o.Port.ToString();
+                Assert.True(MainWindow.PumpUntil(() => client.LookForChls((DevType.type)o.DevType, o.DevID).Count == 8));
+                Chl = client.LookForChls((DevType.type)o.DevType, o.DevID).OrderBy(c => c.ChlID).First();
+                // The admin logs in with the main window's login button.
+                Modal.Answer(() => typeof(MainFrame).GetMethod("btnLogin_Click", Inst).Invoke(Frame, new object[] { null, EventArgs.Empty }), f =>
+                {
+                    if (f is UserLogin)
+                    {
+                        ((UserLogin)f).UserName = "admin";
+                    }
+                    return MainWindow.Password(f);
+                });
+                Assert.True(MainWindow.PumpUntil(() => client.IsUserLogin));
+            }
+
+            /// <summary>A charge started on the channel as the server starts and records a start from the client.</summary>
+            public BtsServer.SimChannel Start(double volUpper)
+            {
+                lock (Server.Device)
+                {
+                    BtsServer.SimChannel sim = Server.Device.FindChannel((uint)Chl.ChlID);
+                    BtsServer.SimStep charge = new BtsServer.SimStep { StepID = 1, Type = BTSPLUS.TStepType.stCCC, Current = 1, CutTime = 36000, VolUpper = volUpper };
+                    Server.Device.StartTest(sim, new List<BtsServer.SimStep> { charge }, 1, 10, Server.Device.NewTestID());
+                    Server.Device.RecordStart(sim, null, "");
+                    return sim;
+                }
+            }
+
+            public void Menu(SysConfigParam.RightMenuType t)
+            {
+                typeof(MainFrame).GetMethod("OnRigthMenu", Inst).Invoke(Frame, new object[] { t, Chl, new List<Channel> { Chl }, new List<Channel> { Chl }, null });
+            }
+
+            public void Dispose()
+            {
+                MainFrameTests.Close(Frame);
+                Server.Dispose();
+                System.IO.Directory.Delete(Server.Options.DataDir, true);
+            }
+        }
+
+        [MariaDbFact]
+        public void ViewDataOfARunningTestSavesItsRecordsSoFar()
+        {
+            using (Running r = new Running(_db))
+            {
+                BtsServer.SimChannel sim = r.Start(0);
+                Assert.True(MainWindow.PumpUntil(() => { lock (r.Server.Device) { return sim.Data.Count >= 5; } }));
+
+                r.Menu(SysConfigParam.RightMenuType.ViewData);
+
+                List<DownloadProgress> tasks = Field<List<DownloadProgress>>(Field<DownLoadWnd>(r.Frame, "_downLoadWnd"), "_listTask");
+                BTSDALib.ChildFrame task = null;
+                Assert.True(MainWindow.PumpUntil(() => tasks.Count == 1 && (task = tasks[0].TaskBtsdaEx).SaveAsStatuss != BTSDALib.ChildFrame.SaveAsStatus.waitSave
+                    && task.SaveAsStatuss != BTSDALib.ChildFrame.SaveAsStatus.savingAs, 60000));
+                Assert.Equal(BTSDALib.ChildFrame.SaveAsStatus.SaveasComplete, task.SaveAsStatuss);
+                Common.Nda.NdaFile file = BTSDALib.BTSData.OpenNdaFile(task.SaveAsPath);
+                Assert.NotNull(file);
+                Assert.InRange(file.DataCount(0, 0, 0, 0), 5u, uint.MaxValue);
+                file.CloseFile();
+                System.IO.File.Delete(task.SaveAsPath);
+            }
+        }
+    }
+}
