@@ -1,16 +1,18 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
+using System.Windows.Forms;
 
 namespace Common
 {
     /// <summary>
     /// The log of what users do (log in, start, stop, jump, map ...), apart from the program log:
-    /// the program log's name followed by "Action". A line holds the action, the user, the
+    /// the local log the log window's local tab reads. A line holds the action, the user, the
     /// detail and whatever the caller adds (the channels it acted on ...).
     /// </summary>
-    public class LogAction : LogFile
+    public class LogAction
     {
         /// <summary>
         /// The actions, by the names the parts log them under.
@@ -157,56 +159,51 @@ namespace Common
             用户注销,
         }
 
-        private static LogAction _instance;
-        private static readonly object _instanceLock = new object();
-
-        public static new LogAction GetInstance()
-        {
-            if (null == _instance)
-            {
-                lock (_instanceLock)
-                {
-                    if (null == _instance)
-                    {
-                        _instance = new LogAction();
-                    }
-                }
-            }
-            return _instance;
-        }
-
-        protected override string DefaultName
-        {
-            get { return LogFile.GetInstance().LogFileName + "Action"; }
-        }
+        private static readonly object _lock = new object();
 
         /// <summary>
-        /// Writes one action: its type, the user, the detail and each further item (a list is
-        /// written item by item).
+        /// Writes one action as a line of the day's local log (LogData\Local&lt;yyyyMMdd&gt;.log beside the program,
+        /// in the system code page): time&gt;&gt;&gt;type number&gt;&gt;&gt;user&gt;&gt;&gt;detail, then each further
+        /// item after "&gt;&gt;&gt;" (a list item by item, a channel as type-device-unit-channel-test).
         /// </summary>
         public static void WriteLine(LogType type, string strUser, string strInfo, params object[] args)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append(type).Append(" user:").Append(strUser).Append(' ').Append(strInfo);
+            sb.Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")).Append(">>>").Append((int)type).Append(">>>").Append(strUser).Append(">>>").Append(strInfo);
             foreach (object arg in args ?? new object[0])
             {
-                sb.Append(' ');
+                sb.Append(">>>");
                 IEnumerable list = arg as IEnumerable;
                 if (list != null && !(arg is string))
                 {
                     List<string> items = new List<string>();
                     foreach (object item in list)
                     {
-                        items.Add(Convert.ToString(item));
+                        Channel c = item as Channel;
+                        items.Add(c != null ? string.Format("{0}-{1}-{2}-{3}-{4}", (int)c.DevType, c.DevID, c.UnitID, c.ChlID, c.TestID) : Convert.ToString(item));
                     }
-                    sb.Append('[').Append(string.Join(",", items)).Append(']');
+                    sb.Append(string.Join(" ", items));
                 }
                 else
                 {
                     sb.Append(Convert.ToString(arg));
                 }
             }
-            GetInstance().Write("ACT", sb.ToString());
+            try
+            {
+                lock (_lock)
+                {
+                    string dir = Path.Combine(Application.StartupPath, "LogData");
+                    Directory.CreateDirectory(dir);
+                    File.AppendAllText(Path.Combine(dir, "Local" + DateTime.Now.ToString("yyyyMMdd") + ".log"), sb.ToString() + Environment.NewLine, Encoding.Default);
+                }
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
         }
 
         /// <summary>

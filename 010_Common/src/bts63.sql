@@ -214,6 +214,25 @@ CREATE TABLE IF NOT EXISTS `h_log_mid` (
   KEY `chl` (`dev_uid`, `unit_id`, `chl_id`, `test_id`)
 ) ENGINE=InnoDB;
 
+-- The logs the middle machine raised for the channels of the types from 27 on (the channel a running number, no
+-- unit): the log code, when, and the values it reported.
+CREATE TABLE IF NOT EXISTS `log_mid85` (
+  `log_seq_id` INT UNSIGNED NOT NULL AUTO_INCREMENT,
+  `dev_uid` INT UNSIGNED NOT NULL DEFAULT 0,
+  `chl_id` INT NOT NULL DEFAULT 0,
+  `test_id` INT UNSIGNED NOT NULL DEFAULT 0,
+  `step_id` INT NOT NULL DEFAULT 0,
+  `log_code` INT UNSIGNED NOT NULL DEFAULT 0,
+  `test_atime` DATETIME NULL,
+  `value1` BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  `value2` BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  `value3` BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  `value4` BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  `value5` BIGINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`log_seq_id`),
+  KEY `chl` (`dev_uid`, `chl_id`, `test_id`)
+) ENGINE=InnoDB;
+
 -- Channels run in parallel for a test.
 CREATE TABLE IF NOT EXISTS `h_multichl` (
   `dev_uid` INT UNSIGNED NOT NULL DEFAULT 0,

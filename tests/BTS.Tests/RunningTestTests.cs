@@ -14,7 +14,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's view data on a test the BtsServer stand-in runs, as a server the client reaches
+    /// The channel menu's view data and view log on a test the BtsServer stand-in runs, as a server the client reaches
     /// as another machine (127.0.0.2) keeps it in the private MariaDB; the main window watching it, the admin logged in.
     /// </summary>
     public class RunningTestTests : IClassFixture<MariaDb>
@@ -121,6 +121,41 @@ namespace BTS.Tests
                 Assert.InRange(file.DataCount(0, 0, 0, 0), 5u, uint.MaxValue);
                 file.CloseFile();
                 System.IO.File.Delete(task.SaveAsPath);
+            }
+        }
+
+        [MariaDbFact]
+        public void ViewLogListsTheProtectionTheChannelStoppedOnAndTheLogIn()
+        {
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            using (Running r = new Running(_db))
+            {
+                int before = -1, after = -1;
+                List<string> users = null;
+                // The window opens on the channel before it is protected; the query button asks again.
+                Modal.Answer(() => r.Menu(SysConfigParam.RightMenuType.ViewLog), f =>
+                {
+                    ViewLog wnd = f as ViewLog;
+                    if (wnd == null || before != -1)
+                    {
+                        return false;
+                    }
+                    ListView dev = Field<ListView>(wnd, "listViewDev");
+                    MainWindow.PumpUntil(() => !Field<Thread>(wnd, "thTimingPush").IsAlive);
+                    before = dev.VirtualListSize;
+                    BtsServer.SimChannel sim = r.Start(3.0);
+                    MainWindow.PumpUntil(() => { lock (r.Server.Device) { return sim.LogCode != 0; } });
+                    typeof(ViewLog).GetMethod("btnSelect_Click", Inst).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                    MainWindow.PumpUntil(() => dev.VirtualListSize > 0, 10000);
+                    after = dev.VirtualListSize;
+                    users = Field<ListView>(wnd, "listViewLocal").Items.Cast<ListViewItem>()
+                        .Where(i => DateTime.Parse(i.SubItems[1].Text) >= start).Select(i => i.SubItems[2].Text).ToList();
+                    wnd.Close();
+                    return true;
+                });
+                Assert.Equal(0, before);
+                Assert.Equal(1, after);
+                Assert.Contains("admin", users);
             }
         }
     }

@@ -1144,7 +1144,7 @@ namespace BTS
                 queryCnd.strUnit = txtUnitID.Text;
                 queryCnd.strchl = txtChlID.Text;
                 ShowProgress(false);
-                listViewDev.Items.Clear();
+                listViewDev.VirtualListSize = 0;
 
                 // Only one query thread runs at a time. While it is alive a click clears the list
                 // but starts no new query.

@@ -92,6 +92,15 @@ namespace BtsServer
             FinishKept(devUid, unitID, chlID, testID, suffix);
         }
 
+        /// <summary>
+        /// A log the middle machine raised on a channel (the channel a running number): its code, now, and its value.
+        /// </summary>
+        public void LogRaised(uint devUid, uint chlID, uint testID, uint stepID, uint logCode, ulong value)
+        {
+            Exec("insert into log_mid85 (dev_uid, chl_id, test_id, step_id, log_code, test_atime, value1) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                devUid, chlID, testID, stepID, logCode, DateTime.Now, value);
+        }
+
         private void Exec(string sql, params object[] values)
         {
             using (MySqlConnection c = new MySqlConnection(_connection))

@@ -1,4 +1,5 @@
-// Stands in for the BtsServer service: the end of a channel's test, which the server records (Bts63Store).
+// Stands in for the BtsServer service: the end of a channel's test and the protections it stops on, which the
+// server records (Bts63Store).
 using System;
 
 namespace BtsServer
@@ -9,5 +10,10 @@ namespace BtsServer
         /// Called when the test the channel runs reaches its end.
         /// </summary>
         public Action<SimChannel> Ended;
+
+        /// <summary>
+        /// Called when the test the channel runs stops protected (LogCode, LogValue).
+        /// </summary>
+        public Action<SimChannel> Protected;
     }
 }

@@ -47,6 +47,7 @@ namespace BtsServer
             Current = 0;
             VoiceLightState = 1;
             SaveData();
+            if (Protected != null) Protected(this);
             return true;
         }
     }

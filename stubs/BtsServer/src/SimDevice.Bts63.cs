@@ -49,12 +49,33 @@ namespace BtsServer
             }
             Common.Ndc.NdcFile.SaveLogRecord(c.Data.Path, (uint)c.Data.Count + 1, LogStart, DateTime.Now);
             c.Ended = RecordEnd;
+            c.Protected = RecordProtect;
             if (Bts63 != null)
             {
                 SimStep step = c.CurrentStep;
                 Bts63.TestStarted(Common.ValueValidate.MakeDevUid(DevType, DevID), DbUnitID(c), DbChlID(c), c.TestID, step != null ? step.StepID : 0,
                     remark != null ? remark.TestName : "", remark != null ? remark.StepName : "", remark != null ? remark.Creator : "",
                     remark != null ? remark.Sn : "", barcode ?? "", c.Data.Path);
+            }
+        }
+
+        /// <summary>
+        /// Records the log of the protection a channel stopped on, with a database.
+        /// </summary>
+        private void RecordProtect(SimChannel c)
+        {
+            try
+            {
+                if (Bts63 != null)
+                {
+                    SimStep step = c.CurrentStep;
+                    Bts63.LogRaised(Common.ValueValidate.MakeDevUid(DevType, DevID), c.ChlID, c.TestID, step != null ? step.StepID : 0,
+                        c.LogCode, (ulong)Math.Round(Math.Abs(c.LogValue)));
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("channel {0}: log {1} not recorded: {2}", c.ChlID, c.LogCode, ex.Message);
             }
         }
 
