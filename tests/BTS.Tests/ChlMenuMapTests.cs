@@ -235,5 +235,44 @@ namespace BTS.Tests
                 Assert.Empty(s.Server.Device.ChlMap83);
             }
         }
+
+        /// <summary>
+        /// On an 8.3 device's map window the map cleared, the first channel of the list dragged onto the first main
+        /// slot and saved: the server gets that channel as the slot's main channel.
+        /// </summary>
+        [Fact]
+        public void AMainChannelDroppedOnAMainSlotOfAn83DeviceIsKeptAndSaved()
+        {
+            using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.DevType83))
+            {
+                LoggedIn(s);
+                MethodInfo onMap = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethods(Flags).Single(x => x.Name == "OnMenuMap");
+                Modal.Answer(() => onMap.Invoke(null, new object[] { new SysConfigParam(), s.Client, DeviceNode(s) }), f =>
+                {
+                    ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
+                    if (wnd == null)
+                    {
+                        return false;
+                    }
+                    Type t = typeof(ChlMap.ChlMapView);
+                    Control grid = (Control)t.GetField("dataGridViewChlInfo", Flags).GetValue(wnd);
+                    object panel = t.GetField("panelMap", Flags).GetValue(wnd);
+                    System.Drawing.Rectangle slot = ((List<ChlMap.PanelChl>)panel.GetType().GetField("_listChlPanel", Flags).GetValue(panel))[0].MainPanel.Rect;
+                    int split = ((SplitContainer)t.GetField("splitContainer1", Flags).GetValue(wnd)).SplitterDistance;
+                    t.GetMethod("StripMenuItemClear_Click", Flags).Invoke(wnd, new object[] { null, null });
+                    // Pressed on the first row's cell, let go over the slot (the grid's own coordinates).
+                    t.GetMethod("dataGridView1_CellMouseDown", Flags).Invoke(wnd, new object[] { grid, new DataGridViewCellMouseEventArgs(0, 0, 5, 5,
+                        new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                    t.GetMethod("Form1_MouseUp", Flags).Invoke(wnd, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 1,
+                        split + slot.X + slot.Width / 2, slot.Y + slot.Height / 2, 0) });
+                    t.GetMethod("StripMenuItemSave_Click", Flags).Invoke(wnd, new object[] { null, null });
+                    return true;
+                });
+
+                Assert.NotNull(s.WaitFor(e => s.Server.Device.ChlMap83 != null));
+                PacketSetChlMapDb.ChlMap map = Assert.Single(s.Server.Device.ChlMap83);
+                Assert.Equal(new byte[] { 1, 1, 0, 0 }, new[] { map.UnitIDMap, map.ChlIDMap, map.AuxChlIDMap, map.RealChlID });
+            }
+        }
     }
 }

@@ -128,8 +128,17 @@ namespace BtsServer
         }
 
         /// <summary>
+        /// The kind of channel a main channel is reported as: Main for the 8.3 types, whose map window takes
+        /// that kind as main, Q_MASTER for the others.
+        /// </summary>
+        private uint MainChlType
+        {
+            get { return (uint)(Common.DevType.Is9S(DevType) ? Common.ChlType.type.Main : Common.ChlType.type.Q_MASTER); }
+        }
+
+        /// <summary>
         /// The device information the client builds its channels from: one lower machine per unit,
-        /// all 8 of its channels main channels (Q_MASTER), and the map of channel ID to real channel.
+        /// all 8 of its channels main channels (MainChlType), and the map of channel ID to real channel.
         /// </summary>
         public DevInfo83 BuildDevInfo83()
         {
@@ -141,7 +150,7 @@ namespace BtsServer
                 TProtoXwjInfo83.Builder x = TProtoXwjInfo83.CreateBuilder();
                 x.XwjNo = (uint)xwj;
                 x.XwjChannel = (1u << ChannelsPerUnit) - 1;
-                x.ChlType = (uint)Common.ChlType.type.Q_MASTER;
+                x.ChlType = MainChlType;
                 x.VolRange = 5;
                 x.ChgRange = 10;
                 x.DChgRange = 10;
@@ -160,7 +169,7 @@ namespace BtsServer
                     m.ChlID = one.ChlIDMap;
                     m.RealChlID = one.RealChlID;
                     m.AuxID = one.AuxChlIDMap;
-                    m.ChlType = (uint)Common.ChlType.type.Q_MASTER;
+                    m.ChlType = MainChlType;
                     info.AddChlMap(m.Build());
                 }
                 return info.Build();
@@ -172,7 +181,7 @@ namespace BtsServer
                 m.ChlID = c.ChlID;
                 m.RealChlID = c.RealChlID;
                 m.AuxID = 0;
-                m.ChlType = (uint)Common.ChlType.type.Q_MASTER;
+                m.ChlType = MainChlType;
                 info.AddChlMap(m.Build());
             }
             return info.Build();
