@@ -374,7 +374,7 @@ namespace BTS
 
         private void btnBtsDaEx_Click(object sender, EventArgs e)
         {
-            string filePath = Application.StartupPath + "\\BTSDAEx.exe";
+            string filePath = Path.Combine(Application.StartupPath, "BTSDAEx.exe");
             try
             {
                 if (!File.Exists(filePath))

@@ -602,7 +602,7 @@ namespace BTS.DownLoad
                         var extName = Path.GetExtension(fileName).ToUpper();
                         if (extName == ".NDAX")
                         {
-                            System.Diagnostics.Process.Start(string.Format("\"{0}\\BTSDAEx.exe\"",Application.StartupPath), "\"" + fileName + "\"####LANGUAGE=" + ((int)_sysConfig.Language));
+                            System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "BTSDAEx.exe"), "\"" + fileName + "\"####LANGUAGE=" + ((int)_sysConfig.Language));
                         }
                         else if (extName == ".NDA")
                         {

@@ -732,7 +732,7 @@ namespace BTS.DownLoad
                 //另存为ndax文件时动态获取下载文件图标
                 if (_openWhenFinish && Path.GetExtension(_taskBtsdaEx.SaveAsPath).ToUpper() == ".NDAX" && File.Exists(_taskBtsdaEx.SaveAsPath))
                 {
-                    string programPath = "\"" + Application.StartupPath + "\\BTSDAEx.exe\"";        //程序路径 
+                    string programPath = Path.Combine(Application.StartupPath, "BTSDAEx.exe");        //程序路径 
                     // Arguments are separated by ####. The quoted path comes first, then the
                     // window handle and the numeric language value.
                     string args = string.Format("\"{0}\"####HANDLE={1}####LANGUAGE={2}", _taskBtsdaEx.SaveAsPath,_receiveHandle,(int)_sysConfig.Language); //命令行参数 
@@ -946,7 +946,7 @@ namespace BTS.DownLoad
                         string extName = Path.GetExtension(FileName).ToUpper();
                         if (extName == ".NDAX")
                         {
-                            System.Diagnostics.Process.Start("\"" + Application.StartupPath + "\\BTSDAEx.exe\"", "\"" + FileName + "\"" + "####LANGUAGE=" + ((int)_sysConfig.Language).ToString());
+                            System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "BTSDAEx.exe"), "\"" + FileName + "\"" + "####LANGUAGE=" + ((int)_sysConfig.Language).ToString());
                         }
                         else if (extName == ".NDA")
                         {
@@ -1036,7 +1036,7 @@ namespace BTS.DownLoad
                     string extName = Path.GetExtension(FileName).ToUpper();
                     if (extName == ".NDAX")
                     {
-                        System.Diagnostics.Process.Start("\"" + Application.StartupPath + "\\BTSDAEx.exe\"", "\"" + FileName + "\"" + "####LANGUAGE=" + ((int)_sysConfig.Language).ToString());
+                        System.Diagnostics.Process.Start(Path.Combine(Application.StartupPath, "BTSDAEx.exe"), "\"" + FileName + "\"" + "####LANGUAGE=" + ((int)_sysConfig.Language).ToString());
                     }
                     else if (extName == ".NDA")
                     {
