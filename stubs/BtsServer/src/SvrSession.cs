@@ -690,7 +690,9 @@ namespace BtsServer
                     List<SimStep> steps = new List<SimStep>();
                     foreach (TStepInfo info in s.StepData.StepInfoList)
                     {
-                        steps.Add(SimStep.FromProto(info));
+                        SimStep step = SimStep.FromProto(info);
+                        if (s.StepData.HasGlobalProtect) step.ReadGlobalProtect(s.StepData.GlobalProtect);
+                        steps.Add(step);
                     }
                     Dev.StartTest(c, steps, s.StepData.StartStepID, nominal, s.TestID);
                     RecordStart(c, s, chl);
