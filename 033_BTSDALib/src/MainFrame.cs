@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Common;
 using Common.Resource;
@@ -24,7 +25,8 @@ namespace BTSDALib
 
         public MainFrame(string[] args)
         {
-            _args = args ?? new string[0];
+            // The client joins a file and its options in one argument ("file"####LANGUAGE=n), as a second copy joins its arguments.
+            _args = (args ?? new string[0]).SelectMany(a => a.Split(new string[] { "####" }, StringSplitOptions.RemoveEmptyEntries)).ToArray();
             this.IsMdiContainer = true;
             this.Text = "BTSDA";
             this.Icon = ProgramImage.Icon;

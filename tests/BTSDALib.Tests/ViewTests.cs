@@ -85,5 +85,19 @@ namespace BTSDALib.Tests
                 frame.Close();
             }
         }
+
+        /// <summary>
+        /// The client's download window starts the program on a data file with its options joined to it ("file"####LANGUAGE=n).
+        /// </summary>
+        [Fact]
+        public void TheFileTheClientStartsTheProgramOnOpens()
+        {
+            using (MainFrame frame = new MainFrame(new[] { TestFiles.TwoCycles(".ndax") + "####LANGUAGE=0" }))
+            {
+                frame.Show();
+                Assert.Equal(30, Assert.IsType<ChildFrame>(Assert.Single(frame.MdiChildren)).GridRecord.RowCount);
+                frame.Close();
+            }
+        }
     }
 }
