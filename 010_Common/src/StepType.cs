@@ -222,8 +222,9 @@ namespace Common
             Chg = 65,
             Chl_SIMTest = 66,
             // the step list's end-marker row, numbered above OPTION_M so the list colours it as a
-            // control-type row whose type cell stays open for the next step
-            ClearData = 256,
+            // control-type row whose type cell stays open for the next step, and below the control
+            // steps' numbers (VfComp's control types from 165, types above VoltageCurveGenerator)
+            ClearData = 156,
             ConstPDsch = 68,
             Cs = 69,
             DC = 70,

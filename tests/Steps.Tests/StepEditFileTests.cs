@@ -93,6 +93,12 @@ namespace Steps.Tests
             Assert.True(grid.EndEdit());
         }
 
+        /// <summary>Row 4's cells as shown, but the last (Other: a reopened step's saved values).</summary>
+        private static string[] EndRow(DataGridView grid)
+        {
+            return grid.Rows[4].Cells.Cast<DataGridViewCell>().Take(grid.ColumnCount - 1).Select(c => Convert.ToString(c.Value)).ToArray();
+        }
+
         [Fact]
         public void RecipeTypedIntoTheStepListIsSavedAndOpenedAgain()
         {
@@ -104,6 +110,7 @@ namespace Steps.Tests
             string dir = Path.Combine(Path.GetTempPath(), "steplist_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, "recipe.xml");
+            string[] typedEnd = null;
             try
             {
                 using (StepEdit editor = new StepEdit(config))
@@ -126,6 +133,7 @@ namespace Steps.Tests
                     // A cell the step's kind leaves locked is not opened.
                     grid.CurrentCell = grid.Rows[1].Cells[SysStepLimit.Text(SysStepLimit.type.CUTOFF_VOLT)];
                     Assert.False(grid.IsCurrentCellInEditMode);
+                    typedEnd = EndRow(grid);
                     Assert.True(editor.SaveStepFile(file, editor.GetStep()));
                 }
 
@@ -142,6 +150,8 @@ namespace Steps.Tests
                     Assert.Equal(double.Parse(back[1].Limit.limitCurr), double.Parse(back[2].Limit.limitCurr));
                     Assert.Equal("1", back[3].Limit.startStepID);
                     Assert.Equal("3", back[3].Limit.cycleCount);
+                    // The end-marker row after the last step shows its type and values as typed.
+                    Assert.Equal(typedEnd, EndRow((DataGridView)editor.Controls.Find("dataGridView1", true)[0]));
                 }
             }
             finally
