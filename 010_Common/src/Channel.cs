@@ -206,11 +206,6 @@ namespace Common
             return string.Format("{0}-{1}-{2}", DevID, UnitIDDisplay, ChlIDDisplay);
         }
 
-        public override string ToString()
-        {
-            return string.Format("{0}-{1}-{2}-{3}", DevType, DevID, UnitID, ChlID);
-        }
-
         /// <summary>
         /// The CAN/RS485 packages (DBC) of the test running on the channel, decoded from the
         /// server's database when the test changes; empty until then.

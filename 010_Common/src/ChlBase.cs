@@ -99,5 +99,14 @@ namespace Common
         /// The 9-series node's unique ID (a middle machine's NUID; 0 for other devices).
         /// </summary>
         public uint Nuid { get; set; }
+
+        /// <summary>
+        /// The channel as lists name it (a Channel and the copy CloneChlBase makes alike): device
+        /// type, device, unit and channel.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.Format("{0}-{1}-{2}-{3}", DevType, DevID, UnitID, ChlID);
+        }
     }
 }

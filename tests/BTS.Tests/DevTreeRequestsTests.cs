@@ -155,6 +155,11 @@ namespace BTS.Tests
                     && (alarms = (IList)typeof(AlarmWnd).GetField("_listAlarm", Flags).GetValue(alarmWnd.GetValue(frame))).Count > 0));
                 object alarm = alarms[0];
                 Assert.Equal(chl.ChlID, ((ChlBase)alarm.GetType().GetProperty("Chl", Flags).GetValue(alarm)).ChlID);
+                // The window's row names the channel as the channel itself does (type-device-unit-channel).
+                object wnd = alarmWnd.GetValue(frame);
+                DataGridView grid = (DataGridView)typeof(AlarmWnd).GetField("dataGridViewX1", Flags).GetValue(wnd);
+                DataGridViewColumn column = (DataGridViewColumn)typeof(AlarmWnd).GetField("colGradChl", Flags).GetValue(wnd);
+                Assert.Equal(chl.ToString(), grid.Rows[0].Cells[column.Index].FormattedValue);
                 Assert.EndsWith(BtsServer.SimChannel.LogVolLower.ToString(), (string)alarm.GetType().GetProperty("Tip", Flags).GetValue(alarm));
                 Assert.Equal((uint)BTSPLUS.TChStatus.esProtected, chl.WorkType);
                 Assert.NotEqual(0u, chl.VoiceLightState);
