@@ -1,4 +1,6 @@
+using System;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Xunit;
@@ -35,6 +37,42 @@ namespace BTS.Tests
                 Assert.True(list.GetItemChecked(0));
                 Assert.False(list.GetItemChecked(list.Items.IndexOf(volt2)));
             }
+        }
+
+        /// <summary>
+        /// The main window's channel view of an 85-series cabinet, whose channels have no aux
+        /// channels, idles: painted when shown, then only now and then while nothing changes (real-time
+        /// data every 10 s). Run on a thread of its own, so a view painted without end fails.
+        /// </summary>
+        [Fact]
+        public void TheChannelViewOfACabinetWithoutAuxChannelsIsNotRepaintedWhileNothingChanges()
+        {
+            int paints = -1;
+            Exception failed = null;
+            Thread t = new Thread(() =>
+            {
+                try
+                {
+                    using (StandIn s = new StandIn(o => { o.DevType = (byte)DevType.type.TYPE_5V100A; o.RtPeriodMs = 10000; }))
+                    using (MainWindow w = new MainWindow(s))
+                    {
+                        int n = 0;
+                        w.View.Paint += (o, e) => n++;
+                        w.View.Invalidate();
+                        MainWindow.PumpUntil(() => false, 3000);
+                        paints = n;
+                    }
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
+            });
+            t.IsBackground = true;
+            t.Start();
+            Assert.True(t.Join(120000), "the channel view is painted without end");
+            Assert.Null(failed);
+            Assert.InRange(paints, 1, 30);
         }
     }
 }

@@ -199,13 +199,12 @@ namespace BTS.Tests
         public void TheMapWindowOfAn83DeviceOpensLaidOutAndItsSavedMapReachesTheServer()
         {
             using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.DevType83))
+            using (MainWindow w = new MainWindow(s))
             {
-                // The map acts on the device node, not on picked channels (an 8.3 device's cells in the
-                // main window repaint without end under Mono, so its handler is called with the node).
-                List<Channel> chls = LoggedIn(s);
+                w.LogIn();
+                List<Channel> chls = w.Chls;
                 bool shown = false;
-                MethodInfo onMap = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethods(Flags).Single(x => x.Name == "OnMenuMap");
-                Modal.Answer(() => onMap.Invoke(null, new object[] { new SysConfigParam(), s.Client, DeviceNode(s) }), f =>
+                Modal.Answer(() => w.Menu(chls[0], SysConfigParam.RightMenuType.Map), f =>
                 {
                     ChlMap.ChlMapView wnd = f as ChlMap.ChlMapView;
                     if (wnd == null)

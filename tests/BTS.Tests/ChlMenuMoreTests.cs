@@ -175,43 +175,14 @@ namespace BTS.Tests
         [MariaDbFact]
         public void ResetStepTakesTheRunningTestToTheEditorsStartStep()
         {
-            // The 85-generation cabinet: the client resets its steps (CmdResetStep85). The main
-            // window's cell view of this cabinet repaints without end under Mono, so the handler is
-            // called as OnRigthMenu calls it, with a Network.Client logged in as UserLogin hands it on.
+            // The 85-generation cabinet: the client resets its steps (CmdResetStep85).
             using (StandIn s = new StandIn(o => o.DevType = (byte)DevType.type.TYPE_5V100A))
+            using (MainWindow w = LogIn(s))
             {
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
-                SysConfigParam config = new SysConfigParam();
-                config.Authority = SysConfigParam.AuthorityType.BTSServer;
-                using (UserLogin wnd = new UserLogin(s.Client, "admin", UserLogin.type.Login, config))
-                {
-                    wnd.UserName = "admin";
-                    ((Control)typeof(UserLogin).GetField("txtPwd", Flags).GetValue(wnd)).Text = "admin";
-                    typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(wnd, null);
-                    NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
-                    s.Client.SetUserLoginSuccess(((List<BTSCS.PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0], ((List<BTSCS.PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
-                }
-                Channel chl = s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).First();
-                BtsServer.SimChannel sim = s.Server.Device.FindChannel((uint)chl.ChlID);
-                lock (s.Server.Device)
-                {
-                    s.Server.Device.StartTest(sim, new List<BtsServer.SimStep>
-                    {
-                        new BtsServer.SimStep { StepID = 1, Type = TStepType.stCCC, Current = 1, CutTime = 3600, CutVolt = 4.2 },
-                        new BtsServer.SimStep { StepID = 2, Type = TStepType.stCCD, Current = 1, CutTime = 3600, CutVolt = 2.8 },
-                    }, 1, 1, 7);
-                }
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && Is(chl, TChStatus.esTesting) && chl.StepID == 1));
-                NodeEx node = new NodeEx { NodeType = NodeEx.type.device, DeviceType = chl.DevType, DevID = chl.DevID, IsOnline = true, SvrIP = "127.0.0.1" };
-                MethodInfo reset = typeof(MainFrame).Assembly.GetType("BTS.ChlViewRightMenu").GetMethod("OnMenuResetStep", BindingFlags.Static | BindingFlags.Public);
-                WithDialog<Steps.StepEdit>(
-                    () => reset.Invoke(null, new object[] { new SysConfigParam(), s.Client, chl, new List<Channel> { chl }, node }.Concat(Enumerable.Repeat(Type.Missing, reset.GetParameters().Length - 5)).ToArray()),
-                    wnd =>
-                    {
-                        wnd.SetStep(ThreeSteps(3), false);
-                        Click(wnd, "btnStart_Click");
-                    });
-                Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.StepID == 3));
+                Channel chl = w.Chls[0];
+                Running(s, w, chl);
+                ResetStep(w, chl, 3);
+                See(w, () => chl.StepID == 3);
                 Assert.True(Is(chl, TChStatus.esTesting));
                 Assert.Equal(3, s.Server.Device.FindChannel((uint)chl.ChlID).Steps.Count);
             }

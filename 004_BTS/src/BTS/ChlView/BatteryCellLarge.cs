@@ -159,7 +159,7 @@ namespace BTS.ChlView
 
         private void DrawAuxSplitLine(Graphics g, Rectangle rtMain)
         {
-            if (!_isShowAux)
+            if (!IsShowAux)
             {
                 return;
             }
@@ -176,7 +176,7 @@ namespace BTS.ChlView
         /// </summary>
         private void DrawAuxBitmap(Graphics g, Rectangle rtMain)
         {
-            if (_isShowAux)
+            if (IsShowAux)
             {
                 return;
             }
@@ -1016,7 +1016,7 @@ namespace BTS.ChlView
 
         private void DrawAuxPlus(Graphics g, Rectangle rect)
         {
-            if (!_isShowAux)
+            if (!IsShowAux)
             {
                 return;
             }
@@ -1054,7 +1054,7 @@ namespace BTS.ChlView
 
         private void DrawAux(Graphics g, Rectangle rect)
         {
-            if (!_isShowAux)
+            if (!IsShowAux)
             {
                 return;
             }
@@ -1653,7 +1653,7 @@ namespace BTS.ChlView
             // The extra row accounts for the half-row offset at the top of the auxiliary area.
             // ResetAllCellRect runs only when the height actually differs, which avoids relayout
             // on every paint.
-            if (_isShowAux && rtAux.Height != (AuxRows() + 1) * _panelChlView.CellValueAuxHeight)
+            if (IsShowAux && rtAux.Height != (AuxRows() + 1) * _panelChlView.CellValueAuxHeight)
             {
                 _panelChlView.ResetAllCellRect();
             }
