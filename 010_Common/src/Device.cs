@@ -519,7 +519,17 @@ namespace Common
         /// </summary>
         public bool EnalbeCycleIRSingleParam { get; set; }
 
+        /// <summary>
+        /// The middle machine times BMS frames by the interval between adjacent frames: its device
+        /// information lists ZwjFuncBmsCommTimeAdjacentInterval among its functions (ZwjFunc).
+        /// </summary>
         public bool EnableBmsCommTimeAdjacentInterval { get; set; }
+
+        /// <summary>
+        /// The function number of that timing in the device information's ZwjFunc list (whose
+        /// other entries are the protocol's step types, 1-29).
+        /// </summary>
+        public const uint ZwjFuncBmsCommTimeAdjacentInterval = 128;
 
         /// <summary>
         /// The device's channels bound to temperature box floors.

@@ -65,6 +65,7 @@ namespace Network
             dev.DevInfoPlus = pkRes;
             dev.ZwjGuid = StrChg.BufToStr16(pkRes.DeviceInfo.GuidNo.ToByteArray(), false);
             dev.ZwjVer = StrChg.ByteToStr(pkRes.DeviceInfo.SoftVersion.ToArray(), true);
+            dev.EnableBmsCommTimeAdjacentInterval = devInfo.ZwjFuncList.Contains(Device.ZwjFuncBmsCommTimeAdjacentInterval);
             uint devUID = ValueValidate.MakeDevUid(resp.DevType, (int)resp.DevID);
             bool isCailTool = false;
             foreach (var xwj in pkRes.DeviceInfo.XwjInfoList)

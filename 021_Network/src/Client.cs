@@ -59,6 +59,7 @@ namespace Network
 			{
 				dev.ListZwjFunc.Add((Byte)zwjFunc);
 			}
+			dev.EnableBmsCommTimeAdjacentInterval = dev.ListZwjFunc.Contains(Device.ZwjFuncBmsCommTimeAdjacentInterval);
 			uint devUid = dev.DevUid;
 
 			//通道映射信息

@@ -30,7 +30,7 @@ namespace BTS.Tests
             m.Invoke(null, args.Concat(Enumerable.Repeat(Type.Missing, m.GetParameters().Length - args.Length)).ToArray());
         }
 
-        /// <summary>The operator logs in; the device's middle machine can time BMS frames (see report).</summary>
+        /// <summary>The operator logs in.</summary>
         private static Channel LoggedIn(StandIn s)
         {
             Assert.NotNull(s.WaitFor(e => e.MsgType == NetEvent.type.updateChlMap));
@@ -47,7 +47,6 @@ namespace BTS.Tests
                 group.Popedom = UserLogin.BackwardSolutionlPepodomCode(group.Popedom);
                 s.Client.SetUserLoginSuccess(group, ((List<PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
             }
-            s.Client.LookForDev((DevType.type)s.Options.DevType, s.Options.DevID).EnableBmsCommTimeAdjacentInterval = true;
             return s.Client.LookForChls((DevType.type)s.Options.DevType, s.Options.DevID).OrderBy(c => c.ChlID).First();
         }
 

@@ -188,6 +188,8 @@ namespace BtsServer
             DevInfo.Builder info = DevInfo.CreateBuilder();
             info.SoftVersion = ByteString.CopyFromUtf8(SoftVersion);
             info.SN = ByteString.CopyFromUtf8(SN);
+            // Its middle machine takes BMS frames with their adjacent interval (SimDevice.Bms.cs).
+            info.AddZwjFunc(Common.Device.ZwjFuncBmsCommTimeAdjacentInterval);
             for (int xwj = 1; xwj <= Units; xwj++)
             {
                 TProtoXwjInfo.Builder x = TProtoXwjInfo.CreateBuilder();
