@@ -4,12 +4,13 @@ namespace Common
     {
         /// <summary>
         /// The start modes (product and customer variants) the client can run in; a registration
-        /// holds the numbers of the modes it allows.
+        /// holds the numbers of the modes it allows. The settings window offers the modes from
+        /// CommonSetOcv (1) up to 105, BlueOCV_Cell left out.
         /// </summary>
         public enum StartMode
         {
             Normal = 0,
-            A5B6TOP2夹A5B4TOP2夹 = 1,
+            A5B6TOP2夹A5B4TOP2夹 = 215,
             A99TelletiaBmsV04Store = 2,
             AASKKB = 3,
             ACFJ_E = 4,
@@ -112,7 +113,7 @@ namespace Common
             BTS_APP_PIEF = 102,
             BTS_AgingTest_key_Stage_Pre_1_StepCheck = 103,
             BTS_BJQCY_Calibration = 104,
-            BTS_BMS = 105,
+            BTS_BMS = 123,
             BTS_GetAI = 106,
             BTS_MES = 107,
             BTS_OSM = 108,
@@ -130,7 +131,7 @@ namespace Common
             BigLY = 120,
             BigLYMix = 121,
             BisCharging = 122,
-            BlueOCV_Cell = 123,
+            BlueOCV_Cell = 105,
             BoxingMachine = 124,
             Bramedor = 125,
             BrepBoehmPouch = 126,
@@ -222,7 +223,7 @@ namespace Common
             ColdPressLine = 212,
             Collect = 213,
             CollectingMachine = 214,
-            CommonSetOcv = 215,
+            CommonSetOcv = 1,
             Control = 216,
             CsKC = 217,
             Curve10MMMCap = 218,
