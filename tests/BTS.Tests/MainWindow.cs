@@ -27,24 +27,37 @@ namespace BTS.Tests
         public readonly MainFrame Frame;
         public readonly Client Client;
         public readonly BlockingCollection<NetEvent> Events = new BlockingCollection<NetEvent>();
-        private readonly StandIn _s;
+        private readonly BtsServer.ServerOptions _o;
 
-        public MainWindow(StandIn s)
+        public MainWindow(StandIn s) : this(s.Options, false)
         {
-            _s = s;
+        }
+
+        /// <summary>The window watching a stand-in at its options' own address: the server list is set to it before the window opens.</summary>
+        public MainWindow(BtsServer.ServerOptions o) : this(o, true)
+        {
+        }
+
+        private MainWindow(BtsServer.ServerOptions o, bool svrList)
+        {
+            _o = o;
             // The window's timers take pool threads while they wait on it (as DataMenuTests).
             ThreadPool.SetMinThreads(64, 64);
             Frame = new MainFrame(false, false);
+            if (svrList)
+            {
+                Frame.SysConfig.SvrList = new List<string> { o.IP };
+            }
             Frame.SysConfig.Authority = SysConfigParam.AuthorityType.BTSServer;
             Frame.Show();
             // The shipped server list is 127.0.0.1; its client is pointed at the stand-in's port.
-            Client = Frame.DicClient["127.0.0.1"];
+            Client = Frame.DicClient[o.IP];
             Client.OnLineMsg += e => Events.Add(e);
-            Client.Port = s.Options.Port.ToString();
+            Client.Port = o.Port.ToString();
             NodeEx dev = null;
-            int count = s.Options.Units * 8;
+            int count = o.Units * 8;
             Assert.True(PumpUntil(() => (dev = (NodeEx)typeof(MainFrame).GetMethod("LookForDev", Inst).Invoke(Frame,
-                new object[] { "127.0.0.1", (DevType.type)s.Options.DevType, s.Options.DevID })) != null && dev.IsOnline && dev.ListChl.Count == count));
+                new object[] { o.IP, (DevType.type)o.DevType, o.DevID })) != null && dev.IsOnline && dev.ListChl.Count == count));
             // The user selects the device: its channels fill the channel view.
             Field<DevComponents.AdvTree.AdvTree>(Frame, "advTree1").SelectedNode = dev;
             Assert.True(PumpUntil(() => View != null && View.Cells.Count == count));
@@ -58,7 +71,7 @@ namespace BTS.Tests
         /// <summary>The device's channels as the window's client holds them, by number.</summary>
         public List<Channel> Chls
         {
-            get { return Client.LookForChls((DevType.type)_s.Options.DevType, _s.Options.DevID).OrderBy(c => c.UnitID).ThenBy(c => c.ChlID).ToList(); }
+            get { return Client.LookForChls((DevType.type)_o.DevType, _o.DevID).OrderBy(c => c.UnitID).ThenBy(c => c.ChlID).ToList(); }
         }
 
         /// <summary>The user logs in with the main window's login button (admin, who has every right).</summary>

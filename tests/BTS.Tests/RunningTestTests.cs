@@ -15,7 +15,8 @@ namespace BTS.Tests
 {
     /// <summary>
     /// The channel menu's view data and view log on a test the BtsServer stand-in runs, as a server the client reaches
-    /// as another machine (127.0.0.2) keeps it in the private MariaDB; the main window watching it, the admin logged in.
+    /// as another machine (127.0.0.2) keeps it in the private MariaDB; the main window watching it, the admin logged in,
+    /// the menu opened on the channel's cell.
     /// </summary>
     public class RunningTestTests : IClassFixture<MariaDb>
     {
@@ -35,7 +36,7 @@ namespace BTS.Tests
         private sealed class Running : IDisposable
         {
             public readonly BtsServer.BtsServer Server;
-            public readonly MainFrame Frame;
+            public readonly MainWindow Window;
             public readonly Channel Chl;
 
             public Running(MariaDb db)
@@ -53,26 +54,9 @@ namespace BTS.Tests
                     + ";User Id=" + MariaDb.User + ";Password=" + MariaDb.Password + ";SslMode=None;charset=utf8";
                 Server = new BtsServer.BtsServer(o);
                 Server.Start();
-                ThreadPool.SetMinThreads(64, 64);
-                Frame = new MainFrame(false, false);
-                Frame.SysConfig.SvrList = new List<string> { o.IP };
-                Frame.SysConfig.Authority = SysConfigParam.AuthorityType.BTSServer;
-                Frame.SysConfig.ViewType = SysConfigParam.View_Type.List;
-                Frame.Show();
-                Client client = Frame.DicClient[o.IP];
-                client.Port = o.Port.ToString();
-                Assert.True(MainWindow.PumpUntil(() => client.LookForChls((DevType.type)o.DevType, o.DevID).Count == 8));
-                Chl = client.LookForChls((DevType.type)o.DevType, o.DevID).OrderBy(c => c.ChlID).First();
-                // The admin logs in with the main window's login button.
-                Modal.Answer(() => typeof(MainFrame).GetMethod("btnLogin_Click", Inst).Invoke(Frame, new object[] { null, EventArgs.Empty }), f =>
-                {
-                    if (f is UserLogin)
-                    {
-                        ((UserLogin)f).UserName = "admin";
-                    }
-                    return MainWindow.Password(f);
-                });
-                Assert.True(MainWindow.PumpUntil(() => client.IsUserLogin));
+                Window = new MainWindow(o);
+                Window.LogIn();
+                Chl = Window.Chls.First();
             }
 
             /// <summary>A charge started on the channel as the server starts and records a start from the client.</summary>
@@ -88,14 +72,9 @@ namespace BTS.Tests
                 }
             }
 
-            public void Menu(SysConfigParam.RightMenuType t)
-            {
-                typeof(MainFrame).GetMethod("OnRigthMenu", Inst).Invoke(Frame, new object[] { t, Chl, new List<Channel> { Chl }, new List<Channel> { Chl }, null });
-            }
-
             public void Dispose()
             {
-                MainFrameTests.Close(Frame);
+                Window.Dispose();
                 Server.Dispose();
                 System.IO.Directory.Delete(Server.Options.DataDir, true);
             }
@@ -109,9 +88,9 @@ namespace BTS.Tests
                 BtsServer.SimChannel sim = r.Start(0);
                 Assert.True(MainWindow.PumpUntil(() => { lock (r.Server.Device) { return sim.Data.Count >= 5; } }));
 
-                r.Menu(SysConfigParam.RightMenuType.ViewData);
+                r.Window.Menu(r.Chl, SysConfigParam.RightMenuType.ViewData);
 
-                List<DownloadProgress> tasks = Field<List<DownloadProgress>>(Field<DownLoadWnd>(r.Frame, "_downLoadWnd"), "_listTask");
+                List<DownloadProgress> tasks = Field<List<DownloadProgress>>(Field<DownLoadWnd>(r.Window.Frame, "_downLoadWnd"), "_listTask");
                 BTSDALib.ChildFrame task = null;
                 Assert.True(MainWindow.PumpUntil(() => tasks.Count == 1 && (task = tasks[0].TaskBtsdaEx).SaveAsStatuss != BTSDALib.ChildFrame.SaveAsStatus.waitSave
                     && task.SaveAsStatuss != BTSDALib.ChildFrame.SaveAsStatus.savingAs, 60000));
@@ -133,7 +112,7 @@ namespace BTS.Tests
                 int before = -1, after = -1;
                 List<string> users = null;
                 // The window opens on the channel before it is protected; the query button asks again.
-                Modal.Answer(() => r.Menu(SysConfigParam.RightMenuType.ViewLog), f =>
+                Modal.Answer(() => r.Window.Menu(r.Chl, SysConfigParam.RightMenuType.ViewLog), f =>
                 {
                     ViewLog wnd = f as ViewLog;
                     if (wnd == null || before != -1)
@@ -145,7 +124,7 @@ namespace BTS.Tests
                     before = dev.VirtualListSize;
                     BtsServer.SimChannel sim = r.Start(3.0);
                     MainWindow.PumpUntil(() => { lock (r.Server.Device) { return sim.LogCode != 0; } });
-                    typeof(ViewLog).GetMethod("btnSelect_Click", Inst).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                    Field<Button>(wnd, "btnSelect").PerformClick();
                     MainWindow.PumpUntil(() => dev.VirtualListSize > 0, 10000);
                     after = dev.VirtualListSize;
                     users = Field<ListView>(wnd, "listViewLocal").Items.Cast<ListViewItem>()
