@@ -121,6 +121,36 @@ namespace BTS.Tests
             }
         }
 
+        [Fact]
+        public void ViewLogsLocalTabNamesTheLogInAndTheStartAndStopFromTheChannelMenu()
+        {
+            DateTime from = DateTime.Now.AddSeconds(-1);
+            using (StandIn s = new StandIn())
+            using (MainWindow w = new MainWindow(s))
+            {
+                w.LogIn();
+                Channel chl = w.Chls[0];
+                WithDialog<Steps.StepEdit>(() => w.Menu(chl, SysConfigParam.RightMenuType.StartSingle), wnd =>
+                {
+                    wnd.SetStep(TwoSteps(), false);
+                    typeof(Steps.StepEdit).GetMethod("btnStart_Click", Flags).Invoke(wnd, new object[] { null, EventArgs.Empty });
+                });
+                Assert.NotNull(w.WaitFor(e => e.MsgType == NetEvent.type.RecRtData && chl.WorkType == (uint)BTSPLUS.TChStatus.esTesting));
+                w.Menu(chl, SysConfigParam.RightMenuType.StopSingle);
+
+                List<string> events = null;
+                WithDialog<ViewLog>(() => w.Menu(chl, SysConfigParam.RightMenuType.ViewLog), wnd =>
+                {
+                    events = ((ListView)typeof(ViewLog).GetField("listViewLocal", Flags).GetValue(wnd)).Items.Cast<ListViewItem>()
+                        .Where(i => DateTime.Parse(i.SubItems[1].Text) >= from).Select(i => i.SubItems[3].Text).ToList();
+                    wnd.Close();
+                });
+                Assert.Contains(string.Format(Common.Resource.Resource1.UserLoginWithName, "admin"), events);
+                Assert.Contains(Common.Resource.Resource.singleStart, events);
+                Assert.Contains(Common.Resource.Resource.singleStop, events);
+            }
+        }
+
         private static BarcodeDefine Barcode(Channel chl, string code)
         {
             return new BarcodeDefine { DevType = (byte)chl.DevType, DevID = chl.DevID, UnitID = chl.UnitID, ChlID = chl.ChlID, Barcode = code };
