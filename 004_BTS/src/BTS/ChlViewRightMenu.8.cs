@@ -38,9 +38,7 @@ namespace BTS
         //菜单: 查看数据 BTSDAEx
         public static void ViewDataBTSDAEx(SysConfigParam sysConfig, Client client, Channel chl, BTS.DownLoad.DownLoadWnd downLoadWnd, string strPrtVer)
         {
-            // The path is quoted so that a start-up folder containing spaces is passed as a single
-            // argument.
-            string strPath = "\"" + Application.StartupPath + "\\BTSDAEx.exe\"";
+            string strPath = System.IO.Path.Combine(Application.StartupPath, "BTSDAEx.exe");
             string strArg = string.Format("OPENLOCALBYCHL####DEVTYPE={0}####DEVID={1}####UNITID={2}####CHLID={3}####HANDLE={4}####SVRIP={5}####LANGUAGE={6}",
                 (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, downLoadWnd.ReceiveHandle, chl.SvrIP, (int)sysConfig.Language);
             LogFile.LogHit(strArg);
@@ -49,7 +47,7 @@ namespace BTS
         //菜单: 查看数据 BTSDAEx
         public static void ViewDataBTSDAEx(SysConfigParam sysConfig, Client client, List<Channel> listChl, BTS.DownLoad.DownLoadWnd downLoadWnd, string strPrtVer)
         {
-            string strPath = "\"" + Application.StartupPath + "\\BTSDAEx.exe\"";
+            string strPath = System.IO.Path.Combine(Application.StartupPath, "BTSDAEx.exe");
             string strArg = string.Empty;
 
             foreach (var chl in listChl)

@@ -1014,7 +1014,7 @@ namespace BTS
         public static void ViewDataBTSDAEx(Common.SysConfigParam sysConfig,
             string strSvrIP, DevType.type devType, ushort sDevID, byte btUnitID, int nChlID, uint nTestID, string strPrtVer)
         {
-            string exeName = "\"" + Application.StartupPath + "\\BTSDAEx.exe\"";//文件名
+            string exeName = Path.Combine(Application.StartupPath, "BTSDAEx.exe");//文件名
 
             string strArg = string.Format("OPENLOCALBYCHL####" +
                 "DEVTYPE={0}####DEVID={1}####UNITID={2}####CHLID={3}####TESTID={4}####SVRIP={5}####LANGUAGE={6}",

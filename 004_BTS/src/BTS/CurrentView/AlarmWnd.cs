@@ -416,7 +416,7 @@ namespace BTS.CurrentView
                                     // the download window.
                                     if (alarmParam.SvrIP == "127.0.0.1")
                                     {
-                                        string fileName = "\"" + Application.StartupPath + "\\BTSDAEx.exe\"";
+                                        string fileName = System.IO.Path.Combine(Application.StartupPath, "BTSDAEx.exe");
                                         // Fields are joined with "####" in KEY=VALUE form; DevType
                                         // is passed as its numeric value and Language as an int.
                                         string arguments = string.Format("OPENLOCALBYCHL####DEVTYPE={0}####DEVID={1}####UNITID={2}####CHLID={3}####TESTID={4}####SVRIP={5}####LANGUAGE={6}", new object[]
