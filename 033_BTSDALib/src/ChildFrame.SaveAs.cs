@@ -188,6 +188,7 @@ namespace BTSDALib
                 {
                     _saveAsProgress = 100;
                     ResetProgress?.Invoke(this, EventArgs.Empty);
+                    DownloadNdcSuccess?.Invoke(this, EventArgs.Empty);
                     SetStatus(SaveAsStatus.SaveasComplete);
                 }
                 else

@@ -67,7 +67,7 @@ namespace BTSDALib
         public event EventHandler ResetProgress;
 
         /// <summary>
-        /// The data file has been read and the workbook is being written.
+        /// The data file has been read and the workbook is being written, or the data file has been saved.
         /// </summary>
         public event EventHandler DownloadNdcSuccess;
 
