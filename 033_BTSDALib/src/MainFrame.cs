@@ -11,7 +11,8 @@ namespace BTSDALib
     /// <summary>
     /// The data analysis window: every data file it is given (on its command line, by Open, or
     /// by a second copy of the program through WM_COPYDATA tagged 9000 with the files joined by
-    /// "####") opens in a child window of its own.
+    /// "####") opens in a child window of its own; so does the data file of each channel the
+    /// client's view data names (OPENLOCALBYCHL blocks joined by ">>>>").
     /// </summary>
     public class MainFrame : Form
     {
@@ -20,19 +21,28 @@ namespace BTSDALib
         /// </summary>
         public const int CopyDataArgs = 9000;
 
+        /// <summary>
+        /// The first part of a block that names a channel's test (DEVTYPE, DEVID, UNITID, CHLID,
+        /// TESTID: 0 or none for its newest, SVRIP ...) in place of a file.
+        /// </summary>
+        private const string OpenLocalByChl = "OPENLOCALBYCHL";
+
+        private static readonly string[] ArgSeparators = new string[] { "####", ">>>>" };
+
         private readonly string[] _args;
         private SysConfigParam _sysConfig;
 
         public MainFrame(string[] args)
         {
             // The client joins a file and its options in one argument ("file"####LANGUAGE=n), as a second copy joins its arguments.
-            _args = (args ?? new string[0]).SelectMany(a => a.Split(new string[] { "####" }, StringSplitOptions.RemoveEmptyEntries)).ToArray();
+            _args = (args ?? new string[0]).SelectMany(a => a.Split(ArgSeparators, StringSplitOptions.RemoveEmptyEntries)).ToArray();
             this.IsMdiContainer = true;
             this.Text = "BTSDA";
             this.Icon = ProgramImage.Icon;
             this.Size = new System.Drawing.Size(1200, 800);
             this.StartPosition = FormStartPosition.CenterScreen;
             _sysConfig = LoadConfig();
+            InitMySql();
 
             MenuStrip menu = new MenuStrip();
             ToolStripMenuItem menuFile = new ToolStripMenuItem(Resource.file);
@@ -71,6 +81,16 @@ namespace BTSDALib
             return sysConfigParam;
         }
 
+        /// <summary>
+        /// The server's database, reached as the client reaches it.
+        /// </summary>
+        private void InitMySql()
+        {
+            MySqlHelper.DbName = "bts63";
+            MySqlHelper.UserName = "BtsClient";
+            MySqlHelper.Pwd = "<db-password>";
+        }
+
         private void MainFrame_Load(object sender, EventArgs e)
         {
             OpenFiles(_args);
@@ -82,7 +102,7 @@ namespace BTSDALib
         public List<ChildFrame> OpenFiles(IEnumerable<string> files)
         {
             List<ChildFrame> list = new List<ChildFrame>();
-            foreach (string file in files)
+            foreach (string file in DataFiles(files))
             {
                 if (string.IsNullOrWhiteSpace(file))
                 {
@@ -106,6 +126,63 @@ namespace BTSDALib
                 list.Add(child);
             }
             return list;
+        }
+
+        /// <summary>
+        /// The files given, each OPENLOCALBYCHL block and its options taken as the data file the
+        /// server's database names for that channel's test; a block whose test is not found is
+        /// logged and left out.
+        /// </summary>
+        private static IEnumerable<string> DataFiles(IEnumerable<string> args)
+        {
+            Dictionary<string, string> chl = null;
+            foreach (string arg in args.Concat(new string[] { OpenLocalByChl }))
+            {
+                int eq = arg.IndexOf('=');
+                if (chl != null && eq > 0)
+                {
+                    chl[arg.Substring(0, eq)] = arg.Substring(eq + 1);
+                    continue;
+                }
+                if (chl != null)
+                {
+                    string path = NdcPath(chl);
+                    if (!string.IsNullOrWhiteSpace(path))
+                    {
+                        yield return path;
+                    }
+                    chl = null;
+                }
+                if (arg == OpenLocalByChl)
+                {
+                    chl = new Dictionary<string, string>();
+                }
+                else
+                {
+                    yield return arg;
+                }
+            }
+        }
+
+        private static string NdcPath(Dictionary<string, string> chl)
+        {
+            string key = string.Join("####", chl.Select(kv => kv.Key + "=" + kv.Value));
+            try
+            {
+                string testID;
+                string path = Common.MySql.GetNdcPath(chl["SVRIP"], byte.Parse(chl["DEVTYPE"]), int.Parse(chl["DEVID"]), int.Parse(chl["UNITID"]),
+                    int.Parse(chl["CHLID"]), chl.TryGetValue("TESTID", out testID) ? uint.Parse(testID) : 0);
+                if (string.IsNullOrWhiteSpace(path))
+                {
+                    LogFile.LogErr("通道" + key + "的测试不存在");
+                }
+                return path;
+            }
+            catch (Exception ex)
+            {
+                LogFile.LogErr("通道" + key + " " + ex.Message);
+                return null;
+            }
         }
 
         private void MenuOpen_Click(object sender, EventArgs e)
@@ -140,7 +217,7 @@ namespace BTSDALib
                     if ((int)cds.dwData == CopyDataArgs)
                     {
                         LogFile.LogHit("WM_COPYDATA " + cds.lpData);
-                        string[] files = (cds.lpData ?? string.Empty).Split(new string[] { "####" }, StringSplitOptions.RemoveEmptyEntries);
+                        string[] files = (cds.lpData ?? string.Empty).Split(ArgSeparators, StringSplitOptions.RemoveEmptyEntries);
                         OpenFiles(files);
                         if (this.WindowState == FormWindowState.Minimized)
                         {
