@@ -16,7 +16,7 @@ namespace BTS.Tests
     /// <summary>
     /// The channel menu's view data and view log on a test the BtsServer stand-in runs, as a server the client reaches
     /// as another machine (127.0.0.2) keeps it in the private MariaDB; the main window watching it, the admin logged in,
-    /// the menu opened on the channel's cell.
+    /// the menu opened on the channel's cell. The data analysis window given the view data of a server at 127.0.0.1.
     /// </summary>
     public class RunningTestTests : IClassFixture<MariaDb>
     {
@@ -81,12 +81,15 @@ namespace BTS.Tests
         }
 
         [MariaDbFact]
-        public void ViewDataOfARunningTestSavesItsRecordsSoFar()
+        public void ViewDataOfARunningTestSavesItsRecordsSoFarAndStartsBtsdaExOnThem()
         {
             using (Running r = new Running(_db))
             {
                 BtsServer.SimChannel sim = r.Start(0);
                 Assert.True(MainWindow.PumpUntil(() => { lock (r.Server.Device) { return sim.Data.Count >= 5; } }));
+                LogFile.GetInstance().Flush();
+                string log = LogFile.GetInstance().LogFilePath;
+                long logged = System.IO.File.Exists(log) ? new System.IO.FileInfo(log).Length : 0;
 
                 r.Window.Menu(r.Chl, SysConfigParam.RightMenuType.ViewData);
 
@@ -100,7 +103,53 @@ namespace BTS.Tests
                 Assert.InRange(file.DataCount(0, 0, 0, 0), 5u, uint.MaxValue);
                 file.CloseFile();
                 System.IO.File.Delete(task.SaveAsPath);
+                // The client starts BTSDAEx on the saved file (from its own folder: the test host's here, so it logs
+                // the command line and fails to find it there).
+                LogFile.GetInstance().Flush();
+                Assert.Contains("\"" + task.SaveAsPath + "\"####HANDLE=", System.Text.Encoding.UTF8.GetString(System.IO.File.ReadAllBytes(log).Skip((int)logged).ToArray()));
             }
+        }
+
+        /// <summary>
+        /// BTSDAEx started by the view data of channels 1 and 2 on a server at 127.0.0.1 (its argument as the client
+        /// builds it), whose stand-in has run a test on each, kept them in bts63 and written their data files.
+        /// </summary>
+        [MariaDbFact]
+        public void BtsdaExOpensTheRecordsOfEachChannelTheViewDataNames()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            using (StandIn s = new StandIn(o => { o.DataDir = dir; o.MySqlConnection = "Database=" + MariaDb.Database + ";Data Source=" + MariaDb.Host
+                + ";Port=" + _db.Port + ";User Id=" + MariaDb.User + ";Password=" + MariaDb.Password + ";SslMode=None;charset=utf8"; }))
+            {
+                List<int> counts = new List<int>();
+                string arg = string.Empty;
+                for (uint chlID = 1; chlID <= 2; chlID++)
+                {
+                    BtsServer.SimChannel sim;
+                    lock (s.Server.Device)
+                    {
+                        sim = s.Server.Device.FindChannel(chlID);
+                        BtsServer.SimStep charge = new BtsServer.SimStep { StepID = 1, Type = BTSPLUS.TStepType.stCCC, Current = 1, CutTime = 36000 };
+                        s.Server.Device.StartTest(sim, new List<BtsServer.SimStep> { charge }, 1, 10, s.Server.Device.NewTestID());
+                        s.Server.Device.RecordStart(sim, null, "");
+                    }
+                    Assert.True(MainWindow.PumpUntil(() => { lock (s.Server.Device) { return sim.Data.Count >= 2 + 2 * chlID; } }));
+                    lock (s.Server.Device)
+                    {
+                        sim.Stop();
+                        counts.Add(sim.Data.Count);
+                    }
+                    arg += string.Format("OPENLOCALBYCHL####DEVTYPE={0}####DEVID={1}####UNITID=0####CHLID={2}####TESTID={3}####HANDLE=0####SVRIP=127.0.0.1####LANGUAGE=0####CUSTOMNAME=>>>>",
+                        s.Options.DevType, s.Options.DevID, chlID, sim.TestID);
+                }
+                using (BTSDALib.MainFrame frame = new BTSDALib.MainFrame(new[] { arg.TrimEnd('>') }))
+                {
+                    frame.Show();
+                    Assert.Equal(counts, frame.MdiChildren.Select(c => ((BTSDALib.ChildFrame)c).GridRecord.RowCount));
+                    frame.Close();
+                }
+            }
+            System.IO.Directory.Delete(dir, true);
         }
 
         [MariaDbFact]
