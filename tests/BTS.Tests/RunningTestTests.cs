@@ -111,8 +111,9 @@ namespace BTS.Tests
         }
 
         /// <summary>
-        /// BTSDAEx started by the view data of channels 1 and 2 on a server at 127.0.0.1 (its argument as the client
-        /// builds it), whose stand-in has run a test on each, kept them in bts63 and written their data files.
+        /// BTSDAEx given the argument the main window's view data of channels 1 and 2 on a server at 127.0.0.1 starts it
+        /// with (from the client's log: the test host's folder holds no BTSDAEx), whose stand-in has run a test on each,
+        /// kept them in bts63 and written their data files.
         /// </summary>
         [MariaDbFact]
         public void BtsdaExOpensTheRecordsOfEachChannelTheViewDataNames()
@@ -120,9 +121,11 @@ namespace BTS.Tests
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
             using (StandIn s = new StandIn(o => { o.DataDir = dir; o.MySqlConnection = "Database=" + MariaDb.Database + ";Data Source=" + MariaDb.Host
                 + ";Port=" + _db.Port + ";User Id=" + MariaDb.User + ";Password=" + MariaDb.Password + ";SslMode=None;charset=utf8"; }))
+            using (MainWindow w = new MainWindow(s))
             {
+                w.LogIn();
+                List<Channel> chls = w.Chls;
                 List<int> counts = new List<int>();
-                string arg = string.Empty;
                 for (uint chlID = 1; chlID <= 2; chlID++)
                 {
                     BtsServer.SimChannel sim;
@@ -139,10 +142,19 @@ namespace BTS.Tests
                         sim.Stop();
                         counts.Add(sim.Data.Count);
                     }
-                    arg += string.Format("OPENLOCALBYCHL####DEVTYPE={0}####DEVID={1}####UNITID=0####CHLID={2}####TESTID={3}####HANDLE=0####SVRIP=127.0.0.1####LANGUAGE=0####CUSTOMNAME=>>>>",
-                        s.Options.DevType, s.Options.DevID, chlID, sim.TestID);
                 }
-                using (BTSDALib.MainFrame frame = new BTSDALib.MainFrame(new[] { arg.TrimEnd('>') }))
+                // sys set > data download: view data in BTSDAEx, which lets it take several channels.
+                w.Frame.SysConfig.sysSet.UseBTSDAEx = true;
+                LogFile.GetInstance().Flush();
+                string log = LogFile.GetInstance().LogFilePath;
+                long logged = System.IO.File.Exists(log) ? new System.IO.FileInfo(log).Length : 0;
+                w.Click(chls[0]);
+                w.CtrlClick(chls[1]);
+                w.Menu(chls[0], SysConfigParam.RightMenuType.ViewData);
+                LogFile.GetInstance().Flush();
+                string text = System.Text.Encoding.UTF8.GetString(System.IO.File.ReadAllBytes(log).Skip((int)logged).ToArray());
+                string arg = text.Substring(text.IndexOf("OPENLOCALBYCHL")).Split('\r', '\n')[0];
+                using (BTSDALib.MainFrame frame = new BTSDALib.MainFrame(new[] { arg }))
                 {
                     frame.Show();
                     Assert.Equal(counts, frame.MdiChildren.Select(c => ((BTSDALib.ChildFrame)c).GridRecord.RowCount));
