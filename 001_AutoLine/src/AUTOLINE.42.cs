@@ -776,7 +776,7 @@ namespace AutoLine
                     SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                     return false;
                 }
-                if (nchl < fix.ListBarcode.Count)
+                if (nchl >= 1 && nchl <= fix.ListBarcode.Count)
                 {
                     // The entered channel number is one-based against ListBarcode, hence the index
                     // nNumChl - 1. DicBarcodeMap gives the raw channel, also one-based, shown in
