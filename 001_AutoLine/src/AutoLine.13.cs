@@ -365,7 +365,7 @@ namespace AutoLine
 					}
 					string Ter_capacity = "";
 					string Fi_voltage = "";
-					if (GetBatteryCellData(fix, item, ref Ter_capacity, ref Fi_voltage) && fix.Modee == FixtureStatus.Mode.debug)
+					if (!GetBatteryCellData(fix, item, ref Ter_capacity, ref Fi_voltage))
 					{
 						fix.Errorr = $"通道{item.Remark}导出数据失败";
 						LogFile.LogErr(fix.Errorr);
