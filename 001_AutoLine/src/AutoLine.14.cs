@@ -89,7 +89,7 @@ namespace AutoLine
                         {
                             ValreriaSheetSumFile_Step tempValreriaSheetSumFile_Step = new ValreriaSheetSumFile_Step();
                             tempValreriaSheetSumFile_Step.StepName = Common.StepType.Text(step.StepTypee);
-                            tempValreriaSheetSumFile_Step.Time = SystemUnit.ToDisplayValue(step.TestTime, UnitIndex.Time_h).ToString("f4");
+                            tempValreriaSheetSumFile_Step.Time = (SystemUnit.ToDisplayValue(step.TestTime, UnitIndex.Time_h) * 60).ToString("f4");
                             tempValreriaSheetSumFile_Step.OpenVoltage = SystemUnit.ToDisplayValue(step.StartVolt, UnitIndex.Volt).ToString("f4");
                             tempValreriaSheetSumFile_Step.EndVoltage = SystemUnit.ToDisplayValue(step.EndVolt, UnitIndex.Volt).ToString("f4");
                             tempValreriaSheetSumFile_Step.OffCurrent = SystemUnit.ToDisplayValue(step.EndCurr, UnitIndex.Current_mA).ToString("f4");
@@ -104,11 +104,11 @@ namespace AutoLine
                 list1.Add(item);
             }
 
-            // Max() on an empty sequence throws, so if no channel was started or every started
-            // channel was skipped, this line throws InvalidOperationException before any cell is
-            // written. Each started channel contributes one block per step, and the widest channel
+            // If no channel was started or every started channel was skipped, the step count is 0
+            // and only the fixed header columns are written. Each started channel contributes one
+            // block per step, and the widest channel
             // decides how many header blocks are drawn.
-            int iMaxStep = list1.Select(f => f.listValreriaSheetSumFile_Step.Count).Max();
+            int iMaxStep = list1.Select(f => f.listValreriaSheetSumFile_Step.Count).DefaultIfEmpty(0).Max();
 
             #region 绘制表格
 
