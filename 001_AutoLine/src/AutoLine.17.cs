@@ -815,6 +815,10 @@ namespace AutoLine
             try
             {
                 uint dataCount = ndc.DataCount();
+                if (dataCount == 0)
+                {
+                    return LastStepID;
+                }
                 //从最后一条数据开始查找，直到找到有效数据为止
                 for (uint num = dataCount - 1; num > 0; num--)
                 {

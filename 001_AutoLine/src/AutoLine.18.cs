@@ -39,6 +39,10 @@ namespace AutoLine
             {
                 // Walks backward from Seek position DataCount down to position 2 and stops at the
                 // first record that reads OK, so only the last readable record decides the result.
+                if (ndc.DataCount((0), 0, 0, 0) == 0)
+                {
+                    return iStepID;
+                }
                 for (uint i = ndc.DataCount((0), 0, 0, 0) - 1; i > 0; i--)
                 {
                     ndc.Seek((0), i + 1, 0, 0);
