@@ -262,7 +262,8 @@ namespace AutoLine
             SendTip(fix.FixtureID, Common.Log.Leaver.Nm, Common.Resource.Resource.MinCell3520Send10
                 + string.Format(" 第{0}次", fix.GetBisTestResultCount));
             int iMaxGet = 8;
-            int.TryParse(_config.BisRequestMaxCnt, out iMaxGet);
+            if (!int.TryParse(_config.BisRequestMaxCnt, out iMaxGet))
+                iMaxGet = 8;
             // Past the limit, no more fetching happens. The previous round's results are used, or
             // all channels are set to -3 if there were none. Returning true ends the retry cycle.
             if (fix.GetBisTestResultCount > iMaxGet)
@@ -821,12 +822,15 @@ namespace AutoLine
                         SendTip(fix.FixtureID, Common.Log.Leaver.Es, fix.Errorr);
                         break;
                     }
-                    // Only the latest attempt's values are kept in dictTestResultTmp.
-                    dictTestResultTmp.Clear();
+                    // Only the latest successful attempt's values are kept in dictTestResultTmp.
+                    Dictionary<string, string> dictRetry = new Dictionary<string, string>();
                     SendTip(fix.FixtureID, Common.Log.Leaver.Nm, string.Format(Resource1.MinCell3521Send9, _config.BisResultTimeInterVal));
                     Thread.Sleep(int.Parse(_config.BisResultTimeInterVal) * 1000);
                     SendTip(fix.FixtureID, Common.Log.Leaver.Nm, string.Format(Resource1.MinCell3521Send8, i));
-                    GetTestResultFromBisPief(ref m_BisIPIEF, fix, ref dictTestResultTmp,ref bGroup);
+                    if (GetTestResultFromBisPief(ref m_BisIPIEF, fix, ref dictRetry, ref bGroup) == false
+                        || dictRetry.Count == 0)
+                        continue;
+                    dictTestResultTmp = dictRetry;
                     foreach(KeyValuePair<string,string> pair in dictTestResultTmp)
                     {
                         if (pair.Value == "-1")
