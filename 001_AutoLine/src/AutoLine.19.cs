@@ -867,7 +867,7 @@ namespace AutoLine
                     using (NdcFile ndc = new NdcFile())
                     {
                         int nFailCount = 0;
-                        for (int j = startChl; j < _config.FloorCountEachFix * _config.FloorChlCount; j = j + _config.FloorCountEachFix + 1)
+                        for (int j = startChl; j < _config.FloorCountEachFix * _config.FloorChlCount; j = j + _config.FloorCountEachFix)
                         {
                             if (fix.DicMainNdcPath.ContainsKey(j))
                             {
