@@ -756,7 +756,7 @@ namespace AutoLine
 
                 FTSMesLockRet ftsRightlockRet = new FTSMesLockRet();
                 if (!FTSGetLockedChannelByLocation(fix, rightTrayCode,
-                    locationList, false, ref ftsRightlockRet))
+                    locationList, false, ref ftsRightlockRet) || ftsRightlockRet.statusCode != 0)
                 {
                     ftslockRet = ftsRightlockRet;
                     return false;
