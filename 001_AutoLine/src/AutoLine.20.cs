@@ -419,8 +419,8 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// Returns the mean rounded to 4 places and the square root of the mean fourth-power
-        /// deviation, rounded to 6. For example, {1, 3} gives mean 2, deviations ±1, fourth powers
+        /// Returns the mean rounded to 4 places and the square root of the mean squared
+        /// deviation, rounded to 6. For example, {1, 3} gives mean 2, deviations ±1, squares
         /// 1 + 1 = 2, then 2/2 = 1 and sqrt gives 1. An empty list makes Average throw, so the
         /// method returns false with both outputs 0.
         /// </summary>
@@ -431,7 +431,7 @@ namespace AutoLine
             try
             {
                 double avg = Math.Round(listMinVol.Average(), 4);
-                double sum = listMinVol.Sum(p => Math.Pow((p - avg), 4));
+                double sum = listMinVol.Sum(p => Math.Pow((p - avg), 2));
                 Sigma = Math.Sqrt(sum / listMinVol.Count);
                 Sigma = Math.Round(Sigma, 6);
                 Mean = avg;
