@@ -378,8 +378,8 @@ namespace AutoLine
 
         public void SetCaliStatus(N2Define.N2CaliStatus status, int nResult, string strCaliPath, string strErrCode)
         {
-            // LY3PT returns here, so the LY3PT branch further down that uses GETDATE() is never
-            // reached, and the update always uses now().
+            // LY3PT returns here. SY projects update through SQL Server with GETDATE(), and the
+            // others update through MySQL with now().
             if (_sysConfig.sysSet.StartModee == StartMode.LY3PT)
             {
                 return;
@@ -403,7 +403,7 @@ namespace AutoLine
 
             string strSql = "";
 
-            if (_sysConfig.sysSet.StartModee == StartMode.LY3PT)
+            if (SystemSet.IsQHAutoProject_SY(_sysConfig.sysSet.StartModee))
             {
                 strSql = "update cali_status_newtable set cali_status = " + ((int)status).ToString() + ",start_result = " + nResult.ToString() + ",mac_modify_time= GETDATE()";
             }
@@ -414,9 +414,9 @@ namespace AutoLine
 
             if (status == N2Define.N2CaliStatus.Finish)
             {
-                // Backslashes are doubled so that the path survives MySQL string escaping.
+                // For MySQL, backslashes are doubled so that the path survives its string escaping.
                 // strCaliPath must not be null on Finish.
-                strSql += ",cali_path = '" + SqlQuote(strCaliPath.Replace("\\", "\\\\")) + "',err_code = " + nResult.ToString();
+                strSql += ",cali_path = '" + SqlQuote(SystemSet.IsQHAutoProject_SY(_sysConfig.sysSet.StartModee) ? strCaliPath : strCaliPath.Replace("\\", "\\\\")) + "',err_code = " + nResult.ToString();
             }
             else
             {
@@ -427,7 +427,14 @@ namespace AutoLine
             strSql += " where mac_no = '" + SqlQuote(GetN2MacID(fix)) + "' and floor_no = " + GetN2FloorID(fix).ToString() + " and cali_status != " + ((int)status).ToString();
 
             int updateRet = -1;
-            updateRet = MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql);
+            if (SystemSet.IsQHAutoProject_SY(_sysConfig.sysSet.StartModee))
+            {
+                updateRet = SqlServerHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql);
+            }
+            else
+            {
+                updateRet = MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql);
+            }
 
             if (updateRet == -1)
             {
@@ -474,7 +481,7 @@ namespace AutoLine
 
             string strSql = "";
 
-            if (_sysConfig.sysSet.StartModee == StartMode.LY3PT)
+            if (SystemSet.IsQHAutoProject_SY(_sysConfig.sysSet.StartModee))
             {
                 strSql = "update cali_status_newtable set cali_status = " + ((int)status).ToString() + ",start_result = " + ((int)caliCode).ToString() + ",mac_modify_time= GETDATE()";
             }
@@ -485,7 +492,7 @@ namespace AutoLine
 
             if (status == N2Define.N2CaliStatus.Finish)
             {
-                strSql += ",cali_path = '" + SqlQuote(strCaliPath.Replace("\\", "\\\\")) + "',err_code = " + ((int)caliCode).ToString();
+                strSql += ",cali_path = '" + SqlQuote(SystemSet.IsQHAutoProject_SY(_sysConfig.sysSet.StartModee) ? strCaliPath : strCaliPath.Replace("\\", "\\\\")) + "',err_code = " + ((int)caliCode).ToString();
             }
             else
             {
@@ -494,7 +501,14 @@ namespace AutoLine
             strSql += " where mac_no = '" + SqlQuote(GetN2MacID(fix)) + "' and floor_no = " + GetN2FloorID(fix).ToString() + " and cali_status != " + ((int)status).ToString();
 
             int updateRet = -1;
-            updateRet = MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql);
+            if (SystemSet.IsQHAutoProject_SY(_sysConfig.sysSet.StartModee))
+            {
+                updateRet = SqlServerHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql);
+            }
+            else
+            {
+                updateRet = MySqlHelper.ExecuteNonQuery(_config.DplIP, _config.DplDbName, _config.DplUserName, _config.DplPwd, strSql);
+            }
 
             if (updateRet == -1)
             {
