@@ -19,6 +19,8 @@ namespace AutoLine
     {
         public event AbnormalHintsDelegate AbnormalHintsEvent;
 
+        private readonly object _listParamLock = new object();
+
         /// <summary>
         /// Runs while the fixture waits in the NegaPressCali progress. As long as the bed is not
         /// reported closed, it keeps resending the bed close command (last argument false) and
@@ -545,11 +547,14 @@ namespace AutoLine
                         {
                             item.F_DateTime = DateTime.Now;
                         }
-                        if (this.ListParam == null)
+                        lock (this._listParamLock)
                         {
-                            this.ListParam = new List<PressureBedAlarmParam>();
+                            if (this.ListParam == null)
+                            {
+                                this.ListParam = new List<PressureBedAlarmParam>();
+                            }
+                            this.ListParam.Add(item);
                         }
-                        this.ListParam.Add(item);
                         // A new sender thread is started only when none exists or the previous one
                         // has died, for example after an exception ended its loop.
                         if (this._threadPostParam == null)
@@ -596,8 +601,11 @@ namespace AutoLine
                         continue;
                     }
                     List<PressureBedAlarmParam> list = new List<PressureBedAlarmParam>();
-                    list.AddRange(this.ListParam);
-                    this.ListParam.Clear();
+                    lock (this._listParamLock)
+                    {
+                        list.AddRange(this.ListParam);
+                        this.ListParam.Clear();
+                    }
                     foreach (PressureBedAlarmParam param in list)
                     {
                         this.PostFireAlarm(param);
