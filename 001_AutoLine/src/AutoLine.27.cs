@@ -259,8 +259,11 @@ namespace AutoLine
                                             {
                                                 int data = (int)long.Parse(((ndc.CCap() & 0xffffffffL)).ToString());
                                                 record[index++] = this.ToDisplayValue(data, Common.Unit.type.eTemp, range);
-                                                int press = (int)long.Parse((((ndc.CEng() >> 0x20) & 0xffffffffL)).ToString()) / 10;
-                                                record[index++] = press.ToString();
+                                                if (this.StartModee != Common.SystemSet.StartMode.eFTWTypeThree)
+                                                {
+                                                    int press = (int)long.Parse((((ndc.CEng() >> 0x20) & 0xffffffffL)).ToString()) / 10;
+                                                    record[index++] = press.ToString();
+                                                }
                                             }
                                             // The same record object is reused for every row. Any
                                             // field not set in this pass keeps its earlier value.
