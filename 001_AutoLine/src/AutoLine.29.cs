@@ -85,6 +85,7 @@ namespace AutoLine
                                     {
                                         if (fix.Modee == FixtureStatus.Mode.production)
                                         {
+                                            bIntestData.Close();
                                             return false;
                                         }
                                         continue;
@@ -207,13 +208,21 @@ namespace AutoLine
                                             record[curCell++] = JudgeStringLimitLength(GetBaseDataTemp(file, iRange), temperatureLenLimit);
                                             // Pressure is written only outside active-material
                                             // mode. When the T2 seek fails, both the temperature
-                                            // and pressure columns are left out.
+                                            // and pressure columns are left blank.
                                             if (StartModee != SystemSet.StartMode.ActiveMaterial)
                                             {
                                                 int press = GetBaseDataPress(file);
                                                 record[curCell++] = press.ToString();
                                             }
 
+                                        }
+                                        else
+                                        {
+                                            record[curCell++] = string.Empty;
+                                            if (StartModee != SystemSet.StartMode.ActiveMaterial)
+                                            {
+                                                record[curCell++] = string.Empty;
+                                            }
                                         }
 
 
@@ -321,7 +330,8 @@ namespace AutoLine
 
                         // When there is no main NDC path for this index, the file is opened with
                         // its default path.
-                        NdcFile file = new NdcFile();
+                        using (NdcFile file = new NdcFile())
+                        {
                         if (fix.DicMainNdcPath.ContainsKey(cfg.Index))
                         {
                             file.FilePathMain = fix.DicMainNdcPath[cfg.Index];
@@ -421,6 +431,7 @@ namespace AutoLine
                             data.Result = _config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG];
                         }
                         fix.DicPretestData[cfg.Index] = data;
+                        }
                     }
                 }
 
