@@ -212,10 +212,9 @@ namespace AutoLine
             }
             catch (Exception ex)
             {
-                // The catch returns the object filled in so far, not null, so the caller's null
-                // check does not stop the request.
+                // The catch returns null, so the caller's null check stops the request.
                 LogFile.LogErr("GetRequestInfo()" + ex.ToString());
-                return mesRequestInfo;
+                return null;
             }
         }
         #endregion
@@ -1006,8 +1005,11 @@ namespace AutoLine
             string sFiledList = string.Empty;
             foreach (var FiledText in MqttFileDataConfigFieldList)
             {
-                // Each field gets its default value, and the list is saved with a trailing comma.
-                WriteIni(FiledText, DictMqttFileDataDefaultValue[FiledText]);
+                // Each field that has a default gets it, and the list is saved with a trailing comma.
+                if (string.IsNullOrEmpty(FiledText))
+                    continue;
+                if (DictMqttFileDataDefaultValue.ContainsKey(FiledText))
+                    WriteIni(FiledText, DictMqttFileDataDefaultValue[FiledText]);
                 sFiledList += FiledText + ",";
             }
             WriteIni(FileDataFieldsContent, sFiledList);
@@ -1060,11 +1062,11 @@ namespace AutoLine
                     if (_dictMqttFileDataConfigText.ContainsKey(FiledText) &&
                         !string.IsNullOrWhiteSpace(_dictMqttFileDataConfigText[FiledText]))
                     {
-                        WriteIni(FiledText, DictMqttFileDataDefaultValue[FiledText]);
+                        WriteIni(FiledText, _dictMqttFileDataConfigText[FiledText]);
                     }
                     else
                     {
-                        DictMqttFileDataDefaultValue[FiledText] = Fieldvalue;
+                        _dictMqttFileDataConfigText[FiledText] = Fieldvalue;
                     }
                 }
             }
