@@ -328,6 +328,10 @@ namespace AutoLine
             {
                 // Only the first JN status entry is read. A tray status type of 0 means no
                 // material, and any other value means material.
+                if (dev.PlcJN.ListStatus.Count < 1)
+                {
+                    return null;
+                }
                 ret.bReq = dev.PlcJN.ListStatus[0].Enable(Device.JNDcrItem.type.ReqTest);
                 ret.codeLocation = dev.PlcJN.ListStatus[0].CurrTestChlPosition;
                 if (dev.PlcJN.ListStatus[0].nTrayStatuType == 0)
