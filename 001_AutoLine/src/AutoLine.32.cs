@@ -173,7 +173,7 @@ namespace AutoLine
                         }
                         mqttIFactory.Connect();
                     }
-                    if (3 == i)
+                    if (3 == i && !mqttIFactory.IsConnect)
                     {
                         SendTip(fix.FixtureID, Leaver.E,
                                 string.Format(Common.Resource.Resource1.AutoLIneSTF1Send3, MqttConnectText));
@@ -607,7 +607,7 @@ namespace AutoLine
                     }
                     mqttIFactory.Connect();
                 }
-                if (3 == i)
+                if (3 == i && !mqttIFactory.IsConnect)
                 {
                     SendTip(fix.FixtureID, Leaver.E,
                             string.Format(Common.Resource.Resource1.AutoLIneSTF1Send4, MqttConnectText));

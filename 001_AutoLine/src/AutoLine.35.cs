@@ -535,14 +535,14 @@ namespace AutoLine
                 {
                     //尝试重连次数
                     int i = 0;
-                    // Connection is tried at most three times. i reaches 3 only when all attempts
-                    // failed.
+                    // Connection is tried at most three times. If i reaches 3, the connection is
+                    // checked once more before failure is reported.
                     for (; i < 3; i++)
                     {
                         if (mqttIFactory.IsConnect) break;
                         mqttIFactory.Connect();
                     }
-                    if (3 == i)
+                    if (3 == i && !mqttIFactory.IsConnect)
                     {
                         SendTip(fix.FixtureID, Common.Log.Leaver.Error, string.Format(Common.Resource.Resource1.AutoLineTSC1Send1, MqttConnectText));
                         return bResult;
