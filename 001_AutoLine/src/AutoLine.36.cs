@@ -612,7 +612,7 @@ namespace AutoLine
                             }
 
                             //电压小于调度下发的逆电压时标记为不良通道
-                            if (!string.IsNullOrWhiteSpace(barcode.Barcode) && chl.Volt < WxStatusInfo[sCellName].ContactSetting.ReverseVoltage)
+                            if (!string.IsNullOrWhiteSpace(barcode.Barcode) && chl != null && chl.Volt < WxStatusInfo[sCellName].ContactSetting.ReverseVoltage)
                             {
                                 barcode.Barcode = "";
                                 if (chl != null)
