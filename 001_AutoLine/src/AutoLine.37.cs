@@ -334,16 +334,15 @@ namespace AutoLine
                                 if ((tempChannel.Index + 1) == chlIndex)
                                 {
                                     uint intKey = tempChannel.PrtCode;
-                                    if (false == DevLog.GetInstance().DicLogs.ContainsKey(intKey))
+                                    if (DevLog.GetInstance().DicLogs.ContainsKey(intKey))
                                     {
-                                        // A channel with no device log entry keeps "H0" and skips
-                                        // the bad-channel, predictive and lock checks entirely.
-                                        break;
-                                    }
-                                    DevLogItem devTemp = DevLog.GetInstance().DicLogs[intKey];
-                                    if (string.IsNullOrEmpty(devTemp.WXPrtCode) == false)
-                                    {
-                                        strTemp = devTemp.WXPrtCode;
+                                        // A channel with no device log entry keeps "H0" before
+                                        // the bad-channel, predictive and lock checks.
+                                        DevLogItem devTemp = DevLog.GetInstance().DicLogs[intKey];
+                                        if (string.IsNullOrEmpty(devTemp.WXPrtCode) == false)
+                                        {
+                                            strTemp = devTemp.WXPrtCode;
+                                        }
                                     }
 
                                     if (tempChannel.AutoLineStatus == Resource.BadChannel)
@@ -403,6 +402,7 @@ namespace AutoLine
                         // 取出每个通道的温度
                         List<decimal> lsTemp = new List<decimal>();
                         bool bfirst = true;
+                        dcirParam = new DCIR_Param();
                         dicChannels[chlIndex].StepResult = new List<Bramedor.BTS.Service.StepResult>();
 
                         //循环工步个数次，其它都为0
@@ -486,8 +486,7 @@ namespace AutoLine
                                 case StepType.type.恒流恒压充:
                                     {
                                         // seq stays -1 when no row between iBegin and iEnd carries
-                                        // a ccSeqID, and indexing Onechndcdata[-1] then throws,
-                                        // which ends the whole upload through the outer catch.
+                                        // a ccSeqID, and the CC and CV figures then stay at zero.
                                         int seq = -1;
                                         for (int i = iBegin; i <= iEnd; i++)
                                         {
@@ -500,6 +499,10 @@ namespace AutoLine
                                                 seq = oneItem.Onechndcdata[i].ccSeqID - 1;
                                                 break;
                                             }
+                                        }
+                                        if (seq == -1)
+                                        {
+                                            break;
                                         }
 
                                         //时间计算
@@ -528,9 +531,8 @@ namespace AutoLine
                             #region 内阻
                             if (item.StepType == Bramedor.BTS.Service.StepType.恒流内阻)
                             {
-                                // dcirParam is created once per fixture and is not reset per
-                                // channel, so a channel whose steps contain no 恒流内阻 step reports
-                                // whatever the previous channel with such a step left in it.
+                                // dcirParam is reset for each channel, so a channel whose steps
+                                // contain no 恒流内阻 step reports the default values.
                                 int v1 = (int)oneItem.Onechndcdata[GetStepID(_config.DcrV1, iBegin, iEnd)].Voltage;
                                 // Each of the four DCIR samples (V1, V2, I1, and the temperature
                                 // row picked via DcrV3) is located inside the step by GetStepID,
