@@ -385,9 +385,9 @@ namespace AutoLine
 					ATime_t aTime = default(ATime_t);
 					DCIR_Data item3 = new DCIR_Data();
 					// num6 is the key into the NG/OK dictionary. It is 1 only when the judged
-					// result equals the configured NG text, so the NG result maps to "OK" and
-					// every other result maps to "NG".
-					if (btsFormData.Result == _config.DicJudgResults[BTSJudgOKNGResult.type.eNG])
+					// result differs from the configured NG text, so the NG result maps to "NG"
+					// and every other result maps to "OK".
+					if (btsFormData.Result != _config.DicJudgResults[BTSJudgOKNGResult.type.eNG])
 					{
 						num6 = 1;
 					}
@@ -516,9 +516,9 @@ namespace AutoLine
 								num21 = 0.0;
 							}
 							num25 = ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7);
-							// num26 accumulates discharge capacity from every sampled record
-							// rather than once per step. It feeds the summary CAPACITY.
-							num26 += ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7);
+							// num26 holds the running discharge capacity, counted once per step.
+							// It feeds the summary CAPACITY.
+							num26 = num21 + ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7);
 							text3 = (num21 + ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7)).ToString("0.0000");
 						}
 						else
@@ -594,7 +594,7 @@ namespace AutoLine
 						TYPE_NO = nodes,
 						STEP_NO = num2.ToString(),
 						PROC_NO = fix.StepFile,
-						VOLTAGE = ToDisplayValue(num3, Unit.type.MilliAmp, num7),
+						VOLTAGE = ToDisplayValue(num3, Unit.type.VV, num7),
 						CAPACITY = text3,
 						END_CURRENT = text4,
 						STEP_TIME = num19.ToString(),
@@ -613,7 +613,7 @@ namespace AutoLine
 						num22 = FitCapacityValue(num25, dTemp2);
 					}
 					item5.CAPAT = num22.ToString("0.0000");
-					if (WorkType.type.WDCMix == WorkType.ToType(num20))
+					if (WorkType.type.WDCMix == WorkType.ToType(num20) || WorkType.type.WSafeDCMix == WorkType.ToType(num20))
 					{
 						item5.CELL_STATUS = channel.PrtCode.ToString();
 					}
