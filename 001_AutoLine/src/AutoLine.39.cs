@@ -58,8 +58,8 @@ namespace AutoLine
                     UInt64 Element = (UInt64)listTempMax.Count() - 1;
                     if (_config.DcirFitParam.ValueTypeIndex == 0)
                     {
-                        listTempMax.Remove(Element);
-                        listTempMax.Remove(0);
+                        listTempMax.RemoveAt((int)Element);
+                        listTempMax.RemoveAt(0);
                         for (int i = 0; i < listTempMax.Count; i++)
                         {
                             if (i == 0)
@@ -74,8 +74,8 @@ namespace AutoLine
                     }
                     if (1 == _config.DcirFitParam.ValueTypeIndex)
                     {
-                        listTempMin.Remove(Element);
-                        listTempMin.Remove(0);
+                        listTempMin.RemoveAt((int)Element);
+                        listTempMin.RemoveAt(0);
                         for (int i = 0; i < listTempMin.Count; i++)
                         {
                             if (i == 0)
@@ -90,8 +90,8 @@ namespace AutoLine
                     }
                     else if (2 == _config.DcirFitParam.ValueTypeIndex)
                     {
-                        listTempMean.Remove(Element);
-                        listTempMean.Remove(0);
+                        listTempMean.RemoveAt((int)Element);
+                        listTempMean.RemoveAt(0);
                         for (int i = 0; i < listTempMean.Count; i++)
                         {
                             // This is a running mean, which needs no separate sum. For example,
@@ -674,14 +674,14 @@ namespace AutoLine
                                 data.DCIR = listData[6];
                                 data.D_DCIR = listData[7];
                                 data.C_DCIR = listData[8];
-                                data.AbsTime = listData[8];
-                                data.TEMPERATURE = listData[9];
-                                data.DCIRCap = listData[10];
-                                data.DCIRLowLimit = listData[11];
-                                data.NG_OK = listData[12];
+                                data.AbsTime = listData[9];
+                                data.TEMPERATURE = listData[10];
+                                data.DCIRCap = listData[11];
+                                data.DCIRLowLimit = listData[12];
+                                data.NG_OK = listData[13];
                                 if (bExoprt)
                                 {
-                                    data.NdcPath = listData[12];
+                                    data.NdcPath = listData[14];
                                 }
                                 if (!bExoprt && j != 0)
                                 {
