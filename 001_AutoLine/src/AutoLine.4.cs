@@ -887,10 +887,9 @@ namespace AutoLine
                 {
                     zoneNo = item.UnitID;
                 }
-                // This chain starts a new if, not an else-if. For the CATLHFD modes the final else
-                // then overwrites the UnitID chosen above with the channel-based zone. For
-                // logistique and zhuanfeiyi it gives the same value from chl instead of item.
-                if (StartModee == SystemSet.StartMode.TFE_Form)
+                // This chain continues the one above, so the zone chosen there for the CATLHFD,
+                // logistique and zhuanfeiyi modes is kept.
+                else if (StartModee == SystemSet.StartMode.TFE_Form)
                 {
                     zoneNo = item.UnitID;
                 }
@@ -1177,10 +1176,10 @@ namespace AutoLine
             int nCellNo = 0;
             try
             {
-                // 64 channels per device, then wrapped by BISCellCount. A cell number equal to
-                // BISCellCount becomes 0, and a zero count throws and returns 0.
+                // 64 channels per device, then wrapped by BISCellCount into 1..BISCellCount. A
+                // zero count throws and returns 0.
                 nCellNo = (chl.DevID - 1) * 64 + chl.Index + 1;
-                nCellNo = nCellNo % BISCellCount;
+                nCellNo = (nCellNo - 1) % BISCellCount + 1;
                 return nCellNo;
             }
             catch (Exception err)
