@@ -259,31 +259,34 @@ namespace AutoLine
         public bool DFDGetdatandcfile(FixtureStatus fix, string strNdcPath, string strBarcode, int nChl, bool bExportByTime)
         {
             Common.Ndc.NdcFile ndc = new Common.Ndc.NdcFile();
-            // The history buffer is replaced on every call, so only this file's channel is left in
-            // it afterwards.
-            NDCDATA.HisNdcData = new Dictionary<int, Informationone>();
-            try
+            lock (this)
             {
-                ndc.FilePathMain = strNdcPath;			// 打开主文件
-
-                if (!ndc.OpenFile(true))
+                // The history buffer is replaced on every call, so only this file's channel is left in
+                // it afterwards.
+                NDCDATA.HisNdcData = new Dictionary<int, Informationone>();
+                try
                 {
+                    ndc.FilePathMain = strNdcPath;			// 打开主文件
+
+                    if (!ndc.OpenFile(true))
+                    {
+                        return false;
+                    }
+
+                    DFDGetNDCValue(ndc, strBarcode, nChl);
+                    TakeDFDReqDataLock(fix, bExportByTime);
+                    return true;
+                }
+                catch (Exception)
+                {
+                    SendTip(fix.FixtureID, Leaver.EquipmentAdmin, string.Format("打开ndc数据失败{0}", strNdcPath));
                     return false;
                 }
-
-                DFDGetNDCValue(ndc, strBarcode, nChl);
-                TakeDFDReqDataLock(fix, bExportByTime);
-                return true;
-            }
-            catch (Exception)
-            {
-                SendTip(fix.FixtureID, Leaver.EquipmentAdmin, string.Format("打开ndc数据失败{0}", strNdcPath));
-                return false;
-            }
-            finally
-            {
-                // The file is closed on every path, including a failed open.
-                ndc.CloseFile();
+                finally
+                {
+                    // The file is closed on every path, including a failed open.
+                    ndc.CloseFile();
+                }
             }
         }
         private bool DFDGetNDCValue(Common.Ndc.NdcFile ndc, string strBarCode, int nChl)
@@ -872,6 +875,14 @@ namespace AutoLine
                         if (NDCDATA.TestNdcData.ContainsKey(index))
                         {
                             Informationone data = NDCDATA.TestNdcData[index];
+                            if (data.Onechndcdata == null || data.Onechndcdata.Count == 0)
+                            {
+                                string sNoData = string.Format("卡位{0}(通道{1})无测试数据,结果NG", i + 1, index + 1);
+                                LogFile.LogErr(sNoData);
+                                SendTip(fix.FixtureID, Leaver.EquipmentAdmin, sNoData);
+                                listNg.Add(data.Index + 1);
+                                continue;
+                            }
                             LogFile.LogHit(string.Format("获取卡位{0}结果数据", i + 1));
                             #region 导结果数据
                             Singlechlinfor tempData = new Singlechlinfor();
@@ -888,8 +899,7 @@ namespace AutoLine
                             tempData.RealChlID = i + 1;
                             tempData.BraCode = data.Barcode;
                             tempData.TrayCode = fix.TrayCodeWnd.TrayCode;
-                            // Last() throws on a channel with no records; the outer catch then
-                            // aborts the rest of the fixture, including the DCR and NG writes.
+                            // Channels with no records were judged NG above, so Last() has a record.
                             tempData.AbsTime = data.Onechndcdata.Last().AbsTime;
                             tempData.Interres = 0.0;
                             tempData.EmployeeID = fix.TrayCodeWnd.PostCode;
