@@ -110,12 +110,12 @@ namespace AutoLine
                             //设置时间即为工步时间
                             for (int i = nStart + 1; i < nEnd; ++i)
                             {
-                                // There is no break here, so later records keep overwriting the
-                                // result until the loop ends.
+                                // The first record that reaches the set time ends the loop.
                                 if (DcrValue.N == Challinfor[i].ulsteptime)
                                 {
                                     voltage = Challinfor[i].Voltage;
                                     Current = Challinfor[i].Current;
+                                    break;
                                 }
                                 //设置时间不是工时时间，则为插值，这里简化为2个数据的平均值
                                 else if (DcrValue.N < Challinfor[i].ulsteptime)
@@ -124,6 +124,7 @@ namespace AutoLine
                                     // voltages 3.600 and 3.620 give 3.610.
                                     voltage = (Challinfor[i - 1].Voltage + Challinfor[i].Voltage) / 2;
                                     Current = (Challinfor[i - 1].Current + Challinfor[i].Current) / 2;
+                                    break;
                                 }
                             }
                         }
