@@ -655,6 +655,11 @@ namespace AutoLine
                                     streamCVS[rowCVS, iCurrentCloumn++] = cellData.Barcode;
                                     
                                     streamCVS[rowCVS, iCurrentCloumn++] = dtStartTime.ToString();
+                                    if (this.StartModee == StartMode.MELVOFEN112FormationMesInfrig ||
+                                        this.StartModee == StartMode.MELVOFEN112FormationInfrigFt)
+                                    {
+                                        streamCVS[rowCVS, iCurrentCloumn++] = "";//入料时间
+                                    }
                                     streamCVS[rowCVS, iCurrentCloumn++] = stepData.OpenVolt.ToString();
                                     streamCVS[rowCVS, iCurrentCloumn++] = stepData.EndVolt.ToString();
                                     
