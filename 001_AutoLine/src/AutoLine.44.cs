@@ -32,8 +32,7 @@ namespace AutoLine
                 return;
             }
 
-            // Results from an earlier grading are dropped. The list is later indexed by
-            // FCitem.Index, so the order in which channels are added matters.
+            // Results from an earlier grading are dropped.
             fix.ListTestResult.Clear();
             foreach (FixtureConfig FCitem in lstConfigData)
             {
@@ -648,9 +647,14 @@ namespace AutoLine
                     {
                         continue;
                     }
-                    // If an earlier channel added no result, the list is shorter than the config,
-                    // and this index can point to another channel's entry or go out of range.
-                    Barcode = fix.ListTestResult[FCitem.Index].strBarcode;
+                    // The result is looked up by channel number, because the list can be shorter
+                    // than the config. A channel without a result is not exported.
+                    int resultIndex = fix.ListTestResult.FindIndex(r => r.ChlNo == FCitem.Index + 1);
+                    if (resultIndex < 0)
+                    {
+                        continue;
+                    }
+                    Barcode = fix.ListTestResult[resultIndex].strBarcode;
                     if (fix.DicMainNdcPath.ContainsKey(FCitem.Index))
                     {
                         ndcFile.FilePathMain = fix.DicMainNdcPath[FCitem.Index];
@@ -769,7 +773,7 @@ namespace AutoLine
 
                                 // Every step row of a channel carries that channel's overall
                                 // result. Only Ok_Ok is written as OK.
-                                if (fix.ListTestResult[FCitem.Index].TestResult == _config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.Ok_Ok])
+                                if (fix.ListTestResult[resultIndex].TestResult == _config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.Ok_Ok])
                                 {
                                     data.Result = "OK";
                                 }

@@ -667,14 +667,15 @@ namespace AutoLine
                         // its earlier test result is also OK. An earlier failure is reported as
                         // Fail even when the DCIR itself is in range; only a channel that passed
                         // earlier but is out of range gets DcirFail.
-                        if (jresult.cssj >= LSL && jresult.cssj <= USL && fix.ListTestResult[item.Index].TestResult == _config.DicJudgResults[BTSJudgOKNGResult.type.Ok])
+                        int resultIndex = fix.ListTestResult.FindIndex(r => r.ChlNo == item.Index + 1);
+                        if (jresult.cssj >= LSL && jresult.cssj <= USL && resultIndex >= 0 && fix.ListTestResult[resultIndex].TestResult == _config.DicJudgResults[BTSJudgOKNGResult.type.Ok])
                         {
                             DcrParam.Result = _config.DicJudgResults[BTSJudgOKNGResult.type.Ok];
                             ch.chlNG = false;
                         }
                         else
                         {
-                            if (fix.ListTestResult[item.Index].TestResult != _config.DicJudgResults[BTSJudgOKNGResult.type.Ok])
+                            if (resultIndex < 0 || fix.ListTestResult[resultIndex].TestResult != _config.DicJudgResults[BTSJudgOKNGResult.type.Ok])
                             {
                                 DcrParam.Result = _config.DicJudgResults[BTSJudgOKNGResult.type.Fail]; //OCV Ng                                                                                                   
                                 ch.chlNG = true;
