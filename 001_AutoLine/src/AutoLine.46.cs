@@ -272,22 +272,6 @@ namespace AutoLine
                         //测试时间
                         cel1 = GetCellValue(resultInfo[k].scsj);
                         AddCell(e.stream, k + 1, 9, cel1.v, cel1.t, _rightside);
-
-                        cel1 = GetCellValue(resultInfo[k].codeData.chlId);
-                        AddCell(e.stream, k + 1, 1, cel1.v, cel1.t, _rightside);
-                        cel1 = GetCellValue(resultInfo[k].csxh.ToString());
-                        AddCell(e.stream, k + 1, 2, cel1.v, cel1.t, _rightside);
-                        //DCIR内阻值
-                        cel1 = GetCellValue(resultInfo[k].cssj.ToString("f4"));
-                        AddCell(e.stream, k + 1, 3, cel1.v, cel1.t, _rightside);
-                        //是否合格
-                        cel1 = GetCellValue(resultInfo[k].csjg.ToString());
-                        AddCell(e.stream, k + 1, 4, cel1.v, cel1.t, _rightside);
-                        //测试时间
-                        cel1 = GetCellValue(resultInfo[k].scsj);
-                        AddCell(e.stream, k + 1, 5, cel1.v, cel1.t, _rightside);
-                        cel1 = GetCellValue(resultInfo[k].codeData.batteryCodes);
-                        AddCell(e.stream, k + 1, 6, cel1.v, cel1.t, _rightside);
                         AddRowTail(e.stream);
                     }
                 }
