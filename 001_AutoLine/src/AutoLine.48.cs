@@ -932,8 +932,8 @@ namespace AutoLine
 
                         SendTip(fix.FixtureID, Common.Log.Leaver.Info, Common.Resource.Resource.AldeTorMes0Send6);
 
-                        // The result of the call is only logged and reported. Whatever bResult is,
-                        // the method returns true unless an exception occurs.
+                        // The result of the call is logged and reported, and a failed upload makes
+                        // the method return false.
                         bool bResult = PostDCRCalcResult(fix, MesRequestInfoData, listDcrResult, ref listResponseData, ref DcrResponse);
 
                         double dTimeDif = (DateTime.Now - nTimeBegin).TotalMilliseconds;
@@ -971,6 +971,7 @@ namespace AutoLine
                         {
                             Common.LogFile.LogHit(string.Format("调用上抛DCR结果的MES接口： miDataCollectForProcessLotForEach 失败"));
                             SendTip(fix.FixtureID, Common.Log.Leaver.Error, Common.Resource.Resource.AldeTorMes0Send8);
+                            return false;
                         }
                     }
                 }
