@@ -84,8 +84,8 @@ namespace AutoLine
                                 {
                                     SendTip(0, Common.Log.Leaver.Error, string.Format(Common.Resource.Resource2.CAtlMes2Send3, _list10PPMCoolData[i].FixID,from));
                                     // When there are barcodes but no MES rows, the samples are
-                                    // deliberately left in place, so they are exported again on
-                                    // the next pass while the flag stays low.
+                                    // cleared and continue skips the backup.
+                                    _list10PPMCoolData[i].ListCoolData.Clear();
                                     continue;
                                 }
                             }

@@ -88,9 +88,9 @@ namespace AutoLine {
                                             }
                                             else {
                                                 SendTip(0, Leaver.Error, string.Format(Resource2.AldeTorMes2Send3, _list10PPMCoolData[i].FixID, plcMin.ListCoolStatus[i].ComeFrom));
-                                                // With barcodes but no reportable cell, continue
-                                                // skips the clear, so the readings stay buffered and
-                                                // new samples are appended on the next work cycle.
+                                                // With barcodes but no reportable cell, the readings
+                                                // are cleared and continue skips the backup.
+                                                _list10PPMCoolData[i].ListCoolData.Clear();
                                                 continue;
                                             }
                                         }
