@@ -528,9 +528,8 @@ namespace AutoLine
 												string strMesAnalyticThrowParameter = fix.dicChlAndMesAnalyticThrowParameter[i + 1];
 												// A trailing backslash gets "_" added so it can't
 												// escape the closing quote when the remark is put
-												// into SQL. This throws on an empty remark, which
-												// ends the whole save in the catch.
-												bool flag10 = strMesAnalyticThrowParameter.Substring(strMesAnalyticThrowParameter.Length - 1, 1) == "\\";
+												// into SQL.
+												bool flag10 = strMesAnalyticThrowParameter.EndsWith("\\", StringComparison.Ordinal);
 												if (flag10)
 												{
 													strMesAnalyticThrowParameter += "_";
