@@ -678,6 +678,7 @@ namespace AutoLine
 						{
 							this._listOutPutSql.AddRange(listSql);
 							this.SaveOutFix = fix;
+							this._listSaveOutFix.Add(fix);
 						}
 						lockOutPutSql = this._lockOutPutCapSql;
 						lock (lockOutPutSql)

@@ -127,12 +127,13 @@ namespace AutoLine
                     this._threadSaveOutPut.Start();
                 }
                 // The SQL and the fixture are swapped in together under the lock so the saver
-                // thread pairs this batch with this fixture; a second fixture arriving before the
-                // thread drains replaces SaveOutFix and the checks run for the later fixture only.
+                // thread pairs this batch with this fixture; every fixture queued before the
+                // thread drains is kept so the checks run for each of them.
                 lock (_lockOutPutSql)
                 {
                     this._listOutPutSql.AddRange(SqlTmp);
                     this.SaveOutFix = fix;
+                    this._listSaveOutFix.Add(fix);
                 }
             }
             catch (Exception e)
@@ -141,19 +142,22 @@ namespace AutoLine
             }
         }
 
+        private readonly List<FixtureStatus> _listSaveOutFix = new List<FixtureStatus>();
+
         /// <summary>
         /// Long-running background loop: every 500 ms it drains the queued SQL, runs it as one
-        /// transaction, then runs the per-fixture checks. An exception ends the loop for good, and
-        /// since the field stays set no new thread is started.
+        /// transaction, then runs the per-fixture checks. An exception is logged and the loop
+        /// carries on with the next pass.
         /// </summary>
         private void RunThreadSaveOutPut()
         {
-            try
-            {
                 FixtureStatus tmpFixInfo = new FixtureStatus();
                 List<string> tmpSql = new List<string>();
                 List<string> tmpCapSql = new List<string>();
+                List<FixtureStatus> tmpFixList = new List<FixtureStatus>();
                 while (true)
+                {
+                try
                 {
                     // Count is read outside the lock only as a quick check; the copy and clear
                     // happen under the lock so no statement added in between is lost.
@@ -164,6 +168,8 @@ namespace AutoLine
                             tmpSql.AddRange(this._listOutPutSql);
                             this._listOutPutSql.Clear();
                             tmpFixInfo = this.SaveOutFix;
+                            tmpFixList.AddRange(this._listSaveOutFix);
+                            this._listSaveOutFix.Clear();
                         }
                         
                         
@@ -187,6 +193,13 @@ namespace AutoLine
                         MySqlHelper.ExecuteNonQuery(_client.SvrIP, "COMMIT;");
 
                         tmpSql.Clear();
+                        if (tmpFixList.Count == 0)
+                        {
+                            tmpFixList.Add(tmpFixInfo);
+                        }
+                        foreach (FixtureStatus itFix in tmpFixList)
+                        {
+                        tmpFixInfo = itFix;
                         // The lock, NG-count and alarm checks run only after COMMIT, so the rows
                         // just written are included in their queries.
                         this.autoJudLock(tmpFixInfo);  //自动锁
@@ -235,13 +248,16 @@ namespace AutoLine
                                 this.JudgeBisReslut(tmpFixInfo);
                             }
                         }
+                        }
+                        tmpFixList.Clear();
                     }
-                    Thread.Sleep(500);
                 }
-            }
-            catch (Exception e)
-            {
-                Common.LogFile.LogErr(string.Format("RunThreadSaveOutPut {0}", e.ToString()));
+                catch (Exception e)
+                {
+                    Common.LogFile.LogErr(string.Format("RunThreadSaveOutPut {0}", e.ToString()));
+                    tmpFixList.Clear();
+                }
+                Thread.Sleep(500);
             }
         }
         /// <summary>
