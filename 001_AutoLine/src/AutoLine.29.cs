@@ -38,6 +38,7 @@ namespace AutoLine
         {
             try
             {
+                List<FixtureConfig> listFixtureConfig = GetlistFixtureConfig(fix.FixtureID - 1);
                 _config.IsAddCap = true;
                 _config.IsAddEng = true;
 

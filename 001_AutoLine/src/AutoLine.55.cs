@@ -294,9 +294,10 @@ namespace AutoLine
         {
             try
             {
-                // Stored in the shared field listFixtureConfig, which other methods may also read.
+                // Kept in a local copy for this export and also stored in the shared field
+                // listFixtureConfig, which other methods may also read.
                 // The fixture ID is 1-based, so it is shifted to a 0-based index.
-                listFixtureConfig = GetlistFixtureConfig(fix.FixtureID - 1);
+                var listFixtureConfig = this.listFixtureConfig = GetlistFixtureConfig(fix.FixtureID - 1);
                 // FTS mode must first load the formation name; if that fails it stops here, before
                 // the name check below.
                 if (StartModee == SystemSet.StartMode.FTS && !LoadFormationName(fix))

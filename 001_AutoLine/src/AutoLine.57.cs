@@ -636,6 +636,7 @@ namespace AutoLine
         {
             try
             {
+                List<FixtureConfig> listFixtureConfig = GetlistFixtureConfig(fix.FixtureID - 1);
                 if (StartModee == SystemSet.StartMode.TwoCycle
                      || StartModee == SystemSet.StartMode.UIFull
                         || StartModee == SystemSet.StartMode.DTGrade3
