@@ -308,6 +308,7 @@ namespace AutoLine
                     bool bPreCheckRet = true;
                     uint badSeqId = 0;
                     FileInfo ndcFileInfo = new FileInfo(ndcFile.FullFilePathMain);
+                    bFinish = (DateTime.Now - ndcFileInfo.LastWriteTime).TotalSeconds >= 200;
                     uint logTotalCount = ndcFile.DataCount(-1, 0, 0, 0);
                     // Scan every log record and keep the highest sequence ID for each of two
                     // groups of log codes: one that marks a finish and one that marks a resume.
@@ -386,6 +387,7 @@ namespace AutoLine
                         Common.LogFile.LogHit(string.Format("{0}通道{1}打开NDC文件连续向前查询数据20条均已上传", strFix, strChl));
                     }
                     Common.LogFile.LogHit(string.Format("{0}通道{1}查询日志序号{2},数据条数{3},认为数据已全部上传", strFix, strChl, nLastFinishedSeqID, logCount));
+                    bFinished = true;
                     return true;
                 }
                 catch (Exception ex)
