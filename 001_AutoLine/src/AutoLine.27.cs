@@ -70,7 +70,8 @@ namespace AutoLine
                                         this.SendTip(fix.FixtureID, Common.Log.Leaver.eErr, string.Format(Resource1.Byd8CH1Send3, j + 1));
                                         // One channel that cannot be opened ends the whole export
                                         // with false. Files already written stay on disk, and the
-                                        // current file is not closed here.
+                                        // current file is closed here.
+                                        file.Close();
                                         return false;
                                     }
                                     int interval = 0;

@@ -679,6 +679,8 @@ namespace AutoLine
                     // remaining blocks are still written.
                     if (!CreateBaseDataDBF(fix, j, ref odbf))
                         continue;
+                    try
+                    {
 
                     DbfRecord r = new DbfRecord(odbf.Header);
                     r.AllowDecimalTruncate = true;
@@ -707,7 +709,7 @@ namespace AutoLine
                             {
                                 // An NDC file that will not open skips the channel when Modee is
                                 // non-zero. When Modee is 0 it aborts the whole export, and the
-                                // current DBF is left unclosed.
+                                // current DBF is closed on the way out.
                                 if (this.NdcOpen(fix, _c.Index, ndc) == false)
                                 {
                                     if (fix.Modee != 0)
@@ -872,7 +874,11 @@ namespace AutoLine
                         }
 
                     }
-                    odbf.Close();
+                    }
+                    finally
+                    {
+                        odbf.Close();
+                    }
                 }
                 if (StartModee == SystemSet.StartMode.TwoCycle
                    || StartModee == SystemSet.StartMode.TwoCycleOCV
