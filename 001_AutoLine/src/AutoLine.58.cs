@@ -495,14 +495,19 @@ namespace AutoLine
                             recod[nCallNum++] = GetStepID(fix, ndc, i, lastStep, ndc.DataCount()).ToString();
                             recod[nCallNum++] = ToDisplayValue(ndc.Curr(), Unit.type.Curr, range);
                             // Series mode, second position: voltage comes from record channel 2 at
-                            // the same point. If that seek fails the VOLTAGE slot is left unset
-                            // and every later column shifts one slot left.
+                            // the same point. If that seek fails the VOLTAGE slot keeps its value
+                            // from the previous record and the loss is logged.
                             if (StartModee == StartMode.C3_FH3_TwoGearSC_NE_B && fix.IsSeriesConnection && nPosit == 2)
                             {
                                 ndc.Seek(2, (UInt32)(i + 1), 0, 0);
                                 if (ndc.IsOK())
                                 {
                                     recod[nCallNum++] = ToDisplayValue(ndc.Volt(), Unit.type.Volt, range);
+                                }
+                                else
+                                {
+                                    listLoseData.Add(new Tuple<int, uint>(2, i + 1));
+                                    nCallNum++;
                                 }
                                 // Seek back to main channel 0 for this point so the later reads
                                 // and the auxiliary seek start from the same record.
