@@ -677,8 +677,8 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// Deletes the folder even when compression produced no archive, unlike
-        /// CompressSingleFolder.
+        /// Like CompressSingleFolder, the folder is deleted only when "&lt;dir&gt;.7z" exists
+        /// afterwards.
         /// </summary>
         private void CompressBaseData(string strDir)
         {
@@ -686,6 +686,11 @@ namespace AutoLine
             {
                 LogFile.LogHit($"压缩D盘基础数据文件夹{strDir}");
                 BTS.UseCmdCompressDir(strDir, "");
+                if (!File.Exists(strDir + ".7z"))
+                {
+                    LogFile.LogHit($"压缩文件夹{strDir}失败!");
+                    return;
+                }
                 LogFile.LogHit($"删除文件夹{strDir}");
                 Directory.Delete(strDir, true);
             }
@@ -723,9 +728,13 @@ namespace AutoLine
                     File.Delete(strDestFileName);
                 }
 
-                // The source file is deleted right after the call with no check that an archive
-                // was produced.
+                // The source file is deleted only when "&lt;file&gt;.7z" exists after the call.
                 BTS.UseCmdCompressDir(strFileName, "");
+                if (!File.Exists(strFileName + ".7z"))
+                {
+                    LogFile.LogHit($"压缩文件{strFileName}失败!");
+                    return;
+                }
                 LogFile.LogHit($"删除文件{strFileName}");
                 File.Delete(strFileName);
             }
