@@ -499,7 +499,7 @@ namespace AutoLine
                 // Truncates toward zero rather than rounding: with nAccuracy 4, 1.23456789 becomes
                 // 1.2345 and -1.23456789 becomes -1.2345. The cast to long can also overflow for
                 // very large values scaled by 10^nAccuracy.
-                dCal = (long)(tmpDValue * Math.Pow(10, nAccuracy)) / Math.Pow(10, nAccuracy);
+                dCal = (long)((decimal)tmpDValue * (decimal)Math.Pow(10, nAccuracy)) / Math.Pow(10, nAccuracy);
                 if (typeof(T) == typeof(double))
                 {
                     obj = dCal;
