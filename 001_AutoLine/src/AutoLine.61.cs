@@ -125,10 +125,9 @@ namespace AutoLine
                 if (this._config.DicDQDVValue.ContainsKey(DQDVJudgValue.type.Start))
                     start = this._config.DicDQDVValue[DQDVJudgValue.type.Start];
                 dQdVData.dicChlDQDV = this.GetDicChlDQDV(ndc, item.DevID, item.UnitID, item.ChlID, listQVParam, start);
-                Dictionary<uint, dQdVParam> dicChlDQDV1 = new Dictionary<uint, dQdVParam>();
-                // The curve that is filtered and measured is a new, empty dictionary and not
-                // dQdVData.dicChlDQDV. Every value below is worked out from what FilterDQDV leaves
-                // in dicChlDQDV1.
+                Dictionary<uint, dQdVParam> dicChlDQDV1 = new Dictionary<uint, dQdVParam>(dQdVData.dicChlDQDV);
+                // The curve that is filtered and measured is a copy of dQdVData.dicChlDQDV. Every
+                // value below is worked out from what FilterDQDV leaves in dicChlDQDV1.
                 this.FilterDQDV(dicChlDQDV1, saveNoList);
                 this.SetDQDVStart(dicChlDQDV1, ref val1, ref val2);
                 this.SetDQDVMax(dicChlDQDV1, ref val3, ref val4);
