@@ -365,7 +365,7 @@ namespace AutoLine
                 int startTepColIndex = 11;
                 int procediCloumnsIndex = 4;
                 int nCapColIndex = 7;
-                if (StartModee == StartMode.SonyDFXEVG)
+                if (StartModee == StartMode.SonyDFXEVG || StartModee == StartMode.SonyDFXEVG_DG)
                 {
                     if (Csv.ColCount < 13)
                     {
@@ -376,6 +376,7 @@ namespace AutoLine
                     startTepColIndex = 12;
                 }
                 else if (StartModee == StartMode.DFXEVG || StartModee == StartMode.DFXEVGI 
+                    || StartModee == StartMode.DFXEVG_DG || StartModee == StartMode.DFXEVGI_DG
                     || StartModee == StartMode.ACIS_DEBULKING || StartModee == StartMode.PF
                     || StartModee == StartMode.Jabil || StartModee == StartMode.Rist || StartModee == StartMode.DFX_LF)
                 {
@@ -404,6 +405,8 @@ namespace AutoLine
                 // cannot carry over.
                 mesInfo.FOSTATIME = string.Empty;
                 mesInfo.FOSTARTTEMP = string.Empty;
+                mesInfo.CAPAC4 = string.Empty;
+                mesInfo.CAPAC7 = string.Empty;
                 double maxTemp = 0;
                 for (int i = 2; i <= Csv.RowCount; i++)
                 {
