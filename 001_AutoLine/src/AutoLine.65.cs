@@ -830,6 +830,7 @@ namespace AutoLine
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                return false;
             }
 
             return true;
