@@ -1019,6 +1019,10 @@ namespace AutoLine
             // barcode throws.
             string readBatteryModel = fix.ListBarcode[0].Barcode.Substring(0, 3);
             BatteryModel = string.Format(Common.Resource.Resource2.IFactory1Send63, batteryModel, readBatteryModel);
+            if (batteryModel != readBatteryModel)
+            {
+                return false;
+            }
             //容量倍率从系统配置获取
             double IsCapH = int.Parse(arrArg[1]) * double.Parse(_config.CapMagnification) * 3600;
             step.WholePrt.prtCapH = IsCapH.ToString();
