@@ -825,9 +825,13 @@ namespace AutoLine
                     if (!EliminationNoStartChl(fix, item))
                     {
                         frResult.strBarcode = "";
-                        // In JuLi mode, ChlNo is the 1-based position in the fixture config so the
-                        // list can be sorted later. Other modes use the hardware channel ID.
-                        if (StartModee == StartMode.fnGetResultInfo_JuLi)   //顺序排列，后续用于排序
+                        // In the same modes as started channels, ChlNo is the 1-based position in the
+                        // fixture config so the list can be sorted later. Other modes use the hardware channel ID.
+                        if (StartModee == StartMode.fnGetResultInfo_JuLi ||
+                            StartModee == StartMode.KeNiu ||
+                            StartModee == StartMode.CaiShunBTS ||
+                            StartModee == StartMode.ChangChunDongfang
+                            )   //顺序排列，后续用于排序
                         {
                             frResult.ChlNo = item.Index + 1;
                         }
