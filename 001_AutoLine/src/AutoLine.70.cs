@@ -664,8 +664,8 @@ namespace AutoLine
                     return false;
                 }
 
-                // Blank barcodes are left out of the request, but the reply is later matched
-                // position by position against the full ListBarcode.
+                // Blank barcodes are left out of the request, and the reply is later matched
+                // position by position against the barcodes actually sent.
                 string url = Config.UrlConfig + "/BIS/PIEF/GetICResult/";
                 List<string> listBarCode = new List<string>();
                 foreach (BarcodeDefine _barcode in fix.ListBarcode)
@@ -702,9 +702,9 @@ namespace AutoLine
                 if (json.ContainsKey("Data"))
                 {
                     DataTable resultTable = JsonConvert.DeserializeObject<DataTable>(JsonConvert.SerializeObject(json["Data"]));
-                    // The row count must equal the number of fixture barcodes, and row i must
+                    // The row count must equal the number of barcodes sent, and row i must
                     // carry the barcode at position i; any mismatch rejects the whole reply.
-                    if (resultTable.Rows.Count != fix.ListBarcode.Count)
+                    if (resultTable.Rows.Count != listBarCode.Count)
                     {
                         fix.Errorr = string.Format(Resource.IFactory0Send77);
                         SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
@@ -716,7 +716,7 @@ namespace AutoLine
                     for (int i = 0; i < resultTable.Rows.Count; i++)
                     {
                         barCodeRet = resultTable.Rows[i][0].ToString();//条码下标从0开始
-                        if (barCodeRet == fix.ListBarcode[i].Barcode)//返回的条码与保存的电池条码相同
+                        if (barCodeRet == listBarCode[i])//返回的条码与保存的电池条码相同
                         {
                             strJudgResult = resultTable.Rows[i][1].ToString(); //判定结果下标从1开始
                             if (string.IsNullOrWhiteSpace(strJudgResult))
@@ -744,7 +744,7 @@ namespace AutoLine
                         }
                         else
                         {
-                            fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, fix.ListBarcode[i].Barcode);
+                            fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, listBarCode[i]);
                             SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                             return false;
                         }
@@ -819,7 +819,7 @@ namespace AutoLine
                 if (json.ContainsKey("Data"))
                 {
                     DataTable resultTable = JsonConvert.DeserializeObject<DataTable>(JsonConvert.SerializeObject(json["Data"]));
-                    if (resultTable.Rows.Count != fix.ListBarcode.Count)
+                    if (resultTable.Rows.Count != listBarCode.Count - 1)
                     {
                         fix.Errorr = string.Format(Resource.IFactory0Send77);
                         SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
@@ -831,7 +831,7 @@ namespace AutoLine
                     for (int i = 0; i < resultTable.Rows.Count; i++)
                     {
                         barCodeRet = resultTable.Rows[i][0].ToString();//条码下标从0开始
-                        if (barCodeRet == fix.ListBarcode[i].Barcode)//返回的条码与保存的电池条码相同
+                        if (barCodeRet == listBarCode[i])//返回的条码与保存的电池条码相同
                         {
                             // In the capacity reply the verdict is in column 2 and must be an
                             // integer; OK and NG are not mapped here.
@@ -847,7 +847,7 @@ namespace AutoLine
                         }
                         else
                         {
-                            fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, fix.ListBarcode[i].Barcode);
+                            fix.Errorr = string.Format(ResourceN.IFactoryNSend3, i + 1, barCodeRet, listBarCode[i]);
                             SendTip(fix.FixtureID, Leaver.Error, fix.Errorr);
                             return false;
                         }
