@@ -570,17 +570,16 @@ namespace AutoLine
                 //除去第一次调用保证已经调用的次数是计算正确的，后面只进行需要进行调用的条码的调用
                 for (int j = 1; j < iBisRequestMaxCount; j++)
                 {
-                    // Only the last attempt's results survive; earlier responses are discarded, so
-                    // the caller sees whatever the final call returned plus the forced values
-                    // below.
-                    Testresult_dictTestResult.Clear();
+                    // Valid results from any attempt are kept; retries stop once no result is
+                    // "-1".
+                    Dictionary<string, string> dictRetryResult = new Dictionary<string, string>();
 
                     SendTip(fix.FixtureID, Leaver.Form, string.Format(Common.Resource.Resource1.IFactory1Send57, _config.BisResultTimeInterVal));
                     Thread.Sleep(int.Parse(_config.BisResultTimeInterVal) * 1000);
                     SendTip(fix.FixtureID, Leaver.Form, string.Format(Common.Resource.Resource1.IFactory1Send56, j + 1));
-                    GetTestResultFromMqtt123(fix, ref Testresult_dictTestResult);
+                    GetTestResultFromMqtt123(fix, ref dictRetryResult);
 
-                    foreach (var item in Testresult_dictTestResult)
+                    foreach (var item in dictRetryResult)
                     {
                         if (item.Value == "-1")
                         {
@@ -589,6 +588,15 @@ namespace AutoLine
                             // catches it.
                             dictBarcodeRepeatCount[item.Key]++;
                         }
+                        else
+                        {
+                            Testresult_dictTestResult[item.Key] = item.Value;
+                        }
+                    }
+
+                    if (JudgeResultFromIFactory(ref Testresult_dictTestResult))
+                    {
+                        break;
                     }
 
                 }
@@ -1011,9 +1019,10 @@ namespace AutoLine
             }
             catch (Exception e)
             {
-                // Exceptions, such as a missing source folder, are logged but the method still
-                // returns true with the path unchanged.
+                // Exceptions, such as a missing source folder, are logged and the method returns
+                // false.
                 LogFile.LogErr(e.ToString());
+                return false;
             }
 
             return true;
