@@ -1178,7 +1178,7 @@ namespace AutoLine
 
                 }
             }
-            else if (e.MsgType == NetEvent.type.DevOffLine)
+            else if (e.MsgType == NetEvent.type.DevStatChg)
             {
                 // A Msg1 value of 1 is handled like a device coming online: its start time is
                 // reset and it is selected again. Any other value raises the offline alarm.
