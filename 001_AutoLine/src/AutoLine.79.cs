@@ -93,7 +93,7 @@ namespace AutoLine
                         // month is then not consulted. Both queries append formation names to the
                         // same strNGname.
                         if (nresult > 0 && nresult < nLockCount || nresult == -1)
-                            nresult += QueryTable(strMonLast, fix.FixtureID, chlconfig.Index + 1, nLockCount, listOkValue, ref strNGname, nStepCount, strStepLast);
+                            nresult = Math.Max(nresult, 0) + QueryTable(strMonLast, fix.FixtureID, chlconfig.Index + 1, nLockCount, listOkValue, ref strNGname, nStepCount, strStepLast);
                         if (nresult >= nLockCount)
                         {
 
