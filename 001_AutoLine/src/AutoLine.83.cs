@@ -772,9 +772,9 @@ namespace AutoLine
                             if (!string.IsNullOrWhiteSpace(m_recvData_PLC))
                             {
                                 // The tray code is the text before the first carriage return. A
-                                // reply without "\r" makes IndexOf return -1, and Substring
-                                // throws.
-                                fix.TrayCode = m_recvData_PLC.Substring(0, m_recvData_PLC.IndexOf("\r"));
+                                // reply without "\r" is taken whole.
+                                int crIndex = m_recvData_PLC.IndexOf("\r");
+                                fix.TrayCode = crIndex >= 0 ? m_recvData_PLC.Substring(0, crIndex) : m_recvData_PLC;
                             }
                             SendTip(fix.FixtureID, Log.Leaver.Thread0, string.Format("扫码枪扫码结果: {0}", m_recvData_PLC));
                             return true;
@@ -849,12 +849,13 @@ namespace AutoLine
                     // again.
                     if (!HX4_ExportData(fix))
                     {
+                        IsLastData = false;
                         return;
                     }
                     GetOutputToWCSInfo(fix, ref listParams);
                 }
-                // The saved name list is cleared and strTime and IsLastData are reset only after
-                // every name has exported, so the next tray starts from an empty state.
+                // The saved name list is cleared and strTime is reset only after every name has
+                // exported, so the next tray starts from an empty state.
                 fix.Exported = true;
                 if (fix.Exported)
                 {
