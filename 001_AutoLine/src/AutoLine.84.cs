@@ -208,9 +208,8 @@ namespace AutoLine
                 paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0}", tmpCAPAC5.MV), ParameterDataType.NUMBER);//MV
                 paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0}", tmpCAPAC5.STEP), ParameterDataType.NUMBER);//STEP
                 paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0}", tmpCAPAC5.TEMP), ParameterDataType.NUMBER);//TEMP
-                // ChannelID is passed to the format without int.Parse, so the "00" pattern pads it
-                // only if it is numeric.
-                paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0:00}", mesInfo.ChannelID), ParameterDataType.NUMBER);//CHANNELID
+                // ChannelID is parsed as an integer, so the "00" pattern pads it to two digits.
+                paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0:00}", int.Parse(mesInfo.ChannelID)), ParameterDataType.NUMBER);//CHANNELID
                 paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0}", mesInfo.AGSTARTTIME), ParameterDataType.NUMBER);//AGSTARTTIME
                 paramArray[i] = new MiPostParam(CAPAC5ParamList[i++], string.Format("{0:00}", mesInfo.FixId), ParameterDataType.NUMBER);//CAPFIXTUREID
 
