@@ -495,9 +495,9 @@ namespace AutoLine
             List<Common.Channel> chls = new List<Common.Channel>();
 
             ushort devID = GetZwjDevID(fix.FixtureID, 0);
-            // Same start as the AHLS mapping, but three consecutive numbers are gathered. Fixture
-            // 1 gives 1–3 and fixture 2 gives 3–5.
-            byte fixID = (byte)((GetAHLSFixNoInDev(fix.FixtureID) - 1) * 2 + 1);//工装号
+            // Like the AHLS mapping, but three consecutive numbers are gathered. Fixture 1 gives
+            // 1–3 and fixture 2 gives 4–6.
+            byte fixID = (byte)((GetAHLSFixNoInDev(fix.FixtureID) - 1) * 3 + 1);//工装号
 
             chls.AddRange(_client.LookForChls(DeviceType, devID, fixID));
             chls.AddRange(_client.LookForChls(DeviceType, devID, (byte)(fixID + 1)));
