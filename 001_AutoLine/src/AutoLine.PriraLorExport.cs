@@ -341,12 +341,13 @@ namespace AutoLine
                                             continue;
                                         }
                                         int iOneNum = (int)iDataNum + 1;
-                                        // Rows are created only by the first probe, or when this
-                                        // file has more records than any earlier one. In every
+                                        // Rows are created by the first probe, when this file has
+                                        // more records than any earlier one, or when no earlier
+                                        // probe wrote this record number. In every
                                         // other case GetRow below would return an existing row.
                                         // For example, if probe 0 wrote 100 rows and probe 3 has
                                         // 120 records, rows 101 to 120 are created by probe 3.
-                                        if (iTempDian == 0 || iOneNum > uMaxCount)   //只有第一个温度采集点创建行，防止导出多余的空行
+                                        if (iTempDian == 0 || iOneNum > uMaxCount || sheetCapctityTest.GetRow(iOneNum) == null)   //只有第一个温度采集点创建行，防止导出多余的空行
                                         {
                                             // The row index equals the 1-based record number, so
                                             // row 0 stays the header row.
