@@ -97,12 +97,14 @@ namespace AutoLine
                     // partial list.
                     OneCellData.ProductNum = str.Substring(0, 3);
                     // 112数据流程五 AllStepData
+                    ResultValue = Common.BTSJudgOKNG.BTSJudgOKNGResult.type.Empty;
                     OneCellData.AllStepDatas = GetMELVOFEN112StepIntegratedData(fix, item, ref ResultValue, ref listDetailedData);
 
                     // 上传数据 
+                    melvofen112chlinfor = new Chlinfor();
                     melvofen112chlinfor.CellIndex = OneCellData.CellIndex;
                     // ResultValue is set inside the step export only when a step produced data.
-                    // Otherwise the value from the previous channel carries over.
+                    // Otherwise it stays Empty for this channel.
                     melvofen112chlinfor.Result = ResultValue;
                     melvofen112chlinfor.Barcode = str;
                     // 细节数据写入流程
@@ -229,6 +231,7 @@ namespace AutoLine
                                     }
 
                                     bHavegot = true;
+                                    MELVOFEN112AllStepData prevData = melvofen112AllStepData;
                                     melvofen112AllStepData = new MELVOFEN112AllStepData();
 
                                     middlevolt = new MiddleVoltage();
@@ -263,33 +266,33 @@ namespace AutoLine
                                     }
                                     else
                                     {
-                                        melvofen112AllStepData.C1 = "";
-                                        melvofen112AllStepData.T1 = "";
+                                        melvofen112AllStepData.C1 = bCap1Flag ? "" : prevData.C1;
+                                        melvofen112AllStepData.T1 = bCap1Flag ? "" : prevData.T1;
                                     }
-                                    // bCap2Flag and bCap3Flag are never cleared here, so C2/C3 are
-                                    // filled on every matching sample. All three flags are reset
-                                    // at the start of each step.
+                                    // Each flag is cleared after its first capture, so C1/C2/C3 are
+                                    // filled only once per step and carried on to later samples.
+                                    // All three flags are reset at the start of each step.
                                     if (fix.Step.ListStep[ucStep - 1].Prt.platVolt2 != "" && double.Parse(fix.Step.ListStep[ucStep - 1].Prt.platVolt2) >= melvofen112AllStepData.Voltage * 10 && bCap2Flag)
                                     {
                                         melvofen112AllStepData.C2 = melvofen112AllStepData.Capacity.ToString();
                                         melvofen112AllStepData.T2 = melvofen112AllStepData.STime.ToString();
-                                        bCap1Flag = false;
+                                        bCap2Flag = false;
                                     }
                                     else
                                     {
-                                        melvofen112AllStepData.C2 = "";
-                                        melvofen112AllStepData.T2 = "";
+                                        melvofen112AllStepData.C2 = bCap2Flag ? "" : prevData.C2;
+                                        melvofen112AllStepData.T2 = bCap2Flag ? "" : prevData.T2;
                                     }
                                     if (fix.Step.ListStep[ucStep - 1].Prt.platVolt3 != "" && double.Parse(fix.Step.ListStep[ucStep - 1].Prt.platVolt3) >= melvofen112AllStepData.Voltage * 10 && bCap3Flag)
                                     {
                                         melvofen112AllStepData.C3 = melvofen112AllStepData.Capacity.ToString();
                                         melvofen112AllStepData.T3 = melvofen112AllStepData.STime.ToString();
-                                        bCap1Flag = false;
+                                        bCap3Flag = false;
                                     }
                                     else
                                     {
-                                        melvofen112AllStepData.C3 = "";
-                                        melvofen112AllStepData.T3 = "";
+                                        melvofen112AllStepData.C3 = bCap3Flag ? "" : prevData.C3;
+                                        melvofen112AllStepData.T3 = bCap3Flag ? "" : prevData.T3;
                                     }
                                     tmpStep = ndc.StepID();
 
@@ -342,17 +345,17 @@ namespace AutoLine
                             StepData.Status = GetStepType(mStep);
                             foreach (MiddleVoltage mv in middlevoltage)
                             {
-                                // For charging steps the median voltage is taken from the last
-                                // sample whose capacity is at least half of the first sample's
+                                // For charging steps the median voltage is taken from the first
+                                // sample whose capacity is at least half of the final sample's
                                 // capacity. For other steps it is the last sample at or below half
                                 // of the final sample's capacity.
                                 if (mStep == Common.StepType.type.CC充电 || mStep == Common.StepType.type.CCCV充电 ||
                                     mStep == Common.StepType.type.CV充电)
                                 {
-                                    if (mv.Capacity >= middlevoltage[0].Capacity / 2)
+                                    if (mv.Capacity >= middlevoltage[middlevoltage.Count - 1].Capacity / 2)
                                     {
                                         StepData.MedianVoltage = mv.Voltage;
-                                        continue;
+                                        break;
                                     }
                                     continue;
                                 }
