@@ -577,11 +577,11 @@ namespace AutoLine
                             }
                         }
                         // The EndEngOut code is only required to exist here. The range check
-                        // itself uses the voltage grade table.
+                        // itself uses the end-energy judge items.
                         if (isOk && isEngExixst)
                         {
                             if (_config.DicJudgResults.ContainsKey(BTSJudgOKNGResult.type.EndEngOut)
-                                && !JudgeVoltGradeResult(dicBarStepData, ref nvoltgrade, ref voltgrade))
+                                && !JudgeEndEngResultCTE(dicBarStepData, ref nvoltgrade, ref voltgrade))
                             {
                                 isOk = false;
 
