@@ -493,6 +493,11 @@ namespace AutoLine
                     HighDCR_upVal = double.Parse(_config.BTSjudg[BTSJudgOKNG.BTSJudgOKNG.type.JudgUpValDisChargeDCIR][0]);
                     HighDCR_downVal = double.Parse(_config.BTSjudg[BTSJudgOKNG.BTSJudgOKNG.type.JudgUpValDisChargeDCIR][1]);
                 }
+                else
+                {
+                    upVal = HighDCR_upVal = double.MinValue;
+                    downVal = HighDCR_downVal = double.MaxValue;
+                }
                 if (bExportByTome)
                 {
                     // Exporting by time uses historical data; a normal export uses data from the
