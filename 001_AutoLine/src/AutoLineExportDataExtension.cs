@@ -60,11 +60,12 @@ namespace AutoLine
 
                     LogFile.LogHit(String.Format("导出夹具{0}，层板{1}：通道{2}--{3}的温度和压力测试数据", fix.FixtureID, i + 1, nChl + 1, (i + 1) * this._config.FloorChlCount));
                     // A single NdcFile is reused for every channel of the layer. After the loop it
-                    // still points at the last channel opened, and that file supplies the rows for
+                    // points at the last channel read successfully, and that file supplies the rows for
                     // the whole layer.
                     using (NdcFile ndc = new NdcFile())
                     {
                         int nErrorFileNum = 0;
+                        string strLastGoodPath = null;
                         for (int iTempChl = nChl; iTempChl <= nChl + this._config.FloorChlCount - 1; iTempChl++)
                         {
                             // When a channel has no path entry, FilePathMain keeps the previous
@@ -85,6 +86,7 @@ namespace AutoLine
                             {
                                 continue;
                             }
+                            strLastGoodPath = ndc.FilePathMain;
 
                             // The scan stops at the first channel whose last record is not a CC or
                             // CCCV charge. Otherwise it runs on to the last channel in the layer.
@@ -102,6 +104,11 @@ namespace AutoLine
                             continue;
                         }
 
+                        if (strLastGoodPath != null && ndc.FilePathMain != strLastGoodPath)
+                        {
+                            ndc.FilePathMain = strLastGoodPath;
+                            ndc.OpenFile(true);
+                        }
                         uint NumRows = ndc.DataCount(0, 0, 0, 0);
 
                         LogFile.LogHit(string.Format("<==BackUpMiniCellTemPress() ndc.DataCount(0):{0}", NumRows));
@@ -428,8 +435,8 @@ namespace AutoLine
             string strQuery = String.Empty;
             DataView dv;
             string strTableName = String.Empty;
-            // The version is read from the channel's own server, but the query below runs on
-            // _client.SvrIP.
+            // The version is read from the channel's own server, and the query below runs on
+            // that server too.
             if (Common.MySql.GetSvrVersion(mchl.SvrIP, false) >= (uint)ProtocolVersion.Version8)
             {
                 strTableName = Common.MySql.LookForTableName(mchl.SvrIP, mchl.DevType, (int)mchl.DevID, (int)mchl.UnitID, mchl.ChlID, nTestID);
@@ -445,7 +452,7 @@ namespace AutoLine
                     " and chl_id = " + mchl.ChlID.ToString() +
                     " and test_id = " + nTestID.ToString() +
                     " and finish_status = 106";
-            dv = MySqlHelper.Execute(this._client.SvrIP, strQuery);
+            dv = MySqlHelper.Execute(mchl.SvrIP, strQuery);
             // Count is never negative, so this only guards a null-free path. An empty result then
             // reaches ParseInt32.
             if (dv.Count < 0)
