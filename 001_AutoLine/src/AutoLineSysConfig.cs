@@ -886,7 +886,7 @@ namespace AutoLine
                     else
                     {
                         //这个是每个PLC最后一个夹具，
-                        return PlcCount * (FixCountEachPlc * DevCountEachFixture + 1);
+                        return PlcCount * (FixCountEachPlc * DevCountEachFixture + (LastFixZwjCountInPlc - DevCountEachFixture));
                     }
                 }
             }
