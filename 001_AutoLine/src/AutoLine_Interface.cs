@@ -197,7 +197,7 @@ namespace AutoLine
                         stepItem.Limit.limitPow = info.Power;
                         break;
                     case btsStepType.主通道恒阻放电:
-                        stepItem.StepTypee = Common.StepType.type.CR_Chg;
+                        stepItem.StepTypee = Common.StepType.type.CR_DCHG;
                         stepItem.Limit.limitTime = info.Duration;
                         stepItem.Limit.limitCurr = info.Current;
                         stepItem.Limit.cutoffSOC = info.SOC;
