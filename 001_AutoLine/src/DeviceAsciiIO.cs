@@ -191,9 +191,8 @@ namespace AutoLine
                 }
                 if (commonAsciiIO.LenToRead() > 0)
                 {
-                    // Only one character is taken per poll. A 20-character code at step 100
-                    // therefore needs about 2 seconds to arrive.
-                    data += commonAsciiIO.Read(1);
+                    // Every character already waiting is taken in one poll.
+                    data += commonAsciiIO.Read(commonAsciiIO.LenToRead());
                 }
                 if (hasEnd)
                 {
@@ -213,7 +212,7 @@ namespace AutoLine
                             surpluspik = GetHeaderAndWaitBody(data.Substring(0, HeaderLength));
                             continue;
                         }
-                        if (data.Length >= surpluspik && data.Length > 0)
+                        if (surpluspik >= 0 && data.Length >= surpluspik && data.Length > 0)
                         {
                             break;
                         }
@@ -295,6 +294,7 @@ namespace AutoLine
                 // it through Open.
                 LogFile.LogErr(string.Format("<==TriggerReadCode()触发扫码失败,异常消息:{0}", err.Message));
                 code = string.Empty;
+                Write(cmdOff);
                 Close();
                 return false;
             }
