@@ -235,12 +235,8 @@ namespace ElnoVio
                 string msg;
                 //发送心跳
 
-                if (!Send(_heartBeatSendData + "\r\n", out msg))
-                {
-                    HeartBeatSendCount++;
-
-                    return;
-                }
+                Send(_heartBeatSendData + "\r\n", out msg);
+                HeartBeatSendCount++;
             }
             else
             {
@@ -528,33 +524,49 @@ namespace ElnoVio
                     // Encoding.Default is the system ANSI code page, so the bytes differ by
                     // machine locale. The receive side uses the same encoding.
                     SendBuffer = Encoding.Default.GetBytes(strSend);
+                    byte[] sendBytes = SendBuffer;
+                    Socket sendSocket = m_ClientSocket;
                     m_ClientSocket.BeginSend(SendBuffer, 0, SendBuffer.Length, SocketFlags.None,
                         (asyncResult) =>
                         {
-                            m_ClientSocket.EndSend(asyncResult);
-                            if (SendMsg != null)
+                            try
                             {
-                                SendMsg(strSend);
+                                sendSocket.EndSend(asyncResult);
+                                if (SendMsg != null)
+                                {
+                                    SendMsg(strSend);
+                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                Common.LogFile.LogErr(string.Format("Send{0}", ex.ToString()));
+                            }
+                            finally
+                            {
+                                // The buffer is cleared once the asynchronous send has finished
+                                // with it.
+                                Array.Clear(sendBytes, 0, sendBytes.Length);
                             }
                         }
                         , null);
-
-                    // The buffer is cleared right after BeginSend, while the asynchronous send may
-                    // still be reading it, so the peer can receive zeros.
-                    Array.Clear(SendBuffer, 0, SendBuffer.Length);
                 }
                 else
                 {
-                    m_ClientSocket.BeginSend(BytesSend, 0, BytesSend.Length, SocketFlags.None,
+                    byte[] sendBytes = (byte[])BytesSend.Clone();
+                    Socket sendSocket = m_ClientSocket;
+                    m_ClientSocket.BeginSend(sendBytes, 0, sendBytes.Length, SocketFlags.None,
                         (asyncResult) =>
                         {
-                            m_ClientSocket.EndSend(asyncResult);
+                            try
+                            {
+                                sendSocket.EndSend(asyncResult);
+                            }
+                            catch (Exception ex)
+                            {
+                                Common.LogFile.LogErr(string.Format("Send{0}", ex.ToString()));
+                            }
                         }
                         , null);
-
-                    // This clears the caller's own array, so its contents are zero once Send
-                    // returns.
-                    Array.Clear(BytesSend, 0, BytesSend.Length);
                 }
 
                 msg = "OK";
@@ -669,9 +681,8 @@ namespace ElnoVio
                     }
                     else
                     {
-                        // Decodes the whole 1024-byte buffer rather than just iRead bytes, so the
-                        // string carries trailing zero characters that the cut below removes.
-                        _recvData = Encoding.Default.GetString(RecvBuffer, 0, MaxDataBuffer);
+                        // Decodes only the iRead bytes received in this call.
+                        _recvData = Encoding.Default.GetString(RecvBuffer, 0, iRead);
                         Array.Clear(RecvBuffer, 0, RecvBuffer.Length);
                         if (ReceiveMsg != null)
                         {
