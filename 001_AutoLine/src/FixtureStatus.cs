@@ -4658,9 +4658,9 @@ namespace AutoLine
             }
             else if(_progress == Progress.CaliAnalyticThrow)
             {
-                if(BeginCaliingTime == DateTime.MinValue)
+                if(BeginCaliAnalyticThrowime == DateTime.MinValue)
                 {
-                    BeginCaliingTime = DateTime.Now;
+                    BeginCaliAnalyticThrowime = DateTime.Now;
                     return;
                 }
             }
