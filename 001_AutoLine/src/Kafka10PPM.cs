@@ -101,6 +101,7 @@ namespace AutoLine
             if (m_readMsgThread != null && m_readMsgThread.IsAlive)
                 return true;
             m_readMsgThread = new Thread(new ParameterizedThreadStart(GetMsg));
+            m_readMsgThread.IsBackground = true;
             m_readMsgThread.Start(m_kafkaCon);
             return true;
         }
