@@ -20,6 +20,11 @@ namespace AutoLine
 		private string _sConnectText;
 
 		/// <summary>
+		/// Number of live wrapper instances sharing the SDK client.
+		/// </summary>
+		private static int _instanceCount;
+
+		/// <summary>
 		/// Write-only; set it before the TSC calls, since they read it on each request.
 		/// </summary>
 		public string ResourceRegionText
@@ -60,6 +65,7 @@ namespace AutoLine
 		/// <param name="sConnectText">参数格式：name=XXXX;password=XXXXXXXX</param>
 		public MqttIFactory(string sConnectText)
 		{
+			System.Threading.Interlocked.Increment(ref _instanceCount);
 			// An empty string keeps the field null, so a later Connect() passes null to the client
 			// instead of an empty text.
 			if (sConnectText != "")
@@ -90,9 +96,9 @@ namespace AutoLine
 		/// </summary>
 		~MqttIFactory()
 		{
-			// The finalizer closes the client, which may be shared through GetSdkObject, so
-			// collecting one instance can close the connection for other holders.
-			if (_ifactoryClient != null && _ifactoryClient.IsOpen)
+			// The client may be shared through GetSdkObject, so it is closed only when the last
+			// live instance is collected.
+			if (System.Threading.Interlocked.Decrement(ref _instanceCount) == 0 && _ifactoryClient != null && _ifactoryClient.IsOpen)
 			{
 				_ifactoryClient.Close();
 				LogFile.LogHit("~MqttIFactory():Close ifactory.");
