@@ -1604,13 +1604,19 @@ namespace AutoLine
         //手动：获取负压
         private void btnGetnegatPress_Click(object sender, EventArgs e)
         {
-            // Each press starts a new run name and clears the step record. Blockage and low vacuum
+            // Each press outside a run starts a new run name and clears the step record. Blockage and low vacuum
             // take one reading with no run flag set, so IsAuto is false; the state only tells the
             // reply handler which step the reading belongs to. Leak runs the leak part of the
             // sequence on the test thread.
             try
             {
                 btnLog(this.btnGetnegatPress.Text);
+
+                if (IsAuto())
+                {
+                    OutPrintStr("正在执行测试中");
+                    return;
+                }
 
                 //初始化
                 this.strNegaPressCaliINI = ReadININePreCa(true);
@@ -1980,6 +1986,7 @@ namespace AutoLine
                     this.Result = DPL_CALI_ERR_CODE.ERR_9_LOWVACCUM;
                     UpdataStorageState(currentState, "ng@" + this.GetTime() + "保存测低真空负压值 csv格式文件失败");
                     this.currentState = STEP_NO.PowerRemoval;
+                    return;
                 }
 
 
@@ -2625,12 +2632,12 @@ namespace AutoLine
             try
             {
                 this.btnLog(this.btnTest.Text);
-                // Each test press starts a new run name.
-                this.strNegaPressCaliINI = ReadININePreCa(true);
-                // GetReady resets the record, then PressingPress follows.
-                currentState = STEP_NO.GetReady;
-                if (!bManualTestAll)
+                if (!IsAuto())
                 {
+                    // Each started test gets a new run name.
+                    this.strNegaPressCaliINI = ReadININePreCa(true);
+                    // GetReady resets the record, then PressingPress follows.
+                    currentState = STEP_NO.GetReady;
                     bManualTestAll = true;
                     ThreadStartTest();
                 }
