@@ -82,9 +82,10 @@ namespace AutoLine.NegativePressCali
                     foreach (string NextFile in Directory.GetFiles(NextFolder.FullName, "*.NePC"))
                     {
                         string strfileName = Path.GetFileName(NextFile);
-                        // The same file name in two subfolders throws here. The catch then logs
-                        // the error, and the grid is not updated.
-                        dicNePCFile.Add(strfileName, NextFile);
+                        // A file name already found in another subfolder is skipped; the first
+                        // one found is kept.
+                        if (!dicNePCFile.ContainsKey(strfileName))
+                            dicNePCFile.Add(strfileName, NextFile);
                     }
                 }
 
