@@ -337,9 +337,9 @@ namespace AutoLine.PowerCalibration
                 strTip = strTip + Common.Resource.Resource.AutoLineN20Send49 + strCmds[6];
             }
 
-            // [6] must be an integer here. A non-numeric value throws, and the receive loop's
-            // catch ends that connection.
-            string strErrMsg = N2Define.Text((N2Define.DPL_CALI_ERR_CODE)int.Parse(strCmds[6]));
+            // [6] is expected to be an integer here. A non-numeric value gives no error text.
+            int nErrCode;
+            string strErrMsg = int.TryParse(strCmds[6], out nErrCode) ? N2Define.Text((N2Define.DPL_CALI_ERR_CODE)nErrCode) : string.Empty;
             if (!string.IsNullOrWhiteSpace(strErrMsg))
                 strTip = strTip + "(" + strErrMsg + ")";
 
