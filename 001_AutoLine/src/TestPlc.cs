@@ -104,7 +104,7 @@ namespace AutoLine
                 return 0;
             }
 
-            return len * 8 + 2;
+            return len * 6 + 4;
         }
 
         public void EncodeMsgVerifyNo(List<byte> data)
