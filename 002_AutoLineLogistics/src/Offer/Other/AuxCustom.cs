@@ -67,6 +67,9 @@ namespace AutoLineLogistics.Offer.Other
             _listVolt.Clear();
             _listCurr.Clear();
             _listThickness.Clear();
+            _listFlow.Clear();
+            _listIR.Clear();
+            _listVOC.Clear();
         }
         /// <summary>
         /// A non-custom channel returns right after the clear, so its RT values are not added
