@@ -66,7 +66,7 @@ namespace AutoLineLogistics.Offer.Plc
                 if (IsCommunicationDisconnect)
                 {
                     // Cold-press entries here are keyed by FixtureID. PLCStatusChanged_Cool writes
-                    // the same dictionaries keyed by dev.DevID instead.
+                    // the same dictionaries with the same key.
                     coolfix.PlcState.bPlcConnection[coolfix.FixtureID] = false;
                     coolfix.PlcState.dicDisconnectionReason[coolfix.FixtureID] = "通讯断开";
 
@@ -170,19 +170,19 @@ namespace AutoLineLogistics.Offer.Plc
                 Leaver leaver = Leaver.Com;
                 if (conStatus.ConnectStatus == Device.PlcBase.ConnectType.Connect)
                 {
-                    coolfix.PlcState.bPlcConnection[dev.DevID] = true;
+                    coolfix.PlcState.bPlcConnection[coolfix.FixtureID] = true;
                     // A reconnect is logged at Log level. A disconnect stays at the Com level set
                     // above.
                     leaver = Leaver.Log;
                 }
                 else
                 {
-                    coolfix.PlcState.bPlcConnection[dev.DevID] = false;
+                    coolfix.PlcState.bPlcConnection[coolfix.FixtureID] = false;
                 }
                 // Cold-press messages go to fixture 0, because they are not tied to a heat-press
                 // fixture.
                 ConfigVariable.Instance.logInfo.SendDpl(0, leaver, string.Format("冷压:{0},{1}", coolfix.FixtureID, conStatus.ConnectStatusStr));
-                coolfix.PlcState.dicDisconnectionReason[dev.DevID] = conStatus.ConnectStatusStr;
+                coolfix.PlcState.dicDisconnectionReason[coolfix.FixtureID] = conStatus.ConnectStatusStr;
             }
         }
 
@@ -382,11 +382,11 @@ namespace AutoLineLogistics.Offer.Plc
                     };
 
                     var lstFixDeviceMapping = ConfigVariable.Instance.ConfigPlus.listFixDeviceMapping.Where(f => f.FixID == fix.FixtureID);
-                    // This returns from the whole method, so fixtures after one with no mapping
-                    // are not decoded in this frame.
+                    // A fixture with no mapping is skipped. The fixtures after it are still
+                    // decoded in this frame.
                     if (lstFixDeviceMapping.Count() < 1)
                     {
-                        return;
+                        continue;
                     }
 
                     foreach (FixDeviceMapping FixDeviceMapping in lstFixDeviceMapping)
@@ -617,8 +617,10 @@ namespace AutoLineLogistics.Offer.Plc
                 int nCoolComeFrom = dev.PlcMiniCellBackup.GetCoolComeFrom(fixChannel);
                 int nCoolComeFrom2 = dev.PlcMiniCellStatus.GetCoolComeFrom(fixChannel);
 
+                ConfigVariable.Instance.ListCoolFixStatusPlus[coolIndex].PlcState.LastPlcConnectionTime = DateTime.Now;
+
                 // A cold-press entry is refreshed only when its block or its source value changed.
-                // Its timeout is also renewed only then.
+                // Its timeout is renewed on every frame, above.
                 if (!dev.PlcMiniCellBackup.Equal(dev.PlcMiniCellStatus, fixChannel) || (nCoolComeFrom != nCoolComeFrom2))
                 {
                     bool isFirstMC = true;
