@@ -76,7 +76,7 @@ namespace AutoLineLogistics.Process.Export.Customize
                     }
                     strValue += $"{_sysUnit.GetUnitStr(Unit.type.time)}/";
 
-                    strPrtValue = _sysUnit.ToDisplayTimeStr(step.ListStep[0].Prt.recordVolt);
+                    strPrtValue = _sysUnit.ToDisplayVoltStr(step.ListStep[0].Prt.recordVolt);
                     if (string.IsNullOrWhiteSpace(strPrtValue))
                     {
                         strValue += "0";
@@ -87,7 +87,7 @@ namespace AutoLineLogistics.Process.Export.Customize
                     }
 
                     strValue += $"{_sysUnit.GetUnitStr(Unit.type.volt)}/";
-                    strPrtValue = _sysUnit.ToDisplayTimeStr(step.ListStep[0].Prt.recordCurr);
+                    strPrtValue = _sysUnit.ToDisplayCurrStr(step.ListStep[0].Prt.recordCurr);
                     if (string.IsNullOrWhiteSpace(strPrtValue))
                     {
                         strValue += "0";
@@ -204,7 +204,7 @@ namespace AutoLineLogistics.Process.Export.Customize
             {
                 if (step != null && step.ListStep.Count > 0)
                 {
-                    strValue = _sysUnit.ToDisplayVoltStr(step.ListStep[0].Prt.prtCurrL);
+                    strValue = _sysUnit.ToDisplayCurrStr(step.ListStep[0].Prt.prtCurrL);
                 }
                 if (string.IsNullOrWhiteSpace(strValue))
                 {
@@ -219,7 +219,7 @@ namespace AutoLineLogistics.Process.Export.Customize
             {
                 if (step != null && step.ListStep.Count > 0)
                 {
-                    strValue = _sysUnit.ToDisplayVoltStr(step.ListStep[0].Prt.prtCurrH);
+                    strValue = _sysUnit.ToDisplayCurrStr(step.ListStep[0].Prt.prtCurrH);
                 }
                 if (string.IsNullOrWhiteSpace(strValue))
                 {
