@@ -49,6 +49,7 @@ namespace AutoLineLogistics.Process.GetBarcode
                 return false;
             }
 
+            strDir = dirLess;
             return true;
         }
 
