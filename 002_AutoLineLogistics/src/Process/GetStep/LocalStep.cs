@@ -91,6 +91,7 @@ namespace AutoLineLogistics.Process.GetStep
                 ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.ProductionCapacity, string.Format(Resource1.DirectoryDirectoryDoesNotExist, strDir));
                 return false;
             }
+            strDir = strLessDir;
             return true;
         }
 
@@ -108,10 +109,9 @@ namespace AutoLineLogistics.Process.GetStep
             {
                 isRetest = true;
             }
-            // This takes the first device ID through a byte cast. IDs above 255 keep only their
-            // low byte, for example 300 gives 44. The other readers use a ushort cast instead. An
+            // This takes the first device ID through a ushort cast, as the other readers do. An
             // empty ListDevID throws.
-            ushort channel = (byte)fix.ListDevID[0];
+            ushort channel = (ushort)fix.ListDevID[0];
             Prt = StepCom.StepComAtlPrt.GetStepAtlPrt(Offer.Other.Other.GetIsFrom(fix), ConfigVariable.Instance.SysConfig.AtlPrtApplyToAll, channel, isRetest);
             
             var di = new DirectoryInfo(DirPath);
@@ -361,7 +361,7 @@ namespace AutoLineLogistics.Process.GetStep
             {
                 isRetest = true;
             }
-            // This is a ushort cast, unlike the byte cast in GetLocalStepPath.
+            // This is a ushort cast, as in GetLocalStepPath.
             ushort channel = (ushort)fix.ListDevID[0];
 
             var prt = StepCom.StepComAtlPrt.GetStepAtlPrt(Offer.Other.Other.GetIsFrom(fix), ConfigVariable.Instance.SysConfig.AtlPrtApplyToAll, channel, isRetest);
