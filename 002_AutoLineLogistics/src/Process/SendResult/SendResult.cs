@@ -281,13 +281,14 @@ namespace AutoLineLogistics.Process.SendResult
             int[] bytes = ListBuis.ToArray();
             byte[] strByts = MitsubiShiPLC.McProtocolBinary.WriteDeviceBlock(MitsubiShiPLC.PLCDeviceType.D, 718, bytes.Length, bytes);
 
-            // Unlike the other send paths, a missing or closed connection here skips the send
-            // without raising an error. The method still logs that results were sent and returns
-            // true.
-            if (ConfigVariable.Instance.TcpClient != null && ConfigVariable.Instance.TcpClient.IsTcpConnect)
+            // As in the other send paths, a missing or closed connection stops the send with an
+            // error and returns false.
+            if (ConfigVariable.Instance.TcpClient == null || !ConfigVariable.Instance.TcpClient.IsTcpConnect)
             {
-                ConfigVariable.Instance.TcpClient.Send(strByts);
+                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver._Err, Resource.NoConnectionToCommunicateWithThePress);
+                return false;
             }
+            ConfigVariable.Instance.TcpClient.Send(strByts);
             ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver._Warn, "化成结果已发送至PLC");
             return true;
         }
