@@ -304,13 +304,21 @@ namespace AutoLineProject
                             // pass.
                             _threadStartTest = new Thread(() =>
                             {
-                                this._dicLineStatusAndExecution[fix.Progres](fix);
-                                // The execution time is stamped after the handler returns and only
-                                // if the handler did not change the stage, because
-                                // UpdateExecutionTime compares against the stage captured before
-                                // the call.
-                                UpdateExecutionTime(fix, currProgres);
-                                _FixStaringScreeing.UpdateLastStaringFix(fix);
+                                try
+                                {
+                                    this._dicLineStatusAndExecution[fix.Progres](fix);
+                                    // The execution time is stamped after the handler returns and only
+                                    // if the handler did not change the stage, because
+                                    // UpdateExecutionTime compares against the stage captured before
+                                    // the call.
+                                    UpdateExecutionTime(fix, currProgres);
+                                    _FixStaringScreeing.UpdateLastStaringFix(fix);
+                                }
+                                catch (Exception exStart)
+                                {
+                                    this._logInfo.SendTip(fix.FixtureID, Leaver.ba, string.Format("{0} Exception:{1}", LineStatusProgress.Text(currProgres), exStart.Message));
+                                    UpdateExecutionTime(fix, currProgres);
+                                }
                             });
                             _threadStartTest.IsBackground = true;
                             _threadStartTest.Start();
@@ -1037,6 +1045,9 @@ namespace AutoLineProject
             {
                 listExportQueue.Add(fix.FixtureID);
             }
+            listExportQueue.RemoveAll(id => id < 1 || id > _listFistureStatusPlus.Count
+                || _listFistureStatusPlus[id - 1].Progres != LineStatusProgress.alStatusProgress.数据导出
+                || !AutoLineLogistics.Offer.Fix.FixOnline.IsFixOnLine_Heat(id - 1));
 
             if (listExportQueue.Count > 0)
             {
@@ -1055,11 +1066,11 @@ namespace AutoLineProject
             {
                 return;
             }
-            // The export runs asynchronously through the delegate. Exporting is set right after so
+            // The export runs asynchronously through the delegate. Exporting is set just before so
             // the next pass does not start it twice, and the fixture leaves the queue only once it
             // has actually started.
-            actExport.BeginInvoke(fix, CallBackExported, fix);
             fix.Exporting = true;
+            actExport.BeginInvoke(fix, CallBackExported, fix);
             listExportQueue.Remove(fix.FixtureID);
         }
 
