@@ -67,8 +67,8 @@ namespace AutoLineProject
             //只能启动下一个可启动的治具（未在执行中且入模且条码有且不是遗模启动），而且必须是设备顺序中的启动，还得等待前一个设备正式启动后2秒启动
             //找到第1个设备中未可启动的治具，
             int nDev = 0;
-            // With no Mode_hekun fixture in 6Starting, GetNextStaringFix throws on the empty
-            // dictionary's Min, so this call assumes at least one is waiting.
+            // With no Mode_hekun fixture in 6Starting, GetNextStaringFix returns 0, which matches
+            // no fixture ID, so the start is refused.
             int nextFixID = GetNextStaringFix(out nDev);
             if (fix.FixtureID != nextFixID)
             {
@@ -137,6 +137,10 @@ namespace AutoLineProject
             }
             else
             {
+                if (dicFixs.Count == 0)
+                {
+                    return 0;
+                }
                 //治具较少，重复启动的情况
                 nNextDevID = dicFixs.Min(f => f.Key);
             }
