@@ -140,6 +140,7 @@ namespace BTS
                     // 70x70 image fits inside the 75-wide column and the 74-high rows.
                     Rectangle rcPaint = new Rectangle(width + 3, e.RowBounds.Y + 1, 70, 70);
                     e.Graphics.DrawImage(imgQrCode, rcPaint, 0, 0, imgQrCode.Width, imgQrCode.Height, GraphicsUnit.Pixel);
+                    imgQrCode.Dispose();
                 }
             }
             catch(Exception ex)
