@@ -34,6 +34,11 @@ namespace BTS
         private bool _pwdWhenSave = true;
 
         /// <summary>
+        /// User confirmed on the normal pass, reused by the retest pass of the same Save click.
+        /// </summary>
+        private string _pwdCheckedUser = null;
+
+        /// <summary>
         /// Used in the saved file name only when ApplyToAllDev is false.
         /// </summary>
         public string DevID
@@ -363,10 +368,15 @@ namespace BTS
             string pwdUserName = string.Empty;
             if (PwdWhenSave)
             {
-                // With RetestPrt set, the check runs only on the retest pass, so one Save click
-                // prompts once. Without it, the single normal pass prompts.
-                if ((RetestPrt && bRetestPrt) || !RetestPrt)
+                // The check runs on the normal pass, before anything is written. With RetestPrt
+                // set, the retest pass reuses the user confirmed there, so one Save click prompts once.
+                if (bRetestPrt && _pwdCheckedUser != null)
                 {
+                    pwdUserName = _pwdCheckedUser;
+                }
+                else
+                {
+                    _pwdCheckedUser = null;
                     UserLogin userLogin = new UserLogin(_client, Common.StrChg.ByteToStr(_client.UserInfo.User), UserLogin.type.CheckPwd, _sysConfig);
                     userLogin.PopedomTypeList.Add(UserManager.type.PrtSet);
                     if (userLogin.ShowDialog() != DialogResult.OK)
@@ -376,6 +386,7 @@ namespace BTS
 
                     pwdUserName = userLogin.UserName;
                 }
+                _pwdCheckedUser = (RetestPrt && !bRetestPrt) ? pwdUserName : null;
             }
             // Nothing is written until the page values are read and the password check (if any)
             // succeeds.
