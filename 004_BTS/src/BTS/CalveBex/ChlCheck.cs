@@ -149,6 +149,7 @@ namespace BTS.CalveBex
             {
                 MessageBox.Show("点检正在进行，不允许关闭本窗口");
                 e.Cancel = true;
+                return;
             }
             foreach (AutoLine.FixtureStatus fix in _autoLine.ListFixStatus)
             {
@@ -974,6 +975,10 @@ namespace BTS.CalveBex
 
             // 导出 当前测id数据
             ExportFixData(listEeport, dtStart, fix.FixtureID);
+            if (!bResult || listNGChl.Count > 0)
+            {
+                listEeport.Add(new ExportData { result = "NG" });
+            }
             //返回点检结果
             SendResultToZWJ(fix);
         }
