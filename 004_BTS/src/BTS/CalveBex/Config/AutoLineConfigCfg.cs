@@ -45,6 +45,24 @@ namespace BTS.MiniCell352.Config
                         return false;
                     }
                 } 
+                // The mapping grid must parse the same way GetConfig parses it, with unique fixture numbers.
+                System.Collections.Generic.HashSet<int> fixNos = new System.Collections.Generic.HashSet<int>();
+                for (int i = 0; i < this.dataGridMapLocatNo.Rows.Count - 1; i++)
+                {
+                    string[] cells = new string[5];
+                    for (int j = 0; j < 5; j++)
+                    {
+                        object value = this.dataGridMapLocatNo.Rows[i].Cells[j].Value;
+                        cells[j] = (value == null && j != 1) ? "0" : Convert.ToString(value);
+                    }
+                    int.Parse(cells[2]);
+                    int.Parse(cells[3]);
+                    int.Parse(cells[4]);
+                    if (!fixNos.Add(int.Parse(cells[0])))
+                    {
+                        throw new ArgumentException("Duplicate fixture number: " + cells[0]);
+                    }
+                }
             }
             catch (Exception e)
             {
