@@ -74,10 +74,11 @@ namespace BTS.MiniCell352.Config
                         // also a list index.
                         this.comBoxSelect.Items.Add(m_nicList[i].NicName + "/" + m_nicList[i].NicIpAddr +"/" + m_nicList[i].NicIpv4Mask ); // 将检索到的网卡输出到 ComboBox 中一览
                     }
-                    // Selects the first adapter; this throws if the list is empty, which the catch
-                    // below logs, and the saved IP and port are then not loaded into the text
-                    // boxes.
-                    this.comBoxSelect.SelectedIndex = 0;//默认获取第一个
+                    // Selects the first adapter when at least one was found.
+                    if (m_nicList.Count > 0)
+                    {
+                        this.comBoxSelect.SelectedIndex = 0;//默认获取第一个
+                    }
                 }
                                
                 // Shows the saved scanner address and port; GetConfig writes the text boxes back
