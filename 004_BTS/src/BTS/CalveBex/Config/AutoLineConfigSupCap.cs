@@ -52,28 +52,30 @@ namespace BTS.MiniCell352.Config
         }
 
         /// <summary>
-        /// Only checks that the four numeric fields are not blank. Parsing happens later in
-        /// GetConfig.
+        /// Checks that the four numeric fields are not blank and can be parsed. The values are
+        /// stored later in GetConfig.
         /// </summary>
         public override bool OnApply()
         {
+            int intValue;
+            double doubleValue;
 
-            if (string.IsNullOrWhiteSpace(this.textBoxCycleSupCap.Text))
+            if (string.IsNullOrWhiteSpace(this.textBoxCycleSupCap.Text) || !int.TryParse(this.textBoxCycleSupCap.Text, out intValue))
             {
                 MessageBox.Show(Common.Resource.Resource.SupCapBox1);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(this.textBoxStepSupCap.Text))
+            if (string.IsNullOrWhiteSpace(this.textBoxStepSupCap.Text) || !int.TryParse(this.textBoxStepSupCap.Text, out intValue))
             {
                 MessageBox.Show(Common.Resource.Resource.SupCapBox2);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(this.textBoxStartCapV.Text))
+            if (string.IsNullOrWhiteSpace(this.textBoxStartCapV.Text) || !double.TryParse(this.textBoxStartCapV.Text, out doubleValue))
             {
                 MessageBox.Show(Common.Resource.Resource.SupCapBox3);
                 return false;
             }
-            if (string.IsNullOrWhiteSpace(this.textBoxEndCapV.Text))
+            if (string.IsNullOrWhiteSpace(this.textBoxEndCapV.Text) || !double.TryParse(this.textBoxEndCapV.Text, out doubleValue))
             {
                 MessageBox.Show(Common.Resource.Resource.SupCapBox4);
                 return false;
