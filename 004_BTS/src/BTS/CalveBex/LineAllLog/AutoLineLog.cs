@@ -231,9 +231,22 @@ namespace BTS.MiniCell352.LineAllLog
                 {
                     return;
                 }
-                // The combo index is stored rather than a device ID. Index 0 is the blank entry,
+                // The device ID of the selected resource is stored. The blank entry gives 0,
                 // and the SQL builders treat 0 as "all devices".
-                _currentDevID = cmbResources.SelectedIndex;
+                _currentDevID = 0;
+                if (cmbResources.SelectedIndex > 0)
+                {
+                    foreach (KeyValuePair<int, string> kvp in config.DictDevResource)
+                    {
+                        string strRes = string.Empty;
+                        if (_autoLine != null && _autoLine.GetResource_AB_DevIdToDevID(kvp.Key, ref strRes)
+                            && strRes == cmbResources.SelectedItem.ToString())
+                        {
+                            _currentDevID = kvp.Key;
+                            break;
+                        }
+                    }
+                }
                 _resources = cmbResources.SelectedItem.ToString();
                 ProgressQueryIsVisible(true);
                 // Disabling the condition group disables every control inside it, including the
@@ -531,9 +544,9 @@ namespace BTS.MiniCell352.LineAllLog
                     if (int.TryParse(strTempY, out iYear) && int.TryParse(strTempM, out iMonth) && int.TryParse(strTempD, out iDay))
                     {
                         // The file date is taken at 00:00 of its day. That midnight value must lie
-                        // within [StartTime, EndTime] for the file to be read at all.
+                        // within [00:00 of the StartTime day, EndTime] for the file to be read at all.
                         DateTime dateTimeTemp = new DateTime(iYear, iMonth, iDay, 0, 0, 0);
-                        if (dateTimeTemp < cnd.StartTime || dateTimeTemp > cnd.EndTime)
+                        if (dateTimeTemp < cnd.StartTime.Date || dateTimeTemp > cnd.EndTime)
                         {
                             continue;
                         }
@@ -646,8 +659,8 @@ namespace BTS.MiniCell352.LineAllLog
                         int iYear = int.Parse(tableName.Substring(0, 4));
                         int iMonth = int.Parse(tableName.Substring(4, 2));
                         int iDay = int.Parse(tableName.Substring(6, 2));
-                        double iTotalday = new DateTime(iYear, iMonth, iDay).Subtract(cnd.StartTime).TotalDays;
-                        // A table whose date at 00:00 is earlier than StartTime is not queried.
+                        double iTotalday = new DateTime(iYear, iMonth, iDay).Subtract(cnd.StartTime.Date).TotalDays;
+                        // A table whose date is earlier than the day of StartTime is not queried.
                         if (iTotalday < 0) continue;
                     }
 
@@ -655,8 +668,8 @@ namespace BTS.MiniCell352.LineAllLog
                         string.Format("select * from h_log_mid{0} where ", tableName);
                     // Index 0 of the resource list is the blank "all" entry. In that case every
                     // dev_uid strictly between the first uid of this device type and the first uid
-                    // of the next type is taken. For any other index, the list index itself is
-                    // passed as the device number to MakeDevUid.
+                    // of the next type is taken. For any other entry, the device ID of the
+                    // selected resource is passed as the device number to MakeDevUid.
                     if (_currentDevID == 0)
                     {
                         strTemp += string.Format(
@@ -853,8 +866,8 @@ namespace BTS.MiniCell352.LineAllLog
                     }
                     if (!string.IsNullOrWhiteSpace(cnd.TrayNo))
                     {
-                        // LIKE is given the text without added wildcards. The tray and event
-                        // values therefore have to match the whole column, and any % or _ typed by
+                        // LIKE is given the text without added wildcards. The tray value
+                        // therefore has to match the whole column, and any % or _ typed by
                         // the user acts as a wildcard.
                         strTemp += string.Format(" and tray LIKE '{0}' ", SqlEscape(cnd.TrayNo));
                     }
@@ -865,7 +878,7 @@ namespace BTS.MiniCell352.LineAllLog
                     {
                         // Server-log rows are filtered on the event text here already.
                         // SortingByCondition then also applies its substring test to them.
-                        strTemp += string.Format(" and log LIKE '{0}' ", SqlEscape(cnd.Event));
+                        strTemp += string.Format(" and log LIKE '%{0}%' ", SqlEscape(cnd.Event));
                     }
                     // The SQL order by seq_id is not kept, because the merged list is sorted by
                     // time before display.
