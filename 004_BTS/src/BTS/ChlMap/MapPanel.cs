@@ -1154,7 +1154,7 @@ namespace BTS.ChlMap
                         else
                         {
                             AddExitMap(listMaped, panelChl.MapUnitID, panelChl.MapChlID,
-                                item.MapChannel.MapAuxChlID, item.RealChlID, panelChl.MainPanel.AllowMap);
+                                item.MapChannel.MapAuxChlID, item.RealChlID, item.ChannelType, (uint)item.TypeID, panelChl.MainPanel.AllowMap);
                         }
                     }
                 }
