@@ -556,11 +556,11 @@ namespace BTS.ChlView
                         {
                             colorTag = _panelChlView.AutoLineConfig.SetStartColor[3];
                         }
-                        else if (tempatracking.captype == 1 && tempatracking.restype == 0)
+                        else if (tempatracking.captype == 0 && tempatracking.restype == 1)
                         {
                             colorTag = _panelChlView.AutoLineConfig.SetStartColor[2];
                         }
-                        else if (tempatracking.captype == 1 && tempatracking.restype == 0)
+                        else if (tempatracking.captype == 0 && tempatracking.restype == 0)
                         {
                             colorTag = _panelChlView.AutoLineConfig.SetStartColor[1];
                         }
