@@ -645,10 +645,12 @@ namespace BTS.ChlView
             curve.BTSGraphControl.ResizeMasterPane();
             // Rendering to a bitmap lets one shared chart control serve every cell. Each call
             // reconfigures it, so it holds the last cell's data and colours.
-            Bitmap bitmap = new Bitmap(nWidth, nHeight);
-            curve.BTSGraphControl.DrawToBitmap(bitmap, new Rectangle(0, 0, nWidth, nHeight));
-            Rectangle rectSrc = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, nWidth, nHeight);
-            g.DrawImage(bitmap, rectSrc, 0, 0, nWidth, nHeight, GraphicsUnit.Pixel);
+            using (Bitmap bitmap = new Bitmap(nWidth, nHeight))
+            {
+                curve.BTSGraphControl.DrawToBitmap(bitmap, new Rectangle(0, 0, nWidth, nHeight));
+                Rectangle rectSrc = new Rectangle(rtBrond.X + _panelChlView.BlankWidth + 5, rect.Y, nWidth, nHeight);
+                g.DrawImage(bitmap, rectSrc, 0, 0, nWidth, nHeight, GraphicsUnit.Pixel);
+            }
         }
 
         /// <summary>
