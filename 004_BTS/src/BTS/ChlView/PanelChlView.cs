@@ -1583,9 +1583,9 @@ namespace BTS.ChlView
                         if (nCol == iCurCol)
                         {
                             firstCell = _cells[i];
-                            // The row test is strict here, so Up by iCount goes to a row more than
-                            // iCount above; Down uses equality.
-                            if (nRow < iCurRow - iCount)
+                            // The row test takes the nearest row at least iCount above; Down uses
+                            // equality.
+                            if (nRow <= iCurRow - iCount)
                             {
                                 beginCell = _cells[i];
                                 break;
