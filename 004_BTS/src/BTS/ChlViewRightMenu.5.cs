@@ -333,16 +333,16 @@ namespace BTS {
                 // 如果是bufferbox继续，则将后跳步骤进行替换
                 if (listChl[i].DevType >= DeviceType.ITECHBUFFERBOX)
                 {
-                    // The path always comes from chl, not from the channel being sent. Channels
-                    // are skipped when chl has no sub-steps.
-                    if (chl.SubStepID == null || chl.SubStepID.Count() <= 0)
+                    // The path comes from the channel being sent. Channels are skipped when they
+                    // have no sub-steps.
+                    if (listChl[i].SubStepID == null || listChl[i].SubStepID.Count() <= 0)
                     {
                         continue;
                     }
-                    for (int j = 0; j < chl.SubStepID.Count(); j++)
+                    for (int j = 0; j < listChl[i].SubStepID.Count(); j++)
                     {
                       
-                            listStepID.Add((int)chl.SubStepID[j]);
+                            listStepID.Add((int)listChl[i].SubStepID[j]);
                         
                     }
                     listStepID[listStepID.Count - 1]++;
@@ -351,8 +351,8 @@ namespace BTS {
                 {
                     // Other device types simply move to the next main step, for example step 7
                     // becomes 8. Only this branch writes a log line.
-                    listStepID.Add((int)chl.StepID + 1);
-                    LogAction.WriteLine(LogAction.LogType.jumpnext, client.UserInfo.UserStr, " ", listch, (chl.StepID + 1).ToString());
+                    listStepID.Add((int)listChl[i].StepID + 1);
+                    LogAction.WriteLine(LogAction.LogType.jumpnext, client.UserInfo.UserStr, " ", listch, (listChl[i].StepID + 1).ToString());
                 }
                 
                 

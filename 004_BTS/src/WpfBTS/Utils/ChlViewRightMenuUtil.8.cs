@@ -672,27 +672,26 @@ namespace WpfBTS.Utils
 
                 if (DevType.IsPlus(listChl[i].DevType))
                 {
-                    // On Plus devices the sub-step path comes from chl, the clicked channel, and
-                    // not from each listChl[i]. Its last level is incremented. Example: sub steps
-                    // {2,5} jump to {2,6}.
-                    if (chl.SubStepID == null || chl.SubStepID.Count() <= 0)
+                    // On Plus devices the sub-step path comes from each listChl[i]. Its last
+                    // level is incremented. Example: sub steps {2,5} jump to {2,6}.
+                    if (listChl[i].SubStepID == null || listChl[i].SubStepID.Count() <= 0)
                     {
                         continue;
                     }
 
-                    for (int j = 0; j < chl.SubStepID.Count(); j++)
+                    for (int j = 0; j < listChl[i].SubStepID.Count(); j++)
                     {
-                        list2.Add((int)chl.SubStepID[j]);
+                        list2.Add((int)listChl[i].SubStepID[j]);
                     }
                     list2[list2.Count - 1] += 1;
                 }
                 else
                 {
-                    list2.Add((int)chl.StepID + 1);
+                    list2.Add((int)listChl[i].StepID + 1);
                     // Only the non-Plus branch writes the jump-next log, and Plus jumps are sent
                     // without a log entry.
                     LogAction.WriteLine(LogAction.LogType.MENU_JUMP_NEXT,
-                                   client.UserInfo.UserStr, " ", listChl1, (chl.StepID + 1).ToString());
+                                   client.UserInfo.UserStr, " ", listChl1, (listChl[i].StepID + 1).ToString());
                 }
                 client.SendJump(listChl1, list2);
             }
