@@ -204,8 +204,8 @@ namespace BTS
             }
             else
             {
-                // In this branch the folder is saved to settings, but fileDir and fileName stay
-                // empty when they are passed to the tasks.
+                // In this branch the folder is saved to settings and becomes fileDir, while
+                // fileName stays empty when it is passed to the tasks.
                 FolderBrowserDialog dlg = new FolderBrowserDialog();
                 dlg.Description = Common.Resource.Resource.pleaseSelectFilePath;
                 dlg.SelectedPath = BTSAuto.Read("SaveAsPath", "", 1024);
@@ -213,6 +213,7 @@ namespace BTS
                 {
                     return;
                 }
+                fileDir = dlg.SelectedPath;
                 BTSAuto.Write("SaveAsPath", dlg.SelectedPath);
             }
 
@@ -379,7 +380,7 @@ namespace BTS
                 {
                     return;
                 }
-                // Unlike the report export, the folder chosen here becomes the target directory.
+                // As in the report export, the folder chosen here becomes the target directory.
                 fileDir = dlg.SelectedPath;
                 BTSAuto.Write("SaveAsPath", dlg.SelectedPath);
             }
