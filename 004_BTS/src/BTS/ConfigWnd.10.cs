@@ -358,9 +358,9 @@ namespace BTS
             autoSetParam.BisRequestMaxCnt = "3";
             autoSetParam.MaxProtectChlCount = 10;
 
-            // fixID starts at 1 and is raised before its first use, so the first fixture written
-            // gets FixID 2. With 2 PLCs of 16 fixtures, the IDs run from 2 to 33.
-            int fixID = 1;
+            // fixID starts at 0 and is raised before its first use, so the first fixture written
+            // gets FixID 1. With 2 PLCs of 16 fixtures, the IDs run from 1 to 32.
+            int fixID = 0;
             for (int i = 0; i < autoSetParam.PlcCount; i++)
             {
                 for (int j = 0; j < autoSetParam.FixCountEachPlc; j++)
