@@ -243,9 +243,9 @@ namespace BTS
                         // Every entry is written with DevID 0.
                         config.DevID = ( ushort ) ( 0 );
                         // Each tray spans three 8-channel units starting at bank + 1; bank steps
-                        // by 2 per tray, so consecutive trays share a unit: tray 1 uses units
-                        // 1..3, tray 2 uses units 3..5, tray 3 uses units 5..7. The highest unit
-                        // is 2 * 17 + 2 + 1 = 37, within a byte.
+                        // by 3 per tray, so trays use separate units: tray 1 uses units 1..3,
+                        // tray 2 uses units 4..6, tray 3 uses units 7..9. The highest unit is
+                        // 3 * 17 + 2 + 1 = 54, within a byte.
                         config.UnitID = ( byte ) ( bank + ( ch / 8 ) + 1 );
                         config.ChlID = ch + 1;
                         config.Remark = ( index + 1 ).ToString();
@@ -254,11 +254,11 @@ namespace BTS
                         autoLineSysConfig.ListFixtureConfig.Add( config );
                         index++;
                     }
-                    // Step of 2 units per 24-channel tray.
-                    bank += 2;
+                    // Step of 3 units per 24-channel tray.
+                    bank += 3;
+                    index = 0;
                 }
-                // Index resets only after both trays of a pass, so the first tray gets Index 0..23
-                // and the second 24..47.
+                // Index resets after each tray, so both trays of a pass get Index 0..23.
                 index = 0;
             }
             AutoLine.AutoLineSysConfig.SaveConfig( autoLineSysConfig, "PRIRALOR_Cap" );
