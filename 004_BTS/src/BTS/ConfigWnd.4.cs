@@ -284,8 +284,8 @@ namespace BTS
             if (string.IsNullOrWhiteSpace(autolineSysConfig.TrayIDAndRetestPath)) { autolineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode"; }
             int index = 0;
             int iFixID = 0;
-            // There are eight units of 16 channels, paired. This gives FixID 1 to 4, and each
-            // fixture has Index 0 to 31.
+            // There are eight units of 14 channels, paired. This gives FixID 1 to 4, and each
+            // fixture has Index 0 to 27.
             for (int unitId = 0; unitId < 8; unitId++)
             {
                 if (unitId % 2 == 0)
@@ -293,7 +293,7 @@ namespace BTS
                     index = 0;
                     iFixID++;
                 }
-                for (int chlIndex = 0; chlIndex < 16; chlIndex++)
+                for (int chlIndex = 0; chlIndex < 14; chlIndex++)
                 {
                     FixtureConfig fixConfig = new FixtureConfig();
                     fixConfig.DevID = 0;
