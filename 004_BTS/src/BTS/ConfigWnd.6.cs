@@ -92,9 +92,10 @@ namespace BTS
             sysSet.ListStepType.Clear();
             sysSet.ListStepType.AddRange(StepType.DisplayStepTypeMiniCell352);
 
-            // ListFixtureConfig is not cleared in this method, so the entries built below are
-            // appended to any already loaded from "Shorting_TFE".
+            // ListFixtureConfig is cleared before being rebuilt, so the entries built below replace
+            // any already loaded from "Shorting_TFE".
             var sysConfig = AutoLine.AutoLineSysConfig.LoadConfig("Shorting_TFE");
+            sysConfig.ListFixtureConfig.Clear();
             sysConfig.DevType = "BTS82";
             sysConfig.OneZwjSomeFix = true;
             sysConfig.FixCountEachDev = 3;
