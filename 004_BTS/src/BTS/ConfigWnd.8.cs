@@ -627,15 +627,15 @@ namespace BTS
 			//重新创建
 			int index = 0;
 			int fixIndex = 1;
-			// UnitID comes from the outer loop (1 to 8) and ChlID from the inner loop (1 to 16).
-			// Index does not reset, since every entry is in one fixture.
-			for (int i = 0; i < 8; i++)
+			// DevID (0 or 1) and UnitID (1 to 8) come from the outer loop and ChlID from the inner
+			// loop (1 to 16). Index does not reset, since every entry is in one fixture.
+			for (int i = 0; i < 16; i++)
 			{
 				for (byte j = 0; j < 16; j++)
 				{
 					AutoLine.FixtureConfig fixtureConfig = new AutoLine.FixtureConfig();
-					fixtureConfig.DevID = (ushort)(0);
-					fixtureConfig.UnitID = (byte)(i + 1);
+					fixtureConfig.DevID = (ushort)(i / 8);
+					fixtureConfig.UnitID = (byte)(i % 8 + 1);
 					fixtureConfig.ChlID = j + 1;
 					fixtureConfig.Remark = (index + 1).ToString();
 					fixtureConfig.Index = index;
