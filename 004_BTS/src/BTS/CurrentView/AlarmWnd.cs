@@ -157,11 +157,11 @@ namespace BTS.CurrentView
                 // values are then fetched through CellValueNeeded.
                 this.dataGridViewX1.RowCount = this._listAlarm.Count;
                 // With no current cell the grid is not pinned to a user selection, so it is
-                // cleared again and scrolled to the last row.
+                // cleared again and scrolled to the newest row at the top.
                 if (currentCell == null)
                 {
                     this.dataGridViewX1.CurrentCell = null;
-                    this.dataGridViewX1.FirstDisplayedScrollingRowIndex = this.dataGridViewX1.RowCount - 1;
+                    this.dataGridViewX1.FirstDisplayedScrollingRowIndex = 0;
                 }
             }
             catch (System.Exception ex)
