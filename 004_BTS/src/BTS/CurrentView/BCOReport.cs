@@ -462,6 +462,7 @@ namespace BTS.CurrentView
                     }
                 }
 
+                SaveUnit();
                 _isExporting = true;
                 // Disables every control on the form, recursively, while the background thread
                 // runs. FinishExport enables them again.
@@ -492,6 +493,7 @@ namespace BTS.CurrentView
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                MessageBox.Show(string.Format("{0}:{1}", Common.Resource.Resource.exportFailed, ex.Message));
             }
             finally
             {
@@ -736,7 +738,7 @@ namespace BTS.CurrentView
                 // The cells of every channel are buffered in lsdata first and written here row by
                 // row. The streamed sheet needs rows in ascending order, while channels are filled
                 // one after another side by side. Max() throws on an empty list, and the
-                // surrounding catch then only logs it.
+                // surrounding catch logs it and passes it on.
                 var maxRow = lsdata.Select(x => x.Item2).Max();
                 // Rows 0 to 5 are reserved. Row 0 holds the test name written by
                 // WriteSheetTestName, and channel blocks start at row 6.
@@ -754,6 +756,7 @@ namespace BTS.CurrentView
             catch (Exception ex)
             {
                 LogFile.LogErr("SheetData_OnWriteSheet Exception:" + ex.ToString());
+                throw;
             }
         }
         private void ExportStepData(Dictionary<string, Tuple<NdcFile, BTSDALib.ExportDataTestInfo>> dicNdcFile, StreamWriter sw, XSSFSheet sheet, int ChlIndex, int ChlColCount, bool IsExport = true)
@@ -1133,7 +1136,7 @@ namespace BTS.CurrentView
                         {
                             if (item1.Line.AxisType == AxisType.AbsTime)
                             {
-                                item1.ListData.Add(Convert.ToDouble(GetDisPlayTime(Convert.ToDouble(value) / 1000)));
+                                item1.ListData.Add(Convert.ToDouble(GetDisPlayTime(Convert.ToDouble(value) / 1000, true)));
                             }
                             else
                             {
@@ -1188,9 +1191,11 @@ namespace BTS.CurrentView
                                 bhs.ExportGraph(CurveX, bhs.lscurverItem[j], CurveY[j], bhs.lsCurve[j], colors[i % 140]);
                             }
                         }
-                        // Add throws on a duplicate unit/channel key. The catch only writes to the
-                        // console, so the graph is abandoned.
-                        chkcolor.Add($"{_listTask[i].UnitID}-{_listTask[i].ChlID}", colors[i]);
+                        // A unit/channel key already used by another device gets the device ID
+                        // as a prefix.
+                        string chkKey = $"{_listTask[i].UnitID}-{_listTask[i].ChlID}";
+                        if (chkcolor.ContainsKey(chkKey)) chkKey = $"{_listTask[i].DevID}-{chkKey}";
+                        chkcolor.Add(chkKey, colors[i]);
                         // CurveX and the Y data are per channel and are cleared before the next
                         // channel fills them.
                         CurveX.Clear();
@@ -1224,7 +1229,9 @@ namespace BTS.CurrentView
                             }
 
                         }
-                        chkcolor.Add($"{_listTask[i].UnitID}-{_listTask[i].ChlID}", colors[i]);
+                        string chkKey = $"{_listTask[i].UnitID}-{_listTask[i].ChlID}";
+                        if (chkcolor.ContainsKey(chkKey)) chkKey = $"{_listTask[i].DevID}-{chkKey}";
+                        chkcolor.Add(chkKey, colors[i]);
                         CurveX.Clear();
                         foreach (var dr in CurveY)
                         {
@@ -1238,6 +1245,8 @@ namespace BTS.CurrentView
             catch (Exception ex)
             {
                 Console.WriteLine("Export Graph fail " + ex.ToString());
+                LogFile.LogErr("Export Graph fail " + ex.ToString());
+                throw;
             }
 
 
@@ -1648,7 +1657,7 @@ namespace BTS.CurrentView
                 {
                     LastTime = Convert.ToDouble(style.v);
                     value = (LastTime + TotalTime).ToString();
-                    value = GetDisPlayTime(Convert.ToDouble(value) / 1000);
+                    value = GetDisPlayTime(Convert.ToDouble(value) / 1000, !IsExport);
                 }
                 if (IsExport)
                 {
@@ -1799,10 +1808,10 @@ namespace BTS.CurrentView
                     }
                     else 
                     { 
-                        // Casting to int truncates fractions, and Hours wraps at 24 because days
-                        // are not printed. Example: 90061 s becomes "01:01:01:00".
+                        // Casting to int truncates fractions, and the hours include whole days.
+                        // Example: 90061 s becomes "25:01:01:00".
                         TimeSpan sp = new TimeSpan(0, 0, (int)time);
-                        value =sp.Hours.ToString().PadLeft(2, '0') + ":" + sp.Minutes.ToString().PadLeft(2, '0') + ":" + sp.Seconds.ToString().PadLeft(2, '0') + ":00";
+                        value =((int)sp.TotalHours).ToString().PadLeft(2, '0') + ":" + sp.Minutes.ToString().PadLeft(2, '0') + ":" + sp.Seconds.ToString().PadLeft(2, '0') + ":00";
                     }
                     break;
                 default:
@@ -1813,7 +1822,7 @@ namespace BTS.CurrentView
                     else 
                     {
                         TimeSpan sp = new TimeSpan(0, 0, (int)time);
-                        value = sp.Hours.ToString().PadLeft(2, '0') + ":" + sp.Minutes.ToString().PadLeft(2, '0') + ":" + sp.Seconds.ToString().PadLeft(2, '0') + ":00";
+                        value = ((int)sp.TotalHours).ToString().PadLeft(2, '0') + ":" + sp.Minutes.ToString().PadLeft(2, '0') + ":" + sp.Seconds.ToString().PadLeft(2, '0') + ":00";
                     }
                     break;
             }
