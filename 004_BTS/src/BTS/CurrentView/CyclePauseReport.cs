@@ -143,8 +143,8 @@ namespace BTS.CurrentView
         /// </summary>
         private void SheetData_OnWriteSheet(object sender, NPOI.OpenXmlFormats.Spreadsheet.CT_SheetData.EventWriteSheet e)
         {
-            // This runs inside the save in Run. A failure here is only logged, so Run's catch and
-            // its message box never see it.
+            // This runs inside the save in Run. A failure here is logged and passed on, so Run's
+            // catch and its message box report it.
             try
             {
                 var sw = e.stream;
@@ -163,6 +163,7 @@ namespace BTS.CurrentView
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                throw;
             }
         }
 
