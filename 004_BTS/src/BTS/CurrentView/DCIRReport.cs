@@ -256,7 +256,7 @@ public partial class DCIRReport : Form
 
     private void DCIRReport_FormClosing(object sender, FormClosingEventArgs e)
     {
-        if (_isExporting && MessageBox.Show(Resource.makeSureExit, Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.OK)
+        if (_isExporting && MessageBox.Show(Resource.makeSureExit, Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         {
             e.Cancel = true;
         }
@@ -979,6 +979,7 @@ public partial class DCIRReport : Form
             {
                 return;
             }
+            _isExporting = true;
             SetEnable(false);
             UpdateProgress(0);
             circularProgress1.Visible = true;
