@@ -269,9 +269,10 @@ namespace BTS.CurrentView
 
             else if (pinfo.Name == Common.IniAttribute.GetPropName<DCIRReportConfig>(a => a.ListDcirGradeParam))
             {
-                // Rows are appended to the existing list, so a list that already holds rows gains
-                // duplicates on a repeated load.
+                // Rows already in the list are cleared first, so a repeated load does not add
+                // duplicates.
                 if (sysConfig.ListDcirGradeParam == null) sysConfig.ListDcirGradeParam = new List<Common.DCIRGradeParam>();
+                else sysConfig.ListDcirGradeParam.Clear();
                 foreach (var key in Common.IniAttribute.ReadAllKeys(pinfo.Name))
                 {
                     var value = Common.IniAttribute.Read(pinfo.Name, key, "");
