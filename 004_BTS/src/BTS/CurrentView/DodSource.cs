@@ -111,7 +111,7 @@ namespace BTS.CurrentView
                                 // Header cells that do not parse as a number are skipped, so only
                                 // numeric temperatures get curves. A repeated temperature replaces
                                 // the earlier column and empties its list.
-                                if (ValueValidate.GetNumber(cell.StringCellValue, out nTemp))
+                                if (ValueValidate.GetNumber(cell.ToString(), out nTemp))
                                 {
                                     dicValue[nTemp] = new List<DodSourceItem>();
                                     tempColumnIndex[nTemp] = columnIndex - 1;
@@ -124,11 +124,10 @@ namespace BTS.CurrentView
                     {
                         foreach (var val in tempColumnIndex)
                         {
-                            // Only cells loaded as XSSF become anything other than null here, so
-                            // in the .xls branch every data row reads as null and the loop stops
-                            // after the header.
-                            var dodXCell = row.GetCell(val.Value - 1) as XSSFCell;
-                            var ocvYCell = row.GetCell(val.Value) as XSSFCell;
+                            // Cells are read through ICell, so .xls and .xlsx data rows are
+                            // handled alike.
+                            var dodXCell = row.GetCell(val.Value - 1);
+                            var ocvYCell = row.GetCell(val.Value);
                             if (dodXCell == null)
                             {
                                 bInputOk = false;
@@ -141,13 +140,13 @@ namespace BTS.CurrentView
                                 LogFile.LogErr(string.Format("Chem文件{0}第{1}行{2}列cell=null", strPath, rowIndex, (val.Value + 1)));
                                 break;
                             }
-                            if (string.IsNullOrWhiteSpace(dodXCell.Cell.v))
+                            if (string.IsNullOrWhiteSpace(dodXCell.ToString()))
                             {
                                 bInputOk = false;
                                 LogFile.LogHit(string.Format("Chem文件{0}第{1}行{2}列参数为空", strPath, rowIndex, val.Value));
                                 break;
                             }
-                            if (string.IsNullOrWhiteSpace(ocvYCell.Cell.v))
+                            if (string.IsNullOrWhiteSpace(ocvYCell.ToString()))
                             {
                                 bInputOk = false;
                                 LogFile.LogHit(string.Format("Chem文件{0}第{1}行{2}列参数为空", strPath, rowIndex, (val.Value + 1)));
