@@ -122,6 +122,17 @@ namespace BTS.CurrentView
             _resetNodes = true;
             try
             {
+                // A load still running is aborted and waited for before the data is cleared, so
+                // that two threads do not fill _dicData together; messages are pumped meanwhile so
+                // its final redraw can finish on this thread.
+                if (_threadLoadFile != null && _threadLoadFile.IsAlive)
+                {
+                    _threadLoadFile.Abort();
+                    while (!_threadLoadFile.Join(50))
+                    {
+                        Application.DoEvents();
+                    }
+                }
                 _listTask = listTask;
                 _curverItem = curveItem;
                 // Old data is cleared before the tree and the curve are rebuilt; the load thread
@@ -164,12 +175,6 @@ namespace BTS.CurrentView
                 // The progress ring is shown until UpdateCurve hides it on the UI thread.
                 progressLoadFile.IsRunning = true;
                 progressLoadFile.Visible = true;
-                // A load still running is aborted before a new one starts, so that two threads do
-                // not fill _dicData together.
-                if (_threadLoadFile != null && _threadLoadFile.IsAlive)
-                {
-                    _threadLoadFile.Abort();
-                }
                 _threadLoadFile = new Thread(new ThreadStart(RunLoadFileThread));
                 _threadLoadFile.IsBackground = true;
                 _threadLoadFile.Start();
