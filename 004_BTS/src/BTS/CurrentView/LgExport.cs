@@ -1010,9 +1010,10 @@ namespace BTS.CurrentView
         {
             try
             {
+                AxisType curY = RefreshAxisUnit(comboBoxY1, comboBoxY1Unit);
                 if (!_isLoading)
                 {
-                    _config.LGAxisY1 = RefreshAxisUnit(comboBoxY1, comboBoxY1Unit);
+                    _config.LGAxisY1 = curY;
                 }
             }
             catch (Exception ex)
@@ -1025,9 +1026,10 @@ namespace BTS.CurrentView
         {
             try
             {
+                AxisType curY = RefreshAxisUnit(comboBoxY2, comboBoxY2Unit);
                 if (!_isLoading)
                 {
-                    _config.LGAxisY2 = RefreshAxisUnit(comboBoxY2, comboBoxY2Unit);
+                    _config.LGAxisY2 = curY;
                 }
             }
             catch (Exception ex)
@@ -1040,9 +1042,10 @@ namespace BTS.CurrentView
         {
             try
             {
+                AxisType curY = RefreshAxisUnit(comboBoxY3, comboBoxY3Unit);
                 if (!_isLoading)
                 {
-                    _config.LGAxisY3 = RefreshAxisUnit(comboBoxY3, comboBoxY3Unit);
+                    _config.LGAxisY3 = curY;
                 }
             }
             catch (Exception ex)
@@ -1055,9 +1058,10 @@ namespace BTS.CurrentView
         {
             try
             {
+                AxisType curY = RefreshAxisUnit(comboBoxY4, comboBoxY4Unit);
                 if (!_isLoading)
                 {
-                    _config.LGAxisY4 = RefreshAxisUnit(comboBoxY4, comboBoxY4Unit);
+                    _config.LGAxisY4 = curY;
                 }
             }
             catch (Exception ex)
