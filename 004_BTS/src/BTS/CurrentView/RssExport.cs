@@ -807,9 +807,9 @@ namespace BTS.CurrentView {
 					// followed by a rest. The end voltages of those rests are used as open-circuit
 					// voltages to find the DOD before and after.
 					if (!StepType.IsDisCharge(lCycle.ListStep[i].StepTypee)) continue;
-					// Every discharge step, not only the first, must follow a rest. Otherwise the
-					// whole cycle is rejected.
-					if (i <= 0 || lCycle.ListStep[i - 1].StepTypee != StepType.type.Rest) {
+					// Only the first discharge step must follow a rest. Otherwise the whole cycle
+					// is rejected.
+					if (lRestBef == null && (i <= 0 || lCycle.ListStep[i - 1].StepTypee != StepType.type.Rest)) {
 						LogFile.LogErr(string.Format("{0}循环{1}首个放电工步前不是搁置工步", task.Chl, nCycleID));
 						return false;
 					}
