@@ -66,7 +66,7 @@ namespace BTS.CurrentView
                         string strRssDod = row.Cells[this.colDod.Index].Value.ToString();
                         if (string.IsNullOrWhiteSpace(strRssDod))
                         {
-                           return;
+                           continue;
                         }
                         double rssDod = 0.00f;
                         double.TryParse(strRssDod, out rssDod);
