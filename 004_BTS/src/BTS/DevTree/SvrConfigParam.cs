@@ -390,6 +390,8 @@ namespace BTS.DevTree
             {
                 this._list79AuxType.AddRange(Common.Ndc.NdcDefine.All79DataType);
             }
+            _mergeCap = (NdcDefine.DfDataValueType)iniFile.ReadLineInt("MergeCap", "0");
+            _mergeEng = (NdcDefine.DfDataValueType)iniFile.ReadLineInt("MergeEng", "0");
             // True only for exactly 1. Save always writes 0 here, so the flag reads false after
             // the next Save and Load.
             _isSvrLoad = iniFile.ReadLineInt("LOAD", "0") == 1;
