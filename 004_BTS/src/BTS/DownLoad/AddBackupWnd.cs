@@ -214,7 +214,7 @@ namespace BTS.Download
                 // For device types at or above CA, unit and channel are folded into one channel
                 // number of eight channels per unit, and UnitID is not set. For example, unit 2,
                 // channel 3 gives (2-1)*8+3 = 11.
-                _task.ChlID = (UnitID - 1) * 8 + ChlID;
+                _task.ChlID = UnitID > 0 ? (UnitID - 1) * 8 + ChlID : ChlID;
             }
             else
             {
