@@ -172,7 +172,8 @@ namespace BTS.Download
                                 if (dtFile >= dtFrom && dtFile <= dtTo)
                                 {
                                     var tasksFile = Common.Serializer.DeserializeBinary<List<Common.BackupParam>>(file.FullName, Encoding.UTF8, "BackupManager.GetTaskRange");
-                                    listTask.AddRange(tasksFile);
+                                    if (tasksFile != null)
+                                        listTask.AddRange(tasksFile);
                                 }
                             }
                         }
