@@ -1272,10 +1272,11 @@ namespace BTS.Download
                 while (true)
                 {
                     Thread.Sleep(1000);
-                    if (_downloadItem != null)
+                    BTS.DownLoad.DownloadTaskItem item = _downloadItem;
+                    if (item != null)
                     {
-                        _downloadItem.OnTimer();
-                        if (_downloadItem.Status == DownLoad.DownloadStatus.type.failed)
+                        item.OnTimer();
+                        if (item.Status == DownLoad.DownloadStatus.type.failed)
                         {
                             if (_threadOnTimerExport != null)
                             {
@@ -1477,6 +1478,10 @@ namespace BTS.Download
                 else if (e.ColumnIndex == colNextBackupOnTimeCurr.Index)
                 {
                     e.Value = GetNextBackupTime(task);
+                }
+                else if (e.ColumnIndex == colStatus.Index)
+                {
+                    e.Value = BackupParam.Text(task.TaskStatuss);
                 }
             }
             catch (Exception ex)
@@ -1860,8 +1865,8 @@ namespace BTS.Download
                 {
                     param.FreeBackupAlready = true;
                 }
-                // Both checks on 20 pass at this point, so an idle flag field is always read.
-                if (index < 20)
+                // The idle flag field is read only when the line contains it.
+                if (index < paramSplit.Count())
                 {
                     int.TryParse(paramSplit[index++], out tempInt);
                     if (tempInt != 0)
