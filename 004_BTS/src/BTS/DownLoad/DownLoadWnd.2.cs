@@ -465,6 +465,7 @@ namespace BTS.DownLoad
             try
             {
                 // Right-click leaves a multi-selection intact so menu commands apply to all of it.
+                _selectedPanels.RemoveAll(p => p.IsDisposed);
                 if (_selectedPanels.Count > 1)
                 {
                     return;
