@@ -476,7 +476,7 @@ namespace BTS.DownLoad
                         // An unknown total size shows as 0KB/未知. Any speed still prefixes it.
                         strSize = string.Format("0KB/未知");
                     }
-                    else if(finishSize> totalSize)
+                    else if(Task.ExistSize > Task.FileSize)
                     {
                         // When more has arrived than announced, the done size is shown on both
                         // sides, so the text never reads as more than 100%.
