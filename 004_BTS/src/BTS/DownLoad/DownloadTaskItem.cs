@@ -1475,9 +1475,9 @@ namespace BTS.DownLoad
                     if (!CheckExistFile(strExitFilePath))
                     {
                         LogFile.LogHit(string.Format("删除原有文件{0}", strExitFilePath));
-                        // The rename already freed NdaPath, so this delete targets the original
-                        // path, not the renamed file.
-                        File.Delete(NdaPath);
+                        // The rename already freed NdaPath, so this delete targets the renamed
+                        // file.
+                        File.Delete(strExitFilePath);
                     }
                 }
                 else
@@ -1570,6 +1570,13 @@ namespace BTS.DownLoad
             {
                 LogFile.LogErr(string.Format("读取原有文件的测试信息失败:{0}", e.Message));
                 return false;
+            }
+            finally
+            {
+                if (_ndaExist != ndaFile)
+                {
+                    ndaFile.CloseFile();
+                }
             }
             return true;
         }
@@ -1722,11 +1729,14 @@ namespace BTS.DownLoad
             SetValueUtf8(ref devinfo.btCurSClientVer, strCurVerText);
             NdaFilee.SaveVersionInfo(devinfo);
 
-            // Device types from CBTS85 up stop after the version info. The serial and GUID steps
-            // are skipped.
+            // Device types from CBTS85 up skip the serial step and go straight to the GUID step.
             if (DeviceType < DevType.type.CBTS85)
             {
                 DownloadSnInfo();
+            }
+            else
+            {
+                DownloadGuidFile();
             }
 
         }
