@@ -114,28 +114,29 @@ namespace BTS.DownLoad
         /// </summary>
         private void DoAddTask()
         {
-            // errCount decides retries. Values 1 to 3 keep the same task and retry it at once. A
-            // fourth failure pops the next item, so the failing one is dropped. Zero always pops.
+            // errCount decides retries. An unfinished task is kept and retried at once. A fourth
+            // failure pops the next item, so the failing one is dropped. A null task always pops.
             int errCount = 0;
             DownloadTaskItem task = null;
             while (true)
             {
                 try
                 {
-                    if (task == null || errCount == 0 || errCount > 3)
+                    if (task == null || errCount > 3)
                     {
                         task = PopUnAddTask();
+                        errCount = 0;
                     }
 
                     bool bHasTask = false;
                     while (task != null)
                     {
                         bHasTask = true;
-                        errCount = 0;
                         // NewTask returns null when a matching task already exists or was
                         // re-queued; AddNewTask ignores null.
                         DownloadTaskItem newTask = NewTask(task);
                         OnEndAddTask(newTask);
+                        errCount = 0;
 
                         task = PopUnAddTask();
                     }
@@ -418,7 +419,7 @@ namespace BTS.DownLoad
                 }
 
 
-                if (IsTaskExist(taskItem))
+                if ((bool)panelTask.Invoke(new Func<DownloadTaskItem, bool>(IsTaskExist), taskItem))
                 {
                     return null;
                 }
