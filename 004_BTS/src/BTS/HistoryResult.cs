@@ -324,7 +324,7 @@ namespace BTS
 
                             if (nCountLimit >= 0)
                             {
-                                nLimit -= dgv.Tables[0].DefaultView.Count;
+                                nLimit -= tmp.Tables[0].DefaultView.Count;
                                 if (nLimit <= 0)
                                 {
                                     break;
