@@ -258,7 +258,7 @@ namespace BTS.HistoryView
                         if (nLimit >= 0)
                         {
                             // ncount is the limit handed to the next table's query.
-                            ncount -= dgv.Tables[0].DefaultView.Count;
+                            ncount = nLimit - dgv.Tables[0].DefaultView.Count;
                             if (ncount <= 0)
                             {
                                 break;
