@@ -498,9 +498,15 @@ namespace BTS
             //先关闭已有的更新窗口
             if (_updateWin != null)
             {
-                _updateWin.Close();
-                _updateWin.Dispose();
-                _updateWin = null;
+                Invoke((MethodInvoker)delegate ()
+                {
+                    if (_updateWin != null)
+                    {
+                        _updateWin.Close();
+                        _updateWin.Dispose();
+                        _updateWin = null;
+                    }
+                });
             }
 
             if (_updateWin == null)
