@@ -792,6 +792,8 @@ namespace BTS
             {
                 for (int jj = 0; jj < lstFixtureSort.Count; jj++)
                 {
+                    if (ii >= lstFixtureSort[jj].Count)
+                        continue;
                     for (int kk = 0; kk < lstFixtureSort[jj][ii].Count(); kk++)
                     {
                         // Once every channel has been placed, the remaining slots in the groups
