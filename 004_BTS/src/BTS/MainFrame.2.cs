@@ -637,6 +637,26 @@ namespace BTS
                         double lastCapValue = 0.0;//存储每一步容量值
                         double lastStepCapValue = 0.0; //存储每一步容量的值
                         bool bComplete = false;
+                        // Records before the saved position are read again without being sent, so
+                        // the running capacity and energy carry on from the earlier passes.
+                        for (uint j = 1; j < uSeek; j++)
+                        {
+                            ndc.Seek(0, j, 0, 0);
+                            if (ndc.IsOK())
+                            {
+                                int nCurrRange = ndc.CurStepRange();
+                                if (stepidOld != ndc.StepID())
+                                {
+                                    lastStepCapValue = lastStepCapValue + lastCapValue;
+                                    lastStepEnergyValue = lastStepEnergyValue + lastEnergyValue;
+                                }
+
+                                stepidOld = ndc.StepID();
+                                StepType.type stepType = (StepType.type)ndc.StepType();
+                                GetAddCap(ndc, stepType, ref lastCapChargeType, ref lastStepCapValue, ref lastCapValue, nCurrRange);
+                                GetAddEng(ndc, stepType, ref lastEngChargeType, ref lastStepEnergyValue, ref lastEnergyValue, nCurrRange);
+                            }
+                        }
                         // Reading is done at i + uSeek. Records before the saved position are not
                         // sent again.
                         for (uint i = 0; i < ndc.DataCount(0, 0, 0, 0); i++)
