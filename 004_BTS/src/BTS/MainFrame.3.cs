@@ -702,6 +702,8 @@ namespace BTS
 
                     // These two cases cast menuItem to ToolStripDropDownItem and read its item
                     // count; the shortcut-key path passes null for menuItem.
+                    if (menuItem == null)
+                        break;
                     ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, ((ToolStripDropDownItem)menuItem).DropDownItems.Count);
 
                     break;
@@ -712,6 +714,8 @@ namespace BTS
                     break;
                 case SysConfigParam.RightMenuType.StopCanSendPass:
 
+                    if (menuItem == null)
+                        break;
                     ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, ((ToolStripDropDownItem)menuItem).DropDownItems.Count);
 
                     break;

@@ -520,8 +520,9 @@ namespace BTS
                     break;
                 case SysConfigParam.RightMenuType._Bms_Send_Bin:
                     // The number of child entries under the clicked item is passed along. menuItem
-                    // is null when this is reached through a keyboard shortcut, so this case needs
-                    // the menu path.
+                    // is null when this is reached through a keyboard shortcut; that path is skipped.
+                    if (menuItem == null)
+                        break;
                     ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, menuItem.DropDownItems.Count);
                     break;
                 case SysConfigParam.RightMenuType._Bms_Send_SelectBin:
@@ -531,6 +532,8 @@ namespace BTS
                     ChlViewRightMenu.OnSendGarravexGeneral(_sysConfig, _currentClient, currChl, listChl);
                     break;
                 case SysConfigParam.RightMenuType._Bms_Stop_Bin:
+                    if (menuItem == null)
+                        break;
                     ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl, menuItem.DropDownItems.Count);
                     break;
                 case SysConfigParam.RightMenuType._Bms_Stop_All:
