@@ -83,7 +83,7 @@ namespace BTS
                         // through with no prompt at all.
                         if (!TestSimuIni.IsBTSClientDebug())
                         {
-                            UserLogin fm = new UserLogin(_currentClient, StrChg.ByteToStr(_currentClient.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
+                            UserLogin fm = new UserLogin(_currentClient, _currentClient != null ? StrChg.ByteToStr(_currentClient.UserInfo.User, true) : string.Empty, UserLogin.type.CheckPwd, _sysConfig);
                             fm.PopedomTypeList.Add(UserManager.type.SoftwareExit);
                             fm.Text = Resource.Resource.makeSureExit;
                             if (fm.ShowDialog() != DialogResult.OK)
@@ -608,7 +608,7 @@ namespace BTS
             {
                 // A fixture with an entry in DicFixMapCellNew shows the mapped location text. Any
                 // other fixture shows its numeric ID.
-                if (_miniCellWnd.AutoLineConfig.DicFixMapCellNew != null && _miniCellWnd.AutoLineConfig.DicFixMapCellNew.ContainsKey(nodeFix.FixtureID))
+                if (_miniCellWnd != null && _miniCellWnd.AutoLineConfig != null && _miniCellWnd.AutoLineConfig.DicFixMapCellNew != null && _miniCellWnd.AutoLineConfig.DicFixMapCellNew.ContainsKey(nodeFix.FixtureID))
                 {
                     nodeFix.Remark = _miniCellWnd.AutoLineConfig.DicFixMapCellNew[nodeFix.FixtureID];
                     nodeFix._laugtype = NodeEx.LaugType.location;

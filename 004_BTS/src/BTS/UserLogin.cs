@@ -151,7 +151,7 @@ namespace BTS
             {
                 checkBoxRemeberLastPwd.Visible = false;
             }
-            if (_client.IsUserLogin && _sysConfig.sysSet.ImprotantCtrlNoNeedPwd && !string.IsNullOrWhiteSpace(savedUser) && !string.IsNullOrWhiteSpace(savedPwd))
+            if (_client != null && _client.IsUserLogin && _sysConfig.sysSet.ImprotantCtrlNoNeedPwd && !string.IsNullOrWhiteSpace(savedUser) && !string.IsNullOrWhiteSpace(savedPwd))
             {
                 if (MessageBox.Show(Common.Resource.Resource.SureToOperate, Common.Resource.Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
