@@ -821,13 +821,17 @@ namespace BTS
         #region 告警编码
         private void btnBeep_Click(object sender, EventArgs e)
         {
-            bool onlyRead = false;
-            // A password check for sound and light alarm permission is shown on every click.
+            bool onlyRead = true;
+            // A password check for sound and light alarm permission is shown on every click
+            // while a client is selected; without one, the panel opens read-only.
             // Cancelling or failing the check does not block the panel; it only opens it
             // read-only.
-            UserLogin login = new UserLogin(_currentClient, StrChg.ByteToStr(_currentClient.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
-            login.PopedomTypeList.Add(UserManager.type.SoundLightAlarm);
-            onlyRead = login.ShowDialog() != DialogResult.OK;
+            if (_currentClient != null)
+            {
+                UserLogin login = new UserLogin(_currentClient, StrChg.ByteToStr(_currentClient.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
+                login.PopedomTypeList.Add(UserManager.type.SoundLightAlarm);
+                onlyRead = login.ShowDialog() != DialogResult.OK;
+            }
             if (_alarmPrtCode == null)
             {
                 _alarmPrtCode = new ViewAlarmPrtCode();
