@@ -648,7 +648,7 @@ namespace BTS
                     // 设置短日期格式
                     dateTimeFormat.ShortDatePattern = "yyyy/MM/dd HH:mm:ss";
                     // 获取当前时间并格式化为字符串
-                    Network.TDMSPost.UploadPost(chl, Status, DateTime.Now.ToString(dateTimeFormat), "", "", _sysConfig.sysSet.UpLoadServerIP, System.Text.Encoding.Default, 3, "application/json");
+                    Network.TDMSPost.UploadPost(chl, Status, DateTime.Now.ToString(dateTimeFormat.ShortDatePattern, dateTimeFormat), "", "", _sysConfig.sysSet.UpLoadServerIP, System.Text.Encoding.Default, 3, "application/json");
                 }
             }
             catch (System.Exception e)
