@@ -560,7 +560,7 @@ namespace BTS
                 LogFile.LogHit(info);
             }
             // Only a response containing "fail" counts as an error. A non-success HTTP status
-            // returns an empty string and passes this check.
+            // returns a "fail" text and is caught by this check.
             string strResult = HttpPostToJsWeb(strChlStatus, info);
             if (strResult.Contains("fail"))
             {
@@ -592,11 +592,11 @@ namespace BTS
             try
             {
                 String serverResp = string.Empty;
-                // Sets the process-wide protocol for https URLs, which affects every later
-                // ServicePointManager connection in the process.
+                // Adds TLS 1.0 and 1.2 to the process-wide protocols for https URLs, which affects
+                // every later ServicePointManager connection in the process.
                 if (url.StartsWith("https"))
                 {
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                    ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolType.Tls12;
                 }
                 //发送web请求,并获得返回值
                 HttpContent httpContent = new StringContent(postData);
@@ -612,7 +612,7 @@ namespace BTS
                 }
                 else
                 {
-                    return serverResp;
+                    return "fail: HTTP " + (int)hrm.StatusCode;
                 }
             }
             catch (Exception ex)
