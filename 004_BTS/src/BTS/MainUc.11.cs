@@ -624,8 +624,16 @@ namespace BTS
                         }
                     }
                     // AddFixture returns null in autoLine_30 and in several modes for fixture IDs
-                    // it rejects; in that case nodeFix is still null here.
-                    nodeFix.Nodes.Add(nodeDev);
+                    // it rejects; in that case nodeFix is still null here and the device goes
+                    // directly under the server.
+                    if (null != nodeFix)
+                    {
+                        nodeFix.Nodes.Add(nodeDev);
+                    }
+                    else
+                    {
+                        nodeSvr.Nodes.Add(nodeDev);
+                    }
                 }
             }
             else if (null != _MiniCellPlusWnd)
@@ -665,7 +673,14 @@ namespace BTS
                             SortDevTree(nodeFix);
                         }
                     }
-                    nodeFix.Nodes.Add(nodeDev);
+                    if (null != nodeFix)
+                    {
+                        nodeFix.Nodes.Add(nodeDev);
+                    }
+                    else
+                    {
+                        nodeSvr.Nodes.Add(nodeDev);
+                    }
                 }
             }
             else

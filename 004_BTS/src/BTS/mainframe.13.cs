@@ -745,10 +745,17 @@ namespace BTS
                             SortDevTree(fix);
                         }
                     }
-                    // When AddFixture returns null, this line throws NullReferenceException.
+                    // When AddFixture returns null, the device goes directly under the server.
                     // Fixture creation is refused in GridAir mode and for IDs the auto line
                     // rejects.
-                    fix.Nodes.Add(node);
+                    if (fix != null)
+                    {
+                        fix.Nodes.Add(node);
+                    }
+                    else
+                    {
+                        label.Nodes.Add(node);
+                    }
                 }
             }
             else if (_MiniCellPlusWnd != null)
@@ -790,7 +797,14 @@ namespace BTS
                             SortDevTree(fix);
                         }
                     }
-                    fix.Nodes.Add(node);
+                    if (fix != null)
+                    {
+                        fix.Nodes.Add(node);
+                    }
+                    else
+                    {
+                        label.Nodes.Add(node);
+                    }
                 }
             }
             else
