@@ -819,6 +819,8 @@ namespace BTS
             {
                 for (int i = 0; i < listFixGroupBySplitRow.Count; i++)
                 {
+                    if (j >= listFixGroupBySplitRow[i].Count)
+                        continue;
                     for (int k = 0; k < listFixGroupBySplitRow[i][j].Count(); k++)
                     {
                         // Slots left after the last channel stay null and are still copied into
