@@ -140,11 +140,10 @@ namespace BTS
                                 // SoftwareExit right. The user name it returns replaces strUser
                                 // for the exit log entry.
                                 UserLogin Wnd = new UserLogin(_currentClient,
-                                    Common.StrChg.ByteToStr(_currentClient.UserInfo.User), UserLogin.type.CheckPwd,
+                                    _currentClient != null ? Common.StrChg.ByteToStr(_currentClient.UserInfo.User) : string.Empty, UserLogin.type.CheckPwd,
                                     _sysConfig);
-                                // The password dialog dereferences _currentClient.UserInfo here.
-                                // If no client is connected, this throws, and the catch only logs
-                                // it, so the close is not cancelled.
+                                // The user name is read from _currentClient.UserInfo only when a
+                                // client is connected.
                                 Wnd.PopedomTypeList.Add(PopedomType.SoftwareExit);
                                 Wnd.Text = Resource.makeSureExit;
                                 if (Wnd.ShowDialog() != System.Windows.Forms.DialogResult.OK)
