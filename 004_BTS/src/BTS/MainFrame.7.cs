@@ -417,7 +417,7 @@ namespace BTS
                 bool enableModify = false;
                 // The list can be edited only when an admin group user is logged in. Otherwise it
                 // opens read-only.
-                if (_currentClient.UserGroup.IsAdmin && _currentClient.IsUserLogin)
+                if (_currentClient != null && _currentClient.UserGroup.IsAdmin && _currentClient.IsUserLogin)
                 {
                     enableModify = true;
                 }

@@ -239,7 +239,7 @@ namespace BTS
                     cmd += String.Format(" -IP {0}", _currentClient.SvrIP);
                 if (_sysConfig.Language != SysConfigParam.Language_Tpye.Chinese_Pingti
                     && _sysConfig.Language != SysConfigParam.Language_Tpye.Chinese_Fanti)
-                    cmd += "-ENGLISH";
+                    cmd += " -ENGLISH";
                 System.Diagnostics.Process.Start(filePath, cmd);
             }
             catch (Exception ex)
@@ -317,7 +317,8 @@ namespace BTS
             {
                 bool bOperate = false;
                 // The list opens read-only unless the user is an admin and is logged in.
-                if (_currentClient.UserGroup.IsAdmin
+                if (_currentClient != null
+                    && _currentClient.UserGroup.IsAdmin
                     && _currentClient.IsUserLogin)
                     bOperate = true;
                 ZwjListWnd dlg = new ZwjListWnd(bOperate);
