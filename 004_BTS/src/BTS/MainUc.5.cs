@@ -545,11 +545,15 @@ namespace BTS
         private void btnBeep_Click(object sender, EventArgs e)
         {
             // Asks for the password along with the sound-light alarm right. A cancel or failure
-            // still opens the popup, but in read-only mode.
-            UserLogin userLogin = new UserLogin(_currentClient, StrChg.ByteToStr(_currentClient.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
-            userLogin.PopedomTypeList.Add(UserManager.type.SoundLightAlarm);
+            // still opens the popup, but in read-only mode; so does a click with no client.
+            bool onlyRead = true;
+            if (_currentClient != null)
+            {
+                UserLogin userLogin = new UserLogin(_currentClient, StrChg.ByteToStr(_currentClient.UserInfo.User, true), UserLogin.type.CheckPwd, _sysConfig);
+                userLogin.PopedomTypeList.Add(UserManager.type.SoundLightAlarm);
 
-            bool onlyRead = (userLogin.ShowDialog() != DialogResult.OK);
+                onlyRead = (userLogin.ShowDialog() != DialogResult.OK);
+            }
 
             if (sender is Rectangle)
             {
