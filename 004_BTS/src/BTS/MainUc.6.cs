@@ -811,10 +811,10 @@ namespace BTS
                 {
                     //时间格式化
                     DateTimeFormatInfo dtformat = new DateTimeFormatInfo();
-                    // The date pattern also carries the time, and ToString uses the short date
-                    // pattern to format the timestamp for upload.
+                    // The date pattern also carries the time, and ToString uses that pattern
+                    // to format the timestamp for upload.
                     dtformat.ShortDatePattern = "yyyy/MM/dd HH:mm:ss";
-                    TDMSPost.UploadPost(chl, Status, DateTime.Now.ToString(dtformat),"","",
+                    TDMSPost.UploadPost(chl, Status, DateTime.Now.ToString(dtformat.ShortDatePattern, dtformat),"","",
                         _sysConfig.sysSet.UpLoadServerIP, Encoding.Default, 3, "application/json");
                 }
             }
