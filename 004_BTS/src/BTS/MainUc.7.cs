@@ -464,8 +464,12 @@ namespace BTS
 					break;
 				//发送bms相关
 				case SysConfigParam.RightMenuType.SendBmsDataFrame:
-					// menuItem is cast to a drop-down item. This cast fails when menuItem is null,
-					// as it is on the hotkey path.
+					// menuItem is cast to a drop-down item. The command is skipped when menuItem is
+					// null, as it is on the hotkey path.
+					if (menuItem == null)
+					{
+						break;
+					}
 					ChlViewRightMenu.OnSendBmsDataFrame(_sysConfig, _currentClient, currChl, listChl,
 						((ToolStripDropDownItem)menuItem).DropDownItems.Count);
 					break;
@@ -474,6 +478,10 @@ namespace BTS
 					break;
 				//停止发送bms相关
 				case SysConfigParam.RightMenuType.StopBmsDataFrame:
+					if (menuItem == null)
+					{
+						break;
+					}
 					ChlViewRightMenu.OnStopBmsDataFrame(_sysConfig, _currentClient, currChl, listChl,
 						((ToolStripDropDownItem)menuItem).DropDownItems.Count);
 					break;
