@@ -296,10 +296,11 @@ namespace BTS.Manual.TJ_Space
                 this.dataGridViewTestSet.Rows.Add();
                 DataGridViewRow row = (this.dataGridViewTestSet.Rows[this.dataGridViewTestSet.RowCount - 1]);
                 row.Cells[colFixtrueID.Name].Value = i;
-                // The indexer needs key i to exist for every row number from 1 up to that count.
-                row.Cells[ProcessPath.Name].Value = this._miniCellWnd.AutoLineConfig.DicStartInfo[i].StepFolder;
-                row.Cells[LeftTray.Name].Value = this._miniCellWnd.AutoLineConfig.DicStartInfo[i].LeftTrayCode;
-                row.Cells[RightTray.Name].Value = this._miniCellWnd.AutoLineConfig.DicStartInfo[i].RightTrayCode;
+                // A row number without an entry shows the values of an empty StartInfo.
+                StartInfo rowInfo = this._miniCellWnd.AutoLineConfig.DicStartInfo.ContainsKey(i) ? this._miniCellWnd.AutoLineConfig.DicStartInfo[i] : tempStartInfo;
+                row.Cells[ProcessPath.Name].Value = rowInfo.StepFolder;
+                row.Cells[LeftTray.Name].Value = rowInfo.LeftTrayCode;
+                row.Cells[RightTray.Name].Value = rowInfo.RightTrayCode;
 
                 ////化成或者容量
                 if (this._miniCellWnd.AutoLineConfig.DicStartInfo.ContainsKey(i))
@@ -317,6 +318,7 @@ namespace BTS.Manual.TJ_Space
                 {
                     // A fixture without an entry shows capacity.
                     row.Cells[colFormOrCap.Name].Value = FixFormOrCapText[1];
+                    this._miniCellWnd.AutoLineConfig.DicStartInfo.Add(i, new StartInfo());
                 }
             }
         }
