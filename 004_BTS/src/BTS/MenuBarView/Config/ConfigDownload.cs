@@ -225,7 +225,7 @@ namespace BTS.MenuBarView.Config
         public bool OnApply()
         {
             //数据下载 - 数据另存为文件命名格式 - 自定义 - 自定义文件名不能为空
-            if (String.IsNullOrWhiteSpace(this.txtFileNameCustom.Text))
+            if (this.cbFileNameCustom.Checked && String.IsNullOrWhiteSpace(this.txtFileNameCustom.Text))
             {
                 MessageBox.Show(Common.Resource.Resource.customFileNameEmpty);
                 // Raises OnClicked with the custom option as sender. Returning false tells the
