@@ -59,8 +59,17 @@ namespace BTS.MenuBarView.Config
         {
             if (!string.IsNullOrWhiteSpace(txtXiaLiao.Text) && !string.IsNullOrWhiteSpace(txtShangLiao.Text))
             {
-                var t1 = double.Parse(txtXiaLiao.Text);
-                var t2 = double.Parse(txtShangLiao.Text);
+                double t1, t2;
+                try
+                {
+                    t1 = double.Parse(txtXiaLiao.Text);
+                    t2 = double.Parse(txtShangLiao.Text);
+                }
+                catch (FormatException ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return false;
+                }
                 // Loading time must be strictly later than unloading: 2 and 3 passes, while 2 and
                 // 2 or 3 and 2 is rejected.
                 if (t2 <= t1)
