@@ -305,11 +305,10 @@ namespace BTS.MenuBarView.Config
                     // The cell holds StepType.Text of the derived step type, so TextToCtrlType
                     // must accept that text. If the display text changes, this round trip breaks.
                     Common.ControlStep.CtrlType ctrlType = Common.ControlStep.TextToCtrlType((string)dataGridRow.Cells[this.colCtrlType.Index].Value);
-                    Common.StepType.type stepType = Common.StepType.type.TypeNull;
+                    Common.StepType.type stepType = (Common.StepType.type)((int)Common.StepType.type.TypeControlStep + (int)ctrlType - 1);//控制类型从1开始编号，所以减一
                     if ((bool)dataGridRow.Cells[this.colCheck.Index].Value &&
                         Common.ControlStep.DefaultCtlType.Contains(ctrlType))  // 防止新版本增加控制类型时没有配置该工步
                     {
-                        stepType = (Common.StepType.type)((int)Common.StepType.type.TypeControlStep + (int)ctrlType - 1);//控制类型从1开始编号，所以减一
                         // Each checked control step is inserted just before TypeTestEnd, so
                         // TypeTestEnd stays last and control steps keep grid order. For example,
                         // [A, B, End] becomes [A, B, C1, End], then [A, B, C1, C2, End].
