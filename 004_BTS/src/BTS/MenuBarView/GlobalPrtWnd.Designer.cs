@@ -437,7 +437,7 @@ namespace BTS.MenuBarView
             this.txtP2.Size = new System.Drawing.Size(59, 23);
             this.txtP2.TabIndex = 14;
             this.txtP2.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtP2.TextEncode")));
-            this.txtP2.TextInputType = CommonCtrl.LimitTextBox.InputType.TimeHMS;
+            this.txtP2.TextInputType = CommonCtrl.LimitTextBox.InputType.Float;
             // 
             // lblP2
             // 
@@ -487,7 +487,7 @@ namespace BTS.MenuBarView
             this.txtP1.Size = new System.Drawing.Size(59, 23);
             this.txtP1.TabIndex = 9;
             this.txtP1.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtP1.TextEncode")));
-            this.txtP1.TextInputType = CommonCtrl.LimitTextBox.InputType.TimeHMS;
+            this.txtP1.TextInputType = CommonCtrl.LimitTextBox.InputType.Float;
             // 
             // lblP
             // 
