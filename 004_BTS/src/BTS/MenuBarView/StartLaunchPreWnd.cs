@@ -38,12 +38,15 @@ namespace BTS.MenuBarView
         /// </summary>
         public static void Close()
         {
-            if (StartLaunchPreWndThread == null)
+            Thread splashThread = StartLaunchPreWndThread;
+            if (splashThread == null)
             {
                 return;
             }
+            SpinWait.SpinUntil(() => !splashThread.IsAlive || (launchPreWnd != null && launchPreWnd.IsHandleCreated));
             if (launchPreWnd == null)
             {
+                StartLaunchPreWndThread = null;
                 return;
             }
             try
