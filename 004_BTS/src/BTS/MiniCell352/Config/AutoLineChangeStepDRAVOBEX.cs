@@ -313,11 +313,16 @@ namespace BTS.MiniCell352.Config
 			{
 				List<int> RowIndexs = new List<int>();
 				
-				// With cell selection, two cells in one row add that row index twice.
+				// With cell selection, two cells in one row give the same row index, so each index
+				// is kept once and the list is sorted.
 				for (int i = 0; i < dataGridViewChangeStep.SelectedCells.Count; i++)
 				{
-					RowIndexs.Add(this.dataGridViewChangeStep.SelectedCells[i].RowIndex);
+					if (!RowIndexs.Contains(this.dataGridViewChangeStep.SelectedCells[i].RowIndex))
+					{
+						RowIndexs.Add(this.dataGridViewChangeStep.SelectedCells[i].RowIndex);
+					}
 				}
+				RowIndexs.Sort();
 
 				for (int i = RowIndexs.Count - 1; i >= 0; i--)
 				{
