@@ -348,10 +348,13 @@ namespace BTS.MiniCell352.Config
                     if (row != null && row.Cells[0].Value != null && row.Cells[1].Value != null
                         && !string.IsNullOrWhiteSpace(row.Cells[0].Value.ToString()) && !string.IsNullOrWhiteSpace(row.Cells[1].Value.ToString()))
                     {
-                        // A non-numeric index makes int.Parse throw. The outer catch only logs it,
-                        // so this table stays partly filled and the fields after it are not
-                        // copied. A duplicate index keeps the last row.
-                        _sysConfig.DicCapMarking[int.Parse(row.Cells[0].Value.ToString())] = row.Cells[1].Value.ToString();
+                        // A row with a non-numeric index is skipped. A duplicate index keeps the
+                        // last row.
+                        int iCapIndex;
+                        if (int.TryParse(row.Cells[0].Value.ToString(), out iCapIndex))
+                        {
+                            _sysConfig.DicCapMarking[iCapIndex] = row.Cells[1].Value.ToString();
+                        }
                     }
                 }
 
