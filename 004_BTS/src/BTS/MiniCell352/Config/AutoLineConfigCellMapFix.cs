@@ -287,6 +287,8 @@ namespace BTS.MiniCell352.Config
                 {
                     RowIndexs.Add(this.dataGridViewFixMapCell.SelectedCells[j].RowIndex);
                 }
+                RowIndexs = RowIndexs.Distinct().ToList();
+                RowIndexs.Sort();
                 for (int i = RowIndexs.Count - 1; i >= 0; i--)
                 {
                     int index = RowIndexs[i];
