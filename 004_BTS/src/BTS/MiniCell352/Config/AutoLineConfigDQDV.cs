@@ -52,11 +52,11 @@ namespace BTS.MiniCell352.Config
                     DataGridViewCell cell = this.dataGridViewDQDV.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     // A blank cell is let through here so the operator can leave it while editing.
                     // OnApply refuses blanks later, but only while the check is switched on.
-                    if (string.IsNullOrWhiteSpace(cell.Value.ToString()))
+                    if (string.IsNullOrWhiteSpace(Convert.ToString(e.FormattedValue)))
                     {
                         return;
                     }
-                    if (!ValueValidate.IsNumber(cell.Value.ToString()))
+                    if (!ValueValidate.IsNumber(Convert.ToString(e.FormattedValue)))
                     {
                         MessageBox.Show(Resource.inputFormatErr);
                         // Cancelling keeps focus in this cell until the text is a number or is
