@@ -284,8 +284,9 @@ namespace BTS.MiniCell352.Config
                     txtDevCountEachFixture.Text = _sysConfig.DevCountEachFixture.ToString();
                     txtFixtureCount.Text = _sysConfig.FixCountEachPlc.ToString();
                 }
+                List<FixtureConfig> listSavedFixtureConfig = new List<FixtureConfig>(_sysConfig.ListFixtureConfig);
                 _listFixtureConfig.Clear();
-                _listFixtureConfig.AddRange(_sysConfig.ListFixtureConfig);
+                _listFixtureConfig.AddRange(listSavedFixtureConfig);
                 txtPlcCount.Text = _sysConfig.PlcCount.ToString();
                 txtFloorChlCount.Text = _sysConfig.FloorChlCount.ToString();
                 txtFloorCount.Text = _sysConfig.FloorCountEachFix.ToString();
