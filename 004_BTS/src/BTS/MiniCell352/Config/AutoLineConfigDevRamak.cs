@@ -19,11 +19,19 @@ namespace BTS.MiniCell352.Config
             // The alias grid still allows adding rows, so its last row is the uncommitted new-row
             // placeholder, and the "- 1" keeps it out of the check. Any other row with a blank
             // alias fails the apply.
+            HashSet<int> devNos = new HashSet<int>();
             for (int i = 0; i < dataGridViewDevRemark.Rows.Count - 1; i++)
             {
                 if (string.IsNullOrWhiteSpace(Convert.ToString(dataGridViewDevRemark.Rows[i].Cells[1].Value)))
                 {
                     MessageBox.Show("接口地址为空");
+                    return false;
+                }
+                string strKey = Convert.ToString(dataGridViewDevRemark.Rows[i].Cells[0].Value);
+                int devNo;
+                if (!string.IsNullOrWhiteSpace(strKey) && (!int.TryParse(strKey, out devNo) || !devNos.Add(devNo)))
+                {
+                    MessageBox.Show(Common.Resource.Resource.inputFormatErr);
                     return false;
                 }
             }
@@ -75,9 +83,8 @@ namespace BTS.MiniCell352.Config
                 value = Convert.ToString(dataGridViewDevRemark.Rows[i].Cells[1].Value);
                 if (!string.IsNullOrWhiteSpace(key))
                 {
-                    // The cell handler clears non-digit text, so what reaches here is digits.
-                    // Digits beyond the int range still make Parse throw, and a repeated device
-                    // number makes Add throw.
+                    // The cell handler clears non-digit text, and OnApply refuses digits beyond
+                    // the int range and a repeated device number.
                     dictDevResource.Add(int.Parse(key), value);
                 }
             }
@@ -173,6 +180,7 @@ namespace BTS.MiniCell352.Config
             }
             else if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.CTE)
             {
+                dataGridViewAdder.Rows.Clear();
                 // When nothing is saved, the defaults below are filled in, and their host part is
                 // left for the user to complete.
                 if (_sysConfig.CTEInterfaceAddress == null)
@@ -236,7 +244,9 @@ namespace BTS.MiniCell352.Config
             {
                 List<int> selectRow = new List<int>();
                 for (int i = 0; i < this.dataGridViewDevRemark.SelectedCells.Count; i++)
-                    selectRow.Add(this.dataGridViewDevRemark.SelectedCells[i].RowIndex);
+                    if (!selectRow.Contains(this.dataGridViewDevRemark.SelectedCells[i].RowIndex))
+                        selectRow.Add(this.dataGridViewDevRemark.SelectedCells[i].RowIndex);
+                selectRow.Sort();
 
                 // Row indices are gathered from every selected cell and then removed walking
                 // backward through that list.
