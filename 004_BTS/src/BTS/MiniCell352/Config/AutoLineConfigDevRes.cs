@@ -124,10 +124,9 @@ namespace BTS.MiniCell352.Config
 
                     if (!string.IsNullOrWhiteSpace(strKey))
                     {
-                        // Duplicate device numbers make Add throw. The outer catch then only logs,
-                        // so _sysConfig.DictDevResource keeps its old value and the later sections
-                        // are not written.
-                        DictDevRes.Add(int.Parse(strKey), strValue);
+                        // A duplicate device number keeps the resource of its last row, so the
+                        // later sections are still written.
+                        DictDevRes[int.Parse(strKey)] = strValue;
                     }
                 }
                 _sysConfig.DictDevResource = DictDevRes;
