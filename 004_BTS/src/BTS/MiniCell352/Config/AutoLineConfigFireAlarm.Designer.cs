@@ -624,7 +624,7 @@ namespace BTS.MiniCell352.Config
             this.txtCylinderAbnormalityUpper.Size = new System.Drawing.Size(82, 21);
             this.txtCylinderAbnormalityUpper.TabIndex = 54;
             this.txtCylinderAbnormalityUpper.Text = "-1000";
-            this.txtCylinderAbnormalityUpper.TextInputType = CommonCtrl.LimitTextBox.InputType.Unsigned;
+            this.txtCylinderAbnormalityUpper.TextInputType = CommonCtrl.LimitTextBox.InputType.IntType;
             // 
             // lblCylinderAbnormalityLower
             // 
@@ -644,7 +644,7 @@ namespace BTS.MiniCell352.Config
             this.txtCylinderAbnormalityLower.Size = new System.Drawing.Size(82, 21);
             this.txtCylinderAbnormalityLower.TabIndex = 73;
             this.txtCylinderAbnormalityLower.Text = "-100";
-            this.txtCylinderAbnormalityLower.TextInputType = CommonCtrl.LimitTextBox.InputType.Unsigned;
+            this.txtCylinderAbnormalityLower.TextInputType = CommonCtrl.LimitTextBox.InputType.IntType;
             // 
             // grpHeartbeatFunctionSelection
             // 
