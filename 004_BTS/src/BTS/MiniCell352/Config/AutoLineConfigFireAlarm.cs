@@ -12,7 +12,8 @@ namespace BTS.MiniCell352.Config
         }
 
         /// <summary>
-        /// Only the IP, the port and the mapping table are checked here. It stops at the first bad
+        /// Only the IP, the port, the Modbus address, the PC and line numbers, the heartbeat cycle
+        /// and the mapping table are checked here. It stops at the first bad
         /// value with a message and returns false. Empty, whitespace-only or non-integer table
         /// cells are rejected, and the message gives their 1-based row and column.
         /// </summary>
@@ -26,6 +27,28 @@ namespace BTS.MiniCell352.Config
             if (string.IsNullOrWhiteSpace(txtFireAlarmPort.Text))
             {
                 MessageBox.Show("火警通讯端端口号--输入框不可为空", Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            byte modbusAddr;
+            if (!byte.TryParse(txtModbusAddr.Text, out modbusAddr))
+            {
+                MessageBox.Show("Modbus地址--输入框必须是0到255的整数", Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            int intValue;
+            if (!int.TryParse(txtPCNo.Text, out intValue))
+            {
+                MessageBox.Show("PC编号--输入框必须是整数", Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            if (!int.TryParse(txtLineNo.Text, out intValue))
+            {
+                MessageBox.Show("线体编号--输入框必须是整数", Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return false;
+            }
+            if (!int.TryParse(txtHeartBeatCycle.Text, out intValue))
+            {
+                MessageBox.Show("心跳周期--输入框必须是整数", Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
             string cellValue = "";
@@ -67,7 +90,7 @@ namespace BTS.MiniCell352.Config
                 _sysConfig.FireAlarmIsAutoStart = ckbStartFireAlarm.Checked;
                 _sysConfig.FireAlarmIsDetailsLog = ckbDetailsLog.Checked;
                 _sysConfig.FireAlarmIsAutoSpray = ckbAutoSpray.Checked;
-                // Convert.ToByte needs 0 to 255. The designer limits this box to that range.
+                // Convert.ToByte needs 0 to 255, which OnApply checks.
                 _sysConfig.FireAlarmModbusAddr = Convert.ToByte(txtModbusAddr.Text);
                 _sysConfig.FireAlarmPCNo = Convert.ToInt32(txtPCNo.Text);
                 _sysConfig.FireAlarmLineNo = Convert.ToInt32(txtLineNo.Text);
