@@ -38,68 +38,79 @@ namespace BTS.MiniCell352.Config {
         /// </summary>
         public override void GetConfig() {
             try {
-                // Blank fields leave the stored coefficient unchanged. Non-blank text that does
-                // not parse is stored as 0, because TryParse sets its out value to 0 on failure.
+                // Blank fields and text that does not parse leave the stored coefficient
+                // unchanged.
                 // The label formula is capacity * (A * B + T - C) / (D * T), where T is the start
                 // temperature. With the defaults A = C = 25 and B = D = 1.0746, T = 25 gives
                 // 26.865 / 26.865 = 1, so capacity is unchanged at 25 °C.
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityA.Text)) {
                     double num = 0.0;
-                    double.TryParse(this.TextBoxFitCapacityA.Text, out num);
-                    this._sysConfig.DcirFitParam.FitCapacityA = num;
+                    if (double.TryParse(this.TextBoxFitCapacityA.Text, out num)) {
+                        this._sysConfig.DcirFitParam.FitCapacityA = num;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityB.Text)) {
                     double num2 = 0.0;
-                    double.TryParse(this.TextBoxFitCapacityB.Text, out num2);
-                    this._sysConfig.DcirFitParam.FitCapacityB = num2;
+                    if (double.TryParse(this.TextBoxFitCapacityB.Text, out num2)) {
+                        this._sysConfig.DcirFitParam.FitCapacityB = num2;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityC.Text)) {
                     double num3 = 0.0;
-                    double.TryParse(this.TextBoxFitCapacityC.Text, out num3);
-                    this._sysConfig.DcirFitParam.FitCapacityC = num3;
+                    if (double.TryParse(this.TextBoxFitCapacityC.Text, out num3)) {
+                        this._sysConfig.DcirFitParam.FitCapacityC = num3;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityD.Text)) {
                     double num4 = 0.0;
-                    double.TryParse(this.TextBoxFitCapacityD.Text, out num4);
-                    this._sysConfig.DcirFitParam.FitCapacityD = num4;
+                    if (double.TryParse(this.TextBoxFitCapacityD.Text, out num4)) {
+                        this._sysConfig.DcirFitParam.FitCapacityD = num4;
+                    }
                 }
                 // The label formula is DCIR * pow(X / hours between DCR and second grading, Y) + M
                 // * (N / exp(P) - Q / exp(temperature / Z)). These seven boxes feed X, Y, M, N, P,
                 // Q and Z in that order.
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirX.Text)) {
                     double num5 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirX.Text, out num5);
-                    this._sysConfig.DcirFitParam.FitDcirX = num5;
+                    if (double.TryParse(this.TextBoxFitDcirX.Text, out num5)) {
+                        this._sysConfig.DcirFitParam.FitDcirX = num5;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirY.Text)) {
                     double num6 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirY.Text, out num6);
-                    this._sysConfig.DcirFitParam.FitDcirY = num6;
+                    if (double.TryParse(this.TextBoxFitDcirY.Text, out num6)) {
+                        this._sysConfig.DcirFitParam.FitDcirY = num6;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirM.Text)) {
                     double num7 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirM.Text, out num7);
-                    this._sysConfig.DcirFitParam.FitDcirM = num7;
+                    if (double.TryParse(this.TextBoxFitDcirM.Text, out num7)) {
+                        this._sysConfig.DcirFitParam.FitDcirM = num7;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirN.Text)) {
                     double num8 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirN.Text, out num8);
-                    this._sysConfig.DcirFitParam.FitDcirN = num8;
+                    if (double.TryParse(this.TextBoxFitDcirN.Text, out num8)) {
+                        this._sysConfig.DcirFitParam.FitDcirN = num8;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirP.Text)) {
                     double num9 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirP.Text, out num9);
-                    this._sysConfig.DcirFitParam.FitDcirP = num9;
+                    if (double.TryParse(this.TextBoxFitDcirP.Text, out num9)) {
+                        this._sysConfig.DcirFitParam.FitDcirP = num9;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirQ.Text)) {
                     double num10 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirQ.Text, out num10);
-                    this._sysConfig.DcirFitParam.FitDcirQ = num10;
+                    if (double.TryParse(this.TextBoxFitDcirQ.Text, out num10)) {
+                        this._sysConfig.DcirFitParam.FitDcirQ = num10;
+                    }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirZ.Text)) {
                     double num11 = 0.0;
-                    double.TryParse(this.TextBoxFitDcirZ.Text, out num11);
-                    this._sysConfig.DcirFitParam.FitDcirZ = num11;
+                    if (double.TryParse(this.TextBoxFitDcirZ.Text, out num11)) {
+                        this._sysConfig.DcirFitParam.FitDcirZ = num11;
+                    }
                 }
                 this._sysConfig.DcirFitParam.IsFitCapacity = this.checkBoxFitCapacity.Checked;
                 this._sysConfig.DcirFitParam.IsFitDCIR = this.checkBoxFitDCIR.Checked;
@@ -113,8 +124,9 @@ namespace BTS.MiniCell352.Config {
                 // coefficients.
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitParamNCR.Text)) {
                     double num12 = 0.0;
-                    double.TryParse(this.TextBoxFitParamNCR.Text, out num12);
-                    this._sysConfig.DcirFitParam.NCRFlag = num12;
+                    if (double.TryParse(this.TextBoxFitParamNCR.Text, out num12)) {
+                        this._sysConfig.DcirFitParam.NCRFlag = num12;
+                    }
                 }
             } catch (Exception ex) {
                 LogFile.LogErr(ex.ToString());
