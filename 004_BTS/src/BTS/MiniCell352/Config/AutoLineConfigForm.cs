@@ -158,13 +158,19 @@ namespace BTS.MiniCell352.Config
                 }
                 else if (menuDataGridView.SelectionMode == DataGridViewSelectionMode.FullRowSelect)
                 {
-                    // The count is taken once at the start. Each pass reads SelectedRows[0]
-                    // because removing a row drops it from the selection and shifts the rest down.
+                    // The count is taken once at the start. Each pass reads SelectedRows[k], past
+                    // any skipped new row, because removing a row drops it from the selection and
+                    // shifts the rest down.
+                    int k = 0;
                     for (int j = menuDataGridView.SelectedRows.Count; j > 0; j--)
                     {
-                        if (!menuDataGridView.SelectedRows[0].IsNewRow)
+                        if (!menuDataGridView.SelectedRows[k].IsNewRow)
                         {
-                            menuDataGridView.Rows.RemoveAt(menuDataGridView.SelectedRows[0].Index);
+                            menuDataGridView.Rows.RemoveAt(menuDataGridView.SelectedRows[k].Index);
+                        }
+                        else
+                        {
+                            k++;
                         }
                     }
                 }
