@@ -189,6 +189,7 @@ namespace BTS.MiniCell352.Config
                 // The row count is the larger of the fixture count and the stored entries, so
                 // entries beyond TotalFixCount still get a row. For example, 8 fixtures with 10
                 // stored entries gives rows 1 to 10.
+                dataGridViewFixFormOrCap.Rows.Clear();
                 for (int i = 1; i <= Math.Max(_sysConfig.TotalFixCount, _sysConfig.DicFixFormOrCap.Count); i++)
                 {
                     dataGridViewFixFormOrCap.Rows.Add();
@@ -205,7 +206,7 @@ namespace BTS.MiniCell352.Config
                     }
                     else
                     {
-                        row.Cells[colFormOrCap.Name].Value = FixFormOrCapText[1];
+                        row.Cells[colFormOrCap.Name].Value = FixFormOrCapText[0];
                         _sysConfig.DicFixFormOrCap.Add(i, AutoLine.AutoLine.FORM_TYPE.Form);
                     }
                 }
