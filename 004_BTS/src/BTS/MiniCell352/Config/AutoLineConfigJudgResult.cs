@@ -28,10 +28,11 @@ namespace BTS.MiniCell352.Config
             if (chkPerformAutoJudg.Checked)
             {
                 // Every result code row must have a value, because GetConfig int.Parses each one.
-                // The first empty row is named in the message.
+                // The first empty or non-integer row is named in the message.
+                int code;
                 foreach (DataGridViewRow dr in dataGridViewCustomResults.Rows)
                 {
-                    if (dr.Cells[colCustomValue.Name].Value == null || string.IsNullOrWhiteSpace(dr.Cells[colCustomValue.Name].Value.ToString()))
+                    if (dr.Cells[colCustomValue.Name].Value == null || string.IsNullOrWhiteSpace(dr.Cells[colCustomValue.Name].Value.ToString()) || !int.TryParse(dr.Cells[colCustomValue.Name].Value.ToString(), out code))
                     {
                         MessageBox.Show(string.Format(Resource.Resource.JudgMessage1, dr.Cells[colCustomType.Name].Value), Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
@@ -349,7 +350,8 @@ namespace BTS.MiniCell352.Config
 
         /// <summary>
         /// Copies the page into _sysConfig. Any exception, such as int.Parse on a non-numeric
-        /// result code, is only logged. Whatever was written before the failure stays written.
+        /// result code, is only logged. Result codes are written only after every row was read
+        /// and the conditions were saved.
         /// </summary>
         public override void GetConfig()
         {
@@ -362,14 +364,14 @@ namespace BTS.MiniCell352.Config
                 {
                     // The map is rebuilt from the grid, so codes for outcomes not shown in this
                     // mode are dropped.
-                    _sysConfig.DicJudgResults.Clear();
+                    Dictionary<BTSJudgOKNGResult.type, int> dicResults = new Dictionary<BTSJudgOKNGResult.type, int>();
                     foreach (DataGridViewRow dr in dataGridViewCustomResults.Rows)
                     {
                         // Value.ToString() throws on an empty cell. OnApply is expected to have
                         // rejected empty values first.
                         BTSJudgOKNGResult.type judgType = BTSJudgOKNGResult.TextToType(dr.Cells[colCustomType.Name].Value.ToString());
                         int    judgValue = int.Parse(dr.Cells[colCustomValue.Name].Value.ToString());
-                        _sysConfig.DicJudgResults[judgType] = judgValue;
+                        dicResults[judgType] = judgValue;
                     }
 
                     if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.静置拓容)
@@ -383,6 +385,12 @@ namespace BTS.MiniCell352.Config
                     else
                     {
                         dataGridViewJudgSave();
+                    }
+
+                    _sysConfig.DicJudgResults.Clear();
+                    foreach (KeyValuePair<BTSJudgOKNGResult.type, int> item in dicResults)
+                    {
+                        _sysConfig.DicJudgResults[item.Key] = item.Value;
                     }
                 }
             }
@@ -883,7 +891,7 @@ namespace BTS.MiniCell352.Config
             }
 
             DataGridViewCell cell = dataGridViewJudgCnd.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            if (cell.Value == null)
+            if (cell.EditedFormattedValue == null)
             {
                 return;
             }
@@ -1828,10 +1836,14 @@ namespace BTS.MiniCell352.Config
                         MessageBox.Show(Resource.Resource.JudgMessage2, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
-                    // double.Parse throws on text that is not a number. This grid has no
+                    // Text that is not a number is refused here. This grid has no
                     // CellValidating handler.
-                    double min = double.Parse(dr.Cells[ColDcrMin.Name].Value.ToString());
-                    double max = double.Parse(dr.Cells[ColDcrMax.Name].Value.ToString());
+                    double min, max;
+                    if (!double.TryParse(dr.Cells[ColDcrMin.Name].Value.ToString(), out min) || !double.TryParse(dr.Cells[ColDcrMax.Name].Value.ToString(), out max))
+                    {
+                        MessageBox.Show(Resource.Resource.inputFormatErr, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
                     if (min >= max)
                     {
                         MessageBox.Show(Resource.Resource.JudgMessage3, Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Error);
