@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using AutoLine;
+using Common;
 using Xunit;
 
 namespace AutoLineTests
@@ -21,6 +24,20 @@ namespace AutoLineTests
             p.V4 = 3.530;
             p.I4 = 3;
             Assert.Equal(15.0, p.DCIR2, 6);
+        }
+
+        [Fact]
+        public void CapacitySigmaIsTheStandardDeviationOfTheChannelCapacities()
+        {
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
+            AutoLine.AutoLine engine = new AutoLine.AutoLine("DcrParamTests" + Guid.NewGuid().ToString("N"), sys);
+
+            // 0, 0, 0 and 4 mAh: mean 1, squared deviations 1 + 1 + 1 + 9 = 12, sigma sqrt(3).
+            double mean, sigma;
+            Assert.True(engine.GetSingleStepCapSigma(new List<double> { 0, 0, 0, 4 }, out mean, out sigma));
+            Assert.Equal(1.0, mean, 6);
+            Assert.Equal(Math.Sqrt(3), sigma, 5);
         }
     }
 }
