@@ -120,6 +120,23 @@ namespace AutoLineTests
         /// The stand-in with one device of the engine's type, a client logged in to it, and the
         /// engine's loop started on the client; the fixture is the engine's first.
         /// </summary>
+        [Fact]
+        public void TheLastChannelOfTheTrayCanBeGivenForTheBarcodeCheck()
+        {
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
+            AutoLine.AutoLine engine = new AutoLine.AutoLine("FixtureRunTests" + Guid.NewGuid().ToString("N"), sys);
+            engine.Config.DicBarcodeMap = new System.Collections.Generic.Dictionary<int, int> { { 1, 1 }, { 2, 2 } };
+            FixtureStatus fix = engine.ListFixStatus[0];
+            fix.ListBarcode.Add(new BarcodeDefine { ChlID = 1, Barcode = "CELL00001AAAAA01" });
+            fix.ListBarcode.Add(new BarcodeDefine { ChlID = 2, Barcode = "CELL00002BBBBB02" });
+
+            // The operator checks channel 2 of 2 with the five characters from the tenth on.
+            fix.TrayCodeWnd.CellVerify.CellNum = "2";
+            fix.TrayCodeWnd.CellVerify.Verify = "bbbbb";
+            Assert.True(engine.CheckBarcodeInfo(fix), fix.Errorr);
+        }
+
         private static void Run(Action<AutoLine.AutoLine, BtsServer.BtsServer, FixtureStatus> body)
         {
             SysConfigParam sys = new SysConfigParam();
