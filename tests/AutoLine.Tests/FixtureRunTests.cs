@@ -116,6 +116,24 @@ namespace AutoLineTests
             });
         }
 
+        [Fact]
+        public void AnExportedValueKeepsItsLastDecimalPlace()
+        {
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
+            string configName = "FixtureRunTests" + Guid.NewGuid().ToString("N");
+            AutoLine.AutoLine engine = new AutoLine.AutoLine(configName, sys);
+            try
+            {
+                // 3.0018 V at four decimals: 3.0018 x 10^4 lies just below 30018 as a double.
+                Assert.Equal(3.0018, (double)engine.AccuracyProcess<double>(3.0018, "4", Unit.type.Volt));
+            }
+            finally
+            {
+                File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
+            }
+        }
+
         /// <summary>
         /// The stand-in with one device of the engine's type, a client logged in to it, and the
         /// engine's loop started on the client; the fixture is the engine's first.
