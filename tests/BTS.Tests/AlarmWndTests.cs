@@ -36,5 +36,26 @@ namespace BTS.Tests
                 Assert.Equal(3.2, Get<ChlBase>(list[1], "Chl").Volt);
             }
         }
+
+        /// <summary>
+        /// With no row picked, a new tip on a list longer than the window leaves the view on the
+        /// top row, where the newest tip is.
+        /// </summary>
+        [Fact]
+        public void ANewTipOnALongListStaysInView()
+        {
+            Channel chl = new Channel { SvrIP = "127.0.0.1", DevID = 3, UnitID = 0, ChlID = 1 };
+            using (AlarmWnd wnd = new AlarmWnd(new Dictionary<string, Network.Client>()))
+            {
+                wnd.Show();
+                DataGridView grid = (DataGridView)typeof(AlarmWnd).GetField("dataGridViewX1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wnd);
+                for (uint i = 1; i <= 100; i++)
+                {
+                    wnd.AddTip(chl.CloneChlBase(), i, chl.SvrIP, "tip " + i, AlarmWnd.Lever.Tip);
+                }
+                Assert.True(grid.DisplayedRowCount(false) < grid.RowCount);
+                Assert.Equal(0, grid.FirstDisplayedScrollingRowIndex);
+            }
+        }
     }
 }
