@@ -320,6 +320,38 @@ namespace BTS.Tests
         }
 
         /// <summary>
+        /// The RSS report's chemistry file as an .xls workbook with the temperature typed as a
+        /// number: its depth and voltage columns load as that temperature's curve.
+        /// </summary>
+        [Fact]
+        public void TheChemistryFileLoadsFromAnXlsWithANumericTemperature()
+        {
+            string xls = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+                ISheet table = book.CreateSheet("chem");
+                table.CreateRow(0).CreateCell(0).SetCellValue("DOD");
+                table.GetRow(0).CreateCell(1).SetCellValue(25);
+                table.CreateRow(1).CreateCell(0).SetCellValue(0.5);
+                table.GetRow(1).CreateCell(1).SetCellValue(3.7);
+                using (FileStream fs = File.Create(xls))
+                {
+                    book.Write(fs);
+                }
+
+                CurrentView.DodSource source = new CurrentView.DodSource();
+                Assert.True(source.LoadDocSource(xls), source.ErrCode);
+                CurrentView.DodSourceItem item = Assert.Single(source.DicValue[25]);
+                Assert.Equal(new[] { 0.5, 3.7 }, new[] { item.DodValue, item.OcvValue });
+            }
+            finally
+            {
+                File.Delete(xls);
+            }
+        }
+
+        /// <summary>
         /// The RSS report: the resistance at a depth of discharge of a cycle (rest, discharge,
         /// rest), from the chemistry file's open-circuit voltage and the discharge records at that
         /// depth. The file's line runs through the two rests' voltages (depths 20% and 80%), so at
