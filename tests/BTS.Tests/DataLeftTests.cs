@@ -352,6 +352,19 @@ namespace BTS.Tests
         }
 
         /// <summary>
+        /// The BCO report's time in its default clock style keeps whole days in the hours:
+        /// 25 h 1 min 1 s is "25:01:01:00".
+        /// </summary>
+        [Fact]
+        public void TheBcoReportsClockTimeCountsHoursPastADay()
+        {
+            using (CurrentView.BCOReport f = new CurrentView.BCOReport())
+            {
+                Assert.Equal("25:01:01:00", f.GetDisPlayTime(90061));
+            }
+        }
+
+        /// <summary>
         /// The RSS report: the resistance at a depth of discharge of a cycle (rest, discharge,
         /// rest), from the chemistry file's open-circuit voltage and the discharge records at that
         /// depth. The file's line runs through the two rests' voltages (depths 20% and 80%), so at
