@@ -31,6 +31,26 @@ namespace BTS.Tests
             }
         }
 
+        [Fact]
+        public void SavedMergeTypesAreReadBackByLoad()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "BtsServer-" + Guid.NewGuid().ToString("N") + ".ini");
+            File.WriteAllText(path, "[SERVER]\r\nMergeCap=" + (int)NdcDefine.DfDataValueType.CapacityCharge + "\r\nMergeEng=" + (int)NdcDefine.DfDataValueType.EnergyDisCharge + "\r\n");
+            try
+            {
+                SvrConfigParam config = new SvrConfigParam();
+
+                Assert.True(config.Load(path));
+
+                Assert.Equal(NdcDefine.DfDataValueType.CapacityCharge, config.MergeCap);
+                Assert.Equal(NdcDefine.DfDataValueType.EnergyDisCharge, config.MergeEng);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         /// <summary>
         /// The server config finds the server's BtsServer.ini through the installed service's
         /// ImagePath, which the server recorded at its start; a port saved there is the one the
