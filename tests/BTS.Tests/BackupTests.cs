@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
 using BTS.Download;
 using Common;
 using Xunit;
@@ -6,6 +10,31 @@ namespace BTS.Tests
 {
     public class BackupTests
     {
+        [Fact]
+        public void AnEmptyDayFileLeavesTheFinishedJobsOfTheOtherDaysInTheHistory()
+        {
+            Directory.CreateDirectory(BackupManager.BackDir);
+            string dayFile = BackupManager.BackDir + "\\Backup20010102.config";
+            string emptyFile = BackupManager.BackDir + "\\Backup20010103.config";
+            try
+            {
+                BackupParam job = new BackupParam();
+                job.BackupDir = "backup-his-88";
+                job.ChlID = 88;
+                Assert.True(Serializer.SerializeBinary(new List<BackupParam> { job }, dayFile, Encoding.UTF8));
+                File.WriteAllBytes(emptyFile, new byte[0]);
+
+                List<BackupParam> history = BackupManagerHis.GetTaskRange(new DateTime(2001, 1, 1), new DateTime(2001, 1, 4));
+
+                Assert.Contains(history, t => t.ChlID == 88 && t.BackupDir == "backup-his-88");
+            }
+            finally
+            {
+                File.Delete(dayFile);
+                File.Delete(emptyFile);
+            }
+        }
+
         [Fact]
         public void AJobSetUpBeforeTheTestStartsJoinsTheBackupJobsWithTheTestsID()
         {
