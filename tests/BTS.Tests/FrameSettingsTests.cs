@@ -49,6 +49,21 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void DownloadNamedByTestIDIsAppliedWithNoCustomFieldChecked()
+        {
+            SystemSet set = new SystemSet();
+            set.SaveAsNdaTypee = SystemSet.SaveAsNdaType.TestID;
+            set.SelectCustomFileNameType.Clear();
+            using (ConfigDownload page = new ConfigDownload())
+            {
+                page.SetConfigToDisplay(set);
+                bool applied = false;
+                Modal.Answer(() => applied = page.OnApply(), f => Modal.Reply(f, DialogResult.OK));
+                Assert.True(applied);
+            }
+        }
+
+        [Fact]
         public void FlowNamesEditedAreTakenBackWithoutBlankLines()
         {
             using (AtlFlowSet flowSet = new AtlFlowSet(SystemSet.StartMode.UnKnown_None))
