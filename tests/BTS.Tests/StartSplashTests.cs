@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BTS.MenuBarView;
 using Xunit;
@@ -20,6 +22,15 @@ namespace BTS.Tests
                 wnd.progressValues = -5;
                 Assert.Equal(0, bar.Value);
             }
+        }
+
+        [Fact]
+        public void SplashClosedRightAfterItIsShownDoesNotStayOpen()
+        {
+            StartLaunchPreWnd.Show();
+            StartLaunchPreWnd.Close();
+            Thread.Sleep(3000);
+            Assert.Empty(Application.OpenForms.OfType<LaunchPreWnd>());
         }
     }
 }
