@@ -56,5 +56,18 @@ namespace BTS.Tests
             }
             Assert.Equal(16u, set.BarcodeLength);
         }
+
+        [Fact]
+        public void PauseTimeThatIsNoNumberIsToldAndNotApplied()
+        {
+            using (ConfigStay3 page = new ConfigStay3())
+            {
+                page.SetConfigToDisplay(new SystemSet());
+                Field<TextBox>(page, "txtXiaLiao").Text = ".";
+                bool applied = true;
+                Modal.Answer(() => applied = page.OnApply(), f => Modal.Reply(f, DialogResult.OK));
+                Assert.False(applied);
+            }
+        }
     }
 }
