@@ -88,5 +88,33 @@ namespace AutoLineLogisticsTests
             }
             Assert.Equal((ushort)5, _plc.GetWord((int)PLCDeviceType.D, 720));
         }
+
+        /// <summary>
+        /// Results for the GZgyy PLC while no PLC link is up are not reported as sent: the send
+        /// fails and no CellResult.txt is written.
+        /// </summary>
+        [Fact]
+        public void ResultsAreNotReportedSentWhileThePlcIsNotConnected()
+        {
+            string formDir = Path.Combine(Path.GetTempPath(), "o-form-" + Guid.NewGuid().ToString("N"));
+            string kept = ConfigVariable.Instance.SysConfig.sysSet.DefaultFormPath;
+            ConfigVariable.Instance.ConfigPlus.devPlcType = Device.PlcType.Plc_GZGyy;
+            ConfigVariable.Instance.SysConfig.sysSet.DefaultFormPath = formDir + "/";
+            FixStatusPlus fix = ConfigVariable.Instance.ListFixStatusPlus[0];
+            fix.FormationName = "F1";
+            try
+            {
+                Assert.False(AutoLineLogistics.Process.SendResult.SendResult.Send(fix));
+                Assert.False(File.Exists(Path.Combine(formDir, "F1", "CellResult.txt")));
+            }
+            finally
+            {
+                ConfigVariable.Instance.SysConfig.sysSet.DefaultFormPath = kept;
+                if (Directory.Exists(formDir))
+                {
+                    Directory.Delete(formDir, true);
+                }
+            }
+        }
     }
 }
