@@ -201,7 +201,7 @@ namespace Network
 
 			if (cailMessage == null)
 				cailMessage = new CailMessage();
-			cailMessage.SessionID = _cailSessionID;
+			cailMessage.SessionID = zwjpacket.SessionID;
 			cailMessage.zwjPackType = type;
 			if (xwjPack != null)
 			{
