@@ -85,9 +85,12 @@ namespace BTS.MiniCell352.Config
 
                 _sysConfig.IsFixErrorNoLoop = ckbFixErrorNoLoop.Checked;
                 // This parse runs even when the retry limit is unchecked; an empty or non-numeric
-                // box throws, the catch logs it, and the two assignments below it are skipped, so
-                // the press and manual-lock settings are not saved.
-                _sysConfig.nFixErrorNoLoopCount = int.Parse(txtFixErrorNoLoop.Text);
+                // box keeps the stored count, and the press and manual-lock settings are still saved.
+                int nFixErrorNoLoopCount;
+                if (int.TryParse(txtFixErrorNoLoop.Text, out nFixErrorNoLoopCount))
+                {
+                    _sysConfig.nFixErrorNoLoopCount = nFixErrorNoLoopCount;
+                }
                 _sysConfig.JudgeOperatPress = ckbJudgeOperatPress.Checked;
                 _sysConfig.IsManualLockNoStart = ckbManualLockNoStart.Checked;
             }
