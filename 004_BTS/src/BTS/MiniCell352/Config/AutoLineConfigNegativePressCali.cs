@@ -55,10 +55,15 @@ namespace BTS.MiniCell352.Config
             //负压校准参数配置--P3(低真空下限)、P4(低真空上限)大小比较
             if (!string.IsNullOrWhiteSpace(txtNPLowLower.Text) && !string.IsNullOrWhiteSpace(txtNPLowUpper.Text))
             { 
-                // The range check is skipped if either box is blank. double.Parse can throw on
-                // text the box lets through, and OnApply has no catch.
-                double dNLowLower = double.Parse(txtNPLowLower.Text);
-                double dNPLowUpper = double.Parse(txtNPLowUpper.Text);
+                // The range check is skipped if either box is blank. Text that is not a number
+                // is reported as an error.
+                double dNLowLower, dNPLowUpper;
+                if (!double.TryParse(txtNPLowLower.Text, out dNLowLower) || !double.TryParse(txtNPLowUpper.Text, out dNPLowUpper))
+                {
+                    System.Windows.Forms.MessageBox.Show("负压校准参数配置--P3(低真空下限)或P4(低真空上限)不是有效数字", Resource.error,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return false;
+                }
                 // Equal values are rejected too. For example, P3 = 20 and P4 = 20 fails, while P3
                 // = 19 and P4 = 20 passes.
                 if (dNLowLower >= dNPLowUpper)
@@ -72,8 +77,13 @@ namespace BTS.MiniCell352.Config
             //负压校准参数配置--P9(检测气压下限)、P10(检测气压上限)大小比较
             if (!string.IsNullOrWhiteSpace(txtNPLeakRatePressL.Text) && !string.IsNullOrWhiteSpace(txtNPLeakRatePressH.Text))
             {
-                double dNLeakRatePressL = double.Parse(txtNPLeakRatePressL.Text);
-                double dNLeakRatePressH = double.Parse(txtNPLeakRatePressH.Text);
+                double dNLeakRatePressL, dNLeakRatePressH;
+                if (!double.TryParse(txtNPLeakRatePressL.Text, out dNLeakRatePressL) || !double.TryParse(txtNPLeakRatePressH.Text, out dNLeakRatePressH))
+                {
+                    System.Windows.Forms.MessageBox.Show("负压校准参数配置--P9(检测气压下限)或P10(检测气压上限)不是有效数字", Resource.error,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return false;
+                }
                 // This uses the same strict rule for P9 against P10. These boxes take floats, so
                 // 10.5 against 10.5 also fails.
                 if (dNLeakRatePressL >= dNLeakRatePressH)
