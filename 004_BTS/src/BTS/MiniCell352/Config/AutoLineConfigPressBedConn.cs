@@ -164,7 +164,11 @@ namespace BTS.MiniCell352.Config
                     _sysConfig.CodeScannerIP = IPCodeScanner.Text;
                 }
                 //次数
-                _sysConfig.ScanCount = int.Parse(TextScanCount.Text);
+                int scanCount;
+                if (int.TryParse(TextScanCount.Text, out scanCount))
+                {
+                    _sysConfig.ScanCount = scanCount;
+                }
                 #endregion
                 #region WCS设置
                 //Port
