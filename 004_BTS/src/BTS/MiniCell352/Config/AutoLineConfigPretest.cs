@@ -201,11 +201,16 @@ namespace BTS.MiniCell352.Config
                             return false;
                         }
 
-                        // double.Parse throws on non-numeric text, and nothing here catches it, so
-                        // the exception leaves OnApply. Example: min "5", max "5" is refused below
-                        // because 5 >= 5.
-                        double mix = double.Parse(row.Cells[ColMinimum.Name].Value.ToString());
-                        double max = double.Parse(row.Cells[ColMaximum.Name].Value.ToString());
+                        // Non-numeric text in either limit is refused with a message. Example: min "5",
+                        // max "5" is refused below because 5 >= 5.
+                        double mix;
+                        double max;
+                        if (!double.TryParse(row.Cells[ColMinimum.Name].Value.ToString(), out mix)
+                          || !double.TryParse(row.Cells[ColMaximum.Name].Value.ToString(), out max))
+                        {
+                            MessageBox.Show("执行接触防呆（预测）--最小值和最大值必须为数字!", Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return false;
+                        }
                         if (mix >= max)
                         {
                             MessageBox.Show("执行接触防呆（预测）--最小值不能 >= 最大值!", Common.Resource.Resource.tipMsg, MessageBoxButtons.OK, MessageBoxIcon.Hand);
