@@ -34,11 +34,19 @@ namespace BTS.MiniCell352.Config
             _sysConfig.IsFixDisable = checkWhethersort.Checked;
             try
             {
+                if (!_sysConfig.OneZwjSomeFix)
+                {
+                    return;
+                }
                 Dictionary<int, bool> Dic = new Dictionary<int, bool>();
                 foreach (DataGridViewRow row in dataGridViewFixDisable.Rows)
                 {
-                    // A row added from the menu has no checkbox value, so Value is null and
-                    // ToString throws. The catch then skips the save for every row.
+                    // A row added from the menu has no checkbox value until set; such a row is
+                    // not selected and is skipped.
+                    if (row.Cells[colSelectFix.Index].Value == null)
+                    {
+                        continue;
+                    }
                     bool bSelect = bool.Parse(row.Cells[colSelectFix.Index].Value.ToString());
                     int sFixID = 0;
                     string strFixID = row.Cells[colFixtrueID.Index].Value.ToString();
@@ -86,8 +94,9 @@ namespace BTS.MiniCell352.Config
             _loading = true;
             try
             {
+                checkWhethersort.Checked = _sysConfig.IsFixDisable;
                 // Only builds rows when the one-device-several-fixtures mode is on. Otherwise the
-                // grid stays empty and GetConfig would save an empty map.
+                // grid stays empty and GetConfig leaves the stored map as it is.
                 if (!_sysConfig.OneZwjSomeFix)
                 {
                     return;
@@ -126,8 +135,6 @@ namespace BTS.MiniCell352.Config
                         }
                     }
                 }
-
-                checkWhethersort.Checked = _sysConfig.IsFixDisable;
             }
             catch (Exception ex)
             {
