@@ -343,9 +343,10 @@ namespace BTS.MiniCell352.Config
             }
             catch (Exception error)
             {
-                // A parse failure ends up here. It is only logged and not rethrown, so the caller
-                // gets no sign that the configuration was only partly updated.
+                // A parse failure ends up here. It is logged and rethrown, so the caller knows
+                // that the configuration was only partly updated.
                 LogFile.LogErr(error.ToString());
+                throw;
 
 
             }
