@@ -31,7 +31,7 @@ namespace BTS.MiniCell352.Config
             try
 	        {	        
                 dictNum2SerName.Clear();
-                for (var i = 0; i < AutoLine.FTSReqInfo.GetInstance().m_dDefaultSerNameList.Count(); i++)
+                for (var i = 0; i < dGViewSetSerName.RowCount; i++)
                 {
                     // Rows are matched to defaults by the interface number in column 0, not by
                     // position; a row whose number has no default keeps its name.
@@ -56,7 +56,7 @@ namespace BTS.MiniCell352.Config
             for (int i = 0; i < dGViewSetSerName.RowCount; i++)
             {
                 var key = (int)dGViewSetSerName.Rows[i].Cells[0].Value;
-                var val = (string)dGViewSetSerName.Rows[i].Cells[1].Value;
+                var val = dGViewSetSerName.Rows[i].Cells[1].Value as string;
                 // Indexer assignment overwrites, so a repeated number keeps the value of its last
                 // row.
                 dictNum2SerName[key] = val;
