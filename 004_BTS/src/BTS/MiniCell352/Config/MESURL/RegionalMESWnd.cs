@@ -76,7 +76,7 @@ namespace BTS.MiniCell352.Config.MESURL
         private string GetDicCount(Dictionary<string, string> dic)
         {
             // For example, 3 entries give "3个网址".
-            return string.Format("{0}个网址", dic.Count);
+            return string.Format("{0}个网址", dic == null ? 0 : dic.Count);
         }
         private void btnXRestDef_Click(object sender, EventArgs e)
         {
