@@ -139,7 +139,15 @@ namespace BTS.MiniCell352.Config
             // dialog open with the config unchanged.
             if (SetPrt())
             {
-                GetConfig();
+                try
+                {
+                    GetConfig();
+                }
+                catch (Exception ex)
+                {
+                    System.Windows.Forms.MessageBox.Show(ex.Message, Common.Resource.Resource.error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return;
+                }
                 DialogResult = DialogResult.OK;
                 Close();
             }
