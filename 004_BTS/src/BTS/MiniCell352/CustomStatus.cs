@@ -428,9 +428,12 @@ namespace BTS.MiniCell352
                     }
                     catch (Exception ex)
                     {
-                        // Exceptions from the condition check are only logged, and Set carries on
-                        // with the name checks.
+                        // Exceptions from the condition check are logged and stop the Set, the same
+                        // way a failed check does.
                         Common.LogFile.LogErr(ex.Message);
+                        MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        comboBoxStatus.Text = FixtureStatus.Text(_LastProgress);
+                        return;
                     }
                 }
                 #endregion
