@@ -77,6 +77,7 @@ namespace BTS.MiniCell352
         /// </summary>
         protected override void OnSelectionChanged(EventArgs e)
         {
+            base.OnSelectionChanged(e);
             Invalidate();
         }
         #endregion
