@@ -99,7 +99,7 @@ namespace BTS.MiniCell352
         {
             // Names are stored as one string joined by '-', so a column name containing '-' would
             // come back as two entries.
-            string[] sMenu = Common.BTSAuto.Read("dgvDcirMenuDisplay", "", 1024).Split('-');
+            string[] sMenu = Common.BTSAuto.Read("dgvDcirMenuDisplay", "", 1024).Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
             ListMenuDisplay.Clear();
             ListMenuDisplay.AddRange(sMenu);
         }
