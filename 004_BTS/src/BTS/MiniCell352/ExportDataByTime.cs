@@ -29,6 +29,7 @@ namespace BTS.MiniCell352
 
         private OpenFileDialog _fileDialog;
         private bool bEsc = false;
+        private string _exportPath = string.Empty;
 
         private int _fixID;
         public int FixtureID {
@@ -112,6 +113,7 @@ namespace BTS.MiniCell352
                 // reopened dialog sees a run that is still going.
                 if (AutoLinee._threadExport == null || !AutoLinee._threadExport.IsAlive)
                 {
+                    _exportPath = txtExportPath.Text;
                     AutoLinee._threadExport = new Thread(new ThreadStart(StartExport));
                     // A background thread does not keep the process alive if the application exits
                     // during an export.
@@ -411,9 +413,8 @@ namespace BTS.MiniCell352
             List<int> columnWidth = new List<int>();
             try
             {
-                // The path comes from the dialog itself, not from txtExportPath. This method needs
-                // btnExportPath to have been used first.
-                capacityUnit = _fileDialog.FileName;
+                // The path is the one shown in txtExportPath when OK was clicked.
+                capacityUnit = _exportPath;
                 LogFile.LogHit(string.Format("导数据DCR路径:{0}", capacityUnit));
                 string strExtension = System.IO.Path.GetExtension(capacityUnit).ToLower();
                 // Only .xlsx is accepted because the workbook is written as XSSF.
