@@ -487,20 +487,19 @@ namespace BTS.MiniCell352
                                 fMean += dIR;
                                 listIR.Add(dIR);
                             }
-
-                            #region 最后一条数据不符合正常情况
-                            // The last record has no following step change to flush it, so the
-                            // open step is stored here. If the last record is a JUMP or fails
-                            // IsOK, this branch is never reached for it.
-                            if (i == nCount - 1)
-                            {
-                                SigmaAndMean stuInfo;
-                                stuInfo.Mean = fMean;
-                                stuInfo.lstIR = listIR;
-                                listAll[byStepIDTrue] = stuInfo;
-                            }
-                            #endregion
                         }
+
+                        #region 最后一条数据不符合正常情况
+                        // The last step has no following step change to flush it, so the open
+                        // step is stored here, also when the last record is a JUMP or fails IsOK.
+                        if (byStepIDTrue != 0)
+                        {
+                            SigmaAndMean stuInfo;
+                            stuInfo.Mean = fMean;
+                            stuInfo.lstIR = listIR;
+                            listAll[byStepIDTrue] = stuInfo;
+                        }
+                        #endregion
 
                         if (listNoExportData.Count > 0)
                         {
@@ -634,24 +633,25 @@ namespace BTS.MiniCell352
         {
             try
             {
-                if (String.IsNullOrWhiteSpace(txtTestName.Text))
+                string strTestNameText = (string)this.Invoke(new Func<string>(() => txtTestName.Text));
+                string strStepCntText = (string)this.Invoke(new Func<string>(() => limitTxtStepCnt.Text));
+                if (String.IsNullOrWhiteSpace(strTestNameText))
                 {
                     MessageBox.Show("化成名不能为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
                 if (!_bAllStepCnt)
                 {
-                    if (String.IsNullOrWhiteSpace(limitTxtStepCnt.Text))
+                    if (String.IsNullOrWhiteSpace(strStepCntText))
                     {
                         MessageBox.Show("请输入要导出的步次！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        btnExport.Enabled = true;
-                        limitTxtStepCnt.Focus();
+                        this.Invoke(new Action(() => { btnExport.Enabled = true; limitTxtStepCnt.Focus(); }));
                         return false;
                     }
                     // A step number of 0 behaves like "all steps", since nStep is then ignored
                     // when writing.
-                    nStep = int.Parse(limitTxtStepCnt.Text);
+                    nStep = int.Parse(strStepCntText);
                 }
                 string strSql = string.Empty;
                 List<string> lstTable = new List<string>();
@@ -672,7 +672,7 @@ namespace BTS.MiniCell352
                 }
 
                 // The test name is escaped because it is placed inside a quoted SQL literal.
-                string strTestName = global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.txtTestName.Text);
+                string strTestName = global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(strTestNameText);
 
                 bool bFind = false;
                 foreach (string strTableName in lstTable)
@@ -724,7 +724,7 @@ namespace BTS.MiniCell352
                 {
                     MessageBox.Show("当前化成名查找不到测试数据！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Common.LogFile.LogErr(string.Format("当前sql查询不到数据，sql:{0}", strSql));
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
 
@@ -741,27 +741,30 @@ namespace BTS.MiniCell352
         {
             try
             {
-                if (String.IsNullOrWhiteSpace(txtDevID.Text))
+                string strDevIDText = (string)this.Invoke(new Func<string>(() => txtDevID.Text));
+                string strUnitIDText = (string)this.Invoke(new Func<string>(() => txtUnitID.Text));
+                string strChlIDText = (string)this.Invoke(new Func<string>(() => txtChlID.Text));
+                if (String.IsNullOrWhiteSpace(strDevIDText))
                 {
                     MessageBox.Show("设备号不能为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
-                if (String.IsNullOrWhiteSpace(txtUnitID.Text))
+                if (String.IsNullOrWhiteSpace(strUnitIDText))
                 {
                     MessageBox.Show("单元号不能为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
-                if (String.IsNullOrWhiteSpace(txtChlID.Text))
+                if (String.IsNullOrWhiteSpace(strChlIDText))
                 {
                     MessageBox.Show("通道号不能为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
                 // These locals hide the StartTime and EndTime properties. The query therefore uses
-                // "now minus N days" and the raw picker values, without the midnight and 23:59:59
-                // rounding the properties apply.
+                // "now minus N days" for recent days, and the properties' midnight and 23:59:59
+                // bounds for an explicit date range.
                 DateTime StartTime = DateTime.MinValue;
                 DateTime EndTime = DateTime.MinValue;
                 if (radioButtonLast.Checked)
@@ -772,8 +775,8 @@ namespace BTS.MiniCell352
                 }
                 else if (radioButtonFrom.Checked)
                 {
-                    StartTime = dateTimePickerFrom.Value;
-                    EndTime = dateTimePickerTo.Value;
+                    StartTime = this.StartTime;
+                    EndTime = this.EndTime;
                 }
                 string strSql = string.Empty;
 
@@ -794,8 +797,8 @@ namespace BTS.MiniCell352
 
                 // Parsing and reformatting turns the unit and channel text into plain integers, so
                 // "05" becomes "5" in the query.
-                string strUnitID = int.Parse(txtUnitID.Text).ToString();
-                string strChlID = int.Parse(txtChlID.Text).ToString();
+                string strUnitID = int.Parse(strUnitIDText).ToString();
+                string strChlID = int.Parse(strChlIDText).ToString();
 
                 bool bFind = false;
                 foreach (string strTableName in lstTable)
@@ -808,7 +811,7 @@ namespace BTS.MiniCell352
                               + " AND a.test_id = b.test_id AND a.unit_id = b.unit_id AND a.chl_id = b.chl_id"
                               + " JOIN barcode_history c "
                               + " ON  a.dev_uid = c.dev_uid AND a.test_id = c.test_id AND a.unit_id = c.unit_id AND a.chl_id = c.chl_id "
-                              + " WHERE a.dev_uid = '" + Common.ValueValidate.MakeDevUid((byte)DevType, int.Parse(txtDevID.Text)).ToString()
+                              + " WHERE a.dev_uid = '" + Common.ValueValidate.MakeDevUid((byte)DevType, int.Parse(strDevIDText)).ToString()
                               + "' and a.unit_id = " + strUnitID + " and a.chl_id = " + strChlID
                               + " and a.start_time > '" + StartTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and a.end_time < '" + EndTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     }
@@ -816,7 +819,7 @@ namespace BTS.MiniCell352
                     {
                         strSql =
                                 "SELECT battery_code,dev_uid,unit_id,chl_id, ndc_path "
-                                + " FROM " + strTableName + " WHERE dev_uid = '" + Common.ValueValidate.MakeDevUid((byte)DevType, int.Parse(txtDevID.Text)).ToString()
+                                + " FROM " + strTableName + " WHERE dev_uid = '" + Common.ValueValidate.MakeDevUid((byte)DevType, int.Parse(strDevIDText)).ToString()
                                 + "' and unit_id = " + strUnitID + " and chl_id = " + strChlID
                                 + " and start_time > '" + StartTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and end_time < '" + EndTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                     }
@@ -847,7 +850,7 @@ namespace BTS.MiniCell352
                 {
                     MessageBox.Show("当前通道号查找不到测试数据！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Common.LogFile.LogErr(string.Format("当前sql查询不到数据，sql:{0}", strSql));
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
                 return true;
@@ -885,45 +888,47 @@ namespace BTS.MiniCell352
             try
             {
                 List<string> lstBarcode = new List<string>();
+                string strBarcodeText = (string)this.Invoke(new Func<string>(() => textBoxBarcode.Text));
+                string strBarcodeDirText = (string)this.Invoke(new Func<string>(() => txtBarcodeDir.Text));
                 if (radioButtonBarcode.Checked)
                 {
-                    if (String.IsNullOrWhiteSpace(textBoxBarcode.Text))
+                    if (String.IsNullOrWhiteSpace(strBarcodeText))
                     {
                         MessageBox.Show("电芯条码不能为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        btnExport.Enabled = true;
+                        this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                         return false;
                     }
-                    lstBarcode.Add(textBoxBarcode.Text);
+                    lstBarcode.Add(strBarcodeText);
                 }
                 else if (radioButtonBarcodeFile.Checked)
                 {
-                    if (String.IsNullOrWhiteSpace(txtBarcodeDir.Text))
+                    if (String.IsNullOrWhiteSpace(strBarcodeDirText))
                     {
                         MessageBox.Show("条码文件路径不能为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        btnExport.Enabled = true;
+                        this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                         return false;
                     }
                     
-                    if (!File.Exists(txtBarcodeDir.Text))
+                    if (!File.Exists(strBarcodeDirText))
                     {
                         MessageBox.Show("条码文件路径无效！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        btnExport.Enabled = true;
+                        this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                         return false;
                     }
 
-                    LoadTxtBarcode(txtBarcodeDir.Text, ref lstBarcode);
+                    LoadTxtBarcode(strBarcodeDirText, ref lstBarcode);
 
                     if (lstBarcode.Count == 0)
                     {
                         MessageBox.Show("获取到的条码为空！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        btnExport.Enabled = true;
+                        this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                         return false;
                     }
                 }
                 else
                 {
                     MessageBox.Show("未选择条码导出方式！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    btnExport.Enabled = true;
+                    this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                     return false;
                 }
                 string strSql = string.Empty;
@@ -996,7 +1001,7 @@ namespace BTS.MiniCell352
                     {
                         MessageBox.Show("当前电芯条码查找不到测试数据！", "导出", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Common.LogFile.LogErr(string.Format("当前sql查询不到数据，sql:{0}", strSql));
-                        btnExport.Enabled = true;
+                        this.Invoke(new Action(() => { btnExport.Enabled = true; }));
                         return false;
                     }                                      
                 }
