@@ -32,6 +32,7 @@ namespace BTS.MiniCell352.LineAllLog
         /// <param name="e"></param>
         private void ShowPrintWnd_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             this.Hide();
             hideEvent();
             e.Cancel = true;
