@@ -52,6 +52,10 @@ namespace BTS.MiniCell352
 					continue;
 				}
 				int trayIndex = _autoLine.Get3PTTrayIndexInDev(fix.FixtureID, devID);
+				if (trayIndex >= dev.Plc3PT.ListStatus.Count)
+				{
+					continue;
+				}
 				Device.PlcLY3PTItem item = dev.Plc3PT.ListStatus[trayIndex];
 				// A close is sent only when the PLC reports the bed open and not closed; both bits
 				// set or both clear falls through to the final warning.
@@ -154,7 +158,7 @@ namespace BTS.MiniCell352
 					continue;
 				}
 				int trayIndex = _autoLine.Get3PTTrayIndexInDev(fix.FixtureID, devID);
-				// Unlike Close3PTBed, this guards the index against the PLC status list, so a
+				// As in Close3PTBed, this guards the index against the PLC status list, so a
 				// device reporting fewer trays skips the fixture instead of throwing.
 				if (trayIndex >= dev.Plc3PT.ListStatus.Count)
 				{
