@@ -250,9 +250,9 @@ namespace BTS.MiniCell352
                 if (e.RowIndex > _autoLine.Config.FloorCountEachFix) return;
             }
             {
-                // This index is valid only when the list is not empty. An empty channel list would
-                // give -1 here.
+                // An empty channel list gives -1 here and leaves the cell empty.
                 var nWorkPositionIndex_1_Based = listFixtureCfg.Count - 1;
+                if (nWorkPositionIndex_1_Based < 0) return;
                 var chl = _autoLine.Client.LookForChl(DeviceType, devID,
                     listFixtureCfg[nWorkPositionIndex_1_Based].UnitID, listFixtureCfg[nWorkPositionIndex_1_Based].ChlID);
                 if (chl is null || chl.IsOnline == false) return;
