@@ -618,15 +618,16 @@ namespace BTS.MiniCell352
 
         /// <summary>
         /// Opens the channel detail dialog for the double-clicked floor cell. Here fixture ID is
-        /// ColumnIndex + 1, whereas the value handler uses ColumnIndex itself, so the two differ by
-        /// one column.
+        /// ColumnIndex itself, the same as in the value handler.
         /// </summary>
         private void dataGridViewFloorTemp_Tsc132CellMouseDoubleClick(System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
             if (this._autoLine.Config.IsOneKindFix)
                 return;
 
-            var fixID = e.ColumnIndex + 1; ;
+            if (e.ColumnIndex == this.colFloorID.Index)
+                return;
+            var fixID = e.ColumnIndex;
             var listFixConfig = this._autoLine.Config.GetChlConfig(fixID - 1);
             ushort nDevID = (byte)((fixID - 1) / this._autoLine.Config.FixCountEachDev + 1);
             var index = e.RowIndex;
