@@ -56,7 +56,7 @@ namespace BTS.MiniCell352
             else if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.FORMAT_QH_P)
                 status = PlcStatus.AllQHAutoFormStatus;
             else if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.CAPACITY_QH)
-                status = PlcStatus.AllQHAutoFormStatus;
+                status = PlcStatus.AllQHAutoCapStatus;
             else if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.CAPACITY_QH_P)
                 status = PlcStatus.AllQHAutoCapStatus;
             else if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.formation_capacity_QH_no_dcr)
