@@ -92,14 +92,14 @@ namespace BTS.MiniCell352
             string toolTip = string.Empty;
             bool flag = true;
             // The checks run in order and stop at the first failure: no server connection, then a
-            // row beyond the configured device count, and only then the per-device and per-PLC
+            // row whose device is beyond the configured device count, and only then the per-device and per-PLC
             // checks. The tooltip names that first failure.
             if (this.Client == null || !this.Client.Connected)    //新增客户端是否在线判断
             {
                 flag = false;
                 toolTip = Resource.DisconServer;
             }
-            else if (e.RowIndex >= this._autoLine.Config.TotalDevCount) //还未配置到设备
+            else if (e.RowIndex / this._autoLine.Config.FixCountEachDev >= this._autoLine.Config.TotalDevCount) //还未配置到设备
             {
                 flag = false;
                 toolTip = Resource.FixNotConfig;
