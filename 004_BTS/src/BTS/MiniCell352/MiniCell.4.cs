@@ -150,7 +150,7 @@ namespace BTS.MiniCell352
 							bool isFixColumn = columnIndex <= this._autoLine.Config.TotalFixCount;
 							if (isFixColumn)
 							{
-								List<FixtureConfig> chlConfig = this._autoLine.Config.GetChlConfig(columnIndex);
+								List<FixtureConfig> chlConfig = this._autoLine.Config.GetChlConfig(columnIndex - 1);
 								int chlIndex = 0;
 								// In the IP start modes each row maps straight to one channel.
 								// Otherwise each floor spans FloorChlCount channels. For example,
@@ -732,14 +732,14 @@ namespace BTS.MiniCell352
 			}
 		}
 		/// <summary>
-		/// Uses row+1 as the device ID, so each row is one device. Note that this.Client is
-		/// dereferenced without a null check here.
+		/// Uses row+1 as the device ID, so each row is one device. A missing this.Client shows
+		/// as disconnected.
 		/// </summary>
 		private void OnJQDcirFixOnlineCellValueNeed(DataGridViewCell cell, DataGridViewCellValueEventArgs e)
 		{
 			DataGridViewCellStyle style;
 			string toolTipText = string.Empty;
-			bool online = true;
+			bool online = this.Client != null;
 			if (online)
 			{
 				int relateZwjID = e.RowIndex + 1;
