@@ -402,6 +402,10 @@ namespace BTS.MiniCell352
                 return;
             }
             FixtureStatus fix = ListFixStatus[fixIndex];
+            if (Client == null)
+            {
+                return;
+            }
             // Devices are looked up by 1-based number, so the fixture index is shifted by one.
             Common.Device device = Client.LookForDev(DeviceType, (byte)(fixIndex + 1));
             if (device == null)
