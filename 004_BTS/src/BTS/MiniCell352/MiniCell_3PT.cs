@@ -537,7 +537,7 @@ namespace BTS.MiniCell352
                                 return;
                             }
 
-                            Channel ch = _autoLine.Client.LookForChl(DeviceType, i, fixs[indexcell].UnitID,
+                            Channel ch = _autoLine.Client.LookForChl(DeviceType, i + 1, fixs[indexcell].UnitID,
                                 fixs[indexcell].ChlID);
                             // A missing or offline channel stops scanning this device's fixtures.
                             // bGet then decides whether the next device is tried.
@@ -627,7 +627,7 @@ namespace BTS.MiniCell352
                                 return;
                             }
 
-                            Channel ch = _autoLine.Client.LookForChl(DeviceType, i,
+                            Channel ch = _autoLine.Client.LookForChl(DeviceType, i + 1,
                                 fixs[indexcell].UnitID, fixs[indexcell].ChlID);
                             if (ch == null || !ch.IsOnline || ch.ListAuxChl.Count <= 0)
                             {
