@@ -66,7 +66,12 @@ namespace BTS.MiniCell352
                 return;
             }
 
-            int iBarcode = int.Parse(Barcode_Index);
+            int iBarcode;
+            if (!int.TryParse(Barcode_Index, out iBarcode))
+            {
+                MessageBox.Show(Resource.SerialNum + Resource.Illegal);
+                return;
+            }
             _autoLine.ResendProcessReadIni(ref FormationName, ref FixtureInt, ref UseCountInt, iBarcode, FixID);
 
             // An empty name means no stored record. The boxes are locked so nothing can be edited
@@ -132,6 +137,12 @@ namespace BTS.MiniCell352
                 MessageBox.Show(Resource.SerialNum + Resource.cannotBeEmpty);
                 return false;
             }
+            int iBarcodeIndex;
+            if (!int.TryParse(strBarcodeIndex, out iBarcodeIndex))
+            {
+                MessageBox.Show(Resource.SerialNum + Resource.Illegal);
+                return false;
+            }
             if (string.IsNullOrWhiteSpace(strFormationName))
             {
                 MessageBox.Show(Resource.OutputStatText1 + Resource.cannotBeEmpty);
@@ -149,10 +160,10 @@ namespace BTS.MiniCell352
                 return false;
             }
 
-            int iFixIndexNum = int.Parse(strFixID);
-            // Fixture IDs from 1 up to Config.TotalFixCount inclusive pass; zero is rejected. With
-            // 8 fixtures, 8 passes and 9 fails.
-            if (iFixIndexNum == 0 || iFixIndexNum > _autoLine.Config.TotalFixCount)
+            int iFixIndexNum;
+            // Fixture IDs from 1 up to Config.TotalFixCount inclusive pass; zero, negative and
+            // non-numeric IDs are rejected. With 8 fixtures, 8 passes and 9 fails.
+            if (!int.TryParse(strFixID, out iFixIndexNum) || iFixIndexNum <= 0 || iFixIndexNum > _autoLine.Config.TotalFixCount)
             {
                 MessageBox.Show(Resource.FixIDNotInRange);
                 return false;
