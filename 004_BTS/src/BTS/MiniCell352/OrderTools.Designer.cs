@@ -472,7 +472,7 @@ namespace BTS.MiniCell352
                 }
                 _caliChlInfoTemp.calMeterXWJNo = nMeterXWJNo;
 
-                ShowError(strErrMsg, isShow);
+                ShowError(strErrMsg, isShow && !bCorect);
                 if (bCorect)
                 {
                     return true;
@@ -493,6 +493,14 @@ namespace BTS.MiniCell352
             lmtxtCliFloorNo.Text = cali.floorID.ToString();
             ipAddrCtrlMeter.Text = cali.meterIP;
             ipAddrCtrlTool.Text = cali.calToolIP;
+            dataGridCaliChlList.EndEdit();
+            for (int j = 0; j < _unitPerFloor; j++)
+            {
+                for (int i = 0; i < chlPerUnit; i++)
+                {
+                    this.dataGridCaliChlList.Rows[i].Cells[j * 2].Value = cali.ChlList != null && cali.ChlList.Contains((j * chlPerUnit) + i + 1);
+                }
+            }
         }
 
         private void cbBoxSelectLocat_SelectedIndexChanged(object sender, EventArgs e)
@@ -548,10 +556,15 @@ namespace BTS.MiniCell352
                         _caliChlInfo.PowerCaliRight = calCurr;
                     }
                 }
+                else
+                {
+                    return;
+                }
 
                 if (cbBoxSelectLocat.SelectedIndex == 0)
                 {
                     _caliChlInfo.PowerCaliLeft = calCurr;
+                    cbBoxSelectLocat.SelectedIndex = 1;
                     if (!CheckValid(true, out _caliChlInfo.PowerCaliRight))
                     {
                         if (MessageBox.Show("部分参数设置错误，是否返回修改？", Common.Resource.Resource.error, MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
@@ -564,6 +577,7 @@ namespace BTS.MiniCell352
                 else
                 {
                     _caliChlInfo.PowerCaliRight = calCurr;
+                    cbBoxSelectLocat.SelectedIndex = 0;
                     if (!CheckValid(true, out _caliChlInfo.PowerCaliLeft))
                     {
                         if (MessageBox.Show("部分参数设置错误，是否返回修改？", Common.Resource.Resource.error, MessageBoxButtons.OKCancel, MessageBoxIcon.Error) == DialogResult.OK)
