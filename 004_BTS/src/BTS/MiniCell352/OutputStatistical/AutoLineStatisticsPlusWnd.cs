@@ -395,7 +395,7 @@ namespace BTS.MiniCell352.OutputStatistical
                 if (!string.IsNullOrWhiteSpace(devIDName))
                 {
                     String[] arrTemp = devIDName.Split('_');
-                    if (arrTemp.Length > 2)
+                    if (arrTemp.Length > 1)
                     {
                         string devID = arrTemp[0];
                         _SortingConditions.devID = devID;
