@@ -176,7 +176,7 @@ namespace BTS.MiniCell352.OutputStatistical
                             chartPolyline.Series[seriesName].Label = "#VAL{P}";
                             // Rounded to 4 places to match a two-decimal percent: 0.98761 becomes
                             // 0.9876 and shows as 98.76%.
-                            double result = Math.Round(Convert.ToDouble(item.TotalOkNumber) / Convert.ToDouble(item.TotalCount), 4);
+                            double result = item.TotalCount == 0 ? 0 : Math.Round(Convert.ToDouble(item.TotalOkNumber) / Convert.ToDouble(item.TotalCount), 4);
                             chartPolyline.Series[seriesName].Points.AddXY(ShowNameType ? item.strTimePoint : " ", result);
                             index++;
                         }
