@@ -103,6 +103,7 @@ namespace BTS.MiniCell352.OutputStatistical
         {
             if (_client == null || !_client.Connected)
             {
+                OnEndSelect(null);
                 return;
             }
 
