@@ -381,10 +381,14 @@ namespace BTS.MiniCell352
                             if (Common.DevLog.GetInstance().DicLogsPlus.ContainsKey(nLogCode))
                             {
                                 strLog = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].Text(nLogCode, 0);
+                                obj2.strLog = strLog;
+                                obj2.logLeaver = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].LogLeaverr;
                             }
                             else
                             {
                                 strLog = string.Format("{0}：{1}", Common.Resource.Resource.undefineLog, nLogCode);
+                                obj2.strLog = strLog;
+                                obj2.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
                             }
                         }
                         else
@@ -490,10 +494,14 @@ namespace BTS.MiniCell352
                             if (Common.DevLog.GetInstance().DicLogsPlus.ContainsKey(nLogCode))
                             {
                                 strLog = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].Text(nLogCode, 0);
+                                obj2.strLog = strLog;
+                                obj2.logLeaver = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].LogLeaverr;
                             }
                             else
                             {
                                 strLog = string.Format("{0}：{1}", Common.Resource.Resource.undefineLog, nLogCode);
+                                obj2.strLog = strLog;
+                                obj2.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
                             }
                         }
                         else
@@ -637,7 +645,7 @@ namespace BTS.MiniCell352
                                         // Channel 1 has no gap before it, so only the entry itself
                                         // is checked. An entry with an empty status counts as a
                                         // manual lock only and is not added here.
-                                        if (Convert.ToInt32(Chl.channel) == 1)
+                                        if (Convert.ToInt32(Chl.channel) == 1 && p != ftslockRet.channelStatus.Count)
                                         {
                                             Channel chl = _autoLine.LookForChl(fix.FixtureID, chlConfig[Convert.ToInt32(Chl.channel) - 1], false);
                                             if (string.IsNullOrWhiteSpace(Chl.status))
@@ -848,7 +856,7 @@ namespace BTS.MiniCell352
 
                                 for (int j = p; j <= ftslockRet.channelStatus.Count; j++)
                                 {
-                                    if (Convert.ToInt32(Chl.channel) == 1)
+                                    if (Convert.ToInt32(Chl.channel) == 1 && p != ftslockRet.channelStatus.Count)
                                     {
                                         Channel chl = _autoLine.LookForChl(fix.FixtureID, chlConfig[Convert.ToInt32(Chl.channel) - 1], false);
                                         if (string.IsNullOrWhiteSpace(Chl.status))
