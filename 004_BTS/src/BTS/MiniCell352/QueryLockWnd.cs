@@ -190,15 +190,16 @@ namespace BTS.MiniCell352 {
                     return;
                 }
 
-                // The result goes straight into the field. The double-click handler maps grid rows
-                // to this list by position, so the rows are added in list order.
-                if(!LockQuery(cv, listFixID, out _listchlLockReason)) {
+                // The result is stored in the field on the UI thread. The double-click handler maps
+                // grid rows to this list by position, so the rows are added in list order.
+                if(!LockQuery(cv, listFixID, out List<chlLockReason> listchlLockReason)) {
                     return;
                 }
 
                 #region 跨线程更新UI
 
                 Action action = () => {
+                    _listchlLockReason = listchlLockReason;
                     dataGridViewLock.Rows.Clear();
                     string Resource = null;
                     byte DevId = 0;
