@@ -158,7 +158,7 @@ namespace BTS.MiniCell352
 
                     if (nMaxLimit >= 0)
                     {
-                        nLimit = nLimit - dgv.Tables[0].DefaultView.Count;
+                        nLimit = nMaxLimit - dgv.Tables[0].DefaultView.Count;
                         if (nLimit <= 0)
                         {
                             break;
