@@ -174,8 +174,7 @@ namespace BTS.MiniCell352
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 txtBarcodeFile.Text = dlg.FileName;
-                // Only the file name is kept here for the fixture check, while the text box shows
-                // the full path.
+                // Only the file name is kept here, while the text box shows the full path.
                 strBarcodeFile = dlg.SafeFileName;
             }
         }
@@ -226,6 +225,10 @@ namespace BTS.MiniCell352
                     // Answering No keeps the folder and switches this dialog to the folder's
                     // fixture. From here on fix, the title and the stored request follow that
                     // fixture, not FixtureID. nDestFixID must lie in 1..ListFixStatus.Count.
+                    if (nDestFixID < 1 || nDestFixID > ListFixStatus.Count)
+                    {
+                        return;
+                    }
                     _fixStatus = ListFixStatus[nDestFixID - 1];
                     // The barcode path is derived from the folder and fixture number, e.g. folder
                     // "<dir>" and fixture 5 give "<dir>\Fixture5.csv".
@@ -415,12 +418,13 @@ namespace BTS.MiniCell352
         {
             try
             {
-                // Only the scan-only start mode checks the barcode file; every other mode accepts
-                // the inputs unchecked.
-                if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.MWhthScanOnly)
+                // Only the scan-only start mode checks the barcode file, and only in modes that
+                // send one; every other case accepts the inputs unchecked.
+                if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.MWhthScanOnly
+                    && resendType != FixtureStatus.ResendType.ResendFixtureID)
                 {
                     //如果启动模式为仅设置扫描条码 需要检查条码文件中的夹具号和当前夹具号是否一致
-                    int nDestFixID = AutoLinee.GetFixID(strBarcodeFile);
+                    int nDestFixID = AutoLinee.GetFixID(System.IO.Path.GetFileName(txtBarcodeFile.Text));
                     // This compares against fix.FixtureID, which can differ from FixtureID after a
                     // folder was picked.
                     if (nDestFixID != fix.FixtureID)
