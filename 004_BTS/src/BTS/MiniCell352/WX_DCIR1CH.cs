@@ -1109,21 +1109,23 @@ namespace BTS.MiniCell352
                 #region Result数据
                 IRow hssfrow0 = sheet0.CreateRow(0);
                 // 99 marks "no temperature column seen yet". The column whose header text is "温度"
-                // is left out of the header row, and every later header moves one cell left. For
-                // example, with Temp at grid index 10, the grid's index 11 header lands in sheet
-                // column 10. The match is on the displayed text, so it depends on the header set
-                // by RefreshLanguage.
+                // is recorded, and every header is written at its own grid index so that it lines
+                // up with the data cells below. The match is on the displayed text, so it depends
+                // on the header set by RefreshLanguage.
                 int _dcrIgnoreColums = 99;
                 for (int a = 0; a < dataGridViewDCIR.ColumnCount; ++a)
                 {
                     if (dataGridViewDCIR.Columns[a].HeaderText == "温度")
                     {
                         _dcrIgnoreColums = a;
+                        cell = hssfrow0.CreateCell(a) as XSSFCell;
+                        cell.CellStyle = hearderstyle;
+                        cell.SetCellValue(dataGridViewDCIR.Columns[a].HeaderText);
                         continue;
                     }
                     else if (a > _dcrIgnoreColums)
                     {
-                        cell = hssfrow0.CreateCell(a - 1) as XSSFCell;
+                        cell = hssfrow0.CreateCell(a) as XSSFCell;
                         cell.CellStyle = hearderstyle;
                         cell.SetCellValue(dataGridViewDCIR.Columns[a].HeaderText);
                     }
@@ -1322,6 +1324,11 @@ namespace BTS.MiniCell352
             {
                 // This runs on every exit path, including a failed open. In that case empty lists
                 // are pushed and the previous curves are replaced by empty ones.
+                if (ndcFile != null)
+                {
+                    ndcFile.CloseFile();
+                    ndcFile = null;
+                }
                 OnFinishLoad(Yvalue);
             }
         }
