@@ -66,8 +66,16 @@ namespace BTS.MiniCellPlus.Config.Page
                 return;
             }
 
-            capValues.MinValue = Convert.ToInt32(txtMinValue.Text);
-            capValues.MaxValue = Convert.ToInt32(txtMaxValue.Text);
+            int minValue;
+            int maxValue;
+            if (!int.TryParse(txtMinValue.Text, out minValue) || !int.TryParse(txtMaxValue.Text, out maxValue))
+            {
+                MessageBox.Show("最小值和最大值必须是有效整数");
+                return;
+            }
+
+            capValues.MinValue = minValue;
+            capValues.MaxValue = maxValue;
             // Only IsOutofRange is stored. rbWithinRange is always its inverse.
             capValues.IsOutofRange = rbOutofRange.Checked;
             capValues.IsGrandTotalCap = ckbGrandTotalCap.Checked;

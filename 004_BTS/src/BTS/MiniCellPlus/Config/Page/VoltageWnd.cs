@@ -77,8 +77,16 @@ namespace BTS.MiniCellPlus.Config.Page
                 return;
             }
 
-            voltageValues.MinValue = Convert.ToInt32(txtMinValue.Text);
-            voltageValues.MaxValue = Convert.ToInt32(txtMaxValue.Text);
+            int minValue;
+            int maxValue;
+            if (!int.TryParse(txtMinValue.Text, out minValue) || !int.TryParse(txtMaxValue.Text, out maxValue))
+            {
+                MessageBox.Show("最小值和最大值必须是有效整数");
+                return;
+            }
+
+            voltageValues.MinValue = minValue;
+            voltageValues.MaxValue = maxValue;
             voltageValues.IsOutofRange = rbOutofRange.Checked;
             voltageValues.VoltageExportID = (int)ndVoltageExportID.Value;
 
