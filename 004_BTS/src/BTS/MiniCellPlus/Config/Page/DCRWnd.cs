@@ -141,6 +141,13 @@ namespace BTS.MiniCellPlus.Config.Page
                 MessageBox.Show("文本框不能为空");
                 return;
             }
+            int minValue, maxValue;
+            if (!int.TryParse(this.txtMinValue.Text, out minValue)
+                || !int.TryParse(this.txtMaxValue.Text, out maxValue))
+            {
+                MessageBox.Show("请输入整数");
+                return;
+            }
             SaveParame();
             // This is set before Close so ShowDialog returns OK. Cancel closes without it, and the
             // text box values are not stored.
