@@ -32,6 +32,13 @@ namespace BTS.MiniCellPlus.Config.Page
                     MessageBox.Show("数据库 文本框不能为空");
                     return false;
                 }
+                int port, interval;
+                if (!int.TryParse(this.txtport.Text, out port) ||
+                    !int.TryParse(this.txtCreateDayInterval.Text, out interval))
+                {
+                    MessageBox.Show("数据库 端口和天数间隔必须为整数");
+                    return false;
+                }
                 return true;
             }
             catch (Exception ex)
