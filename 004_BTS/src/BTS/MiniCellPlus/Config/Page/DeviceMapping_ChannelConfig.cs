@@ -104,7 +104,9 @@ namespace BTS.MiniCellPlus.Config.Page
                     foreach (var vv in v2)
                     {
                         byte v3 = (byte)vv;
-                        listChl.AddRange(_client.LookForChls(_devType, (UInt16)v3));
+                        var chls = _client.LookForChls(_devType, (UInt16)v3);
+                        if (chls != null)
+                            listChl.AddRange(chls);
                     }
                     if (listChl == null || listChl.Count < 1)
                     {
