@@ -48,7 +48,8 @@ namespace BTS.MiniCellPlus.Config.Page
                         {
                             throw new Exception("区分工艺 不能为空");
                         }
-                        if (string.IsNullOrWhiteSpace(dr.Cells[colNGJudgResult.Index].EditedFormattedValue.ToString()))
+                        int ngResult;
+                        if (!int.TryParse(dr.Cells[colNGJudgResult.Index].EditedFormattedValue.ToString(), out ngResult))
                         {
                             throw new Exception("判断结果 不能为空");
                         }
@@ -205,10 +206,10 @@ namespace BTS.MiniCellPlus.Config.Page
                 {
                     CustomGetResultsParameter customGetResultsParameter = new CustomGetResultsParameter();
                     customGetResultsParameter.checkTypeName = CustomGetResults.TextToCheckTypeName(dr.Cells[colCheckTypeName.Index].Value.ToString());
-                    customGetResultsParameter.DistProcessType = CustomGetResults.TextToDiffeProcessTypes(dr.Cells[colDiffeProcessTypes.Index].Value.ToString());
-                    // Convert.ToInt32 on a null cell returns 0, but validation rejects an empty NG
-                    // result, so that case is never reached after a successful check.
-                    customGetResultsParameter.NgjudgmentResult = Convert.ToInt32(dr.Cells[colNGJudgResult.Index].Value);
+                    customGetResultsParameter.DistProcessType = CustomGetResults.TextToDiffeProcessTypes(dr.Cells[colDiffeProcessTypes.Index].EditedFormattedValue.ToString());
+                    // The edited text is read, as in validation, which only accepts integer text for
+                    // the NG result, so the conversion does not fail after a successful check.
+                    customGetResultsParameter.NgjudgmentResult = Convert.ToInt32(dr.Cells[colNGJudgResult.Index].EditedFormattedValue);
                     if (customGetResultsParameter.checkTypeName == CustomGetResults.CheckTypeName.DCR)
                     {
                         // "as" stores null if the cell holds no object of the matching type.
