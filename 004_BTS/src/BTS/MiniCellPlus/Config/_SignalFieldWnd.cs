@@ -62,7 +62,7 @@ namespace BTS.MiniCellPlus.Config
                 if (1 == _configPlus.nMiniCellPlusType)
                 {
                     // MiniCell-型
-                    if (_configPlus.bTheAgvPlc)
+                    if (_configPlus.bTheAgvPlc && !_configPlus.listPlcStatustype.Contains(PlcStatus.type.ToAgvPos))
                     {
                         // ToAgvPos的状态与飞达处于同一局号
                         _configPlus.listPlcStatustype.Add(PlcStatus.type.ToAgvPos);
@@ -74,7 +74,7 @@ namespace BTS.MiniCellPlus.Config
                 }
                 else
                 {
-                    if (57 == AutoLine_Ch_Info._LNO)
+                    if (57 == AutoLine_Ch_Info._LNO && !_configPlus.listPlcStatustype.Contains(PlcStatus.type.ToAgvPos))
                     {
                         // ToAgvPos的状态与飞达处于同一局号
                         _configPlus.listPlcStatustype.Add(PlcStatus.type.ToAgvPos);
