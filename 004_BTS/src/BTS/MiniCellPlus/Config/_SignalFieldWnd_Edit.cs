@@ -89,7 +89,7 @@ namespace BTS.MiniCellPlus.Config
                     MessageBox.Show("内容不能为空");
                     return;
                 }
-                listPlcStateSignal.Clear();
+                List<PlcStateSignal> listNew = new List<PlcStateSignal>();
                 for (int i = 0; i < dataGridViewSignalField.Rows.Count - 1; i++)
                 {
                     PlcStateSignal field = new PlcStateSignal();
@@ -107,9 +107,15 @@ namespace BTS.MiniCellPlus.Config
                     // A colour cell that was never coloured gives Color.Empty here.
                     field.FontColor = dataGridViewSignalField.Rows[i].Cells[colFColor.Index].Style.BackColor;
                     field.BackgroundColor = dataGridViewSignalField.Rows[i].Cells[colBColor.Index].Style.BackColor;
-                    listPlcStateSignal.Add(field);
+                    listNew.Add(field);
 
                 }
+                if (listPlcStateSignal == null)
+                {
+                    listPlcStateSignal = new List<PlcStateSignal>();
+                }
+                listPlcStateSignal.Clear();
+                listPlcStateSignal.AddRange(listNew);
                 DialogResult = DialogResult.OK;
                 this.Close();
             }
