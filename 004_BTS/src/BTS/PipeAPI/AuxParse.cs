@@ -78,9 +78,10 @@ namespace BTS.PipeAPI
                     xmlSvr = NextNode(xmlSvr, "server");
                 }
 
-                // Channels are read as "middle" elements nested under serverip. A channel whose
-                // text is anything other than exactly "true" is treated as not free.
-                xmlSvr = FirstChlNode(xmlServerIP, "middle");
+                // Channels are read as "channel" elements under the root's "middle" element. A
+                // channel whose text is anything other than exactly "true" is treated as not free.
+                XmlNode xmlMiddle = FirstChlNode(xmlRoot, "middle");
+                xmlSvr = (xmlMiddle != null) ? FirstChlNode(xmlMiddle, "channel") : null;
                 while (xmlSvr != null)
                 {
                     Channel chl = new Channel();
@@ -99,7 +100,7 @@ namespace BTS.PipeAPI
                     Tuple<Channel, bool> tp1 = new Tuple<Channel, bool>(chl, isfree);
                     _listChl.Add(tp1);
 
-                    xmlSvr = NextNode(xmlSvr, "middle");
+                    xmlSvr = NextNode(xmlSvr, "channel");
                 }
             }
         }
@@ -487,6 +488,24 @@ namespace BTS.PipeAPI
                             // Assigning InnerXml parses the string, so the payload must be a
                             // well-formed XML fragment or the assignment throws.
                             xmlChl.InnerXml = item.Item2;
+                        }
+                    }
+
+                    if (_backup != null)
+                    {
+                        XmlNode xmlBackup = GetChlNode(_xmlDoc, xmlList, "backup", true);
+                        if (xmlBackup != null)
+                        {
+                            SetAttribute(_xmlDoc, xmlBackup, "backupdir", _backup.BackupDir);
+                            SetAttribute(_xmlDoc, xmlBackup, "remotedir", _backup.RemoteDir);
+                            SetAttribute(_xmlDoc, xmlBackup, "filenametype", _backup.FileNameType.ToString());
+                            SetAttribute(_xmlDoc, xmlBackup, "customfilename", _backup.CustomFileName);
+                            SetAttribute(_xmlDoc, xmlBackup, "addtimewhenrepeat", _backup.AddTimeWhenRepeat ? "1" : "0");
+                            SetAttribute(_xmlDoc, xmlBackup, "createdirbydate", _backup.CreateDirByDate ? "1" : "0");
+                            SetAttribute(_xmlDoc, xmlBackup, "filetype", _backup.FileType.ToString());
+                            SetAttribute(_xmlDoc, xmlBackup, "backupontime", _backup.BackupOnTime ? "1" : "0");
+                            SetAttribute(_xmlDoc, xmlBackup, "backupontimeinterval", _backup.BackupOnTimeInterval.ToString());
+                            SetAttribute(_xmlDoc, xmlBackup, "backupfree", _backup.BackupFree ? "1" : "0");
                         }
                     }
                 }
