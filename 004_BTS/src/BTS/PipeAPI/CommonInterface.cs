@@ -693,7 +693,7 @@ namespace BTS.PipeAPI
                 Client svr = _parent.LookForClient(item.Item1.SvrIP);
                 if (svr != null)
                 {
-                    string key = string.Format("{0}{1}", svr.SvrIP, item.Item1.StepID);
+                    string key = string.Format("{0}_{1}_{2}", svr.SvrIP, item.Item1.StepID, item.Item2);
                     if (!dicChlCtrl.ContainsKey(key))
                     {
                         dicChlCtrl[key] = new Tuple<Client, List<Channel>, int>(svr, new List<Channel>(), item.Item2);
