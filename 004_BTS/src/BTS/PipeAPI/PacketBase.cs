@@ -116,9 +116,8 @@ namespace BTS.PipeAPI
             XmlNode chlNode = GetChlNode(_xmlDoc, node, strChlName, true);
             if (null != chlNode)
             {
-                // The value is assigned as markup, not escaped text. A value containing '<' or '&'
-                // must be well-formed XML or this throws.
-                chlNode.InnerXml = strValue;
+                // The value is assigned as plain text, so any '<' or '&' is escaped.
+                chlNode.InnerText = strValue;
             }
         }
 
