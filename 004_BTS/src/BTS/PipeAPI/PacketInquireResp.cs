@@ -102,7 +102,7 @@ namespace BTS.PipeAPI
                 {
                     if ((chl.ListGarravex.Count == 0) || (chl.Smbus.listChip.Count == 0))
                     {
-                        chl.ListGarravex = null;
+                        chl.ListGarravex.Clear();
                         GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.ListGarravex, chl.Smbus, chl.CusVarGroup, chl.TestID);
                     }
                 }
