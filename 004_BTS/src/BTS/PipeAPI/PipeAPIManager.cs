@@ -480,6 +480,10 @@ namespace BTS.PipeAPI
             {
                 LogFile.LogErr(string.Format("API管道{0}解压失败:{1} {2}", pipe.PipeIndex,str, ex.ToString()));
             }
+            if (pipe.CurrStatus == PipeStremManager.Status.Write)
+            {
+                pipe.CurrStatus = PipeStremManager.Status.Read;
+            }
         }
         /// <summary>
         /// 启动工步
@@ -688,13 +692,10 @@ namespace BTS.PipeAPI
                             }
                         }
                         LogFile.LogErr(string.Format("启动工步失败:{0}", str));
-                        foreach (KeyValuePair<string, Tuple<Client, List<Channel>, string>> kv1 in dicCnd)
+                        foreach (Channel chl in kv.Value.Item2)
                         {
-                            foreach (Channel chl in kv1.Value.Item2)
-                            {
-                                string IPAndIndex = chl.SvrIP + chl.ToString();
-                                dicFinished[IPAndIndex] = true;
-                            }
+                            string IPAndIndex = chl.SvrIP + chl.ToString();
+                            dicFinished[IPAndIndex] = true;
                         }
                         continue;
                     }
