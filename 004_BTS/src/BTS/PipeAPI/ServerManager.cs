@@ -235,6 +235,7 @@ namespace BTS.PipeAPI
             var dev = client?.LookForAllDev(DevType.type.DEV_MONITOR).Find(q => q.IP == zwjIp);
             if (client != null)
             {
+                this._mesRes.ListChnl.Clear();
                 foreach (var chnl in pk.ListChnlmes)
                 {
                     chnl.Finished = true;
@@ -246,8 +247,8 @@ namespace BTS.PipeAPI
                         Channel chl = client.LookForChl(DevType.type.DEV_REGISTER, dev.DevID, iUnit, iChlIndex + 1);
                         if (chl == null)
                         {
-                            MessageBox.Show("找不到该通道号!");
-                            throw new Exception("找不到该通道号!");
+                            this._mesRes.ListChnl.Add(chnl);
+                            continue;
                         }
                         if (chl.IsOnline && chl.IsAuxOnline && WorkType.AllowStart(chl.WorkTypee))
                         {
@@ -421,7 +422,7 @@ namespace BTS.PipeAPI
                     int iChlIndex = iChnl % 1000;
                     int iUnit = iChnl / 1000;
                     Channel chl = client.LookForChl(DevType.type.DEV_REGISTER, dev.DevID, iUnit, iChlIndex + 1);
-                    if (chl.IsOnline && chl.IsAuxOnline && WorkType.AllowJump(chl.WorkTypee))
+                    if (chl != null && chl.IsOnline && chl.IsAuxOnline && WorkType.AllowJump(chl.WorkTypee))
                     {
                         listDevStop.Add(chl);
                     }
@@ -453,7 +454,7 @@ namespace BTS.PipeAPI
                     int iChlIndex = iChnl % 1000;
                     int iUnit = iChnl / 1000;
                     Channel chl = client.LookForChl(DevType.type.DEV_REGISTER, dev.DevID, iUnit, iChlIndex + 1);
-                    if (chl.IsOnline && chl.IsAuxOnline)
+                    if (chl != null && chl.IsOnline && chl.IsAuxOnline)
                     {
                         if (iType == 0)
                         {
