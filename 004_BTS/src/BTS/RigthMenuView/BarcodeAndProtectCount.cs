@@ -761,8 +761,8 @@ namespace BTS.RigthMenuView {
 
                     //注：test_ir = log_code
                     uint logCode = Sql.ParseUInt32(dv, i, "test_ir");
-                    // The indexer throws for a code that is not in DicLogs. The catch below then
-                    // returns the rows read before that code.
+                    // A code that is not in DicLogs has no level, so its row is skipped.
+                    if (!DevLog.GetInstance().DicLogs.ContainsKey(logCode)) continue;
                     LogLeaver log_leaver = DevLog.GetInstance().DicLogs[logCode].LogLeaverr;
 
                     // logLeaver is fixed at TestData, so only codes whose level is TestData are
