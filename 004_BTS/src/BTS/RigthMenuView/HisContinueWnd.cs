@@ -245,9 +245,25 @@ namespace BTS.RigthMenuView
                     }
                     return;
                 }
-		        // Re-enables controls before the grid fill, because the fill throws on a failed
-		        // load (_xmlTestInfo null). The catch below logs that.
+		        // Re-enables controls before the grid fill. On a failed load (_xmlTestInfo null)
+		        // the values are cleared instead, and any error text is shown.
 		        SetEnable(true);
+                string errMsg = objErrCode as string;
+                if (_xmlTestInfo == null)
+                {
+                    foreach (DataGridViewRow row in dataGridViewTestInfo.Rows)
+                    {
+                        row.Cells[colValue.Name].Value = null;
+                    }
+                }
+                if (!string.IsNullOrEmpty(errMsg))
+                {
+                    MessageBox.Show(errMsg);
+                }
+                if (_xmlTestInfo == null)
+                {
+                    return;
+                }
                 dataGridViewTestInfo.Rows[0].Cells[colValue.Name].Value = _xmlTestInfo.Chl.ToString();
                 dataGridViewTestInfo.Rows[1].Cells[colValue.Name].Value = _xmlTestInfo.TestID.ToString();
                 dataGridViewTestInfo.Rows[2].Cells[colValue.Name].Value = _xmlTestInfo.StartTime;
