@@ -168,6 +168,7 @@ namespace BTS.RigthMenuView.StepEditAndView
                             Convert.ToInt32(f.chl) == Convert.ToInt32(chl.ChlID) &&
                             f.ChannelValidity == true && !string.IsNullOrWhiteSpace(f.Barcode));
 
+                    barcodeList.Clear();
                     if (b1.Count() > 0)
                     {
                         BarcodeDefine barcode = new BarcodeDefine();
