@@ -213,6 +213,11 @@ namespace BTS.RigthMenuView.StepEditAndView
                     barcodeDefines.Add(barcode);
                 }
             }
+            if (barcodeDefines.Count == 0)
+            {
+                MessageBox.Show(Common.Resource.Resource.NoBarEffective, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             //转化工步曲线文件为xml文件
             string temp = Steps.SimFile.LoadSimFile(stepData);
             if (!string.IsNullOrWhiteSpace(temp))
