@@ -458,6 +458,7 @@ namespace BTS
         /// </summary>
         private void TestLeakRate()
         {
+            fix.BlockUpWnd.layerTestBlockUpEvent -= TestLeakRate;
             fix.LeakRateWnd.FormationName = this.FormationName;
             fix.LeakRateWnd.listChl = listChl;
             fix.LeakRateWnd.layerTestLeakRateEvent += StartformFloor;
@@ -469,6 +470,7 @@ namespace BTS
         /// </summary>
         private void StartformFloor()
         {
+            fix.LeakRateWnd.layerTestLeakRateEvent -= StartformFloor;
             StartByFloor?.Invoke(this, e);
         }
         /// <summary>
