@@ -48,7 +48,7 @@ namespace BTS
         public UserGroupInfo(UserGroupInfo item)
         {
             this.GroupName = item.GroupName;
-            this.pepodomCode = item.PepodomCode;
+            this.pepodomCode = item.PepodomCode == null ? null : (byte[])item.PepodomCode.Clone();
             this.isAdmin = item.IsAdmin;
         }
         public UserGroupInfo Clone()
