@@ -109,6 +109,7 @@ namespace BTS
                         this.gridViewFilterPrtCode.Rows[i].Cells[colIsSelect.Index].Value = bIsSelect;
                     }
                     ((ISupportInitialize)this.gridViewFilterPrtCode).EndInit();
+                    bChange = true;
                     //发出类型变化通知
                     if (this.OnPrtCodeChanged != null && bChange == true)
                     {
