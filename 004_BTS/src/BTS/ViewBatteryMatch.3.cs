@@ -699,8 +699,8 @@ namespace BTS
         }
         /// <summary>
         /// Finds two consecutive records around dMidCap between the given seq_ids. The first is the
-        /// latest record whose capacity is still at least dMidCap. The second is the next record
-        /// after it, whose capacity may already be below dMidCap. Returns false only for an empty
+        /// latest record whose capacity is still below dMidCap. The second is the next record
+        /// after it, whose capacity may already be at or above dMidCap. Returns false only for an empty
         /// table name or an empty result. An exception is logged and still returns true, with the
         /// ref values possibly unchanged.
         /// </summary>
@@ -722,7 +722,7 @@ namespace BTS
                              " and test_id = " + sortData.TestID +
                              " and seq_id >= " + nFirstSeqID +
                              " and seq_id <= " + nLastSeqID +
-                             " and test_capdchg >= " + dMidCap.ToString(CultureInfo.InvariantCulture) +
+                             " and test_capdchg < " + dMidCap.ToString(CultureInfo.InvariantCulture) +
                              " order by seq_id desc limit 1";
                 DataView dv = MySqlHelper.Execute(sortData.SvrIP, sql);
                 if (dv == null || dv.Count <= 0)
