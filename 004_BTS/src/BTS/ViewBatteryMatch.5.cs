@@ -51,7 +51,7 @@ namespace BTS
                 ClearAllChkTxt();
                 //BinaryFormatter序列化
 
-                using (Stream str = new FileStream(path_excle, FileMode.Open))
+                using (Stream str = new FileStream(path_excle, FileMode.Open, FileAccess.Read))
                 {
                     BinaryFormatter btfm = new BinaryFormatter();
                     btfm.Binder = new MatchFileBinder();
