@@ -122,6 +122,7 @@ namespace BTS
         List<string> lstDownload = new List<string>();
         // All lines are read before any channel changes. A line with a rejected character
         // therefore aborts the import with every barcode left as it was.
+        using (SR)
         while ((aCode = SR.ReadLine()) != null)
         {
           //文件名非法字符
@@ -190,8 +191,8 @@ namespace BTS
 
         foreach (DataGridViewRow info in dataGridView.Rows)
         {
-          // This writes the channel ID column of every row, not the barcodes.
-          listBarcode.Add(info.Cells[ListParam.Text(ListParam.type.chlID, _sysConfig.sysSet.StartModee)].Value.ToString());
+          // This writes the barcode column of every row.
+          listBarcode.Add(info.Cells[ListParam.Text(ListParam.type.barcode, _sysConfig.sysSet.StartModee)].Value.ToString());
         }
 
         SaveExportBarcode(listBarcode);
