@@ -2304,7 +2304,7 @@ namespace BTS
         {
             get
             {
-                return new DateTime(dateTimePickerTo.Value.Year, dateTimePickerTo.Value.Month, dateTimePickerTo.Value.Day, dateTimePickerFrom.Value.Hour, 59, 59);
+                return new DateTime(dateTimePickerTo.Value.Year, dateTimePickerTo.Value.Month, dateTimePickerTo.Value.Day, dateTimePickerTo.Value.Hour, 59, 59);
             }
         }
 
