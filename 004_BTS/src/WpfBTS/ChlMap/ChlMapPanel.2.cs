@@ -459,6 +459,12 @@ namespace WpfBTS.ChlMap
             
             foreach (var node in _listAuxPanel)
             {
+                // With a per-row count of 0 there are no aux rows, so the cell is left unlaid.
+                if (nAuxCountEachRow == 0)
+                {
+                    node.Rect = Rect.Empty;
+                    continue;
+                }
                 // MapAuxChlID is 1-based. For example, id 6 at 4 per row lands in row 1, column 1.
                 int nRow = (int)((node.Aux.MapAuxChlID - 1) / nAuxCountEachRow);
                 int nCol = (int)((node.Aux.MapAuxChlID - 1) % nAuxCountEachRow);
