@@ -1633,7 +1633,7 @@ namespace WpfBTS.ChlMap
                 List<MapNodeChl> allNodeChls = item.ToList().Where(table => !table.IsMaped && table.ChannelType != ChlType.type.METER).ToList();
                 if (allNodeChls == null || allNodeChls.Count == 0)
                 {
-                    return;
+                    continue;
                 }
 
                 List<PanelChl> tempTable = _listChlPanel.Where(table => table.MainPanel != null
@@ -1641,7 +1641,7 @@ namespace WpfBTS.ChlMap
                      && table.MapUnitID == item.Key).ToList();
                 if (tempTable == null || tempTable.Count == 0)
                 {
-                    return;
+                    continue;
                 }
 
                 // Any answer but Yes cancels.
