@@ -2314,7 +2314,7 @@ namespace WpfBTS.ChlView
                         if ((_cells[i].Index % _systemConfig.sysSet.ChlCountEachRow) == col)
                         {
                             tempCell = _cells[i];
-                            if (dd < (row - iCount))
+                            if (dd <= (row - iCount))
                             {
                                 cell = _cells[i];
                                 break;
