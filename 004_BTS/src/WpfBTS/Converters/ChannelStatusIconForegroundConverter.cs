@@ -28,6 +28,10 @@ namespace WpfBTS.Converters
             }
 
             Channel chl = values[0] as Channel;
+            if (chl == null)
+            {
+                return DependencyProperty.UnsetValue;
+            }
             // An offline channel, or one whose auxiliary link is offline, shows the plain
             // foreground whatever its work state.
             if (!chl.IsOnline || !chl.IsAuxOnline)

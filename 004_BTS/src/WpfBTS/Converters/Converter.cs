@@ -31,6 +31,8 @@ namespace WpfBTS.Converters
 				return v1;
 
 			var item = values[0] as Channel;
+			if (item == null)
+				return v1;
 			var indexChange = (int)values[1];
 
 			// An offline channel never blinks.
@@ -324,6 +326,8 @@ namespace WpfBTS.Converters
 				return Binding.DoNothing;
 
 			var item = values[0] as Channel;
+			if (item == null)
+				return Binding.DoNothing;
 			System.Drawing.Color drawColor;
 			if (parameter == null)
 			{
@@ -365,6 +369,8 @@ namespace WpfBTS.Converters
 				return DependencyProperty.UnsetValue;
 
 			var item = values[0] as Channel;
+			if (item == null)
+				return DependencyProperty.UnsetValue;
 			var indexChange = (int)values[1];
 
 			if (!item.IsOnline || !item.IsAuxOnline)
