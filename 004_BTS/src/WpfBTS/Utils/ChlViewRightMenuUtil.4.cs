@@ -473,8 +473,7 @@ namespace WpfBTS.Utils
                     return false;
                 }
 
-                // The lookup uses RealDevType here, while the TOF water map entry looks up by
-                // DevType.
+                // The lookup uses RealDevType here, as the TOF water map entry does.
                 var zwj = client.LookForDev(currNode.RealDevType, currNode.DevID);
                 if (zwj == null)
                 {
@@ -671,10 +670,8 @@ namespace WpfBTS.Utils
                     return false;
                 }
 
-                // This entry looks the device up by DevType, not RealDevType as the other map
-                // entries do; where the two differ, the lookup may find a different device or
-                // none.
-                var zwj = client.LookForDev(currNode.DevType, currNode.DevID);
+                // This entry looks the device up by RealDevType, as the other map entries do.
+                var zwj = client.LookForDev(currNode.RealDevType, currNode.DevID);
                 if (zwj == null)
                 {
                     if (menuItem != null)

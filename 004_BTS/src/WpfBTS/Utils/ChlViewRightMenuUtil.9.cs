@@ -523,7 +523,7 @@ namespace WpfBTS.Utils
             {
                 return;
             }
-            var device = client.LookForDev(currNode.DevType, currNode.DevID);
+            var device = client.LookForDev(currNode.RealDevType, currNode.DevID);
             if (device == null)
             {
                 LogFile.LogErr(string.Format("查找设备失败"));
@@ -531,7 +531,7 @@ namespace WpfBTS.Utils
             }
             // The window gets every channel of the device, not the right-click selection, so the
             // mapping is edited for the whole device.
-            var listChl = client.LookForChls(currNode.DevType, currNode.DevID);
+            var listChl = client.LookForChls(currNode.RealDevType, currNode.DevID);
             var win = new WinWaterMap(device.ListWater, listChl);
             // Existing water mappings are loaded only when the device has any; otherwise the
             // window starts empty.
