@@ -802,6 +802,7 @@ namespace WpfBTS.Utils
                 // This repeats the format test of the first channel; it only returns when none of
                 // the new-format conditions hold.
                 if (!DevType.Is9S(listChl[0].DevType)
+                    && (int)listChl[0].DevType < 25
                     && listChl[0].SvrIP != "127.0.0.1"
                     && !client.AllowDownloadNdc)
                 {
