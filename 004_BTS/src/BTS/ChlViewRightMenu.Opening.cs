@@ -79,10 +79,6 @@ namespace BTS
                 {
                     return Refuse(menuItem, Resource.chlOffline);
                 }
-                if (currChl.Locked)
-                {
-                    return Refuse(menuItem, Resource.chlLocked);
-                }
                 // Whether a paused channel may be stopped is the AllowStopWhenPause setting, which
                 // the stop command also carries.
                 if (!WorkType.AllowStop(currChl.WorkTypee, currChl.DevType, sysConfig.sysSet.AllowStopWhenPause))

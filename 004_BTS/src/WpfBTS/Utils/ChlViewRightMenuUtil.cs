@@ -390,7 +390,7 @@ namespace WpfBTS.Utils
 
         /// <summary>
         /// Checks run in the order null, offline, aux offline, calibrating, locked, and the first
-        /// one to fail sets the tooltip. bCheckLock is never read, so the lock check always runs.
+        /// one to fail sets the tooltip. The lock check runs only when bCheckLock is true.
         /// </summary>
         static bool IsChlEnable(Channel currChl, ChlRightMenuItem menuItem, bool bCheckAux, bool bCheckLock = true)
         {
@@ -425,7 +425,7 @@ namespace WpfBTS.Utils
                 return false;
             }
 
-            if (currChl.Locked)
+            if (bCheckLock && currChl.Locked)
             {
                 if (menuItem != null)
                     menuItem.ToolTip = Resource.chlLocked;
