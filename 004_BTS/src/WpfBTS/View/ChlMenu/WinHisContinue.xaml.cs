@@ -308,6 +308,7 @@ namespace WpfBTS.View.ChlMenu
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                errCode = ex.Message;
                 MessageBoxEx.ShowError(ex.Message, Resource.error);
 
             }
