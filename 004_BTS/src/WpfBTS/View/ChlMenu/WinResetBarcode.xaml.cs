@@ -313,9 +313,9 @@ namespace WpfBTS.View.ChlMenu
                         // uint.Parse throws if FormResult is not numeric. The exception is caught
                         // below and the remaining rows are not updated.
                         string tableName = Common.MySql.LookForTableName(_client.SvrIP, (Common.DevType.type)barCode.DevType, (int)barCode.DevID, (int)barCode.UnitID, barCode.ChlID, uint.Parse(barCode.FormResult));
-                        // A missing history table stops the remaining rows, not just this one.
-                        // Rows before it are already written.
-                        if (string.IsNullOrWhiteSpace(tableName)) { return; }
+                        // A missing history table skips only this row. The remaining rows are
+                        // still written.
+                        if (string.IsNullOrWhiteSpace(tableName)) { continue; }
 
                         string strSql = "update test " + sql;
                         MySqlHelper.ExecuteNonQuery(_client.SvrIP, strSql);
@@ -327,9 +327,10 @@ namespace WpfBTS.View.ChlMenu
             }
             catch (Exception ex)
             {
-                // Errors are logged here and not rethrown, so OkButton_Click still writes the
-                // action log and closes with DialogResult true.
+                // Errors are logged here and rethrown, so OkButton_Click shows the error and
+                // keeps the window open.
                 LogFile.LogErr(string.Format("ResetBarcode.UpdateBarcode {0}", ex.ToString()));
+                throw;
             }
         }
 
@@ -391,6 +392,7 @@ namespace WpfBTS.View.ChlMenu
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("ResetBarcode.UpdateBarcode {0}", ex.ToString()));
+                throw;
             }
         }
 
