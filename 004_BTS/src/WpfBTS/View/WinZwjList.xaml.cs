@@ -185,9 +185,9 @@ namespace WpfBTS.View
                     }
                     var ip = com.GetMidIP();
                     var mac = com.GetMac();
-                    // The key pairs the sender address with the MAC. A repeated reply from the
-                    // same device is ignored, and the first decoded reply is kept.
-                    var key = string.Format("{0}_{1}", strOppositeIP, mac);
+                    // The key pairs the reported IP with the MAC, matching the node's SvrIP. A
+                    // repeated reply from the same device is ignored, and the first decoded reply is kept.
+                    var key = string.Format("{0}_{1}", ip, mac);
                     if (!dicCom.ContainsKey(key))
                     {
                         dicCom.Add(key, com);
