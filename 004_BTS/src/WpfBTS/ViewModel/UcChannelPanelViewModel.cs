@@ -2680,24 +2680,24 @@ namespace WpfBTS.ViewModel
         }
 
         /// <summary>
-        /// Only rows whose channel has at least one aux channel are returned, keyed on the first
-        /// aux channel's voltage.
+        /// All rows are returned, keyed on the first aux channel's voltage; rows without aux
+        /// channels use the default value.
         /// </summary>
         public List<MainChannelModel> SortByAuxVolt(bool bAsc)
         {
             List<MainChannelModel> list = new List<MainChannelModel>();
             if (bAsc)
             {
-                list = this.DevChannels.Where(table => table.Channel.ListAuxChl.Count > 0)
-                   .OrderBy(table => table.Channel.ListAuxChl[0].VoltF)
+                list = this.DevChannels
+                   .OrderBy(table => table.Channel.ListAuxChl.Select(aux => aux.VoltF).FirstOrDefault())
                     .ThenBy(table => table.DevID)
                     .ThenBy(table => table.UnitID)
                     .ThenBy(table => table.ChlID).ToList();
             }
             else
             {
-                list = this.DevChannels.Where(table => table.Channel.ListAuxChl.Count > 0)
-                   .OrderByDescending(table => table.Channel.ListAuxChl[0].VoltF)
+                list = this.DevChannels
+                   .OrderByDescending(table => table.Channel.ListAuxChl.Select(aux => aux.VoltF).FirstOrDefault())
                    .ThenByDescending(table => table.DevID)
                    .ThenByDescending(table => table.UnitID)
                    .ThenByDescending(table => table.ChlID).ToList();
@@ -2706,24 +2706,24 @@ namespace WpfBTS.ViewModel
         }
 
         /// <summary>
-        /// Only rows whose channel has at least one aux channel are returned, keyed on the first
-        /// aux channel's temperature.
+        /// All rows are returned, keyed on the first aux channel's temperature; rows without aux
+        /// channels use the default value.
         /// </summary>
         public List<MainChannelModel> SortByAuxTemp(bool bAsc)
         {
             List<MainChannelModel> list = new List<MainChannelModel>();
             if (bAsc)
             {
-                list = this.DevChannels.Where(table => table.Channel.ListAuxChl.Count > 0)
-                   .OrderBy(table => table.Channel.ListAuxChl[0].Temp)
+                list = this.DevChannels
+                   .OrderBy(table => table.Channel.ListAuxChl.Select(aux => aux.Temp).FirstOrDefault())
                     .ThenBy(table => table.DevID)
                     .ThenBy(table => table.UnitID)
                     .ThenBy(table => table.ChlID).ToList();
             }
             else
             {
-                list = this.DevChannels.Where(table => table.Channel.ListAuxChl.Count > 0)
-                   .OrderByDescending(table => table.Channel.ListAuxChl[0].Temp)
+                list = this.DevChannels
+                   .OrderByDescending(table => table.Channel.ListAuxChl.Select(aux => aux.Temp).FirstOrDefault())
                    .ThenByDescending(table => table.DevID)
                    .ThenByDescending(table => table.UnitID)
                    .ThenByDescending(table => table.ChlID).ToList();
