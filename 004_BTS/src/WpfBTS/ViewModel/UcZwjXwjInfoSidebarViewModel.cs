@@ -275,10 +275,13 @@ namespace WpfBTS.ViewModel
             {
                 ZwjInfo.Node = node;
                 ZwjInfo.SerialNo = string.Empty;
-                if (!string.IsNullOrWhiteSpace(ZwjInfo.Guid)
-                    && _dicGuidSerialNo.ContainsKey(ZwjInfo.Guid))
+                lock (_readWriteIniSync)
                 {
-                    ZwjInfo.SerialNo = _dicGuidSerialNo[ZwjInfo.Guid];
+                    if (!string.IsNullOrWhiteSpace(ZwjInfo.Guid)
+                        && _dicGuidSerialNo.ContainsKey(ZwjInfo.Guid))
+                    {
+                        ZwjInfo.SerialNo = _dicGuidSerialNo[ZwjInfo.Guid];
+                    }
                 }
 
                 if (node != null
@@ -388,11 +391,14 @@ namespace WpfBTS.ViewModel
         {
             try
             {
-                foreach (var p in XwjInfoList)
+                lock (_readWriteIniSync)
                 {
-                    if (_dicGuidSerialNo.ContainsKey(p.XwjGUID))
+                    foreach (var p in XwjInfoList)
                     {
-                        p.XwjSerialNo = _dicGuidSerialNo[p.XwjGUID];
+                        if (_dicGuidSerialNo.ContainsKey(p.XwjGUID))
+                        {
+                            p.XwjSerialNo = _dicGuidSerialNo[p.XwjGUID];
+                        }
                     }
                 }
 
@@ -472,7 +478,10 @@ namespace WpfBTS.ViewModel
                             {
                                 // A later entry for the same GUID overwrites an earlier one, and
                                 // the saved cache keeps the last serial seen.
-                                _dicGuidSerialNo[p.DevGuid] = p.SN;
+                                lock (_readWriteIniSync)
+                                {
+                                    _dicGuidSerialNo[p.DevGuid] = p.SN;
+                                }
                                 // zwj
                                 if (ZwjInfo.Guid == p.DevGuid)
                                 {
