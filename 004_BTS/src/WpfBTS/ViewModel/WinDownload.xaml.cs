@@ -203,14 +203,20 @@ namespace WpfBTS.ViewModel
                     var list = DownloadList.Where(item => item.IsSelected).ToList();
                     foreach (var item in list)
                     {
+                        item.TaskBtsdaEx.Dispose();
                         if (File.Exists(item.SavePath))
                         {
-                            // The file is deleted only if it exists, and before the task is
-                            // disposed. If deletion throws, that task and the ones after it stay
-                            // in the list.
-                            File.Delete(item.SavePath);
+                            // The file is deleted only if it exists, after the task is disposed.
+                            // If deletion throws, it is logged and the remaining tasks still go.
+                            try
+                            {
+                                File.Delete(item.SavePath);
+                            }
+                            catch (Exception ex)
+                            {
+                                LogFile.LogErr(string.Format("DeleteTaskAndFileCmd:{0}", ex.ToString()));
+                            }
                         }
-                        item.TaskBtsdaEx.Dispose();
                         this.DownloadList.Remove(item);
                     }
                 }, () => DownloadList.Any(item => item.IsSelected));
