@@ -248,6 +248,10 @@ namespace WpfBTS.ViewModel
                             if (chl != null)
                                 break;
                         }
+                        if (chl == null)
+                            break;
+                        chl.RealChl = item.NodeMap.RealChlID;
+                        chl.IsMaped = true;
                     }
                     ParentVM.Edited = true;
                     return;
