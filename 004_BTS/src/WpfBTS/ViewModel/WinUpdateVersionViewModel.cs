@@ -174,6 +174,9 @@ namespace WpfBTS.ViewModel
                 if (!UpdateBTSUpdater())
                 {
                     LogFile.LogErr("升级工具更新失败");
+                    ClientTitle = $"{Resource.client}: {Resource.checkUpdateFailed}";
+                    ServerTitle = $"{Resource.service}: {Resource.checkUpdateFailed}";
+                    NoticeResizeWinEvent?.Invoke(this, null);
                     return;
                 }
 
