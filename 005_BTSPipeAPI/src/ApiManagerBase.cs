@@ -36,6 +36,7 @@ namespace BTS.PipeAPI
         /// 返回结果记录词典
         /// </summary>
         private Dictionary<string, Dictionary<string, object>> _dicActionResultObject = new Dictionary<string, Dictionary<string, object>>();
+        private readonly object _resultObjectLock = new object();
         public Dictionary<string, Dictionary<string, object>> DicActionResultObject
         {
             get { return _dicActionResultObject; }
@@ -90,11 +91,14 @@ namespace BTS.PipeAPI
 
                 // Result objects use a two-level key, server IP then devUidUnitChl_ID_ToString(),
                 // unlike the flat key used for the finished flags.
-                if (_dicActionResultObject.ContainsKey(curDevI.SvrIP))
+                lock (_resultObjectLock)
                 {
-                    if (_dicActionResultObject[curDevI.SvrIP].ContainsKey(curDevI.devUidUnitChl_ID_ToString()))
+                    if (_dicActionResultObject.ContainsKey(curDevI.SvrIP))
                     {
-                        _dicActionResultObject[curDevI.SvrIP][curDevI.devUidUnitChl_ID_ToString()] = bResultObj;
+                        if (_dicActionResultObject[curDevI.SvrIP].ContainsKey(curDevI.devUidUnitChl_ID_ToString()))
+                        {
+                            _dicActionResultObject[curDevI.SvrIP][curDevI.devUidUnitChl_ID_ToString()] = bResultObj;
+                        }
                     }
                 }
             }
@@ -147,11 +151,14 @@ namespace BTS.PipeAPI
                 _dicActionFinished[strKey] = true;
             }
 
-            if (_dicActionResultObject.ContainsKey(curDevI.SvrIP))
+            lock (_resultObjectLock)
             {
-                if (_dicActionResultObject[curDevI.SvrIP].ContainsKey(curDevI.devUidUnitChl_ID_ToString()))
+                if (_dicActionResultObject.ContainsKey(curDevI.SvrIP))
                 {
-                    _dicActionResultObject[curDevI.SvrIP][curDevI.devUidUnitChl_ID_ToString()] = bResultObj;
+                    if (_dicActionResultObject[curDevI.SvrIP].ContainsKey(curDevI.devUidUnitChl_ID_ToString()))
+                    {
+                        _dicActionResultObject[curDevI.SvrIP][curDevI.devUidUnitChl_ID_ToString()] = bResultObj;
+                    }
                 }
             }
         }
@@ -171,16 +178,19 @@ namespace BTS.PipeAPI
                 // Sleeps before the first check, so even an already complete set waits 100 ms.
                 Thread.Sleep(100);
                 bool        bFin = true;
-                foreach (var curSvrI in DicActionResultObject)
+                lock (_resultObjectLock)
                 {
-                    foreach (var curKeyI in curSvrI.Value)
+                    foreach (var curSvrI in DicActionResultObject)
                     {
-                        if (curKeyI.Value == null)
+                        foreach (var curKeyI in curSvrI.Value)
                         {
-                            bFin = false;
-                            // Only exits the inner loop; the remaining servers are still scanned
-                            // in this pass, with no effect on the outcome.
-                            break;
+                            if (curKeyI.Value == null)
+                            {
+                                bFin = false;
+                                // Only exits the inner loop; the remaining servers are still scanned
+                                // in this pass, with no effect on the outcome.
+                                break;
+                            }
                         }
                     }
                 }
