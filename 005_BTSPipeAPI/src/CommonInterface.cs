@@ -784,7 +784,7 @@ namespace BTS.PipeAPI
                 Client client = LookForClient(pair.Item1.SvrIP);
                 if (client != null)
                 {
-                    string str = client.SvrIP + pair.Item1.StepID.ToString();
+                    string str = client.SvrIP + pair.Item1.StepID.ToString() + "|" + pair.Item2.ToString();
                     if (!dicCtrl.ContainsKey(str))
                     {
                         dicCtrl[str] = new Tuple<Client, List<Channel>, int>(
@@ -1845,7 +1845,18 @@ namespace BTS.PipeAPI
                             {
                                 //发送解除并联
                                 Channel chl = itemParall.ListChl.Find(p => p.ParallChls != null && p.ParallChls.Count > 0);
-                                dicClient[itemParall.ListChl.First().SvrIP].SendDelParalDB(chl);
+                                if (chl == null)
+                                {
+                                    Channel subChl = itemParall.ListChl.Find(p => p.ParallMainChl != null);
+                                    if (subChl != null)
+                                    {
+                                        chl = subChl.ParallMainChl;
+                                    }
+                                }
+                                if (chl != null)
+                                {
+                                    dicClient[itemParall.ListChl.First().SvrIP].SendDelParalDB(chl);
+                                }
                             }
                         }
                     }
