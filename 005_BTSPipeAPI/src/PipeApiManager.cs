@@ -123,7 +123,16 @@ namespace BTS.PipeAPI
                         Thread.Sleep(100);
                         continue;
                     }
-                    NamedPipeServerStream pipeServer = new NamedPipeServerStream(this._pipeName, PipeDirection.InOut, 10);
+                    NamedPipeServerStream pipeServer = null;
+                    try
+                    {
+                        pipeServer = new NamedPipeServerStream(this._pipeName, PipeDirection.InOut, 10);
+                    }
+                    catch (IOException)
+                    {
+                        Thread.Sleep(100);
+                        continue;
+                    }
                     pipeServer.WaitForConnection();
                     Thread threadPipeRec = new Thread(RunMutexRecThread);
                     threadPipeRec.IsBackground = true;
@@ -431,12 +440,15 @@ namespace BTS.PipeAPI
                         break;
                     default:
                         LogFile.LogErr(string.Format("管道{0}收到不支持命令:{1}", pipe.PipeIndex, pack.Cmd));
+                        pipe.CurrStatus = PipeStremManager.Status.Failed;
                         break;
                 }
             }
             catch(Exception ex)
             {
                 LogFile.LogErr(string.Format("API管道{0}解压失败:{1} {2}", pipe.PipeIndex, str, ex.ToString()));
+                if (pipe.CurrStatus == PipeStremManager.Status.Write)
+                    pipe.CurrStatus = PipeStremManager.Status.Failed;
             }
         }
 
