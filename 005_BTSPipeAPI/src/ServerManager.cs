@@ -599,6 +599,7 @@ namespace BTS.PipeAPI
             Device selDev = localHostClient == null ? null : localHostClient.LookForAllDev(DevType.type._5V_200A).Find(q => q.IP == zwjIp);
             if (localHostClient != null)
             {
+                _mesRes.ListChnl.Clear();
                 foreach (var oo in pk.ListChnlmes)
                 {
                     oo.Finished = true;
@@ -612,11 +613,9 @@ namespace BTS.PipeAPI
 
                         if (chl == null)
                         {
-                            MessageBox.Show(Common.Resource.Resource.canotFindChlID);
-                            throw new Exception(Common.Resource.Resource.canotFindChlID);
+                            LogFile.LogErr(Common.Resource.Resource.canotFindChlID);
                         }
-
-                        if (chl.IsOnline == true && chl.IsAuxOnline == true)
+                        else if (chl.IsOnline == true && chl.IsAuxOnline == true)
                         {
                             if (WorkType.AllowStart(chl.WorkTypee))
                             {
@@ -813,7 +812,7 @@ namespace BTS.PipeAPI
                     int chlId = ch % 1000;
                     int unitId = ch / 1000;
                     Channel oChl = client.LookForChl(selDev.DevType, selDev.DevID, unitId, chlId + 1);
-                    if (oChl.IsOnline == true && oChl.IsAuxOnline == true && WorkType.AllowJump(oChl.WorkTypee))
+                    if (oChl != null && oChl.IsOnline == true && oChl.IsAuxOnline == true && WorkType.AllowJump(oChl.WorkTypee))
                     {
                         listDevStop.Add(oChl);
                     }
@@ -854,7 +853,7 @@ namespace BTS.PipeAPI
                     int chlId = ch % 1000;
                     int unitId = ch / 1000;
                     Channel oChl = client.LookForChl(selDev.DevType, selDev.DevID, unitId, chlId + 1);
-                    if (oChl.IsOnline == true && oChl.IsAuxOnline == true)
+                    if (oChl != null && oChl.IsOnline == true && oChl.IsAuxOnline == true)
                     {
                         switch (iType)
                         {
@@ -1415,7 +1414,7 @@ namespace BTS.PipeAPI
                 int iByteLen = ((length - 1) / 8) + 1;
 
                 ulong rangvalue = 0;
-                if (iDataStart + iByteLen < listData.Count)
+                if (iDataStart + iByteLen <= listData.Count)
                 {
                     for (int i = iByteLen; i > 0; i--)
                     {
