@@ -75,7 +75,11 @@ namespace BTS.PipeAPI
         public void Decode(object sender, TcpServerReceviceaEventArgs eventArgs)
         {
             string str = System.Text.Encoding.UTF8.GetString(eventArgs.Data);
-            str = str.Substring(0, str.IndexOf("#\r\n"));
+            int nEnd = str.IndexOf("#\r\n");
+            if (nEnd >= 0)
+            {
+                str = str.Substring(0, nEnd);
+            }
             TClient client = eventArgs.TClient;
 
             try
