@@ -97,8 +97,9 @@ namespace WpfBTSDA
             }
             catch (Exception ex)
             {
-                // Any startup failure is only logged, and the main window is not shown.
+                // Any startup failure is logged, and the application shuts down.
                 LogFile.LogErr(ex.ToString());
+                Shutdown();
             }
         }
 
