@@ -349,6 +349,11 @@ namespace TestCSharp
 			_listData29.Clear();
 
 			_ndaFile = OpenFile(this.txtPath.Text);
+			if (_ndaFile == null)
+			{
+				dataGridView1.RowCount = 0;
+				return;
+			}
 
 			uint ndaDataLen = 0;
 			// The record size decides how many rows the grid gets. A version with no case leaves
@@ -357,6 +362,9 @@ namespace TestCSharp
 			{
 				case NdaFile.FileVer.VER_0001:
 					ndaDataLen = (uint)Marshal.SizeOf(typeof(NdaFile.NdaData1));
+					break;
+				case NdaFile.FileVer.VER_0002:
+					ndaDataLen = (uint)Marshal.SizeOf(typeof(NdaFile.NdaData2));
 					break;
 				case NdaFile.FileVer.VER_0003:
 				case NdaFile.FileVer.VER_0004:
@@ -1756,6 +1764,10 @@ namespace TestCSharp
 						case NdaFile.FileVer.VER_0024:
 							CheckData14(ndaFile, curCount, ref curSeqID, ref curAuxID, dicCount, listErr);
 							break;
+						case NdaFile.FileVer.VER_0025:
+						case NdaFile.FileVer.VER_0027:
+							CheckData25(ndaFile, curCount, ref curSeqID, ref curAuxID, dicCount, listErr);
+							break;
 						case NdaFile.FileVer.VER_0026:
 						case NdaFile.FileVer.VER_0028:
 						case NdaFile.FileVer.VER_0029:
@@ -1767,9 +1779,9 @@ namespace TestCSharp
 					readPos += curCount;
 				}
 				// The aux section is read after the main data and is always decoded with the
-				// version-29 record layout, while its record count uses the main record length.
+				// version-29 record layout, and its record count uses that same record length.
 				ndaFile.SeekRead((long)ndaFile.HeadInfo.piAuxData.nBegin, SeekOrigin.Begin);
-				fileDataCount = (uint)(ndaFile.HeadInfo.piAuxData.nLen / ndaDataLen);
+				fileDataCount = (uint)(ndaFile.HeadInfo.piAuxData.nLen / (uint)Marshal.SizeOf(typeof(NdaFile.NdaData29)));
 				readPos = 0;
 				// Resetting curAuxID makes the first aux record with a non-zero channel restart
 				// its sequence at 0.
@@ -2036,6 +2048,39 @@ namespace TestCSharp
 		{
 			List<NdaFile.NdaData14> data = ndaFile.ReadNda<NdaFile.NdaData14>((int)nCount);
 			foreach (NdaFile.NdaData14 d in data)
+			{
+				if (d.btFlag == 170)
+				{
+					continue;
+				}
+				if (d.btAuxChlID != btAuxID)
+				{
+					btAuxID = d.btAuxChlID;
+					nSeqID = 0;
+					dicCount[btAuxID] = 0;
+				}
+				if (d.nSeq != nSeqID + 1)
+				{
+					if (btAuxID == 0)
+					{
+						listErr.Add(string.Format("主通道序号{0}前一条数据序号为{1}", d.nSeq, nSeqID));
+					}
+					else
+					{
+						listErr.Add(string.Format("辅助通道{0}序号{1}前一条数据序号为{2}", btAuxID, d.nSeq, nSeqID));
+					}
+				}
+				nSeqID = d.nSeq;
+				if (nSeqID > dicCount[btAuxID])
+				{
+					dicCount[btAuxID] = nSeqID;
+				}
+			}
+		}
+		private void CheckData25(NdaFile ndaFile, uint nCount, ref uint nSeqID, ref byte btAuxID, Dictionary<int, uint> dicCount, List<string> listErr)
+		{
+			List<NdaFile.NdaData25> data = ndaFile.ReadNda<NdaFile.NdaData25>((int)nCount);
+			foreach (NdaFile.NdaData25 d in data)
 			{
 				if (d.btFlag == 170)
 				{
