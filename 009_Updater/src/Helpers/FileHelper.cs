@@ -172,6 +172,8 @@ namespace Updater.Helpers
 
                             fs = new FileStream(filePath, FileMode.Create);
                             se.ExtractFile(se.ArchiveFileData[i].Index, fs);
+                            fs.Close();
+                            fs = null;
                             if (i > 0)
                             {
                                 currSize += se.ArchiveFileData[i - 1].Size;
@@ -183,6 +185,7 @@ namespace Updater.Helpers
                 catch (Exception ex)
                 {
                     Log.Error("解压文件异常：" + ex.Message, ex);
+                    throw;
                 }
                 finally
                 {
@@ -229,6 +232,8 @@ namespace Updater.Helpers
                 process.StartInfo.CreateNoWindow = true;
                 process.Start();
                 process.WaitForExit();
+                if (process.ExitCode != 0)
+                    throw new Exception("解压文件失败：" + str7zFilePath);
             }
         }
 
@@ -307,7 +312,7 @@ namespace Updater.Helpers
                     newfilepath = destDir + Path.GetFileName(file);
                     backupHash = GetFileHashValue(file);
                     targetHash = GetFileHashValue(newfilepath);
-                    if (!string.IsNullOrEmpty(backupHash) && !string.IsNullOrEmpty(targetHash) && backupHash.Equals(targetHash) == false)
+                    if (!string.IsNullOrEmpty(backupHash) && backupHash.Equals(targetHash) == false)
                     {
                         File.Copy(file, newfilepath, true);
                         File.SetAttributes(newfilepath, FileAttributes.Normal);
