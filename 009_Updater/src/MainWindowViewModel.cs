@@ -828,7 +828,7 @@ namespace Updater
                 }
                 var result = Process.Start(info);
                 result.WaitForExit();
-                return true;
+                return result.ExitCode == 0;
             }
             catch (Exception ex)
             {
@@ -858,7 +858,7 @@ namespace Updater
                 return false;
             var VCMajor = (int)reg.GetValue("Major");
             var VCMinor = (int)reg.GetValue("Minor");
-            if (VCMajor == major && VCMinor == minor)
+            if (VCMajor == major && VCMinor >= minor)
                 return true;
             return false;
         }
@@ -871,7 +871,7 @@ namespace Updater
                 return false;
             var VCMajor = (int)reg.GetValue("Major");
             var VCMinor = (int)reg.GetValue("Minor");
-            if (VCMajor == major && VCMinor == minor)
+            if (VCMajor == major && VCMinor >= minor)
                 return true;
             return false;
         }
