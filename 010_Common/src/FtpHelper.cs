@@ -80,13 +80,12 @@ namespace Common
                 string line = reader.ReadLine();
                 while (line != null)
                 {
-                    // A mask other than "" or "*.*" is reduced to the part before its first '*',
-                    // and names are matched by prefix. "log*.txt" keeps every name starting with
-                    // "log", and a mask with no '*' throws inside the loop.
+                    // A mask other than "" or "*.*" is matched as a pattern where '*' stands for
+                    // any run of characters. "log*.txt" keeps names starting with "log" and ending
+                    // in ".txt", and a mask with no '*' must equal the name.
                     if (mask.Trim() != string.Empty && mask.Trim() != "*.*")
                     {
-                        string mask_ = mask.Substring(0, mask.IndexOf("*", StringComparison.Ordinal));
-                        if (line.StartsWith(mask_, StringComparison.Ordinal))
+                        if (System.Text.RegularExpressions.Regex.IsMatch(line, "^" + System.Text.RegularExpressions.Regex.Escape(mask.Trim()).Replace("\\*", ".*") + "$"))
                         {
                             result.Append(line);
                             result.Append("\n");
@@ -167,11 +166,11 @@ namespace Common
         public static string[] GetDirectoryList(string urlpath, string username, string password)
         {
             string[] drectory;
-            // A null from GetFilesDetailList, which happens on any listing error, makes the
-            // foreach throw.
+            // A null from GetFilesDetailList, which happens on any listing error, is treated
+            // as an empty listing.
             string[] files = GetFilesDetailList(urlpath, username, password);
             string dirs = string.Empty;
-            foreach (string line in files)
+            foreach (string line in files ?? new string[0])
             {
                 if (line != "")
                 {
@@ -336,13 +335,13 @@ namespace Common
         /// <param name="localPath"></param>
         public static void DownloadFile(string ftpFilePath, string localPath, string username, string password)
         {
+            FileStream outputStream = null;
             try
             {
 
-                // The local file is created or truncated before the request is made, so a failed
-                // download leaves an empty or partial file. The streams are not closed on the
-                // error path.
-                FileStream outputStream = new FileStream(localPath, FileMode.Create);
+                // The local file is created or truncated before the request is made. On failure
+                // it is closed and removed, and the error is passed on to the caller.
+                outputStream = new FileStream(localPath, FileMode.Create);
                 FtpWebRequest ftpRequest = (FtpWebRequest)WebRequest.Create(new Uri(ftpFilePath));
                 ftpRequest.Method = WebRequestMethods.Ftp.DownloadFile;
                 ftpRequest.UseBinary = true;
@@ -366,6 +365,12 @@ namespace Common
             catch (Exception ex)
             {
                 LogFile.LogErr("下载FTP文件出错：" + ex.ToString());
+                if (outputStream != null)
+                {
+                    outputStream.Close();
+                    File.Delete(localPath);
+                }
+                throw;
             }
         }
 
