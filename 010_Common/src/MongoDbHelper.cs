@@ -351,9 +351,9 @@ namespace Common
 
                     if (dicSort != null)
                     {
-                        // Each Sort call replaces the previous sort specification, so when several
-                        // keys are given only the last one with a direction of 1 or -1 takes
-                        // effect.
+                        // The keys with a direction of 1 or -1 are combined in order into one sort
+                        // specification.
+                        var sortList = new List<SortDefinition<T>>();
                         foreach (var kv in dicSort)
                         {
                             // A direction of 0 skips the key. Values other than 1, 0 and -1 add no
@@ -366,13 +366,18 @@ namespace Common
                             {
                                 if (1 == kv.Value.Item2)
                                 {
-                                    findAll = findAll.Sort(Builders<T>.Sort.Ascending(kv.Key));
+                                    sortList.Add(Builders<T>.Sort.Ascending(kv.Key));
                                 }
                                 else if (-1 == kv.Value.Item2)
                                 {
-                                    findAll = findAll.Sort(Builders<T>.Sort.Descending(kv.Key));
+                                    sortList.Add(Builders<T>.Sort.Descending(kv.Key));
                                 }
                             }
+                        }
+
+                        if (sortList.Count > 0)
+                        {
+                            findAll = findAll.Sort(Builders<T>.Sort.Combine(sortList));
                         }
                     }
 
