@@ -36,7 +36,11 @@ namespace Common
         /// <returns>连接字符串</returns>
         public static string FormatConnStr(string ip, string port, string user, string pwd, string dbname)
         {
-            return string.Format("mongodb://{0}:{1}", ip, port);
+            if (string.IsNullOrEmpty(user))
+            {
+                return string.Format("mongodb://{0}:{1}", ip, port);
+            }
+            return string.Format("mongodb://{0}:{1}@{2}:{3}/{4}", Uri.EscapeDataString(user), Uri.EscapeDataString(pwd ?? ""), ip, port, dbname);
         }
 
         /// <summary>
@@ -95,14 +99,14 @@ namespace Common
         {
             try
             {
-                // The exception is caught inside the async method, so the returned task always
-                // completes successfully. Callers cannot tell a failed insert from a successful
-                // one.
+                // The exception is logged and rethrown, so the returned task faults when the
+                // insert fails.
                 await db.GetCollection<T>(strCollName).InsertOneAsync(uploaddata);
             }
             catch (Exception ex)
             {
                 LogFile.LogHit("异步单个插入错误：" + ex.Message); //记录写入日志
+                throw;
             }
 
         }
@@ -142,12 +146,13 @@ namespace Common
             try
             {
                 // Same unordered rule as the sync batch insert: a partial insert ends in a log
-                // entry, not a fault on the task.
+                // entry and a fault on the task.
                 await db.GetCollection<T>(strCollName).InsertManyAsync(uploaddatas, new InsertManyOptions() { IsOrdered = false });
             }
             catch (Exception ex)
             {
                 LogFile.LogHit("异步批量插入错误：" + ex.Message); //记录写入日志
+                throw;
             }
 
         }
@@ -247,13 +252,13 @@ namespace Common
             try
             {
 
-                // Upserts like Update, but errors are only logged and the task still completes
-                // normally.
+                // Upserts like Update; errors are logged and the task faults.
                 await db.GetCollection<T>(strCollName).UpdateOneAsync(filter, uploaddata, new UpdateOptions() { IsUpsert = true });
             }
             catch (Exception ex)
             {
                 LogFile.LogHit("异步单个对象更新错误：" + ex.Message); //记录写入日志
+                throw;
             }
         }
 
@@ -291,12 +296,13 @@ namespace Common
         {
             try
             {
-                // Same upsert rule as UpdateMany; failures end in a log entry only.
+                // Same upsert rule as UpdateMany; failures are logged and fault the task.
                 await db.GetCollection<T>(strCollName).UpdateManyAsync(filter, uploaddatas, new UpdateOptions() { IsUpsert = true });
             }
             catch (Exception ex)
             {
                 LogFile.LogHit("异步部分字段更新错误：" + ex.Message); //记录写入日志
+                throw;
             }
 
         }
@@ -337,12 +343,13 @@ namespace Common
         {
             try
             {
-                // Errors are logged here, and the returned task does not fault.
+                // Errors are logged here, and the returned task faults.
                 await db.GetCollection<T>(strCollName).DeleteOneAsync(filter);
             }
             catch (Exception ex)
             {
                 LogFile.LogHit("异步删除单个对象错误：" + ex.Message); //记录写入日志
+                throw;
             }
         }
 
@@ -377,12 +384,13 @@ namespace Common
         {
             try
             {
-                // Same empty-filter rule as DeleteMany; failures are only logged.
+                // Same empty-filter rule as DeleteMany; failures are logged and fault the task.
                 await db.GetCollection<T>(strCollName).DeleteManyAsync(filter);
             }
             catch (Exception ex)
             {
                 LogFile.LogHit("异步删除部分对象错误：" + ex.Message); //记录写入日志
+                throw;
             }
 
         }
@@ -413,6 +421,7 @@ namespace Common
             catch (Exception ex)
             {
                 LogFile.LogHit("异步创建单个索引错误：" + ex.Message); //记录写入日志
+                throw;
             }
         }
 
