@@ -1183,15 +1183,15 @@ namespace Common
                 item.ChlType = (ChlType.type)Sql.ParseInt32(dv, i, "chl_type");
 
                 item.RealChlID = Sql.ParseInt32(dv, i, "real_chl_id");
-                // On legacy servers, auxiliary items are parsed but only added to the list from
-                // XNDSFQ_150 onward, so the result is always empty there.
+                // Type and range columns are read only from XNDSFQ_150 onward. Every parsed
+                // item is added to the list.
                 if (svrVer >= Version.ServerVersion.XNDSFQ_150)
                 {
                     item.TypeID = Sql.ParseUInt32(dv, i, "type_id");
                     item.VoltRange = Sql.ParseUInt32(dv, i, "rng_vol");
                     item.TempRange = Sql.ParseUInt32(dv, i, "rng_temp");
-                    listChl.Add(item);
                 }
+                listChl.Add(item);
             }
 
             return listChl;
@@ -1555,14 +1555,18 @@ namespace Common
             }
 
             strSql = "select * from test where dev_uid = " + ValueValidate.MakeDevUid((byte)devType, nDevID);
-            // For flat-numbered types the unit filter is dropped. nChlID is then compared raw
-            // against the flat chl_id.
+            // For flat-numbered types the unit filter is dropped. nChlID is then mapped onto
+            // the flat chl_id in the same way as the channel query above.
             if (nUnitID != 0 && devType <DevType.type.XWJ_65_70)
             {
                 strSql += " and unit_id = " + nUnitID;
             }
-            if (nChlID != 0)
+            if (nChlID != 0 && devType < DevType.type.XWJ_65_70)
                 strSql += " and chl_id = " + nChlID;
+            else if (nChlID != 0 && nUnitID != 0)
+                strSql += " and chl_id = " + ((nUnitID - 1) * 8 + nChlID);
+            else if (nChlID != 0)
+                strSql += " and (chl_id - 1) % 8 + 1 = " + nChlID;
             DataView dv = MySqlHelper.Execute(strSvrIP, strSql);
             List<Channel> listAllCurr = new List<Channel>();
             if (dv == null)
