@@ -326,14 +326,13 @@ namespace Common
             MySqlCommand cmd = new MySqlCommand();
             cmd.CommandTimeout = _CommandTimeout;
             _errorCode = string.Empty;
-            using (MySqlConnection conn = new MySqlConnection(Conn(strIP)))
+            MySqlConnection conn = new MySqlConnection(Conn(strIP));
             {
                 try
                 {
                     PrepareCommand(cmd, conn, null, cmdText, commandParameters);
-                    // CloseConnection makes closing the reader close the connection. The enclosing
-                    // using still disposes conn on return, though, so the returned reader's
-                    // connection is already closed.
+                    // CloseConnection makes closing the reader close the connection, so the
+                    // caller releases the connection by closing the returned reader.
                     MySqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                     cmd.Parameters.Clear();
                     return rdr;
