@@ -233,6 +233,13 @@ namespace Common
                         cmd.Transaction = trans;
                         cmd.Connection = conn;
                         cmd.CommandType = CommandType.Text;
+                        if (commandParameters != null)
+                        {
+                            foreach (OracleParameter parm in commandParameters)
+                            {
+                                cmd.Parameters.Add(parm);
+                            }
+                        }
 
                         int nNums = 0;
                         foreach (string sql in cmdText)
@@ -243,6 +250,7 @@ namespace Common
                         }
 
                         trans.Commit();
+                        cmd.Parameters.Clear();
                         return nNums;
                     }
                     catch (Exception ee)
