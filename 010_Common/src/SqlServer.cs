@@ -64,7 +64,7 @@ namespace Common
                     new SqlParameter("BatteryCode", UpData.batteryCode),
                     new SqlParameter("Resistance", UpData.resistance),
                     new SqlParameter("Result", UpData.Result),
-                    new SqlParameter("SetupTime", DateTime.Now)
+                    new SqlParameter("SetupTime", UpData.SetupTime == default(DateTime) ? DateTime.Now : UpData.SetupTime)
                 };
                 list.Add(sqlParameters);
             }
