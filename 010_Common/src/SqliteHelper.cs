@@ -104,7 +104,8 @@ namespace Common
             var cmd = new SQLiteCommand();
             cmd.CommandTimeout = _CommandTimeout;
             _errorCode = string.Empty;
-            using (var conn = new SQLiteConnection(Conn()))
+            // The reader closes the connection when it is closed (CommandBehavior.CloseConnection).
+            var conn = new SQLiteConnection(Conn());
             {
                 try
                 {
