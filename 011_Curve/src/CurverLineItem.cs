@@ -242,6 +242,7 @@ namespace Curve
                 YAxisType = this.YAxisType,
                 ParamType = this.ParamType,
                 PropertyName = this.PropertyName,
+                UnitIndex = this.UnitIndex,
                 AuxID = this.AuxID,
                 AuxType = this.AuxType,
                 TypeID = this.TypeID,
