@@ -637,8 +637,8 @@ namespace Curve
             //Y3
             GraphPane GraphPane_ = GraphPane;
             YAxis YAxis_ = null;
-            // Y3 lives at index 1 of YAxisList. If it exists it is reused, but it is added to the
-            // list again in either case.
+            // Y3 lives at index 1 of YAxisList. If it exists it is reused; otherwise it is created
+            // and added to the list.
             if (GraphPane_.YAxisList.Count >= 2)
             {
                 YAxis_ = GraphPane_.YAxisList[1];
@@ -646,8 +646,8 @@ namespace Curve
             else
             {
                 YAxis_ = new YAxis(yName.YTextWithUnit());
+                GraphPane_.YAxisList.Add(YAxis_);
             }
-            GraphPane_.YAxisList.Add(YAxis_);
             YAxis_.IsVisible = bVisable;
 
             YAxis_.AxisName = "Y3";
@@ -683,7 +683,7 @@ namespace Curve
         {
             GraphPane GraphPane_ = GraphPane;
             Y2Axis Y2Axis_ = null;
-            // Y4 lives at index 1 of Y2AxisList; see the Y3 note about adding it again.
+            // Y4 lives at index 1 of Y2AxisList; like Y3, it is added only when created.
             if (GraphPane_.Y2AxisList.Count >= 2)
             {
                 Y2Axis_ = GraphPane_.Y2AxisList[1];
@@ -691,9 +691,9 @@ namespace Curve
             else
             {
                 Y2Axis_ = new Y2Axis(yName.YTextWithUnit());
+                GraphPane_.Y2AxisList.Add(Y2Axis_);
             }
             Y2Axis_.IsVisible = bVisable;
-            GraphPane_.Y2AxisList.Add(Y2Axis_);
             Y2Axis_.AxisName = "Y4";
             Y2Axis_.Scale.FontSpec.FontColor = yName.ForeColor;
             Y2Axis_.Scale.FontSpec.Size = 12;
@@ -898,11 +898,13 @@ namespace Curve
             {
                 fcolor = foreColors[3];
             }
-            // This overload does not check for null: an empty yList makes the property assignments
-            // below throw.
+            // An empty yList gives a null item, which is returned as is.
             LineItem item = AddLineItem(yItem.YAxisType, yItem.YLabel, xList, yList, backColor, fcolor, strLineName, -1);
-            item.UnitIndex = (int)yItem.UnitIndex;
-            item.UnitMag = dUnitMag;
+            if (item != null)
+            {
+                item.UnitIndex = (int)yItem.UnitIndex;
+                item.UnitMag = dUnitMag;
+            }
             return item;
         }
 
