@@ -62,6 +62,7 @@ namespace GARRAVEX.Net
             try
             {
                 int nPackIndex = 0;
+                long nPackGroup = -1;
                 foreach (GARRAVEXMessage item in garravex.messages)
                 {
                     foreach (GARRAVEXSignal sig in item.vSignals)
@@ -71,12 +72,14 @@ namespace GARRAVEX.Net
                             GARRAVEXItem.Builder msgBuilder = new GARRAVEXItem.Builder();
                             // Packs are split on the signal's own GlobalVariable, not on a running
                             // count. With values 0..29 in order, 0-14 go to pack 0 and 15-29 to
-                            // pack 1. If the values skip a multiple of fifteen, the pack index is
-                            // not advanced.
-                            if (sig.GlobalVariable > 0 && (sig.GlobalVariable % SinglePackCount == 0))
+                            // pack 1. The pack index advances whenever the value moves into another
+                            // block of fifteen, even if the multiple itself is skipped.
+                            long nSigGroup = (long)sig.GlobalVariable / SinglePackCount;
+                            if (nPackGroup >= 0 && nSigGroup != nPackGroup)
                             {
                                 nPackIndex++;
                             }
+                            nPackGroup = nSigGroup;
                             CopyMsgSigParam(ref msgBuilder, item, sig);
                             msgBuilder.GlobalVariable = sig.GlobalVariable;
                             msgBuilder.AuxID = sig.AuxID;
