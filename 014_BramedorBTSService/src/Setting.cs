@@ -48,6 +48,7 @@ namespace Bramedor.BTS.Service
         [DataMember]
         public decimal? Duration { get; set; }
 
+        [DataMember]
         public decimal? MaxDuration { get; set; }
 
         /// <summary>
