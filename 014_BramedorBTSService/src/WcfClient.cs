@@ -40,18 +40,31 @@ namespace Bramedor.BTS.Service
             var factory = new ChannelFactory<TService>(ws, tcpAddress);
             TService service = factory.CreateChannel();
             IClientChannel clientChannel = (IClientChannel)service;
-            clientChannel.Open();
-            TReturn res = operation.Compile().Invoke(service);
+            TReturn res;
             try
             {
-                if (clientChannel.State != CommunicationState.Faulted)
-                {
-                    clientChannel.Close();
-                }
+                clientChannel.Open();
+                res = operation.Compile().Invoke(service);
             }
-            catch
+            finally
             {
-                clientChannel.Abort();
+                try
+                {
+                    if (clientChannel.State != CommunicationState.Faulted)
+                    {
+                        clientChannel.Close();
+                    }
+                    else
+                    {
+                        clientChannel.Abort();
+                    }
+                    factory.Close();
+                }
+                catch
+                {
+                    clientChannel.Abort();
+                    factory.Abort();
+                }
             }
 
             return res;
