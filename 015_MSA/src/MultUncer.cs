@@ -47,7 +47,7 @@ namespace MSA
             {
                 // Any UncType other than the two named strings falls through to the percent
                 // branch.
-                dComponentCaliValues = muc.RealValues * m[0].CUncV / 100000;
+                dComponentCaliValues = muc.RealValues * m[0].CUncV / 1000000;
             }
             else//标准单位%
             {
@@ -85,7 +85,7 @@ namespace MSA
             int nRatio = 100;
             if (t.UnitIsPPM == true)
             {
-                nRatio = 1000 * 100;
+                nRatio = 1000 * 1000;
             }
 
             // Stability is % of reading plus % of range plus a fixed term. For example, 0.01 % of
