@@ -95,14 +95,18 @@ namespace WCFManager
         /// <returns></returns>
         public int fnCheckValueIsNull<T>(T obVar,int nullVar,UnitIndex unitType = UnitIndex.Default)
         {
-            // If parsing fails, TryParse sets k to 0, not nullVar. So text that does not parse as
-            // an int, or a converted value such as "1.5", gives 0.
+            // If parsing fails, k keeps nullVar. So text that does not parse as
+            // an int, or a converted value such as "1.5", gives nullVar.
             int k = nullVar;
             if (obVar != null)
             {
                 // The value goes through the string overload first, so unit conversion happens
                 // there before the int parse.
-                int.TryParse(fnCheckValueIsNull(obVar.ToString(), (UnitIndex)unitType),out k);
+                int parsed;
+                if (int.TryParse(fnCheckValueIsNull(obVar.ToString(), (UnitIndex)unitType),out parsed))
+                {
+                    k = parsed;
+                }
             }
             return k;
         }
