@@ -183,20 +183,22 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     // A non-blank address here overwrites the shared static address. Later calls
                     // on any instance that pass no address will use this one. The same rule holds
                     // in every method below that takes strhServiceAddress.
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
                     // The byte is cast straight to TransferMode without a range check. Only 0 to 3
                     // match the named members (Buffered, Streamed, StreamedRequest,
                     // StreamedResponse).
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("fnGetAlarm"))
                     {
                         // FuncTime wraps only the service call, so the timing it records excludes
@@ -247,14 +249,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, TransferMode.Buffered);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, TransferMode.Buffered);
                     using (new FuncTime("fnGetCalibrationOrCleanTest"))
                     {
                         wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.CaliFinishWithWXA123(caliResult)));
@@ -305,14 +309,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, TransferMode.Buffered);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, TransferMode.Buffered);
                     using (new FuncTime("fnGetContactTest"))
                     {
                         wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.ContactFinish(cellNo, result, msg)));
@@ -350,12 +356,14 @@ namespace WCFManager
         {
             // This method has no try/catch, so a connection or service exception reaches the
             // caller. Only an empty address is turned into false.
+            string strAddress = _strServiceAddress;
             if (!string.IsNullOrWhiteSpace(strhServiceAddress))
             {
                 _strServiceAddress = strhServiceAddress;
+                strAddress = strhServiceAddress;
             }
 
-            if (string.IsNullOrWhiteSpace(_strServiceAddress))
+            if (string.IsNullOrWhiteSpace(strAddress))
             {
                 return false;
             }
@@ -366,7 +374,7 @@ namespace WCFManager
             if (!isTool)
                 tryAttr = BatMes.Enums.TrayAttr.TryTool;
             WcfClient<BatMes.Device.FC.M2Service.IService> wcf =
-                new WcfClient<BatMes.Device.FC.M2Service.IService>(_strServiceAddress, TransferMode.Buffered);
+                new WcfClient<BatMes.Device.FC.M2Service.IService>(strAddress, TransferMode.Buffered);
             using (new FuncTime("SendOutPutCmdToM2DPL"))
             {
                 // The return value is whatever OutReady reports. No result wrapping or logging is
@@ -420,18 +428,20 @@ namespace WCFManager
         {
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (string.IsNullOrWhiteSpace(strAddress))
                 {
                     return null;
                 }
 
                 WcfClient<BatMes.Device.FC.M2Service.IService> wcf
-                    = new WcfClient<BatMes.Device.FC.M2Service.IService>(_strServiceAddress, TransferMode.Buffered);
+                    = new WcfClient<BatMes.Device.FC.M2Service.IService>(strAddress, TransferMode.Buffered);
 
                 using (new FuncTime("GetToolInfo"))
                 {
@@ -459,14 +469,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("fnTestFinishWithAtlMes"))
                     {
                         wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.TestFinishWithTelletiaMes(testResult)));
@@ -501,14 +513,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("fnGetFinishTest"))
                     {
                         wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.TestFinish(testResultData)));
@@ -547,14 +561,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, System.ServiceModel.TransferMode.Buffered);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, System.ServiceModel.TransferMode.Buffered);
                     using (new FuncTime("fnGetFireProtection"))
                     {
                         wcfResult = WcfToBtsResultInfo(wcf.UseService(k => k.CellFire(cell, alarmCode, msg)));
@@ -588,14 +604,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("fnTestFileWithAtlMes"))
                     {
                         // FileSet is overwritten with the returned Data whatever the result code,
@@ -642,14 +660,16 @@ namespace WCFManager
             WcfReturnResult wcfResult = new WcfReturnResult(ResultCodeType.undefine, "未定义");
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("TrayBatteriesWithBatmesResult"))
                     {
                         // As with file settings, dicTrayBatteries takes the service's Data even
@@ -693,14 +713,16 @@ namespace WCFManager
             WcfReturnResult wcfResult = new WcfReturnResult(ResultCodeType.undefine, "未定义");
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("TrayInfoResult"))
                     {
                         // trayInfo is replaced by the service data on any code. It is untouched
@@ -744,14 +766,16 @@ namespace WCFManager
             WcfReturnResult wcfResult = new WcfReturnResult(ResultCodeType.undefine, "未定义");
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("ChannelStatusWithBatmesResult"))
                     {
                         // dicChannelStatus is replaced, not merged. Entries the caller held
@@ -796,14 +820,16 @@ namespace WCFManager
 
             try
             {
+                string strAddress = _strServiceAddress;
                 if (!string.IsNullOrWhiteSpace(strhServiceAddress))
                 {
                     _strServiceAddress = strhServiceAddress;
+                    strAddress = strhServiceAddress;
                 }
 
-                if (!string.IsNullOrWhiteSpace(_strServiceAddress))
+                if (!string.IsNullOrWhiteSpace(strAddress))
                 {
-                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(_strServiceAddress, (TransferMode)nTransferMode);
+                    WcfClient<IWCSService> wcf = new WcfClient<IWCSService>(strAddress, (TransferMode)nTransferMode);
                     using (new FuncTime("TestFileWithBatmesResult"))
                     {
                         // fileSetting follows the same rule: replaced by Data on any answered
