@@ -60,9 +60,8 @@ namespace WCFManager
         {
             try
             {
-                OpenWcfService(typeof(IBTSInterface), typeof(Bramedor.BTS.Service.IBTSService), typeof(BatMes.Service.Device.Fc.IFcService),
+                return OpenWcfService(typeof(IBTSInterface), typeof(Bramedor.BTS.Service.IBTSService), typeof(BatMes.Service.Device.Fc.IFcService),
                     WCFBatteryBaseAddress, WCFBatteryServiceAddress, nTransferMode);
-                return true;
             }
             catch (Exception ex)
             {
