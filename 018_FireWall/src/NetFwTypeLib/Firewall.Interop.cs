@@ -50,6 +50,7 @@ namespace NetFwTypeLib
 			[param: InAttribute]
 			set;
 		}
+		void _VtblGap1_2();
 		/// <summary>
 		/// DispId 6 follows 4 on purpose. The numbers mirror the library and need not be
 		/// consecutive.
@@ -72,6 +73,7 @@ namespace NetFwTypeLib
 		/// Takes a fully configured application object. Only this one method of the collection is
 		/// declared here.
 		/// </summary>
+		void _VtblGap1_1();
 		[DispIdAttribute(2), MethodImplAttribute(MethodImplOptions.InternalCall)]
 		void Add([InAttribute, MarshalAsAttribute(UnmanagedType.Interface)] INetFwAuthorizedApplication app);
 	}
@@ -103,6 +105,7 @@ namespace NetFwTypeLib
 	[GuidAttribute("174A0DDA-E9F9-449D-993B-21AB667CA456"), ComImport]
 	public interface INetFwProfile
 	{
+		void _VtblGap1_1();
 		/// <summary>
 		/// Setting this to true on the current profile switches the firewall on for that profile.
 		/// </summary>
@@ -115,6 +118,7 @@ namespace NetFwTypeLib
 			[param: InAttribute]
 			set;
 		}
+		void _VtblGap2_10();
 		/// <summary>
 		/// The collection that AuthFireWall adds exceptions to, scoped to the current profile.
 		/// </summary>

@@ -18,5 +18,8 @@ namespace HNetCfg
         public NET_FW_SCOPE_ Scope { get; set; }
 
         public bool Enabled { get; set; }
+
+        // Mono's type loader wants the interface's placeholders for the library's members it leaves out.
+        public virtual void _VtblGap1_2() { }
     }
 }

@@ -11,6 +11,9 @@ namespace HNetCfg
     {
         private readonly List<INetFwAuthorizedApplication> _apps = new List<INetFwAuthorizedApplication>();
 
+        // Mono's type loader wants the interface's placeholders for the library's members it leaves out.
+        public virtual void _VtblGap1_1() { }
+
         public void Add(INetFwAuthorizedApplication app)
         {
             lock (_apps)

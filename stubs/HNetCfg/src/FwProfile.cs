@@ -10,6 +10,11 @@ namespace HNetCfg
 
         public bool FirewallEnabled { get; set; }
 
+        // Mono's type loader wants the interface's placeholders for the library's members it leaves out.
+        public virtual void _VtblGap1_1() { }
+
+        public virtual void _VtblGap2_10() { }
+
         public INetFwAuthorizedApplications AuthorizedApplications
         {
             get { return _authorizedApplications; }
