@@ -578,8 +578,16 @@ namespace Interface.CustomReport
         {
             if (!this.PreTest_IsNullOrWhiteSpace())
                 return false;
-            if (!this.PreTest_Size())
+            try
+            {
+                if (!this.PreTest_Size())
+                    return false;
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show("范围文本框数值过大");
                 return false;
+            }
             return true;
         }
         private bool PreTest_IsNullOrWhiteSpace()
