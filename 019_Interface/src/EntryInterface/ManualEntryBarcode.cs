@@ -196,8 +196,12 @@ namespace Interface.EntryInterface
 			};
 			if (this.chkLengthJudgment.Checked)
 			{
-				// int.Parse throws on empty text, and the caller's catch logs it.
-				countDec.MaxInputLength = int.Parse(this.txtLengthJudgment.Text);
+				// Empty or unreadable text leaves the column's default maximum length.
+				int maxLength;
+				if (int.TryParse(this.txtLengthJudgment.Text, out maxLength))
+				{
+					countDec.MaxInputLength = maxLength;
+				}
 			}
 			countDec.Name = "colcode" + num.ToString();
 			countDec.HeaderText = Resource.barcode;
