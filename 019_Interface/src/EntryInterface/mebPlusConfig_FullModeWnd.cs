@@ -218,13 +218,10 @@ namespace Interface.EntryInterface
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The lists are cleared and then rebuilt from every grid row, so the grid is the only
-            // source of what gets saved. Rows are read top to bottom, and that order becomes the
-            // saved column order.
-            this._configPlus.listBarCsv.Clear();
-            this._configPlus.DicBarCsvDisplayTitle.Clear();
-            this._configPlus.DicPercentageBarCsv.Clear();
-            this._configPlus.DicContentInterval.Clear();
+            // Once every row has passed the checks, the lists are cleared and then rebuilt from
+            // every grid row, so the grid is the only source of what gets saved. Rows are read top
+            // to bottom, and that order becomes the saved column order.
+            List<Action> listApply = new List<Action>();
 
             foreach (DataGridViewRow row in dataGridViewEnterBarcodeForm.Rows)
             {
@@ -264,6 +261,8 @@ namespace Interface.EntryInterface
                 }
 
 
+                listApply.Add(() =>
+                {
                 // Only checked rows go into listBarCsv, in grid order.
                 if (bCheck)
                 {
@@ -277,6 +276,16 @@ namespace Interface.EntryInterface
                 this._configPlus.DicPercentageBarCsv[Value] = nPercentage;
 
                 this._configPlus.DicContentInterval[Value] = nContentInterval;
+                });
+            }
+
+            this._configPlus.listBarCsv.Clear();
+            this._configPlus.DicBarCsvDisplayTitle.Clear();
+            this._configPlus.DicPercentageBarCsv.Clear();
+            this._configPlus.DicContentInterval.Clear();
+            foreach (Action apply in listApply)
+            {
+                apply();
             }
 
             this.Close();
