@@ -352,6 +352,12 @@ namespace Interface.History
                 catch (Exception ex)
                 {
                     Common.LogFile.LogErr(ex.ToString());
+                    if (!(ex is ThreadAbortException))
+                    {
+                        _listHisDateShow.Clear();
+                        UpdatedataGridViewHistory();
+                        Common.FunctionalFormula.CrossThreadAccess.ControlInvoke(this, () => { MessageBox.Show(ex.Message); });
+                    }
                 }
             }
             catch (Exception ex)
