@@ -184,6 +184,7 @@ namespace ValmeDex
                case UnitIndex.humidity:
                     return type.Humidity;
                 case UnitIndex.Flow:
+                case UnitIndex.Flow01:
                     return type.Flow;
                 case UnitIndex.ppm:
                     return type.VOC;
