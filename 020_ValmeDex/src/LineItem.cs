@@ -295,6 +295,10 @@ namespace ValmeDex
                 int nListCount = Math.Min(_allSubPointX.Count, _allSubPointY.Count);
                 for (int t = 0; t < nListCount; t++)
                 {
+                    if (Math.Min(_allSubPointX[t].Count, _allSubPointY[t].Count) == 0)
+                    {
+                        continue;
+                    }
                     List<Point> displayPoints = new List<Point>();
                     ReSize(pane, _allSubPointX[t], _allSubPointY[t], displayPoints, xAxis, yAxis, tag);
                     if (displayPoints.Count > 1)
@@ -506,12 +510,12 @@ namespace ValmeDex
             for (int t = nIndexMin + 1; t <= nIndexMax; t++)
             {
                 // A point stays in the current group only while minX < x <= maxX. With _minLin 0
-                // and transformRange 10, x 0.35 gives nTransform 3, maxX 0.3 and minX 0.2. The
+                // and transformRange 10, x 0.35 gives nTransform 4, maxX 0.4 and minX 0.3. The
                 // initial maxX and minX of 0 make this test true for any non-NaN X, so the first
                 // loop point always flushes the group that holds only nIndexMin.
                 if (listX[t] > maxX || listX[t] <= minX)
                 {
-                    int nTransform = (int)((listX[t] - _minLin) * transformRange);
+                    int nTransform = (int)Math.Ceiling((listX[t] - _minLin) * transformRange);
                     maxX = nTransform * interval + _minLin;
                     minX = (nTransform - 1) * interval + _minLin;
 
@@ -919,6 +923,12 @@ namespace ValmeDex
             : base(rhs)
         {
             _line = new Line(rhs.Line);
+            _isDrawAllPoint = rhs._isDrawAllPoint;
+            _isXOrderly = rhs._isXOrderly;
+            _allPointX = rhs._allPointX == null ? null : new List<double>(rhs._allPointX);
+            _allPointY = rhs._allPointY == null ? null : new List<double>(rhs._allPointY);
+            _allSubPointX = rhs._allSubPointX == null ? null : rhs._allSubPointX.ConvertAll(l => new List<double>(l));
+            _allSubPointY = rhs._allSubPointY == null ? null : rhs._allSubPointY.ConvertAll(l => new List<double>(l));
         }
 
         /// <summary>
