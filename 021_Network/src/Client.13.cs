@@ -28,10 +28,9 @@ namespace Network
                 foreach (var item in groupTables){
                     List<Common.BarcodeDefine> devBarcodeList = item.ToList();
                     // Each DevID group is started on its own, with the type and ID of the group's
-                    // first barcode. The whole listBarcode is still passed, not the group, so
-                    // later unit grouping and channel lookup see every barcode under this device's
-                    // type and ID.
-                    SendSingleDevStartStep((Common.DevType.type)devBarcodeList[0].DevType, devBarcodeList[0].DevID, step, listBarcode, stepList, parent);
+                    // first barcode. Only the group's barcodes are passed, so later unit grouping
+                    // and channel lookup see just this device's barcodes.
+                    SendSingleDevStartStep((Common.DevType.type)devBarcodeList[0].DevType, devBarcodeList[0].DevID, step, devBarcodeList, stepList, parent);
                 }
             }
             else
