@@ -320,11 +320,12 @@ namespace Network
                     return;
                 }
                 
-                // On a failed query the occupancy flags are left untouched and cailResult stays
-                // true.
+                // On a failed query the occupancy flags are left untouched and cailResult is
+                // cleared.
                 if (respZwj.Result != (uint)ErrorCode.success)
                 {
                     LogErr(string.Format("查询被占用下位机回应 失败：{0}", respZwj.Result));
+                    respMain.cailResult = false;
                     return;
                 }
 
