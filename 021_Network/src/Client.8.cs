@@ -29,11 +29,11 @@ namespace Network
                 // false, only pressure or IR channels whose step lies strictly inside the matching
                 // test start and end markers are selected. In every case the channel must be
                 // online.
-                foreach (var table in listChl.Where(table => table.IsOnline && ((bAllow && table.WorkTypee == WorkType.type.pressureS
+                foreach (var table in listChl.Where(table => table.IsOnline && ((bAllow && (table.WorkTypee == WorkType.type.pressureS
                             || table.WorkTypee == WorkType.type.pressINS || table.WorkTypee == WorkType.type.ICReS
                             || table.WorkTypee == WorkType.type.ShortingMeasureS || table.WorkTypee == WorkType.type.AGReS
                             || table.WorkTypee == WorkType.type.pressureCO || table.WorkTypee == WorkType.type.ShortingMeasureC
-                            ||table.WorkTypee == WorkType.type.TemperatureS)
+                            ||table.WorkTypee == WorkType.type.TemperatureS))
                             || (!bAllow && ((table.WorkTypee == WorkType.type.pressureN && table.Step.StepType > StepType.type.pressTestStart && table.Step.StepType < StepType.type.pressTestEnd)
                             || (table.WorkTypee == WorkType.type.IRN && table.Step.StepType > StepType.type.IRTestStart && table.Step.StepType < StepType.type.IRTestEnd)))
                             ||((bAllow && table.WorkTypee == WorkType.type.IRN && table.Step.StepType == StepType.type.platecontrol)))))
