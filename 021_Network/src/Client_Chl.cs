@@ -1089,6 +1089,9 @@ namespace Network
                 vac.DevID = sDevID;
                 vac.UnitID = btUnitID;
                 vac.ChlID = nChlID;
+                vac.RealChlID = nAuxID;
+                vac.ChlType = chlType;
+                vac.TypeID = nTypeID;
                 // The new object is filled in first but added only if the main channel exists and
                 // has no matching entry yet.
                 Channel chl = LookForChl(devType, sDevID, btUnitID, nChlID);
