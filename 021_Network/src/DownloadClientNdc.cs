@@ -108,9 +108,8 @@ namespace Network
             ProtocGetNdcInfoResp resp =(ProtocGetNdcInfoResp)recvCmd.Proto;
 
             LogHit(string.Format("获取NDC信息回应，{0}-{1}-{2}-{3}, result:{4}",  Common.ValueValidate.MakeDevUid((byte)resp.DevType, resp.DevID), resp.UnitID, resp.ChlID, resp.TestID, resp.Result));
-            // DevID is cast through byte before ushort, so any bits above the low eight are
-            // dropped.
-            SendMsgToParent(this, NetEvent.type.GetNdcInfoSuccess, (byte)resp.DevType, (ushort)(byte)resp.DevID, (byte)resp.UnitID,resp.Result,resp);
+            // DevID is passed on as a ushort, keeping all of its bits.
+            SendMsgToParent(this, NetEvent.type.GetNdcInfoSuccess, (byte)resp.DevType, (ushort)resp.DevID, (byte)resp.UnitID,resp.Result,resp);
         }
 
         /// <summary>
@@ -144,8 +143,8 @@ namespace Network
                 return;
             }
             ProtocGetNdcDataResp resp = (ProtocGetNdcDataResp)recvCmd.Proto;
-            // Same byte truncation of DevID as in the info reply.
-            SendMsgToParent(this, NetEvent.type.GetNdcDataSuccess, (byte)resp.DevType, (ushort)(byte)resp.DevID, (byte)resp.UnitID, resp.Result, resp);
+            // DevID is passed on as a ushort, as in the info reply.
+            SendMsgToParent(this, NetEvent.type.GetNdcDataSuccess, (byte)resp.DevType, (ushort)resp.DevID, (byte)resp.UnitID, resp.Result, resp);
         }
 
 
