@@ -44,6 +44,12 @@ namespace Network
                 get { return _valueLen; }
                 set { _valueLen = value; }
             }
+            //已收到的文件数据
+            private List<byte> _data = new List<byte>();
+            public List<byte> Data
+            {
+                get { return _data; }
+            }
         }
 
         private Common.Step _step;
@@ -269,6 +275,7 @@ namespace Network
 
         private bool LoadTempSimFile(SimStepParam simParam, string strPath)
         {
+            StreamReader sr = null;
             try
             {
                 if (simParam == null)
@@ -279,7 +286,7 @@ namespace Network
                 {
                     return false;
                 }
-                StreamReader sr = new StreamReader(strPath, Encoding.UTF8);
+                sr = new StreamReader(strPath, Encoding.UTF8);
                 string s = sr.ReadLine();
                 if (s == null)
                 {
@@ -353,6 +360,13 @@ namespace Network
             {
                 LogFile.LogErr(string.Format("LoadTempSimFile:{0}", ex.ToString()));
                 return false;
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
 
             return true;
@@ -566,12 +580,10 @@ namespace Network
             // header comes from OnDownloadSimHead.
             if (_listDownloadItem[_downloadIndex].T != Nda.NdaFile.GuidFile.Type.Simulation)
             {
-                if (_step != null)
-                {
-                    //设置条件到工步中
-                    SetStepGuidFile(listBuf, nLen, _step.ListStep[_listDownloadItem[_downloadIndex].Index], _listDownloadItem[_downloadIndex].T, _listDownloadItem[_downloadIndex].GUID);
-                }
-                else
+                // The whole item is collected, because a record may be split across messages. A
+                // step is set from it in OnDownloadFinish.
+                _listDownloadItem[_downloadIndex].Data.AddRange(listBuf.GetRange(0, (int)nLen));
+                if (_step == null)
                 {
                     //将guid存储到guidFile中
                     if (_listGuidFile[_listDownloadItem[_downloadIndex].Index].Data == null)
@@ -582,10 +594,14 @@ namespace Network
                     // nLen bytes of the message are used.
                     _listGuidFile[_listDownloadItem[_downloadIndex].Index].Data.AddRange(listBuf.GetRange(0, (int)nLen));
                 }
+                //将数据存放到硬盘中，下次可以不用再挨个下载GUID了
+                SaveGuidFileToDisk(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T, _listDownloadItem[_downloadIndex].Data.ToArray());
             }
-
-            //将数据存放到硬盘中，下次可以不用再挨个下载GUID了
-            SaveGuidFileToDisk(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T, listBuf.GetRange(0, (int)nLen).ToArray());
+            else
+            {
+                //将数据存放到硬盘中，下次可以不用再挨个下载GUID了
+                SaveGuidFileToDisk(_listDownloadItem[_downloadIndex].GUID, _listDownloadItem[_downloadIndex].T, listBuf.GetRange(0, (int)nLen).ToArray());
+            }
         }
 
         private void SetStepGuidFile(byte[] buf, int nLen, StepItem stepItem, Nda.NdaFile.GuidFile.Type t, byte[] guid)
@@ -848,6 +864,12 @@ namespace Network
                     LoadTempSimFile(simParam, strPath);
                 }
             }
+            else if (_step != null)
+            {
+                //设置条件到工步中
+                DownloadItem item = _listDownloadItem[_downloadIndex];
+                SetStepGuidFile(item.Data, (uint)item.Data.Count, _step.ListStep[item.Index], item.T, item.GUID);
+            }
             // Moving to the next item happens only here and in OnDownloadFailed. A failed item is
             // skipped, and it stays uncached.
             _downloadIndex++;
@@ -1017,7 +1039,7 @@ namespace Network
                         List<Nda.NdaFile.GuidFile> listNewFile = new List<Nda.NdaFile.GuidFile>();
                         foreach (Nda.NdaFile.GuidFile f in _listGuidFile)
                         {
-                            if (f.T == Nda.NdaFile.GuidFile.Type.ConditionGuid)
+                            if (f.T == Nda.NdaFile.GuidFile.Type.ConditionGuid && f.Data != null)
                             {
                                 //解析数据，寻找cnd类型的条件
                                 int count = f.Data.Count / 33;
