@@ -55,9 +55,10 @@ namespace Network
                 int nMouth = 0;
                 int nDay = 0;
 
-                int.TryParse(ay[0], out nYear);
-                int.TryParse(ay[1], out nMouth);
-                int.TryParse(ay[2], out nDay);
+                if (!int.TryParse(ay[0], out nYear) || !int.TryParse(ay[1], out nMouth) || !int.TryParse(ay[2], out nDay))
+                {
+                    return false;
+                }
 
                 DateTime date = new DateTime(nYear, nMouth, nDay);
                 DateTime dateBase = new DateTime(2020, 9, 16);
