@@ -106,7 +106,7 @@ namespace Network
             }
             if (dataBuffer[12] > 1)
             {
-                if (dataBuffer[12] - 1 == dataBuffer[13])
+                if (dataBuffer[12] == dataBuffer[13])
                 {
                     return 2;  // 最后一个包
                 }
