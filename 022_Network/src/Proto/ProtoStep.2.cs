@@ -161,13 +161,13 @@ namespace Proto
         {
             StepTelletiaPrtItem stepParam = stepItem.Telletia;
             TelletiaPrtSafe telletiaPrtSafe = stepItem.Telletia.Safe;
-            if (!string.IsNullOrWhiteSpace(telletiaPrtSafe.FreeTempRise))
+            if (!string.IsNullOrWhiteSpace(telletiaPrtSafe.FreeVoltRise))
             {
-                build.IdleVolRiseSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(telletiaPrtSafe.FreeTempRise, UnitIndex.PrtVoltH)).Build();
+                build.IdleVolRiseSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(telletiaPrtSafe.FreeVoltRise, UnitIndex.PrtVoltH)).Build();
             }
-            if (!string.IsNullOrWhiteSpace(telletiaPrtSafe.FreeTempDrop))
+            if (!string.IsNullOrWhiteSpace(telletiaPrtSafe.FreeVoltDrop))
             {
-                build.IdleVolDesendSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(telletiaPrtSafe.FreeTempDrop, UnitIndex.PrtVoltH)).Build();
+                build.IdleVolDesendSud = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(telletiaPrtSafe.FreeVoltDrop, UnitIndex.PrtVoltH)).Build();
             }
             if (!string.IsNullOrWhiteSpace(stepParam.Rest.RestVoltRise))
             {

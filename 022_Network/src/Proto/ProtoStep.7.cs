@@ -14,12 +14,12 @@ namespace Proto
             {
                 // Values reach the step as strings in base units, and an absent field leaves the
                 // existing setting untouched rather than clearing it.
-                stepItem.Telletia.Safe.FreeTempRise = SystemUnit.ToBaseValueStr(pro.IdleVolRiseSud.Value.ToString(), Unit.UnitIndex.Volt);
+                stepItem.Telletia.Safe.FreeVoltRise = SystemUnit.ToBaseValueStr(pro.IdleVolRiseSud.Value.ToString(), Unit.UnitIndex.Volt);
             }
 
             if (pro.HasIdleVolDesendSud)
             {
-                stepItem.Telletia.Safe.FreeTempDrop = SystemUnit.ToBaseValueStr(pro.IdleVolDesendSud.Value.ToString(), Unit.UnitIndex.Volt);
+                stepItem.Telletia.Safe.FreeVoltDrop = SystemUnit.ToBaseValueStr(pro.IdleVolDesendSud.Value.ToString(), Unit.UnitIndex.Volt);
             }
 
             if (pro.HasRestVolRiseSud)
@@ -41,16 +41,11 @@ namespace Proto
 
             if (pro.HasAuxIdleTempRiseSud)
             {
-                // When both the idle voltage and the auxiliary idle temperature fields are
-                // present, this later assignment replaces the value written above, so the
-                // temperature value is the one that remains.
                 stepItem.Telletia.Safe.FreeTempRise = SystemUnit.ToBaseValueStr(pro.AuxIdleTempRiseSud.Value.ToString(), Unit.UnitIndex.Temperature);
             }
 
             if (pro.HasAuxIdleTempDesendSud)
             {
-                // This follows the same order as the rise field: when both sources are present,
-                // the temperature value written here is the one that remains.
                 stepItem.Telletia.Safe.FreeTempDrop = SystemUnit.ToBaseValueStr(pro.AuxIdleTempDesendSud.Value.ToString(), Unit.UnitIndex.Temperature);
             }
         }
