@@ -57,7 +57,7 @@ namespace Proto
 
                 var val_bd = BTSPLUS.TProtoBiasDeviate.CreateBuilder();
                 val_bd.ValueUpper = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_1.CapH, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
-                val_bd.ValueLower = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_1.CapH, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
+                val_bd.ValueLower = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_1.CapL, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
                 val_bd.DetalValue = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_1.DV, Common.Unit.UnitIndex.V);// 显示单位 -> 保存单位
 
                 val.BiasDeviate = val_bd.Build();
@@ -72,7 +72,7 @@ namespace Proto
 
                 var val_bd = BTSPLUS.TProtoBiasDeviate.CreateBuilder();
                 val_bd.ValueUpper = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_2.CapH, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
-                val_bd.ValueLower = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_2.CapH, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
+                val_bd.ValueLower = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_2.CapL, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
                 val_bd.DetalValue = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_2.DV, Common.Unit.UnitIndex.V);// 显示单位 -> 保存单位
 
                 val.BiasDeviate = val_bd.Build();
@@ -87,7 +87,7 @@ namespace Proto
 
                 var val_bd = BTSPLUS.TProtoBiasDeviate.CreateBuilder();
                 val_bd.ValueUpper = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_3.CapH, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
-                val_bd.ValueLower = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_3.CapH, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
+                val_bd.ValueLower = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_3.CapL, Common.Unit.UnitIndex.Cap);// 显示单位 -> 保存单位
                 val_bd.DetalValue = (float)Common.SystemUnit.ToDisplayValue((float)safe.V3_3.DV, Common.Unit.UnitIndex.V);// 显示单位 -> 保存单位
 
                 val.BiasDeviate = val_bd.Build();
@@ -171,9 +171,9 @@ namespace Proto
                 var val = BTSPLUS.TProtoContinuous.CreateBuilder();
                 // 显示单位 -> 保存单位
                 val.ChangeVal = (float)Common.SystemUnit.ToDisplayValue((float)safe.T1.DT, Common.Unit.UnitIndex.T);
-                val.AbnormalCnt = (uint)safe.V1.ErrCount;
+                val.AbnormalCnt = (uint)safe.T1.ErrCount;
                 val.LiveTime = google.protobuf.UInt32Value.CreateBuilder().SetValue(
-                    Common.BTS.ToUInt32(Common.SystemUnit.ToDisplayValue((float)safe.V1.Time, Common.Unit.UnitIndex.S))).Build();
+                    Common.BTS.ToUInt32(Common.SystemUnit.ToDisplayValue((float)safe.T1.Time, Common.Unit.UnitIndex.S))).Build();
 
                 colNG.T1 = val.Build();
             }
