@@ -115,10 +115,10 @@ namespace Proto
             {
                 BTSPLUS.TProtoDTdtSetting.Builder b = BTSPLUS.TProtoDTdtSetting.CreateBuilder();
                 b.TheDT = (float)Common.SystemUnit.ToDisplayValue(prt.DTemp , Common.Unit.UnitIndex.U_TEMP_START);
-                // Timedt goes through ToBaseValue, whereas the temperature above and the time
-                // fields in the other methods go through ToDisplayValue. Keep the direction of
+                // Timedt goes through ToDisplayValue, like the temperature above and the time
+                // fields in the other methods. Keep the direction of
                 // each conversion in mind when changing either one.
-                b.Timedt = Common.BTS.ToUInt32(Common.SystemUnit.ToBaseValue(prt.DTime, Common.Unit.UnitIndex.U_TIME));
+                b.Timedt = Common.BTS.ToUInt32(Common.SystemUnit.ToDisplayValue(prt.DTime, Common.Unit.UnitIndex.U_TIME));
                 build.Dtdt = b.Build();
             }
         }
