@@ -604,9 +604,12 @@ namespace Proto
                     deviate.DetalValue = (float)SystemUnit.ToDisplayValue(volt.Value, Unit.UnitIndex.VoltIndex);
                     condition.BiasDeviate = deviate.Build();
                     condition.ErrCount = google.protobuf.UInt32Value.CreateBuilder().SetValue((uint)volt.ErrCount).Build();
-                    // TimeInterval is a string parsed with double.Parse, so an empty or
-                    // non-numeric value throws and stops building the protect message.
-                    condition.TimeInterval = google.protobuf.UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(double.Parse(volt.TimeInterval))).Build();
+                    // TimeInterval is sent without unit conversion, as FromProtoAdjacentVoltDrop
+                    // reads it back; a blank value leaves the field unset.
+                    if (!string.IsNullOrWhiteSpace(volt.TimeInterval))
+                    {
+                        condition.TimeInterval = google.protobuf.UInt32Value.CreateBuilder().SetValue(BTS.ToUInt32(double.Parse(volt.TimeInterval))).Build();
+                    }
 
                     build.AdjacentVoltDropList.Add(condition.Build());
                 }
