@@ -72,6 +72,7 @@ namespace DorveMex.BLL
 
         public void StartLine(List<CaliChannel> listCaliChl, CailBox tempBox)
         {
+            bool connected = false;
             try
             {
                 _logInfo.SendTip(Leaver.INFORM, Resource.StartTempCali);
@@ -80,6 +81,7 @@ namespace DorveMex.BLL
                 {
                     return;
                 }
+                connected = true;
                 List<PrecisionPoint> listPrecPoint = GetListCaliPointValue();
                 foreach (var caliChl in listCaliChl)
                 {
@@ -127,13 +129,19 @@ namespace DorveMex.BLL
                     _logInfo.SendTip(Leaver.INFORM, string.Format(Resource2.ChannelSwitchingWaitingTimeBetweenChannelsMs, caliChl.ToString(), nChlSwitchTime));
                     Thread.Sleep(nChlSwitchTime);
                 }
-                _TemperatureCaliTool.Close();
 
             }
             catch (Exception ex)
             {
                 LogNC.LogErr("LineSequence Exception:" + ex.ToString());
                 _logInfo.SendTip(Leaver.FAIL, ex.Message);
+            }
+            finally
+            {
+                if (connected)
+                {
+                    _TemperatureCaliTool.Close();
+                }
             }
         }
 
