@@ -55,17 +55,23 @@ namespace DorveMex.BLL
         public void CaliCmdThread_UnLock(int cmdID)
         {
             // An unknown or removed id is ignored, so a late reply releases nothing.
-            if (_dicCaliLock.ContainsKey(cmdID))
+            lock (this)
             {
-                _dicCaliLock[cmdID].ReleaseLock();
+                if (_dicCaliLock.ContainsKey(cmdID))
+                {
+                    _dicCaliLock[cmdID].ReleaseLock();
+                }
             }
         }
 
         public void dicCaliLock_RemoveCmdID(int cmdID)
         {
-            if (_dicCaliLock.ContainsKey(cmdID))
+            lock (this)
             {
-                _dicCaliLock.Remove(cmdID);
+                if (_dicCaliLock.ContainsKey(cmdID))
+                {
+                    _dicCaliLock.Remove(cmdID);
+                }
             }
         }
     }
