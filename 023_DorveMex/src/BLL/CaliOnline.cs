@@ -201,7 +201,7 @@ namespace DorveMex.BLL
 
                         if (!item.IsOnline)
                         {
-                            return;
+                            continue;
                         }
 
                         // With bOnlySpeciZwjIP off every device is brought online. With it on,
