@@ -91,7 +91,7 @@ namespace DorveMex.BLL
                                           Math.Abs(setValue) * CaliCallMethod.GetCaliTypePrecisSegRange(_configCali, _byCaliType);
                 double judgeMeterBoundery = CaliCallMethod.GetCaliTypePrecisRange(_configCali, _byCaliType) * rangeValue +
                                             Math.Abs(showValue) * CaliCallMethod.GetCaliTypePrecisSegRange(_configCali, _byCaliType);
-                double delatMeter = (Math.Abs(meterValue) - setValue) * 1000.0;           
+                double delatMeter = (Math.Abs(meterValue) - Math.Abs(setValue)) * 1000.0;           
                 double delatShow = (Math.Abs(showValue) - Math.Abs(meterValue)) * 1000.0;
                 if (Math.Abs(delatMeter) > judgeSetBoundery ||
                     Math.Abs(delatShow) > judgeMeterBoundery)
