@@ -308,6 +308,9 @@ namespace DorveMex.BLL
             else
             {
                 _logInfo.SendTip(Common.Log.Leaver.LeaveFT_Error, string.Format(Common.Resource.Resource2.chlNoAdjustEndAdjust, caliChl.ToString(), Common.Cail.Calculate.BoxCalc.GetBoxTypeStr(caliChl.Box)));
+                _chlQccupy.ChlShut(caliChl);
+                _caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID);
+                _chlQccupy.Release(caliChl);
                 return;
             }
 
@@ -557,7 +560,10 @@ namespace DorveMex.BLL
             temp.strError = strError;
             temp.toolBox = lowCaliDate.toolBox;
 
-            _listThredWriteKbClass.Add(temp);
+            lock (_lockWriteKb)
+            {
+                _listThredWriteKbClass.Add(temp);
+            }
         }
 
         private void UpdatelistCaliGridDate(Common.Cail.CaliGridDate cgd)
@@ -724,6 +730,7 @@ namespace DorveMex.BLL
             public Common.Cail.CailBox toolBox { get; set; }
         }
         List<ThredWriteKbClass> _listThredWriteKbClass = new List<ThredWriteKbClass>();
+        private readonly object _lockWriteKb = new object();
 
         /// <summary>
         /// 写KB线程
@@ -732,6 +739,8 @@ namespace DorveMex.BLL
         {
             try
             {
+                lock (_lockWriteKb)
+                {
                 // The queue can be empty when this runs, because EndCaliDateResult adds an entry
                 // only after both points of a segment finish.
                 if (_listThredWriteKbClass.Count < 1)
@@ -762,6 +771,7 @@ namespace DorveMex.BLL
                 }
 
                 UpdateEvent?.BeginInvoke(null, null);
+                }
             }
             catch (Exception ex)
             {
@@ -816,6 +826,8 @@ namespace DorveMex.BLL
         /// </summary>
         private void EndWriteKb()
         {
+            lock (_lockWriteKb)
+            {
             // Takes a copy and clears the shared queue before writing, so entries added during the
             // loop are not written twice or lost in the iteration.
             List<ThredWriteKbClass> listThredWriteKbClassTemp = new List<ThredWriteKbClass>();
@@ -841,6 +853,7 @@ namespace DorveMex.BLL
             }
 
             UpdateEvent?.BeginInvoke(null, null);
+            }
         }
 
         /// <summary>
@@ -1037,6 +1050,7 @@ namespace DorveMex.BLL
                     if (!_toolOperation.ToolChlStartCali(toolBox))
                     {
                         _logInfo.SendTip(Common.Log.Leaver.LeaveFT_Error, string.Format(Common.Resource.Resource1.ToolEnterAdjustFailEndAdjust, toolBox.ToString()));
+                        _chlQccupy.Release(caliChl);
                         continue;
                     }
                     if (!_caliFunction.ChlStartCali(caliChl.Box, caliChl.ChlID))
@@ -1050,6 +1064,8 @@ namespace DorveMex.BLL
                     if (!_toolOperation.SwitchTool(caliChl, toolBox, nRangeIndex, byCaliType, false, ref bIsFirstCall))
                     {
                         _logInfo.SendTip(Common.Log.Leaver.LeaveFT_Error, string.Format(Common.Resource.Resource1.FailedToSwitchToolingEndTheAdjustmentOfThisSection, Common.Cail.CaliCallMethod.EquiAdjustPrint(caliChl, byCaliType, (byte)nRangeIndex, (byte)segIndex)));
+                        _toolOperation.ToolChlEndCali(toolBox);
+                        _chlQccupy.Release(caliChl);
                         continue;
                     }
 
