@@ -128,7 +128,7 @@ namespace DorveMex.BLL.Export
 
                 // The data sheets take their rows from _lastdicDevCalibox and the repeat sheets
                 // from _dicDevCalibox. A box that appears only in the current list has no entry in
-                // the last-list dictionary, and its data sheet throws.
+                // the last-list dictionary, and its data sheet gets only the header row.
                 foreach (var sheet in _ListSheet03_Xwjdata)
                 {
                     WriteSheet_XwjData(listCaliGridDate, lastListCaliGridDate, sheet);
@@ -221,7 +221,7 @@ namespace DorveMex.BLL.Export
 
             // Writes one row per point from the last list, using the single MeterValue and
             // ShowValue rather than the repeated lists.
-            foreach (CaliGridDate currGridDate in this._lastdicDevCalibox[dev])
+            foreach (CaliGridDate currGridDate in this._lastdicDevCalibox.ContainsKey(dev) ? this._lastdicDevCalibox[dev] : new List<CaliGridDate>())
             {
                 list = new List<string>();
                 list.Add("Post-Calibration");
@@ -1133,10 +1133,9 @@ namespace DorveMex.BLL.Export
                     double b = SystemUnit.ToDisplayValue(d, Unit.UnitIndex.AMPERE);
                     //标准电压
                     double dStdVolt = b * calInfo.MeasureR;
-                    // The commanded current is converted with the VOLT unit before being
-                    // multiplied by R, whereas the reading uses AMPERE. This result depends on how
-                    // the two conversions compare.
-                    MSA.MultUncerConfig muConfig = ExpUncertainty.GetmuConfig(SystemUnit.ToDisplayValue(SetValue, Unit.UnitIndex.VOLT) * calInfo.MeasureR, this._configCali, this._digitalMeterDevInfo, this._meterCalInfo,dStdVolt);
+                    // The commanded current is converted with the AMPERE unit before being
+                    // multiplied by R, the same as the reading.
+                    MSA.MultUncerConfig muConfig = ExpUncertainty.GetmuConfig(SystemUnit.ToDisplayValue(SetValue, Unit.UnitIndex.AMPERE) * calInfo.MeasureR, this._configCali, this._digitalMeterDevInfo, this._meterCalInfo,dStdVolt);
 
                     MSA.ShuntUncerConfig suConfig = ExpUncertainty.GetsuConfig(b, this._configCali, devInfo, calInfo);
                     MSA.CurrentUncer cu = new MSA.CurrentUncer();
