@@ -67,7 +67,16 @@ namespace DorveMex.BLL.Export
             }
             else if (etype == CailEnum.eExportType.Pdf)
             {
-                ExportPrecisDate_pdf(strPath, listTemp);
+                try
+                {
+                    ExportPrecisDate_pdf(strPath, listTemp);
+                }
+                catch (Exception ex)
+                {
+                    strError = ex.Message;
+                    _logInfo.SendTip(Leaver.Fail, strError);
+                    return false;
+                }
             }
             else if (etype == CailEnum.eExportType.Txt)
             {
@@ -187,6 +196,7 @@ namespace DorveMex.BLL.Export
             catch (Exception ex)
             {
                 LogNC.LogErr(string.Format("ExportPrecisDate_pdf {0}", ex.ToString()));
+                throw;
             }
             finally
             {

@@ -102,7 +102,16 @@ namespace DorveMex.BLL.Export
             }
             else if (etype == CailEnum.eExportType.pdf)
             {
-                ExportCaliDate_pdf(strPath, _highListCaliGridDate);
+                try
+                {
+                    ExportCaliDate_pdf(strPath, _highListCaliGridDate);
+                }
+                catch (Exception ex)
+                {
+                    strError = ex.Message;
+                    _logInfo.SendTip(Leaver.Es, strError);
+                    return false;
+                }
             }
             else if (etype == CailEnum.eExportType.txt)
             {
@@ -439,7 +448,7 @@ namespace DorveMex.BLL.Export
         private void ExportCaliDate_pdf(string strPath, List<CaliGridDate> listCaliGridDateTemp)
         {
             // Close runs in finally, so the document is closed even when a section throws. Errors
-            // are only logged, and the caller is not told about them.
+            // are logged and passed on to the caller.
             BtsPdf btsDbf = new BtsPdf();
             try
             {
@@ -465,6 +474,7 @@ namespace DorveMex.BLL.Export
             catch (Exception ex)
             {
                 LogNC.LogErr(string.Format("ExportCaliDate_pdf1 {0}", ex.ToString()));
+                throw;
             }
             finally
             {
