@@ -34,6 +34,7 @@ namespace DorveMex.BLL.Export
         XSSFWorkbook _workbook;
         XSSFSheet _sheet_PrecisDate;
         List<CaliGridDate> _listCaliGridDateTemp = new List<CaliGridDate>();
+        private string _strWriteError = "";
 
         #endregion
         public ExpStability(CaliSystemConfig configCali, ITipLog logInfo)
@@ -60,12 +61,19 @@ namespace DorveMex.BLL.Export
             #region ==写入数据==
             _logInfo.SendTip(Leaver.Debug, Resource.StartToExportAccuracyData);
 
+            _strWriteError = "";
             ExportPrecisDate_excel(strPath);
+            if (_strWriteError.Length > 0)
+            {
+                strError = _strWriteError;
+                _logInfo.SendTip(Leaver.Fail, strError);
+                return false;
+            }
 
             _logInfo.SendTip(Leaver.Debug, string.Format(Resource1.FinishedExportingPrecisionData, strPath));
             #endregion
-            // True means the data was not empty. Errors while writing rows are only logged inside
-            // the callback.
+            // True means the data was not empty and every row was written. Errors while writing
+            // rows are logged inside the callback and make this return false.
             return true;
         }
 
@@ -244,6 +252,7 @@ namespace DorveMex.BLL.Export
             }
             catch (Exception ex)
             {
+                _strWriteError = ex.Message;
                 LogNC.LogErr(ex.ToString());
             }
         }
