@@ -94,6 +94,7 @@ namespace DorveMex.BLL
                 int preIndex = 0;
                 foreach (CaliChannel moubleChl in moubleChls)
                 {
+                    _caliDateTemp = null;
                     if (_configCali.CheckWireSeqTestByCC)
                     {
                         setValue = _configCali.WireSeqCurSetValue;
@@ -108,14 +109,20 @@ namespace DorveMex.BLL
                         // creates _caliDateTemp, and the aux pass only fills aux fields into that
                         // same record.
                         CaliOneChnl(moubleChl, dicToolBox, setValue, nRangeIndex, CaliTypeVolt, preIndex, listCaliMainChlUncheck);
-                        CaliOneChnl(auxChls[preIndex], dicToolBox, setValue, nRangeIndex, CaliTypeAuxVolt, preIndex, listCaliMainChlUncheck);
+                        if (_caliDateTemp != null)
+                        {
+                            CaliOneChnl(auxChls[preIndex], dicToolBox, setValue, nRangeIndex, CaliTypeAuxVolt, preIndex, listCaliMainChlUncheck);
+                        }
                     }
 
                     // Evaluated even when a pass returned early, so the record holds whatever
-                    // samples were taken; a stale record from the previous channel may be scored
-                    // again.
-                    string strErr = fucIsOK_show_Meter(_caliDateTemp);
-                    EndCaliDateResult(_caliDateTemp, strErr);
+                    // samples were taken; a pass that returned before making its record scores
+                    // nothing.
+                    if (_caliDateTemp != null)
+                    {
+                        string strErr = fucIsOK_show_Meter(_caliDateTemp);
+                        EndCaliDateResult(_caliDateTemp, strErr);
+                    }
 
                     // Advances in step with the UUT channel, so aux channel and row index stay
                     // aligned.
@@ -197,7 +204,7 @@ namespace DorveMex.BLL
             }
 
             //DV设置工装信号输出
-            if ((caliType == CaliTypeVolt) && (!toolBox.ToolSupportSpecPower) && ((BoxCalc.DVSupport(caliChl.Box)
+            if ((caliType == CaliTypeVolt) && ((BoxCalc.DVSupport(caliChl.Box)
                 && toolBox.ToolSupportSpecPower)) ? !_caliFunction.SetToolOutputVolt(toolBox, toolBox.toolTempChlID, setValue, 1) : false)
             {
                 throw new Exception(Common.Resource.Resource.FailedToSetOutputVoltageOfTooling);
