@@ -352,19 +352,21 @@ namespace DorveMex.BLL
             // Polling has no delay of its own; each pass is as long as GetBoxCheckOperaResult
             // takes. After 20 failed polls strInfo holds the failure text but the method still
             // goes on.
+            bool initOk = false;
             for (int i = 0; i < 20; i++)
             {
                 if (_caliFunction.GetBoxCheckOperaResult(box))
                 {
                     strInfo = Common.Resource.Resource.InitialNVRAMSucceeded + ";";
+                    initOk = true;
                     break;
                 }
                 logInfo.SendTip(Leaver.Light, string.Format(Common.Resource.Resource2.InitialNVRAMQueryTimes,box.ToString(), i + 1));
                 strInfo = Common.Resource.Resource.InitialNVRAMQueryResultFailed;
             }
 
-            // The return value reflects only the box number write; a failed init poll alone still
-            // returns true.
+            // The box number is written back even after a failed init poll; the return value is
+            // true only when both the init poll and the box number write succeed.
             if (!_caliFunction.SetBoxCartonNo(box, box.xwjID))
             {
                 logInfo.SendTip(Leaver.Warn, box.ToString() + " " + Common.Resource.Resource.FailedToReserveBoxNumber);
@@ -376,7 +378,7 @@ namespace DorveMex.BLL
                 strInfo += Common.Resource.Resource.TheBoxNumberIsReservedSuccessfully;
                 logInfo.SendTip(Leaver.Light, box.ToString() + " " + strInfo);
             }
-            return true;
+            return initOk;
         }
 
         /// <summary>
