@@ -8,6 +8,7 @@ namespace DorveMex.BLL
     {
         private Common.TcpNega _TcpNega;
         private string _strRecv;
+        private bool _bRecvStopped;
 
         public MultKeySight_34461A(Common.Cail.CaliSystemConfig configCali, CaliFunction caliFunction, Common.ITipLog logInfo)
             : base(configCali, caliFunction, logInfo)
@@ -38,13 +39,19 @@ namespace DorveMex.BLL
         public override bool Connect(Common.Cail.CailBox multiBox)
         {
             // A new socket and receive thread are created only when there is none or it has
-            // dropped. A live connection is reused as is.
+            // dropped. A live connection is reused, with its receive thread and handler restored after Stop.
             if (_TcpNega == null || !_TcpNega.IsTcpConnect)
             {
                 _TcpNega = new Common.TcpNega(multiBox.conMultIP, 5025);
                 _TcpNega.StartRecv();
                 _TcpNega.ClientAppEvent += new Common.TcpNega.appMsg(_TcpNega_ClientAppEvent);
             }
+            else if (_bRecvStopped)
+            {
+                _TcpNega.StartRecv();
+                _TcpNega.ClientAppEvent += new Common.TcpNega.appMsg(_TcpNega_ClientAppEvent);
+            }
+            _bRecvStopped = false;
 
             // Waits up to 60 × 50 ms, about 3 s, for the connection to come up, then throws
             // instead of returning false.
@@ -69,11 +76,12 @@ namespace DorveMex.BLL
 
             if (null == _strRecv)
             {
+                bool bWaitOver = false;
                 var task = System.Threading.Tasks.Task.Run(() =>
                 {
                     // Polls the field that the receive event fills. The wait below bounds how long
-                    // the caller blocks. This loop itself ends only when a reply arrives.
-                    while (_strRecv == null) { System.Threading.Thread.Sleep(1); }
+                    // the caller blocks. This loop ends when a reply arrives or the wait is over.
+                    while (_strRecv == null && !bWaitOver) { System.Threading.Thread.Sleep(1); }
                 });
 
                 // Longer integration needs a longer wait: 7000 ms for M500ms, 2000 ms for M100ms,
@@ -90,6 +98,7 @@ namespace DorveMex.BLL
                 {
                     task.Wait(1200);
                 }
+                bWaitOver = true;
             }
             // Checked again because the wait may have ended on its timeout with no reply. The
             // caller then gets false and a value of 0.
@@ -108,6 +117,7 @@ namespace DorveMex.BLL
             if (_TcpNega != null)
             {
                 _TcpNega.StopRecvThread();
+                _bRecvStopped = true;
             }
             if (_TcpNega != null)
             {
