@@ -64,12 +64,12 @@ namespace DorveMex.BLL
             int da = BoxKBCalc.CurrentFloatToLong(caliChl.Box, lowSetValue, range, CailEnum.DA_ADType.AD);
             // The low point is written before the high point. Both use the same range and segment
             // index.
-            BoxKBCalc.SetCCKBDALowPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, da);
-            BoxKBCalc.SetCCKBADLowPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, ad);
+            BoxKBCalc.SetCCKBDALowPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, ad);
+            BoxKBCalc.SetCCKBADLowPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, da);
             ad = BoxKBCalc.CurrentFloatToLong(caliChl.Box, highSetValue, range, CailEnum.DA_ADType.DA);
             da = BoxKBCalc.CurrentFloatToLong(caliChl.Box, highSetValue, range, CailEnum.DA_ADType.AD);
-            BoxKBCalc.SetCCKBDAHighPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, da);
-            BoxKBCalc.SetCCKBADHighPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, ad);
+            BoxKBCalc.SetCCKBDAHighPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, ad);
+            BoxKBCalc.SetCCKBADHighPoint(caliChl.Box, caliChl.ChlID, nRangeIndex, segIndex, da);
         }
 
         /// <summary>
@@ -82,8 +82,7 @@ namespace DorveMex.BLL
         /// <param name="highSetValue">High time set value</param>
         private void ReSetDCHighLowPoint(CaliChannel caliChl, int nRangeIndex, int segIndex, double lowSetValue, double highSetValue)
         {
-            // Same conversions as the CC path, but each result goes to a different DA or AD setter
-            // than in the CC path.
+            // Same conversions as the CC path, written to the DC tables.
             double range = BoxCalc.GetBoxCurrRangeVal(caliChl.Box, nRangeIndex);
             int ad = BoxKBCalc.CurrentFloatToLong(caliChl.Box, lowSetValue, range, CailEnum.DA_ADType.DA);
             int da = BoxKBCalc.CurrentFloatToLong(caliChl.Box, lowSetValue, range, CailEnum.DA_ADType.AD);
