@@ -162,9 +162,12 @@ namespace DorveMex.BLL
             TcpSend("READ?\n");
             if (_strRecv == null)
             {
+                CancellationTokenSource cts = new CancellationTokenSource();
+                // The longest wait below also bounds the task if this thread is aborted mid-wait.
+                cts.CancelAfter(7000);
                 Task task = Task.Run(() =>
                 {
-                    while (_strRecv == null)
+                    while (_strRecv == null && !cts.IsCancellationRequested)
                     {
                         Thread.Sleep(1);
                     }
@@ -184,6 +187,7 @@ namespace DorveMex.BLL
                 {
                     task.Wait(1200);
                 }
+                cts.Cancel();
             }
 
             // Still null means no reply came within the limit; the caller keeps 0.
