@@ -55,7 +55,7 @@ namespace DorveMex.BLL
             data.Add(0x01);
             data.Add(0x03);
             // The value is sent in hundredths. For example, 25.37 becomes 2537.
-            value *= 100;
+            value = Math.Round(value * 100);
             data.Add(0x00);
 
             byte tempCaliProbeData = 3;
