@@ -57,7 +57,7 @@ namespace DorveMex.Methods
                 foreach (Client client in _listClient)
                 {
                     List<Device> listDev = client.LookForAllDev(DevType.type.ZWJ);
-                    if (listDev == null) return;
+                    if (listDev == null) continue;
 
                     foreach (Device dev in listDev)
                     {
@@ -125,7 +125,7 @@ namespace DorveMex.Methods
                 foreach (Client client in _listClient)
                 {
                     List<Device> listDev = client.LookForAllDev(DevType.type.ZWJ);
-                    if (listDev == null) return;
+                    if (listDev == null) continue;
 
                     foreach (Device dev in listDev)
                     {
