@@ -64,6 +64,7 @@ namespace NWControl
 
 			//皮肤修改
 			SkinControl.GetInstance().actUpdateEvent += UpdateColor;
+			Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateColor;
 			//窗口是否启用阴影
 			IsOpenShadow = true;
 			// With FormBorderStyle None there is no system frame, so resizing by the edges relies

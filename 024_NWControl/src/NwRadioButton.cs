@@ -35,6 +35,7 @@ namespace NWControl
         public NwRadioButton()
         {
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
 
             // Shows the button's own Text as a hover tip, which helps when the label is clipped.
             MouseHover += new EventHandler(NwRadioButton_MouseHover);                        //悬停提示

@@ -32,6 +32,7 @@ namespace NWControl
         {
             // Colours follow both skin changes and Enabled changes.
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
 
             this.EnabledChanged += (sender, e) =>
             {

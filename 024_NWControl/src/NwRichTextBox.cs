@@ -29,6 +29,7 @@ namespace NWControl
             this.SetStyle(ControlStyles.EnableNotifyMessage, true);
 
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
 
             EnabledChanged += (sender, e) =>
             {

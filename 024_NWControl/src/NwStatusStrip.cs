@@ -15,6 +15,7 @@ namespace NWControl
             // background is skinned.
             UpdateConfig();
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
 
             this.EnabledChanged += (sender, e) =>
             {

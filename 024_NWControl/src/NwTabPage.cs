@@ -13,6 +13,7 @@ namespace NWControl
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.EnableNotifyMessage, true);
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
             this.EnabledChanged += (sender, e) =>
             {
                 UpdateConfig();

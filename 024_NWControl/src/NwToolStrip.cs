@@ -12,6 +12,7 @@ namespace NWControl
         {
             UpdateConfig();
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
 
             EnabledChanged += (sender, e) =>
             {

@@ -15,6 +15,7 @@ namespace NWControl
             // Only the text colour is skinned; the background is left to the parent strip.
             UpdateConfig();
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
+            Disposed += (s, e) => SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
             
             EnabledChanged += (sender, e) => 
             {
