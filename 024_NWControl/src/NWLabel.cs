@@ -25,5 +25,14 @@ namespace NWControl
 			UpdateConfig();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
+			}
+			base.Dispose(disposing);
+		}
+
 	}
 }
