@@ -44,6 +44,10 @@ namespace NWControl
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                SkinControl.GetInstance().actUpdateEvent -= UpdateColor;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
