@@ -55,6 +55,15 @@ namespace NWControl
 			UpdateConfig();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
+			}
+			base.Dispose(disposing);
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			// Draws into an off-screen buffer and copies it in one Render call to avoid flicker;
