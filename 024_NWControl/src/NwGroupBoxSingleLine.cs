@@ -28,6 +28,15 @@ namespace NWControl
 			UpdateConfig();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
+			}
+			base.Dispose(disposing);
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			using (Graphics g = this.CreateGraphics())
