@@ -188,7 +188,7 @@ namespace NWControl
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.SetStyle(ControlStyles.EnableNotifyMessage, true);
 
-            // Skin changes recolour the box; no matching unsubscribe is shown.
+            // Skin changes recolour the box; the handler is removed in Dispose.
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
 
             EnabledChanged += (sender, e) =>
@@ -228,6 +228,15 @@ namespace NWControl
             // Applies the colours once the handle exists, because no skin update may fire before
             // then.
             UpdateConfig();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
+            }
+            base.Dispose(disposing);
         }
 
         #region 自定义验证
@@ -271,7 +280,7 @@ namespace NWControl
                     double intD = 0;
                     // The double parse runs first so that huge values get the "too large" message
                     // rather than the generic one.
-                    if (!double.TryParse(val, out intD))
+                    if (val != "-" && !double.TryParse(val, out intD))
                     {
                         ShowToolTip(Common.Resource.Resource.pleaseInputInt);
                         return false;
