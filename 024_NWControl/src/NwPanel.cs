@@ -11,6 +11,12 @@ namespace NWControl
         {
             SkinControl.GetInstance().actUpdateEvent += UpdateConfig;
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                SkinControl.GetInstance().actUpdateEvent -= UpdateConfig;
+            base.Dispose(disposing);
+        }
         private void UpdateConfig()
         {
             // Background colour is not greyed when disabled; only the text colour follows Enabled.
