@@ -53,5 +53,16 @@ namespace DorveMex.Tests
 
             Assert.Equal(string.Format(ResourceN.AccuracyPositiveGiveUpCalculat, CaliType.Text(CaliType.GetType(CaliType.CHG_BAT_CURR)), 2.0, 2.0), prec.strError);
         }
+
+        [Fact]
+        public void DischargeReadingEqualToItsSetValuePasses()
+        {
+            DoCalculatePrec prec = MakePrec(CaliType.CHG_BAT_CURR);
+
+            // Set -2 A, meter and shown -2 A: no difference, within 5 + 1 mA.
+            prec.CalculatePrec(-2.0, -2.0, -2.0);
+
+            Assert.Equal("", prec.strError);
+        }
     }
 }
