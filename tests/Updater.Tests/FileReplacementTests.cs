@@ -110,5 +110,19 @@ namespace Updater.Tests
             Assert.Equal("v1", File.ReadAllText(Path.Combine(_root, "client", "BTS.exe")));
             Assert.Equal("same", File.ReadAllText(Path.Combine(_root, "client", "sub", "b.dll")));
         }
+
+        [Fact]
+        public void Recover_PutsBackAFileTheFailedCopyLeftMissing()
+        {
+            Write("backup/BTS.exe", "v1");
+            Write("backup/config/a.ini", "old ini");
+            Write("client/BTS.exe", "v1");
+            Directory.CreateDirectory(Path.Combine(_root, "client", "config"));
+
+            bool ok = FileHelperCall("RecoverDirectory", Path.Combine(_root, "backup"), Path.Combine(_root, "client"));
+
+            Assert.True(ok);
+            Assert.Equal("old ini", File.ReadAllText(Path.Combine(_root, "client", "config", "a.ini")));
+        }
     }
 }
