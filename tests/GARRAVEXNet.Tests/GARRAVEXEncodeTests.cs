@@ -37,5 +37,26 @@ namespace GARRAVEXNet.Tests
             Assert.Equal(0x18FF50E5u, back.MessageID);
             Assert.Equal(160u, back.StartPos);
         }
+
+        [Fact]
+        public void AWriteOnlySignalAtTheFifteenthPlaceStillClosesThePack()
+        {
+            var garravex = new Common.GARRAVEX();
+            var msg = new Common.GARRAVEXMessage { nMessage_Id = 0x18FF50E5, Name = "BMS1" };
+            for (int i = 0; i < 20; i++)
+            {
+                msg.vSignals.Add(new Common.GARRAVEXSignal { strName = "S" + i, iStartBit = (uint)(i * 16), iLength = 16, dFactor = 0.1, GlobalVariable = (uint)i,
+                    ReadWrite = i == 15 ? Common.GARRAVEX.ReadWrite.WriteOnly : Common.GARRAVEX.ReadWrite.RADOnly });
+            }
+            garravex.messages.Add(msg);
+
+            var packs = new Dictionary<int, List<GARRAVEXItem>>();
+            uint nTotal = 0;
+            Assert.True(GARRAVEXEncode.Encode(garravex, packs, 1, ref nTotal));
+
+            Assert.Equal(20u, nTotal);
+            Assert.Equal(Enumerable.Range(0, 15).Select(i => (uint)i), packs[0].Select(p => p.GlobalVariable));
+            Assert.All(packs.Values, p => Assert.True(p.Count <= 15));
+        }
     }
 }
