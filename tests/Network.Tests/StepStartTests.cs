@@ -279,6 +279,29 @@ namespace Network.Tests
         }
 
         [Fact]
+        public void StepProtectionLimitsGoOutWithTheirOwnValues()
+        {
+            StepItem item = new StepItem();
+            item.StepTypee = Common.StepType.type.CCChg;
+            item.Limit.limitCurr = "1000";
+            item.Atl.Safe.V1 = new SecondGroupV1 { DV = 50, ErrCount = 7, Time = 9 };
+            item.Atl.Safe.V3_1 = new SecondGroupV3 { CapH = 2000, CapL = 500, DV = 20, ErrCount = 2, Time = 4 };
+            item.Atl.Safe.T1 = new SecondGroupT1 { DT = 3, ErrCount = 1, Time = 6 };
+            item.Telletia.Safe.FreeVoltRise = "100";
+
+            StepItem back = new StepItem();
+            ProtoStep.StepItemFromProto(ProtoStep.StepItemToProto(item, 0).Build(), back, 0);
+
+            Assert.Equal(2000ul, back.Telletia.Safe.V3_1.CapH);
+            Assert.Equal(500ul, back.Telletia.Safe.V3_1.CapL);
+            Assert.Equal(1, back.Telletia.Safe.T1.ErrCount);
+            Assert.Equal(6u, back.Telletia.Safe.T1.Time);
+            Assert.Equal(7, back.Telletia.Safe.V1.ErrCount);
+            Assert.Equal(100, double.Parse(back.Telletia.Safe.FreeVoltRise), 3);
+            Assert.Equal("", back.Telletia.Safe.FreeTempRise);
+        }
+
+        [Fact]
         public void StepFileKeepsThePpmSlotsTheProtocolFillsByRef()
         {
             TelletiaPrtSafe safe = new TelletiaPrtSafe();
