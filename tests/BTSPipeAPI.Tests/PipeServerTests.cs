@@ -149,5 +149,30 @@ namespace BTSPipeAPI.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ACommandThePipeDoesNotKnowClosesTheConnectionInsteadOfLeavingItWaiting()
+        {
+            string pipeName = "BtsApiTest" + Guid.NewGuid().ToString("N");
+            PipeApiManager api = new PipeApiManager();
+            try
+            {
+                api.Start(new Dictionary<string, Client>(), new SysConfigParam(), pipeName);
+                using (NamedPipeClientStream pipe = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut))
+                {
+                    pipe.Connect(10000);
+                    byte[] data = Encoding.UTF8.GetBytes(Head + "<cmd>nosuchcmd</cmd></bts>");
+                    pipe.Write(data, 0, data.Length);
+                    pipe.Flush();
+                    var read = pipe.ReadAsync(new byte[4096], 0, 4096);
+                    Assert.True(read.Wait(10000), "the pipe neither answered nor closed");
+                    Assert.Equal(0, read.Result);
+                }
+            }
+            finally
+            {
+                api.Stop();
+            }
+        }
     }
 }
