@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AutoLine;
@@ -75,6 +76,31 @@ namespace BTS.Tests
                     Thread.Sleep(200);
                     File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
                 }
+            }
+        }
+
+        [Fact]
+        public void AMinusSignAloneAsTheSerialNumberOfModifyPlcIsRefusedWithAMessage()
+        {
+            // The serial number box takes a lone "-" (the start of a negative number).
+            using (ModifyPLC dlg = new ModifyPLC())
+            {
+                dlg.FixID = 1;
+                dlg.Show();
+                Control box = dlg.Controls.Find("textSerialNumBox", true)[0];
+                box.Text = "-";
+                Assert.Equal("-", box.Text);
+                string shown = null;
+                Modal.Answer(() => ((Button)dlg.Controls.Find("Inquirebutton", true)[0]).PerformClick(), f =>
+                {
+                    if (f.GetType().Name != "MessageBoxForm")
+                    {
+                        return false;
+                    }
+                    shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    return Modal.Reply(f, DialogResult.OK);
+                });
+                Assert.Equal(Common.Resource.Resource.SerialNum + Common.Resource.Resource.Illegal, shown);
             }
         }
 
