@@ -104,6 +104,48 @@ namespace BTS.Tests
             }
         }
 
+        [Fact]
+        public void ADataFolderOfATestNoFixtureRanKeepsTheResendDialogOnItsOwnFixture()
+        {
+            SysConfigParam sys = new SysConfigParam();
+            string configName = "MiniCellTests" + Guid.NewGuid().ToString("N");
+            string dir = Path.Combine(Path.GetTempPath(), configName);
+            Directory.CreateDirectory(dir);
+            MiniCell wnd = new MiniCell(configName, sys, false);
+            try
+            {
+                // The fixture menu's resend dialog, as the menu opens it for fixture 1.
+                using (ResendProcess dlg = new ResendProcess(sys))
+                {
+                    dlg.AutoLinee = wnd.AutoLinee;
+                    dlg.ListFixStatus = wnd.ListFixStatus;
+                    dlg.FixtureID = 1;
+                    dlg.Show();
+                    ((RadioButton)dlg.Controls.Find("radioButtonTestNameAndStep", true)[0]).Checked = true;
+                    // The user picks the folder, is told no fixture matches it and keeps it.
+                    Modal.Answer(() => ((Button)dlg.Controls.Find("btnTestName", true)[0]).PerformClick(), f =>
+                    {
+                        FolderBrowserDialog folder = f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as FolderBrowserDialog;
+                        if (folder != null)
+                        {
+                            folder.SelectedPath = dir;
+                            f.DialogResult = DialogResult.OK;
+                            return true;
+                        }
+                        return Modal.Reply(f, DialogResult.No);
+                    });
+                    Assert.Equal(dir, dlg.Controls.Find("txtTestName", true)[0].Text);
+                    Assert.Equal(string.Format("{0}{1} {2}", Common.Resource.Resource.fixture, 1, Common.Resource.Resource.ResendProcess), dlg.Text);
+                }
+            }
+            finally
+            {
+                wnd.Dispose();
+                Directory.Delete(dir);
+                File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
+            }
+        }
+
         private static bool Until(Func<bool> done, int seconds)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
