@@ -130,6 +130,30 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void ARunningChannelLockedByTheUserCanStillBeStopped()
+        {
+            using (StandIn s = new StandIn())
+            using (MainWindow w = LoggedIn(s))
+            {
+                Channel chl = w.Chls[0];
+                StartTest(s, w, chl);
+                using (ChlMenuMiscTests.AnswerDialogs("cell swollen"))
+                {
+                    w.Menu(chl, SysConfigParam.RightMenuType.Lock);
+                }
+                Assert.True(chl.Locked);
+
+                w.Menu(chl, SysConfigParam.RightMenuType.StopSingle);
+                See(w, () => Is(chl, BTSPLUS.TChStatus.esPause));
+
+                using (ChlMenuMiscTests.AnswerDialogs(""))
+                {
+                    w.Menu(chl, SysConfigParam.RightMenuType.Unlock);
+                }
+            }
+        }
+
+        [Fact]
         public void ContinueResumesAStoppedChannel()
         {
             using (StandIn s = new StandIn())

@@ -120,7 +120,7 @@ namespace BTS.Tests
         /// Answers the dialogs the handler opens, as a user would: the password check (admin's
         /// password, OK; the main window takes the server's reply) and the lock reason.
         /// </summary>
-        private static System.Windows.Forms.Timer AnswerDialogs(string reason)
+        internal static System.Windows.Forms.Timer AnswerDialogs(string reason)
         {
             BindingFlags inst = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
