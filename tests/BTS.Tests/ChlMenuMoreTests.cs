@@ -379,6 +379,41 @@ namespace BTS.Tests
                 System.IO.Directory.Delete(dir, true);
             }
         }
+
+        [MariaDbFact]
+        public void HistoryContinueTellsTheUserWhenTheDataFilesTestInfoCannotBeRead()
+        {
+            string dir = TempDir("jhis");
+            try
+            {
+                using (StandIn s = new StandIn())
+                using (MainWindow w = LogIn(s))
+                {
+                    Channel chl = w.Chls[3];
+                    string path = HistoryFile(dir, chl, new byte[] { 1, 2, 3, 4 });
+                    System.IO.File.Delete(System.IO.Path.Combine(dir, "TestInfo.xml"));
+                    string told = null;
+                    // The file chosen in the dialog is read as the dialog's own thread reads it.
+                    WithDialog<RigthMenuView.HisContinueWnd>(
+                        () => w.Menu(chl, SysConfigParam.RightMenuType.HisContinue),
+                        wnd =>
+                        {
+                            Modal.Answer(() => typeof(RigthMenuView.HisContinueWnd).GetMethod("RunThreadOpenFile", Flags).Invoke(wnd, new object[] { path }), f =>
+                            {
+                                if (f.GetType().Name != "MessageBoxForm") return false;
+                                told = (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f);
+                                return Modal.Reply(f, DialogResult.OK);
+                            });
+                            wnd.Close();
+                        });
+                    Assert.Equal(Common.Resource.Resource.getTestInfoFailed, told);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
             /// <summary>OnMenuCycleStart, its question answered Yes; the text of the first message box.</summary>
         private static string CycleStart(MainWindow w, Channel chl)
         {
