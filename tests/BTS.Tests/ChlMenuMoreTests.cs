@@ -393,13 +393,24 @@ namespace BTS.Tests
                     string path = HistoryFile(dir, chl, new byte[] { 1, 2, 3, 4 });
                     System.IO.File.Delete(System.IO.Path.Combine(dir, "TestInfo.xml"));
                     string told = null;
-                    // The file chosen in the dialog is read as the dialog's own thread reads it.
+                    // The user picks the file with the window's select button and names it in the file dialog.
                     WithDialog<RigthMenuView.HisContinueWnd>(
                         () => w.Menu(chl, SysConfigParam.RightMenuType.HisContinue),
                         wnd =>
                         {
-                            Modal.Answer(() => typeof(RigthMenuView.HisContinueWnd).GetMethod("RunThreadOpenFile", Flags).Invoke(wnd, new object[] { path }), f =>
+                            Modal.Answer(() =>
                             {
+                                ((Button)wnd.Controls.Find("btnSelect", true)[0]).PerformClick();
+                                MainWindow.PumpUntil(() => told != null);
+                            }, f =>
+                            {
+                                FileDialog dlg = f.GetType().GetFields(Flags).Select(x => x.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                                if (dlg != null)
+                                {
+                                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Flags).GetValue(dlg)).Text = path;
+                                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Flags).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                                    return true;
+                                }
                                 if (f.GetType().Name != "MessageBoxForm") return false;
                                 told = (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f);
                                 return Modal.Reply(f, DialogResult.OK);

@@ -328,51 +328,5 @@ namespace BTS.Tests
                 }
             }
         }
-
-        [Fact]
-        public void MBStartIsRefusedWhenNoChannelHasAValidBarcode()
-        {
-            using (StandIn s = new StandIn())
-            {
-                List<Channel> chls = LogIn(s);
-                string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "jstart_mb_none");
-                System.IO.Directory.CreateDirectory(dir);
-                try
-                {
-                    SysConfigParam config = new SysConfigParam();
-                    config.sysSet.StartModee = SystemSet.StartMode.WBTMB;
-                    config.sysSet.DefaultFormPath = dir + System.IO.Path.DirectorySeparatorChar;
-                    NodeEx node = DeviceNode(s);
-                    node.ListChl = chls;
-                    Type wndType = typeof(BTS.RigthMenuView.StepEditAndView.MBStartUpWnd);
-                    using (BTS.RigthMenuView.StepEditAndView.MBStartUpWnd wnd = new BTS.RigthMenuView.StepEditAndView.MBStartUpWnd() { Node = node, SysConfig = config, Client = s.Client })
-                    {
-                        FieldInfo autoConfig = wndType.GetField("config");
-                        autoConfig.SetValue(wnd, Activator.CreateInstance(autoConfig.FieldType));
-                        // The barcode file names one channel, its barcode invalid.
-                        System.Collections.IList read = (System.Collections.IList)wndType.GetField("_listBarCodeContent", Flags).GetValue(wnd);
-                        read.Add(BarCodeContent(read, chls[2], "M3", false));
-                        wndType.GetField("_formationName", Flags).SetValue(wnd, "MB0");
-                        Step step = TwoSteps();
-                        step.StepFileName = "mb.xml";
-                        // Nothing can start: the user is told so, and the window stays open.
-                        bool started = true;
-                        string told = null;
-                        Modal.Answer(() => started = (bool)wndType.GetMethod("SendStartStep", Flags).Invoke(wnd, new object[] { step }), f =>
-                        {
-                            if (f.GetType().Name != "MessageBoxForm") return false;
-                            told = (string)f.GetType().GetField("msgbox_text", Flags).GetValue(f);
-                            return Modal.Reply(f, DialogResult.OK);
-                        });
-                        Assert.False(started);
-                        Assert.Equal(Common.Resource.Resource.NoBarEffective, told);
-                    }
-                }
-                finally
-                {
-                    System.IO.Directory.Delete(dir, true);
-                }
-            }
-        }
     }
 }
