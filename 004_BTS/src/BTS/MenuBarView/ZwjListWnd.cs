@@ -164,7 +164,7 @@ namespace BTS.MenuBarView
             if (treeViewZWJList.InvokeRequired)
             {
                 deleTree t = new deleTree(NodeAdd);
-                this.Invoke(t, new object[] { _strIp });
+                treeViewZWJList.Invoke(t, new object[] { _strIp });
             }
             else
             {
