@@ -293,7 +293,7 @@ namespace BTSPLUS {
         output.WriteMessage(83, field_names[73], N2User);
       }
       if (hasTResumAuto) {
-        output.WriteMessage(84, field_names[103], TResumAuto);
+        output.WriteMessage(84, DescriptorForType.FindFieldByNumber(84).Name, TResumAuto);
       }
       if (hasPPMUser) {
         output.WriteMessage(85, field_names[74], PPMUser);
@@ -423,7 +423,7 @@ namespace BTSPLUS {
         output.WriteMessage(125, field_names[0], AddVolt);
       }
       if (hasGlobalVoltUpLow) {
-        output.WriteMessage(126, field_names[60], GlobalVoltUpLow);
+        output.WriteMessage(126, DescriptorForType.FindFieldByNumber(126).Name, GlobalVoltUpLow);
       }
       if (hasVoltLessOnTime) {
         output.WriteMessage(127, field_names[130], VoltLessOnTime);
