@@ -105,6 +105,14 @@ namespace Steps
             InitializeComponent();
             Icon = ProgramImage.Icon;
             RefreshLanguage();
+            FormClosing += (s, e) =>
+            {
+                if (_bSending)
+                {
+                    MessageBox.Show(Common.Resource.Resource.SendingSetDoNotClose, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
+                }
+            };
         }
 
         private void AdapterDeployWnd_Load(object sender, EventArgs e)
@@ -952,6 +960,8 @@ namespace Steps
         //开线程下发命令
         private void RunThreadSendCmd(object obj)
         {
+            bool bDone = false;
+            string strErr = null;
             try
             {
                 BTS.RefreshLanguage(BTS.Language, null, true);
@@ -973,10 +983,10 @@ namespace Steps
                 AllPlcConfig thisConvert = new AllPlcConfig();
                 _allPlc.ThisConvertOther(thisConvert);//外部设备转换器配置文件信号
 
-                // Early returns still pass through finally, which re-enables the button and closes
-                // the window.
+                // Early returns still pass through finally, which re-enables the button.
                 if (!_dicClient.ContainsKey(sendItem.SvrIP))
                 {
+                    strErr = Common.Resource.Resource.ServerIpNotExist;
                     return;
                 }
 
@@ -1082,6 +1092,7 @@ namespace Steps
                         }
                     }
                 }
+                bDone = true;
             }
             catch (ThreadAbortException ex)
             {
@@ -1090,6 +1101,7 @@ namespace Steps
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                strErr = ex.Message;
             }
             finally
             {
@@ -1101,6 +1113,12 @@ namespace Steps
                     {
                         btnSet.Enabled = true;
                         HideProgress();
+                        if (!bDone)
+                        {
+                            _bSending = false;
+                            MessageBox.Show(strErr ?? Common.Resource.Resource.error, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         MessageBox.Show(Common.Resource.Resource.DeliverySettingsComplete, Common.Resource.Resource.tip, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Clears the change highlights, since the edited values are now the
                         // deployed ones.
