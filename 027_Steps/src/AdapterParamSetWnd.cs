@@ -350,7 +350,7 @@ namespace Steps
                     // Switching function reshapes the value cell to the new function's write
                     // count. Count 0 clears and locks it. Count 1 keeps only the first value, e.g.
                     // "4,5,6" becomes "4". A larger count locks it for popup entry and keeps the
-                    // first count values when there are more, e.g. count 2 turns "4,5,6" into
+                    // first count values when there are enough, e.g. count 2 turns "4,5,6" into
                     // "4,5".
                     int index = _adapter.WriteFuns.ListWriteFunItem.FindIndex(p => p.FunName.Equals(strFunName));
                     if (index != -1)
@@ -379,7 +379,7 @@ namespace Steps
                             row.Cells[colAdapterWriteFunValue.Index].ReadOnly = true;
                             List<string> listValue = strValue.Split(new string[] { "," },
                                 StringSplitOptions.RemoveEmptyEntries).ToList();
-                            if (listValue != null && listValue.Count > count)
+                            if (listValue != null && listValue.Count >= count)
                             {
                                 row.Cells[colAdapterWriteFunValue.Index].Value = string.Join(",", listValue.GetRange(0, count));
                             }
