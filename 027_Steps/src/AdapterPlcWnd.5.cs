@@ -70,9 +70,9 @@ namespace Steps
                         return;
                     }
                     
-                    // Empty lines are dropped before lines are matched to rows. A blank value
-                    // inside a copied column therefore shifts every later value up by one row.
-                    List<string> listString = strTextClipboard.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    // Empty lines are kept, so each line stays matched to its own row and a
+                    // blank value inside a copied column does not shift later values.
+                    List<string> listString = strTextClipboard.Split(new string[] { "\r\n" }, StringSplitOptions.None).ToList();
 
                     DataGridViewColumn dataGridViewColumn = dataGridView.Columns[index];
                     if (dataGridViewColumn is DataGridViewLimitTextBoxColumn)

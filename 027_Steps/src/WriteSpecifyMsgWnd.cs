@@ -302,9 +302,9 @@ namespace Steps
                 {
                     string strValue = Clipboard.GetText();
                     if (string.IsNullOrWhiteSpace(strValue)) return;
-                    // Blank lines are dropped before mapping, so line i of the remaining list goes
-                    // to row i.
-                    List<string> list = strValue.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    // Blank lines are kept, so line i goes to row i and a blank value does not
+                    // shift later values.
+                    List<string> list = strValue.Split(new string[] { "\r\n" }, StringSplitOptions.None).ToList();
                     DataGridViewColumn destCol = dataGridView.Columns[nDataGridViewColumn];
                     if (destCol is DataGridViewLimitTextBoxColumn)
                     {
