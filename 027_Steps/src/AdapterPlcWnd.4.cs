@@ -664,6 +664,10 @@ namespace Steps
             {
                 LogFile.LogErr(ex.ToString());
             }
+            finally
+            {
+                _isLoading = false;
+            }
         }
         /// <summary>
         /// 设置灯界面的值

@@ -174,8 +174,8 @@ namespace Steps
 			try
 			{
 				// While _isLoading is true, CellValueChanged raises no ValueChangedEvent, so
-				// filling the controls is not reported as a user edit. The early returns and
-				// exceptions below leave the flag set to true.
+				// filling the controls is not reported as a user edit. The flag is cleared in
+				// finally, also after the early returns and exceptions below.
 				_isLoading = true;
 
 				if (_currPlc.ProtoType == AdapterEnum.ProtoTypes.Userdefine)
@@ -186,8 +186,8 @@ namespace Steps
                     }
 
 					comboBoxDataContentFormat.Text = AdapterEnum.Text(_currCustomMsg.DataContentType);
-					// For String content the input type is forced to String and locked. Line 184
-					// then overwrites the text with the stored InputType.
+					// For String content the input type is forced to String and locked. Other
+					// content types show the stored InputType.
 					if (_currCustomMsg.DataContentType == AdapterEnum.DataContentTypes.String)
 					{
 						comboBoxStringInput.Text = AdapterEnum.Text(AdapterEnum.InputTypes.String);
@@ -196,9 +196,9 @@ namespace Steps
 					else
 					{
 						comboBoxStringInput.Enabled = _enableEdit;
+						comboBoxStringInput.Text = AdapterEnum.Text(_currCustomMsg.InputType);
 					}
 
-					comboBoxStringInput.Text = AdapterEnum.Text(_currCustomMsg.InputType);
 					comboBoxCommTxRxMode.Text = AdapterEnum.Text(_currCustomMsg.TRMode);
 
 					SetReqRespText();
@@ -265,6 +265,10 @@ namespace Steps
 			catch (Exception ex)
 			{
                 LogFile.LogErr(ex.ToString());
+			}
+			finally
+			{
+				_isLoading = false;
 			}
 		}
 

@@ -69,7 +69,7 @@ namespace Steps
             try
             {
                 // The flag is raised only while the current item is handed to the
-                // temperature-follow editor. The early returns below leave it set.
+                // temperature-follow editor. finally clears it, also after the early returns.
                 _isLoading = true;
                 if(_currPlc == null)
                 {
@@ -98,6 +98,7 @@ namespace Steps
                 _isLoading = false;
             }
             catch (Exception ex) { LogFile.LogErr(ex.ToString()); }
+            finally { _isLoading = false; }
         }
 
         private void SetTempFollowValue()
