@@ -151,6 +151,7 @@ namespace Steps
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                return;
             }
             Close();
             DialogResult = DialogResult.OK;
