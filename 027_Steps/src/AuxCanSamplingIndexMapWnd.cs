@@ -112,12 +112,17 @@ namespace Steps
 
                             DialogResult = DialogResult.OK;
                         }
+                        else
+                        {
+                            e.Cancel = true;
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
+                e.Cancel = true;
             }
         }
 
