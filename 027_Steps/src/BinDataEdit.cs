@@ -209,9 +209,11 @@ namespace Steps
 
         public void BinDataEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The result of the save prompt is not used, so the form closes whichever answer is
-            // given.
-            CheckGarravexSave();
+            // The form stays open when the user wanted to save and the save did not complete.
+            if (!CheckGarravexSave())
+            {
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
