@@ -360,7 +360,7 @@ namespace Steps
                         }
                         // 重新获取
                         int index = lstPanelCan.IndexOf(selectedTab);
-                        if (index != -1)
+                        if (index != -1 && index < _listCanGarravex.Count)
                         {
                             _listCanGarravex[index] = binDataEdit.BinGarravex;
                             if (binDataEdit.IsChanged)
@@ -381,7 +381,7 @@ namespace Steps
                         }
                         // 重新获取
                         int index = lstPanelRs485.IndexOf(selectedTab);
-                        if (index != -1)
+                        if (index != -1 && index < _listRs485.Count)
                         {
                             _listRs485[index] = rs485BinDataEdit.BinGarravex;
                             if (rs485BinDataEdit.IsChanged)
@@ -402,7 +402,7 @@ namespace Steps
                         }
                         // _smbus is replaced by the editor's Smbus right after this check, so the
                         // comparison must come before the assignment below.
-                        if (_smbus.Equals(smbusBinDataEdit.Smbus))
+                        if (!_smbus.Equals(smbusBinDataEdit.Smbus))
                         {
                             IsChanged = true;
                         }
