@@ -292,6 +292,22 @@ namespace Steps
             catch (Exception err)
             {
                 LogFile.LogErr(err.ToString());
+                try
+                {
+                    if (!IsDisposed && IsHandleCreated)
+                    {
+                        BeginInvoke(new Action(() =>
+                        {
+                            listBinDataLog.Clear();
+                            dataGridViewBinData.RowCount = 0;
+                            HideProgress();
+                        }));
+                    }
+                }
+                catch (Exception errUi)
+                {
+                    LogFile.LogErr(errUi.ToString());
+                }
             }
         }
 
