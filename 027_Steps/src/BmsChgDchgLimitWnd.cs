@@ -296,7 +296,7 @@ namespace Steps
 
                 if (colSig.Index == columnIndex)
                 {
-                    string sig = thisCombox.Text;
+                    string sig = thisCombox.GetItemText(thisCombox.SelectedItem);
                     row.Cells[colUnit.Index].Value = Grouping.GetUnit(sig, ListGarravex, Smbus, CusVarGroup);
                 }
             }

@@ -299,7 +299,7 @@ namespace Steps
                 DataGridViewRow row = dataGridViewSignalLimit.Rows[rowIndex];
                 if (colSig.Index != columnIndex)
                     return;
-                string text = comboBox.Text;
+                string text = comboBox.GetItemText(comboBox.SelectedItem);
                 // The unit always comes from the signal lookup, since the unit column is
                 // read-only. It can be empty when the lookup finds nothing, and then OK reports
                 // the row.
