@@ -100,7 +100,7 @@ namespace Steps
 
         /// <summary>
         /// Cancel keeps the dialog open. Yes saves and reports OK. No closes without saving. If
-        /// saving throws, the error is only logged and the dialog still closes.
+        /// saving throws, the error is logged and shown, and the dialog stays open.
         /// </summary>
         private void BusIndexMapWnd_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -122,7 +122,12 @@ namespace Steps
                     }
                 }
             }
-            catch (Exception ex) { Common.LogFile.LogErr(ex.ToString()); }
+            catch (Exception ex)
+            {
+                Common.LogFile.LogErr(ex.ToString());
+                e.Cancel = true;
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
         #endregion
