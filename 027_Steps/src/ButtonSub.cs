@@ -22,8 +22,8 @@ namespace Steps
             Rectangle rect = new Rectangle(0, 0, this.Size.Width - 1, this.Size.Height - 1);
             if (_mouseEnter || this.Expanded)
             {
-                // The alpha byte is zero, so this colour is fully transparent when drawn.
-                using (Brush brush = new SolidBrush(Color.FromArgb(0x78d7)))
+                // The alpha byte is set to 255, so this colour is fully opaque when drawn.
+                using (Brush brush = new SolidBrush(Color.FromArgb(255, Color.FromArgb(0x78d7))))
                 {
                     // The Pen is never disposed here; only the brush is inside a using block.
                     g.DrawRectangle(new Pen(brush), rect);
