@@ -396,7 +396,8 @@ namespace Steps
         }
         public void GARRAVEXEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CheckGARRAVEXSave();
+            if (!CheckGARRAVEXSave())
+            { e.Cancel = true; }
         }
         public void GARRAVEXEdit_FormClosed(object sender, FormClosedEventArgs e)
         {
