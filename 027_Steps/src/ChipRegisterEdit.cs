@@ -21,7 +21,14 @@ namespace Steps
         public bool EnableEdit
         {
             get { return _enableEdit; }
-            set { _enableEdit = value; }
+            set
+            {
+                _enableEdit = value;
+                if (writeWnd != null)
+                {
+                    writeWnd.EnableEdit = value;
+                }
+            }
         }
         /// <summary>
         /// 系统配置参数
@@ -1089,6 +1096,7 @@ namespace Steps
                     // The current cell is set after RefreshDataGridView, when the grid has a row
                     // at that index.
                     dataGridViewChip.CurrentCell = dataGridViewChip.Rows[iIndex].Cells[0];
+                    FileChanged();
                 }
             }
             catch (Exception ex)
@@ -1130,6 +1138,7 @@ namespace Steps
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
                 RefreshChip();
                 dataGridViewChip.CurrentCell = dataGridViewChip.Rows[iIndex].Cells[0];
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1187,6 +1196,7 @@ namespace Steps
                 }
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
                 RefreshChip();
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1313,6 +1323,7 @@ namespace Steps
                 chipEdit = smbusView.ListChipView[iIndexEnd];
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
                 RefreshChip();
+                FileChanged();
                 dataGridView.CurrentCell = dataGridView.Rows[iIndexEnd].Cells[0];
                 for (int i = iIndexStart; i <= iIndexEnd; i++)
                 {
@@ -1338,6 +1349,7 @@ namespace Steps
                 chipEdit = new Common.ChipView();
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
                 RefreshChip();
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1403,6 +1415,7 @@ namespace Steps
                     RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
                     RefreshRegister();
                     dataGridViewRegister.CurrentCell = dataGridViewRegister.Rows[iIndex].Cells[0];
+                    FileChanged();
                 }
             }
             catch (Exception ex)
@@ -1443,6 +1456,7 @@ namespace Steps
                 RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
                 RefreshRegister();
                 dataGridViewRegister.CurrentCell = dataGridViewRegister.Rows[iIndex].Cells[0];
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1494,6 +1508,7 @@ namespace Steps
                     regEdit = new Common.RegisterView(false, Common.SMBUS.RwType.Read);
                 }
                 RefreshRegister();
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1791,6 +1806,7 @@ namespace Steps
                 regEdit = chipEdit.ListRegView[iIndexEnd];
                 RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
                 RefreshRegister();
+                FileChanged();
                 dataGridView.CurrentCell = dataGridView.Rows[iIndexEnd].Cells[0];
                 for (int i = iIndexStart; i <= iIndexEnd; i++)
                 {
@@ -2009,6 +2025,7 @@ namespace Steps
                 regEdit = new Common.RegisterView(false, Common.SMBUS.RwType.Read);
                 RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
                 RefreshRegister();
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -2786,6 +2803,7 @@ namespace Steps
                 dataGridViewChip.EndEdit();
                 dataGridViewRegister.EndEdit();
                 dataGridViewBitRegister.EndEdit();
+                GetData();//将右侧读写设置保存到当前寄存器
                 // A new Smbus is built from the controls, and bOnlySelect is passed as true.
                 Smbus = new Common.SMBUS();
                 if (!CtrolToSmbus(Smbus, true))
