@@ -823,7 +823,7 @@ namespace Steps
                 {
                     Common.AdapterEnum.ProtocolTypes protoType = _adapter.ListProtoType[0];
 
-                    list.Insert(nRow, new Common.AdapterCtrlCustomItem());
+                    list.Insert(nRow, new Common.AdapterCtrlCustomItem(protoType));
 
                     dataGridViewPlc.RowCount = _listCtrlItem.Count;
                     dataGridViewPlc.CurrentCell = dataGridViewPlc.Rows[nRow].Cells[0];
