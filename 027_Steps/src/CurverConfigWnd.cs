@@ -788,7 +788,7 @@ namespace Steps
                 {
                     if ((Curve.YAxisType)curRow.Cells[colAxis.Name].Value == yAxisType)
                     {
-                        if (((NodeAxis)curRow.Cells[colYAxis.Name].Value).AxisType == Curve.AxisType.Aux)
+                        if (row != null || ((NodeAxis)curRow.Cells[colYAxis.Name].Value).AxisType == Curve.AxisType.Aux)
                         {
                             listRemove.Add(curRow);
                         }
