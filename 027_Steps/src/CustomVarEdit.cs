@@ -562,6 +562,7 @@ namespace Steps
                 if (dataGridView != null && dataGridView.CurrentCell != null)
                     index = dataGridView.CurrentCell.RowIndex;
 
+                GetListInfo();
                 if (CusVarGroup.ListCusGroup.Count > index)
                     cusVarEdit = CusVarGroup.ListCusGroup[index];
 
@@ -690,6 +691,7 @@ namespace Steps
                     }
                 }
                 // After a paste, the last pasted row becomes the variable under edit.
+                GetListInfo();
                 cusVarEdit = CusVarGroup.ListCusGroup[nEndIndex];
 
                 RefreshDataGridView();
