@@ -439,6 +439,10 @@ namespace Steps
             {
                 _isSetting = false;
                 RefreshEnable();
+                if (!_enableEidt)
+                {
+                    SetDisable();
+                }
             }
 
             // These calls run after the try block, once _isSetting is false again. They pass row
