@@ -366,6 +366,11 @@ namespace Steps
         {
             try
             {
+                ComboBox editBox = e.Control as ComboBox;
+                if (editBox != null)
+                {
+                    editBox.SelectedIndexChanged -= VarTypeComboBox_SelectedIndexChanged;
+                }
                 if (colVarType.Index == dataGridViewStatVar.CurrentCell.ColumnIndex)
                 {
                     if (dataGridViewStatVar.CurrentCell is DataGridViewComboBoxCell)
@@ -831,6 +836,7 @@ namespace Steps
                 {
                     return;
                 }
+                GetVarInfo();
                 Dictionary<int, DataGridViewRow> dicSelectRow = NetCommWnd.GetSelectRow(dataGridViewStatVar, false);
                 foreach (var selectRow in dicSelectRow)
                 {
