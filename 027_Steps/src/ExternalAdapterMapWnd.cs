@@ -230,6 +230,8 @@ namespace Steps
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                e.Cancel = true;
+                MessageBox.Show(ex.Message, Common.Resource.Resource.tip, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
