@@ -109,7 +109,8 @@ namespace Steps
                         File.Move(strOldFilePath, strNewFilePath);
 
 
-                        // Only the grid cell is updated here; _listFile keeps the old name.
+                        // The backing list and the grid cell both take the new name.
+                        _listFile[dataGridViewFile.SelectedCells[0].RowIndex] = m_IPv4List.StepName;
                         dataGridViewFile.SelectedCells[0].Value = m_IPv4List.StepName;
 
                         // If the renamed file is the one being edited, the open path follows it so
@@ -792,6 +793,11 @@ namespace Steps
                         // Directory.Move throws if the target exists; the outer catch shows the
                         // reason.
                         Directory.Move(strSourceDir, strTargetDir);
+                        if (!string.IsNullOrEmpty(_filePath) && _filePath.StartsWith(strSourceDir + "\\"))
+                        {
+                            _filePath = strTargetDir + _filePath.Substring(strSourceDir.Length);
+                            RefreshTitle();
+                        }
                         comboBoxFileFolder.Items[comboBoxFileFolder.SelectedIndex] = project.ProjectName.Trim();
                     }
                     else if (project.Resultt == ResetStepProject.Result.copy)
