@@ -84,13 +84,21 @@ namespace Steps
                     }
                     // Setting RowCount to 0 first drops every cached row, so the virtual grid asks
                     // for all values again even when the count is unchanged.
+                    int currRow = -1;
+                    int currCol = 0;
+                    if (this.dataGridViewDataExportStatVar.CurrentCell != null)
+                    {
+                        currRow = this.dataGridViewDataExportStatVar.CurrentCell.RowIndex;
+                        currCol = this.dataGridViewDataExportStatVar.CurrentCell.ColumnIndex;
+                    }
                     this.dataGridViewDataExportStatVar.RowCount = 0;
                     this.dataGridViewDataExportStatVar.RowCount = _allPlc.ExportParam.ListAdapterVar.Count;
                     // The selected variable is kept only when its row still exists after the
                     // dialog; otherwise the signal grid is cleared.
-                    if (this.dataGridViewDataExportStatVar.CurrentCell != null && _allPlc.ExportParam.ListAdapterVar.Count > this.dataGridViewDataExportStatVar.CurrentCell.RowIndex)
+                    if (currRow >= 0 && _allPlc.ExportParam.ListAdapterVar.Count > currRow)
                     {
-                        _currVar = _allPlc.ExportParam.ListAdapterVar[this.dataGridViewDataExportStatVar.CurrentCell.RowIndex];
+                        _currVar = _allPlc.ExportParam.ListAdapterVar[currRow];
+                        this.dataGridViewDataExportStatVar.CurrentCell = this.dataGridViewDataExportStatVar.Rows[currRow].Cells[currCol];
                     }
                     else
                     {
