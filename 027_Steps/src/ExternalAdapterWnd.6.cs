@@ -323,7 +323,7 @@ namespace Steps
                     // When there are unsaved edits, OnSave(false) handles saving and checking, and
                     // a false result leaves this click here. When there are none, the parameters
                     // are checked directly below.
-                    if (!OnSave(false)) return;
+                    if (!OnSave(false)) { btnOK.Enabled = true; return; }
                 }
                 else
                 {
