@@ -121,7 +121,7 @@ namespace Steps
             {
                 int nRow = e.RowIndex;
                 int nCol = e.ColumnIndex;
-                if (nRow < 0 || nRow >= _dicNameIndex.Count)
+                if (nRow < 0 || nRow >= _dicNameIndex.Count || nCol != colFindValue.Index)
                 {
                     return;
                 }
