@@ -159,9 +159,10 @@ namespace Steps
                 }
                 if (!string.IsNullOrWhiteSpace(_folStep.LimitTime))
                 {
-                    // The stored time goes through the same parse-and-format round trip as on
-                    // Leave, so it displays in one format.
-                    long time = SystemUnit.GetTimeFromDispaly(_folStep.LimitTime, Unit.UnitIndex.TimeDisplay);
+                    // The stored time is the raw number and is formatted as on Leave, so it
+                    // displays in one format.
+                    long time = 0L;
+                    long.TryParse(_folStep.LimitTime, out time);
                     txtLimitTime.Text = SystemUnit.SetTimeDispaly((double)time, true, true);
                 }
                 else
