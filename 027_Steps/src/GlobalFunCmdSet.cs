@@ -438,7 +438,7 @@ namespace Steps
                     item.WriteActionInfo.ListExtraAction = dlg.ListAction;
                     dataGridViewList.InvalidateCell(e.ColumnIndex, e.RowIndex);
                     _isChanged = true;
-                    foreach (WriteFunItems writeFun in _writeFun.ListWriteFunItem)
+                    foreach (WriteFunItems writeFun in _writeFun.ListWriteFunItem.Where(p => p == _currFunWrite))
                     {
                         writeFun.ListWriteItem = _listAllWriteItemView.Where(p => p.Select).Select(p => p.WriteActionInfo).ToList();
                     }
