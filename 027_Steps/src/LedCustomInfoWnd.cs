@@ -561,6 +561,17 @@ namespace Steps
                     // crossed the byParameterBase boundary.
                     customLedState.DataContentType = AdapterEnum.GetDataContentTypes(nextValue);
                 }
+                else if (e.ColumnIndex == colInputType.Index)
+                {
+                    foreach (AdapterEnum.InputTypes value in AdapterEnum.DefaultInputTypes)
+                    {
+                        if (AdapterEnum.Text(value) == nextValue)
+                        {
+                            customLedState.InputType = value;
+                            break;
+                        }
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -1323,6 +1334,8 @@ namespace Steps
                 colRespHeadBuf.ReadOnly = !bEnabled;
                 colRespTailBuf.ReadOnly = !bEnabled;
                 colDataContentFormat.ReadOnly = !bEnabled;
+                colFactor.ReadOnly = !bEnabled;
+                colOffset.ReadOnly = !bEnabled;
             }
             catch (Exception ex)
             {
