@@ -240,6 +240,7 @@ namespace Steps
                     {
                         stepsInfo.ListLedTargetValue = addDataWnd.ListData;
                         dataGridViewTCLSpecifyProtoInfo.InvalidateCell(e.ColumnIndex, e.RowIndex);
+                        ValueChangedEvent?.Invoke();
                     }
                 }
                 else

@@ -385,6 +385,7 @@ namespace Steps
                         {//多写功能码的初始值
                             writeSpecifyMsg.ListInitValue = wnd.ListData;
                             dataGridViewSpecifyWriteInfoGroup.InvalidateCell(e.ColumnIndex, e.RowIndex);
+                            ValueChangedEvent?.Invoke();
                         }
                     }
                     else
