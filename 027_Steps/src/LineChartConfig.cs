@@ -81,8 +81,7 @@ namespace Steps
         /// </summary>
         private List<Common.CurveParam> _listCurve = new List<Common.CurveParam>();
         /// <summary>
-        /// This is the caller's list itself. Load appends an empty curve to it, and OK clears it
-        /// and refills it.
+        /// This is the caller's list itself. OK clears it and refills it.
         /// </summary>
         public List<Common.CurveParam> ListCurve
         {
@@ -180,11 +179,11 @@ namespace Steps
             // An empty curve is always appended and selected, so the user has a curve to edit
             // right away.
             Common.CurveParam newCurve = new Common.CurveParam();
-            _listCurve.Add(newCurve);
             foreach (Common.CurveParam cur in _listCurve)
             {
                 AddCurveToTree(cur);
             }
+            AddCurveToTree(newCurve);
             advTreeCurveList.SelectedIndex = advTreeCurveList.Nodes.Count - 1;
         }
 
@@ -519,8 +518,8 @@ namespace Steps
                 {
                     if (subNode.AxisType == node.Curve.XType)
                     {
-                        subNode.Checked = true;
                         this.advTreeX.SelectedIndex = subNode.Index;
+                        subNode.Checked = true;
                         break;
                     }
                 }
@@ -542,7 +541,10 @@ namespace Steps
                 // choice as checked. Node 0 is only selected.
                 if (!foundY1)
                 {
-                    this.advTreeY1.Nodes[0].Checked = false;
+                    foreach (Node yNode in this.advTreeY1.Nodes)
+                    {
+                        yNode.Checked = false;
+                    }
                     this.advTreeY1.SelectedIndex = 0;
                 }
             }
