@@ -1600,6 +1600,11 @@ namespace Steps
                 }
                 dataGridView.RowCount = 0;
                 dataGridView.RowCount = msgEdit.vSignals.Count;
+
+                // 处理信号布局
+                RefreshSignalLayout(msgEdit);
+
+                _isChanged = true;
             }
             catch (Exception ex)
             {
