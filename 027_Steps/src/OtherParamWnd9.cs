@@ -1526,15 +1526,14 @@ namespace Steps
 
         private bool GetIfValue()
         {
-            // ListCutoff is cleared before the rows are read. If GetIfValue(rows) rejects the set,
-            // ListCutoff stays empty and btnOK_Click keeps the dialog open.
-            _otherValue.ListCutoff.Clear();
-
+            // ListCutoff is cleared only after the rows are accepted. If GetIfValue(rows) rejects
+            // the set, ListCutoff is left as it was and btnOK_Click keeps the dialog open.
             List<CutoffValueItem> list = GetIfValue(GetRows(this.dataGridViewIf.Rows));
             if (list == null)
             {
                 return false;
             }
+            _otherValue.ListCutoff.Clear();
             _otherValue.ListCutoff.AddRange(list);
             return true;
         }
@@ -1589,13 +1588,15 @@ namespace Steps
                             if (strValue.Length < 9)
                             {
                                 MessageBox.Show(string.Format(Common.Resource.Resource1.auxVoltVarNameErrTopFormat, strValue), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return null;
                             }
                             string strTop8 = strValue.ToString().Substring(0, 8);
                             string str2ID = strValue.ToString().Substring(8);
                             // 辅助电压名称错误 必须以AuxVolt_开头，后面数据为ID
-                            if (strTop8 != "AuxVolt_" || !ValueValidate.IsNumber(str2ID))
+                            if (strTop8 != "AuxVolt_" || !ValueValidate.IsUInt(str2ID))
                             {
                                 MessageBox.Show(string.Format(Common.Resource.Resource1.auxVoltVarNameErrTopFormat, strValue), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return null;
                             }
                             param.AuxID = uint.Parse(str2ID);
                         }
@@ -1604,13 +1605,15 @@ namespace Steps
                             if (strValue.Length < 9)
                             {
                                 MessageBox.Show(string.Format(Common.Resource.Resource1.auxTempVarNameErrTopFormat, strValue), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return null;
                             }
                             string strTop8 = strValue.ToString().Substring(0, 8);
                             string str2ID = strValue.ToString().Substring(8);
                             // 辅助温度名称错误 必须以AuxTemp_开头，后面数据为ID
-                            if (strTop8 != "AuxTemp_" || !ValueValidate.IsNumber(str2ID))
+                            if (strTop8 != "AuxTemp_" || !ValueValidate.IsUInt(str2ID))
                             {
                                 MessageBox.Show(string.Format(Common.Resource.Resource1.auxTempVarNameErrTopFormat, strValue), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return null;
                             }
                             param.AuxID = uint.Parse(str2ID);
                         }
@@ -2335,9 +2338,8 @@ namespace Steps
                 }
 
 
-                // Protection values are written first. If the If rules are then rejected, the
-                // dialog stays open, but ListPrtAndRecord has already been rebuilt from the grid.
-                GetPrtAndRecordValue();
+                // Protection values are written after the If rules are accepted, so a rejected set
+                // leaves ListPrtAndRecord as it was.
                 // Outside simple mode the step-value and If grids were never filled, so ListCutoff
                 // and ListStepValue are left as they came in.
                 if (_isSimpleEditMode)
@@ -2352,6 +2354,7 @@ namespace Steps
                     }
 
                 }
+                GetPrtAndRecordValue();
                 DialogResult = DialogResult.OK;
             }
 
