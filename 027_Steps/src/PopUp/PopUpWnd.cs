@@ -163,7 +163,7 @@ namespace Steps.PopUp
                             }
                             else
                             {
-                                row.Cells[this.colSetValue.Index].Value = "+/-0.05";
+                                row.Cells[this.colSetValue.Index].Value = "0.05";
                             }
                             row.Cells[this.colSetUnit.Index].Value = "V";
                             break;
