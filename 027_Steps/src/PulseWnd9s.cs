@@ -895,7 +895,7 @@ namespace Steps
                 for (int i = idx; i < num; i++)
                 {
                     DataGridViewRow dgr = dataGridView1.Rows[i];
-                    if (i > 0 && i == idx && _pulseStep.ListPulseItem[idx - 1].HaveValue())
+                    if (i == idx && (i == 0 || _pulseStep.ListPulseItem[idx - 1].HaveValue()))
                     {
                         dgr.ReadOnly = false;
                     }
@@ -1180,8 +1180,8 @@ namespace Steps
                     ParamValueBase pParam = new ParamValueBase();
                     pParam.SetValue(param);
 
-                    dataGridView1.CurrentCell.Value = pParam.VarName;
                     dataGridView1.CurrentCell.Tag = pParam;
+                    dataGridView1.CurrentCell.Value = pParam.VarName;
                 }
             }
             catch (Exception ex)
