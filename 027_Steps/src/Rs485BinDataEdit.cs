@@ -167,7 +167,10 @@ namespace Steps
         /// </summary>
         public void Rs485BinDataEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.CheckGarravexSave();
+            if (!this.CheckGarravexSave())
+            {
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
@@ -175,13 +178,14 @@ namespace Steps
         /// </summary>
         private void EnableEditManage()
         {
-            // Only the panels and the frame grid are locked here. The rule grid and the menus rely
-            // on the _enableEdit checks in their handlers.
+            // The panels and both grids are locked here. The menus rely on the _enableEdit checks
+            // in their handlers.
             if (!_enableEdit)
             {//禁用所有界面
                 Rs485Edit.EnableControl(panelTop);
                 Rs485Edit.EnableControl(panel1);
                 this.dataGridViewMsg.ReadOnly = true;
+                this.dataGridViewAutoAdd.ReadOnly = true;
             }
 
 
@@ -684,6 +688,8 @@ namespace Steps
         {
             try
             {
+                if (!_enableEdit)
+                    return;
                 // The column index is not range-checked here. The rule grid has no more columns
                 // than BinSendDataAddCol is expected to list.
                 if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rs485BinMsgViewEdit.ListDataAdd.Count)
@@ -1633,8 +1639,8 @@ namespace Steps
         private bool CheckGarravexSave()
         {
             // Returns true when there is nothing to save or the user declines. It returns false
-            // only when the chosen save does not finish, so callers abort. Form closing ignores
-            // the result.
+            // only when the chosen save does not finish, so callers abort. Form closing is
+            // cancelled then.
             if (!_isFileChanged)
                 return true;
 

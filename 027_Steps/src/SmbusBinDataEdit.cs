@@ -373,9 +373,11 @@ namespace Steps
 
         public void SmbusBinDataEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The close always goes ahead, whatever the answer or the save result, because
-            // e.Cancel is never set.
-            CheckSmbusSave();
+            // The form stays open when the user wanted to save and the save did not complete.
+            if (!CheckSmbusSave())
+            {
+                e.Cancel = true;
+            }
         }
 
         #region 芯片数据组
