@@ -120,6 +120,10 @@ namespace Steps
                 }
             }
             sr.Close();
+            if (!string.IsNullOrWhiteSpace(errCode))
+            {
+                return null;
+            }
             // A file shorter than iEndRow is an error only when no row error was already recorded;
             // for example, 50 lines with iEndRow 100 reports 50 against 100 and returns null.
             if (string.IsNullOrWhiteSpace(errCode) && iRow < iEndRow)
@@ -341,10 +345,10 @@ namespace Steps
                     SimDataItem itm = new SimDataItem();
                     itm.TimeData = double.Parse(strT);
                     itm.ValueData = double.Parse(strV);
-                    // Runs of equal values are merged: when the last two stored points already
-                    // share a value, the last point is moved to the new row instead of adding one.
+                    // Runs of equal values are merged: when the last two stored points and the new
+                    // row share a value, the last point is moved to the new row instead of adding one.
                     // For example, values 5,5,5,7 keep points one, three and four.
-                    if ((listData.Count > 1) && (listData[listData.Count - 2].ValueData == listData[listData.Count - 1].ValueData))
+                    if ((listData.Count > 1) && (listData[listData.Count - 2].ValueData == listData[listData.Count - 1].ValueData) && (listData[listData.Count - 1].ValueData == itm.ValueData))
                     {
                         listData[listData.Count - 1].TimeData = itm.TimeData;
                         listData[listData.Count - 1].ValueData = itm.ValueData;
@@ -501,7 +505,7 @@ namespace Steps
                     ICell cellT = row.GetCell(iTimeCol);
                     // Only rows whose time cell is numeric are kept; once data has started, the
                     // value cell is taken as is.
-                    if (cellT.CellType == CellType.Numeric && bValueOK(bStart, cellT))
+                    if (cellT != null && cellT.CellType == CellType.Numeric && bValueOK(bStart, cellT))
                     {
                         if (cellT != null)
                         {
@@ -542,7 +546,7 @@ namespace Steps
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("LoadExcel 加载文件{0}失败:{1}", strFileName, ex.ToString()));
-                return listData;
+                throw;
             }
             finally
             {
@@ -612,6 +616,11 @@ namespace Steps
             {
                 IRow row = sheet.GetRow(i);
                 DataRow dataRow = dt.NewRow();
+                if (row == null)
+                {
+                    dt.Rows.Add(dataRow);
+                    continue;
+                }
                 for (int j = row.FirstCellNum; j < cellCount; j++)
                 {
                     if (row.GetCell(j) != null)
