@@ -479,6 +479,7 @@ namespace Steps
                         if (simModes != 0)
                         {
                             _simStep.Mode = simModes;
+                            combSimMode.Text = BTS.Text(_simStep.Mode);
                         }
                         // A null value means the key was absent or its value was not numeric, so
                         // the dialog keeps what it had.
