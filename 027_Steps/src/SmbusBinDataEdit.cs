@@ -725,6 +725,7 @@ namespace Steps
                     // CurrentCell is set after the refresh because RefreshDataGridView recreates
                     // every row.
                     dataGridViewChip.CurrentCell = dataGridViewChip.Rows[nRow].Cells[0];
+                    FileChanged();
                 }
                 
             }
@@ -761,6 +762,7 @@ namespace Steps
                 }
 
                 smbusView.ListChipView.Insert(nRow, new ChipView());
+                FileChanged();
                 chipEdit = smbusView.ListChipView[nRow];
 
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
@@ -805,6 +807,7 @@ namespace Steps
                     smbusView.ListChipView.RemoveAt(entry.Key);
                     dataGridView.Rows.RemoveAt(entry.Key);
                 }
+                FileChanged();
 
                 int nRow = 0;
                 if (dataGridView != null && dataGridView.CurrentCell != null)
@@ -939,6 +942,7 @@ namespace Steps
                 // The last pasted chip becomes the edited chip, so the register grid shows its
                 // registers.
                 chipEdit = smbusView.ListChipView[nMaxRow];
+                FileChanged();
 
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
             
@@ -961,6 +965,7 @@ namespace Steps
             try
             {
                 smbusView.ListChipView.Clear();
+                FileChanged();
                 chipEdit = new ChipView();
 
                 RefreshDataGridView(dataGridViewChip, smbusView.ListChipView.Count);
@@ -1034,6 +1039,7 @@ namespace Steps
                     RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
 
                     dataGridViewRegister.CurrentCell = dataGridViewRegister.Rows[nRow].Cells[0];
+                    FileChanged();
                 }
             }
             catch (Exception ex)
@@ -1071,6 +1077,7 @@ namespace Steps
                 RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
 
                 dataGridViewRegister.CurrentCell = dataGridViewRegister.Rows[nRow].Cells[0];
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1107,6 +1114,7 @@ namespace Steps
                     chipEdit.ListRegView.RemoveAt(entry.Key);
                     dataGridView.Rows.RemoveAt(entry.Key);
                 }
+                FileChanged();
             }
             catch (Exception ex)
             {
@@ -1322,6 +1330,7 @@ namespace Steps
                         chipEdit.ListRegView.Add(listCopyRegister[nIndex].Clone());
                     }
                 }
+                FileChanged();
 
 
                 RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
@@ -1489,6 +1498,7 @@ namespace Steps
             try
             {
                 chipEdit.ListRegView.Clear();
+                FileChanged();
                 RefreshDataGridView(dataGridViewRegister, chipEdit.ListRegView.Count);
             }
             catch (Exception ex)
