@@ -160,14 +160,14 @@ namespace Steps
             string lastCreator = lastStep.Creator ?? String.Empty;
             if (curCreator != lastCreator)
             {
-                AddStepChangedInfo(0, Common.StepType.type.start, Common.Resource.Resource.creator, lastStep.Creator.ToString(), curStep.Creator.ToString());
+                AddStepChangedInfo(0, Common.StepType.type.start, Common.Resource.Resource.creator, lastStep.Creator?.ToString(), curStep.Creator?.ToString());
             }
 
             string curSn = curStep.SN ?? String.Empty;
             string lastSn = lastStep.SN ?? String.Empty;
             if (curSn != lastSn)
             {
-                AddStepChangedInfo(0, Common.StepType.type.start, Common.Resource.Resource.batterySn, lastStep.SN.ToString(), curStep.SN.ToString());
+                AddStepChangedInfo(0, Common.StepType.type.start, Common.Resource.Resource.batterySn, lastStep.SN?.ToString(), curStep.SN?.ToString());
             }
 
             string curBatteryMass = curStep.BatteryMass ?? String.Empty;
@@ -206,7 +206,7 @@ namespace Steps
             string lastRemark = lastStep.Remark ?? String.Empty;
             if (curRemark != lastRemark)
             {
-                AddStepChangedInfo(0, Common.StepType.type.start, Common.Resource.Resource.remark, lastStep.Remark.ToString(), curStep.Remark.ToString());
+                AddStepChangedInfo(0, Common.StepType.type.start, Common.Resource.Resource.remark, lastStep.Remark?.ToString(), curStep.Remark?.ToString());
             }
 
             // Steps are paired by index, so one inserted or removed step would shift every later
@@ -664,7 +664,7 @@ namespace Steps
                             if (curN2Goto != lastN2Goto)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"{Common.Resource.Resource.ConditionStep}【{j + 1}】 N2 Goto{Common.Resource.Resource.param}",
-                                    b.N2GotoStrTip.ToString(), a.N2GotoStrTip.ToString());
+                                    b.N2GotoStrTip?.ToString(), a.N2GotoStrTip?.ToString());
                             }
 
                             if (a.LimitExpressionType != b.LimitExpressionType)
@@ -709,21 +709,21 @@ namespace Steps
                             if (curBms != lastBms)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.SetBmsTriggerSendSignal}",
-                                    b.BmsSendSignal.ToString(), a.BmsSendSignal.ToString());
+                                    b.BmsSendSignal?.ToString(), a.BmsSendSignal?.ToString());
                             }
                             string curMessage = a.DBCmessage ?? string.Empty;
                             string lastMessage = b.DBCmessage ?? string.Empty;
                             if (curMessage != lastMessage)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 GARRAVEX{Common.Resource.Resource.message}",
-                                    b.DBCmessage.ToString(), a.DBCmessage.ToString());
+                                    b.DBCmessage?.ToString(), a.DBCmessage?.ToString());
                             }
                             string curSignal = a.DBCsignal ?? string.Empty;
                             string lastSignal = b.DBCsignal ?? string.Empty;
                             if (curSignal != lastSignal)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 GARRAVEX{Common.Resource.Resource.signal}",
-                                    b.DBCsignal.ToString(), a.DBCsignal.ToString());
+                                    b.DBCsignal?.ToString(), a.DBCsignal?.ToString());
                             }
 
                             if (a.CompareType != b.CompareType)
@@ -745,15 +745,15 @@ namespace Steps
                             string lastComment = b.Comment ?? string.Empty;
                             if (curComment != lastComment)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.comment}", b.Comment.ToString(),
-                                    a.Comment.ToString());
+                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.comment}", b.Comment?.ToString(),
+                                    a.Comment?.ToString());
                             }
                             string curUnit = a.Unit ?? string.Empty;
                             string lastUnit = b.Unit ?? string.Empty;
                             if (curUnit != lastUnit)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.unit}",
-                                    b.Unit.ToString(), a.Unit.ToString());
+                                    b.Unit?.ToString(), a.Unit?.ToString());
                             }
 
                             if (a.GlobleVarUserID != b.GlobleVarUserID)
@@ -804,14 +804,14 @@ namespace Steps
                             if (curBms != lastBms)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"Smbus{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.SetBmsTriggerSendSignal}",
-                                    b.BmsSendSignal.ToString(), a.BmsSendSignal.ToString());
+                                    b.BmsSendSignal?.ToString(), a.BmsSendSignal?.ToString());
                             }
                             string curName = a.Name ?? string.Empty;
                             string lastName = b.Name ?? string.Empty;
                             if (curName != lastName)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"Smbus{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.Name}",
-                                    b.Name.ToString(), a.Name.ToString());
+                                    b.Name?.ToString(), a.Name?.ToString());
                             }
 
 
@@ -834,15 +834,15 @@ namespace Steps
                             string lastComment = b.Comment ?? string.Empty;
                             if (curComment != lastComment)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"Smbus{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.comment}", b.Comment.ToString(),
-                                    a.Comment.ToString());
+                                AddStepChangedInfo(curStepItem.StepID, type, $"Smbus{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.comment}", b.Comment?.ToString(),
+                                    a.Comment?.ToString());
                             }
                             string curUnit = a.Unit ?? string.Empty;
                             string lastUnit = b.Unit ?? string.Empty;
                             if (curUnit != lastUnit)
                             {
                                 AddStepChangedInfo(curStepItem.StepID, type, $"Smbus{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.unit}",
-                                    b.Unit.ToString(), a.Unit.ToString());
+                                    b.Unit?.ToString(), a.Unit?.ToString());
                             }
 
                             if (a.GlobleVarUserID != b.GlobleVarUserID)
@@ -991,22 +991,22 @@ namespace Steps
                     string curSimPath = curStepItem.Limit.simStep?.SimPath ?? string.Empty;
                     if (curSimPath != (lastStepItem.Limit.simStep?.SimPath ?? string.Empty))
                     {
-                        AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.simFilePath ?? "", lastStepItem.Limit.simStep?.SimPath.ToString(),
-                                            curStepItem.Limit.simStep?.SimPath.ToString());
+                        AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.simFilePath ?? "", lastStepItem.Limit.simStep?.SimPath?.ToString(),
+                                            curStepItem.Limit.simStep?.SimPath?.ToString());
                     }
                     string curSimData = curStepItem.Limit.simStep?.SimData ?? string.Empty;
                     if (curSimData != (lastStepItem.Limit.simStep?.SimData ?? string.Empty))
                     {
-                        AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.SimData ?? "", lastStepItem.Limit.simStep?.SimData.ToString(),
-                                            curStepItem.Limit.simStep?.SimData.ToString());
+                        AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.SimData ?? "", lastStepItem.Limit.simStep?.SimData?.ToString(),
+                                            curStepItem.Limit.simStep?.SimData?.ToString());
                     }
                     // SimModeStr is reported under the same label as SimMode, so one edit can give
                     // two rows with the same parameter name.
                     string curSimModeStr = curStepItem.Limit.simStep?.SimModeStr ?? string.Empty;
                     if (curSimModeStr != (lastStepItem.Limit.simStep?.SimModeStr ?? string.Empty))
                     {
-                        AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.simMode ?? "", lastStepItem.Limit.simStep?.SimModeStr.ToString(),
-                                            curStepItem.Limit.simStep?.SimModeStr.ToString());
+                        AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.simMode ?? "", lastStepItem.Limit.simStep?.SimModeStr?.ToString(),
+                                            curStepItem.Limit.simStep?.SimModeStr?.ToString());
                     }
                 }
                 // Ctrl
