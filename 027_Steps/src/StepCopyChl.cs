@@ -205,9 +205,8 @@ namespace Steps
                         {
                             // The source channel is stored in _dicChl so its label is drawn, but
                             // it is read-only, so GetCopyChl never collects it. In CombLocker mode
-                            // it is matched on CombChlID, while other channels are matched on
-                            // ChlIDDisplay.
-                            if (dataGridViewCheckBoxXCell.RowIndex + 1 == this._currChl.CombUnitID && dataGridViewCheckBoxXCell.ColumnIndex + 1 == this._currChl.CombChlID)
+                            // it is matched on CombUnitID and ChlIDDisplay, like other channels.
+                            if (dataGridViewCheckBoxXCell.RowIndex + 1 == this._currChl.CombUnitID && dataGridViewCheckBoxXCell.ColumnIndex + 1 == this._currChl.ChlIDDisplay)
                             {
                                 dataGridViewCheckBoxXCell.Style.BackColor = Color.Yellow;
                                 dataGridViewCheckBoxXCell.Style.SelectionBackColor = Color.Yellow;
