@@ -266,17 +266,20 @@ namespace Steps
                 // import before any cell is changed.
                 string strChar = @"^\/:*?""<>|";
                 List<string> listBarcode = new List<string>();
-                while ((strLine = sr.ReadLine()) != null)
+                using (sr)
                 {
-                    for (int i = 0; i < strLine.Length; i++)
+                    while ((strLine = sr.ReadLine()) != null)
                     {
-                        if (strChar.Contains(strLine.Substring(i, 1)))
+                        for (int i = 0; i < strLine.Length; i++)
                         {
-                            MessageBox.Show(string.Format("{0}:\n{1}", Common.Resource.Resource.ExceptionChar, strChar));
-                            return;
+                            if (strChar.Contains(strLine.Substring(i, 1)))
+                            {
+                                MessageBox.Show(string.Format("{0}:\n{1}", Common.Resource.Resource.ExceptionChar, strChar));
+                                return;
+                            }
                         }
+                        listBarcode.Add(strLine);
                     }
-                    listBarcode.Add(strLine);
                 }
                 int temp = 0;
                 // Line n goes to row n from the top, whatever the current row. Surplus lines are

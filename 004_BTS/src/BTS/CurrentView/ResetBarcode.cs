@@ -332,20 +332,23 @@ namespace BTS.CurrentView
                 string line;
                 string pattern = "^\\/:*?\"<>|";
                 List<string> lstBarcode = new List<string>();
-                while ((line = sr.ReadLine()) != null)
+                using (sr)
                 {
-                    // Every character of pattern, including '^', is checked on its own. One bad
-                    // line stops the whole import before any cell is written.
-                    for (int i = 0; i < line.Length; i++)
+                    while ((line = sr.ReadLine()) != null)
                     {
-                        if (pattern.Contains(line.Substring(i, 1)))
+                        // Every character of pattern, including '^', is checked on its own. One bad
+                        // line stops the whole import before any cell is written.
+                        for (int i = 0; i < line.Length; i++)
                         {
-                            MessageBox.Show(String.Format("{0}:\n{1}", Resource.ExceptionChar, pattern));
-                            return;
+                            if (pattern.Contains(line.Substring(i, 1)))
+                            {
+                                MessageBox.Show(String.Format("{0}:\n{1}", Resource.ExceptionChar, pattern));
+                                return;
+                            }
                         }
+                        // Blank lines are kept, so they clear the barcode of the row they land on.
+                        lstBarcode.Add(line);
                     }
-                    // Blank lines are kept, so they clear the barcode of the row they land on.
-                    lstBarcode.Add(line);
                 }
                 int count = 0;
                 foreach (string item in lstBarcode)
