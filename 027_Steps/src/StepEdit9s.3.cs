@@ -274,18 +274,21 @@ namespace Steps
                 List<string> listContent = new List<string>();
                 // All lines are read before any cell changes. A forbidden character in any line
                 // aborts the whole import and leaves the grid untouched.
-                while ((str = streamR.ReadLine()) != null)
+                using (streamR)
                 {
-                    for (int i = 0; i < str.Length; i++)
+                    while ((str = streamR.ReadLine()) != null)
                     {
-                        if (warnStr.Contains(str.Substring(i, 1)))
+                        for (int i = 0; i < str.Length; i++)
                         {
-                            MessageBox.Show(string.Format("{0}:\n{1}", Resource.ExceptionChar, warnStr));
-                            return;
+                            if (warnStr.Contains(str.Substring(i, 1)))
+                            {
+                                MessageBox.Show(string.Format("{0}:\n{1}", Resource.ExceptionChar, warnStr));
+                                return;
+                            }
                         }
-                    }
 
-                    listContent.Add(str);
+                        listContent.Add(str);
+                    }
                 }
                 // Lines are written from row 0, not from the current row. Blank lines are kept so
                 // that line N still lands on row N. Lines beyond the last row are dropped.

@@ -245,17 +245,20 @@ namespace WpfBTS.View.ChlMenu
                 List<string> listLine = new List<string>();
                 // Every line is checked before any row is changed. One forbidden character aborts
                 // the whole import and leaves the grid untouched.
-                while ((line = reader.ReadLine()) != null)
+                using (reader)
                 {
-                    for (int i = 0; i < line.Length; i++)
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        if (exChar.Contains(line.Substring(i, 1)))
+                        for (int i = 0; i < line.Length; i++)
                         {
-                            WpfControl.Utils.MessageBoxEx.ShowError(string.Format("{0}:\n{1}", Common.Resource.Resource.ExceptionChar, exChar));
-                            return;
+                            if (exChar.Contains(line.Substring(i, 1)))
+                            {
+                                WpfControl.Utils.MessageBoxEx.ShowError(string.Format("{0}:\n{1}", Common.Resource.Resource.ExceptionChar, exChar));
+                                return;
+                            }
                         }
+                        listLine.Add(line);
                     }
-                    listLine.Add(line);
                 }
                 // Lines beyond the row count are ignored, and rows beyond the line count keep
                 // their barcodes. Import skips the duplicate check done in CellEditEnding.
