@@ -15,6 +15,7 @@ namespace Steps
     public partial class StepEdit9s : Form
     {
         #region ----   Save Step  ----
+        bool _isSaveDone;
         /// <summary>
         /// 保存步次
         /// </summary>
@@ -29,9 +30,20 @@ namespace Steps
             {
                 return false;
             }
+            if (_isSetBackup && _backupParam != null)
+            {
+                _startStep.BackupParam = _backupParam.Clone(true);
+            }
+            else
+            {
+                _startStep.BackupParam = null;
+            }
             SaveStepAfterCheck();
-            // Both change flags are cleared even if the user cancelled the file dialog in
-            // SaveStepAfterCheck, because that method reports nothing back.
+            if (!_isSaveDone)
+            {
+                return false;
+            }
+            // Both change flags are cleared only after SaveStepAfterCheck has written the file.
             _stepWnd.IsStepChanged = false;
             _isStepChanged = false;
             return true;
@@ -48,6 +60,7 @@ namespace Steps
         /// </summary>
         void SaveStepAfterCheck()
         {
+            _isSaveDone = false;
             string filePath = StepFilePath;
             string folder = txtStepRoot.Text + "\\" + comboBaoxStepFolder.Text;
             // A file dialog is shown for Save As, for a new step, for a file that no longer
@@ -85,6 +98,7 @@ namespace Steps
                 return;
             }
             StepFilePath = filePath;
+            _isSaveDone = true;
             RefreshTitle();
             //重新加载步次列表
             if (Path.GetDirectoryName(filePath) == folder)
@@ -419,7 +433,7 @@ namespace Steps
                 foreach (var pair in barList)
                 {
                     if (!string.IsNullOrWhiteSpace(pair.Item2) &&
-                        MySql.IsBarcodeExistInHistory(pair.Item1.SvrIP, pair.Item1.Barcode))
+                        MySql.IsBarcodeExistInHistory(pair.Item1.SvrIP, pair.Item2))
                     {
                         chlInHis.Add(pair.Item1);
                     }
@@ -662,7 +676,16 @@ namespace Steps
                 {
                     string strXml = File.ReadAllText(of.FileName);
                     XmlDocument doc = new XmlDocument();
-                    doc.LoadXml(strXml);
+                    try
+                    {
+                        doc.LoadXml(strXml);
+                    }
+                    catch (XmlException ex)
+                    {
+                        LogFile.LogErr(ex.ToString());
+                        MessageBox.Show(Resource.Resource.loadStepFileFailed + ":" + XmlStep.ErrCode);
+                        return;
+                    }
                     StepParamItem item = new StepParamItem();
                     // The XML is read into a tree of names first, only to check its shape before
                     // the full parse.
