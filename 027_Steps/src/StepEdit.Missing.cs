@@ -1124,7 +1124,14 @@ namespace Steps
             }
             try
             {
-                Directory.Move(Path.Combine(txtStepRoot.Text, old), Path.Combine(txtStepRoot.Text, name));
+                string src = Path.Combine(txtStepRoot.Text, old);
+                Directory.Move(src, Path.Combine(txtStepRoot.Text, name));
+                // When the open file was in the renamed project, the editor path and title follow it.
+                if (!string.IsNullOrEmpty(StepFilePath) && StepFilePath.StartsWith(src + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+                {
+                    StepFilePath = Path.Combine(txtStepRoot.Text, name) + StepFilePath.Substring(src.Length);
+                    RefreshTitle();
+                }
                 BTSAuto.Write("DefaultStepManagerFolder", name);
             }
             catch (Exception ex)

@@ -27,8 +27,8 @@ namespace Steps
                 txtStepRoot.Text = _sysConfig.sysSet.StepManagerDir;
                 if (string.IsNullOrWhiteSpace(txtStepRoot.Text) || !Directory.Exists(txtStepRoot.Text))
                 {
-                    // Only the text box falls back to the startup folder. The folder scan below
-                    // still reads StepManagerDir, so the two can point at different roots.
+                    // Only the text box falls back to the startup folder. Once the folder scan
+                    // below creates StepManagerDir, the text box is set back to it.
                     txtStepRoot.Text = Application.StartupPath + "\\StepManager";
                 }
 
@@ -38,6 +38,7 @@ namespace Steps
                     // Create does nothing when the directory already exists, so this is only
                     // needed on first use or after the root was removed.
                     dInfo.Create();
+                    txtStepRoot.Text = _sysConfig.sysSet.StepManagerDir;
                     DirectoryInfo[] dFolders = dInfo.GetDirectories();
                     comboBaoxStepFolder.Items.Clear();
                     dataGridViewStep.Rows.Clear();
@@ -378,6 +379,13 @@ namespace Steps
                         // Throws if the destination exists. The catch then shows the failure, and
                         // the combo is left unchanged.
                         Directory.Move(strSrcPath, strDestPath);
+
+                        // When the open file was in the renamed project, the editor path and title follow it.
+                        if (!string.IsNullOrEmpty(StepFilePath) && StepFilePath.StartsWith(strSrcPath + "\\"))
+                        {
+                            StepFilePath = strDestPath + StepFilePath.Substring(strSrcPath.Length);
+                            RefreshTitle();
+                        }
 
                         // Replacing the selected item in place keeps the same index, so no reload
                         // is triggered from here.
