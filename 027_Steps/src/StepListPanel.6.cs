@@ -435,7 +435,7 @@ namespace Steps
                         func[i] = item.StepID;
                     }
 
-                    if (item.StepTypee != StepType.type.STIPCtrl && item.StepTypee < StepType.type.STSetEx)
+                    if (item.StepTypee != StepType.type.STIPCtrl && item.StepTypee <= StepType.type.STSetEx)
                     {
                         i++;
                     }
