@@ -257,8 +257,8 @@ namespace Steps
             foreach (SlopeStepItem item in slopeStep.ListSlopeItem)
             {
                 SlopeDisplayItem i = new SlopeDisplayItem();
-                // The values of a non-current slope are converted as voltage, but the unit label
-                // below falls back to power.
+                // The values of a non-current slope are converted as voltage, and the unit label
+                // below is voltage too.
                 if (slopeStep.SlopeType == SlopeStep.type.CurrentSlope)
                 {
                     i._start = _sysConfig.SysUnit.ToDisplayCurr(item.StartValue);
@@ -276,7 +276,7 @@ namespace Steps
             if (display._SlopeType == SlopeStep.Text(SlopeStep.type.CurrentSlope))
                 display._valueUnit = _sysConfig.SysUnit.GetUnitStr(Unit.type.Curr_I);
             else
-                display._valueUnit = _sysConfig.SysUnit.GetUnitStr(Unit.type.Pow_W);
+                display._valueUnit = _sysConfig.SysUnit.GetUnitStr(Unit.type.Volt);
             SetSlopeValueDisplay(display, nRow);
         }
         /// <summary>
