@@ -369,7 +369,10 @@ namespace Steps
                 {
                     _stepList[(int)stepID - 1].StepTypee = stepType;
                 }
-                _stepList[(int)stepID - 1].StepID = (int)(byte)stepID;
+                if ((int)stepID > 0 && (int)stepID <= _stepList.Count)
+                {
+                    _stepList[(int)stepID - 1].StepID = (int)stepID;
+                }
             }
             if (dataGridView1.CurrentCell != null && e.RowIndex == dataGridView1.CurrentCell.RowIndex)
             {
