@@ -123,12 +123,16 @@ namespace Steps
             // would shift the indices of _listStepID against the grid.
             List<DataGridViewRow> listRemoveRows = new List<DataGridViewRow>();
 
-            // Every STEP_CUTOFF row after nRow is collected, up to the end of _listStepID.
+            // The STEP_CUTOFF rows directly after nRow are collected, up to the first other row.
             for (int i = nRow + 1; i < _listStepID.Count; i++)
             {
                 if (_listStepID[i].StepType == Common.StepType.type.STEP_CUTOFF)
                 {
                     listRemoveRows.Add(dataGridView1.Rows[i]);
+                }
+                else
+                {
+                    break;
                 }
             }
 
