@@ -69,13 +69,12 @@ namespace Steps
                             // it cannot be the first row. It also attaches to the last step
                             // already added, which is the previous real step even if idle rows lie
                             // between them.
-                            if (rowIndex == 0)
+                            if (listStep.Count == 0)
                             {
                                 LogFile.LogErr("首工步不能为" + stepType.ToString());
                                 continue;
                             }
-                            // This assumes listStep is not empty. If every row before this one was
-                            // skipped, this index is -1 and the code throws.
+                            // listStep is not empty here, so this is the last step already added.
                             StepItem9 stepItem = listStep[listStep.Count - 1];
                             CutoffValueItem cutoffValue = row.Cells[colCutoff.Index].Value as CutoffValueItem;
                             if (cutoffValue != null && !string.IsNullOrWhiteSpace(cutoffValue.ToString()))
@@ -580,15 +579,14 @@ namespace Steps
                     if (cell.Value != null && !string.IsNullOrWhiteSpace(cell.Value.ToString()))
                     {
                         compareType = CutoffValueItem.DefaultOperator(stepType, CutoffValueItem.Type.TIME);
-                        // A variable in the time cell is stored with a null value, so the variable
-                        // itself is dropped.
+                        // A variable in the time cell is stored as the variable itself.
                         if (cell.Value is ParamValueBase)
                         {
                             item.Cutoff.ListCutoff.Add(new CutoffValueItem()
                             {
                                 T = CutoffValueItem.Type.TIME,
                                 Operator = compareType,
-                                Value = null,
+                                Value = (ParamValueBase)cell.Value,
                                 Actionn = Common.CutoffValueItem.Action.BREAK_GO_NEXT,
                                 SysUnit = _sysConfig.SysUnit
                             });
