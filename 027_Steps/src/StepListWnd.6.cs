@@ -38,6 +38,7 @@ namespace Steps
             try
             {
                 _isLoading = true;
+                bool hasCurrRate = listStepItem.Any(s => s.StepValuee.ListStepValue.Any(v => v.T == Common.StepValueItem.Type.CurrRate));
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
                     ClearStepValue(i);
@@ -144,7 +145,7 @@ namespace Steps
                     _rateType = Common.Step.RateType.Current;
                     foreach (Common.StepItem9 stepItem in listStepItem)
                     {
-                        if (stepItem.StepValuee.ListStepValue.Any(v => v.T == Common.StepValueItem.Type.CurrRate))
+                        if (hasCurrRate)
                         {
                             RateType = Common.Step.RateType.CRate;
                             break;
