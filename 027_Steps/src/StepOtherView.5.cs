@@ -429,7 +429,7 @@ namespace Steps
             
             DataGridViewCell cell = dataGridViewOtherGARRAVEX.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-            if (cell.Value == null)
+            if (cell.EditedFormattedValue == null)
             {
                 return;
             }
@@ -729,7 +729,7 @@ namespace Steps
             
             DataGridViewCell cell = dataGridViewSmbus.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
-            if (cell.Value == null)
+            if (cell.EditedFormattedValue == null)
             {
                 return;
             }
