@@ -47,12 +47,16 @@ namespace Steps.TelletiaProtect.N2Group
             try
             {
                 _startMode = startMode;
-                InitConditionCombBox();
                 _enableEdit = bEnableEdit;
+                InitConditionCombBox();
 
-                // The condition grid gets one row per default type of the active mode. Since each
-                // type can be used in only one row, that is enough rows for every type.
-                if (SystemSet.IsCPief(_startMode))
+                // The condition grid gets one row per default type of the active mode, or of both
+                // modes for the read-only Step layout. Since each type can be used in only one
+                // row, that is enough rows for every type.
+                if (_startMode == SystemSet.StartMode.Step && !_enableEdit)
+                    dataGridViewCondition.RowCount = ExpressionN2Group.Default10PPMGroupType
+                        .Union(ExpressionN2Group.DefaultN2GroupType).Count();
+                else if (SystemSet.IsCPief(_startMode))
                     dataGridViewCondition.RowCount = ExpressionN2Group.Default10PPMGroupType.Count();
                 else
                     dataGridViewCondition.RowCount = ExpressionN2Group.DefaultN2GroupType.Count();
@@ -1388,9 +1392,9 @@ namespace Steps.TelletiaProtect.N2Group
                 {
                     ConditionStep condition = new ConditionStep();
                     if (SystemSet.IsCPief(_startMode))
-                        condition.JumpLine = ConditionStep.jumpType.DefaultN2Group;
-                    else
                         condition.JumpLine = ConditionStep.jumpType.Default10PPMGroup;
+                    else
+                        condition.JumpLine = ConditionStep.jumpType.DefaultN2Group;
 
                     condition.ConditionType = ConditionStep.type.GROUPN2;
                     condition.ExpressionName = txtExpName.Text;
@@ -1526,6 +1530,15 @@ namespace Steps.TelletiaProtect.N2Group
                             bRemoved = true;
                             break;
                         }
+                    }
+                }
+
+                if (dataGridView == dataGridViewExpression)
+                {
+                    foreach (DataGridViewRow row in dataGridViewExpression.Rows)
+                    {
+                        if (null != row.Cells[colExpName.Index].Value)
+                            row.Cells[colExpIndex.Index].Value = row.Index + 1;
                     }
                 }
             }
