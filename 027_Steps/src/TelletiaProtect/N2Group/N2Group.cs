@@ -479,7 +479,7 @@ namespace Steps.TelletiaProtect.N2Group
                     Value.DP = Common.BTS.ToInt32(Common.SystemUnit.ToBaseValue(txtDP.Text, Common.Unit.UnitIndex.Press));
                     // The count is parsed as a double and truncated toward zero, so "3.7" is
                     // stored as 3.
-                    Value.ErrCount = (ushort)double.Parse(txtErrCount.Text);
+                    Value.ErrCount = checked((ushort)double.Parse(txtErrCount.Text));
                     Value.Time = Common.BTS.ToUInt32(Common.SystemUnit.ToBaseValue(txtTime.Text, Common.Unit.UnitIndex.Time));
 
                     DialogResult = DialogResult.OK;
