@@ -127,7 +127,7 @@ namespace Steps.TelletiaProtect
             // Compares the values CCCVChg holds after the two assignments above. If either field
             // is blank, the value stored earlier takes part. A result of Large or LargeOrEqual
             // rejects the pair.
-            comparePrtTelletiaVolt = TelletiaPrtData.CompareValue(CCCVChg.prtTelletiaVoltH, CCCVChg.prtTelletiaVoltL);
+            comparePrtTelletiaVolt = TelletiaPrtData.CompareValue(CCCVChg.prtTelletiaVoltL, CCCVChg.prtTelletiaVoltH);
             if (comparePrtTelletiaVolt == Common.CompareBase.compareType.Large
             ||  comparePrtTelletiaVolt == Common.CompareBase.compareType.LargeOrEqual)
             {
@@ -366,15 +366,17 @@ namespace Steps.TelletiaProtect
 
         private void panelCCCV_Paint(object sender, PaintEventArgs e)
         {
-            // Moving focus to the panel takes it away from any grid or text box being edited, so
-            // their validation runs.
-            this.panelCCCV.Focus();
+            // Focus is moved to the panel only when no control inside it has focus, so an edit in
+            // progress is not interrupted.
+            if (!this.panelCCCV.ContainsFocus)
+            {
+                this.panelCCCV.Focus();
+            }
         }
 
         private void groupCCChg_Click(object sender, EventArgs e)
         {
-            // A click on the group box takes focus away from the control being edited, as in
-            // panelCCCV_Paint.
+            // A click on the group box takes focus away from the control being edited.
             this.panelCCCV.Focus();
         }
 

@@ -46,7 +46,7 @@ namespace Steps.TelletiaProtect
             {
                 CCChg.prtTelletiaVoltL = TelletiaPrtData.ToBaseValueStr(txtCCChgVoltL, Common.Unit.UnitIndex.V);
             }
-            Common.CompareBase.compareType result = TelletiaPrtData.CompareValue(CCChg.prtTelletiaVoltH, CCChg.prtTelletiaVoltL);
+            Common.CompareBase.compareType result = TelletiaPrtData.CompareValue(CCChg.prtTelletiaVoltL, CCChg.prtTelletiaVoltH);
             if (Common.CompareBase.compareType.GE == result || Common.CompareBase.compareType.GT == result)
             {
                 throw new Exception(Common.Resource.Resource.ccchgLargeLess);

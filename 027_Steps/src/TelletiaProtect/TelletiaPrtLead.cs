@@ -88,7 +88,7 @@ namespace Steps.TelletiaProtect
             }
 
             // Equal values are rejected as well. The message receives the pair number 1 to 3.
-            Common.CompareBase.compareType compType = TelletiaPrtData.CompareValue(lead.prtLeadTempH1, lead.prtLeadTempL1);
+            Common.CompareBase.compareType compType = TelletiaPrtData.CompareValue(lead.prtLeadTempL1, lead.prtLeadTempH1);
             if (compType == Common.CompareBase.compareType.Large || compType == Common.CompareBase.compareType.Equal)
             {
                 throw new Exception(string.Format(Common.Resource.Resource1.lugTempUpperMustLargeThenLess, 1));
@@ -103,7 +103,7 @@ namespace Steps.TelletiaProtect
                 lead.prtLeadTempL2 = TelletiaPrtData.ToBaseValueStr(this.txtLeadTempL2, Common.Unit.UnitIndex.Unit_Temp);
             }
 
-            compType = TelletiaPrtData.CompareValue(lead.prtLeadTempH2, lead.prtLeadTempL2);
+            compType = TelletiaPrtData.CompareValue(lead.prtLeadTempL2, lead.prtLeadTempH2);
             if (compType == Common.CompareBase.compareType.Large || compType == Common.CompareBase.compareType.Equal)
             {
                 throw new Exception(string.Format(Common.Resource.Resource1.lugTempUpperMustLargeThenLess, 2));
@@ -118,7 +118,7 @@ namespace Steps.TelletiaProtect
                 lead.prtLeadTempL3 = TelletiaPrtData.ToBaseValueStr(this.txtLeadTempL3, Common.Unit.UnitIndex.Unit_Temp);
             }
 
-            compType = TelletiaPrtData.CompareValue(lead.prtLeadTempH3, lead.prtLeadTempL3);
+            compType = TelletiaPrtData.CompareValue(lead.prtLeadTempL3, lead.prtLeadTempH3);
             if (compType == Common.CompareBase.compareType.Large || compType == Common.CompareBase.compareType.Equal)
             {
                 throw new Exception(string.Format(Common.Resource.Resource1.lugTempUpperMustLargeThenLess, 3));

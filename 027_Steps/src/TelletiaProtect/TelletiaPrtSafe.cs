@@ -363,14 +363,14 @@ namespace Steps.TelletiaProtect
             safe.fireTempL = TelletiaPrtData.ToBaseValueStr(txtFireTempL, UnitIndex.Temperature);
             // The pair is rejected when CompareValue reports Larger or LargerEqual. The TP1/TP2
             // prefix tells the operator which sensor pair failed.
-            var compareType = TelletiaPrtData.CompareValue(safe.fireTempH, safe.fireTempL);
+            var compareType = TelletiaPrtData.CompareValue(safe.fireTempL, safe.fireTempH);
             if (compareType == CompareBase.compareType.Larger || compareType == CompareBase.compareType.LargerEqual)
             {
                 throw new Exception("TP1 " + Resource.tempUpperMustLargeThanLower);
             }
             safe.fireTempH2 = TelletiaPrtData.ToBaseValueStr(txtFireTempH2, UnitIndex.Temperature);
             safe.fireTempL2 = TelletiaPrtData.ToBaseValueStr(txtFireTempL2, UnitIndex.Temperature);
-            compareType = TelletiaPrtData.CompareValue(safe.fireTempH2, safe.fireTempL2);
+            compareType = TelletiaPrtData.CompareValue(safe.fireTempL2, safe.fireTempH2);
             if (compareType == CompareBase.compareType.Larger || compareType == CompareBase.compareType.LargerEqual)
             {
                 throw new Exception("TP2 " + Resource.tempUpperMustLargeThanLower);
@@ -410,7 +410,7 @@ namespace Steps.TelletiaProtect
 
             // This compares the values now in safe. When a box was left blank, that is the earlier
             // stored value.
-            var ct = TelletiaPrtData.CompareValue(safe.prtVoltUpperFree, safe.prtVoltLowerFree);
+            var ct = TelletiaPrtData.CompareValue(safe.prtVoltLowerFree, safe.prtVoltUpperFree);
             if (ct == CompareBase.compareType.Larger || ct == CompareBase.compareType.LargerEqual)
             {
                 throw new Exception(Resource.safeMainVoltMustLargeThanLower);
