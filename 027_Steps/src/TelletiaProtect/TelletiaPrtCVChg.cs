@@ -249,6 +249,7 @@ namespace Steps.TelletiaProtect
             CVChg.currWaveBias1 = listWave[0];
             CVChg.currWaveBias2 = listWave[1];
             CVChg.currWaveBias3 = listWave[2];
+            CVChg.ListCurrRiseSpeed.Clear();
 
             for (int i = 0; i < 3; i++)
             {
