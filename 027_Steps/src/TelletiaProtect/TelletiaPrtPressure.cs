@@ -72,7 +72,7 @@ namespace Steps.TelletiaProtect
             // lower-limit box shows prtPressureH and the upper-limit box shows prtPressureL.
             TelletiaPrtData.SetText(TelletiaPrtData.TextValue(whole.prtPressureH, -0.1), txtBedVaccumL);
             TelletiaPrtData.SetText(TelletiaPrtData.TextValue(whole.prtPressureL, -0.1), txtBedVaccumH);
-            TelletiaPrtData.SetText(whole.delayPressure, txtBedPrtDelay);
+            TelletiaPrtData.SetText(whole.delayPressure, txtBedPrtDelay, Unit.UnitIndex.IMU_TIMEu0020s, nCurrRange);
             // nCurrRange is passed only to fields that carry a unit index.
             TelletiaPrtData.SetText(whole.pressureContimueTime, txtBedContinueDelay, Unit.UnitIndex.IMU_TIMEu0020s, nCurrRange);
             // Leak rate uses 0.0001 here and 1e4 in GetBed; change both together or values drift
