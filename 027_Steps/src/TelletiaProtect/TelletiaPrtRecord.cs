@@ -92,17 +92,17 @@ namespace Steps.TelletiaProtect
             if (!_enableEdit)
             {
                 #region 主通道记录参数设置
-                lblRecordMainTime.Enabled = false;
-                lblRecordMainVolt.Enabled = false;
-                lblRecordMainCurr.Enabled = false;
+                txtRecordMainTime.Enabled = false;
+                txtRecordMainVolt.Enabled = false;
+                txtRecordMainCurr.Enabled = false;
                 #endregion 主通道记录参数设置
 
                 #region 辅助通道记录参数设置
 
                 checkBoxRecordAux.Enabled = false;
-                lblRecordAuxTime.Enabled = false;
-                lblRecordAuxVolt.Enabled = false;
-                lblRecordAuxTemp.Enabled = false;
+                txtRecordAuxTime.Enabled = false;
+                txtRecordAuxVolt.Enabled = false;
+                txtRecordAuxTemp.Enabled = false;
                 #endregion 辅助通道记录参数设置
             }
         }
