@@ -248,6 +248,7 @@ namespace Steps.TelletiaProtect
             {
                 this.groupVoltInspect.Visible = false;
                 this.checkBoxRestFirstStepUnEnable.Visible = false;//起始工步为搁置时，参数无效
+                this.groupRestVoltJump.Visible = false;//电压跳动差值
 
                 this.groupRestCurrPrt.Visible = false;//漏电流保护
                 this.groupRestVoltPrt.Visible = false;//电压上下限保护
