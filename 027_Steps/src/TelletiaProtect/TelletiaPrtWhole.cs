@@ -32,8 +32,11 @@ namespace Steps.TelletiaProtect
                 int nt2 = (int)(nDelayTime % 60);
                 int nt3 = (int)(nDelayTime / 60);
 
-                // A zero component leaves its box untouched instead of writing "0", so text
-                // already in that box stays. A delay of exactly one hour fills only the hour box.
+                // A zero component leaves its box blank instead of writing "0". A delay of
+                // exactly one hour fills only the hour box.
+                this.txtWholeDelayTimeH.Text = "";
+                this.txtWholeDelayTimeMin.Text = "";
+                this.txtWholeDelayTimeS.Text = "";
                 if (nt3 != 0)
                 {
                     this.txtWholeDelayTimeH.Text = nt3.ToString();
@@ -51,8 +54,8 @@ namespace Steps.TelletiaProtect
             }
             else
             {
-                // A blank stored delay clears all three boxes. A zero component in a stored delay,
-                // by contrast, leaves its box alone.
+                // A blank stored delay clears all three boxes. A zero component in a stored delay
+                // likewise leaves its box blank.
                 this.txtWholeDelayTimeH.Text = "";
                 this.txtWholeDelayTimeMin.Text = "";
                 this.txtWholeDelayTimeS.Text = "";
@@ -72,6 +75,9 @@ namespace Steps.TelletiaProtect
                 int nt2 = (int)(nDelayTime % 60);
                 int nt3 = (int)(nDelayTime / 60);
 
+                this.txtStepDelayH.Text = "";
+                this.txtStepDelayMin.Text = "";
+                this.txtStepDelayS.Text = "";
                 if (nt3 != 0)
                 {
                     this.txtStepDelayH.Text = nt3.ToString();
@@ -469,6 +475,10 @@ namespace Steps.TelletiaProtect
             if (this.cbWholePrt.Checked)
             {
                 whole.WholeStopAndPrt = "1";
+            }
+            else
+            {
+                whole.WholeStopAndPrt = string.Empty;
             }
 
             // Tail-battery count and timeout form a pair: filling either one makes the other
