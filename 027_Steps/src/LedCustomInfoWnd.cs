@@ -187,13 +187,14 @@ namespace Steps
                     if (dataGridViewCustomLedState.CurrentCell.RowIndex >= nCount)
                     {
                         //数据为空或则当前行不存在时case: 行数降低
+                        _isLoading = false;
                         return;
                     }
                     //当前操作的记录
                     LedCustomInfo customLedState = listLedState[dataGridViewCustomLedState.CurrentCell.RowIndex];
                     SetDataContentTypeColumnHeaderText(customLedState.DataContentType);
                 }
-                // Reached only when no early return or exception happened. Those paths leave the
+                // Reached only when no early return or exception happened. An exception leaves the
                 // flag as it was.
                 _isLoading = false;
             }

@@ -144,6 +144,7 @@ namespace Steps
                     int nCount = customInfoList.Count;
                     if (dataGridViewCustomProtoInfo.CurrentCell.RowIndex >= nCount)
                     {
+                        _isLoading = false;
                         return;
                     }
                     Common.TempFollowCustomInfo tempFollowCustomInfo = customInfoList[dataGridViewCustomProtoInfo.CurrentCell.RowIndex];
@@ -455,6 +456,17 @@ namespace Steps
                 else if (e.ColumnIndex == colDataContentFormat.Index)
                 {
                     tempFollowCustomInfo.DataContentType = Common.AdapterEnum.GetDataContentTypes(strValue);
+                }
+                else if (e.ColumnIndex == colInputType.Index)
+                {
+                    foreach (Common.AdapterEnum.InputTypes inputType in Common.AdapterEnum.DefaultInputTypes)
+                    {
+                        if (Common.AdapterEnum.Text(inputType) == strValue)
+                        {
+                            tempFollowCustomInfo.InputType = inputType;
+                            break;
+                        }
+                    }
                 }
 
             }
@@ -1062,6 +1074,8 @@ namespace Steps
                 colRespHeadBuf.ReadOnly = !bEnabled;
                 colRespTailBuf.ReadOnly = !bEnabled;
                 colDataContentFormat.ReadOnly = !bEnabled;
+                colFactor.ReadOnly = !bEnabled;
+                colOffset.ReadOnly = !bEnabled;
             }
             catch (Exception ex)
             {

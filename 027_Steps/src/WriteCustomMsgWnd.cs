@@ -153,7 +153,10 @@ namespace Steps
                     var listCustomMsg = GetListWriteCustomMsg();
                     int nCurrCtrlCount = listCustomMsg.Count;
                     if (dataGridViewCustomWriteInfoGroup.CurrentCell.RowIndex >= nCurrCtrlCount)
+                    {
+                        _isLoading = false;
                         return;
+                    }
 
                     _currWriteCustomMsg = listCustomMsg[dataGridViewCustomWriteInfoGroup.CurrentCell.RowIndex];
                     this.SetDataContentTypeColumnHeaderText(_currWriteCustomMsg.DataContentType);

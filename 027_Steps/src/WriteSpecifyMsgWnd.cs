@@ -212,7 +212,7 @@ namespace Steps
                     List<Common.WriteSpecifyMsg> listWriteSpecifyMsg = GetListWriteSpecifyMsg();
                     int nCount = listWriteSpecifyMsg.Count;
                     // A current row beyond the list leaves the write-value grid empty.
-                    if (dataGridViewSpecifyWriteInfoGroup.CurrentCell.RowIndex >= nCount) return;
+                    if (dataGridViewSpecifyWriteInfoGroup.CurrentCell.RowIndex >= nCount) { _isLoading = false; return; }
                     _currWriteSpecifyMsg = listWriteSpecifyMsg[dataGridViewSpecifyWriteInfoGroup.CurrentCell.RowIndex];
 
                     //设置寄存器写入值
