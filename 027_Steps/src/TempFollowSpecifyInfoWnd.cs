@@ -768,7 +768,8 @@ namespace Steps
             }
         }
         /// <summary>
-        /// Only the function code, register and bit address columns are locked. This runs once from
+        /// The function code, register, bit address, write count, factor and offset columns are
+        /// locked. This runs once from
         /// Load, so an EnableEdit change made after Load reaches the dialogs and the context menu
         /// but not these columns.
         /// </summary>
@@ -779,6 +780,9 @@ namespace Steps
                 colFunType.ReadOnly = !bEnabled;
                 colRegAddr.ReadOnly = !bEnabled;
                 colRegBitAddr.ReadOnly = !bEnabled;
+                colWriteRegCount.ReadOnly = !bEnabled;
+                colFactor.ReadOnly = !bEnabled;
+                colOffset.ReadOnly = !bEnabled;
             }
             catch (Exception ex)
             {
