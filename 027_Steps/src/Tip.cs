@@ -40,6 +40,8 @@ namespace Steps
             timerUi = new System.Timers.Timer(_timer);
             // System.Timers raises Elapsed on a pool thread, not on the UI thread.
             timerUi.Elapsed += OnTimer;
+            timerUi.AutoReset = false;
+            this.Disposed += (s, a) => timerUi.Dispose();
             timerUi.Enabled = true;
             timerUi.Start();
 

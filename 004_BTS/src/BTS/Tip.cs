@@ -44,6 +44,8 @@ namespace BTS
             // System.Timers.Timer raises Elapsed on a worker thread, not the UI thread.
             timerUi = new System.Timers.Timer(_timer);
             timerUi.Elapsed += new ElapsedEventHandler(OnTimer);
+            timerUi.AutoReset = false;
+            this.Disposed += (s, a) => timerUi.Dispose();
             timerUi.Enabled = true;
             timerUi.Start();
 
@@ -56,7 +58,7 @@ namespace BTS
         {
             try
             {
-                // Later ticks land here after disposal and return.
+                // A tick that comes as the window is closed lands here and returns.
                 if (this.IsDisposed)
                 {
                     return;
