@@ -26,6 +26,8 @@ namespace Steps
         UdpComm udpComm;
         // 当前编辑的通信模块
         CommBoxParam commBoxEdit;
+        // 右键菜单绑定通道的行
+        int BindRowIndex = -1;
         // 通讯参数盒子列表
         List<CommBoxParam> listCommBox = new List<CommBoxParam>();
         // 查询的通讯参数盒子，避免频繁刷新界面
@@ -87,6 +89,15 @@ namespace Steps
                 {
                     MenuItemSearch.Enabled = false;
                     Mode = QueryType.All;
+                    // Modules that answered before the switch are listed now.
+                    foreach (CommBoxParam boxParam in this.listQueryCommBox.ToList())
+                    {
+                        MapDevToCommBox(boxParam);
+                        if (!listCommBox.Contains(boxParam))
+                        {
+                            listCommBox.Add(boxParam);
+                        }
+                    }
                 }
                 else
                 {
@@ -401,6 +412,7 @@ namespace Steps
                         this.MenuItemBindChl.Enabled = bBinChl;
                         if (bBinChl)
                         {
+                            this.BindRowIndex = listRowIndex.First();
                             InitMenuItemBindChl(listRowIndex.First());
                             // No entries means the devices in the module's ListZwj have no
                             // channels.
@@ -453,6 +465,10 @@ namespace Steps
                 if (addCommBox.ShowDialog() == DialogResult.OK && addCommBox.commBoxEdit != null)
                 {
                     this.listCommBox.Add(addCommBox.commBoxEdit);
+                    if (this.listQueryCommBox.FindIndex(p => p.BoxIP.Equals(addCommBox.commBoxEdit.BoxIP)) == -1)
+                    {
+                        this.listQueryCommBox.Add(addCommBox.commBoxEdit);
+                    }
                     int nowIndex = 0;
                     if (this.dataGridViewCommBox.CurrentCell != null)
                     {
@@ -582,22 +598,28 @@ namespace Steps
                     return;
                 }
 
-                // 添加双向映射关系
-                if (!chl.ListMac.Contains(commBoxEdit.BoxMac))
+                if (this.BindRowIndex < 0 || this.BindRowIndex >= this.listCommBox.Count)
                 {
-                    chl.ListMac.Add(commBoxEdit.BoxMac);
+                    return;
+                }
+                CommBoxParam commBox = this.listCommBox[this.BindRowIndex];
+
+                // 添加双向映射关系
+                if (!chl.ListMac.Contains(commBox.BoxMac))
+                {
+                    chl.ListMac.Add(commBox.BoxMac);
                     MySql.UpdateChlBoxMac(this.CurrentClient.SvrIP, chl);
                 }
 
-                if (commBoxEdit.ListChl.FindIndex(p => p.DevType == chl.DevType && p.DevID == chl.DevID && p.UnitID == chl.UnitID && p.ChlID == chl.ChlID) == -1)
+                if (commBox.ListChl.FindIndex(p => p.DevType == chl.DevType && p.DevID == chl.DevID && p.UnitID == chl.UnitID && p.ChlID == chl.ChlID) == -1)
                 {
-                    commBoxEdit.ListChl.Add(chl);
+                    commBox.ListChl.Add(chl);
                 }
 
                 if (this.dataGridViewCommBox.CurrentCell != null)
                 {
-                    // Repaints only the channel cell of the current row.
-                    this.dataGridViewCommBox.Invalidate(this.dataGridViewCommBox.GetCellDisplayRectangle(this.colChl.Index, this.dataGridViewCommBox.CurrentCell.RowIndex, false));
+                    // Repaints only the channel cell of the bound row.
+                    this.dataGridViewCommBox.Invalidate(this.dataGridViewCommBox.GetCellDisplayRectangle(this.colChl.Index, this.BindRowIndex, false));
                 }
             }
             catch (Exception ex)
@@ -878,9 +900,9 @@ namespace Steps
                                     this.Invoke(new Action(() =>
                                     {
                                         this.RefreshDataGridView();
-                                        // nBox indexes listQueryCommBox, and RefreshCtrolParam
-                                        // reads that list with it.
-                                        this.RefreshCtrolParam(nBox);
+                                        // RefreshCtrolParam takes the module's index in
+                                        // listCommBox, which matches the grid rows.
+                                        this.RefreshCtrolParam(this.listCommBox.IndexOf(boxParam));
                                     }));
                                 }
                             }
@@ -895,12 +917,12 @@ namespace Steps
                             {
                                 this.Invoke(new Action(() =>
                                 {
-                                    this.RefreshCtrolParam(nBox);
+                                    this.RefreshCtrolParam(this.listCommBox.IndexOf(boxParam));
                                 }));
                             }
                         }
                     }
-                    else if (listParam[1].IndexOf("+OK") != -1)
+                    else if (listParam[1].IndexOf("+OK") != -1 || listParam[0].IndexOf("+OK") != -1)
                     {
                         this.GetSetResp.Set();
                     }
@@ -936,6 +958,11 @@ namespace Steps
         // 刷新参数
         private void RefreshCtrolParam(int nIndex)
         {
+            if (nIndex < 0 || nIndex >= this.listCommBox.Count)
+            {
+                return;
+            }
+
             int nCurrentIndex = 0;
             if (this.dataGridViewCommBox.CurrentCell != null)
             {
@@ -948,9 +975,9 @@ namespace Steps
             {
                 if (this.commBoxEdit == null)
                 {
-                    this.commBoxEdit = this.listQueryCommBox[nIndex];
+                    this.commBoxEdit = this.listCommBox[nIndex];
                 }
-                this.RefreshCtrol(this.listQueryCommBox[nIndex]);
+                this.RefreshCtrol(this.listCommBox[nIndex]);
             }
 
             if (this.dataGridViewCommBox.RowCount > nIndex)
