@@ -298,10 +298,10 @@ namespace Steps
                 List<VarItem> listVarItem = new List<VarItem>();
                 foreach (DataGridViewRow row in selectedRows)
                 {
-                    // A selected row below the Step_End value stops the whole delete, and nothing
+                    // A selected row at or below the Step_End value stops the whole delete, and nothing
                     // is removed. MultiSelect is off, so at most one row is selected.
                     int _startIndex = (int)VarBuildIn.Type.Step_End + 1;
-                    if (row.Index < _startIndex - 1) return;
+                    if (row.Index < _startIndex) return;
                     _varIndex = row.Index;
                     listVarItem.Add(_listAllVar[_varIndex]);                    
                 }
