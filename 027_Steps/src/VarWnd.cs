@@ -21,6 +21,7 @@ namespace Steps
         public Common.VarItem _varItem = null;//编辑的变量对象
 
         public bool IsModifyCustomVar = false;//是否修改用户自定义变量
+        private string _origVarName = "";//Name last assigned through VarName
         VarWnd.Type _t = VarWnd.Type.BuildIn;
         public Dictionary<Common.VarItem.Types, List<Common.VarItem>> DicVarTypeItem = new Dictionary<Common.VarItem.Types, List<Common.VarItem>>();
 
@@ -36,6 +37,7 @@ namespace Steps
             set
             {
                 this.txtName.Text = value;
+                _origVarName = value;
             }
         }
         /// <summary>
@@ -246,9 +248,9 @@ namespace Steps
                     for (int j = 0; j < lstAll.Count; j++)
                     {
                         //修改自定义变量时只对当前变量特殊判断，其他变量的判断不走下面的分支
-                        if (IsModifyCustomVar && strVarName == this.VarName)
+                        if (IsModifyCustomVar && lstAll[j].Name == _origVarName)
                         {
-                            break;
+                            continue;
                         }
                         if (lstAll[j].Name == strVarName)
                         {
@@ -359,6 +361,11 @@ namespace Steps
                                 ((Common.VarBase)varCustom).DataType = vtRtn;
                                 varCustom.Name = strTemp;
 
+                            }
+                            else
+                            {
+                                System.Windows.Forms.MessageBox.Show(Common.Resource.Resource.ExpressionEditError + " " + strError);
+                                return false;
                             }
                         }
                         else
@@ -730,8 +737,9 @@ namespace Steps
                 }
             }
             //表达式 括号不成对
-            if (iBrace < 0)
+            if (iBrace != 0)
             {
+                strError = Common.Resource.Resource.syntaxForamtError;
                 return false;
             }
 
@@ -795,27 +803,36 @@ namespace Steps
             strExpCheck = strValue;
 
             iStart = strExpCheck.IndexOf(strOp, iStart);
-            // The characters around the match decide how wide the operator is. If the character
-            // before it is '>', '<' or '!', the match is the '=' tail of ">=", "<=" or "!=", so
-            // the left operand ends one character earlier. If the character after it is '=', '&'
-            // or '|', the match starts a two-character operator such as "==", "&&" or "||", so the
-            // right operand starts two characters on. Example: for "=" in "a>=b", iStart is 2,
-            // iLeftEnd becomes 1 and iRightStart 3, which leaves "a" and "b" as operands.
-            if (iStart >= 1)
+
+            while (iStart >= 0)
             {
-                string strLeft = strExpCheck.Substring(iStart - 1, 1);
-                if (strLeft == ">" || strLeft == "<" || strLeft == "!")
+                // The characters around the match decide how wide the operator is. If the character
+                // before it is '>', '<' or '!', the match is the '=' tail of ">=", "<=" or "!=", so
+                // the left operand ends one character earlier. If the character after it is '=', '&'
+                // or '|', the match starts a two-character operator such as "==", "&&" or "||", so the
+                // right operand starts two characters on. Example: for "=" in "a>=b", iStart is 2,
+                // iLeftEnd becomes 1 and iRightStart 3, which leaves "a" and "b" as operands.
+                if (iStart >= 1)
                 {
-                    iLeftEnd = iStart - 1;
-                    iRightStart = iStart + 1;
-                }
-                else if (iStart + 1 < strExpCheck.Length)
-                {
-                    string strStringRight = strExpCheck.Substring(iStart + 1, 1);
-                    if (strStringRight == "=" || strStringRight == "&" || strStringRight == "|")
+                    string strLeft = strExpCheck.Substring(iStart - 1, 1);
+                    if (strLeft == ">" || strLeft == "<" || strLeft == "!")
                     {
-                        iLeftEnd = iStart;
-                        iRightStart = iStart + 2;
+                        iLeftEnd = iStart - 1;
+                        iRightStart = iStart + 1;
+                    }
+                    else if (iStart + 1 < strExpCheck.Length)
+                    {
+                        string strStringRight = strExpCheck.Substring(iStart + 1, 1);
+                        if (strStringRight == "=" || strStringRight == "&" || strStringRight == "|")
+                        {
+                            iLeftEnd = iStart;
+                            iRightStart = iStart + 2;
+                        }
+                        else
+                        {
+                            iLeftEnd = iStart;
+                            iRightStart = iStart + 1;
+                        }
                     }
                     else
                     {
@@ -823,10 +840,6 @@ namespace Steps
                         iRightStart = iStart + 1;
                     }
                 }
-            }
-
-            while (iStart >= 0)
-            {
                 bool bValid = false;
                 string strLeftFix = strExpCheck.Substring(iRightStart, strExpCheck.Length - iRightStart);
                 //检查右边
@@ -940,7 +953,8 @@ namespace Steps
                 }
 
                 //寻找下一个操作符
-                iStart = strExpCheck.IndexOf(strOp, iStart + strOp.Length);
+                // From the right operand on, so the second half of "==", "&&" or "||" is not taken as a match.
+                iStart = strExpCheck.IndexOf(strOp, iRightStart);
 
             }
             return true;
