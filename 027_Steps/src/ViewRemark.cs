@@ -555,8 +555,15 @@ namespace Steps
                 var strRemarkInfo = new StringBuilder();
                 // The persisted item/separator pairs are rebuilt from the grid, so added and
                 // deleted rows are stored. The dictionary is changed in place, so anyone holding
-                // it sees the new pairs.
+                // it sees the new pairs. Items hidden by the 大方向功能 filter are kept first.
+                var hiddenRemarkInfo = _sysConfig.sysSet.DicRemarkInfo
+                    .Where(item => _sysConfig.sysSet.StartModee == Common.SystemSet.StartMode.大方向功能
+                        && !RemarkItemNullable.ContainsKey(item.Key)).ToList();
                 _sysConfig.sysSet.DicRemarkInfo.Clear();
+                foreach (var item in hiddenRemarkInfo)
+                {
+                    _sysConfig.sysSet.DicRemarkInfo[item.Key] = item.Value;
+                }
 
                 // RowCount - 1 skips the trailing new-row placeholder, which exists because
                 // InitControls turns on AllowUserToAddRows for these modes. Rows A=x "_" and B=y
@@ -567,7 +574,7 @@ namespace Steps
                     var val = dataGridViewRemark.Rows[i].Cells[ColValue.Index].EditedFormattedValue.ToString();
                     var split = dataGridViewRemark.Rows[i].Cells[ColSplit.Index].EditedFormattedValue.ToString();
 
-                    _sysConfig.sysSet.DicRemarkInfo.Add(key, split);    //持久化备注以及分隔符数据
+                    _sysConfig.sysSet.DicRemarkInfo[key] = split;    //持久化备注以及分隔符数据
 
                     strRemarkInfo.Append(val);
                     strRemarkInfo.Append(split);
