@@ -82,9 +82,14 @@ namespace Steps {
                     MessageBox.Show(string.Format(Resource1.canNotZero, lblRecordTime.Text));
                     return;
                 }
+                double intervalTime;
+                if (!double.TryParse(txtIntervalTime.Text, out intervalTime)) {
+                    MessageBox.Show(string.Format(Resource1.empty, lblIntervalTime.Text));
+                    return;
+                }
                 // Record count is interval hours × 60 / record minutes, truncated; e.g. 10 h at 5
                 // min gives 120 and passes, 10 h at 4 min gives 150 and is refused.
-                if ((int)(double.Parse(txtIntervalTime.Text) * 60 / recordTime) > 120) {
+                if ((int)(intervalTime * 60 / recordTime) > 120) {
                     MessageBox.Show(string.Format(Resource1.RecordCountCanNotLargeThan, 120));
                     return;
                 }
