@@ -140,6 +140,7 @@ namespace Steps
             {
                 _isLoading = true;
                 _currNode = nodeItem;
+                _currWriteCustomMsg = null;
                 // Zeroing RowCount before setting the real count makes the virtual grid discard
                 // all rows and ask for every value again through CellValueNeeded, even when the
                 // new node has the same number of messages.
@@ -288,10 +289,10 @@ namespace Steps
                     string strCopyText = Clipboard.GetText();
                     if (string.IsNullOrWhiteSpace(strCopyText))
                         return;
-                    // RemoveEmptyEntries drops blank lines, so later lines move up: "A\r\n\r\nB"
-                    // puts A in row 0 and B in row 1. Extra lines past the last row are ignored.
+                    // Blank lines are kept, so each line stays at its row's position: "A\r\n\r\nB"
+                    // puts A in row 0 and B in row 2. Extra lines past the last row are ignored.
                     // Rows with no line keep their values.
-                    List<string> listCopyStr = strCopyText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                    List<string> listCopyStr = strCopyText.Split(new string[] { "\r\n" }, StringSplitOptions.None).ToList();
                     DataGridViewColumn col = dgv.Columns[nColIndex];
                     if (col is CommonCtrl.DataGridViewLimitTextBoxColumn)
                     {
@@ -1404,10 +1405,14 @@ namespace Steps
         {
             try
             {
-                // Reformatting applies only to Hex messages, or when no message is loaded.
-                if(_currWriteCustomMsg != null && _currWriteCustomMsg.DataContentType != Common.AdapterEnum.DataContentTypes.Hex)
+                // Reformatting applies only to Hex rows, or when no cell is current.
+                var currGridCell = this.dataGridViewCustomWriteInfoGroup.CurrentCell;
+                if (currGridCell != null)
                 {
-                    return;
+                    var fmtValue = this.dataGridViewCustomWriteInfoGroup.Rows[currGridCell.RowIndex].Cells[colDataContentFormat.Index].Value;
+                    string strType = fmtValue != null ? fmtValue.ToString() : string.Empty;
+                    if (Common.AdapterEnum.GetDataContentTypes(strType) != Common.AdapterEnum.DataContentTypes.Hex)
+                        return;
                 }
                 var cell = sender as CommonCtrl.LimitTextBox;
                 if (cell == null)
