@@ -205,6 +205,7 @@ namespace Steps
 
                 //重置寄存器写入值
                 dataGridViewWriteValue.RowCount = 0;
+                _currWriteSpecifyMsg = null;
 
                 //判断当前cell是否为空
                 if (dataGridViewSpecifyWriteInfoGroup.CurrentCell != null)
