@@ -432,6 +432,7 @@ namespace Upgrade
                 eventUpgradeResult.FixID = _fixID;
                 eventUpgradeResult.Success = bSuccess;
                 eventUpgradeResult.ErrCode = strErrCode;
+                OnUpgradeResult(this, eventUpgradeResult);
             }
         }
 
