@@ -391,7 +391,10 @@ namespace Upgrade
                         if (rs.ShowDialog() != DialogResult.OK)
                         {
                             // Cancelling the remark dialog returns here before the catch block.
-                            // The buffers stay loaded and the controls stay disabled.
+                            // The buffers are dropped and the controls are enabled again.
+                            _zwjBuf = null;
+                            _bootBuf = null;
+                            SetEnable(true);
                             return;
                         }
 

@@ -514,7 +514,10 @@ namespace Upgrade
                 {
                     var remarkset = new RemarkSet();
                     if (remarkset.ShowDialog() != DialogResult.OK)
+                    {
+                        SetEnable(true);
                         return;
+                    }
                     _remarkSmooth = remarkset.Remark;
                 }
 
