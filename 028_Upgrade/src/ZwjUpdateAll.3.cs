@@ -500,29 +500,30 @@ namespace Upgrade
 
         private byte[] LoadZwjFile(string strUpgradeFilePath)
         {
-            FileStream fs = new FileStream(strUpgradeFilePath, FileMode.Open, FileAccess.Read);
-            BinaryReader br = new BinaryReader(fs);
-
-            long length = fs.Length;
-            if (length <= 28)
+            using (FileStream fs = new FileStream(strUpgradeFilePath, FileMode.Open, FileAccess.Read))
+            using (BinaryReader br = new BinaryReader(fs))
             {
-                throw new Exception(Common.Resource.Resource.upgradeFileEmpty);
-            }
-
-            // The cast to int limits the file size that can be read to int.MaxValue bytes.
-            byte[] fileBuf = br.ReadBytes((int)length);
-            // The header check looks at bytes 3, 7, 11, 15, 19 and 27, that is every fourth byte
-            // below 28 except 23. Each one must be 0xEA or 0xE5. A file of 28 bytes or fewer is
-            // rejected earlier as empty.
-            for (int i = 3; i < 28; i += 4)
-            {
-                if (i != 23 && fileBuf[i] != 0xEA && fileBuf[i] != 0xE5)
+                long length = fs.Length;
+                if (length <= 28)
                 {
-                    throw new Exception(Common.Resource.Resource.upgradeFileInvalid);
+                    throw new Exception(Common.Resource.Resource.upgradeFileEmpty);
                 }
-            }
 
-            return fileBuf;
+                // The cast to int limits the file size that can be read to int.MaxValue bytes.
+                byte[] fileBuf = br.ReadBytes((int)length);
+                // The header check looks at bytes 3, 7, 11, 15, 19 and 27, that is every fourth byte
+                // below 28 except 23. Each one must be 0xEA or 0xE5. A file of 28 bytes or fewer is
+                // rejected earlier as empty.
+                for (int i = 3; i < 28; i += 4)
+                {
+                    if (i != 23 && fileBuf[i] != 0xEA && fileBuf[i] != 0xE5)
+                    {
+                        throw new Exception(Common.Resource.Resource.upgradeFileInvalid);
+                    }
+                }
+
+                return fileBuf;
+            }
         }
 
         public void NextZwj()

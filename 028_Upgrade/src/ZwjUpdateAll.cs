@@ -880,17 +880,19 @@ namespace Upgrade
             }
             // The image path is relative to the working directory under the "Liunx" folder, so the
             // process must run from the folder that holds it.
-            FileStream fs = new FileStream("Liunx\\" + _tftpPath + "/release/update/update.img", FileMode.Open, FileAccess.Read);
-            BinaryReader br = new BinaryReader(fs);
-            long length = fs.Length;
-            if (length <= 0)
+            using (FileStream fs = new FileStream("Liunx\\" + _tftpPath + "/release/update/update.img", FileMode.Open, FileAccess.Read))
+            using (BinaryReader br = new BinaryReader(fs))
             {
-                throw new Exception(Common.Resource.Resource.upgradeFileEmpty);
-            }
+                long length = fs.Length;
+                if (length <= 0)
+                {
+                    throw new Exception(Common.Resource.Resource.upgradeFileEmpty);
+                }
 
-            // The cast to int limits the image to under 2 GB; ReadBytes may return fewer bytes
-            // than asked if the stream ends early.
-            _zwjBuf = br.ReadBytes((int)length);
+                // The cast to int limits the image to under 2 GB; ReadBytes may return fewer bytes
+                // than asked if the stream ends early.
+                _zwjBuf = br.ReadBytes((int)length);
+            }
             string u_boot = "Liunx\\" + _tftpPath + "/release/cross_update/u-boot.bin";
             _bootBuf = Load_BinFile(u_boot, false);
             string strCheckV = "Liunx\\" + _tftpPath + "/release/checkv.img";
