@@ -43,9 +43,9 @@ namespace Upgrade
                     DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(strFileName));
                     dir.Create();                    
 
-                    // The file opens with OpenOrCreate, so an existing longer file is not
-                    // truncated. Bytes beyond the last chunk written keep their old contents.
-                    info.FStream = new FileStream(strFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // The file opens with Create, so an existing file is truncated and no
+                    // bytes from an earlier run remain beyond the last chunk written.
+                    info.FStream = new FileStream(strFileName, FileMode.Create, FileAccess.ReadWrite);
                     info.FileWriter = new MyBinaryWriter(info.FStream);
                     info.FileReader = new MyBinaryReader(info.FStream);
                     LogFile.LogDebug(string.Format("设备{0} 平滑升级开始接收文件:{1}", row.Cells[colDevID.Index].Value, strFileName));

@@ -2714,7 +2714,7 @@ namespace Upgrade
                     }
                     DirectoryInfo dInfo = new DirectoryInfo(System.IO.Path.GetDirectoryName(path));
                     dInfo.Create();
-                    info.FStream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    info.FStream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
                     info.FileWriter = new MyBinaryWriter(info.FStream);
                     info.FileReader = new MyBinaryReader(info.FStream);
                     LogFile.LogDebug($@"设备{row.Cells[colDevID.Index].Value} 平滑升级开始接收文件:{path}");
