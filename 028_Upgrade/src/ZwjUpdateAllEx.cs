@@ -139,7 +139,8 @@ namespace Upgrade
                 }
 
                 var row = AddMiddleDevRow(dev);
-                var newVersion = GetNewestVersion(dev.ZwjVer, dev.ZwjVer.Substring(0, 4), out var err);
+                var verPrefix = (dev.ZwjVer ?? string.Empty).Length >= 4 ? dev.ZwjVer.Substring(0, 4) : (dev.ZwjVer ?? string.Empty);
+                var newVersion = GetNewestVersion(dev.ZwjVer, verPrefix, out var err);
                 #region 检查升级条件
                 if (newVersion == null)
                 {
@@ -3689,6 +3690,7 @@ namespace Upgrade
                 evt.FixID = FixID;
                 evt.Success = bSuccess;
                 evt.ErrCode = strErrCode;
+                OnUpgradeResult(this, evt);
             }
         }
 

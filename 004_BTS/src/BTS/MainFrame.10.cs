@@ -241,7 +241,7 @@ namespace BTS
             string url = string.Format($"http://{config.ServerIp}:{config.Port}/api/Version/MiddleDevice");
             HttpHelper http = new HttpHelper();
             string ver = dev.ZwjVer;
-            string type = dev.ZwjVer.Substring(0, 4);
+            string type = ver.Length >= 4 ? ver.Substring(0, 4) : ver;
             HttpReturnPack pack = http.Get(url, $"version={ver}&type={type}", Encoding.UTF8, 5000);
             if (pack.retCode != HttpStatusCode.OK)
                 return false;
