@@ -81,7 +81,7 @@ namespace WpfBTSDALib.View.DataView
         {
             get
             {
-                return Math.Max((int)(GetVisibleRect().Bottom / RowHeight), (int)RowCount);
+                return Math.Min((int)(GetVisibleRect().Bottom / RowHeight), (int)RowCount);
             }
         }
         public List<int> SelectRows
@@ -398,7 +398,7 @@ namespace WpfBTSDALib.View.DataView
             }
 
 
-            if (Height > DisplayHeight)
+            if (height > DisplayHeight)
             {
                 this.Width = Math.Max(width + ScrollBarThickness, DisplayWidth - ScrollBarThickness);
                 GridViewHeardWidth = (Width + ScrollBarThickness);
@@ -418,7 +418,7 @@ namespace WpfBTSDALib.View.DataView
             if (CurrDoubleClickRowChanged != null)
             {
 
-                CurrDoubleClickRowChanged(this, new RowEventAgrs(_currentRowIndex));
+                CurrDoubleClickRowChanged(this, new RowEventAgrs(_currentDoubleClickRow));
             }
 
         }
