@@ -1123,11 +1123,13 @@ namespace WpfBTSDALib.View
                         {
                             index = MainTabControl.Items.IndexOf(child);
                             ((UcDAChildFrame)child).ClosDataGridToolTip();
+                            ((UcDAChildFrame)child).UnregisterGlobalEvents();
                             break;
                         }
                         else if (child is UcDACurveCompare && (child as UcDACurveCompare).DataContext == item.CurveCompareViewModel)
                         {
                             index = MainTabControl.Items.IndexOf(child);
+                            ((UcDACurveCompare)child).UnregisterGlobalEvents();
                             break;
                         }
                     }

@@ -81,6 +81,7 @@ namespace WpfBTS.View
         void WinCurveCompare_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             this.SaveWinConfig();
+            this.ucCurveCompare.UnregisterGlobalEvents();
         }
         #endregion
         public void InitWinConfig()

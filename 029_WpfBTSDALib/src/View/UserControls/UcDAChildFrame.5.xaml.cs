@@ -43,15 +43,16 @@ namespace WpfBTSDALib.View.UserControls
             // DataContext is not a UcDAChildFrameViewModel, vm is null and the next line throws.
             this.vm = this.DataContext as UcDAChildFrameViewModel;
             // Each handler is removed before it is added so calling ApplyVM more than once leaves
-            // one subscription for these two events.
+            // one subscription for each event.
             vm.RefreshDataGridEvent -= Vm_RefreshDataGrid;
             vm.RefreshDataGridEvent += Vm_RefreshDataGrid;
             vm.InitMenuHeadEvent -= Vm_InitMenuHead;
             vm.InitMenuHeadEvent += Vm_InitMenuHead;
-            // These three events are added without a prior removal, so every repeated ApplyVM call
-            // adds one more handler and the handler then runs once per call.
+            vm.TimeUnitChangedEvent -= Vm_TimeUnitChanged;
             vm.TimeUnitChangedEvent += Vm_TimeUnitChanged;
+            vm.RefreshLogLightEvent -= Vm_RefreshLogLightEvent;
             vm.RefreshLogLightEvent += Vm_RefreshLogLightEvent;
+            vm.OpenFileFinishedEvent -= OnOpenFileFinished;
             vm.OpenFileFinishedEvent += OnOpenFileFinished;
 
             Init();
@@ -59,33 +60,57 @@ namespace WpfBTSDALib.View.UserControls
             RefreshLogLight();
 
             //注册全局消息
-            RuntimeData.SkinChangedEvent += () =>
-            {
-                RefreshCurveColor();
-                RefreshContextMenu();
-                dataGridView1.RefreshSolidColorBrush();
-                dataGridView1.InvalidateVisual();
-            };
+            RegisterGlobalEvents();
+        }
 
-            RuntimeData.SysConfigChangedEvent += () => // 变化要调用的方法
-            {
-                RefteshFont();
-                InitMenuHead();
-                UpdateColumnsVisible();
-            };
-            RuntimeData.LanguageChangedEvent += () =>
-            {
-                RefreshLanuguage();
-                InitMenuHead();
-            };
-            RuntimeData.SysUnitChangedEvent += (oldUnit) =>
-            {
-                //changed treeGrid Header
-                UpdateTreeGridUnit();
-                //current ViewModel changed
-                vm.TimeUnit = RuntimeData.SysConfig.SysUnit.DisplayTime;
-                vm.UpdataUnitConfig();
-            };
+        private void RegisterGlobalEvents()
+        {
+            UnregisterGlobalEvents();
+            RuntimeData.SkinChangedEvent += OnGlobalSkinChanged;
+            RuntimeData.SysConfigChangedEvent += OnGlobalSysConfigChanged; // 变化要调用的方法
+            RuntimeData.LanguageChangedEvent += OnGlobalLanguageChanged;
+            RuntimeData.SysUnitChangedEvent += OnGlobalSysUnitChanged;
+        }
+
+        /// <summary>
+        /// Called when the tab is closed, so the static events no longer hold the control.
+        /// </summary>
+        public void UnregisterGlobalEvents()
+        {
+            RuntimeData.SkinChangedEvent -= OnGlobalSkinChanged;
+            RuntimeData.SysConfigChangedEvent -= OnGlobalSysConfigChanged;
+            RuntimeData.LanguageChangedEvent -= OnGlobalLanguageChanged;
+            RuntimeData.SysUnitChangedEvent -= OnGlobalSysUnitChanged;
+        }
+
+        private void OnGlobalSkinChanged()
+        {
+            RefreshCurveColor();
+            RefreshContextMenu();
+            dataGridView1.RefreshSolidColorBrush();
+            dataGridView1.InvalidateVisual();
+        }
+
+        private void OnGlobalSysConfigChanged()
+        {
+            RefteshFont();
+            InitMenuHead();
+            UpdateColumnsVisible();
+        }
+
+        private void OnGlobalLanguageChanged()
+        {
+            RefreshLanuguage();
+            InitMenuHead();
+        }
+
+        private void OnGlobalSysUnitChanged(SystemUnit oldUnit)
+        {
+            //changed treeGrid Header
+            UpdateTreeGridUnit();
+            //current ViewModel changed
+            vm.TimeUnit = RuntimeData.SysConfig.SysUnit.DisplayTime;
+            vm.UpdataUnitConfig();
         }
 
         /// <summary>

@@ -36,33 +36,42 @@ namespace WpfBTSDALib.View.UserControls
 
         /// <summary>
         /// Must be called after DataContext is set to a UcDACurveCompareViewModel; vm is
-        /// dereferenced here and in most handlers without a null check. Each call adds the handlers
-        /// again.
+        /// dereferenced here and in most handlers without a null check. Each handler is removed
+        /// before it is added, so a repeated call leaves one subscription.
         /// </summary>
         public void ApplyVM()
         {
             vm = this.DataContext as UcDACurveCompareViewModel;
             //更新参数序号事件
+            vm.RefreshParamIndexEvent -= new EventHandler(this.Vm_RefreshParamIndexEvent);
             vm.RefreshParamIndexEvent += new EventHandler(this.Vm_RefreshParamIndexEvent);
-            WpfCommon.RuntimeData.SkinChangedEvent += () =>
-            {
-                this.RefreshCurveColor();
-                this.RefreshContextMenu();
-            };
-            WpfCommon.RuntimeData.SysConfigChangedEvent += () =>
-            {
-                this.RefteshFont();
-            };
+            UnregisterGlobalEvents();
+            WpfCommon.RuntimeData.SkinChangedEvent += OnGlobalSkinChanged;
+            WpfCommon.RuntimeData.SysConfigChangedEvent += RefteshFont;
+            WpfCommon.RuntimeData.LanguageChangedEvent += RefreshLanuguage;
+            WpfCommon.RuntimeData.SysUnitChangedEvent += OnGlobalSysUnitChanged;
+        }
 
-            WpfCommon.RuntimeData.LanguageChangedEvent += () =>
-            {
-                RefreshLanuguage();
-            };
+        /// <summary>
+        /// Called when the tab is closed, so the static events no longer hold the control.
+        /// </summary>
+        public void UnregisterGlobalEvents()
+        {
+            WpfCommon.RuntimeData.SkinChangedEvent -= OnGlobalSkinChanged;
+            WpfCommon.RuntimeData.SysConfigChangedEvent -= RefteshFont;
+            WpfCommon.RuntimeData.LanguageChangedEvent -= RefreshLanuguage;
+            WpfCommon.RuntimeData.SysUnitChangedEvent -= OnGlobalSysUnitChanged;
+        }
 
-            WpfCommon.RuntimeData.SysUnitChangedEvent += (oldUnit) =>
-            {
-                vm.UpdateCurveUnit();
-            };
+        private void OnGlobalSkinChanged()
+        {
+            this.RefreshCurveColor();
+            this.RefreshContextMenu();
+        }
+
+        private void OnGlobalSysUnitChanged(Common.SystemUnit oldUnit)
+        {
+            vm.UpdateCurveUnit();
         }
 
         /// <summary>
