@@ -149,7 +149,7 @@ namespace WpfBTSDALib.View.UserControls
                     {
                         if (listRange[i].X + 1 == right.Y)
                         {
-                            right.Y = listRange[i].Y;
+                            right.Y = Math.Max(right.Y, listRange[i].Y);
                             newListRange[newListRange.Count - 1] = right;
 
                         }
