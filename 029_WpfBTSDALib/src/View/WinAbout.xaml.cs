@@ -23,7 +23,11 @@ namespace WpfBTSDALib.View
             // The displayed version combines the assembly version with a fixed build-date text.
             Version = string.Format("{0}_BTSDA_{1}_{2}", "BRAMEDOR", strV, strVersionDate);
             CompanyRight = string.Format("©{0} {1}", "BRAMEDOR", Common.Resource.Resource.allRightReserved);
-            this.Width = gridMain.ActualWidth + 24;
+            this.Loaded += (s, e) =>
+            {
+                gridMain.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+                this.Width = gridMain.DesiredSize.Width + 24;
+            };
             this.DataContext = this;
         }
     }
