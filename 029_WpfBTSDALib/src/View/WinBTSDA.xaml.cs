@@ -1088,11 +1088,11 @@ namespace WpfBTSDALib.View
                         LogFile.LogErr(string.Format("{0}-{1}查找NDC文件失败", chl.ToString(), chl.TestID));
                         return;
                     }
-                    OpenDAFile(string.Empty, chl);
+                    RunOpenThread(() => OpenDAFile(string.Empty, chl));
                 }
                 else
                 {
-                    OpenDAFile(strKey);
+                    RunOpenThread(() => OpenDAFile(strKey));
                 }
             }
             catch (Exception ex)
@@ -1296,7 +1296,7 @@ namespace WpfBTSDALib.View
                             Vm_MultiChlExportClicked(null, null);
                             break;
                         case "CurveCompare":
-                            OnOpenCurveCompare();
+                            RunOpenThread(OnOpenCurveCompare);
                             break;
                         case "DataFilter":
                             OnOpenDataFilter();
@@ -1560,7 +1560,27 @@ namespace WpfBTSDALib.View
 
         private void Vm_CurveCompareClickedEvent(object sender, EventArgs e)
         {
-            OnOpenCurveCompare();
+            RunOpenThread(OnOpenCurveCompare);
+        }
+
+        /// <summary>
+        /// Opens on a worker thread, so the UI thread never waits on OpenDataAsyncLock while a
+        /// worker that holds it waits on the UI thread.
+        /// </summary>
+        private void RunOpenThread(Action open)
+        {
+            new Thread(() =>
+            {
+                try
+                {
+                    open();
+                }
+                catch (Exception ex)
+                {
+                    LogFile.LogErr(ex.ToString());
+                }
+            })
+            { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -1582,27 +1602,29 @@ namespace WpfBTSDALib.View
                     return;
                 }
 
-                UcDAChildFrameViewModel vm = new UcDAChildFrameViewModel();
-                vm.PageType = DAPageType.CURVECOMPARE;
-                vm.Title = Common.Resource.Resource.curveCompare;
-                vm.CurveCompareViewModel = new UcDACurveCompareViewModel() { StartType = WinStartType.ChannelCompare };
-                foreach (var item in TabList)
-                {
-                    if (item.PageType == DAPageType.NORMAL)
-                    {
-                        if (item.BTSDataa.OpenFileTypee == BTSData.OpenFileType.BTSDOWNLOAD && item.Chl != null)
-                        {
-                            vm.CurveCompareViewModel.ListChl.Add(item.Chl);
-                        }
-                        else if (!string.IsNullOrEmpty(item.FilePathName))
-                        {
-                            vm.CurveCompareViewModel.ListNdaPath.Add(item.FilePathName);
-                        }
-                    }
-                }
-                vm.CurveCompareViewModel.Init();
+                // The view models are made on the UI thread: their lists bind to the dispatcher
+                // of the thread that makes them.
                 this.Dispatcher.Invoke(() =>
                 {
+                    UcDAChildFrameViewModel vm = new UcDAChildFrameViewModel();
+                    vm.PageType = DAPageType.CURVECOMPARE;
+                    vm.Title = Common.Resource.Resource.curveCompare;
+                    vm.CurveCompareViewModel = new UcDACurveCompareViewModel() { StartType = WinStartType.ChannelCompare };
+                    foreach (var item in TabList)
+                    {
+                        if (item.PageType == DAPageType.NORMAL)
+                        {
+                            if (item.BTSDataa.OpenFileTypee == BTSData.OpenFileType.BTSDOWNLOAD && item.Chl != null)
+                            {
+                                vm.CurveCompareViewModel.ListChl.Add(item.Chl);
+                            }
+                            else if (!string.IsNullOrEmpty(item.FilePathName))
+                            {
+                                vm.CurveCompareViewModel.ListNdaPath.Add(item.FilePathName);
+                            }
+                        }
+                    }
+                    vm.CurveCompareViewModel.Init();
                     UcDACurveCompare childFrame = new UcDACurveCompare();
                     childFrame.DataContext = vm.CurveCompareViewModel;
                     childFrame.ApplyVM();
@@ -1948,15 +1970,15 @@ namespace WpfBTSDALib.View
             WpfCommon.BTSAuto81.Write("WpfDaCookieCount", HisList.Count.ToString());
             for (int i = 0; i < HisList.Count; i++)
             {
-                WpfCommon.BTSAuto81.Write("WpfDaCookie" + (i + 1).ToString(), HisList[i].Info);
-                WpfCommon.BTSAuto81.Write("DaCookieFileName" + (i + 1).ToString(), HisList[i].Name);
+                WpfCommon.BTSAuto81.Write("WpfDaCookie" + (i + 1).ToString(), HisList[i].Name);
+                WpfCommon.BTSAuto81.Write("WpfDaCookieFileName" + (i + 1).ToString(), HisList[i].Info);
             }
         }
         private void AddHisCookie(string strName, string strTxt)
         {
             try
             {
-                var old = HisList.Where(item => item.Name == strName).FirstOrDefault();
+                var old = HisList.Where(item => item.Name == strTxt).FirstOrDefault();
                 if (old != null)
                 {
                     int index = HisList.IndexOf(old);
@@ -1965,7 +1987,7 @@ namespace WpfBTSDALib.View
                         HisList.RemoveAt(index);
                     }
                 }
-                HisList.Insert(0, new DAHisFileModel() { Name = strName, Info = strTxt });
+                HisList.Insert(0, new DAHisFileModel() { Name = strTxt, Info = strName });
                 if (HisList.Count >= 11)
                 {
                     HisList.RemoveAt(HisList.Count - 1);
