@@ -246,8 +246,30 @@ namespace WpfBTSDALib.View
                 this.txtValue.Text = string.Empty;
             }
 
-            // Reset restores the stored multiplier string as is, without unit conversion.
-            txtMultCap.Text = this._capMult;
+            // Reset restores the stored capacity value, converted for display as on load.
+            if (Step.IsSpecificCap(this._rateType))
+            {
+                if (string.IsNullOrWhiteSpace(this._specificCap))
+                {
+                    txtMultCap.Text = string.Empty;
+                }
+                else if (this._rateType <= Step.RateType.SpecificCap_A)
+                {
+                    txtMultCap.Text = this._sysConfig.SysUnit.ToDisplayValueStr(SystemUnit.ToBaseValue(this._specificCap, Unit.UnitIndex.mAh_g), Unit.type.Unit_CpcMass, 1000, true, 0);
+                }
+                else
+                {
+                    txtMultCap.Text = this._specificCap;
+                }
+            }
+            else if (!string.IsNullOrWhiteSpace(this._capMult))
+            {
+                txtMultCap.Text = _sysConfig.SysUnit.ToDisplayCapStr(this._capMult, 0.001f, true);
+            }
+            else
+            {
+                txtMultCap.Text = string.Empty;
+            }
             this._isLoading = false;
 
             // This runs after _isLoading is cleared, because RefreshCap returns early while
