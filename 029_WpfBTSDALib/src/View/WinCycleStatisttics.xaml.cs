@@ -178,9 +178,10 @@ namespace WpfBTSDALib.View
             }
 
             //保证修改后的数据为这个值
-            if (!string.IsNullOrWhiteSpace(txtAttRateCycleID.Text))
+            int attCycleID;
+            if (!string.IsNullOrWhiteSpace(txtAttRateCycleID.Text) && int.TryParse(txtAttRateCycleID.Text, out attCycleID))
             {
-                AttCycleID = int.Parse(txtAttRateCycleID.Text);
+                AttCycleID = attCycleID;
             }
             IsSimAdDC = cbSimAsDC.IsChecked == true;
             _sysConfig.SysDA.IsSimAsDC = IsSimAdDC;
