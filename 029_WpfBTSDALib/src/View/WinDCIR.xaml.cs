@@ -78,6 +78,7 @@ namespace WpfBTSDALib.View
                 }
 
                 _DcirParamList = value;
+                OnPropertyChanged(new PropertyChangedEventArgs(nameof(DcirParamList)));
             }
         }
 
@@ -104,23 +105,27 @@ namespace WpfBTSDALib.View
             this.Closing += WinDCIR_Closing;
             this.Closed += WinDCIR_Closed;
 
-            WpfCommon.RuntimeData.SkinChangedEvent += () =>
-            {
-                RefreshCurveColor(_curve);
-            };
+            WpfCommon.RuntimeData.SkinChangedEvent += RuntimeData_SkinChanged;
             WpfCommon.RuntimeData.LanguageChangedEvent += () =>
             {
             };
-            WpfCommon.RuntimeData.SysConfigChangedEvent += () =>
-            {
-                RefreshUnit();
-                RefreshListData();
-                UpdateCurve();
-                // Results are rebuilt from the rows still in the list, one per pair through the
-                // even-Index filter, so deleted pairs stay out of max, min and spread.
-                RefreshResult(
-                    DcirParamList.Where(item => item.Index % 2 == 0).Select(item => item.DcirParam).ToList());
-            };
+            WpfCommon.RuntimeData.SysConfigChangedEvent += RuntimeData_SysConfigChanged;
+        }
+
+        private void RuntimeData_SkinChanged()
+        {
+            RefreshCurveColor(_curve);
+        }
+
+        private void RuntimeData_SysConfigChanged()
+        {
+            RefreshUnit();
+            RefreshListData();
+            UpdateCurve();
+            // Results are rebuilt from the rows still in the list, one per pair through the
+            // even-Index filter, so deleted pairs stay out of max, min and spread.
+            RefreshResult(
+                DcirParamList.Where(item => item.Index % 2 == 0).Select(item => item.DcirParam).ToList());
         }
 
         private void WinDCIR_Loaded(object sender, RoutedEventArgs e)
@@ -152,6 +157,8 @@ namespace WpfBTSDALib.View
 
         private void WinDCIR_Closed(object sender, EventArgs e)
         {
+            WpfCommon.RuntimeData.SkinChangedEvent -= RuntimeData_SkinChanged;
+            WpfCommon.RuntimeData.SysConfigChangedEvent -= RuntimeData_SysConfigChanged;
             IsClosed = true;
         }
 
@@ -633,6 +640,9 @@ namespace WpfBTSDALib.View
             Dmax = Resource.maxIr + "=" + _sysConfig.SysUnit.ToDisplayValueStr(fDcirMax, Unit.type.IR, 0, false) + _sysConfig.SysUnit.GetUnitStr(Unit.type.IR);
             Dmin = Resource.minIr + "=" + _sysConfig.SysUnit.ToDisplayValueStr(fDcirMin, Unit.type.IR, 0, false) + _sysConfig.SysUnit.GetUnitStr(Unit.type.IR);
             Diff = Resource.DiffIr + "=" + _sysConfig.SysUnit.ToDisplayValueStr(fDcirMax - fDcirMin, Unit.type.IR, 0, false) + _sysConfig.SysUnit.GetUnitStr(Unit.type.IR);
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Dmax)));
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Dmin)));
+            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Diff)));
         }
 
         //刷新显示的数据列表
@@ -750,18 +760,17 @@ namespace WpfBTSDALib.View
                 List<DCIRParamModel> removeList = new List<DCIRParamModel>();
                 foreach (DCIRParamModel model in datagridDCIR.SelectedItems)
                 {
-                    // Index / 2 names the pair. Both of its rows are then fetched by position,
+                    // Index / 2 names the pair. Both of its rows are then fetched by Index value,
                     // index * 2 and index * 2 + 1, in the current list. For example, a row with
-                    // Index 5 selects positions 4 and 5.
+                    // Index 5 selects the rows with Index 4 and 5.
                     int index = model.Index / 2;
                     for (int i = 0; i < 2; i++)
                     {
                         int newIndex = index * 2 + i;
-                        // The bounds check stops a position past the end of a shortened list from
-                        // throwing.
-                        if (newIndex >= 0 && newIndex <= DcirParamList.Count - 1)
+                        // The null check skips a row that is no longer in the list.
+                        var item = DcirParamList.FirstOrDefault(row => row.Index == newIndex);
+                        if (item != null)
                         {
-                            var item = DcirParamList[newIndex];
                             // Both rows of a pair can be selected, so without this check the same
                             // item would be queued twice.
                             if (!removeList.Contains(item))

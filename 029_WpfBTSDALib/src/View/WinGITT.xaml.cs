@@ -147,13 +147,19 @@ namespace WpfBTSDALib.View
             this.Closing += new CancelEventHandler(this.WinGITT_Closing);
             this.Closed += new EventHandler(this.WinGITT_Closed);
 
-            // The lambda reads _curve only when the event fires. Until Loaded creates the curve it
+            // The handler reads _curve only when the event fires. Until Loaded creates the curve it
             // is null, and RefreshCurveColor then returns without doing anything.
-            WpfCommon.RuntimeData.SkinChangedEvent += () => RefreshCurveColor(_curve);
+            WpfCommon.RuntimeData.SkinChangedEvent += RuntimeData_SkinChanged;
             WpfCommon.RuntimeData.LanguageChangedEvent += RefreshLanguage;
+        }
+        private void RuntimeData_SkinChanged()
+        {
+            RefreshCurveColor(_curve);
         }
         private void WinGITT_Closed(object sender, EventArgs e)
         {
+            WpfCommon.RuntimeData.SkinChangedEvent -= RuntimeData_SkinChanged;
+            WpfCommon.RuntimeData.LanguageChangedEvent -= RefreshLanguage;
             // IsClosed changes only here, so owners can watch this property to know the window is
             // gone.
             IsClosed = true;
