@@ -370,11 +370,12 @@ namespace WpfBTSDALib.View
                 }
                 SaveFileName = strFilterfileName;
                 SaveFileNameExtension = Path.GetExtension(SourceFilePath);
-                if (null == _testInfo)
+                if (null == _testInfo || !string.Equals(_testInfo.FileName(), SourceFilePath, StringComparison.Ordinal))
                 {
                     var btsData = new BTSDALib.BTSData(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
                     btsData.FilePathName = SourceFilePath;
                     _testInfo = btsData;
+                    _file = null;
                 }
             }
             catch (Exception ex)
@@ -458,6 +459,7 @@ namespace WpfBTSDALib.View
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("RunThreadExport {0}", ex.ToString()));
+                str = ex.Message;
             }
             finally
             {
