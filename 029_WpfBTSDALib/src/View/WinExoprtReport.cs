@@ -469,6 +469,7 @@ namespace WpfBTSDALib.View
                                 if (!nd.LoadResult)
                                 {
                                     LogFile.LogErr("打开过滤的ndax文件失败！" + filePath);
+                                    strErrCode = Common.Resource.Resource.OpenFileFailed;
                                     return ;
                                 }
 
