@@ -398,14 +398,14 @@ namespace WpfBTSDALib.View
                 case StepType.type.OCIR: // IR(mΩ)
                     if (!string.IsNullOrWhiteSpace(stepItem.Limit.limitIr))
                     {
-                        returnStr += string.Format("{0}", SysUnit.ToDisplayValueStr(stepItem.Limit.limitCurr, Unit.type.mR, range)) + SysUnit.GetUnitStr(Unit.type.mR);
+                        returnStr += string.Format("{0}", SysUnit.ToDisplayValueStr(stepItem.Limit.limitIr, Unit.type.mR, range)) + SysUnit.GetUnitStr(Unit.type.mR);
                     }
                     break;
                 case StepType.type.MIR:
                 case StepType.type.MOCIR: // IR(mΩ)
                     if (!string.IsNullOrWhiteSpace(stepItem.Limit.limitIr))
                     {
-                        returnStr += string.Format("{0}", SysUnit.ToDisplayValueStr(stepItem.Limit.limitCurr, Unit.type.mR, range)) + SysUnit.GetUnitStr(Unit.type.mR);
+                        returnStr += string.Format("{0}", SysUnit.ToDisplayValueStr(stepItem.Limit.limitIr, Unit.type.mR, range)) + SysUnit.GetUnitStr(Unit.type.mR);
                     }
                     returnStr += ",";
                     if (!string.IsNullOrWhiteSpace(stepItem.Limit.limitVolt))
