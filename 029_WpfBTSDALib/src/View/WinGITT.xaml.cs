@@ -724,7 +724,7 @@ namespace WpfBTSDALib.View
         private void btneExport_Click(object sender, RoutedEventArgs e)
         {
             // 取有效的GITT信息，四条分支只取第一个
-            var gittParamList = GittParamList.Where(item => (item.Index % 4 == 0)).Select(item => item.GittParam).ToList();
+            var gittParamList = (GittParamList ?? Enumerable.Empty<GITTParamModel>()).Where(item => (item.Index % 4 == 0)).Select(item => item.GittParam).ToList();
             WinGITTExport winGITTExport = new WinGITTExport(_config.ExportConfig, _file, _testInfo, _sysConfig, gittParamList);
             winGITTExport.ShowDialog();
             // The config is saved whatever the export dialog returns.
