@@ -209,7 +209,7 @@ namespace WpfBTSDALib.View
             }
 
             // Only emptiness is checked here; non-numeric text makes int.Parse or double.Parse
-            // throw, which btnOk_Click catches and logs while the window stays open.
+            // throw, which btnOk_Click catches, logs and reports while the window stays open.
             if (string.IsNullOrWhiteSpace(AttCycleID))
             {
                 MessageBoxEx.ShowError(string.Format(Common.Resource.Resource1.empty, Common.Resource.Resource.cycleID), Common.Resource.Resource.error);
@@ -227,15 +227,20 @@ namespace WpfBTSDALib.View
             }
 
 
+            int attCycleID = int.Parse(AttCycleID);
+            int attCycleAutoCount = int.Parse(AttCycleAutoCount);
+            double attCycleAutoValue = double.Parse(AttCycleAutoValue);
+            var platVolt = SystemUnit.ToBaseValue(PlatVolt, Unit.UnitIndex.TlVoltUV);
+            var platRange = SystemUnit.ToBaseValue(PlatVoltRange, Unit.UnitIndex.TlVoltPlatUV);
             Config.IsUnit = IsUnit;
             Config.IsChgDchgEff = EffectSelectIndex == 0;
-            Config.AttCycleID = int.Parse(AttCycleID);
-            Config.AttCycleAutoCount = int.Parse(AttCycleAutoCount);
-            Config.AttCycleAutoValue = double.Parse(AttCycleAutoValue);
+            Config.AttCycleID = attCycleID;
+            Config.AttCycleAutoCount = attCycleAutoCount;
+            Config.AttCycleAutoValue = attCycleAutoValue;
             Config.AttCycleAutoSymbol = (GFReportConfig.Symbol)SymbolSelectIndex;
             Config.PlatStepID = PlatStepID;
-            Config.PlatVolt = SystemUnit.ToBaseValue(PlatVolt, Unit.UnitIndex.TlVoltUV);
-            Config.PlatRange = SystemUnit.ToBaseValue(PlatVoltRange, Unit.UnitIndex.TlVoltPlatUV);
+            Config.PlatVolt = platVolt;
+            Config.PlatRange = platRange;
             Config.EnableCapAccumulation = EnableCapAccumulation;
             Config.Dcr1 = DCIRStepSetViewModel.Config.Dcr1.Clone();
             Config.Dcr2 = DCIRStepSetViewModel.Config.Dcr2.Clone();
@@ -284,6 +289,7 @@ namespace WpfBTSDALib.View
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(ex.ToString());
+                MessageBoxEx.ShowError(ex.Message, Common.Resource.Resource.error);
             }
         }
 
