@@ -520,35 +520,39 @@ namespace WpfBTSDALib.View
             }
             // Entries are converted to base units before they are compared, so the checks below do
             // not depend on the display unit.
-            p.MaxValue = OnGetText(MaxValueX, p.UnitIndex);
-            p.MinValue = OnGetText(MinValueX, p.UnitIndex);
-            p.MajorSize = OnGetText(MajorSizeX, p.UnitIndex);
-            p.MinorSize = OnGetText(MinorSizeX, p.UnitIndex);
+            string maxValue = OnGetText(MaxValueX, p.UnitIndex);
+            string minValue = OnGetText(MinValueX, p.UnitIndex);
+            string majorSize = OnGetText(MajorSizeX, p.UnitIndex);
+            string minorSize = OnGetText(MinorSizeX, p.UnitIndex);
             //最大小值比较
-            if (!string.IsNullOrWhiteSpace (p.MaxValue) && !string.IsNullOrWhiteSpace(p.MinValue))
+            if (!string.IsNullOrWhiteSpace (maxValue) && !string.IsNullOrWhiteSpace(minValue))
             {
                 // double.Parse throws on text that is not a number. CheckTestBox only checks hours
                 // and days, so for other units a bad entry first fails here. The button handlers
                 // catch the exception, log it and leave the dialog open with no message.
-                double max = double.Parse(p.MaxValue);
-                if (double.Parse(p.MinValue) >= max)
+                double max = double.Parse(maxValue);
+                if (double.Parse(minValue) >= max)
                 {
                     MessageBoxEx.Show(string.Format(Resource2.largeThan, Resource.maxValue, Resource.minValue), Resource.tip);
                     return false;
                 }
             }
             //主次刻度最大小值比较
-            if (!string.IsNullOrWhiteSpace(p.MajorSize) && !string.IsNullOrWhiteSpace(p.MinorSize))
+            if (!string.IsNullOrWhiteSpace(majorSize) && !string.IsNullOrWhiteSpace(minorSize))
             {
                 // This check runs only when both tick sizes are given. A minor size equal to the
                 // major size is also rejected.
-                double major = double.Parse(p.MajorSize);
-                if (double.Parse(p.MinorSize) >= major)
+                double major = double.Parse(majorSize);
+                if (double.Parse(minorSize) >= major)
                 {
                     MessageBoxEx.Show(string.Format(Resource2.largeThan,Resource.MajorSize,Resource.MinorSize), Resource.tip);
                     return false;
                 }
             }
+            p.MaxValue = maxValue;
+            p.MinValue = minValue;
+            p.MajorSize = majorSize;
+            p.MinorSize = minorSize;
             return true;
         }
 
@@ -575,30 +579,34 @@ namespace WpfBTSDALib.View
             {
                 return false;
             }
-            p.MaxValue = OnGetText(MaxValueY, p.UnitIndex);
-            p.MinValue = OnGetText(MinValueY, p.UnitIndex);
-            p.MajorSize = OnGetText(MajorSizeY, p.UnitIndex);
-            p.MinorSize = OnGetText(MinorSizeY, p.UnitIndex);
+            string maxValue = OnGetText(MaxValueY, p.UnitIndex);
+            string minValue = OnGetText(MinValueY, p.UnitIndex);
+            string majorSize = OnGetText(MajorSizeY, p.UnitIndex);
+            string minorSize = OnGetText(MinorSizeY, p.UnitIndex);
             //最大小值比较
-            if (!string.IsNullOrWhiteSpace(p.MaxValue) && !string.IsNullOrWhiteSpace(p.MinValue))
+            if (!string.IsNullOrWhiteSpace(maxValue) && !string.IsNullOrWhiteSpace(minValue))
             {
-                double max = double.Parse(p.MaxValue);
-                if (double.Parse(p.MinValue) >= max)
+                double max = double.Parse(maxValue);
+                if (double.Parse(minValue) >= max)
                 {
                     MessageBoxEx.Show(string.Format(Resource2.largeThan, Resource.maxValue, Resource.minValue), Resource.tip);
                     return false;
                 }
             }
             //主次刻度最大小值比较
-            if (!string.IsNullOrWhiteSpace(p.MajorSize) && !string.IsNullOrWhiteSpace(p.MinorSize))
+            if (!string.IsNullOrWhiteSpace(majorSize) && !string.IsNullOrWhiteSpace(minorSize))
             {
-                double major = double.Parse(p.MajorSize);
-                if (double.Parse(p.MinorSize) >= major)
+                double major = double.Parse(majorSize);
+                if (double.Parse(minorSize) >= major)
                 {
                     MessageBoxEx.Show(string.Format(Resource2.largeThan, Resource.MajorSize, Resource.MinorSize), Resource.tip);
                     return false;
                 }
             }
+            p.MaxValue = maxValue;
+            p.MinValue = minValue;
+            p.MajorSize = majorSize;
+            p.MinorSize = minorSize;
             return true;
         }
         #endregion
