@@ -424,6 +424,7 @@ namespace WpfBTSDALib.ViewModel
                     // change.
                     unitMagValue = Unit.GetScale(uIndex) / Unit.GetScale(curveDisplay.CurverItem.YName[i].UnitIndex);
                     curveDisplay.CurverItem.YName[i].UnitIndex = uIndex;
+                    HashSet<Axis> scaledAxes = new HashSet<Axis>();
                     foreach (LineItem lineItem in LookForCurver(curveDisplay.CurverItem.GetText(),
                         curveDisplay.CurverItem.YName[i]))
                     {
@@ -431,7 +432,7 @@ namespace WpfBTSDALib.ViewModel
                         if (axis != null)
                         {
                             axis.Title.Text = curveDisplay.CurverItem.YName[i].YTextWithUnit();
-                            axis.Scale.UnitMag *= unitMagValue;
+                            if (scaledAxes.Add(axis)) axis.Scale.UnitMag *= unitMagValue;
                         }
                     }
                 }
@@ -521,9 +522,12 @@ namespace WpfBTSDALib.ViewModel
         public List<LineItem> LookForCurver(string strCurveName, CurverLineItem yName, string strLineName)
         {
             string key = strCurveName + yName + "-" + strLineName;
-            if (_dicSubLines.ContainsKey(key))
+            lock (_dicSubLines)
             {
-                return _dicSubLines[key];
+                if (_dicSubLines.ContainsKey(key))
+                {
+                    return new List<LineItem>(_dicSubLines[key]);
+                }
             }
 
             return new List<LineItem>();
@@ -537,6 +541,7 @@ namespace WpfBTSDALib.ViewModel
         {
             string key = strCurveName + yName;
             List<LineItem> listReturn = new List<LineItem>();
+            lock (_dicSubLines)
             foreach (KeyValuePair<string, List<LineItem>> keyValuePair in _dicSubLines)
             {
                 if (keyValuePair.Key.IndexOf(key) == 0)
@@ -640,6 +645,7 @@ namespace WpfBTSDALib.ViewModel
         /// <param name="curveItem"></param>
         public void RemoveCurve(CurverComperItem curveItem)
         {
+            lock (_dicSubLines)
             foreach (CurveDisplay curveDisplay in ListCurveDisplay)
             {
                 CurverItem curverItem = curveDisplay.CurverItem;
@@ -756,6 +762,7 @@ namespace WpfBTSDALib.ViewModel
         /// <param name="curveItem"></param>
         private void ResetColor(CurverComperItem curveItem)
         {
+            lock (_dicSubLines)
             foreach (CurveDisplay curveDisplay in ListCurveDisplay)
             {
                 CurverItem curverItem = curveDisplay.CurverItem;
@@ -870,7 +877,7 @@ namespace WpfBTSDALib.ViewModel
 
             // The line index is dropped too, so no later lookup finds lines that are no longer on
             // a chart.
-            _dicSubLines.Clear();
+            lock (_dicSubLines) _dicSubLines.Clear();
         }
 
 
@@ -1632,7 +1639,7 @@ namespace WpfBTSDALib.ViewModel
                     Ndax.CloseFile(curveItem.NadFilePath, (NdcFile)BtsFile);
                 }
 
-                IsLoading = false;
+                if (_threadLoadFile == null) IsLoading = false;
                 curveFile.IsLoading = false;
             }
         }
@@ -1954,6 +1961,7 @@ namespace WpfBTSDALib.ViewModel
 
         private void AddCurve(string strKey, LineItem line)
         {
+            lock (_dicSubLines)
             if (_dicSubLines.ContainsKey(strKey))
             {
                 // Lines are appended, never replaced, so a key collects every line added under it
@@ -1969,6 +1977,7 @@ namespace WpfBTSDALib.ViewModel
 
         private void AddCurve(string strKey, List<LineItem> listLine)
         {
+            lock (_dicSubLines)
             if (_dicSubLines.ContainsKey(strKey))
             {
                 _dicSubLines[strKey].AddRange(listLine);
@@ -2277,7 +2286,7 @@ namespace WpfBTSDALib.ViewModel
                                     List<double> yValue = kvp.Value.GetRange(split.FirstPos, split.DataCount);
                                     ResetTime(xValue, item.CurverItem.XType);
 
-                                    string strLineName = comperItem.Text() + "_" + (i + 1).ToString();
+                                    string strLineName = listDataSplit != null ? comperItem.Text() + "_" + (i + 1).ToString() : comperItem.Text();
 
                                     if (xCurveSplit == comperItem.ListStepDataSplit)
                                     {
