@@ -866,6 +866,8 @@ namespace WpfBTSDALib.ViewModel
             // skipped and only the new layer is displayed.
             if (!_isSetting)
                 GetCurrParamFromDisplay();
+            else
+                _currLayerRowIndex = (int)SelectExportSet.DataType;
 
             SetCurrParamToDisplay();
 
