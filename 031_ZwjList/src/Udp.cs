@@ -48,19 +48,22 @@ namespace ZwjList
 
         public void Send(byte[] msg, string _strIp)
         {
-            // Replaces the shared endpoint before starting the send thread; concurrent sends may
-            // therefore go to whichever address was set last.
-            remoteIpep = new IPEndPoint(IPAddress.Parse(_strIp), 9999);
-            Thread t = new Thread(SendMessage);
+            // Each send thread gets its own endpoint, leaving the shared broadcast endpoint intact.
+            IPEndPoint ep = new IPEndPoint(IPAddress.Parse(_strIp), 9999);
+            Thread t = new Thread(() => SendMessage(msg, ep));
             t.IsBackground = true;
-            t.Start(msg);
+            t.Start();
         }
         private void SendMessage(object obj)
+        {
+            SendMessage(obj, remoteIpep);
+        }
+        private void SendMessage(object obj, IPEndPoint ep)
         {
             try
             {
                 byte[] buff = (byte[])obj;
-                _udpClient.Send(buff, buff.Length, remoteIpep);
+                _udpClient.Send(buff, buff.Length, ep);
             }
             catch (Exception e)
             {
