@@ -192,6 +192,18 @@ namespace Steps.Tests
         }
 
         [Fact]
+        public void FollowStepWindowShowsTheSavedTimeLimitInMilliseconds()
+        {
+            using (FollowStepWnd wnd = new FollowStepWnd())
+            {
+                wnd.FolStep = new FollowStep { LimitTime = "90000" };
+                wnd.Show();
+
+                Assert.Equal("0.00:01:30", Find<TextBox>(wnd, "txtLimitTime").Text);
+            }
+        }
+
+        [Fact]
         public void RegeditWindowStoresNoCodeRegeditRejects()
         {
             string before = RegeditWnd.LoadRegedit().RegeditCode;
