@@ -77,6 +77,20 @@ namespace Steps.Tests
         }
 
         [Fact]
+        public void ClearingTheChipsMarksTheSmbusFileChanged()
+        {
+            using (SmbusBinDataEdit edit = new SmbusBinDataEdit(new SMBUS(), BinDataWnd.ShowMode.RightSend))
+            {
+                edit.Show();
+                Assert.False(edit.Text.EndsWith("*"));
+                // Right-click on the chip grid, Clear: the title marks the file unsaved.
+                DataGridView chips = (DataGridView)edit.Controls.Find("dataGridViewChip", true)[0];
+                chips.ContextMenuStrip.Items["ChipMenuItemClear"].PerformClick();
+                Assert.EndsWith("*", edit.Text);
+            }
+        }
+
+        [Fact]
         public void CanEditorGivesBackThePackageWithTheTickedSignalsOnly()
         {
             Common.GARRAVEX garravex = new Common.GARRAVEX();
