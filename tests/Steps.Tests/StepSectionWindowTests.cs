@@ -95,6 +95,29 @@ namespace Steps.Tests
         }
 
         [Fact]
+        public void TelletiaCVPageSavesALoadedCurrentRiseSectionOnce()
+        {
+            // A saved step: no current wave sections, one current-rise section.
+            Common.TelletiaPrtCVChg prt = new Common.TelletiaPrtCVChg { currWaveBias1 = null, currWaveBias2 = null, currWaveBias3 = null };
+            prt.ListCurrRiseSpeed.Add(new Common.TelletiaCurrSectionPrt
+            {
+                Low = 1000, Upper = 2000, Interval = 86400000, Value = 500,
+                Compare = Common.TelletiaCurrSectionPrt.CompareType.ccEqualGreatThan
+            });
+            using (Steps.TelletiaProtect.TelletiaPrtCVChg page = new Steps.TelletiaProtect.TelletiaPrtCVChg())
+            {
+                page.Init(true, false, SystemSet.StartMode.WX);
+                // The step is shown, then saved back into the same object, as the protection window does.
+                page.SetCVChg(prt, 1);
+                page.GetCVChg(prt);
+                page.GetCVChg(prt);
+
+                Assert.Single(prt.ListCurrRiseSpeed);
+                Assert.Equal(2000, prt.ListCurrRiseSpeed[0].Upper);
+            }
+        }
+
+        [Fact]
         public void TheWholePageRefusesAnUpperVoltageBelowTheLower()
         {
             using (Steps.TelletiaProtect.TelletiaPrtWhole page = new Steps.TelletiaProtect.TelletiaPrtWhole())
