@@ -113,6 +113,30 @@ namespace ZwjList.Tests
         }
 
         [Fact]
+        public void TwoAddressedSendsEachReachTheirOwnHost()
+        {
+            using (UdpClient first = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 9999)))
+            using (UdpClient second = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.3"), 9999)))
+            using (Udp udp = new Udp())
+            {
+                first.Client.ReceiveTimeout = 2000;
+                second.Client.ReceiveTimeout = 2000;
+                for (int i = 0; i < 10; i++)
+                {
+                    udp.Send(new byte[] { 1 }, "127.0.0.2");
+                    udp.Send(new byte[] { 2 }, "127.0.0.3");
+                }
+
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                for (int i = 0; i < 10; i++)
+                {
+                    Assert.Equal(new byte[] { 1 }, first.Receive(ref from));
+                    Assert.Equal(new byte[] { 2 }, second.Receive(ref from));
+                }
+            }
+        }
+
+        [Fact]
         public void WriteWithAMalformedIpEncodesNothing()
         {
             com2net com = new com2net();
