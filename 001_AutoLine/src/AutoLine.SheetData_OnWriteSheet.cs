@@ -7,7 +7,7 @@ namespace AutoLine
     using System.IO;
 
     /// <summary>
-    /// The row writers of the fixture backup workbook that ExportAUTestData (AutoLine.15) builds: each handler streams
+    /// The row writers of the fixture backup workbook that ExportAUTestData (AutoLine.AuTestDataExport) builds: each handler streams
     /// the rows of one sheet while SaveExcel writes it, from Information (tray, step and limits) and NDCDATA (every
     /// exported channel's records, in export order).
     /// </summary>

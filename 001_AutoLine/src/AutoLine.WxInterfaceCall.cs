@@ -11,7 +11,7 @@ namespace AutoLine
         private readonly WCFManager.IWCSInterface _WxInterfaceCall = new WCFManager.IWCSInterface();
 
         /// <summary>
-        /// The same WCS client under the name the finish-test upload of AutoLine.16 uses.
+        /// The same WCS client under the name the finish-test upload of AutoLine.BranemexWcf uses.
         /// </summary>
         private WCFManager.IWCSInterface m_BRANEMEXInterfaceCall
         {

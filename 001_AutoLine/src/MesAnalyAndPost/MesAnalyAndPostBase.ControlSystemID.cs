@@ -6,7 +6,7 @@ namespace AutoLine
         {
             /// <summary>
             /// mes must have parameter ControlSystemID: the layer number, two digits (fixture 3 is
-            /// "03"), as the MES request of AutoLine.63 fills it outside the Cap modes.
+            /// "03"), as the MES request of AutoLine.PostCapTestAgBg fills it outside the Cap modes.
             /// </summary>
             protected bool AddAttributes_MesControlSystemID()
             {

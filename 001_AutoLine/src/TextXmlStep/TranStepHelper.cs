@@ -1,4 +1,4 @@
-// The product's own step converter (TextXmlStep.dll, not in the repo), written from its caller (AutoLine.72
+// The product's own step converter (TextXmlStep.dll, not in the repo), written from its caller (AutoLine.StepConvertMarking
 // InvokeTextXmlStep): it turns a CSV step file into the XML step file the engine loads (GetStepInFolder).
 //
 // CSV form read (the plainest working one): comma-separated text, one step a row. The first non-empty row is the

@@ -15,7 +15,7 @@ namespace AutoLine
     public partial class AutoLine
     {
         /// <summary>
-        /// The status text shown for a WX pretest status (AutoLine.73: chl.AutoLineStatus). No file
+        /// The status text shown for a WX pretest status (AutoLine.OnPlcDataDispatch: chl.AutoLineStatus). No file
         /// names the statuses, so the text is the value's own name, which is its number.
         /// </summary>
         private string WxStatusTypeToString(WxStatusType status)
@@ -24,9 +24,9 @@ namespace AutoLine
         }
 
         #region JMYW / HLNY / HNSS dispatch (WCF start orders)
-        // The BRANEMEX_fn* members (AutoLine.16) are the one body of this flow: they keep the start
+        // The BRANEMEX_fn* members (AutoLine.BranemexWcf) are the one body of this flow: they keep the start
         // orders in m_dicStartTestInfo, saved to "JMYW_StartTestInfo.config" (m_strPathFile,
-        // AutoLine.51), and the results in m_dicFinishTestInfo. Nothing calls them under their
+        // AutoLine.ConstructorAndFields), and the results in m_dicFinishTestInfo. Nothing calls them under their
         // own name; the JMYW, HLNY and HNSS start modes call the flow under these names, so each
         // hands on to its BRANEMEX step.
 
@@ -188,7 +188,7 @@ namespace AutoLine
         /// <summary>
         /// The number of the fixture's channels in protection (work type Formation or
         /// Preset_Formation) or stopped (UnUseFormation), counted as the export watch in
-        /// AutoLine.79 counts them; channels not found are not counted.
+        /// AutoLine.StartRespWarning counts them; channels not found are not counted.
         /// </summary>
         private int GetChlProtectAndStopCount(FixtureStatus fix, List<FixtureConfig> listFixtureConfig)
         {
@@ -211,7 +211,7 @@ namespace AutoLine
 
         /// <summary>
         /// The IP of the mid-level machine a fixture's device hangs on (the device's IP, as the
-        /// calibration task of AutoLine.8 records it in strDevIP), or empty when the device is not
+        /// calibration task of AutoLine.Cali3PTLeakRate records it in strDevIP), or empty when the device is not
         /// known; CheckCanStartCali compares it with the running calibration tasks.
         /// </summary>
         private string GetWXDevIP(int fixtureID)

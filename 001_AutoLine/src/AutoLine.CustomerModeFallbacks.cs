@@ -15,8 +15,8 @@ namespace AutoLine
     /// </summary>
     public partial class AutoLine
     {
-        #region Exports (ExportDataThread's mode dispatch, AutoLine.55)
-        // The per-customer export routines of the dispatch in AutoLine.55 have no body in any
+        #region Exports (ExportDataThread's mode dispatch, AutoLine.ExportDataFlow)
+        // The per-customer export routines of the dispatch in AutoLine.ExportDataFlow have no body in any
         // file; each hands on to ExportData, the export the modes that match no branch use for
         // the same fixture.
 
@@ -79,7 +79,7 @@ namespace AutoLine
         }
 
         /// <summary>
-        /// Backs up the tray's temperatures and pressure for the PIEF_2_6 line (AutoLine.59): hands
+        /// Backs up the tray's temperatures and pressure for the PIEF_2_6 line (AutoLine.BackupAndCompress): hands
         /// on to the hot-tray backup the FTW lines use (BackUpFTWTemPress), the same table from the
         /// same auxiliary records.
         /// </summary>
@@ -90,7 +90,7 @@ namespace AutoLine
 
         /// <summary>
         /// Capacity scatter of the fixture's cells once its capacity rows are written (ATL output
-        /// thread, AutoLine.54): hands on to the engine's capacity sigma calculation over the
+        /// thread, AutoLine.SaveOutputNgCount): hands on to the engine's capacity sigma calculation over the
         /// step_vol_data tables (GetStepSigma, which nothing else calls) and shows each step's
         /// mean and sigma.
         /// </summary>
@@ -109,7 +109,7 @@ namespace AutoLine
         }
         #endregion
 
-        #region Results read back (AutoLine.69)
+        #region Results read back (AutoLine.ResultFromMesBts)
 
         /// <summary>
         /// Lists the tray's channel results for JY2020ESS. GetTestResultFromBTS800 leaves this mode
@@ -133,7 +133,7 @@ namespace AutoLine
         }
         #endregion
 
-        #region Step loading (GetStartStep, AutoLine.66)
+        #region Step loading (GetStartStep, AutoLine.StartStepLoading)
 
         /// <summary>
         /// The step of an HX_NB_2UA4 / HX_NB_2UA2 / HuSheng_OKCap_Double tray: hands on to the
@@ -304,7 +304,7 @@ namespace AutoLine
         }
         #endregion
 
-        #region Results sent out (SendResult / WriteBackRsultToDB, AutoLine.78)
+        #region Results sent out (SendResult / WriteBackRsultToDB, AutoLine.ResultWriteBack)
 
         /// <summary>
         /// Writes the tray's results to the line database (Start_L31XB04): hands on to the STF
@@ -353,7 +353,7 @@ namespace AutoLine
         }
         #endregion
 
-        #region PLC status handlers (OnPlcData, AutoLine.73/.74)
+        #region PLC status handlers (OnPlcData, AutoLine.OnPlcDataDispatch and AutoLine.OnPlcMiniCellN2)
 
         /// <summary>
         /// JNDCR PLC: the DCR lines' PLC reports the N1/N2 status layout (OnPlcData sends the N1/N2

@@ -1,6 +1,0 @@
-namespace AutoLine
-{
-    public partial class AutoLine
-    {
-    }
-}
