@@ -10,7 +10,7 @@ namespace BTS
 {
     // The opening checks of stop, start all, start floor, stop all, parallel, free parallel,
     // temperature box, continue and MB start: written from their callers (the dispatcher
-    // OnMenuChlViewOpening and the handlers in ChlViewRightMenu.4/.5) and the items they guard,
+    // OnMenuChlViewOpening and the handlers in ChlViewRightMenu.StartStop and ChlViewRightMenu.ContinueJumpReset) and the items they guard,
     // in the form of the other opening checks (first failing check sets its tooltip and wins).
     partial class ChlViewRightMenu
     {
