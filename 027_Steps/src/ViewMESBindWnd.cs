@@ -15,7 +15,7 @@ namespace Steps
     /// by), opened from the device's right-click menu; OK lets the channel list read them again.
     /// WriteHistoryBindInfo records, when a test starts in a scan-bind mode, which test the
     /// channel's binding went to: a binding with a test is taken, and the start checks refuse it.
-    /// Written from its callers (MainFrame.9 and .12).
+    /// Written from its callers (MainFrame.DsStatusTftp and MainFrame.PopedomPrtEvents).
     /// </summary>
     public class ViewMESBindWnd : Form
     {

@@ -12,7 +12,7 @@ namespace Steps.WebReference
     /// SOAP proxy of the web service the client asks for test IDs (MyStart) and reports pauses to
     /// (MyPause). Each call posts one string and returns the service's reply text; the address comes
     /// from Url, which the callers set. The completed-event delegates and argument classes are in
-    /// Reference.cs and Reference.2.cs.
+    /// Reference.cs and Reference.CompletedEventHandlers.cs.
     /// </summary>
     [DebuggerStepThrough()]
     [DesignerCategory("code")]

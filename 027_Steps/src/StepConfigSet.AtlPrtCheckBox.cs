@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace Steps
 {
     /// <summary>
-    /// The name the step configuration's designer (StepConfigSet.4) gives the "allow high protection
+    /// The name the step configuration's designer (StepConfigSet.Designer) gives the "allow high protection
     /// in a single step" box; the field and the code that reads and writes it call it
     /// checkBoxStepLoadTelletiaPrtInSingleStep. One box under both names.
     /// </summary>
