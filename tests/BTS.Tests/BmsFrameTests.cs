@@ -12,7 +12,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The BMS frames of the channel menu (ChlViewRightMenu.8): the send dialog (027 BinDataWnd) sends
+    /// The BMS frames of the channel menu (ChlViewRightMenu.BmsPauseThermostat): the send dialog (027 BinDataWnd) sends
     /// the frames through Network.Client to the BtsServer stand-in's unit and keeps each send in the
     /// server's database, where the send history (027 BinDataHistory) reads it back.
     /// </summary>

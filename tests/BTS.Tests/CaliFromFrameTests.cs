@@ -13,7 +13,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The client's calibration button (btnCali_Click, MainFrame.7.cs) on a started main window:
+    /// The client's calibration button (btnCali_Click, MainFrame.MenuButtons.cs) on a started main window:
     /// the calibration window it opens runs on a channel of the server's device, against the
     /// BtsServer and multimeter stand-ins at the server's own loopback address.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's starts (ChlViewRightMenu.4/.6: OnMenuStartSingle, OnMenuStartFloor ...)
+    /// The channel menu's starts (ChlViewRightMenu.StartStop and ChlViewRightMenu.CopyLockMap: OnMenuStartSingle, OnMenuStartFloor ...)
     /// with their dialogs, on the BtsServer stand-in, each seen in the channel's real-time data;
     /// the menu's own items chosen on the channels clicked in the main window.
     /// </summary>
@@ -32,7 +32,7 @@ namespace BTS.Tests
                 typeof(UserLogin).GetMethod("OnOK", Flags).Invoke(wnd, null);
                 NetEvent e = s.WaitFor(x => x.MsgType == NetEvent.type.getPopedom && x.Msg3 == wnd);
                 Assert.NotNull(e);
-                // As MainFrame.12 does with the server's answer.
+                // As MainFrame.PopedomPrtEvents does with the server's answer.
                 s.Client.SetUserLoginSuccess(((List<PacketGetPopedomResp.UGroupInfo>)e.Msg1)[0],
                     ((List<PacketGetPopedomResp.UserInfo>)e.Msg2)[0]);
             }

@@ -7,7 +7,7 @@ using Xunit;
 namespace BTS.Tests
 {
     /// <summary>
-    /// The channel menu's test control as its handlers send it (ChlViewRightMenu.5/.8: continue,
+    /// The channel menu's test control as its handlers send it (ChlViewRightMenu.ContinueJumpReset and ChlViewRightMenu.BmsPauseThermostat: continue,
     /// jump, move, reserve pause), through Network.Client to the BtsServer stand-in, each seen in the
     /// channel's real-time data.
     /// </summary>

@@ -18,7 +18,7 @@ using Xunit;
 namespace DorveMex.Tests
 {
     /// <summary>
-    /// The calibration window as the client's calibration button opens it (MainFrame.7.cs
+    /// The calibration window as the client's calibration button opens it (MainFrame.MenuButtons.cs
     /// btnCali_Click), run on a channel against the BtsServer and multimeter stand-ins.
     /// </summary>
     [Collection("Multimeter port 5025")]

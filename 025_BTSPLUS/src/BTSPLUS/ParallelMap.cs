@@ -9,7 +9,7 @@ namespace BTSPLUS {
 
   #region Descriptor holder
   /// <summary>
-  /// Static holder for the schema of ParallelMap.proto (imported by DevInfo.proto), whose descriptor the project does not carry: its fields are the ones the callers use (Client.10, Client.11), numbered in that order.
+  /// Static holder for the schema of ParallelMap.proto (imported by DevInfo.proto), whose descriptor the project does not carry: its fields are the ones the callers use (Client.PlusDevInfoRt, Client.PlusFileContinue), numbered in that order.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public static partial class ParallelMap {
