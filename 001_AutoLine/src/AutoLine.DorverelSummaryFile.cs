@@ -22,7 +22,7 @@ namespace AutoLine
         #region 汇总文件功能
         private void Valreria_WriteSheet_SumFile(List<FixtureConfig> listFixtureConfig, FixtureStatus fix, XlsxStreamWriter.UseSheet sumFile)
         {
-            List<ValreriaSheetSumFile> list1 = new List<ValreriaSheetSumFile>();
+            List<ValreriaSheetSumFile> sumFileRows = new List<ValreriaSheetSumFile>();
             foreach (FixtureConfig config in listFixtureConfig)
             {
                 // Channels that never started are skipped quietly. A missing channel or a test ID
@@ -101,14 +101,14 @@ namespace AutoLine
                     }
                 }
                 
-                list1.Add(item);
+                sumFileRows.Add(item);
             }
 
             // If no channel was started or every started channel was skipped, the step count is 0
             // and only the fixed header columns are written. Each started channel contributes one
             // block per step, and the widest channel
             // decides how many header blocks are drawn.
-            int iMaxStep = list1.Select(f => f.listValreriaSheetSumFile_Step.Count).DefaultIfEmpty(0).Max();
+            int iMaxStep = sumFileRows.Select(f => f.listValreriaSheetSumFile_Step.Count).DefaultIfEmpty(0).Max();
 
             #region 绘制表格
 
@@ -118,17 +118,17 @@ namespace AutoLine
             List<string> strList = new List<string>();
 
             #region 第一行标题
-            string[] strs1 = new string[] { "设备编号", "夹具号", "工位号", "产品型号", "电池条码", "启动时间" };
-            strList.AddRange(strs1);
+            string[] fixedHeaders = new string[] { "设备编号", "夹具号", "工位号", "产品型号", "电池条码", "启动时间" };
+            strList.AddRange(fixedHeaders);
 
-            string[] strs2 = new string[] { "时间/min", "开路电压/V", "终止电压/V", "截止电流/mA", "充电容量/mAh", "放电容量/mAh", "电量/mWH" };
-            // Each step block has a step-name column plus the seven value columns in strs2, which
+            string[] stepHeaders = new string[] { "时间/min", "开路电压/V", "终止电压/V", "截止电流/mA", "充电容量/mAh", "放电容量/mAh", "电量/mWH" };
+            // Each step block has a step-name column plus the seven value columns in stepHeaders, which
             // makes 8 columns. Block k starts at column 7 + 8*k, right after the six fixed
             // columns, so the second step starts at column 15.
             for (int i = 0; i < iMaxStep; i++)
             {
                 strList.Add(string.Format("工步名{0}", i + 1));
-                strList.AddRange(strs2);
+                strList.AddRange(stepHeaders);
             }
 
             for (int j = 0; j < strList.Count; j++)
@@ -179,33 +179,33 @@ namespace AutoLine
                 sumFile.SetColumnWidth(j * 8 + 14, 12);
             }
 
-            for (int j = 0; j < list1.Count; j++)
+            for (int j = 0; j < sumFileRows.Count; j++)
             {
-                sumFile[j + 2, 1].Value = list1[j].DevID;
-                sumFile[j + 2, 2].Value = list1[j].FixID;
-                sumFile[j + 2, 3].Value = list1[j].StationNumber;
+                sumFile[j + 2, 1].Value = sumFileRows[j].DevID;
+                sumFile[j + 2, 2].Value = sumFileRows[j].FixID;
+                sumFile[j + 2, 3].Value = sumFileRows[j].StationNumber;
                 // The product model column is always left blank, because nothing here supplies a
                 // model.
                 sumFile[j + 2, 4].Value = "";
-                sumFile[j + 2, 5].Value = list1[j].Barcode;
-                sumFile[j + 2, 6].Value = list1[j].StartTime;
+                sumFile[j + 2, 5].Value = sumFileRows[j].Barcode;
+                sumFile[j + 2, 6].Value = sumFileRows[j].StartTime;
 
-                for (int z = 0; z < list1[j].listValreriaSheetSumFile_Step.Count; z++)
+                for (int z = 0; z < sumFileRows[j].listValreriaSheetSumFile_Step.Count; z++)
                 {
-                    sumFile[j + 2, z * 8 + 7].Value = list1[j].listValreriaSheetSumFile_Step[z].StepName;
-                    sumFile[j + 2, z * 8 + 8].Value = list1[j].listValreriaSheetSumFile_Step[z].Time;
-                    sumFile[j + 2, z * 8 + 9].Value = list1[j].listValreriaSheetSumFile_Step[z].OpenVoltage;
-                    sumFile[j + 2, z * 8 + 10].Value = list1[j].listValreriaSheetSumFile_Step[z].EndVoltage;
-                    sumFile[j + 2, z * 8 + 11].Value = list1[j].listValreriaSheetSumFile_Step[z].OffCurrent;
-                    sumFile[j + 2, z * 8 + 12].Value = list1[j].listValreriaSheetSumFile_Step[z].ChargingCapacity;
-                    sumFile[j + 2, z * 8 + 13].Value = list1[j].listValreriaSheetSumFile_Step[z].DischargeCapacity;
-                    sumFile[j + 2, z * 8 + 14].Value = list1[j].listValreriaSheetSumFile_Step[z].Electricity;
+                    sumFile[j + 2, z * 8 + 7].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].StepName;
+                    sumFile[j + 2, z * 8 + 8].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].Time;
+                    sumFile[j + 2, z * 8 + 9].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].OpenVoltage;
+                    sumFile[j + 2, z * 8 + 10].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].EndVoltage;
+                    sumFile[j + 2, z * 8 + 11].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].OffCurrent;
+                    sumFile[j + 2, z * 8 + 12].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].ChargingCapacity;
+                    sumFile[j + 2, z * 8 + 13].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].DischargeCapacity;
+                    sumFile[j + 2, z * 8 + 14].Value = sumFileRows[j].listValreriaSheetSumFile_Step[z].Electricity;
                 }
             }
 
             // Styles are applied over the full header width even on rows with fewer steps than the
             // widest channel, so the empty trailing cells still get borders.
-            for (int j = 0; j < list1.Count; j++)
+            for (int j = 0; j < sumFileRows.Count; j++)
             {
                 for (int z = 0; z < strList.Count; z++)
                 {
@@ -258,7 +258,7 @@ namespace AutoLine
         private void DORVEREL_WriteSheet_Info(List<FixtureConfig> listFixtureConfig, FixtureStatus fix, XlsxStreamWriter.UseSheet info)
         {
             Common.Step step = null;
-            List<DORVERELInfoSheet> list1 = new List<DORVERELInfoSheet>();
+            List<DORVERELInfoSheet> infoRows = new List<DORVERELInfoSheet>();
             foreach (FixtureConfig config in listFixtureConfig)
             {
                 if (!EliminationNoStartChl(fix, config))
@@ -299,7 +299,7 @@ namespace AutoLine
                 item.startTime = GetChlSartTime(fix, config);
                 item.EndTime = GetChlEndTime(fix, config);
 
-                list1.Add(item);
+                infoRows.Add(item);
             }
 
             ICellStyle titleStype = info.TitleStyle();
@@ -365,29 +365,29 @@ namespace AutoLine
             }
             
 
-            string[] str1 = new string[] { "设备", "单元", "通道", "电池批号", "工步文件", "开始时间", "结束时间", "分选文件", "等级", "备注" };
-            for (int i = 0; i < str1.Length; i++)
+            string[] headerTitles = new string[] { "设备", "单元", "通道", "电池批号", "工步文件", "开始时间", "结束时间", "分选文件", "等级", "备注" };
+            for (int i = 0; i < headerTitles.Length; i++)
             {
-                info[7, i + 1].Value = str1[i];
+                info[7, i + 1].Value = headerTitles[i];
                 info[7, i + 1].CellStyle = titleStype;
             }
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < infoRows.Count; i++)
             {
-                info[8 + i, 1].Value = list1[i].DevID;
-                info[8 + i, 2].Value = list1[i].Unit;
-                info[8 + i, 3].Value = list1[i].Chl;
-                info[8 + i, 4].Value = list1[i].BatteryLotNumber;
+                info[8 + i, 1].Value = infoRows[i].DevID;
+                info[8 + i, 2].Value = infoRows[i].Unit;
+                info[8 + i, 3].Value = infoRows[i].Chl;
+                info[8 + i, 4].Value = infoRows[i].BatteryLotNumber;
                 // The step-file, sorting-file and grade columns are fixed placeholders, not values
                 // read from the test.
                 info[8 + i, 5].Value = "-";
-                info[8 + i, 6].Value = list1[i].startTime;
-                info[8 + i, 7].Value = list1[i].EndTime;
+                info[8 + i, 6].Value = infoRows[i].startTime;
+                info[8 + i, 7].Value = infoRows[i].EndTime;
                 info[8 + i, 8].Value = "NULL";
                 info[8 + i, 9].Value = "0";
-                info[8 + i, 10].Value = list1[i].Remark;
+                info[8 + i, 10].Value = infoRows[i].Remark;
             }
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < infoRows.Count; i++)
             {
                 for (int j = 1; j < 11; j++)
                 {
@@ -398,7 +398,7 @@ namespace AutoLine
 
         private void DORVEREL_WriteSheet_Cycle(List<FixtureConfig> listFixtureConfig, FixtureStatus fix, XlsxStreamWriter.UseSheet cycle)
         {
-            List<DORVERELCycleSheet> list1 = new List<DORVERELCycleSheet>();
+            List<DORVERELCycleSheet> cycleRows = new List<DORVERELCycleSheet>();
 
             foreach (FixtureConfig config in listFixtureConfig)
             {
@@ -447,7 +447,7 @@ namespace AutoLine
                     List<CycleParam> cyclist = ndc.CycleStatisticsEx(CScond);
                     string barcode = Getbarcode(config, fix);
                     int count = 0;
-                    double double0 = -1;
+                    double firstCycleDCap = -1;
                     foreach (CycleParam cyle in cyclist)
                     {
                         DORVERELCycleSheet item = new DORVERELCycleSheet();
@@ -456,12 +456,12 @@ namespace AutoLine
                         item.CycleNumber = cyle.CycleID.ToString();
                         item.ChargingCapacity = SystemUnit.ToDisplayValue(cyle.CCap, UnitIndex.Capacity_mAh).ToString("f4");
                         item.DischargeCapacity = SystemUnit.ToDisplayValue(cyle.DCap, UnitIndex.Capacity_mAh).ToString("f4");
-                        // count and double0 are reset for each channel, so the baseline is always
+                        // count and firstCycleDCap are reset for each channel, so the baseline is always
                         // the first cycle of the same channel, never of the previous one.
                         if (count == 0)
                         {
                             item.DischargeCapacityDecayRate = 100.ToString("f4");
-                            double0 = cyle.DCap;
+                            firstCycleDCap = cyle.DCap;
                         }
                         else
                         {
@@ -470,9 +470,9 @@ namespace AutoLine
                             // and a current DCap of 1900 gives 1900*100/2000 = 95.0000. A zero
                             // first-cycle DCap gives a double division by zero, which yields
                             // Infinity or NaN and not an exception.
-                            item.DischargeCapacityDecayRate = (cyle.DCap * 100.0 / double0).ToString("f4");
+                            item.DischargeCapacityDecayRate = (cyle.DCap * 100.0 / firstCycleDCap).ToString("f4");
                         }
-                        list1.Add(item);
+                        cycleRows.Add(item);
                         count++;
                     }
                 }
@@ -490,24 +490,24 @@ namespace AutoLine
             cycle.SetColumnWidth(6, 20);
             #endregion
 
-            string[] str1 = new string[] { "通道", "条形码（Barcode）", "循环序号", "充电容量(mAh)", "放电容量(mAh)", "放电容量衰减率（%）" };
-            for (int i = 0; i < str1.Length; i++)
+            string[] headerTitles = new string[] { "通道", "条形码（Barcode）", "循环序号", "充电容量(mAh)", "放电容量(mAh)", "放电容量衰减率（%）" };
+            for (int i = 0; i < headerTitles.Length; i++)
             {
-                cycle[1, i + 1].Value = str1[i];
+                cycle[1, i + 1].Value = headerTitles[i];
                 cycle[1, i + 1].CellStyle = titleStype;
             }
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < cycleRows.Count; i++)
             {
-                cycle[i + 2, 1].Value = list1[i].Chl;
-                cycle[i + 2, 2].Value = list1[i].Barcode;
-                cycle[i + 2, 3].Value = list1[i].CycleNumber;
-                cycle[i + 2, 4].Value = list1[i].ChargingCapacity;
-                cycle[i + 2, 5].Value = list1[i].DischargeCapacity;
-                cycle[i + 2, 6].Value = list1[i].DischargeCapacityDecayRate;
+                cycle[i + 2, 1].Value = cycleRows[i].Chl;
+                cycle[i + 2, 2].Value = cycleRows[i].Barcode;
+                cycle[i + 2, 3].Value = cycleRows[i].CycleNumber;
+                cycle[i + 2, 4].Value = cycleRows[i].ChargingCapacity;
+                cycle[i + 2, 5].Value = cycleRows[i].DischargeCapacity;
+                cycle[i + 2, 6].Value = cycleRows[i].DischargeCapacityDecayRate;
             }
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < cycleRows.Count; i++)
             {
                 for (int j = 1; j < 7; j++)
                 {
@@ -518,7 +518,7 @@ namespace AutoLine
 
         private void DORVEREL_WriteSheet_Statis(List<FixtureConfig> listFixtureConfig, FixtureStatus fix, XlsxStreamWriter.UseSheet statis)
         {
-            List<DORVERELStatisSheet> list1 = new List<DORVERELStatisSheet>();
+            List<DORVERELStatisSheet> statisRows = new List<DORVERELStatisSheet>();
             foreach (FixtureConfig config in listFixtureConfig)
             {
                 if (!EliminationNoStartChl(fix, config))
@@ -606,7 +606,7 @@ namespace AutoLine
                             item.ChargeEnergy = SystemUnit.ToDisplayValue(step.CEng, UnitIndex.Energy_mWh).ToString("f4");
                             item.DischargeEnergy = SystemUnit.ToDisplayValue(step.DEng, UnitIndex.Energy_mWh).ToString("f4");
 
-                            list1.Add(item);
+                            statisRows.Add(item);
                         }
                     }
                 }
@@ -638,39 +638,39 @@ namespace AutoLine
             statis.SetColumnWidth(17, 15);
             statis.SetColumnWidth(18, 15);
             #endregion
-            string[] str1 = new string[] { "通道","循环", "步次", "原始步次", "状态", "起始电压(V)", "结束电压(V)", "起始电流(mA)", "结束电流(mA)", "容量(mAh)", "相对时间(h:min:s.ms)", "绝对时间", "净放电容量(mAh)", "充电容量(mAh)", "放电容量(mAh)", "净放电能量(mWh)", "充电能量(mWh)", "放电能量(mWh)" };
-            for (int i = 0; i < str1.Length; i++)
+            string[] headerTitles = new string[] { "通道","循环", "步次", "原始步次", "状态", "起始电压(V)", "结束电压(V)", "起始电流(mA)", "结束电流(mA)", "容量(mAh)", "相对时间(h:min:s.ms)", "绝对时间", "净放电容量(mAh)", "充电容量(mAh)", "放电容量(mAh)", "净放电能量(mWh)", "充电能量(mWh)", "放电能量(mWh)" };
+            for (int i = 0; i < headerTitles.Length; i++)
             {
-                statis[1, i + 1].Value = str1[i];
+                statis[1, i + 1].Value = headerTitles[i];
                 statis[1, i + 1].CellStyle = titleStype;
             }
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < statisRows.Count; i++)
             {
-                statis[i + 2, 1].Value = list1[i].ChlID;
-                statis[i + 2, 2].Value = list1[i].CycleNumber;
-                statis[i + 2, 3].Value = list1[i].strStepID;
-                statis[i + 2, 4].Value = list1[i].OriginalStepID;
-                statis[i + 2, 5].Value = list1[i].strStatus;
+                statis[i + 2, 1].Value = statisRows[i].ChlID;
+                statis[i + 2, 2].Value = statisRows[i].CycleNumber;
+                statis[i + 2, 3].Value = statisRows[i].strStepID;
+                statis[i + 2, 4].Value = statisRows[i].OriginalStepID;
+                statis[i + 2, 5].Value = statisRows[i].strStatus;
 
-                statis[i + 2, 6].Value = list1[i].StartVoltage;
-                statis[i + 2, 7].Value = list1[i].EndVoltage;
-                statis[i + 2, 8].Value = list1[i].StartCurrent;
-                statis[i + 2, 9].Value = list1[i].EndCurrent;
-                statis[i + 2, 10].Value = list1[i].Capacity;
-                statis[i + 2, 11].Value = list1[i].RelativeTime;
-                statis[i + 2, 12].Value = list1[i].AbsoluteTime;
+                statis[i + 2, 6].Value = statisRows[i].StartVoltage;
+                statis[i + 2, 7].Value = statisRows[i].EndVoltage;
+                statis[i + 2, 8].Value = statisRows[i].StartCurrent;
+                statis[i + 2, 9].Value = statisRows[i].EndCurrent;
+                statis[i + 2, 10].Value = statisRows[i].Capacity;
+                statis[i + 2, 11].Value = statisRows[i].RelativeTime;
+                statis[i + 2, 12].Value = statisRows[i].AbsoluteTime;
 
-                statis[i + 2, 13].Value = list1[i].NetDischargeCapacity;
-                statis[i + 2, 14].Value = list1[i].ChargeCapacity;
-                statis[i + 2, 15].Value = list1[i].DischargeCapacity;
+                statis[i + 2, 13].Value = statisRows[i].NetDischargeCapacity;
+                statis[i + 2, 14].Value = statisRows[i].ChargeCapacity;
+                statis[i + 2, 15].Value = statisRows[i].DischargeCapacity;
 
-                statis[i + 2, 16].Value = list1[i].NetDischargeEnergy;
-                statis[i + 2, 17].Value = list1[i].ChargeEnergy;
-                statis[i + 2, 18].Value = list1[i].DischargeEnergy;
+                statis[i + 2, 16].Value = statisRows[i].NetDischargeEnergy;
+                statis[i + 2, 17].Value = statisRows[i].ChargeEnergy;
+                statis[i + 2, 18].Value = statisRows[i].DischargeEnergy;
             }
 
-            for (int i = 0; i < list1.Count; i++)
+            for (int i = 0; i < statisRows.Count; i++)
             {
                 for (int j = 1; j < 19; j++)
                 {
