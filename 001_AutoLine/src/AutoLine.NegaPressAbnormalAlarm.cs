@@ -134,11 +134,11 @@ namespace AutoLine
                     this.caliPipe.CaliingFixId = fix.FixtureID;
                 }
                 this.SetCaliStatus(Interface.LeakRate.N2Define.N2CaliStatus.Cailing, 0, string.Empty, "");
-                foreach (string str in this.NegativeIPToFix.Keys)
+                foreach (string ip in this.NegativeIPToFix.Keys)
                 {
-                    if (this.NegativeIPToFix[str] == fix.FixtureID)
+                    if (this.NegativeIPToFix[ip] == fix.FixtureID)
                     {
-                        fix.NegaPressCaliWnd.Start(str);
+                        fix.NegaPressCaliWnd.Start(ip);
                         return;
                     }
                 }
@@ -210,15 +210,15 @@ namespace AutoLine
         /// </summary>
         private void NegativeIPToFixEvent(string NegativeIP, int FixID)
         {
-            Dictionary<string, int> dictionary = new Dictionary<string, int>();
-            foreach (string str in this.NegativeIPToFix.Keys)
+            Dictionary<string, int> remainingIPToFix = new Dictionary<string, int>();
+            foreach (string ip in this.NegativeIPToFix.Keys)
             {
-                if (this.NegativeIPToFix[str] != FixID)
+                if (this.NegativeIPToFix[ip] != FixID)
                 {
-                    dictionary.Add(str, this.NegativeIPToFix[str]);
+                    remainingIPToFix.Add(ip, this.NegativeIPToFix[ip]);
                 }
             }
-            this.NegativeIPToFix = dictionary;
+            this.NegativeIPToFix = remainingIPToFix;
             this.NegativeIPToFix[NegativeIP] = FixID;
         }
 
@@ -249,7 +249,7 @@ namespace AutoLine
                 int.Parse(this.Config.strIntervalTime);
                 // With an upper limit of 3, the alarm fires on the third failed call (count 3, not
                 // below 3), unless an earlier call succeeded.
-                int num = int.Parse(this.Config.strMESCountUpper);
+                int mesCountUpper = int.Parse(this.Config.strMESCountUpper);
                 if (this.MesAbnormalStorage.ContainsKey(fix.FixtureID))
                 {
                     LogFile.LogHit(string.Format("MES异常提示功能，夹具{0}已在mes异常列表中，不执行导出", fix.FixtureID));
@@ -257,7 +257,7 @@ namespace AutoLine
                 }
                 if (fix.Progres == FixtureStatus.Progress.GetBarcode)
                 {
-                    if (!(fix.GetMesBarcodeAbnormalIsOK || (fix.GetMesBarcodeAbnormalCount < num)))
+                    if (!(fix.GetMesBarcodeAbnormalIsOK || (fix.GetMesBarcodeAbnormalCount < mesCountUpper)))
                     {
                         fix.MesAbnormalState = FixtureStatus.MesAbnormalType.GetBarcodeOvertime;
                         // The event is raised without a null check, so it needs a subscriber.
@@ -270,7 +270,7 @@ namespace AutoLine
                 }
                 if (fix.Progres == FixtureStatus.Progress.GetStep)
                 {
-                    if (!(fix.GetMesStepAbnormalIsOK || (fix.GetMesStepAbnormalCount < num)))
+                    if (!(fix.GetMesStepAbnormalIsOK || (fix.GetMesStepAbnormalCount < mesCountUpper)))
                     {
                         fix.MesAbnormalState = FixtureStatus.MesAbnormalType.GetStepOvertime;
                         this.AbnormalHintsEvent(fix);
@@ -280,13 +280,13 @@ namespace AutoLine
                 }
                 if (fix.Progres == FixtureStatus.Progress.CheckCanStart)
                 {
-                    if (!(fix.GetMesChannelStatusIsOK || (fix.GetMesChannelStatusAbnormalCount < num)))
+                    if (!(fix.GetMesChannelStatusIsOK || (fix.GetMesChannelStatusAbnormalCount < mesCountUpper)))
                     {
                         fix.MesAbnormalState = FixtureStatus.MesAbnormalType.GetChannelStatusOvertime;
                         this.AbnormalHintsEvent(fix);
                         return false;
                     }
-                    if (!(fix.GetMesStartFalseIsOK || (fix.GetMesStartFalseAbnormalCount < num)))
+                    if (!(fix.GetMesStartFalseIsOK || (fix.GetMesStartFalseAbnormalCount < mesCountUpper)))
                     {
                         fix.MesAbnormalState = FixtureStatus.MesAbnormalType.GetStartFalse;
                         this.AbnormalHintsEvent(fix);
@@ -296,7 +296,7 @@ namespace AutoLine
                 }
                 if (fix.Progres == FixtureStatus.Progress.Export)
                 {
-                    if (!(fix.MESUpDataIsOK || (fix.MESUpDataAbnormalCount < num)))
+                    if (!(fix.MESUpDataIsOK || (fix.MESUpDataAbnormalCount < mesCountUpper)))
                     {
                         fix.MesAbnormalState = FixtureStatus.MesAbnormalType.UpDataToMes;
                         this.AbnormalHintsEvent(fix);
@@ -308,13 +308,13 @@ namespace AutoLine
                 {
                     return true;
                 }
-                if (!(fix.GetMesResultIsOK || (fix.GetMesResultAbnormalCount < num)))
+                if (!(fix.GetMesResultIsOK || (fix.GetMesResultAbnormalCount < mesCountUpper)))
                 {
                     fix.MesAbnormalState = FixtureStatus.MesAbnormalType.GetResultOvertime;
                     this.AbnormalHintsEvent(fix);
                     return false;
                 }
-                if (!(fix.CallMesTestCompleteIsOK || (fix.CallMesTestCompleteAbnormalCount < num)))
+                if (!(fix.CallMesTestCompleteIsOK || (fix.CallMesTestCompleteAbnormalCount < mesCountUpper)))
                 {
                     fix.MesAbnormalState = FixtureStatus.MesAbnormalType.callCompleteOvertime;
                     this.AbnormalHintsEvent(fix);
@@ -428,14 +428,14 @@ namespace AutoLine
                 {
                     return true;
                 }
-                bool flag = false;
+                bool isMeet = false;
                 if (fix.Progres == FixtureStatus.Progress.Export)
                 {
                     return fix.MESUpDataIsOK;
                 }
                 if (fix.Progres != FixtureStatus.Progress.GetResult)
                 {
-                    return flag;
+                    return isMeet;
                 }
                 return fix.GetMesResultIsOK;
             }
@@ -458,8 +458,8 @@ namespace AutoLine
                 {
                     string url = "/Api/api/AlarmInfo/pressureBedAlarm";
                     string body = JsonConvert.SerializeObject(info);
-                    string str3 = this.HttpPostToJsWeb(this._config.RenriraWebUrl + url, body);
-                    LogFile.LogHit("上传jsWeb报警信息，返回信息：" + str3);
+                    string response = this.HttpPostToJsWeb(this._config.RenriraWebUrl + url, body);
+                    LogFile.LogHit("上传jsWeb报警信息，返回信息：" + response);
                 }
             }
             catch (Exception exception)
@@ -509,12 +509,12 @@ namespace AutoLine
         {
             try
             {
-                int num = this.GetMesWantLayerNumber(fix);
-                string str = string.Empty;
+                int layerNumber = this.GetMesWantLayerNumber(fix);
+                string resourceNo = string.Empty;
                 int DevID = 0;
-                if (!this.GetResource_ToFixID(fix.FixtureID, ref str, ref DevID))
+                if (!this.GetResource_ToFixID(fix.FixtureID, ref resourceNo, ref DevID))
                 {
-                    fix.Errorr = string.Format(Common.Resource.Resource2.AutoLineN22LogDPT4, DevID, num, log.N2WebRENRIRANumber);
+                    fix.Errorr = string.Format(Common.Resource.Resource2.AutoLineN22LogDPT4, DevID, layerNumber, log.N2WebRENRIRANumber);
                     this.LogDplHit(fix.FixtureID, Common.Log.Leaver.OnlineErr, fix.Errorr);
                 }
                 else
@@ -522,14 +522,14 @@ namespace AutoLine
                     int code = 0;
                     if (!int.TryParse(log.N2WebRENRIRANumber, out code))
                     {
-                        LogFile.LogErr(string.Format("上传jsWeb报警信息线程，资源号:{0}，层：{1},上传编号：{2}，编号格式不对", str, num, log.N2WebRENRIRANumber));
+                        LogFile.LogErr(string.Format("上传jsWeb报警信息线程，资源号:{0}，层：{1},上传编号：{2}，编号格式不对", resourceNo, layerNumber, log.N2WebRENRIRANumber));
                     }
                     else
                     {
                         PressureBedAlarmParam item = new PressureBedAlarmParam {
                             F_ProductionLineCode = this._config.strProductionLineCode,
-                            F_ZiYuanHao = str,
-                            F_CengHao = num.ToString("00"),
+                            F_ZiYuanHao = resourceNo,
+                            F_CengHao = layerNumber.ToString("00"),
                             F_TongDao = ChlID.ToString(),
                             F_Code = code
                         };
@@ -600,13 +600,13 @@ namespace AutoLine
                         Thread.Sleep(0x3e8);
                         continue;
                     }
-                    List<PressureBedAlarmParam> list = new List<PressureBedAlarmParam>();
+                    List<PressureBedAlarmParam> queuedParams = new List<PressureBedAlarmParam>();
                     lock (this._listParamLock)
                     {
-                        list.AddRange(this.ListParam);
+                        queuedParams.AddRange(this.ListParam);
                         this.ListParam.Clear();
                     }
-                    foreach (PressureBedAlarmParam param in list)
+                    foreach (PressureBedAlarmParam param in queuedParams)
                     {
                         this.PostFireAlarm(param);
                     }
@@ -651,11 +651,11 @@ namespace AutoLine
             LogFile.LogHit(string.Format("插拔吸嘴校准给电/去电,中位机Ip：{0}，返回码：{1}", strZwjIP, BitConverter.ToString(msg)));
             if (this.ZWJIPToFixSuctionNozzle.ContainsKey(strZwjIP))
             {
-                int num = this.ZWJIPToFixSuctionNozzle[strZwjIP];
+                int fixID = this.ZWJIPToFixSuctionNozzle[strZwjIP];
                 // Byte 13 of the reply is shown as the result code, so replies shorter than 14
                 // bytes throw here.
                 string strLog = string.Format(Common.Resource.Resource1.AutoLineN21Send17, msg[13]);
-                this.SendTip(num, Common.Log.Leaver.OnlineOp, strLog);
+                this.SendTip(fixID, Common.Log.Leaver.OnlineOp, strLog);
                 // Each IP mapping is used for one reply only. A later reply from the same IP is
                 // logged as having no fixture.
                 this.ZWJIPToFixSuctionNozzle.Remove(strZwjIP);
@@ -685,7 +685,7 @@ namespace AutoLine
                     // The floor is 0-based here and offsets the status bits. Three blocks at 16,
                     // 20 and 24 imply at most 4 floors per block. The commands take the 1-based
                     // floor.
-                    int num2 = this.GetN2FloorID(fix) - 1;
+                    int floorIndex = this.GetN2FloorID(fix) - 1;
                     Common.Device device = this._client.LookForDev(this.DeviceType, (ushort) ((byte) this.GetN2DevID(fix)));
                     if (device == null)
                     {
@@ -694,19 +694,19 @@ namespace AutoLine
                     this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineOp, "气压复位(关闭微正压,关闭低真空,关闭高真空)");
                     // Each pressure stage that is still active is switched off with its own
                     // command. Any that are already off are skipped.
-                    if (device.PlcStatusN2.GetStatus((Common.Device.PlcStatus24Ch.StatusType) (0x10 + num2)))
+                    if (device.PlcStatusN2.GetStatus((Common.Device.PlcStatus24Ch.StatusType) (0x10 + floorIndex)))
                     {
-                        this._client.SendBedCtrl(this.DeviceType, (ushort) ((byte) n2DevID), (byte) (num2 + 1), PlcStatus.CtrlType.Stop, false);
+                        this._client.SendBedCtrl(this.DeviceType, (ushort) ((byte) n2DevID), (byte) (floorIndex + 1), PlcStatus.CtrlType.Stop, false);
                         this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineOp, Common.Resource.Resource.BlockUp0Send11);
                     }
-                    if (device.PlcStatusN2.GetStatus((Common.Device.PlcStatus24Ch.StatusType) (20 + num2)))
+                    if (device.PlcStatusN2.GetStatus((Common.Device.PlcStatus24Ch.StatusType) (20 + floorIndex)))
                     {
-                        this._client.SendBedCtrl(this.DeviceType, (ushort) ((byte) n2DevID), (byte) (num2 + 1), PlcStatus.CtrlType.Start, false);
+                        this._client.SendBedCtrl(this.DeviceType, (ushort) ((byte) n2DevID), (byte) (floorIndex + 1), PlcStatus.CtrlType.Start, false);
                         this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineOp, Common.Resource.Resource.BlockUp0Send12);
                     }
-                    if (device.PlcStatusN2.GetStatus((Common.Device.PlcStatus24Ch.StatusType) (0x18 + num2)))
+                    if (device.PlcStatusN2.GetStatus((Common.Device.PlcStatus24Ch.StatusType) (0x18 + floorIndex)))
                     {
-                        this._client.SendBedCtrl(this.DeviceType, (ushort) ((byte) n2DevID), (byte) (num2 + 1), PlcStatus.CtrlType.Upload, false);
+                        this._client.SendBedCtrl(this.DeviceType, (ushort) ((byte) n2DevID), (byte) (floorIndex + 1), PlcStatus.CtrlType.Upload, false);
                         this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineOp, Common.Resource.Resource.BlockUp0Send14);
                     }
                 }
@@ -723,11 +723,11 @@ namespace AutoLine
         /// </summary>
         private void ExportDataFTW(FixtureStatus fix)
         {
-            int num;
+            int logFixID;
             try
             {
-                List<FixtureConfig> list = new List<FixtureConfig>();
-                list = this._config.GetChlConfig(fix.FixtureID - 1);
+                List<FixtureConfig> chlConfigs = new List<FixtureConfig>();
+                chlConfigs = this._config.GetChlConfig(fix.FixtureID - 1);
                 if (string.IsNullOrWhiteSpace(fix.FormationName))
                 {
                     fix.Errorr = string.Format(Common.Resource.Resource.Export0Send3, new object[0]);
@@ -742,16 +742,16 @@ namespace AutoLine
                     }
                     string finishFlag = string.Empty;
                     bool bExport = true;
-                    this.CheckFinishFlag(fix, list, ref finishFlag, ref bExport);
-                    num = fix.FixtureID;
+                    this.CheckFinishFlag(fix, chlConfigs, ref finishFlag, ref bExport);
+                    logFixID = fix.FixtureID;
                     // In YouYanBcap mode the ID used for logging is remapped.
                     if (this.StartModee == Common.SystemSet.StartMode.YouYanBcap)
                     {
-                        num = this.GetFTWFixID(fix.FixtureID);
+                        logFixID = this.GetFTWFixID(fix.FixtureID);
                     }
                     if (!string.IsNullOrWhiteSpace(finishFlag))
                     {
-                        LogFile.LogHit(string.Format("夹具{0} 通道{1}查询到完成标志", num, finishFlag));
+                        LogFile.LogHit(string.Format("夹具{0} 通道{1}查询到完成标志", logFixID, finishFlag));
                     }
                     // A missing finish flag blocks export only in Main mode. Other modes export
                     // with a warning.
@@ -771,9 +771,9 @@ namespace AutoLine
                         }
                         DirectoryInfo info = new DirectoryInfo(this.DefaultFormPath + fix.FormationName);
                         info.Create();
-                        if (this.ExportEachChlDBFData(list, fix))
+                        if (this.ExportEachChlDBFData(chlConfigs, fix))
                         {
-                            if (this.BackUpToCDisc(list, fix))
+                            if (this.BackUpToCDisc(chlConfigs, fix))
                             {
                                 this.SendTip(fix.FixtureID, Common.Log.Leaver.OnlineOp, Common.Resource.Resource.Export0Send6);
                                 // The compress and table exports run under a lock on this, so
