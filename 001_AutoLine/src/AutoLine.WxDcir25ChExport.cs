@@ -35,10 +35,10 @@ namespace AutoLine
 		{
 			try
 			{
-				int num = 1;
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
+				int rowIndex = 1;
+				string folderPath = string.Empty;
+				string filePath = string.Empty;
+				string startTime = string.Empty;
 				// This finds the first started channel that has a start time; that time names the
 				// date folder. A started channel with test ID 0 aborts the export.
 				foreach (FixtureConfig item in listFixtureConfig)
@@ -53,200 +53,200 @@ namespace AutoLine
 						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Export1Send7, item.Remark));
 						return false;
 					}
-					GetStartTime(fix, item, testID, ref text3);
-					if (!string.IsNullOrWhiteSpace(text3))
+					GetStartTime(fix, item, testID, ref startTime);
+					if (!string.IsNullOrWhiteSpace(startTime))
 					{
 						break;
 					}
 				}
-				// If no start time parses, result stays DateTime.MinValue and the folder becomes
+				// If no start time parses, startDate stays DateTime.MinValue and the folder becomes
 				// 00010101.
-				DateTime.TryParse(text3, out var result);
+				DateTime.TryParse(startTime, out var startDate);
 				if (string.IsNullOrWhiteSpace(_config.BackUpPath))
 				{
 					SendTip(0, Leaver.Device, Resource.Priralor8CH0Send11);
 					return false;
 				}
-				text = _config.BackUpPath + $"\\{result.Year:D4}{result.Month:D2}{result.Day:D2}";
-				if (!Directory.Exists(text))
+				folderPath = _config.BackUpPath + $"\\{startDate.Year:D4}{startDate.Month:D2}{startDate.Day:D2}";
+				if (!Directory.Exists(folderPath))
 				{
-					Directory.CreateDirectory(text);
-					LogFile.LogHit($"创建导数据目录:{text}");
+					Directory.CreateDirectory(folderPath);
+					LogFile.LogHit($"创建导数据目录:{folderPath}");
 				}
-				text2 = text + $"\\Step_{fix.TrayCodeWnd.TrayCode}_{fix.FormationName}.xlsx";
-				LogFile.LogHit($"导数据Step路径:{text2}");
-				string text4 = Path.GetExtension(text2).ToLower();
-				if (text4 != ".xlsx")
+				filePath = folderPath + $"\\Step_{fix.TrayCodeWnd.TrayCode}_{fix.FormationName}.xlsx";
+				LogFile.LogHit($"导数据Step路径:{filePath}");
+				string extension = Path.GetExtension(filePath).ToLower();
+				if (extension != ".xlsx")
 				{
-					LogFile.LogErr($"文件格式错误:{text4}");
+					LogFile.LogErr($"文件格式错误:{extension}");
 					return false;
 				}
 				IWorkbook workbook = new XSSFWorkbook();
 				StylesTable stylesSource = ((XSSFWorkbook)workbook).GetStylesSource();
-				XSSFCellStyle xSSFCellStyle = (XSSFCellStyle)stylesSource.CreateCellStyle();
-				IDataFormat iDataFormat = workbook.CreateDataFormat();
-				xSSFCellStyle.DataFormat = iDataFormat.GetFormat("yyyy-mm-dd hh:mm:ss");
-				XSSFCellStyle xSSFCellStyle2 = (XSSFCellStyle)stylesSource.CreateCellStyle();
-				xSSFCellStyle2.DataFormat = iDataFormat.GetFormat("0.0");
-				xSSFCellStyle2.Alignment = HorizontalAlignment.Center;
-				IFont font = workbook.CreateFont();
-				font.FontHeightInPoints = 9;
-				font.FontName = "宋体";
-				xSSFCellStyle2.SetFont(font);
-				xSSFCellStyle2.BorderBottom = BorderStyle.Thin;
-				xSSFCellStyle2.BorderLeft = BorderStyle.Thin;
-				xSSFCellStyle2.BorderRight = BorderStyle.Thin;
-				xSSFCellStyle2.BorderTop = BorderStyle.Thin;
-				XSSFCellStyle xSSFCellStyle3 = (XSSFCellStyle)stylesSource.CreateCellStyle();
-				xSSFCellStyle3.Alignment = HorizontalAlignment.Center;
-				xSSFCellStyle3.FillForegroundColor = 50;
-				xSSFCellStyle3.FillPattern = FillPattern.SolidForeground;
-				IFont font2 = workbook.CreateFont();
-				font2.FontHeightInPoints = 10;
-				font2.Boldweight = 700;
-				font2.FontName = "宋体";
-				xSSFCellStyle3.SetFont(font2);
-				xSSFCellStyle3.BorderBottom = BorderStyle.Thin;
-				xSSFCellStyle3.BorderLeft = BorderStyle.Thin;
-				xSSFCellStyle3.BorderRight = BorderStyle.Thin;
-				xSSFCellStyle3.BorderTop = BorderStyle.Thin;
-				XSSFCellStyle xSSFCellStyle4 = (XSSFCellStyle)stylesSource.CreateCellStyle();
-				IFont font3 = workbook.CreateFont();
-				font3.FontHeightInPoints = 9;
-				font3.FontName = "宋体";
-				xSSFCellStyle4.Alignment = HorizontalAlignment.Center;
-				xSSFCellStyle4.SetFont(font3);
-				xSSFCellStyle4.BorderBottom = BorderStyle.Thin;
-				xSSFCellStyle4.BorderLeft = BorderStyle.Thin;
-				xSSFCellStyle4.BorderRight = BorderStyle.Thin;
-				xSSFCellStyle4.BorderTop = BorderStyle.Thin;
-				XSSFSheet xSSFSheet = workbook.CreateSheet() as XSSFSheet;
+				XSSFCellStyle dateCellStyle = stylesSource.CreateCellStyle();
+				IDataFormat dataFormat = workbook.CreateDataFormat();
+				dateCellStyle.DataFormat = dataFormat.GetFormat("yyyy-mm-dd hh:mm:ss");
+				XSSFCellStyle numberCellStyle = stylesSource.CreateCellStyle();
+				numberCellStyle.DataFormat = dataFormat.GetFormat("0.0");
+				numberCellStyle.Alignment = HorizontalAlignment.Center;
+				IFont numberFont = workbook.CreateFont();
+				numberFont.FontHeightInPoints = 9;
+				numberFont.FontName = "宋体";
+				numberCellStyle.SetFont(numberFont);
+				numberCellStyle.BorderBottom = BorderStyle.Thin;
+				numberCellStyle.BorderLeft = BorderStyle.Thin;
+				numberCellStyle.BorderRight = BorderStyle.Thin;
+				numberCellStyle.BorderTop = BorderStyle.Thin;
+				XSSFCellStyle headerStyle = stylesSource.CreateCellStyle();
+				headerStyle.Alignment = HorizontalAlignment.Center;
+				headerStyle.FillForegroundColor = 50;
+				headerStyle.FillPattern = FillPattern.SolidForeground;
+				IFont headerFont = workbook.CreateFont();
+				headerFont.FontHeightInPoints = 10;
+				headerFont.Boldweight = 700;
+				headerFont.FontName = "宋体";
+				headerStyle.SetFont(headerFont);
+				headerStyle.BorderBottom = BorderStyle.Thin;
+				headerStyle.BorderLeft = BorderStyle.Thin;
+				headerStyle.BorderRight = BorderStyle.Thin;
+				headerStyle.BorderTop = BorderStyle.Thin;
+				XSSFCellStyle dataStyle = stylesSource.CreateCellStyle();
+				IFont dataFont = workbook.CreateFont();
+				dataFont.FontHeightInPoints = 9;
+				dataFont.FontName = "宋体";
+				dataStyle.Alignment = HorizontalAlignment.Center;
+				dataStyle.SetFont(dataFont);
+				dataStyle.BorderBottom = BorderStyle.Thin;
+				dataStyle.BorderLeft = BorderStyle.Thin;
+				dataStyle.BorderRight = BorderStyle.Thin;
+				dataStyle.BorderTop = BorderStyle.Thin;
+				XSSFSheet sheet = workbook.CreateSheet() as XSSFSheet;
 				workbook.SetSheetName(0, "Step数据");
-				if (xSSFSheet == null)
+				if (sheet == null)
 				{
 					LogFile.LogErr("sheet in null");
 					return false;
 				}
 				// Widths are in 1/256 of a character, so 3840 is 15 characters. Columns from 16
 				// onward shift by one when CAPAT is present.
-				xSSFSheet.SetColumnWidth(0, 3840);
-				xSSFSheet.SetColumnWidth(3, 6400);
-				xSSFSheet.SetColumnWidth(5, 3840);
-				xSSFSheet.SetColumnWidth(6, 3840);
-				xSSFSheet.SetColumnWidth(7, 3840);
+				sheet.SetColumnWidth(0, 3840);
+				sheet.SetColumnWidth(3, 6400);
+				sheet.SetColumnWidth(5, 3840);
+				sheet.SetColumnWidth(6, 3840);
+				sheet.SetColumnWidth(7, 3840);
 				if (_config.DcirFitParam.IsFitDcirCap)
 				{
-					xSSFSheet.SetColumnWidth(16, 3840);
-					xSSFSheet.SetColumnWidth(17, 3840);
-					xSSFSheet.SetColumnWidth(18, 5120);
+					sheet.SetColumnWidth(16, 3840);
+					sheet.SetColumnWidth(17, 3840);
+					sheet.SetColumnWidth(18, 5120);
 				}
 				else
 				{
-					xSSFSheet.SetColumnWidth(16, 3840);
-					xSSFSheet.SetColumnWidth(17, 5120);
+					sheet.SetColumnWidth(16, 3840);
+					sheet.SetColumnWidth(17, 5120);
 				}
-				IRow row = xSSFSheet.CreateRow(0);
-				List<string> list = new List<string>();
-				list.Add("CELL_ID");
-				list.Add("TYPE_NO");
-				list.Add("STEP_NO");
-				list.Add("PROC_NO");
-				list.Add("VOLTAGE");
-				list.Add("CAPACITY");
-				list.Add("END_CURRENT");
-				list.Add("STEP_TIME");
-				list.Add("JIG_T01");
-				list.Add("JIG_T02");
-				list.Add("JIG_T03");
-				list.Add("JIG_T04");
-				list.Add("JIG_T05");
-				list.Add("JIG_Tmax");
-				list.Add("JIG_Tmin");
-				list.Add("JIG_Tave");
+				IRow row = sheet.CreateRow(0);
+				List<string> headerNames = new List<string>();
+				headerNames.Add("CELL_ID");
+				headerNames.Add("TYPE_NO");
+				headerNames.Add("STEP_NO");
+				headerNames.Add("PROC_NO");
+				headerNames.Add("VOLTAGE");
+				headerNames.Add("CAPACITY");
+				headerNames.Add("END_CURRENT");
+				headerNames.Add("STEP_TIME");
+				headerNames.Add("JIG_T01");
+				headerNames.Add("JIG_T02");
+				headerNames.Add("JIG_T03");
+				headerNames.Add("JIG_T04");
+				headerNames.Add("JIG_T05");
+				headerNames.Add("JIG_Tmax");
+				headerNames.Add("JIG_Tmin");
+				headerNames.Add("JIG_Tave");
 				// The header order must match the cell order in the row loop below, including the
 				// optional CAPAT column.
 				if (_config.DcirFitParam.IsFitDcirCap)
 				{
-					list.Add("CAPAT");
+					headerNames.Add("CAPAT");
 				}
-				list.Add("CELL_STATUS");
-				list.Add("UPT_TIME");
-				for (int i = 0; i < Enumerable.Count(list); i++)
+				headerNames.Add("CELL_STATUS");
+				headerNames.Add("UPT_TIME");
+				for (int i = 0; i < Enumerable.Count(headerNames); i++)
 				{
-					XSSFCell xSSFCell2 = row.CreateCell(i) as XSSFCell;
-					xSSFCell2.CellStyle = xSSFCellStyle3;
-					xSSFCell2.SetCellValue(list[i]);
+					XSSFCell headerCell = row.CreateCell(i) as XSSFCell;
+					headerCell.CellStyle = headerStyle;
+					headerCell.SetCellValue(headerNames[i]);
 				}
-				foreach (DCIR_STEP_Data item2 in listWxDcirStep)
+				foreach (DCIR_STEP_Data stepRow in listWxDcirStep)
 				{
-					int num2 = 0;
-					row = xSSFSheet.CreateRow(num);
-					XSSFCell xSSFCell3 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell3.CellStyle = xSSFCellStyle4;
-					xSSFCell3.SetCellValue(item2.CELL_ID);
-					XSSFCell xSSFCell4 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell4.CellStyle = xSSFCellStyle4;
-					xSSFCell4.SetCellValue(item2.TYPE_NO);
-					XSSFCell xSSFCell5 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell5.CellStyle = xSSFCellStyle4;
-					xSSFCell5.SetCellValue(item2.STEP_NO);
-					XSSFCell xSSFCell6 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell6.CellStyle = xSSFCellStyle4;
-					xSSFCell6.SetCellValue(item2.PROC_NO);
-					XSSFCell xSSFCell7 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell7.CellStyle = xSSFCellStyle4;
-					xSSFCell7.SetCellValue(item2.VOLTAGE);
-					XSSFCell xSSFCell8 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell8.CellStyle = xSSFCellStyle4;
-					xSSFCell8.SetCellValue(item2.CAPACITY);
-					XSSFCell xSSFCell9 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell9.CellStyle = xSSFCellStyle4;
-					xSSFCell9.SetCellValue(item2.END_CURRENT);
-					XSSFCell xSSFCell10 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell10.CellStyle = xSSFCellStyle4;
-					xSSFCell10.SetCellValue(item2.STEP_TIME);
-					XSSFCell xSSFCell11 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell11.CellStyle = xSSFCellStyle4;
-					xSSFCell11.SetCellValue(item2.JIG_T01);
-					XSSFCell xSSFCell12 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell12.CellStyle = xSSFCellStyle4;
-					xSSFCell12.SetCellValue(item2.JIG_T02);
-					XSSFCell xSSFCell13 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell13.CellStyle = xSSFCellStyle4;
-					xSSFCell13.SetCellValue(item2.JIG_T03);
-					XSSFCell xSSFCell14 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell14.CellStyle = xSSFCellStyle4;
-					xSSFCell14.SetCellValue(item2.JIG_T04);
-					XSSFCell xSSFCell15 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell15.CellStyle = xSSFCellStyle4;
-					xSSFCell15.SetCellValue(item2.JIG_T05);
-					XSSFCell xSSFCell16 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell16.CellStyle = xSSFCellStyle4;
-					xSSFCell16.SetCellValue(item2.JIG_Tmax);
-					XSSFCell xSSFCell17 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell17.CellStyle = xSSFCellStyle4;
-					xSSFCell17.SetCellValue(item2.JIG_Tmin);
-					XSSFCell xSSFCell18 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell18.CellStyle = xSSFCellStyle4;
-					xSSFCell18.SetCellValue(item2.JIG_Tave);
+					int colIndex = 0;
+					row = sheet.CreateRow(rowIndex);
+					XSSFCell cellIdCell = row.CreateCell(colIndex++) as XSSFCell;
+					cellIdCell.CellStyle = dataStyle;
+					cellIdCell.SetCellValue(stepRow.CELL_ID);
+					XSSFCell typeNoCell = row.CreateCell(colIndex++) as XSSFCell;
+					typeNoCell.CellStyle = dataStyle;
+					typeNoCell.SetCellValue(stepRow.TYPE_NO);
+					XSSFCell stepNoCell = row.CreateCell(colIndex++) as XSSFCell;
+					stepNoCell.CellStyle = dataStyle;
+					stepNoCell.SetCellValue(stepRow.STEP_NO);
+					XSSFCell procNoCell = row.CreateCell(colIndex++) as XSSFCell;
+					procNoCell.CellStyle = dataStyle;
+					procNoCell.SetCellValue(stepRow.PROC_NO);
+					XSSFCell voltageCell = row.CreateCell(colIndex++) as XSSFCell;
+					voltageCell.CellStyle = dataStyle;
+					voltageCell.SetCellValue(stepRow.VOLTAGE);
+					XSSFCell capacityCell = row.CreateCell(colIndex++) as XSSFCell;
+					capacityCell.CellStyle = dataStyle;
+					capacityCell.SetCellValue(stepRow.CAPACITY);
+					XSSFCell endCurrentCell = row.CreateCell(colIndex++) as XSSFCell;
+					endCurrentCell.CellStyle = dataStyle;
+					endCurrentCell.SetCellValue(stepRow.END_CURRENT);
+					XSSFCell stepTimeCell = row.CreateCell(colIndex++) as XSSFCell;
+					stepTimeCell.CellStyle = dataStyle;
+					stepTimeCell.SetCellValue(stepRow.STEP_TIME);
+					XSSFCell jigT01Cell = row.CreateCell(colIndex++) as XSSFCell;
+					jigT01Cell.CellStyle = dataStyle;
+					jigT01Cell.SetCellValue(stepRow.JIG_T01);
+					XSSFCell jigT02Cell = row.CreateCell(colIndex++) as XSSFCell;
+					jigT02Cell.CellStyle = dataStyle;
+					jigT02Cell.SetCellValue(stepRow.JIG_T02);
+					XSSFCell jigT03Cell = row.CreateCell(colIndex++) as XSSFCell;
+					jigT03Cell.CellStyle = dataStyle;
+					jigT03Cell.SetCellValue(stepRow.JIG_T03);
+					XSSFCell jigT04Cell = row.CreateCell(colIndex++) as XSSFCell;
+					jigT04Cell.CellStyle = dataStyle;
+					jigT04Cell.SetCellValue(stepRow.JIG_T04);
+					XSSFCell jigT05Cell = row.CreateCell(colIndex++) as XSSFCell;
+					jigT05Cell.CellStyle = dataStyle;
+					jigT05Cell.SetCellValue(stepRow.JIG_T05);
+					XSSFCell jigTmaxCell = row.CreateCell(colIndex++) as XSSFCell;
+					jigTmaxCell.CellStyle = dataStyle;
+					jigTmaxCell.SetCellValue(stepRow.JIG_Tmax);
+					XSSFCell jigTminCell = row.CreateCell(colIndex++) as XSSFCell;
+					jigTminCell.CellStyle = dataStyle;
+					jigTminCell.SetCellValue(stepRow.JIG_Tmin);
+					XSSFCell jigTaveCell = row.CreateCell(colIndex++) as XSSFCell;
+					jigTaveCell.CellStyle = dataStyle;
+					jigTaveCell.SetCellValue(stepRow.JIG_Tave);
 					if (_config.DcirFitParam.IsFitDcirCap)
 					{
-						XSSFCell xSSFCell19 = row.CreateCell(num2++) as XSSFCell;
-						xSSFCell19.CellStyle = xSSFCellStyle4;
-						xSSFCell19.SetCellValue(item2.CAPAT);
+						XSSFCell capatCell = row.CreateCell(colIndex++) as XSSFCell;
+						capatCell.CellStyle = dataStyle;
+						capatCell.SetCellValue(stepRow.CAPAT);
 					}
-					XSSFCell xSSFCell20 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell20.CellStyle = xSSFCellStyle4;
-					xSSFCell20.SetCellValue(item2.CELL_STATUS);
-					XSSFCell xSSFCell21 = row.CreateCell(num2++) as XSSFCell;
-					xSSFCell21.CellStyle = xSSFCellStyle4;
-					xSSFCell21.SetCellValue(item2.UPT_TIME);
-					num++;
+					XSSFCell cellStatusCell = row.CreateCell(colIndex++) as XSSFCell;
+					cellStatusCell.CellStyle = dataStyle;
+					cellStatusCell.SetCellValue(stepRow.CELL_STATUS);
+					XSSFCell uptTimeCell = row.CreateCell(colIndex++) as XSSFCell;
+					uptTimeCell.CellStyle = dataStyle;
+					uptTimeCell.SetCellValue(stepRow.UPT_TIME);
+					rowIndex++;
 				}
 				// This opens the target file and closes it again, so the file exists before
 				// SaveExcel writes to it.
-				File.OpenWrite(text2).Close();
-				SaveExcel(workbook, text2);
+				File.OpenWrite(filePath).Close();
+				SaveExcel(workbook, filePath);
 				return true;
 			}
 			catch (Exception ex)
@@ -265,11 +265,11 @@ namespace AutoLine
 		{
 			try
 			{
-				string text = string.Empty;
+				string startTime = string.Empty;
 				string nodes = string.Empty;
-				Dictionary<int, string> dictionary = new Dictionary<int, string>();
-				dictionary.Add(0, "NG");
-				dictionary.Add(1, "OK");
+				Dictionary<int, string> resultTexts = new Dictionary<int, string>();
+				resultTexts.Add(0, "NG");
+				resultTexts.Add(1, "OK");
 				foreach (FixtureConfig item in listFixtureConfig)
 				{
 					if (!EliminationNoStartChl(fix, item))
@@ -282,254 +282,254 @@ namespace AutoLine
 						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Export1Send7, item.Remark));
 						return false;
 					}
-					GetStartTime(fix, item, testID, ref text);
-					if (!string.IsNullOrWhiteSpace(text))
+					GetStartTime(fix, item, testID, ref startTime);
+					if (!string.IsNullOrWhiteSpace(startTime))
 					{
 						break;
 					}
 				}
 				nodes = GetRemarkInfo(fix);
 				SendTip(fix.FixtureID, Leaver.Invalid, string.Format(Resource1.IntervalConfigValue, Config.ExportInterval));
-				foreach (FixtureConfig item2 in listFixtureConfig)
+				foreach (FixtureConfig chlConfig in listFixtureConfig)
 				{
 					string sTestType = string.Empty;
 					string SpecName = string.Empty;
 					string sStepName = string.Empty;
-					if (!EliminationNoStartChl(fix, item2))
+					if (!EliminationNoStartChl(fix, chlConfig))
 					{
 						continue;
 					}
-					uint testID2 = GetTestID(fix, item2);
-					if (testID2 == 0)
+					uint testID = GetTestID(fix, chlConfig);
+					if (testID == 0)
 					{
-						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Export1Send7, item2.Remark));
+						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Export1Send7, chlConfig.Remark));
 						// The channel list is walked a second time here, this time to build the
 						// rows. Channels that were not started are skipped, the same as in the
 						// first pass.
 						return false;
 					}
-					GetStepNameAndTestName(fix, item2, testID2, ref sTestType, ref SpecName, ref sStepName);
+					GetStepNameAndTestName(fix, chlConfig, testID, ref sTestType, ref SpecName, ref sStepName);
 					using NdcFile ndcFile = new NdcFile();
-					if (fix.DicMainNdcPath.ContainsKey(item2.Index))
+					if (fix.DicMainNdcPath.ContainsKey(chlConfig.Index))
 					{
-						ndcFile.FilePathMain = fix.DicMainNdcPath[item2.Index];
+						ndcFile.FilePathMain = fix.DicMainNdcPath[chlConfig.Index];
 					}
 					if (!ndcFile.OpenFile(true))
 					{
-						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Priralor8CH1Send3, item2.Index + 1));
+						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Priralor8CH1Send3, chlConfig.Index + 1));
 						return false;
 					}
-					int num = 0;
+					int exportInterval = 0;
 					// If ExportInterval is negative or larger than the record count, it is ignored
 					// and a tip is sent. Zero, or an ignored value, falls back to 1 on the next
 					// lines, so every record is sampled.
 					if (Config.ExportInterval < 0 || Config.ExportInterval > ndcFile.DataCount(0, 0, 0, 0u))
 					{
-						string text2 = string.Format(Resource2.Export2Send2, Config.ExportInterval, ndcFile.DataCount(0, 0, 0, 0u));
-						LogFile.LogHit(text2);
-						SendTip(fix.FixtureID, Leaver.Undef, text2);
+						string intervalTip = string.Format(Resource2.Export2Send2, Config.ExportInterval, ndcFile.DataCount(0, 0, 0, 0u));
+						LogFile.LogHit(intervalTip);
+						SendTip(fix.FixtureID, Leaver.Undef, intervalTip);
 					}
 					else
 					{
-						num = Config.ExportInterval;
+						exportInterval = Config.ExportInterval;
 					}
-					if (num <= 0)
+					if (exportInterval <= 0)
 					{
-						num = 1;
+						exportInterval = 1;
 					}
 					// Only records whose index is in this list are read. Rows are therefore built
 					// from sampled records, not from every record in the file.
-					List<uint> saveNumList = GetSaveNumList(ndcFile, num);
-					DcrParam btsFormData = ExportSinglePriralor8Ch(fix, item2);
-					Channel channel = LookForChl(fix.FixtureID, item2, false);
+					List<uint> saveNumList = GetSaveNumList(ndcFile, exportInterval);
+					DcrParam btsFormData = ExportSinglePriralor8Ch(fix, chlConfig);
+					Channel channel = LookForChl(fix.FixtureID, chlConfig, false);
 					if (channel == null)
 					{
-						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Export1Send6, item2.Remark));
+						SendTip(fix.FixtureID, Leaver.Device, string.Format(Resource1.Export1Send6, chlConfig.Remark));
 						return false;
 					}
 					ChargeType chargeType = ChargeType.eUndef;
-					uint num2 = 0u;
-					int num3 = 0;
-					int num4 = 0;
-					int num5 = 0;
-					bool flag = false;
-					int num6 = 0;
-					int num7 = 0;
-					int num8 = 0;
-					ulong num9 = 0uL;
-					ulong num10 = 0uL;
-					ulong num11 = 0uL;
-					ulong num12 = 0uL;
-					ulong num13 = 1000uL;
-					ulong num14 = 0uL;
-					ulong num15 = 0uL;
-					ulong num16 = 0uL;
-					ulong num17 = 0uL;
-					ulong num18 = 0uL;
-					double num19 = 0.0;
-					uint num20 = 0u;
-					double num21 = 0.0;
-					double num22 = 0.0;
-					double num23 = 0.0;
-					double num24 = 0.0;
-					double num25 = 0.0;
-					double num26 = 0.0;
-					double num27 = 0.0;
-					double num28 = 0.0;
-					string text3 = "";
-					string text4 = "";
-					List<double> list = new List<double>();
-					List<double> list2 = new List<double>();
-					List<double> list3 = new List<double>();
+					uint stepID = 0u;
+					int stepVolt = 0;
+					int startVolt = 0;
+					int endVolt = 0;
+					bool isNewStep = false;
+					int ngOkKey = 0;
+					int curRange = 0;
+					int ncr = 0;
+					ulong jigT01 = 0uL;
+					ulong jigT02 = 0uL;
+					ulong jigT03 = 0uL;
+					ulong jigT04 = 0uL;
+					ulong ncrMin = 1000uL;
+					ulong jigT05 = 0uL;
+					ulong ncrMax = 0uL;
+					ulong jigTmax = 0uL;
+					ulong jigTmin = 0uL;
+					ulong jigTave = 0uL;
+					double stepTime = 0.0;
+					uint workType = 0u;
+					double runningCapacity = 0.0;
+					double fitCapacity = 0.0;
+					double chargeTime = 0.0;
+					double dischargeTime = 0.0;
+					double stepCapacity = 0.0;
+					double dischargeCapacity = 0.0;
+					double fitDcir = 0.0;
+					double temperature = 0.0;
+					string capacityText = "";
+					string endCurrent = "";
+					List<double> tmaxList = new List<double>();
+					List<double> taveList = new List<double>();
+					List<double> tminList = new List<double>();
 					StepType.type stepType = StepType.type.eUndef;
 					ATime_t aTime = default(ATime_t);
-					DCIR_Data item3 = new DCIR_Data();
-					// num6 is the key into the NG/OK dictionary. It is 1 only when the judged
+					DCIR_Data dcirResult = new DCIR_Data();
+					// ngOkKey is the key into the NG/OK dictionary. It is 1 only when the judged
 					// result differs from the configured NG text, so the NG result maps to "NG"
 					// and every other result maps to "OK".
 					if (btsFormData.Result != _config.DicJudgResults[BTSJudgOKNGResult.type.eNG])
 					{
-						num6 = 1;
+						ngOkKey = 1;
 					}
-					list.Clear();
-					list2.Clear();
-					list3.Clear();
+					tmaxList.Clear();
+					taveList.Clear();
+					tminList.Clear();
 					// All per-step values below carry over between records. A step row is written
 					// only when the step ID changes, and the last step is written after the loop.
-					for (uint num29 = 0u; num29 < ndcFile.DataCount(0, 0, 0, 0u); num29++)
+					for (uint recordIndex = 0u; recordIndex < ndcFile.DataCount(0, 0, 0, 0u); recordIndex++)
 					{
-						flag = false;
+						isNewStep = false;
 						// On devices older than eBTS9000 every record is skipped. The channel then
 						// gets a single summary built from the initial zero values.
 						if (DeviceType < DevType.type.eBTS9000)
 						{
 							continue;
 						}
-						if (!Enumerable.Any(saveNumList, (uint m) => m == num29))
+						if (!Enumerable.Any(saveNumList, (uint m) => m == recordIndex))
 						{
 							continue;
 						}
-						// Record positions are 1-based here, so sample index num29 is read at
-						// num29 + 1.
-						ndcFile.Seek(0, num29 + 1, 0, 0);
+						// Record positions are 1-based here, so sample index recordIndex is read at
+						// recordIndex + 1.
+						ndcFile.Seek(0, recordIndex + 1, 0, 0);
 						if (!ndcFile.IsOK())
 						{
 							continue;
 						}
-						num7 = ndcFile.CurStepRange();
+						curRange = ndcFile.CurStepRange();
 						// A change of step ID means the previous step has finished. Its row is
 						// built from the values held from the last record before the change, so
 						// this check must run before those values are overwritten below.
-						if (num2 != ndcFile.StepID())
+						if (stepID != ndcFile.StepID())
 						{
-							flag = true;
+							isNewStep = true;
 							// The capacity of the step that just ended is folded into the running
 							// total. The total is reset only when the direction switches between
 							// charge and discharge, so consecutive steps in the same direction
 							// report cumulative capacity.
-							num21 += num25;
-							// num2 is 0 only before the first step has been seen. No row is
+							runningCapacity += stepCapacity;
+							// stepID is 0 only before the first step has been seen. No row is
 							// written at that point; instead the voltage is recorded as the
 							// starting voltage VT1.
-							if (num2 != 0)
+							if (stepID != 0)
 							{
-								DCIR_STEP_Data item4 = new DCIR_STEP_Data
+								DCIR_STEP_Data stepRow = new DCIR_STEP_Data
 								{
 									CELL_ID = btsFormData.Barcode,
 									TYPE_NO = nodes,
-									STEP_NO = num2.ToString(),
+									STEP_NO = stepID.ToString(),
 									PROC_NO = fix.StepFile,
-									VOLTAGE = ToDisplayValue(num3, Unit.type.VV, num7),
-									CAPACITY = text3,
-									END_CURRENT = text4,
-									STEP_TIME = num19.ToString(),
-									JIG_T01 = ToDisplayValue(num9, Unit.type.MicroOhm, num7),
-									JIG_T02 = ToDisplayValue(num10, Unit.type.MicroOhm, num7),
-									JIG_T03 = ToDisplayValue(num11, Unit.type.MicroOhm, num7),
-									JIG_T04 = ToDisplayValue(num12, Unit.type.MicroOhm, num7),
-									JIG_T05 = ToDisplayValue(num14, Unit.type.MicroOhm, num7),
-									JIG_Tmax = ToDisplayValue(num16, Unit.type.MicroOhm, num7),
-									JIG_Tmin = ToDisplayValue(num17, Unit.type.MicroOhm, num7),
-									JIG_Tave = ToDisplayValue(num18, Unit.type.MicroOhm, num7)
+									VOLTAGE = ToDisplayValue(stepVolt, Unit.type.VV, curRange),
+									CAPACITY = capacityText,
+									END_CURRENT = endCurrent,
+									STEP_TIME = stepTime.ToString(),
+									JIG_T01 = ToDisplayValue(jigT01, Unit.type.MicroOhm, curRange),
+									JIG_T02 = ToDisplayValue(jigT02, Unit.type.MicroOhm, curRange),
+									JIG_T03 = ToDisplayValue(jigT03, Unit.type.MicroOhm, curRange),
+									JIG_T04 = ToDisplayValue(jigT04, Unit.type.MicroOhm, curRange),
+									JIG_T05 = ToDisplayValue(jigT05, Unit.type.MicroOhm, curRange),
+									JIG_Tmax = ToDisplayValue(jigTmax, Unit.type.MicroOhm, curRange),
+									JIG_Tmin = ToDisplayValue(jigTmin, Unit.type.MicroOhm, curRange),
+									JIG_Tave = ToDisplayValue(jigTave, Unit.type.MicroOhm, curRange)
 								};
 								// With fitting enabled, the capacity is corrected using the
 								// average reading of the step as the temperature. When fitting is
 								// disabled, CAPAT stays at 0.0000.
 								if (_config.DcirFitParam.IsFitDcirCap)
 								{
-									double dTemp = ToDisplayValueF(num18, Unit.type.MicroOhm, num7);
-									num22 = FitCapacityValue(num25, dTemp);
+									double dTemp = ToDisplayValueF(jigTave, Unit.type.MicroOhm, curRange);
+									fitCapacity = FitCapacityValue(stepCapacity, dTemp);
 								}
-								item4.CAPAT = num22.ToString("0.0000");
-								if (WorkType.type.WDCMix == WorkType.ToType(num20) || WorkType.type.WSafeDCMix == WorkType.ToType(num20))
+								stepRow.CAPAT = fitCapacity.ToString("0.0000");
+								if (WorkType.type.WDCMix == WorkType.ToType(workType) || WorkType.type.WSafeDCMix == WorkType.ToType(workType))
 								{
-									item4.CELL_STATUS = channel.PrtCode.ToString();
+									stepRow.CELL_STATUS = channel.PrtCode.ToString();
 								}
 								else
 								{
-									item4.CELL_STATUS = "0";
+									stepRow.CELL_STATUS = "0";
 								}
-								item4.UPT_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-								listWxDcirStep.Add(item4);
+								stepRow.UPT_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+								listWxDcirStep.Add(stepRow);
 								if (StepType.IsCharge(stepType))
 								{
-									num23 += num19;
+									chargeTime += stepTime;
 								}
 								else if (StepType.IsDisCharge(stepType))
 								{
-									num24 += num19;
+									dischargeTime += stepTime;
 								}
 								// These lists collect the max, min and average of every step so
 								// the cell temperature can be derived from them.
-								list.Add(ToDisplayValueF(num16, Unit.type.MicroOhm, num7));
-								list3.Add(ToDisplayValueF(num17, Unit.type.MicroOhm, num7));
-								list2.Add(ToDisplayValueF(num18, Unit.type.MicroOhm, num7));
+								tmaxList.Add(ToDisplayValueF(jigTmax, Unit.type.MicroOhm, curRange));
+								tminList.Add(ToDisplayValueF(jigTmin, Unit.type.MicroOhm, curRange));
+								taveList.Add(ToDisplayValueF(jigTave, Unit.type.MicroOhm, curRange));
 							}
 							else
 							{
-								num4 = ndcFile.Volt();
+								startVolt = ndcFile.Volt();
 							}
 						}
 						// These assignments must stay after the row-flush block above, because
 						// that block needs the previous step's ID, work type and type.
-						num2 = (uint)ndcFile.StepID();
-						num20 = (uint)ndcFile.WorkType();
+						stepID = ndcFile.StepID();
+						workType = (uint)ndcFile.WorkType();
 						stepType = (StepType.type)ndcFile.StepType();
 						if (StepType.IsCharge(stepType))
 						{
 							if (ChargeType.eCharge != chargeType)
 							{
 								chargeType = ChargeType.eCharge;
-								num21 = 0.0;
+								runningCapacity = 0.0;
 							}
 							// CAPACITY is the running total plus the current step's capacity. For
 							// example, steps of 100 mAh and 50 mAh in the same direction give
 							// 150.0000.
-							num25 = ToDisplayValueF(ndcFile.CCap(), Unit.type.MAH, num7);
-							text3 = (num21 + ToDisplayValueF(ndcFile.CCap(), Unit.type.MAH, num7)).ToString("0.0000");
+							stepCapacity = ToDisplayValueF(ndcFile.CCap(), Unit.type.MAH, curRange);
+							capacityText = (runningCapacity + ToDisplayValueF(ndcFile.CCap(), Unit.type.MAH, curRange)).ToString("0.0000");
 						}
 						else if (StepType.IsDisCharge(stepType))
 						{
 							if (ChargeType.eDisCharge != chargeType)
 							{
 								chargeType = ChargeType.eDisCharge;
-								num21 = 0.0;
+								runningCapacity = 0.0;
 							}
-							num25 = ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7);
-							// num26 holds the running discharge capacity, counted once per step.
+							stepCapacity = ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, curRange);
+							// dischargeCapacity holds the running discharge capacity, counted once per step.
 							// It feeds the summary CAPACITY.
-							num26 = num21 + ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7);
-							text3 = (num21 + ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, num7)).ToString("0.0000");
+							dischargeCapacity = runningCapacity + ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, curRange);
+							capacityText = (runningCapacity + ToDisplayValueF(ndcFile.DCap(), Unit.type.MAH, curRange)).ToString("0.0000");
 						}
 						else
 						{
-							num25 = 0.0;
-							text3 = num21.ToString("0.0000");
+							stepCapacity = 0.0;
+							capacityText = runningCapacity.ToString("0.0000");
 						}
-						text4 = ToDisplayValue(ndcFile.Curr(), Unit.type.MilliAmp, num7);
-						num5 = ndcFile.Volt();
+						endCurrent = ToDisplayValue(ndcFile.Curr(), Unit.type.MilliAmp, curRange);
+						endVolt = ndcFile.Volt();
 						// Test time is divided by 1000 to give seconds, so 12345 becomes 12.345.
-						num19 = int.Parse(ndcFile.TestTime().ToString()) / 1000.0;
+						stepTime = int.Parse(ndcFile.TestTime().ToString()) / 1000.0;
 						aTime.nYear = ndcFile.ATimeYear();
 						aTime.btMonth = ndcFile.ATimeMonth();
 						aTime.btDay = ndcFile.ATimeDay();
@@ -538,141 +538,141 @@ namespace AutoLine
 						aTime.btSecond = ndcFile.ATimeSec();
 						// The five readings are taken only from the first sampled record of each
 						// step.
-						if (flag)
+						if (isNewStep)
 						{
-							num3 = ndcFile.Volt();
+							stepVolt = ndcFile.Volt();
 							// Record 1 at the same position holds the five readings packed into
 							// CCap and DCap rather than capacity.
-							ndcFile.Seek(1, num29 + 1, 0, 0);
+							ndcFile.Seek(1, recordIndex + 1, 0, 0);
 							if (ndcFile.IsOK())
 							{
-								long num31 = ndcFile.CCap();
+								long packedReadings = ndcFile.CCap();
 								// CCap packs four 16-bit readings, lowest bits first. For example,
 								// 0x0004_0003_0002_0001 gives readings 1, 2, 3 and 4. The fifth
 								// reading is the low 16 bits of DCap.
-								num9 = (ulong)(num31 & 0xFFFFL);
-								num10 = (ulong)((num31 >> 16) & 0xFFFFL);
-								num11 = (ulong)((num31 >> 32) & 0xFFFFL);
-								num12 = (ulong)((num31 >> 48) & 0xFFFFL);
-								num14 = (ulong)(ndcFile.DCap() & 0xFFFFL);
+								jigT01 = (ulong)(packedReadings & 0xFFFFL);
+								jigT02 = (ulong)((packedReadings >> 16) & 0xFFFFL);
+								jigT03 = (ulong)((packedReadings >> 32) & 0xFFFFL);
+								jigT04 = (ulong)((packedReadings >> 48) & 0xFFFFL);
+								jigT05 = (ulong)(ndcFile.DCap() & 0xFFFFL);
 								// This is unsigned integer division, so the fraction is dropped:
 								// readings 1, 2, 3, 4 and 6 average to 3.
-								num18 = (num9 + num10 + num11 + num12 + num14) / 5;
-								num16 = ((num9 > num10) ? num9 : num10);
-								num16 = ((num16 > num11) ? num16 : num11);
-								num16 = ((num16 > num12) ? num16 : num12);
-								num16 = ((num16 > num14) ? num16 : num14);
-								num17 = ((num9 < num10) ? num9 : num10);
-								num17 = ((num17 < num11) ? num17 : num11);
-								num17 = ((num17 < num12) ? num17 : num12);
-								num17 = ((num17 < num14) ? num17 : num14);
-								// num15 tracks the largest reading over all steps of the cell.
-								num15 = ((num15 > num16) ? num15 : num16);
-								// num13 tracks the smallest reading, but it starts at 1000.
+								jigTave = (jigT01 + jigT02 + jigT03 + jigT04 + jigT05) / 5;
+								jigTmax = ((jigT01 > jigT02) ? jigT01 : jigT02);
+								jigTmax = ((jigTmax > jigT03) ? jigTmax : jigT03);
+								jigTmax = ((jigTmax > jigT04) ? jigTmax : jigT04);
+								jigTmax = ((jigTmax > jigT05) ? jigTmax : jigT05);
+								jigTmin = ((jigT01 < jigT02) ? jigT01 : jigT02);
+								jigTmin = ((jigTmin < jigT03) ? jigTmin : jigT03);
+								jigTmin = ((jigTmin < jigT04) ? jigTmin : jigT04);
+								jigTmin = ((jigTmin < jigT05) ? jigTmin : jigT05);
+								// ncrMax tracks the largest reading over all steps of the cell.
+								ncrMax = ((ncrMax > jigTmax) ? ncrMax : jigTmax);
+								// ncrMin tracks the smallest reading, but it starts at 1000.
 								// Readings of 1000 or more therefore never lower it, and NCRMIN
 								// stays at 1000 when every reading is at or above that.
-								num13 = ((num13 < num17) ? num13 : num17);
+								ncrMin = ((ncrMin < jigTmin) ? ncrMin : jigTmin);
 							}
 						}
 					}
 					// This flushes the last step, which the step-change check inside the loop
 					// never reaches.
-					list.Add(ToDisplayValueF(num16, Unit.type.MicroOhm, num7));
-					list3.Add(ToDisplayValueF(num17, Unit.type.MicroOhm, num7));
-					list2.Add(ToDisplayValueF(num18, Unit.type.MicroOhm, num7));
+					tmaxList.Add(ToDisplayValueF(jigTmax, Unit.type.MicroOhm, curRange));
+					tminList.Add(ToDisplayValueF(jigTmin, Unit.type.MicroOhm, curRange));
+					taveList.Add(ToDisplayValueF(jigTave, Unit.type.MicroOhm, curRange));
 					if (StepType.IsCharge(stepType))
 					{
-						num23 += num19;
+						chargeTime += stepTime;
 					}
 					else if (StepType.IsDisCharge(stepType))
 					{
-						num24 += num19;
+						dischargeTime += stepTime;
 					}
-					DCIR_STEP_Data item5 = new DCIR_STEP_Data
+					DCIR_STEP_Data lastStepRow = new DCIR_STEP_Data
 					{
 						CELL_ID = btsFormData.Barcode,
 						TYPE_NO = nodes,
-						STEP_NO = num2.ToString(),
+						STEP_NO = stepID.ToString(),
 						PROC_NO = fix.StepFile,
-						VOLTAGE = ToDisplayValue(num3, Unit.type.VV, num7),
-						CAPACITY = text3,
-						END_CURRENT = text4,
-						STEP_TIME = num19.ToString(),
-						JIG_T01 = ToDisplayValue(num9, Unit.type.MicroOhm, num7),
-						JIG_T02 = ToDisplayValue(num10, Unit.type.MicroOhm, num7),
-						JIG_T03 = ToDisplayValue(num11, Unit.type.MicroOhm, num7),
-						JIG_T04 = ToDisplayValue(num12, Unit.type.MicroOhm, num7),
-						JIG_T05 = ToDisplayValue(num14, Unit.type.MicroOhm, num7),
-						JIG_Tmax = ToDisplayValue(num16, Unit.type.MicroOhm, num7),
-						JIG_Tmin = ToDisplayValue(num17, Unit.type.MicroOhm, num7),
-						JIG_Tave = ToDisplayValue(num18, Unit.type.MicroOhm, num7)
+						VOLTAGE = ToDisplayValue(stepVolt, Unit.type.VV, curRange),
+						CAPACITY = capacityText,
+						END_CURRENT = endCurrent,
+						STEP_TIME = stepTime.ToString(),
+						JIG_T01 = ToDisplayValue(jigT01, Unit.type.MicroOhm, curRange),
+						JIG_T02 = ToDisplayValue(jigT02, Unit.type.MicroOhm, curRange),
+						JIG_T03 = ToDisplayValue(jigT03, Unit.type.MicroOhm, curRange),
+						JIG_T04 = ToDisplayValue(jigT04, Unit.type.MicroOhm, curRange),
+						JIG_T05 = ToDisplayValue(jigT05, Unit.type.MicroOhm, curRange),
+						JIG_Tmax = ToDisplayValue(jigTmax, Unit.type.MicroOhm, curRange),
+						JIG_Tmin = ToDisplayValue(jigTmin, Unit.type.MicroOhm, curRange),
+						JIG_Tave = ToDisplayValue(jigTave, Unit.type.MicroOhm, curRange)
 					};
 					if (_config.DcirFitParam.IsFitDcirCap)
 					{
-						double dTemp2 = ToDisplayValueF(num18, Unit.type.MicroOhm, num7);
-						num22 = FitCapacityValue(num25, dTemp2);
+						double dTemp = ToDisplayValueF(jigTave, Unit.type.MicroOhm, curRange);
+						fitCapacity = FitCapacityValue(stepCapacity, dTemp);
 					}
-					item5.CAPAT = num22.ToString("0.0000");
-					if (WorkType.type.WDCMix == WorkType.ToType(num20) || WorkType.type.WSafeDCMix == WorkType.ToType(num20))
+					lastStepRow.CAPAT = fitCapacity.ToString("0.0000");
+					if (WorkType.type.WDCMix == WorkType.ToType(workType) || WorkType.type.WSafeDCMix == WorkType.ToType(workType))
 					{
-						item5.CELL_STATUS = channel.PrtCode.ToString();
+						lastStepRow.CELL_STATUS = channel.PrtCode.ToString();
 					}
 					else
 					{
-						item5.CELL_STATUS = "0";
+						lastStepRow.CELL_STATUS = "0";
 					}
-					item5.UPT_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-					listWxDcirStep.Add(item5);
-					num28 = GetDcirTEMPERATURE(list, list2, list3);
+					lastStepRow.UPT_TIME = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+					listWxDcirStep.Add(lastStepRow);
+					temperature = GetDcirTEMPERATURE(tmaxList, taveList, tminList);
 					if (_config.DcirFitParam.IsFitDcirCap)
 					{
 						// The dispatch key is built from the first four characters of the barcode.
 						// A barcode shorter than four characters throws, and the catch block then
 						// makes the whole export return false.
-						string text5 = $"AG2-{btsFormData.Barcode.Substring(0, 4)}";
+						string dispatchKey = $"AG2-{btsFormData.Barcode.Substring(0, 4)}";
 						string dTime = "";
-						_iFactory.GetEnd_TimeFromDispatch("End_Time", btsFormData.Barcode, text5, ref dTime);
-						DateTime dateTime = default(DateTime);
+						_iFactory.GetEnd_TimeFromDispatch("End_Time", btsFormData.Barcode, dispatchKey, ref dTime);
+						DateTime dispatchEndTime = default(DateTime);
 						// Convert.ToDateTime throws on an unparsable end time, which also makes
 						// the export return false.
-						dateTime = Convert.ToDateTime(dTime);
-						TimeSpan timeSpan = Convert.ToDateTime(text) - dateTime;
+						dispatchEndTime = Convert.ToDateTime(dTime);
+						TimeSpan elapsed = Convert.ToDateTime(startTime) - dispatchEndTime;
 						// The elapsed time is truncated to whole hours by integer division: 7199 s
 						// gives 1, and 3599 s gives 0.
-						double nMinute = (int)timeSpan.TotalSeconds / 3600;
-						num27 = FitDcirValue(btsFormData.DCIR, nMinute, num28);
+						double nMinute = (int)elapsed.TotalSeconds / 3600;
+						fitDcir = FitDcirValue(btsFormData.DCIR, nMinute, temperature);
 					}
 					// NCR is 1 when the cell's largest reading exceeds the configured NCRFlag, and
 					// 0 otherwise.
-					num8 = ((ToDisplayValueF(num15, Unit.type.MicroOhm, num7) > _config.DcirFitParam.NCRFlag) ? 1 : 0);
-					item3.CELL_ID = btsFormData.Barcode;
-					item3.TYPE_NO = nodes;
-					item3.EQUIP_NO = channel.DevID.ToString();
-					item3.TRAY_ID = fix.TrayCodeWnd.TrayCode;
-					item3.CHANNEL = (item2.Index + 1).ToString();
-					item3.VT1 = ToDisplayValue(num4, Unit.type.VV, num7);
-					item3.VT2 = ToDisplayValue(num5, Unit.type.VV, num7);
-					item3.DCHG_TIME = num24.ToString();
-					item3.END_CURR = text4;
-					item3.TEMPERATURE = num28.ToString("0.0");
-					item3.C_DCIR = num27.ToString("0.00");
-					item3.CHG_TIME = num23.ToString();
-					item3.DELTA_V = ToDisplayValue(num4 - num5, Unit.type.VV, num7);
-					item3.CAPACITY = num26.ToString("0.00");
-					item3.DEFECT = num2.ToString();
-					item3.PROC_DATE_S = text;
+					ncr = ((ToDisplayValueF(ncrMax, Unit.type.MicroOhm, curRange) > _config.DcirFitParam.NCRFlag) ? 1 : 0);
+					dcirResult.CELL_ID = btsFormData.Barcode;
+					dcirResult.TYPE_NO = nodes;
+					dcirResult.EQUIP_NO = channel.DevID.ToString();
+					dcirResult.TRAY_ID = fix.TrayCodeWnd.TrayCode;
+					dcirResult.CHANNEL = (chlConfig.Index + 1).ToString();
+					dcirResult.VT1 = ToDisplayValue(startVolt, Unit.type.VV, curRange);
+					dcirResult.VT2 = ToDisplayValue(endVolt, Unit.type.VV, curRange);
+					dcirResult.DCHG_TIME = dischargeTime.ToString();
+					dcirResult.END_CURR = endCurrent;
+					dcirResult.TEMPERATURE = temperature.ToString("0.0");
+					dcirResult.C_DCIR = fitDcir.ToString("0.00");
+					dcirResult.CHG_TIME = chargeTime.ToString();
+					dcirResult.DELTA_V = ToDisplayValue(startVolt - endVolt, Unit.type.VV, curRange);
+					dcirResult.CAPACITY = dischargeCapacity.ToString("0.00");
+					dcirResult.DEFECT = stepID.ToString();
+					dcirResult.PROC_DATE_S = startTime;
 					// The end time is the absolute time of the last sampled record. A zero year or
 					// month from the file makes this constructor throw.
-					item3.PROC_DATE_E = new DateTime((int)aTime.nYear, (int)aTime.btMonth, (int)aTime.btDay, (int)aTime.btHour, (int)aTime.btMinute, (int)aTime.btSecond).ToString("yyyy-MM-dd HH:mm:ss");
-					item3.UPT_DATE = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-					item3.NCR = num8.ToString();
-					item3.NCRMAX = ToDisplayValue(num15, Unit.type.MicroOhm, num7);
-					item3.NCRMIN = ToDisplayValue(num13, Unit.type.MicroOhm, num7);
-					item3.DCIR = btsFormData.DCIR.ToString("0.00");
-					item3.NG_OK = dictionary[num6];
-					listWxDcirResult.Add(item3);
+					dcirResult.PROC_DATE_E = new DateTime((int)aTime.nYear, (int)aTime.btMonth, (int)aTime.btDay, (int)aTime.btHour, (int)aTime.btMinute, (int)aTime.btSecond).ToString("yyyy-MM-dd HH:mm:ss");
+					dcirResult.UPT_DATE = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+					dcirResult.NCR = ncr.ToString();
+					dcirResult.NCRMAX = ToDisplayValue(ncrMax, Unit.type.MicroOhm, curRange);
+					dcirResult.NCRMIN = ToDisplayValue(ncrMin, Unit.type.MicroOhm, curRange);
+					dcirResult.DCIR = btsFormData.DCIR.ToString("0.00");
+					dcirResult.NG_OK = resultTexts[ngOkKey];
+					listWxDcirResult.Add(dcirResult);
 					FormationResult formationResult = new FormationResult();
-					formationResult.ChlNo = item2.ChlID;
+					formationResult.ChlNo = chlConfig.ChlID;
 					formationResult.strBarcode = btsFormData.Barcode;
 					formationResult.TestResult = btsFormData.Result;
 					// The channel's result is also recorded on the fixture for later judging.
