@@ -582,7 +582,7 @@ namespace AutoLine
                     DcrParam.DevID = ch.DevID.ToString();
                     DcrParam.UnitID = ch.UnitID.ToString();
 
-                    double iii1 = 0;
+                    double secondCurrent = 0;
 
                     //查找主路数据
                     using (Common.Ndc.NdcFile ndc = new Common.Ndc.NdcFile())
@@ -639,12 +639,12 @@ namespace AutoLine
 
 
                         // When the V1 and V2 steps share one step ID, there is only one current
-                        // point. I2 is then 0 and the reported second current (iii1) takes I1, so
+                        // point. I2 is then 0 and the reported second current (secondCurrent) takes I1, so
                         // jresult.I2 never stays at its initial 0 for an opened file.
                         if (stepV1 == stepV2)
                         {
                             DcrParam.I2 = 0;
-                            iii1 = DcrParam.I1;
+                            secondCurrent = DcrParam.I1;
                         }
                         else
                         {
@@ -656,7 +656,7 @@ namespace AutoLine
                             DcrParam.I2 = SystemUnit.ToDisplayValue(ndc.Curr(), Unit.UnitIndex.Milliamp);
                             curScale = Unit.GetCurrScale(ndc.CurStepRange(), DeviceType);
                             DcrParam.I2 = DcrParam.I2 / curScale;
-                            iii1 = DcrParam.I2;
+                            secondCurrent = DcrParam.I2;
 
                         }
 
@@ -698,7 +698,7 @@ namespace AutoLine
                     jresult.V1 = DcrParam.V1;
                     jresult.V2 = DcrParam.V2;
                     jresult.I1 = DcrParam.I1;
-                    jresult.I2 = iii1;
+                    jresult.I2 = secondCurrent;
                     jresult.ChlID = ch.ChlID;
                     jresult.UnitID = ch.UnitID;
                     jresult.DevID = ch.DevID;
