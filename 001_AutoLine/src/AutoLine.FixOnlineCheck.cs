@@ -69,19 +69,19 @@ namespace AutoLine
 			}
 			else if (this.StartModee == SystemSet.StartMode.LY_Resistance_3PT || this.StartModee == SystemSet.StartMode.LY_OCV_3PT || this.StartModee == SystemSet.StartMode.LY_Resistance_3PTMR || this.StartModee == SystemSet.StartMode.LY_Resistance_3PTEXMR || this.StartModee == SystemSet.StartMode.LY_Resistance_MR || this.StartModee == SystemSet.StartMode.LY_Resistance_EXMR || this.StartModee == SystemSet.StartMode.LY_Resistance_3PTMR_Short || this.StartModee == SystemSet.StartMode.LY_Resistance_EXMR_Short || this.StartModee == SystemSet.StartMode.LY_OCV_3PTMR || this.StartModee == SystemSet.StartMode.LY_OCV_3PTEXMR || this.StartModee == SystemSet.StartMode.LY_OCV_MR || this.StartModee == SystemSet.StartMode.LY_OCV_EXMR)
 			{
-				Device device2 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device2))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
-				if (device2.PlcTypee != Device.PlcType.PLC_Auto_3PT)
+				if (device.PlcTypee != Device.PlcType.PLC_Auto_3PT)
 				{
-					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device2.PlcTypee, device2.PlcTypee);
+					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 					return false;
 				}
-				if (!device2.Plc3PT.IsOnline())
+				if (!device.Plc3PT.IsOnline())
 				{
-					strOfflineType = string.Format("{0}", (device2.Plc3PT as Device.PlcBase).ConnectStatusStr);
+					strOfflineType = string.Format("{0}", (device.Plc3PT as Device.PlcBase).ConnectStatusStr);
 					return false;
 				}
 			}
@@ -91,10 +91,9 @@ namespace AutoLine
 				// online and report a 3PT auto PLC. One failing device fails the whole fixture,
 				// and the first failure's reason is reported.
 				List<Device> listDevOffline = new List<Device>();
-				foreach (int num in this._listFistureStatus[nFixIndex].ListDevID)
+				foreach (int devID in this._listFistureStatus[nFixIndex].ListDevID)
 				{
-					Device device3 = this._client.LookForDev(this.DeviceType, (ushort)((byte)num));
-					listDevOffline.Add(device3);
+					listDevOffline.Add(this._client.LookForDev(this.DeviceType, (ushort)((byte)devID)));
 				}
 				foreach (Device dev in listDevOffline)
 				{
@@ -117,8 +116,8 @@ namespace AutoLine
 			}
 			else if (this.StartModee == SystemSet.StartMode.LY_OCV_3PTEX || this.StartModee == SystemSet.StartMode.LY_Resistance_3PTEX_RT)
 			{
-				Device device4 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device4))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
@@ -126,41 +125,41 @@ namespace AutoLine
 				// PLC link are not checked.
 				if (!this._config.NoPLCConnect)
 				{
-					if (device4.PlcTypee != Device.PlcType.PLC_3PT_EX)
+					if (device.PlcTypee != Device.PlcType.PLC_3PT_EX)
 					{
-						strOfflineType = string.Format(Resource2.PLCTypeError, (int)device4.PlcTypee, device4.PlcTypee);
+						strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 						return false;
 					}
-					if (!device4.PlcStatusTFE.IsOnline())
+					if (!device.PlcStatusTFE.IsOnline())
 					{
-						strOfflineType = string.Format("{0}", (device4.PlcStatusTFE as Device.PlcBase).ConnectStatusStr);
+						strOfflineType = string.Format("{0}", (device.PlcStatusTFE as Device.PlcBase).ConnectStatusStr);
 						return false;
 					}
 				}
 			}
 			else if (this.StartModee == SystemSet.StartMode.LY_Safty_3PT)
 			{
-				Device device5 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device5))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
 			}
 			else if (this.StartModee == SystemSet.StartMode.SOC || this.StartModee == SystemSet.StartMode.LYSOC_Busbar || this.StartModee == SystemSet.StartMode.LY_Auto_N2 || this.StartModee == SystemSet.StartMode.LY_Auto_C143 || this.StartModee == SystemSet.StartMode.LY_SM_10Ppm || this.StartModee == SystemSet.StartMode.LY_Auto_MiniCell || SystemSet.IsL52AutoProject(this.StartModee) || SystemSet.IsC2AutoProject(this.StartModee))
 			{
-				Device device6 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device6))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
-				if (device6.PlcTypee != Device.PlcType.PLC_TSC750_N2 && device6.PlcTypee != Device.PlcType.PLC_SOC)
+				if (device.PlcTypee != Device.PlcType.PLC_TSC750_N2 && device.PlcTypee != Device.PlcType.PLC_SOC)
 				{
-					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device6.PlcTypee, device6.PlcTypee);
+					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 					return false;
 				}
 				// Unlike the other branches, this fails while the Connect_PCReq status bit is set,
 				// not when an online check returns false.
-				if (device6.PlcStatusN2.GetStatus(Device.PlcStatus24Ch.StatusType.Connect_PCReq))
+				if (device.PlcStatusN2.GetStatus(Device.PlcStatus24Ch.StatusType.Connect_PCReq))
 				{
 					strOfflineType = Resource.NetWorkMsg0Send5;
 					return false;
@@ -168,17 +167,17 @@ namespace AutoLine
 			}
 			else if (this.StartModee == SystemSet.StartMode.CW_Formation || this.StartModee == SystemSet.StartMode.CW_OCV || this.StartModee == SystemSet.StartMode.CW_Formation_Ageing || this.StartModee == SystemSet.StartMode.Resistance || this.StartModee == SystemSet.StartMode.CW_OCV_Ageing || this.StartModee == SystemSet.StartMode.CW_Formation_Ageing_30HQ || this.StartModee == SystemSet.StartMode.CW_OCV_Ageing_30HQ || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.Resistance_2 || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.Capacity || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.OCV || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.CW_Aging_N20 || this._sysConfig.sysSet.StartModee == SystemSet.StartMode.CW_Formation_N20)
 			{
-				Device device7 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device7))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
-				if (device7.PlcTypee != Device.PlcType.PLC_TSC_Standard4 && device7.PlcTypee != Device.PlcType.PLC_TSC_EX4 && device7.PlcTypee != Device.PlcType.PLC_TSC_Standard8 && device7.PlcTypee != Device.PlcType.PLC_TSC_EX8 && device7.PlcTypee != Device.PlcType.PLC_TSC750_CHOU && device7.PlcTypee != Device.PlcType.PLC_TSC750_CHOUEX)
+				if (device.PlcTypee != Device.PlcType.PLC_TSC_Standard4 && device.PlcTypee != Device.PlcType.PLC_TSC_EX4 && device.PlcTypee != Device.PlcType.PLC_TSC_Standard8 && device.PlcTypee != Device.PlcType.PLC_TSC_EX8 && device.PlcTypee != Device.PlcType.PLC_TSC750_CHOU && device.PlcTypee != Device.PlcType.PLC_TSC750_CHOUEX)
 				{
-					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device7.PlcTypee, device7.PlcTypee);
+					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 					return false;
 				}
-				if (!device7.PlcStatuss.IsOnline())
+				if (!device.PlcStatuss.IsOnline())
 				{
 					strOfflineType = Resource.NetWorkMsg0Send5;
 					return false;
@@ -186,44 +185,44 @@ namespace AutoLine
 			}
 			else if (this.StartModee == SystemSet.StartMode.LY_Capacity_TSC)
 			{
-				Device device8 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device8))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
-				if (device8.PlcTypee != Device.PlcType.PLC_TSC_100A_New_EX_4CH)
+				if (device.PlcTypee != Device.PlcType.PLC_TSC_100A_New_EX_4CH)
 				{
-					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device8.PlcTypee, device8.PlcTypee);
+					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 					return false;
 				}
-				if (!device8.PlcTSC432.IsOnline())
+				if (!device.PlcTSC432.IsOnline())
 				{
-					strOfflineType = string.Format("{0}", (device8.PlcTSC432 as Device.PlcBase).ConnectStatusStr);
+					strOfflineType = string.Format("{0}", (device.PlcTSC432 as Device.PlcBase).ConnectStatusStr);
 					return false;
 				}
 			}
 			else if (SystemSet.IsM2(this.StartModee) || this.StartModee == SystemSet.StartMode.LY_Auto_M2 || SystemSet.IsFTW(this.StartModee) || SystemSet.IsWX(this.StartModee) || this.StartModee == SystemSet.StartMode.LY_Auto_RectangularWeld || this.StartModee == SystemSet.StartMode.LY_Auto_RectangularReel || this.StartModee == SystemSet.StartMode.LY_Auto_CIT || this.StartModee == SystemSet.StartMode.LY_Auto_CIT_Check || this.StartModee == SystemSet.StartMode.LY_Auto_CCD_Check || this.StartModee == SystemSet.StartMode.LY_Stacking_Check || this.StartModee == SystemSet.StartMode.BTS_BJQCY_Calibration || this.StartModee == SystemSet.StartMode.LY_CITV1_Check || this.StartModee == SystemSet.StartMode.WIMA_AOI_TapeWinding)
 			{
-				Device device9 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device9))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
-				if (device9.PlcTypee != Device.PlcType.PLC_AutoLine_M2)
+				if (device.PlcTypee != Device.PlcType.PLC_AutoLine_M2)
 				{
-					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device9.PlcTypee, device9.PlcTypee);
+					strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 					return false;
 				}
-				if (!device9.PlcM2AUStatus.IsOnline())
+				if (!device.PlcM2AUStatus.IsOnline())
 				{
-					strOfflineType = string.Format("{0}", (device9.PlcM2AUStatus as Device.PlcBase).ConnectStatusStr);
+					strOfflineType = string.Format("{0}", (device.PlcM2AUStatus as Device.PlcBase).ConnectStatusStr);
 					return false;
 				}
 			}
 			else if (this.StartModee == SystemSet.StartMode.CCD_SinglePoint || this.StartModee == SystemSet.StartMode.BTS_GetAI || this.StartModee == SystemSet.StartMode.BTS_APP_PIEF || this.StartModee == SystemSet.StartMode.LY_Auto_C143_3YLED)
 			{
-				Device device10 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device10))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
@@ -231,26 +230,25 @@ namespace AutoLine
 			else if (this.StartModee == SystemSet.StartMode.PwrFailure || this.StartModee == SystemSet.StartMode.Resistance_MR || this.StartModee == SystemSet.StartMode.Resistance_EXMR || this.StartModee == SystemSet.StartMode.Resistance_MR_Short || this.StartModee == SystemSet.StartMode.Resistance_EXMR_Short || this.StartModee == SystemSet.StartMode.OCV_MR || this.StartModee == SystemSet.StartMode.OCV_EXMR || this.StartModee == SystemSet.StartMode.OCV_MR_Short || this.StartModee == SystemSet.StartMode.OCV_EXMR_Short)
 			{
 				List<Device> listDevOffline = new List<Device>();
-				foreach (int num2 in this._listFistureStatus[nFixIndex].ListDevID)
+				foreach (int devID in this._listFistureStatus[nFixIndex].ListDevID)
 				{
-					Device device11 = this._client.LookForDev(this.DeviceType, (ushort)((byte)num2));
-					listDevOffline.Add(device11);
+					listDevOffline.Add(this._client.LookForDev(this.DeviceType, (ushort)((byte)devID)));
 				}
-				foreach (Device dev2 in listDevOffline)
+				foreach (Device dev in listDevOffline)
 				{
-					if (dev2 == null || !dev2.IsOnline)
+					if (dev == null || !dev.IsOnline)
 					{
 						strOfflineType = Resource.zwjOffline;
 						return false;
 					}
-					if (dev2.PlcTypee != Device.PlcType.PLC_SM_HC)
+					if (dev.PlcTypee != Device.PlcType.PLC_SM_HC)
 					{
-						strOfflineType = string.Format(Resource2.PLCTypeError, (int)dev2.PlcTypee, dev2.PlcTypee);
+						strOfflineType = string.Format(Resource2.PLCTypeError, (int)dev.PlcTypee, dev.PlcTypee);
 						return false;
 					}
-					if (!dev2.PlcMiniCellStatus.IsOnline())
+					if (!dev.PlcMiniCellStatus.IsOnline())
 					{
-						strOfflineType = string.Format("{0}", (dev2.PlcMiniCellStatus as Device.PlcBase).ConnectStatusStr);
+						strOfflineType = string.Format("{0}", (dev.PlcMiniCellStatus as Device.PlcBase).ConnectStatusStr);
 						return false;
 					}
 				}
@@ -275,10 +273,10 @@ namespace AutoLine
 				// Here one online device is enough; the fixture fails only when every configured
 				// device is offline or missing.
 				bool allOffline = true;
-				foreach (int num3 in this._listFistureStatus[nFixIndex].ListDevID)
+				foreach (int devID in this._listFistureStatus[nFixIndex].ListDevID)
 				{
-					Device device12 = this._client.LookForDev(this.DeviceType, (ushort)((byte)num3));
-					if (device12 != null && device12.IsOnline)
+					Device device = this._client.LookForDev(this.DeviceType, (ushort)((byte)devID));
+					if (device != null && device.IsOnline)
 					{
 						allOffline = false;
 						break;
@@ -302,35 +300,35 @@ namespace AutoLine
 					return false;
 				}
 				// Only the first matching fixture config is used to find the device.
-				Device device13 = this.Client.LookForDev(this.DeviceType, selectedFixtures.ToList<FixtureConfig>()[0].DevID);
-				if (device13 == null || !device13.IsOnline)
+				Device device = this.Client.LookForDev(this.DeviceType, selectedFixtures.ToList<FixtureConfig>()[0].DevID);
+				if (device == null || !device.IsOnline)
 				{
 					strOfflineType = Resource.zwjOffline;
 					return false;
 				}
-				if (!device13.PlcJN.IsOnline())
+				if (!device.PlcJN.IsOnline())
 				{
-					strOfflineType = string.Format("{0}", (device13.PlcJN as Device.PlcBase).ConnectStatusStr);
+					strOfflineType = string.Format("{0}", (device.PlcJN as Device.PlcBase).ConnectStatusStr);
 					return false;
 				}
 			}
 			else if (this.StartModee == SystemSet.StartMode.LY_Shorting)
 			{
-				Device device14 = null;
-				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device14))
+				Device device = null;
+				if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 				{
 					return false;
 				}
 				if (!this._config.NoPLCConnect)
 				{
-					if (device14.PlcTypee != Device.PlcType.PLC_Shorting_Mini)
+					if (device.PlcTypee != Device.PlcType.PLC_Shorting_Mini)
 					{
-						strOfflineType = string.Format(Resource2.PLCTypeError, (int)device14.PlcTypee, device14.PlcTypee);
+						strOfflineType = string.Format(Resource2.PLCTypeError, (int)device.PlcTypee, device.PlcTypee);
 						return false;
 					}
-					if (!device14.PlcStatus_shortingM.IsOnline())
+					if (!device.PlcStatus_shortingM.IsOnline())
 					{
-						strOfflineType = string.Format("{0}", (device14.PlcStatus_shortingM as Device.PlcBase).ConnectStatusStr);
+						strOfflineType = string.Format("{0}", (device.PlcStatus_shortingM as Device.PlcBase).ConnectStatusStr);
 						return false;
 					}
 				}
@@ -344,8 +342,8 @@ namespace AutoLine
 				}
 				if (this.StartModee == SystemSet.StartMode.PackingRecipeRead || this.StartModee == SystemSet.StartMode.BTS_Top_side_XJ_215)
 				{
-					Device device15 = null;
-					if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device15))
+					Device device = null;
+					if (!this.CheckDevOnline(nFixIndex, ref strOfflineType, ref device))
 					{
 						return false;
 					}
@@ -359,26 +357,25 @@ namespace AutoLine
 				else if (this.StartModee == SystemSet.StartMode.T8T8_Standard_88CHs_TSC || this.StartModee == SystemSet.StartMode.T8T8_4_CHs_TSC || this.StartModee == SystemSet.StartMode.BTS_PulseMachine)
 				{
 					List<Device> listDevOffline = new List<Device>();
-					foreach (int num4 in this._listFistureStatus[nFixIndex].ListDevID)
+					foreach (int devID in this._listFistureStatus[nFixIndex].ListDevID)
 					{
-						Device device16 = this._client.LookForDev(this.DeviceType, (ushort)((byte)num4));
-						listDevOffline.Add(device16);
+						listDevOffline.Add(this._client.LookForDev(this.DeviceType, (ushort)((byte)devID)));
 					}
-					foreach (Device dev3 in listDevOffline)
+					foreach (Device dev in listDevOffline)
 					{
-						if (dev3 == null || !dev3.IsOnline)
+						if (dev == null || !dev.IsOnline)
 						{
 							strOfflineType = Resource.zwjOffline;
 							return false;
 						}
-						if (dev3.PlcTypee != Device.PlcType.T8T8_8_8_8_8_8_Pack)
+						if (dev.PlcTypee != Device.PlcType.T8T8_8_8_8_8_8_Pack)
 						{
-							strOfflineType = string.Format(Resource2.PLCTypeError, (int)dev3.PlcTypee, dev3.PlcTypee);
+							strOfflineType = string.Format(Resource2.PLCTypeError, (int)dev.PlcTypee, dev.PlcTypee);
 							return false;
 						}
-						if (!dev3.PlcStatusMTWs.IsOnline())
+						if (!dev.PlcStatusMTWs.IsOnline())
 						{
-							strOfflineType = string.Format("{0}", (dev3.PlcStatusMTWs as Device.PlcBase).ConnectStatusStr);
+							strOfflineType = string.Format("{0}", (dev.PlcStatusMTWs as Device.PlcBase).ConnectStatusStr);
 							return false;
 						}
 					}
@@ -399,8 +396,8 @@ namespace AutoLine
 			// Fixtures are split evenly across devices, numbered from 1: with FixCountEachDev = 4,
 			// fixture indexes 0-3 map to device 1 and index 5 maps to device 2. FixCountEachDev
 			// must not be zero or this divides by zero.
-			ushort num = (ushort)(nFixIndex / this.Config.FixCountEachDev + 1);
-			dev = this.Client.LookForDev(this.DeviceType, num);
+			ushort devID = (ushort)(nFixIndex / this.Config.FixCountEachDev + 1);
+			dev = this.Client.LookForDev(this.DeviceType, devID);
 			if (dev == null || !dev.IsOnline)
 			{
 				strOfflineType = Resource.zwjOffline;
@@ -423,8 +420,7 @@ namespace AutoLine
 		{
 			// The second table is only created for L52 auto projects; other modes never write to
 			// it.
-			bool flag = !SystemSet.IsL52AutoProject(this._sysConfig.sysSet.StartModee);
-			if (!flag)
+			if (SystemSet.IsL52AutoProject(this._sysConfig.sysSet.StartModee))
 			{
 				string sql = "CREATE TABLE IF NOT EXISTS " + strTableName_2 + " ( `tray` varchar(40) NOT NULL DEFAULT '' ,`end_time` datetime DEFAULT NULL,`chl_ng_reason` longtext,`chl_remarks` longtext,`dev_type` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`dev_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`unit_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`chl_id` tinyint(3) unsigned NOT NULL DEFAULT '0' ,`test_id` int(10) unsigned NOT NULL DEFAULT '0' , KEY `dev_type` (`dev_type`), KEY `dev_id` (`dev_id`), KEY `unit_id` (`unit_id`),KEY `chl_id` (`chl_id`) ) ENGINE = InnoDB DEFAULT CHARSET=latin1; ";
 				MySqlHelper.ExecuteNonQuery(this._client.SvrIP, sql);
@@ -442,15 +438,13 @@ namespace AutoLine
 			{
 				// An empty formation name would leave the primary key without its first part, so
 				// nothing is saved.
-				bool flag = string.IsNullOrWhiteSpace(fix.FormationName);
-				if (flag)
+				if (string.IsNullOrWhiteSpace(fix.FormationName))
 				{
 					LogFile.LogErr(string.Format("夹具{0}保存产线统计信息失败，化成名为空", fix.FixtureID));
 				}
 				else
 				{
-					bool flag2 = fix.Result == null;
-					if (!flag2)
+					if (fix.Result != null)
 					{
 						// Tables are per month from the current clock, e.g.
 						// "OutputStatistics_202401"; a save across midnight at month end goes to
@@ -478,28 +472,24 @@ namespace AutoLine
 							FixtureConfig config = chlConfig[i];
 							// OK channels are skipped in these two modes, so only non-OK results
 							// are recorded.
-							bool flag3 = (this.StartModee == SystemSet.StartMode.Resistance_MR_Short || this.StartModee == SystemSet.StartMode.Resistance_EXMR) && fix.Result[i] == this._config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.OK];
-							if (!flag3)
+							if (!((this.StartModee == SystemSet.StartMode.Resistance_MR_Short || this.StartModee == SystemSet.StartMode.Resistance_EXMR) && fix.Result[i] == this._config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.OK]))
 							{
 								uint testID = this.GetTestID(fix, config);
-								bool flag4 = testID == 0u;
-								if (flag4)
+								if (testID == 0u)
 								{
 									LogFile.LogErr(string.Format("夹具{0}保存产线统计信息失败，通道{1}获取测试ID失败", fix.FixtureID, config.Remark));
 								}
 								else
 								{
 									Channel chl = this.LookForChl(fix.FixtureID, config, false);
-									bool flag5 = chl == null;
-									if (flag5)
+									if (chl == null)
 									{
 										LogFile.LogErr(string.Format("夹具{0}保存产线统计信息失败，通道{1}获取通道信息失败", fix.FixtureID, config.Remark));
 									}
 									else
 									{
 										string barcode = Common.MySql.GetBarcode(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
-										bool flag6 = string.IsNullOrWhiteSpace(barcode);
-										if (flag6)
+										if (string.IsNullOrWhiteSpace(barcode))
 										{
 											LogFile.LogErr(string.Format("夹具{0}保存产线统计信息失败，通道{1}获取条码失败", fix.FixtureID, config.Remark));
 										}
@@ -508,12 +498,10 @@ namespace AutoLine
 											// A channel whose start time can't be read is skipped;
 											// with shared start times the next channel tries
 											// again.
-											bool flag7 = string.IsNullOrWhiteSpace(startTime) || !getMultiStartTime;
-											if (flag7)
+											if (string.IsNullOrWhiteSpace(startTime) || !getMultiStartTime)
 											{
 												startTime = Common.MySql.GetStartTime(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
-												bool flag8 = string.IsNullOrWhiteSpace(startTime);
-												if (flag8)
+												if (string.IsNullOrWhiteSpace(startTime))
 												{
 													LogFile.LogErr(string.Format("夹具{0}保存产线统计信息失败，通道{1}获取启动时间失败", fix.FixtureID, config.Remark));
 													continue;
@@ -522,47 +510,40 @@ namespace AutoLine
 											string strChlRemarks = "";
 											// Remark keys are 1-based channel numbers, hence i +
 											// 1.
-											bool flag9 = fix.dicChlAndMesAnalyticThrowParameter.ContainsKey(i + 1);
-											if (flag9)
+											if (fix.dicChlAndMesAnalyticThrowParameter.ContainsKey(i + 1))
 											{
 												string strMesAnalyticThrowParameter = fix.dicChlAndMesAnalyticThrowParameter[i + 1];
 												// A trailing backslash gets "_" added so it can't
 												// escape the closing quote when the remark is put
 												// into SQL.
-												bool flag10 = strMesAnalyticThrowParameter.EndsWith("\\", StringComparison.Ordinal);
-												if (flag10)
+												if (strMesAnalyticThrowParameter.EndsWith("\\", StringComparison.Ordinal))
 												{
 													strMesAnalyticThrowParameter += "_";
 												}
 												strChlRemarks = strMesAnalyticThrowParameter;
 											}
-											bool flag11 = this.StartModee == SystemSet.StartMode.Resistance_MR_Short || this.StartModee == SystemSet.StartMode.LY_Auto_RectangularReel || this.StartModee == SystemSet.StartMode.Resistance_EXMR;
-											if (flag11)
+											if (this.StartModee == SystemSet.StartMode.Resistance_MR_Short || this.StartModee == SystemSet.StartMode.LY_Auto_RectangularReel || this.StartModee == SystemSet.StartMode.Resistance_EXMR)
 											{
 												fix.TrayCode = fix.TrayCodeWnd.TrayCode;
 											}
-											bool flag12 = SystemSet.IsL52AutoProject(this.StartModee) && string.IsNullOrWhiteSpace(fix.TrayCode);
-											if (flag12)
+											if (SystemSet.IsL52AutoProject(this.StartModee) && string.IsNullOrWhiteSpace(fix.TrayCode))
 											{
 												string Tray = "";
 												string FlowType = "";
 												this.GetTrayIdAndFlowType(fix, ref Tray, ref FlowType);
 												fix.TrayCode = Tray;
 											}
-											bool flag13 = SystemSet.IsWX(this.StartModee);
-											if (flag13)
+											if (SystemSet.IsWX(this.StartModee))
 											{
 												this.RecordChlNGCountToSql(fix.FixtureID, chl, fix.Result[i]);
 											}
 											devType = chl.DevType;
 											this.SaveToOutputSingle(tableName, fix.FormationName, fix.FixtureID, i, barcode, startTime, chl, testID, fix.Result[i], listSql);
 											this.UpdateResultTostep_vol_data(fix.FormationName, fix.Result[i], chl, listSql_);
-											bool flag14 = SystemSet.IsL52AutoProject(this._sysConfig.sysSet.StartModee);
-											if (flag14)
+											if (SystemSet.IsL52AutoProject(this._sysConfig.sysSet.StartModee))
 											{
 												string endTime = Common.MySql.GetEndTime(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
-												bool flag15 = string.IsNullOrWhiteSpace(endTime);
-												if (flag15)
+												if (string.IsNullOrWhiteSpace(endTime))
 												{
 													LogFile.LogErr(string.Format("夹具{0}保存产线统计信息失败，通道{1}获取结束时间失败", fix.FixtureID, config.Remark));
 													// A missing end time falls back to the local clock
@@ -571,34 +552,29 @@ namespace AutoLine
 												}
 												string strChlNgReason = "";
 												List<Tuple<int, string>> listChlProInfo = Common.MySql.GetChlProInfo(this._client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, testID);
-												bool flag16 = fix.ListStepInfo.Count <= 0;
-												if (flag16)
+												if (fix.ListStepInfo.Count <= 0)
 												{
 													this.GetStepInfo(fix, chl, testID);
 												}
-												bool flag17 = fix.ListStepInfo.Count > 0;
-												if (flag17)
+												if (fix.ListStepInfo.Count > 0)
 												{
 													foreach (Tuple<int, string> chlInfo in listChlProInfo)
 													{
 														// Process info entries whose step index is at or
 														// past the step count are ignored.
-														bool flag18 = chlInfo.Item1 >= fix.ListStepInfo.Count;
-														if (!flag18)
+														if (chlInfo.Item1 < fix.ListStepInfo.Count)
 														{
 														    var keuStepInfo = from f in fix.ListStepInfo
 														    where f.Item1 == chlInfo.Item1
 														    select f;
-													        IEnumerable<Tuple<int, Common.StepType.type, int>> enumerable = keuStepInfo.ToList();
-															bool flag19 = enumerable.Count<Tuple<int, Common.StepType.type, int>>() >= 1;
-															if (flag19)
+													        IEnumerable<Tuple<int, Common.StepType.type, int>> matchingSteps = keuStepInfo.ToList();
+															if (matchingSteps.Count<Tuple<int, Common.StepType.type, int>>() >= 1)
 															{
-																int nStepID = enumerable.ToList<Tuple<int, Common.StepType.type, int>>()[0].Item3;
+																int nStepID = matchingSteps.ToList<Tuple<int, Common.StepType.type, int>>()[0].Item3;
 																string strType = "";
 																// A judge-NG step happens between two steps, so its
 																// reason names the range, e.g. steps 3-4.
-																bool flag20 = enumerable.ToList<Tuple<int, Common.StepType.type, int>>()[0].Item2 == Common.StepType.type.JC_JudgNG;
-																if (flag20)
+																if (matchingSteps.ToList<Tuple<int, Common.StepType.type, int>>()[0].Item2 == Common.StepType.type.JC_JudgNG)
 																{
 																	strType = string.Format("第{0}-{1}工步之间 ", nStepID, nStepID + 1);
 																}
@@ -623,8 +599,7 @@ namespace AutoLine
 								}
 							}
 						}
-						bool flag21 = SystemSet.IsLY3PtProj(this.StartModee);
-						if (flag21)
+						if (SystemSet.IsLY3PtProj(this.StartModee))
 						{
 							foreach (BarcodeDefine lock_ in fix.LockBarcode)
 							{
@@ -637,20 +612,18 @@ namespace AutoLine
 								temp_chl.DevID = lock_.DevID;
 								temp_chl.UnitID = lock_.UnitID;
 								temp_chl.ChlID = lock_.ChlID;
-								int ni = (int)(lock_.ChlID - 1);
+								int ni = lock_.ChlID - 1;
 								// Even unit IDs hold channels 17-32 of the fixture: unit 2,
 								// channel 3 gives index 18.
-								bool flag22 = lock_.UnitID % 2 == 0;
-								if (flag22)
+								if (lock_.UnitID % 2 == 0)
 								{
-									ni = (int)(lock_.ChlID - 1 + 16);
+									ni = lock_.ChlID - 1 + 16;
 								}
-								uint testID2 = 0u;
+								uint testID = 0u;
 								// The result column holds 1 for a real barcode and 0 for a
 								// generated virtual one.
 								int isReal = 1;
-								bool flag23 = string.IsNullOrWhiteSpace(lock_.Barcode);
-								if (flag23)
+								if (string.IsNullOrWhiteSpace(lock_.Barcode))
 								{
 									isReal = 0;
 									// Empty barcodes get a virtual one from the time and the
@@ -658,13 +631,12 @@ namespace AutoLine
 									// two in the same second with the same channel would collide.
 									lock_.Barcode = string.Format("Vir{0}{1:D3}", DateTime.Now.ToString("yyMMddHHmmss"), ni + 1);
 								}
-								this.SaveToOutputSingle(tableName, fix.FormationName, fix.FixtureID, ni, lock_.Barcode, strStartTime, temp_chl, testID2, isReal, listSql);
+								this.SaveToOutputSingle(tableName, fix.FormationName, fix.FixtureID, ni, lock_.Barcode, strStartTime, temp_chl, testID, isReal, listSql);
 							}
 						}
 						// The writer thread starts on the first save and runs in the background,
 						// so it won't keep the process alive.
-						bool flag24 = this._threadSaveOutPut == null;
-						if (flag24)
+						if (this._threadSaveOutPut == null)
 						{
 							this._threadSaveOutPut = new Thread(new ThreadStart(this.RunThreadSaveOutPut));
 							this.RefreshLanguage();
