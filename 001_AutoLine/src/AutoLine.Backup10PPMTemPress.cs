@@ -24,9 +24,9 @@ namespace AutoLine
                 // The peak is the point with the largest dQdV. When two points tie, the first one
                 // in dictionary order is taken. An empty dictionary makes First throw, and then
                 // dVol and dQdV keep the values the caller passed in.
-                KeyValuePair<uint, dQdVParam> keyValuePair = dicChlDQDV.OrderByDescending<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(p => p.Value.dQdV)).First<KeyValuePair<uint, dQdVParam>>();
-                dVol = keyValuePair.Value.V2;
-                dQdV = keyValuePair.Value.dQdV;
+                KeyValuePair<uint, dQdVParam> peakPoint = dicChlDQDV.OrderByDescending<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(p => p.Value.dQdV)).First<KeyValuePair<uint, dQdVParam>>();
+                dVol = peakPoint.Value.V2;
+                dQdV = peakPoint.Value.dQdV;
             }
             catch (Exception ex)
             {
@@ -46,9 +46,9 @@ namespace AutoLine
                 // above the peak voltage. So the "end" is the lowest-dQdV point after the peak,
                 // not the last point. If no point is above the peak, First throws and the ref
                 // values stay as they were.
-                KeyValuePair<uint, dQdVParam> keyValuePair = dicChlDQDV.OrderBy<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(p => p.Value.dQdV)).First<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => (double)p.Value.V2 > dQdVMaxVol));
-                dVol = keyValuePair.Value.V2;
-                dQdV = keyValuePair.Value.dQdV;
+                KeyValuePair<uint, dQdVParam> endPoint = dicChlDQDV.OrderBy<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(p => p.Value.dQdV)).First<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => p.Value.V2 > dQdVMaxVol));
+                dVol = endPoint.Value.V2;
+                dQdV = endPoint.Value.dQdV;
             }
             catch (Exception ex)
             {
@@ -64,15 +64,15 @@ namespace AutoLine
         {
             try
             {
-                IEnumerable<double> source = dicChlDQDV.Where<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => (double)p.Value.V2 <= (double)nRange)).Select<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(P => P.Value.dQdV));
+                IEnumerable<double> dQdVInRange = dicChlDQDV.Where<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => p.Value.V2 <= (double)nRange)).Select<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(P => P.Value.dQdV));
                 // When no point lies at or below nRange, a single value is used instead of a sum:
                 // the dQdV of the first point in dictionary order with V2 >= nRange. For example,
                 // with points V2=2400, 2500 and nRange=2300, the area is the dQdV at 2400. An
                 // empty dictionary throws here.
-                if (source.Count<double>() == 0)
-                    dAreaVol = dicChlDQDV.First<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => (double)p.Value.V2 >= (double)nRange)).Value.dQdV;
+                if (dQdVInRange.Count<double>() == 0)
+                    dAreaVol = dicChlDQDV.First<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => p.Value.V2 >= (double)nRange)).Value.dQdV;
                 else
-                    dAreaVol = source.Sum();
+                    dAreaVol = dQdVInRange.Sum();
             }
             catch (Exception ex)
             {
@@ -90,7 +90,7 @@ namespace AutoLine
             {
                 // Half-open range [nRange, dDQDVEndVol). An empty range sums to 0 and does not
                 // throw, so dAreaVol is always overwritten.
-                dAreaVol = dicChlDQDV.Where<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => (double)p.Value.V2 >= (double)nRange && (double)p.Value.V2 < dDQDVEndVol)).Select<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(P => P.Value.dQdV)).Sum();
+                dAreaVol = dicChlDQDV.Where<KeyValuePair<uint, dQdVParam>>((Func<KeyValuePair<uint, dQdVParam>, bool>)(p => p.Value.V2 >= (double)nRange && p.Value.V2 < dDQDVEndVol)).Select<KeyValuePair<uint, dQdVParam>, double>((Func<KeyValuePair<uint, dQdVParam>, double>)(P => P.Value.dQdV)).Sum();
             }
             catch (Exception ex)
             {
@@ -111,14 +111,14 @@ namespace AutoLine
             try
             {
                 int start = 1;
-                double val1 = 0.0;
-                double val2 = 0.0;
-                double val3 = 0.0;
-                double val4 = 0.0;
-                double val5 = 0.0;
-                double val6 = 0.0;
-                double val7 = 0.0;
-                double val8 = 0.0;
+                double dStartVol = 0.0;
+                double dStartDQDV = 0.0;
+                double dMaxVol = 0.0;
+                double dMaxDQDV = 0.0;
+                double dEndVol = 0.0;
+                double dEndDQDV = 0.0;
+                double dChargeArea = 0.0;
+                double dDisChargeArea = 0.0;
                 List<QVParam> listQVParam = this.GetListQVParam(ndc, this._config.IsAddCap);
                 // The start value is also used in the DTCHECK test below, so the same value must
                 // feed both GetDicChlDQDV and that check.
@@ -129,24 +129,24 @@ namespace AutoLine
                 // The curve that is filtered and measured is a copy of dQdVData.dicChlDQDV. Every
                 // value below is worked out from what FilterDQDV leaves in dicChlDQDV1.
                 this.FilterDQDV(dicChlDQDV1, saveNoList);
-                this.SetDQDVStart(dicChlDQDV1, ref val1, ref val2);
-                this.SetDQDVMax(dicChlDQDV1, ref val3, ref val4);
-                // End must run after Max, because it takes the peak voltage val3 as its lower
-                // bound. If Max failed, val3 stays 0.0 and End searches every point.
-                this.SetDQDVEnd(dicChlDQDV1, val3, ref val5, ref val6);
+                this.SetDQDVStart(dicChlDQDV1, ref dStartVol, ref dStartDQDV);
+                this.SetDQDVMax(dicChlDQDV1, ref dMaxVol, ref dMaxDQDV);
+                // End must run after Max, because it takes the peak voltage dMaxVol as its lower
+                // bound. If Max failed, dMaxVol stays 0.0 and End searches every point.
+                this.SetDQDVEnd(dicChlDQDV1, dMaxVol, ref dEndVol, ref dEndDQDV);
                 // When DicDQDVValue has no ChargeArea or DisChargeArea entry, both area bounds
                 // fall back to 2300, in the same units as V2.
                 int nRange = 2300;
                 if (this._config.DicDQDVValue.ContainsKey(DQDVJudgValue.type.ChargeArea))
                     nRange = this._config.DicDQDVValue[DQDVJudgValue.type.ChargeArea];
-                this.SetAreaDQDV(dicChlDQDV1, nRange, ref val7);
+                this.SetAreaDQDV(dicChlDQDV1, nRange, ref dChargeArea);
                 int nRange1 = 2300;
                 if (this._config.DicDQDVValue.ContainsKey(DQDVJudgValue.type.DisChargeArea))
                     nRange1 = this._config.DicDQDVValue[DQDVJudgValue.type.DisChargeArea];
-                // The second area uses val5, the end voltage, as its upper limit. A zero val5,
+                // The second area uses dEndVol, the end voltage, as its upper limit. A zero dEndVol,
                 // left when SetDQDVEnd failed, makes the range V2 >= nRange1 && V2 < 0, which is
                 // empty for a positive nRange1, so the sum is 0.
-                this.SetAreaDQDV(dicChlDQDV1, nRange1, val5, ref val8);
+                this.SetAreaDQDV(dicChlDQDV1, nRange1, dEndVol, ref dDisChargeArea);
                 // TestTime() is divided by 1000 before comparing with the configured start; when
                 // the total test time in those units does not exceed start, DTCHECK is "NO". For
                 // example, a TestTime of 3000 with start 5 gives 3 - 5 = -2, so "NO". int.Parse
@@ -161,14 +161,14 @@ namespace AutoLine
                     dQdVData.DTCHECK = "YES";
                 }
 
-                dQdVData.dDQDVStartV = val1;
-                dQdVData.dDQDVStart = val2;
-                dQdVData.dDQDVMaxV = val3;
-                dQdVData.dDQDVMax = val4;
-                dQdVData.dDQDVEndV = val5;
-                dQdVData.dDQDVEnd = val6;
-                dQdVData.dAreaDQDV1 = val7;
-                dQdVData.dAreaDQDV2 = val8;
+                dQdVData.dDQDVStartV = dStartVol;
+                dQdVData.dDQDVStart = dStartDQDV;
+                dQdVData.dDQDVMaxV = dMaxVol;
+                dQdVData.dDQDVMax = dMaxDQDV;
+                dQdVData.dDQDVEndV = dEndVol;
+                dQdVData.dDQDVEnd = dEndDQDV;
+                dQdVData.dAreaDQDV1 = dChargeArea;
+                dQdVData.dAreaDQDV2 = dDisChargeArea;
                 return dQdVData;
             }
             catch (Exception ex)
@@ -259,27 +259,27 @@ namespace AutoLine
                     // nothing and does not throw.
                     directoryInfo.Create();
                 }
-                List<string> stringList = new List<string>();
+                List<string> foldersToCompress = new List<string>();
                 foreach (DirectoryInfo directory in directoryInfo.GetDirectories())
                 {
-                    DirectoryInfo directoryInfo1 = new DirectoryInfo(directory.FullName);
+                    DirectoryInfo subDirectory = new DirectoryInfo(directory.FullName);
                     // The folder whose name matches strUncompressed is skipped. With the default
                     // empty name, no real folder matches, so every subfolder is looked at.
                     if (!directory.Name.Equals(strUncompressed))
                     {
                         // Empty subfolders are deleted outright instead of being archived,
                         // whatever their age.
-                        if (directoryInfo1.GetFiles().Length + directoryInfo1.GetDirectories().Length == 0)
-                            directoryInfo1.Delete(true);
+                        if (subDirectory.GetFiles().Length + subDirectory.GetDirectories().Length == 0)
+                            subDirectory.Delete(true);
                         else if ((DateTime.Now - directory.LastWriteTime).Days >= nTimeInterval)
-                            stringList.Add(directory.FullName);
+                            foldersToCompress.Add(directory.FullName);
                         else
                             LogFile.LogHit("获取上一次修改" + directory.FullName + "的时间:" + directory.LastAccessTime.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
                 }
                 // Paths are gathered first and compressed afterwards, so that GetDirectories is
                 // not enumerated while compression changes the tree.
-                foreach (string strPath in stringList)
+                foreach (string strPath in foldersToCompress)
                     CompressSingleFolder(strPath);
             }
             catch (Exception ex)
@@ -371,65 +371,65 @@ namespace AutoLine
                 if (!ndcFile.OpenFile(true) || (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U) == 0)
                 {
                     this.SendTip(fix.FixtureID, Leaver.E2PLC, string.Format(Resource.Export10PPM0Send1, new object[0]));
-                    int num1 = 0;
-                    int num2;
+                    int failCount = 0;
+                    int chlIndex;
                     // The scan starts again at index 0, so channel 0 is checked a second time.
-                    // num1 counts the failures, and it only reaches the full channel count when no
+                    // failCount counts the failures, and it only reaches the full channel count when no
                     // channel has data.
-                    for (num2 = devChlIndex; num2 <= this._config.FloorCountEachFix * this._config.FloorChlCount - 1; ++num2)
+                    for (chlIndex = devChlIndex; chlIndex <= this._config.FloorCountEachFix * this._config.FloorChlCount - 1; ++chlIndex)
                     {
-                        if (fix.DicMainNdcPath.ContainsKey(num2))
-                            ndcFile.FilePathMain = fix.DicMainNdcPath[num2];
+                        if (fix.DicMainNdcPath.ContainsKey(chlIndex))
+                            ndcFile.FilePathMain = fix.DicMainNdcPath[chlIndex];
                         if (ndcFile.OpenFile(true) && (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U) > 0)
                             break;
-                        ++num1;
+                        ++failCount;
                     }
                     // Reaching here without a match leaves ndcFile pointing at the last channel
                     // tried.
-                    if (num1 == this._config.FloorCountEachFix * this._config.FloorChlCount)
+                    if (failCount == this._config.FloorCountEachFix * this._config.FloorChlCount)
                     {
                         this.SendTip(fix.FixtureID, Leaver.E3Shower, string.Format(Resource1.Export10PPM1Send1, (object)fix.FixtureID));
                         return false;
                     }
                 }
-                int val1 = (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U);
+                int recordCount = (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U);
                 // Sets up one grid row for each record. The grid only serves as an in-memory table
                 // and is never shown.
-                if (val1 > dataGridView.RowCount)
-                    dataGridView.RowCount = val1;
-                for (uint index1 = 0; (long)index1 < (long)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U); ++index1)
+                if (recordCount > dataGridView.RowCount)
+                    dataGridView.RowCount = recordCount;
+                for (uint recordIndex = 0; (long)recordIndex < (long)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U); ++recordIndex)
                 {
                     // For DeviceType below 21 no cells are filled, so the file is written with
                     // blank rows.
                     if ((int)this.DeviceType >= 21)
                     {
-                        // Seek's record index is 1-based, which is why index1 + 1 is used. Channel
+                        // Seek's record index is 1-based, which is why recordIndex + 1 is used. Channel
                         // 1 holds the temperature and pressure fields, and channel 0 is sought
                         // again below for the timestamp.
-                        ndcFile.Seek(1, index1 + 1U, 0, (ushort)0);
+                        ndcFile.Seek(1, recordIndex + 1U, 0, (ushort)0);
                         if (!ndcFile.IsOK())
                         {
                             this.SendTip(fix.FixtureID, Leaver.E3Shower, Resource.Export0Send25);
                             return false;
                         }
-                        long num1 = (long)AutoLine.DefaultQH_FORMParam;
+                        long mask = AutoLine.DefaultQH_FORMParam;
                         // The low 16 bits of CCap are masked with DefaultQH_FORMParam and then
                         // cast to short, so the value keeps its sign.
-                        double num2 = (double)(short)(ndcFile.CCap() & num1);
-                        dataGridView.Rows[(int)index1].Cells[0].Value = (object)this.SysUnit.ToDisplayTempStr(num2.ToString(), false);
-                        ndcFile.Seek(0, index1 + 1U, 0, (ushort)0);
-                        dataGridView.Rows[(int)index1].Cells[1].Value = (object)ndcFile.ATimeStr();
+                        double locaTemp1 = (double)(short)(ndcFile.CCap() & mask);
+                        dataGridView.Rows[(int)recordIndex].Cells[0].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp1.ToString(), false);
+                        ndcFile.Seek(0, recordIndex + 1U, 0, (ushort)0);
+                        dataGridView.Rows[(int)recordIndex].Cells[1].Value = (object)ndcFile.ATimeStr();
                     }
                 }
-                for (int index1 = 0; index1 < dataGridView.RowCount; ++index1)
+                for (int rowIndex = 0; rowIndex < dataGridView.RowCount; ++rowIndex)
                 {
-                    for (int index2 = 0; index2 < dataGridView.ColumnCount; ++index2)
+                    for (int colIndex = 0; colIndex < dataGridView.ColumnCount; ++colIndex)
                     {
                         // The same DbfRecord is reused for every row, and a null cell does not
                         // clear its field. A blank row therefore repeats the values from the row
                         // before it.
-                        if (dataGridView.Rows[index1].Cells[index2].Value != null)
-                            record[index2] = dataGridView.Rows[index1].Cells[index2].Value.ToString();
+                        if (dataGridView.Rows[rowIndex].Cells[colIndex].Value != null)
+                            record[colIndex] = dataGridView.Rows[rowIndex].Cells[colIndex].Value.ToString();
                     }
                     dbfFile.Write(record, true);
                 }
@@ -477,62 +477,62 @@ namespace AutoLine
                 if (!ndcFile.OpenFile(true) || (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U) == 0)
                 {
                     this.SendTip(fix.FixtureID, Leaver.E2PLC, string.Format(Resource1.Export10PPM1Send3, (object)fix.FixtureID));
-                    int num1 = 0;
-                    int num2;
-                    for (num2 = devChlIndex; num2 <= this._config.FloorCountEachFix * this._config.FloorChlCount - 1; ++num2)
+                    int failCount = 0;
+                    int chlIndex;
+                    for (chlIndex = devChlIndex; chlIndex <= this._config.FloorCountEachFix * this._config.FloorChlCount - 1; ++chlIndex)
                     {
-                        if (fix.DicMainNdcPath.ContainsKey(num2))
-                            ndcFile.FilePathMain = fix.DicMainNdcPath[num2];
+                        if (fix.DicMainNdcPath.ContainsKey(chlIndex))
+                            ndcFile.FilePathMain = fix.DicMainNdcPath[chlIndex];
                         if (ndcFile.OpenFile(true) && (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U) > 0)
                             break;
-                        ++num1;
+                        ++failCount;
                     }
-                    if (num1 == this._config.FloorCountEachFix * this._config.FloorChlCount)
+                    if (failCount == this._config.FloorCountEachFix * this._config.FloorChlCount)
                     {
                         this.SendTip(fix.FixtureID, Leaver.E3Shower, string.Format(Resource.Export10PPM0Send2, new object[0]));
                         return false;
                     }
                 }
-                int val1 = (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U);
-                if (val1 > dataGridView.RowCount)
-                    dataGridView.RowCount = val1;
-                for (uint index1 = 0; (long)index1 < (long)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U); ++index1)
+                int recordCount = (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U);
+                if (recordCount > dataGridView.RowCount)
+                    dataGridView.RowCount = recordCount;
+                for (uint recordIndex = 0; (long)recordIndex < (long)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U); ++recordIndex)
                 {
                     if ((int)this.DeviceType >= 21)
                     {
-                        ndcFile.Seek(1, index1 + 1U, 0, (ushort)0);
+                        ndcFile.Seek(1, recordIndex + 1U, 0, (ushort)0);
                         if (!ndcFile.IsOK())
                         {
                             this.SendTip(fix.FixtureID, Leaver.E3Shower, Resource.Export0Send25);
                             return false;
                         }
-                        long num1 = (long)AutoLine.DefaultQH_FORMParam;
-                        double num2 = (double)(short)(ndcFile.CCap() & num1);
+                        long mask = AutoLine.DefaultQH_FORMParam;
+                        double locaTemp1 = (double)(short)(ndcFile.CCap() & mask);
                         // CCap packs four 16-bit temperatures. Shifts of 0, 16, 32 and 48 pull out
                         // LOCA_TEMP1 to LOCA_TEMP4, each cast to a signed short.
-                        double num3 = (double)(short)((long)ndcFile.CCap() >> 16 & num1);
-                        double num4 = (double)(short)((long)ndcFile.CCap() >> 32 & num1);
-                        double num5 = (double)(short)((long)ndcFile.CCap() >> 48 & num1);
-                        dataGridView.Rows[(int)index1].Cells[0].Value = (object)this.SysUnit.ToDisplayTempStr(num2.ToString(), false);
-                        dataGridView.Rows[(int)index1].Cells[1].Value = (object)this.SysUnit.ToDisplayTempStr(num3.ToString(), false);
-                        dataGridView.Rows[(int)index1].Cells[2].Value = (object)this.SysUnit.ToDisplayTempStr(num4.ToString(), false);
-                        dataGridView.Rows[(int)index1].Cells[3].Value = (object)this.SysUnit.ToDisplayTempStr(num5.ToString(), false);
+                        double locaTemp2 = (double)(short)(ndcFile.CCap() >> 16 & mask);
+                        double locaTemp3 = (double)(short)(ndcFile.CCap() >> 32 & mask);
+                        double locaTemp4 = (double)(short)(ndcFile.CCap() >> 48 & mask);
+                        dataGridView.Rows[(int)recordIndex].Cells[0].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp1.ToString(), false);
+                        dataGridView.Rows[(int)recordIndex].Cells[1].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp2.ToString(), false);
+                        dataGridView.Rows[(int)recordIndex].Cells[2].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp3.ToString(), false);
+                        dataGridView.Rows[(int)recordIndex].Cells[3].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp4.ToString(), false);
                         // The pressure is the low 32 bits of CEng in tenths. For example, a raw
                         // 1234 is written as 123.4.
-                        int num6 = (int)(long.Parse(ndcFile.CEng().ToString()) & (long)uint.MaxValue);
-                        dataGridView.Rows[(int)index1].Cells[4].Value = (object)((double)num6 / 10.0);
+                        int rawPressure = (int)(long.Parse(ndcFile.CEng().ToString()) & (long)uint.MaxValue);
+                        dataGridView.Rows[(int)recordIndex].Cells[4].Value = (object)((double)rawPressure / 10.0);
                         // fix.Press ends up holding the pressure from the last record exported.
-                        fix.Press = string.Format("{0}", (object)((double)num6 / 10.0));
-                        ndcFile.Seek(0, index1 + 1U, 0, (ushort)0);
-                        dataGridView.Rows[(int)index1].Cells[5].Value = (object)ndcFile.ATimeStr();
+                        fix.Press = string.Format("{0}", (object)((double)rawPressure / 10.0));
+                        ndcFile.Seek(0, recordIndex + 1U, 0, (ushort)0);
+                        dataGridView.Rows[(int)recordIndex].Cells[5].Value = (object)ndcFile.ATimeStr();
                     }
                 }
-                for (int index1 = 0; index1 < dataGridView.RowCount; ++index1)
+                for (int rowIndex = 0; rowIndex < dataGridView.RowCount; ++rowIndex)
                 {
-                    for (int index2 = 0; index2 < dataGridView.ColumnCount; ++index2)
+                    for (int colIndex = 0; colIndex < dataGridView.ColumnCount; ++colIndex)
                     {
-                        if (dataGridView.Rows[index1].Cells[index2].Value != null)
-                            record[index2] = dataGridView.Rows[index1].Cells[index2].Value.ToString();
+                        if (dataGridView.Rows[rowIndex].Cells[colIndex].Value != null)
+                            record[colIndex] = dataGridView.Rows[rowIndex].Cells[colIndex].Value.ToString();
                     }
                     dbfFile.Write(record, true);
                 }
@@ -575,52 +575,52 @@ namespace AutoLine
                 if (!ndcFile.OpenFile(true) || (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U) == 0)
                 {
                     this.SendTip(fix.FixtureID, Leaver.E2PLC, string.Format(Resource1.Export10PPM1Send3, (object)fix.FixtureID));
-                    int num1 = 0;
-                    int num2;
-                    for (num2 = devChlIndex; num2 <= this._config.FloorCountEachFix * this._config.FloorChlCount - 1; ++num2)
+                    int failCount = 0;
+                    int chlIndex;
+                    for (chlIndex = devChlIndex; chlIndex <= this._config.FloorCountEachFix * this._config.FloorChlCount - 1; ++chlIndex)
                     {
-                        if (fix.DicMainNdcPath.ContainsKey(num2))
-                            ndcFile.FilePathMain = fix.DicMainNdcPath[num2];
+                        if (fix.DicMainNdcPath.ContainsKey(chlIndex))
+                            ndcFile.FilePathMain = fix.DicMainNdcPath[chlIndex];
                         if (ndcFile.OpenFile(true) && (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U) > 0)
                             break;
-                        ++num1;
+                        ++failCount;
                     }
-                    if (num1 == this._config.FloorCountEachFix * this._config.FloorChlCount)
+                    if (failCount == this._config.FloorCountEachFix * this._config.FloorChlCount)
                     {
                         this.SendTip(fix.FixtureID, Leaver.E3Shower, string.Format(Resource.Export10PPM0Send2, new object[0]));
                         return false;
                     }
                 }
-                int val1 = (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U);
-                if (val1 > dataGridView.RowCount)
-                    dataGridView.RowCount = val1;
-                for (uint index1 = 0; (long)index1 < (long)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U); ++index1)
+                int recordCount = (int)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U);
+                if (recordCount > dataGridView.RowCount)
+                    dataGridView.RowCount = recordCount;
+                for (uint recordIndex = 0; (long)recordIndex < (long)ndcFile.DataCount(0, (ushort)0, (byte)0, 0U); ++recordIndex)
                 {
                     if ((int)this.DeviceType >= 21)
                     {
-                        ndcFile.Seek(1, index1 + 1U, 0, (ushort)0);
+                        ndcFile.Seek(1, recordIndex + 1U, 0, (ushort)0);
                         if (!ndcFile.IsOK())
                         {
                             this.SendTip(fix.FixtureID, Leaver.E3Shower, Resource.Export0Send25);
                             return false;
                         }
-                        long num1 = (long)AutoLine.DefaultQH_FORMParam;
-                        double num2 = (double)(short)(ndcFile.CCap() & num1);
+                        long mask = AutoLine.DefaultQH_FORMParam;
+                        double locaTemp1 = (double)(short)(ndcFile.CCap() & mask);
                         // This file only uses the first and third 16-bit slots, at shifts 0 and
                         // 32, for its two temperatures.
-                        double num3 = (double)(short)((long)ndcFile.CCap() >> 32 & num1);
-                        dataGridView.Rows[(int)index1].Cells[0].Value = (object)this.SysUnit.ToDisplayTempStr(num2.ToString(), false);
-                        dataGridView.Rows[(int)index1].Cells[1].Value = (object)this.SysUnit.ToDisplayTempStr(num3.ToString(), false);
-                        ndcFile.Seek(0, index1 + 1U, 0, (ushort)0);
-                        dataGridView.Rows[(int)index1].Cells[2].Value = (object)ndcFile.ATimeStr();
+                        double locaTemp2 = (double)(short)(ndcFile.CCap() >> 32 & mask);
+                        dataGridView.Rows[(int)recordIndex].Cells[0].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp1.ToString(), false);
+                        dataGridView.Rows[(int)recordIndex].Cells[1].Value = (object)this.SysUnit.ToDisplayTempStr(locaTemp2.ToString(), false);
+                        ndcFile.Seek(0, recordIndex + 1U, 0, (ushort)0);
+                        dataGridView.Rows[(int)recordIndex].Cells[2].Value = (object)ndcFile.ATimeStr();
                     }
                 }
-                for (int index1 = 0; index1 < dataGridView.RowCount; ++index1)
+                for (int rowIndex = 0; rowIndex < dataGridView.RowCount; ++rowIndex)
                 {
-                    for (int index2 = 0; index2 < dataGridView.ColumnCount; ++index2)
+                    for (int colIndex = 0; colIndex < dataGridView.ColumnCount; ++colIndex)
                     {
-                        if (dataGridView.Rows[index1].Cells[index2].Value != null)
-                            record[index2] = dataGridView.Rows[index1].Cells[index2].Value.ToString();
+                        if (dataGridView.Rows[rowIndex].Cells[colIndex].Value != null)
+                            record[colIndex] = dataGridView.Rows[rowIndex].Cells[colIndex].Value.ToString();
                     }
                     dbfFile.Write(record, true);
                 }
@@ -648,12 +648,12 @@ namespace AutoLine
         {
             // The step file name for this fixture must be at least 2 characters long and contain
             // at least two '-'. Otherwise this throws, and nothing here catches it.
-            string str1 = fix.DictStepFile[fix.FixtureID - 1].Substring(0, 2);
-            string str2 = fix.DictStepFile[fix.FixtureID - 1].Split(new string[1]
+            string stepFileHead = fix.DictStepFile[fix.FixtureID - 1].Substring(0, 2);
+            string stepFileThirdPart = fix.DictStepFile[fix.FixtureID - 1].Split(new string[1]
             {
         "-"
             }, StringSplitOptions.None)[2];
-            string mesResource1 = this._config.MesResource;
+            string mesResource = this._config.MesResource;
             // For these start modes, fixtures 1-4, 5-8 and 9-12 each use their own resource when
             // one is configured. Other fixture IDs keep MesResource.
             if ((int)this.StartModee == 12 || (int)this.StartModee == 22 || (int)this.StartModee == 23)
@@ -661,28 +661,28 @@ namespace AutoLine
                 if (fix.FixtureID <= 4)
                 {
                     if (!string.IsNullOrWhiteSpace(this._config.Resource1))
-                        mesResource1 = this._config.Resource1;
+                        mesResource = this._config.Resource1;
                 }
                 else if (fix.FixtureID >= 5 && fix.FixtureID <= 8)
                 {
                     if (!string.IsNullOrWhiteSpace(this._config.Resource2))
-                        mesResource1 = this._config.Resource2;
+                        mesResource = this._config.Resource2;
                 }
                 else if (fix.FixtureID >= 9 && fix.FixtureID <= 12 && !string.IsNullOrWhiteSpace(this._config.Resource3))
-                    mesResource1 = this._config.Resource3;
+                    mesResource = this._config.Resource3;
             }
             else if (SystemSet.IsLY3PtProj(this.StartModee))
             {
-                string mesResource2;
-                this.CheckFTSDevResource(fix.FixtureID, out mesResource2);
-                mesResource1 = mesResource2;
+                string ftsResource;
+                this.CheckFTSDevResource(fix.FixtureID, out ftsResource);
+                mesResource = ftsResource;
             }
             else if (!string.IsNullOrWhiteSpace(this._config.MesResource))
-                mesResource1 = this._config.MesResource;
+                mesResource = this._config.MesResource;
             // An empty resource from any branch falls back to a fixed default so the file name
             // always has four fields.
-            if (string.IsNullOrWhiteSpace(mesResource1))
-                mesResource1 = "CTXX125A";
+            if (string.IsNullOrWhiteSpace(mesResource))
+                mesResource = "CTXX125A";
             DateTime now = DateTime.Now;
             int year = now.Year;
             int month = now.Month;
@@ -690,15 +690,15 @@ namespace AutoLine
             int hour = now.Hour;
             int minute = now.Minute;
             int second = now.Second;
-            string str3 = string.Format("{0}{1:00}{2:00}{3:00}{4:00}{5:00}", (object)year, (object)month, (object)day, (object)hour, (object)minute, (object)second);
+            string timeStamp = string.Format("{0}{1:00}{2:00}{3:00}{4:00}{5:00}", (object)year, (object)month, (object)day, (object)hour, (object)minute, (object)second);
             // The first call stores the timestamp in strFirst, and later calls that share strFirst
             // reuse it, so related files get the same stamp. For example, 2024-03-05 08:07:09
             // becomes 20240305080709.
             if (strFirst == "")
-                strFirst = str3;
+                strFirst = timeStamp;
             else
-                str3 = strFirst;
-            strFileName = str1 + "_" + str2 + "_" + mesResource1 + "_" + fix.FixtureID.ToString() + "_" + str3;
+                timeStamp = strFirst;
+            strFileName = stepFileHead + "_" + stepFileThirdPart + "_" + mesResource + "_" + fix.FixtureID.ToString() + "_" + timeStamp;
             if (string.IsNullOrWhiteSpace(this._config.BackUpPath))
                 this._config.BackUpPath = "D:\\backupdata";
             // The dated folder comes from the current clock, not from strFirst. If a reuse crosses
