@@ -82,16 +82,16 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                 return false;
             }
             testResult.ChannelResult = dicChannelResult;
-            string str = string.Format("上抛调度的测试数据:{0}", JsonConvert.SerializeObject(testResult));
+            string testDataMessage = string.Format("上抛调度的测试数据:{0}", JsonConvert.SerializeObject(testResult));
             // The full JSON payload goes either to the on-screen tip or to the hit log, never
             // both.
             if (configPlus.IsPrintInterfaInfo)
             {
-                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, (Leaver)2, str);
+                ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, (Leaver)2, testDataMessage);
             }
             else
             {
-                LogFile.LogHit(string.Format("夹具{0} {1}", fix.FixtureID, str));
+                LogFile.LogHit(string.Format("夹具{0} {1}", fix.FixtureID, testDataMessage));
             }
             IWCSInterface.WcfReturnResult wcfReturnResult = default(IWCSInterface.WcfReturnResult);
             IWCSInterface iWCSInterface = new IWCSInterface(configPlus.ProvideServiceAddress_R7WCF);
@@ -129,8 +129,7 @@ namespace AutoLineLogistics.Process.AnalyticThrow
             dicChannelResult = new Dictionary<int, ChannelResult>();
             AutoLineConfigPlus configPlus = ConfigVariable.Instance.ConfigPlus;
             // Fixture IDs are one-based while the channel config lookup is zero-based.
-            List<FixtureConfig> list = configPlus.GetChlConfig(fix.FixtureID - 1).ToList();
-            foreach (var item in list)
+            foreach (var item in configPlus.GetChlConfig(fix.FixtureID - 1).ToList())
             {
                 // Channels that never started are left out rather than reported empty.
                 if (CheckBarcodeFinish.CheckBarcodeFinish.EliminationNoStartChl(fix, item))
@@ -200,38 +199,38 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                 chlresult.StartTime = ndcFile.ATime();
                 NdcFile.CycleStatisticsCnd cnd = new NdcFile.CycleStatisticsCnd();
                 cnd.CycleMode.CycleMode = (CycleMode)1;
-                foreach (CycleParam item2 in ndcFile.CycleStatisticsEx(cnd))
+                foreach (CycleParam cycleParam in ndcFile.CycleStatisticsEx(cnd))
                 {
-                    foreach (StepParam item3 in item2.ListStep)
+                    foreach (StepParam stepParam in cycleParam.ListStep)
                     {
                         // OverTime and StopVol are overwritten on each step, so they end up
                         // holding the values of the last step.
-                        chlresult.OverTime = item3.EndATime;
-                        double num = SystemUnit.ToDisplayValue(item3.TestTime, (UnitIndex)3);
-                        chlresult.StopVol = (int)SystemUnit.ToDisplayValue(item3.EndVolt, (UnitIndex)19);
+                        chlresult.OverTime = stepParam.EndATime;
+                        double testTime = SystemUnit.ToDisplayValue(stepParam.TestTime, (UnitIndex)3);
+                        chlresult.StopVol = (int)SystemUnit.ToDisplayValue(stepParam.EndVolt, (UnitIndex)19);
                         StepResult stepResult = new StepResult();
-                        stepResult.StepNo = item3.StepIndex;
-                        stepResult.StepType = fnStepType_BTS_TO_WXA123(item3.StepTypee);
-                        int num2 = 0;
-                        Common.StepType.type fr = item3.StepTypee;
+                        stepResult.StepNo = stepParam.StepIndex;
+                        stepResult.StepType = fnStepType_BTS_TO_WXA123(stepParam.StepTypee);
+                        int stopCapacity = 0;
+                        Common.StepType.type fr = stepParam.StepTypee;
                         if (Common.StepType.IsCharge(fr))
                         {
-                            chlresult.ChargeCap = (int)SystemUnit.ToDisplayValue(item3.AutolineAccStepCap, (UnitIndex)51);
-                            chlresult.ChargeEnergy = (int)SystemUnit.ToDisplayValue(item3.AutolineAccStepEng, (UnitIndex)67);
-                            stepResult.ChargeCap = (int)SystemUnit.ToDisplayValue(item3.Cap, (UnitIndex)51);
-                            stepResult.ChargeEnergy = (int)SystemUnit.ToDisplayValue(item3.Eng, (UnitIndex)67);
-                            stepResult.ChargeStopVol = (int)SystemUnit.ToDisplayValue(item3.EndVolt, (UnitIndex)19);
-                            // num2 stays 0 for steps that are neither charge nor discharge, so
+                            chlresult.ChargeCap = (int)SystemUnit.ToDisplayValue(stepParam.AutolineAccStepCap, (UnitIndex)51);
+                            chlresult.ChargeEnergy = (int)SystemUnit.ToDisplayValue(stepParam.AutolineAccStepEng, (UnitIndex)67);
+                            stepResult.ChargeCap = (int)SystemUnit.ToDisplayValue(stepParam.Cap, (UnitIndex)51);
+                            stepResult.ChargeEnergy = (int)SystemUnit.ToDisplayValue(stepParam.Eng, (UnitIndex)67);
+                            stepResult.ChargeStopVol = (int)SystemUnit.ToDisplayValue(stepParam.EndVolt, (UnitIndex)19);
+                            // stopCapacity stays 0 for steps that are neither charge nor discharge, so
                             // their StopCapacity is 0.
-                            num2 = (int)SystemUnit.ToDisplayValue(item3.CCap, (UnitIndex)51);
+                            stopCapacity = (int)SystemUnit.ToDisplayValue(stepParam.CCap, (UnitIndex)51);
                         }
                         else if (Common.StepType.IsDisCharge(fr))
                         {
-                            chlresult.DischargeCap = (int)SystemUnit.ToDisplayValue(item3.AutolineAccStepCap, (UnitIndex)51);
-                            chlresult.DischargeEnergy = (int)SystemUnit.ToDisplayValue(item3.AutolineAccStepEng, (UnitIndex)67);
-                            stepResult.DischargeCap = (int)SystemUnit.ToDisplayValue(item3.Cap, (UnitIndex)51);
-                            stepResult.DischargeEnergy = (int)SystemUnit.ToDisplayValue(item3.Eng, (UnitIndex)67);
-                            num2 = (int)SystemUnit.ToDisplayValue(item3.DCap, (UnitIndex)51);
+                            chlresult.DischargeCap = (int)SystemUnit.ToDisplayValue(stepParam.AutolineAccStepCap, (UnitIndex)51);
+                            chlresult.DischargeEnergy = (int)SystemUnit.ToDisplayValue(stepParam.AutolineAccStepEng, (UnitIndex)67);
+                            stepResult.DischargeCap = (int)SystemUnit.ToDisplayValue(stepParam.Cap, (UnitIndex)51);
+                            stepResult.DischargeEnergy = (int)SystemUnit.ToDisplayValue(stepParam.Eng, (UnitIndex)67);
+                            stopCapacity = (int)SystemUnit.ToDisplayValue(stepParam.DCap, (UnitIndex)51);
                         }
                         // Types 1/2 count as pure constant-current and 3/19 as pure
                         // constant-voltage; types 7/20 are split into a CC part and a CV part.
@@ -239,50 +238,50 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                         {
                             case (Common.StepType.type)1:
                             case (Common.StepType.type)2:
-                                stepResult.CCTime = (decimal)num;
-                                stepResult.CCCapacity = num2;
+                                stepResult.CCTime = (decimal)testTime;
+                                stepResult.CCCapacity = stopCapacity;
                                 break;
                             case (Common.StepType.type)3:
                             case (Common.StepType.type)19:
-                                stepResult.CVTime = (decimal)num;
-                                stepResult.CVCapacity = num2;
+                                stepResult.CVTime = (decimal)testTime;
+                                stepResult.CVCapacity = stopCapacity;
                                 break;
                             case (Common.StepType.type)7:
                             case (Common.StepType.type)20:
-                                stepResult.CCTime = (decimal)SystemUnit.ToDisplayValue(item3.GetCCTime(step, ndcFile, chl.VoltRange, chl.ChgCurrRange), (UnitIndex)3);
-                                stepResult.CCCapacity = (int)SystemUnit.ToDisplayValue(item3.GetCCCap(step, ndcFile, chl.VoltRange, chl.ChgCurrRange), (UnitIndex)51);
+                                stepResult.CCTime = (decimal)SystemUnit.ToDisplayValue(stepParam.GetCCTime(step, ndcFile, chl.VoltRange, chl.ChgCurrRange), (UnitIndex)3);
+                                stepResult.CCCapacity = (int)SystemUnit.ToDisplayValue(stepParam.GetCCCap(step, ndcFile, chl.VoltRange, chl.ChgCurrRange), (UnitIndex)51);
                                 // The CV part is the remainder, e.g. a 3600 s step with 2400 s of
                                 // CC gives CVTime 1200.
-                                stepResult.CVTime = Math.Abs((decimal)num - stepResult.CCTime);
-                                stepResult.CVCapacity = Math.Abs(num2 - stepResult.CCCapacity);
+                                stepResult.CVTime = Math.Abs((decimal)testTime - stepResult.CCTime);
+                                stepResult.CVCapacity = Math.Abs(stopCapacity - stepResult.CCCapacity);
                                 if (fr == (Common.StepType.type)7)
                                 {
                                     // Guards the division; for example a CC capacity of 800 out of
                                     // 1000 total gives a rate of 0.8.
-                                    if (num2 == 0)
+                                    if (stopCapacity == 0)
                                     {
                                         chlresult.ChargeCurrentVolRate = decimal.Zero;
                                     }
                                     else
                                     {
-                                        chlresult.ChargeCurrentVolRate = (decimal)stepResult.CCCapacity / (decimal)num2;
+                                        chlresult.ChargeCurrentVolRate = (decimal)stepResult.CCCapacity / (decimal)stopCapacity;
                                     }
                                     stepResult.ChargeCurrentVolRate = chlresult.ChargeCurrentVolRate;
                                     chlresult.ChargeVolTime = (int)stepResult.CVTime;
                                 }
                                 break;
                         }
-                        stepResult.StartVoltage = (int)SystemUnit.ToDisplayValue(item3.StartVolt, (UnitIndex)19);
-                        stepResult.StopVoltage = (int)SystemUnit.ToDisplayValue(item3.EndVolt, (UnitIndex)19);
-                        stepResult.StopCapacity = num2;
-                        stepResult.StopCurrent = Math.Abs((int)SystemUnit.ToDisplayValue(item3.EndCurr, (UnitIndex)35));
-                        stepResult.StopTime = (decimal)num;
+                        stepResult.StartVoltage = (int)SystemUnit.ToDisplayValue(stepParam.StartVolt, (UnitIndex)19);
+                        stepResult.StopVoltage = (int)SystemUnit.ToDisplayValue(stepParam.EndVolt, (UnitIndex)19);
+                        stepResult.StopCapacity = stopCapacity;
+                        stepResult.StopCurrent = Math.Abs((int)SystemUnit.ToDisplayValue(stepParam.EndCurr, (UnitIndex)35));
+                        stepResult.StopTime = (decimal)testTime;
                         // Start time is worked back from end time and duration plus one second,
                         // e.g. ending at 10:00:00 after 60 s gives 09:59:01.
-                        stepResult.StartTime = item3.EndATime.AddSeconds(-num + 1.0);
-                        stepResult.OverTime = item3.EndATime;
-                        int num3 = 0;
-                        double num4 = 0.0;
+                        stepResult.StartTime = stepParam.EndATime.AddSeconds(-testTime + 1.0);
+                        stepResult.OverTime = stepParam.EndATime;
+                        int auxPressure = 0;
+                        double auxTemp = 0.0;
                         // Only the first auxiliary channel supplies temperature and pressure;
                         // without one, both are reported as 0.
                         if (chl != null && chl.ListAuxChl.Count > 0)
@@ -293,23 +292,23 @@ namespace AutoLineLogistics.Process.AnalyticThrow
                                 auxCustom.builder(chl.ListAuxChl[0]);
                                 if (auxCustom.listPress.Count > 0)
                                 {
-                                    num3 = (int)auxCustom.listPress[0];
+                                    auxPressure = (int)auxCustom.listPress[0];
                                 }
                                 if (auxCustom.listTemp.Count > 0)
                                 {
-                                    num4 = auxCustom.listTemp[0];
+                                    auxTemp = auxCustom.listTemp[0];
                                 }
                             }
                             else
                             {
                                 // For other aux types, temperature is read from the low 16 bits of
                                 // CCap as a signed value and pressure from CEng.
-                                num4 = (short)((ulong)(long)chl.ListAuxChl[0].CCap & 0xFFFF);
-                                num3 = (int)((ulong)(long)chl.ListAuxChl[0].CEng & 0xFFFFFFFFu);
+                                auxTemp = (short)((ulong)(long)chl.ListAuxChl[0].CCap & 0xFFFF);
+                                auxPressure = (int)((ulong)(long)chl.ListAuxChl[0].CEng & 0xFFFFFFFFu);
                             }
                         }
-                        stepResult.Temp = (decimal)SystemUnit.ToDisplayValue(num4, (UnitIndex)113);
-                        stepResult.Pressure = (int)SystemUnit.ToDisplayValue((float)num3, (UnitIndex)130);
+                        stepResult.Temp = (decimal)SystemUnit.ToDisplayValue(auxTemp, (UnitIndex)113);
+                        stepResult.Pressure = (int)SystemUnit.ToDisplayValue((float)auxPressure, (UnitIndex)130);
                         chlresult.StepResult.Add(stepResult);
                     }
                 }
