@@ -506,9 +506,9 @@ namespace BTS.DownLoad
                 // own percentage, both on the bar and as text.
                 if(_taskBtsdaEx.SaveAsStatuss == BTSDALib.ChildFrame.SaveAsStatus.finished)//任务已完成
                 {
-                    long temp= Common.MyFile.GetFileLength(_taskBtsdaEx.SaveAsPath);
+                    long fileLength= Common.MyFile.GetFileLength(_taskBtsdaEx.SaveAsPath);
                     string strUnit = "KB";
-                    var domlen = (double)temp / 1024.0;
+                    var domlen = (double)fileLength / 1024.0;
                     if (domlen > 1024)
                     {
                         domlen = domlen / 1024.0;

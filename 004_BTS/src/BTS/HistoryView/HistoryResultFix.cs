@@ -855,7 +855,7 @@ namespace BTS.HistoryView
                 _client.LookForAllDev(DevType.type.BTS);
                 DataTable fromNames = dataSource.DefaultView.ToTable(true, "dev_id");
                 string strFrom = string.Empty;
-                int num = 0;
+                int nFixNo = 0;
                 for (int i = 0; i < fromNames.DefaultView.Count; i++)
                 {
                     UInt16 nDevID = UInt16.Parse(fromNames.DefaultView[i]["dev_id"].ToString());
@@ -863,17 +863,17 @@ namespace BTS.HistoryView
                     foundRows = dataSource.Select(string.Format("dev_id = '{0}'", nDevID));
                     // Keys are one-based fixture numbers, while GetFixInDev returns a zero-based
                     // offset.
-                    num = GetFixInDev(nDevID) + 1;
+                    nFixNo = GetFixInDev(nDevID) + 1;
                     if (foundRows != null && foundRows.Count() != 0)
                     {
                         dataTable = foundRows.CopyToDataTable<DataRow>();
-                        if (!dicdata.ContainsKey(num))
+                        if (!dicdata.ContainsKey(nFixNo))
                         {
-                            dicdata.Add(num, dataTable);
+                            dicdata.Add(nFixNo, dataTable);
                         }
                         else
                         {
-                            dicdata[num] = dataTable;
+                            dicdata[nFixNo] = dataTable;
                         }
                     }
                 }
@@ -896,18 +896,18 @@ namespace BTS.HistoryView
 
         private int GetFixInDev(UInt16 sDevID)
         {
-            int num = 0;
+            int nFixOffset = 0;
             if (_config.OneZwjSomeFix)
             {
                 // Each device owns FixCountEachDev consecutive fixtures. For example, device 3
                 // with 4 fixtures each gives offset 8, which becomes fixture 9 in GetDevFrom.
-                num = (sDevID - 1) * _config.FixCountEachDev;
+                nFixOffset = (sDevID - 1) * _config.FixCountEachDev;
             }
             else
             {
-                num = _config.GetFixID(sDevID);
+                nFixOffset = _config.GetFixID(sDevID);
             }
-            return num;
+            return nFixOffset;
         }
 
         private string SetTree(Dictionary<int, DataTable> dicdata)
@@ -1479,12 +1479,12 @@ namespace BTS.HistoryView
 
                 // OrderBy is deferred, and ToList below fixes the order before the thread gets the
                 // list.
-                var list = delRowIndexs.OrderBy(table => table.Item1);//从小到大排序
+                var sortedDelRows = delRowIndexs.OrderBy(table => table.Item1);//从小到大排序
 
                 ShowProgress(true);
                 _thread = new Thread(new ParameterizedThreadStart(DoDelete));
                 _thread.IsBackground = true;
-                _thread.Start(list.ToList());
+                _thread.Start(sortedDelRows.ToList());
             }
             catch (Exception ex)
             {
