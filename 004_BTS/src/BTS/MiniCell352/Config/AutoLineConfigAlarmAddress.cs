@@ -30,35 +30,35 @@ namespace BTS.MiniCell352.Config
 		{
 			try
 			{
-				Dictionary<int, string> dictionary = new Dictionary<int, string>();
-				string s = string.Empty;
-				string str = string.Empty;
-				string str2 = string.Empty;
+				Dictionary<int, string> alarmAddresses = new Dictionary<int, string>();
+				string devText = string.Empty;
+				string bedText = string.Empty;
+				string addressText = string.Empty;
 				// Rows.Count - 1 skips the grid's trailing new-row placeholder, so only committed
 				// rows are read.
 				for (int i = 0; i < this.dataGridViewAlarmAddress.Rows.Count - 1; i++)
 				{
-					str = Convert.ToString(this.dataGridViewAlarmAddress.Rows[i].Cells[0].Value);
-					s = Convert.ToString(this.dataGridViewAlarmAddress.Rows[i].Cells[1].Value);
-					str2 = Convert.ToString(this.dataGridViewAlarmAddress.Rows[i].Cells[2].Value);
-					int num2 = int.Parse(str);
-					int num3 = int.Parse(s);
-					int num4 = int.Parse(str2);
+					bedText = Convert.ToString(this.dataGridViewAlarmAddress.Rows[i].Cells[0].Value);
+					devText = Convert.ToString(this.dataGridViewAlarmAddress.Rows[i].Cells[1].Value);
+					addressText = Convert.ToString(this.dataGridViewAlarmAddress.Rows[i].Cells[2].Value);
+					int bedNo = int.Parse(bedText);
+					int devNo = int.Parse(devText);
+					int address = int.Parse(addressText);
 					// Bed and device numbers must be positive and the address non-negative; any
 					// bad or non-numeric cell throws, and the catch leaves DictAlarmAddress
 					// unchanged, so one bad row discards the whole edit.
-					if (num2 <= 0 || num3 <= 0 || num4 < 0)
+					if (bedNo <= 0 || devNo <= 0 || address < 0)
 					{
 						throw new Exception();
 					}
-					if (!string.IsNullOrWhiteSpace(str) && !string.IsNullOrWhiteSpace(s) && !string.IsNullOrWhiteSpace(str2))
+					if (!string.IsNullOrWhiteSpace(bedText) && !string.IsNullOrWhiteSpace(devText) && !string.IsNullOrWhiteSpace(addressText))
 					{
 						// Stored as "device_address", e.g. device 4 and address 12 give "4_12"; a
 						// repeated bed number makes Add throw and discards the edit as well.
-						dictionary.Add(num2, string.Concat(s + "_", str2));
+						alarmAddresses.Add(bedNo, string.Concat(devText + "_", addressText));
 					}
 				}
-				this._sysConfig.DictAlarmAddress = dictionary;
+				this._sysConfig.DictAlarmAddress = alarmAddresses;
 			}
 			catch (Exception ex)
 			{
@@ -78,23 +78,23 @@ namespace BTS.MiniCell352.Config
 					this._sysConfig.DictAlarmAddress = new Dictionary<int, string>();
 				}
 				this.dataGridViewAlarmAddress.Rows.Clear();
-				foreach (int num in this._sysConfig.DictAlarmAddress.Keys)
+				foreach (int bedNo in this._sysConfig.DictAlarmAddress.Keys)
 				{
-					string[] strArray = this._sysConfig.DictAlarmAddress[num].Split(new char[]
+					string[] devAddressParts = this._sysConfig.DictAlarmAddress[bedNo].Split(new char[]
 					{
 						char.Parse("_")
 					});
 					// Entries without an underscore are skipped; only the first two parts are
 					// shown.
-					if (strArray.Length >= 2)
+					if (devAddressParts.Length >= 2)
 					{
-						string str = strArray[0];
-						string str2 = strArray[1];
+						string devText = devAddressParts[0];
+						string addressText = devAddressParts[1];
 						this.dataGridViewAlarmAddress.Rows.Add(new object[]
 						{
-							num,
-							str,
-							str2
+							bedNo,
+							devText,
+							addressText
 						});
 					}
 				}
@@ -123,16 +123,16 @@ namespace BTS.MiniCell352.Config
 				{
 					return;
 				}
-				string s = currentRow.Cells[0].EditedFormattedValue.ToString();
-				string s2 = currentRow.Cells[1].EditedFormattedValue.ToString();
-				string s3 = currentRow.Cells[2].EditedFormattedValue.ToString();
+				string bedText = currentRow.Cells[0].EditedFormattedValue.ToString();
+				string devText = currentRow.Cells[1].EditedFormattedValue.ToString();
+				string addressText = currentRow.Cells[2].EditedFormattedValue.ToString();
 				// Auto-fill works only from the first row and only when all three cells hold text.
-				if (!string.IsNullOrWhiteSpace(s) && !string.IsNullOrWhiteSpace(s2) && !string.IsNullOrWhiteSpace(s3) && currentRow.Index == 0)
+				if (!string.IsNullOrWhiteSpace(bedText) && !string.IsNullOrWhiteSpace(devText) && !string.IsNullOrWhiteSpace(addressText) && currentRow.Index == 0)
 				{
 					// The grid is cleared before filling, so every existing row is replaced.
 					menuDataGridView.Rows.Clear();
-					int num = int.Parse(s2);
-					int num2 = int.Parse(s3);
+					int devNo = int.Parse(devText);
+					int address = int.Parse(addressText);
 					// Fills beds 1 to 23; the device number rises by 3 and the address by 1 per
 					// row, e.g. device 1, address 100 gives row 2 as device 4, address 101.
 					for (int i = 0; i < 23; i++)
@@ -140,11 +140,11 @@ namespace BTS.MiniCell352.Config
 						menuDataGridView.Rows.Add(new object[]
 						{
 							i + 1,
-							num,
-							num2
+							devNo,
+							address
 						});
-						num += 3;
-						num2++;
+						devNo += 3;
+						address++;
 					}
 				}
 			}

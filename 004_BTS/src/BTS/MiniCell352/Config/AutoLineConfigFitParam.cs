@@ -44,72 +44,72 @@ namespace BTS.MiniCell352.Config {
                 // temperature. With the defaults A = C = 25 and B = D = 1.0746, T = 25 gives
                 // 26.865 / 26.865 = 1, so capacity is unchanged at 25 °C.
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityA.Text)) {
-                    double num = 0.0;
-                    if (double.TryParse(this.TextBoxFitCapacityA.Text, out num)) {
-                        this._sysConfig.DcirFitParam.FitCapacityA = num;
+                    double fitCapacityA = 0.0;
+                    if (double.TryParse(this.TextBoxFitCapacityA.Text, out fitCapacityA)) {
+                        this._sysConfig.DcirFitParam.FitCapacityA = fitCapacityA;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityB.Text)) {
-                    double num2 = 0.0;
-                    if (double.TryParse(this.TextBoxFitCapacityB.Text, out num2)) {
-                        this._sysConfig.DcirFitParam.FitCapacityB = num2;
+                    double fitCapacityB = 0.0;
+                    if (double.TryParse(this.TextBoxFitCapacityB.Text, out fitCapacityB)) {
+                        this._sysConfig.DcirFitParam.FitCapacityB = fitCapacityB;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityC.Text)) {
-                    double num3 = 0.0;
-                    if (double.TryParse(this.TextBoxFitCapacityC.Text, out num3)) {
-                        this._sysConfig.DcirFitParam.FitCapacityC = num3;
+                    double fitCapacityC = 0.0;
+                    if (double.TryParse(this.TextBoxFitCapacityC.Text, out fitCapacityC)) {
+                        this._sysConfig.DcirFitParam.FitCapacityC = fitCapacityC;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitCapacityD.Text)) {
-                    double num4 = 0.0;
-                    if (double.TryParse(this.TextBoxFitCapacityD.Text, out num4)) {
-                        this._sysConfig.DcirFitParam.FitCapacityD = num4;
+                    double fitCapacityD = 0.0;
+                    if (double.TryParse(this.TextBoxFitCapacityD.Text, out fitCapacityD)) {
+                        this._sysConfig.DcirFitParam.FitCapacityD = fitCapacityD;
                     }
                 }
                 // The label formula is DCIR * pow(X / hours between DCR and second grading, Y) + M
                 // * (N / exp(P) - Q / exp(temperature / Z)). These seven boxes feed X, Y, M, N, P,
                 // Q and Z in that order.
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirX.Text)) {
-                    double num5 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirX.Text, out num5)) {
-                        this._sysConfig.DcirFitParam.FitDcirX = num5;
+                    double fitDcirX = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirX.Text, out fitDcirX)) {
+                        this._sysConfig.DcirFitParam.FitDcirX = fitDcirX;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirY.Text)) {
-                    double num6 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirY.Text, out num6)) {
-                        this._sysConfig.DcirFitParam.FitDcirY = num6;
+                    double fitDcirY = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirY.Text, out fitDcirY)) {
+                        this._sysConfig.DcirFitParam.FitDcirY = fitDcirY;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirM.Text)) {
-                    double num7 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirM.Text, out num7)) {
-                        this._sysConfig.DcirFitParam.FitDcirM = num7;
+                    double fitDcirM = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirM.Text, out fitDcirM)) {
+                        this._sysConfig.DcirFitParam.FitDcirM = fitDcirM;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirN.Text)) {
-                    double num8 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirN.Text, out num8)) {
-                        this._sysConfig.DcirFitParam.FitDcirN = num8;
+                    double fitDcirN = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirN.Text, out fitDcirN)) {
+                        this._sysConfig.DcirFitParam.FitDcirN = fitDcirN;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirP.Text)) {
-                    double num9 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirP.Text, out num9)) {
-                        this._sysConfig.DcirFitParam.FitDcirP = num9;
+                    double fitDcirP = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirP.Text, out fitDcirP)) {
+                        this._sysConfig.DcirFitParam.FitDcirP = fitDcirP;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirQ.Text)) {
-                    double num10 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirQ.Text, out num10)) {
-                        this._sysConfig.DcirFitParam.FitDcirQ = num10;
+                    double fitDcirQ = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirQ.Text, out fitDcirQ)) {
+                        this._sysConfig.DcirFitParam.FitDcirQ = fitDcirQ;
                     }
                 }
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitDcirZ.Text)) {
-                    double num11 = 0.0;
-                    if (double.TryParse(this.TextBoxFitDcirZ.Text, out num11)) {
-                        this._sysConfig.DcirFitParam.FitDcirZ = num11;
+                    double fitDcirZ = 0.0;
+                    if (double.TryParse(this.TextBoxFitDcirZ.Text, out fitDcirZ)) {
+                        this._sysConfig.DcirFitParam.FitDcirZ = fitDcirZ;
                     }
                 }
                 this._sysConfig.DcirFitParam.IsFitCapacity = this.checkBoxFitCapacity.Checked;
@@ -123,9 +123,9 @@ namespace BTS.MiniCell352.Config {
                 // The NCR value goes to NCRFlag by the same blank and parse rules as the
                 // coefficients.
                 if (!String.IsNullOrWhiteSpace(this.TextBoxFitParamNCR.Text)) {
-                    double num12 = 0.0;
-                    if (double.TryParse(this.TextBoxFitParamNCR.Text, out num12)) {
-                        this._sysConfig.DcirFitParam.NCRFlag = num12;
+                    double ncrFlag = 0.0;
+                    if (double.TryParse(this.TextBoxFitParamNCR.Text, out ncrFlag)) {
+                        this._sysConfig.DcirFitParam.NCRFlag = ncrFlag;
                     }
                 }
             } catch (Exception ex) {
