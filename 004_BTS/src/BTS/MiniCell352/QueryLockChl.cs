@@ -340,10 +340,10 @@ namespace BTS.MiniCell352
             //获取型号，查数据库
             foreach (int Chl in Tmp)
             {
-                UnitChlNoReason obj = new UnitChlNoReason();
-                obj.Dev = nDev;
-                obj.Unit = Unit;
-                obj.Chl = Chl;
+                UnitChlNoReason unitChlNoReason = new UnitChlNoReason();
+                unitChlNoReason.Dev = nDev;
+                unitChlNoReason.Unit = Unit;
+                unitChlNoReason.Chl = Chl;
 
                 string sql = "SELECT * FROM log_mid WHERE ";
                 sql += " dev_uid = " + ValueValidate.MakeDevUid(24, (byte)nDev).ToString();
@@ -364,7 +364,7 @@ namespace BTS.MiniCell352
                     List<LogCodeData> tmpList = new List<LogCodeData>();
                     for (int i = 0; i < dv.Count; i++)
                     {
-                        LogCodeData obj2 = new LogCodeData();
+                        LogCodeData logData = new LogCodeData();
 
                         string strLog = string.Empty;
 
@@ -381,14 +381,14 @@ namespace BTS.MiniCell352
                             if (Common.DevLog.GetInstance().DicLogsPlus.ContainsKey(nLogCode))
                             {
                                 strLog = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].Text(nLogCode, 0);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].LogLeaverr;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].LogLeaverr;
                             }
                             else
                             {
                                 strLog = string.Format("{0}：{1}", Common.Resource.Resource.undefineLog, nLogCode);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
                             }
                         }
                         else
@@ -397,38 +397,38 @@ namespace BTS.MiniCell352
                             {
                                 strLog = Common.DevLog.GetInstance().DicLogs[nLogCode].Text(nLogCode, 0, (double)testEngchg, (double)testEngdchg,
                                     (double)testVol, (double)testCur / 10, true);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLog.GetInstance().DicLogs[nLogCode].LogLeaverr;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLog.GetInstance().DicLogs[nLogCode].LogLeaverr;
                             }
                             else
                             {
                                 // Unknown codes are shown in hex and given Alarm level. That makes
                                 // them eligible to become the lock reason.
                                 strLog = string.Format("{0}：0x{1:X}", Common.Resource.Resource.undefineLog, nLogCode);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
                             }
                         }
 
-                        tmpList.Add(obj2);
+                        tmpList.Add(logData);
                     }
 
                     // The last entry at Alarm level or above, in seq_id order, becomes LockReason.
                     // All entries are joined with CRLF into AllLog.
-                    foreach (LogCodeData obj2 in tmpList)
+                    foreach (LogCodeData logData in tmpList)
                     {
-                        if (obj2.logLeaver >= Common.DevLogItem.LogLeaver.Alarm)
+                        if (logData.logLeaver >= Common.DevLogItem.LogLeaver.Alarm)
                         {
-                            obj.LockReason = obj2.strLog;
+                            unitChlNoReason.LockReason = logData.strLog;
                         }
-                        obj.AllLog = obj.AllLog + obj2.strLog + "\r\n";
+                        unitChlNoReason.AllLog = unitChlNoReason.AllLog + logData.strLog + "\r\n";
                     }
                 }
                 else
                 {
                     Common.LogFile.LogErr(string.Format("查询数据库sql:{0};超时，不再继续查询", sql));
                 }
-                ListUnitChlNoReason.Add(obj);
+                ListUnitChlNoReason.Add(unitChlNoReason);
             }
         }
         /// <summary>
@@ -441,24 +441,24 @@ namespace BTS.MiniCell352
             //获取型号，查数据库
             foreach (var Chl in Tmp)
             {
-                UnitChlNoReason obj = new UnitChlNoReason();
-                obj.Dev = nDev;
-                obj.Unit = Unit;
-                obj.Chl = Convert.ToInt32(Chl.channel);
+                UnitChlNoReason unitChlNoReason = new UnitChlNoReason();
+                unitChlNoReason.Dev = nDev;
+                unitChlNoReason.Unit = Unit;
+                unitChlNoReason.Chl = Convert.ToInt32(Chl.channel);
 
                 int unit = 0;
                 int chl = 0;
-                // For example, channel 20 on unit 4 is queried as unit 5, channel 4. obj keeps the
+                // For example, channel 20 on unit 4 is queried as unit 5, channel 4. unitChlNoReason keeps the
                 // original values, so the grid can show "4-B", 4.
                 if (Convert.ToInt32(Chl.channel) > 16)
                 {
-                    unit = obj.Unit + 1;
-                    chl = obj.Chl - 16;
+                    unit = unitChlNoReason.Unit + 1;
+                    chl = unitChlNoReason.Chl - 16;
                 }
                 else
                 {
-                    unit = obj.Unit;
-                    chl = obj.Chl;
+                    unit = unitChlNoReason.Unit;
+                    chl = unitChlNoReason.Chl;
                 }
 
 
@@ -480,7 +480,7 @@ namespace BTS.MiniCell352
                     List<LogCodeData> tmpList = new List<LogCodeData>();
                     for (int i = 0; i < dv.Count; i++)
                     {
-                        LogCodeData obj2 = new LogCodeData();
+                        LogCodeData logData = new LogCodeData();
 
                         string strLog = string.Empty;
 
@@ -494,14 +494,14 @@ namespace BTS.MiniCell352
                             if (Common.DevLog.GetInstance().DicLogsPlus.ContainsKey(nLogCode))
                             {
                                 strLog = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].Text(nLogCode, 0);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].LogLeaverr;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLog.GetInstance().DicLogsPlus[nLogCode].LogLeaverr;
                             }
                             else
                             {
                                 strLog = string.Format("{0}：{1}", Common.Resource.Resource.undefineLog, nLogCode);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
                             }
                         }
                         else
@@ -510,29 +510,29 @@ namespace BTS.MiniCell352
                             {
                                 strLog = Common.DevLog.GetInstance().DicLogs[nLogCode].Text(nLogCode, 0, (double)testEngchg, (double)testEngdchg,
                                     (double)testVol, (double)testCur / 10, true);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLog.GetInstance().DicLogs[nLogCode].LogLeaverr;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLog.GetInstance().DicLogs[nLogCode].LogLeaverr;
                             }
                             else
                             {
                                 strLog = string.Format("{0}：0x{1:X}", Common.Resource.Resource.undefineLog, nLogCode);
-                                obj2.strLog = strLog;
-                                obj2.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
+                                logData.strLog = strLog;
+                                logData.logLeaver = Common.DevLogItem.LogLeaver.Alarm;
                             }
                         }
-                        tmpList.Add(obj2);
+                        tmpList.Add(logData);
                     }
 
                     // The rows arrive in ascending seq_id. Each entry at Alarm level or above
                     // overwrites LockReason, so the latest such entry wins. Every entry is
                     // appended to AllLog, one line each, for the tooltip.
-                    foreach (LogCodeData obj2 in tmpList)
+                    foreach (LogCodeData logData in tmpList)
                     {
-                        if (obj2.logLeaver >= Common.DevLogItem.LogLeaver.Alarm)
+                        if (logData.logLeaver >= Common.DevLogItem.LogLeaver.Alarm)
                         {
-                            obj.LockReason = obj2.strLog;
+                            unitChlNoReason.LockReason = logData.strLog;
                         }
-                        obj.AllLog = obj.AllLog + obj2.strLog + "\r\n";
+                        unitChlNoReason.AllLog = unitChlNoReason.AllLog + logData.strLog + "\r\n";
                     }
 
                     // LockType is built from two sources. A non-empty status means a line-system
@@ -540,21 +540,21 @@ namespace BTS.MiniCell352
                     // "MES锁定&手动锁定".
                     if (!string.IsNullOrWhiteSpace(Chl.status))
                     {
-                        obj.LockType = "MES锁定";
+                        unitChlNoReason.LockType = "MES锁定";
                     }
                     if (Chl.lockstatus == "手动锁定")
                     {
-                        if (!string.IsNullOrWhiteSpace(obj.LockType))
+                        if (!string.IsNullOrWhiteSpace(unitChlNoReason.LockType))
                         {
-                            obj.LockType += "&手动锁定";
+                            unitChlNoReason.LockType += "&手动锁定";
                         }
                         else
                         {
-                            obj.LockType = "手动锁定";
+                            unitChlNoReason.LockType = "手动锁定";
                         }
                     }
                 }
-                ListUnitChlNoReason.Add(obj);
+                ListUnitChlNoReason.Add(unitChlNoReason);
             }
         }
         private DataView AsyncMySqlExecute(string strIP, string strSql)
