@@ -577,11 +577,11 @@ namespace WpfBTS.Utils
             // The client needs the current config before SendMoveChl.
             client.sysConfig = sysConfig;
             client.SendMoveChl(chlFrom, chlTo, withAux);
-            List<Channel> list = new List<Channel>();
-            list.Add(chlFrom);
-            List<Channel> list2 = new List<Channel>();
-            list2.Add(chlTo);
-            LogAction.WriteLine(LogAction.LogType.test, client.UserInfo.UserStr, " ", list, list2, withAux);
+            List<Channel> listFrom = new List<Channel>();
+            listFrom.Add(chlFrom);
+            List<Channel> listTo = new List<Channel>();
+            listTo.Add(chlTo);
+            LogAction.WriteLine(LogAction.LogType.test, client.UserInfo.UserStr, " ", listFrom, listTo, withAux);
 
         }
 
@@ -616,11 +616,11 @@ namespace WpfBTS.Utils
                 return;
             }
             client.SendMoveChl(chlFrom, chlTo);
-            List<Channel> list = new List<Channel>();
-            list.Add(chlFrom);
-            List<Channel> list2 = new List<Channel>();
-            list2.Add(chlTo);
-            LogAction.WriteLine(LogAction.LogType.test, client.CurrUserName, " ", list, list2, false);
+            List<Channel> listFrom = new List<Channel>();
+            listFrom.Add(chlFrom);
+            List<Channel> listTo = new List<Channel>();
+            listTo.Add(chlTo);
+            LogAction.WriteLine(LogAction.LogType.test, client.CurrUserName, " ", listFrom, listTo, false);
         }
 
 

@@ -666,7 +666,7 @@ namespace WpfBTS.Utils
                     continue;
                 }
 
-                List<int> list2 = new List<int>();
+                List<int> listStepID = new List<int>();
                 List<Channel> listChl1 = new List<Channel>();
                 listChl1.Add(listChl[i]);
 
@@ -681,19 +681,19 @@ namespace WpfBTS.Utils
 
                     for (int j = 0; j < listChl[i].SubStepID.Count(); j++)
                     {
-                        list2.Add((int)listChl[i].SubStepID[j]);
+                        listStepID.Add((int)listChl[i].SubStepID[j]);
                     }
-                    list2[list2.Count - 1] += 1;
+                    listStepID[listStepID.Count - 1] += 1;
                 }
                 else
                 {
-                    list2.Add((int)listChl[i].StepID + 1);
+                    listStepID.Add((int)listChl[i].StepID + 1);
                     // Only the non-Plus branch writes the jump-next log, and Plus jumps are sent
                     // without a log entry.
                     LogAction.WriteLine(LogAction.LogType.MENU_JUMP_NEXT,
                                    client.UserInfo.UserStr, " ", listChl1, (listChl[i].StepID + 1).ToString());
                 }
-                client.SendJump(listChl1, list2);
+                client.SendJump(listChl1, listStepID);
             }
         }
 
@@ -757,23 +757,23 @@ namespace WpfBTS.Utils
             OnMenuOneKeyParalOpening(sysConfig, client, MenuItemParall, currNode);
 
             int n = 0;
-            List<Channel> list = new List<Channel>();
+            List<Channel> listPairChl = new List<Channel>();
             for (int i = 0; i < listChl.Count; i++)
             {
                 listChl[i].IsSelect = false;
-                list.Add(listChl[i]);
+                listPairChl.Add(listChl[i]);
                 n++;
                 // Channels are paired in list order, e.g. five channels give pairs (0,1) and
                 // (2,3). An odd last channel is deselected but never grouped.
                 if (n == 2)
                 {
                     n = 0;
-                    client.SendSetParalDB(list);
+                    client.SendSetParalDB(listPairChl);
                     LogAction.WriteLine(LogAction.LogType.PARALL_GROUP_CHANNEL,
-                               client.CurrUserName, " ", list);
+                               client.CurrUserName, " ", listPairChl);
                     // Clearing after sending reuses the same list object. For this reason the send
                     // and the log must not keep a reference to it.
-                    list.Clear();
+                    listPairChl.Clear();
                 }
             }
         }

@@ -102,16 +102,16 @@ namespace WpfBTS.Utils
 					(int)sysConfig.sysSet.Rs485Count
 				}
 			};
-			bool? flag = winBinData.ShowDialog();
+			bool? dialogResult = winBinData.ShowDialog();
 			// A cancelled or closed dialog gives false or null, and then nothing is sent or saved.
-			if (flag.GetValueOrDefault())
+			if (dialogResult.GetValueOrDefault())
 			{
 				// CAN entries go first, then RS485, in one list. The device receives both buses
 				// and the SMBus data in a single send.
-				List<GARRAVEX> list = new List<GARRAVEX>();
-				list.AddRange(winBinData.ListCanGarravex);
-				list.AddRange(winBinData.ListRs485);
-				client.SendBmsData(listChl, list, winBinData.BinSmbus);
+				List<GARRAVEX> listBusGarravex = new List<GARRAVEX>();
+				listBusGarravex.AddRange(winBinData.ListCanGarravex);
+				listBusGarravex.AddRange(winBinData.ListRs485);
+				client.SendBmsData(listChl, listBusGarravex, winBinData.BinSmbus);
 				// The config is saved only after the send call returns, so an exception while
 				// sending leaves the stored lists unchanged.
 				rightSendGarravexConfig.ListCanBin = winBinData.ListCanGarravex;
@@ -149,8 +149,8 @@ namespace WpfBTS.Utils
 			winBinData.ShowType = WinBinData.ShowMode.All;
 			winBinData.ListCanGarravex = rightSendGarravexConfig.ListCanBin;
 			winBinData.EnableEdit = true;
-			bool? flag = winBinData.ShowDialog();
-			if (flag.GetValueOrDefault())
+			bool? dialogResult = winBinData.ShowDialog();
+			if (dialogResult.GetValueOrDefault())
 			{
 				client.SendBmsData(listChl, winBinData.ListCanGarravex, null);
 				rightSendGarravexConfig.ListCanBin = winBinData.ListCanGarravex;
@@ -214,8 +214,8 @@ namespace WpfBTS.Utils
 			winBinData.ShowType = WinBinData.ShowMode.All;
 			winBinData.ListCanGarravex = rightSendGarravexConfig.ListRs485Bin;
 			winBinData.EnableEdit = true;
-			bool? flag = winBinData.ShowDialog();
-			if (flag.GetValueOrDefault())
+			bool? dialogResult = winBinData.ShowDialog();
+			if (dialogResult.GetValueOrDefault())
 			{
 				// The RS485 list is read back from the dialog's ListRs485 property, not from the
 				// list that was passed in.
@@ -279,8 +279,8 @@ namespace WpfBTS.Utils
 			winBinData.ShowType = WinBinData.ShowMode.All;
 			winBinData.BinSmbus = rightSendGarravexConfig.BinSmbus;
 			winBinData.EnableEdit = true;
-			bool? flag = winBinData.ShowDialog();
-			if (flag.GetValueOrDefault())
+			bool? dialogResult = winBinData.ShowDialog();
+			if (dialogResult.GetValueOrDefault())
 			{
 				// An empty bus list is passed so that only the SMBus payload is sent.
 				client.SendBmsData(listChl, new List<GARRAVEX>(), winBinData.BinSmbus);
@@ -413,12 +413,12 @@ namespace WpfBTS.Utils
 		/// </summary>
 		public static bool OnMenuAddTagChannel(IClient iclient, List<Channel> listChl, ChlRightMenuItem menu)
 		{
-			bool flag;
-			if (!ChlViewRightMenuUtil.OnMenuAddTagChannelOpening(listChl, menu, out flag))
+			bool isEnabled;
+			if (!ChlViewRightMenuUtil.OnMenuAddTagChannelOpening(listChl, menu, out isEnabled))
 			{
 				return false;
 			}
-			if (!flag)
+			if (!isEnabled)
 			{
 				return false;
 			}
@@ -426,22 +426,22 @@ namespace WpfBTS.Utils
 			{
 				return false;
 			}
-			bool flag2 = ChannelTagManagement.AddTagChannel(iclient, listChl, menu.ChannelTagID);
-			if (!flag2)
+			bool isAdded = ChannelTagManagement.AddTagChannel(iclient, listChl, menu.ChannelTagID);
+			if (!isAdded)
 			{
 				MessageBoxEx.ShowError(Common.Resource.Resource.addTagFailed, Common.Resource.Resource.error, null);
 			}
-			return flag2;
+			return isAdded;
 		}
 
 		public static bool OnMenuDeleteTagChannel(IClient iclient, List<Channel> listChl, ChlRightMenuItem menu)
 		{
-			bool flag;
-			if (!ChlViewRightMenuUtil.OnMenuDeleteTagChannelOpening(listChl, menu, out flag))
+			bool isEnabled;
+			if (!ChlViewRightMenuUtil.OnMenuDeleteTagChannelOpening(listChl, menu, out isEnabled))
 			{
 				return false;
 			}
-			if (!flag)
+			if (!isEnabled)
 			{
 				return false;
 			}
@@ -449,13 +449,13 @@ namespace WpfBTS.Utils
 			{
 				return false;
 			}
-			bool flag2 = ChannelTagManagement.DeleteTagChannel(iclient, listChl, menu.ChannelTagID);
-			if (!flag2)
+			bool isDeleted = ChannelTagManagement.DeleteTagChannel(iclient, listChl, menu.ChannelTagID);
+			if (!isDeleted)
 			{
 				// The delete path shows the same failure message as adding a tag.
 				MessageBoxEx.ShowError(Common.Resource.Resource.addTagFailed, Common.Resource.Resource.error, null);
 			}
-			return flag2;
+			return isDeleted;
 		}
 	}
 }

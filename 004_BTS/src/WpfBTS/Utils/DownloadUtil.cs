@@ -44,21 +44,21 @@ namespace WpfBTS.Utils
 				try
 				{
 					this._isRunningTaskManager = true;
-					List<DownloadRecord> list = (from item in downloadList
+					List<DownloadRecord> downingList = (from item in downloadList
 					where item.DownloadStatus == DownloadStatusType.Downing
 					select item).ToList<DownloadRecord>();
 					// At most 4 downloads run at once. For example, with 1 running and 5 waiting,
 					// Min(3, 5) = 3 more are started.
-					if (list.Count < 4)
+					if (downingList.Count < 4)
 					{
-						List<DownloadRecord> list2 = (from item in downloadList
+						List<DownloadRecord> waitingList = (from item in downloadList
 						where item.DownloadStatus == DownloadStatusType.Waiting
 						select item).ToList<DownloadRecord>();
-						if (list2.Any<DownloadRecord>())
+						if (waitingList.Any<DownloadRecord>())
 						{
-							for (int i = 0; i < Math.Min(4 - list.Count, list2.Count); i++)
+							for (int i = 0; i < Math.Min(4 - downingList.Count, waitingList.Count); i++)
 							{
-								this.StartWaitTask(list2[i]);
+								this.StartWaitTask(waitingList[i]);
 							}
 						}
 					}
@@ -68,12 +68,12 @@ namespace WpfBTS.Utils
 					where item.DownloadStatus == DownloadStatusType.ExportingExcel
 					select item).ToList<DownloadRecord>().Count < RuntimeData.SysConfig.SysDA.ExcelThreadCount)
 					{
-						List<DownloadRecord> list3 = (from item in downloadList
+						List<DownloadRecord> exportReadyList = (from item in downloadList
 						where item.DownloadStatus == DownloadStatusType.NdaExportFinish
 						select item).ToList<DownloadRecord>();
-						if (list3 != null && list3.Count > 0)
+						if (exportReadyList != null && exportReadyList.Count > 0)
 						{
-							this.StartWaitTask(list3[0]);
+							this.StartWaitTask(exportReadyList[0]);
 						}
 					}
 					this.DelUnUsedNdaFile();
@@ -188,7 +188,7 @@ namespace WpfBTS.Utils
 				directoryInfo.Create();
 			}
 			strSaveAsPath = strSaveAsPath + "\\" + saveAsPath;
-			string text = strSaveAsPath;
+			string strPathNoExt = strSaveAsPath;
 			if (bExcel)
 			{
 				strSaveAsPath += ".xlsx";
@@ -201,11 +201,11 @@ namespace WpfBTS.Utils
 			{
 				if (bExcel)
 				{
-					strSaveAsPath = text + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
+					strSaveAsPath = strPathNoExt + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx";
 				}
 				else
 				{
-					strSaveAsPath = text + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".ndax";
+					strSaveAsPath = strPathNoExt + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".ndax";
 				}
 			}
 			return strSaveAsPath;
@@ -299,25 +299,25 @@ namespace WpfBTS.Utils
 					downloadRecord.Icon = this.GetIconSource(downloadRecord.SavePath);
 					DownloadRecord downTask = downloadRecord;
 					// A duplicate is a record with the same channel, test and target path.
-					List<DownloadRecord> list = (from table in this._viewModel.DownloadList
+					List<DownloadRecord> duplicateList = (from table in this._viewModel.DownloadList
 					where table.TaskBtsdaEx != null && table.TaskBtsdaEx.Chl.DevType == downTask.TaskBtsdaEx.Chl.DevType && table.TaskBtsdaEx.Chl.DevID == downTask.TaskBtsdaEx.Chl.DevID && table.TaskBtsdaEx.Chl.UnitID == downTask.TaskBtsdaEx.Chl.UnitID && table.TaskBtsdaEx.Chl.ChlID == downTask.TaskBtsdaEx.Chl.ChlID && table.TaskBtsdaEx.Chl.TestID == nTestID && table.TaskBtsdaEx.SaveAsPath == downTask.TaskBtsdaEx.SaveAsPath
 					select table).ToList<DownloadRecord>();
-					if (list.Count > 0)
+					if (duplicateList.Count > 0)
 					{
-						string text = string.Format("{0}-{1}({2})", chl.ToString(), nTestID, downTask.TaskBtsdaEx.SaveAsPath);
-						DownloadRecord item = list[0];
+						string strTaskName = string.Format("{0}-{1}({2})", chl.ToString(), nTestID, downTask.TaskBtsdaEx.SaveAsPath);
+						DownloadRecord item = duplicateList[0];
 						// A finished, failed or cancelled duplicate is replaced and moved to the
 						// top of the list. A duplicate that is still active is kept, and the new
 						// request is dropped.
 						if (item.DownloadStatus == DownloadStatusType.Canceled || item.DownloadStatus == DownloadStatusType.Error || item.DownloadStatus == DownloadStatusType.Downloaded)
 						{
-							LogFile.LogHit(string.Format("下载任务{0}重新添加", text));
+							LogFile.LogHit(string.Format("下载任务{0}重新添加", strTaskName));
 							this._viewModel.DownloadList.Remove(item);
 							this._viewModel.DownloadList.Insert(0, downTask);
 						}
 						else
 						{
-							LogFile.LogHit(string.Format("下载任务{0}正在执行中", text));
+							LogFile.LogHit(string.Format("下载任务{0}正在执行中", strTaskName));
 						}
 					}
 					else
