@@ -110,33 +110,33 @@ namespace Interface.EntryInterface
 				this.dataGridViewBarcodeGeneration.ColumnHeadersDefaultCellStyle.Font = new Font("宋体", (float)FontSize, FontStyle.Bold);
 				this.dataGridViewBarcodeGeneration.RowsDefaultCellStyle.Font = new Font("宋体", (float)FontSize, FontStyle.Regular);
 				int width = this.dataGridViewBarcodeGeneration.Width;
-				int num1 = GroupNumber;
+				int groupCount = GroupNumber;
 				// Rows per group = channels / groups + remainder. For example, 10 channels in 4
 				// groups gives 2 + 2 = 4 rows. Channels 1-4, 5-8 and 9-10 fill the first three
 				// groups, and the fourth group stays empty.
-				int num2 = this._totalChlCountEachFix / num1 + this._totalChlCountEachFix % num1;
-				for (int i = 0; i < num1; i++)
+				int rowsPerGroup = this._totalChlCountEachFix / groupCount + this._totalChlCountEachFix % groupCount;
+				for (int i = 0; i < groupCount; i++)
 				{
-					DataGridViewTextBoxColumn dataGridViewTextBoxColumn = this.ColumnSerial(i, colSerialWidth);
-					DataGridViewTextBoxColumn dataGridViewTextBoxColumn1 = this.ColumnCode(i);
+					DataGridViewTextBoxColumn serialColumn = this.ColumnSerial(i, colSerialWidth);
+					DataGridViewTextBoxColumn codeColumn = this.ColumnCode(i);
 					if (i == 0)
 					{
-						this._ActualRowNumbel = num2;
-						for (int j = 0; j < num2; j++)
+						this._ActualRowNumbel = rowsPerGroup;
+						for (int j = 0; j < rowsPerGroup; j++)
 						{
 							this.dataGridViewBarcodeGeneration.Rows.Add();
 						}
 					}
-					for (int k = 0; k < num2; k++)
+					for (int k = 0; k < rowsPerGroup; k++)
 					{
 						// Channels are numbered down each group and then across, so channel number
 						// = key + 1 in DataDirBarcode.
-						int num3 = i * num2 + k + 1;
-						if (num3 <= this._totalChlCountEachFix)
+						int chlNo = i * rowsPerGroup + k + 1;
+						if (chlNo <= this._totalChlCountEachFix)
 						{
 							DataGridViewRow item = this.dataGridViewBarcodeGeneration.Rows[k];
-							item.Cells[dataGridViewTextBoxColumn.Name].Value = num3;
-							item.Cells[dataGridViewTextBoxColumn1.Name].Value = "";
+							item.Cells[serialColumn.Name].Value = chlNo;
+							item.Cells[codeColumn.Name].Value = "";
 						}
 					}
 				}
@@ -159,12 +159,12 @@ namespace Interface.EntryInterface
 				// At 100% this gives header 50, row 40, font 20, serial column width 100 and 7 -
 				// 100/30 = 4 groups. The slider range of 10 to 200 gives 7 groups down to 1.
 				double value = (double)Convert.ToInt32(this.sliderFormSize.Value) / 100;
-				int num = (int)(50 * value);
-				int num1 = (int)(40 * value);
-				int num2 = (int)(20 * value);
-				int num3 = (int)(100 * value);
-				int num4 = 7 - this.sliderFormSize.Value / 30;
-				this.initDataGridView(num, num1, num2, num3, num4);
+				int headersHeight = (int)(50 * value);
+				int rowHeight = (int)(40 * value);
+				int fontSize = (int)(20 * value);
+				int colSerialWidth = (int)(100 * value);
+				int groupNumber = 7 - this.sliderFormSize.Value / 30;
+				this.initDataGridView(headersHeight, rowHeight, fontSize, colSerialWidth, groupNumber);
 			}
 			catch (Exception exception)
 			{
@@ -212,79 +212,79 @@ namespace Interface.EntryInterface
 
 		private Dictionary<int, string> DataDirBarcode()
 		{
-			Dictionary<int, string> strs;
+			Dictionary<int, string> result;
 			try
 			{
-				Dictionary<int, string> num = new Dictionary<int, string>();
-				int num1 = 0;
-				int num2 = 0;
+				Dictionary<int, string> dicBarcode = new Dictionary<int, string>();
+				int key = 0;
+				int groupCount = 0;
 				// Reads ceil(channels / rows) groups. Filler cells past the last channel are read
 				// as "". With 10 channels and 4 rows, keys 0-11 are returned.
 				if (this._totalChlCountEachFix % this._ActualRowNumbel == 0)
 				{
-					num2 = this._totalChlCountEachFix / this._ActualRowNumbel;
+					groupCount = this._totalChlCountEachFix / this._ActualRowNumbel;
 				}
 				else
 				{
-					num2 = this._totalChlCountEachFix / this._ActualRowNumbel + 1;
+					groupCount = this._totalChlCountEachFix / this._ActualRowNumbel + 1;
 				}
-				for (int i = 0; i < num2; i++)
+				for (int i = 0; i < groupCount; i++)
 				{
 					for (int j = 0; j < this._ActualRowNumbel; j++)
 					{
 						object value = this.dataGridViewBarcodeGeneration.Rows[j].Cells[i * 2 + 1].Value;
 						if (value == null)
 						{
-							num.Add(num1, "");
+							dicBarcode.Add(key, "");
 						}
 						else
 						{
 							// Values are trimmed, so barcodes that differ only in outer spaces
 							// count as duplicates.
-							num.Add(num1, value.ToString().Trim());
+							dicBarcode.Add(key, value.ToString().Trim());
 						}
-						num1++;
+						key++;
 					}
 				}
-				strs = num;
+				result = dicBarcode;
 			}
 			catch (Exception exception)
 			{
 				LogFile.LogErr(string.Format(Resource1.ManualEntryShow5, exception.Message));
-				strs = null;
+				result = null;
 			}
-			return strs;
+			return result;
 		}
 
 		private void setBarcodeGoToform(Dictionary<int, string> dicBar)
 		{
 			try
 			{
-				int num = 0;
-				int num1 = 0;
+				int key = 0;
+				int groupCount = 0;
 				if (this._totalChlCountEachFix % this._ActualRowNumbel == 0)
 				{
-					num1 = this._totalChlCountEachFix / this._ActualRowNumbel;
+					groupCount = this._totalChlCountEachFix / this._ActualRowNumbel;
 				}
 				else
 				{
-					num1 = this._totalChlCountEachFix / this._ActualRowNumbel + 1;
+					groupCount = this._totalChlCountEachFix / this._ActualRowNumbel + 1;
 				}
-				for (int i = 0; i < num1; i++)
+				for (int i = 0; i < groupCount; i++)
 				{
 					for (int j = 0; j < this._ActualRowNumbel; j++)
 					{
 						// Keys missing from the map clear their cell, so a partial map blanks the
 						// rest.
-						if (dicBar.ContainsKey(num))
+						if (dicBar.ContainsKey(key))
 						{
-							this.dataGridViewBarcodeGeneration.Rows[j].Cells[i * 2 + 1].Value = dicBar[num];
+							this.dataGridViewBarcodeGeneration.Rows[j].Cells[i * 2 + 1].Value = dicBar[key];
 						}
 						else
 						{
 							this.dataGridViewBarcodeGeneration.Rows[j].Cells[i * 2 + 1].Value = "";
 						}
-						num++;
+						key++;
 					}
 				}
 			}
@@ -320,12 +320,12 @@ namespace Interface.EntryInterface
 					{
 						while (enumerator.MoveNext())
 						{
-							IGrouping<string, KeyValuePair<int, string>> current = enumerator.Current;
+							IGrouping<string, KeyValuePair<int, string>> barcodeGroup = enumerator.Current;
 							// Blank cells group together as duplicates, so blank cells are kept
 							// white rather than marked red.
-							if (current.Count<KeyValuePair<int, string>>() != 1)
+							if (barcodeGroup.Count<KeyValuePair<int, string>>() != 1)
 							{
-								foreach (KeyValuePair<int, string> keyValuePair in current)
+								foreach (KeyValuePair<int, string> keyValuePair in barcodeGroup)
 								{
 									DataGridViewCell currentcell = this.GetCurrentcell(keyValuePair.Key);
 									if (currentcell != null)
@@ -354,9 +354,9 @@ namespace Interface.EntryInterface
 							}
 							else
 							{
-								foreach (KeyValuePair<int, string> keyValuePair1 in current)
+								foreach (KeyValuePair<int, string> keyValuePair in barcodeGroup)
 								{
-									DataGridViewCell dataGridViewCell = this.GetCurrentcell(keyValuePair1.Key);
+									DataGridViewCell dataGridViewCell = this.GetCurrentcell(keyValuePair.Key);
 									if (dataGridViewCell != null)
 									{
 										if (!this.chkLengthJudgment.Checked)
@@ -386,21 +386,21 @@ namespace Interface.EntryInterface
 
 		private DataGridViewCell GetCurrentcell(int barDicKey)
 		{
-			DataGridViewCell item;
+			DataGridViewCell cell;
 			try
 			{
-				int num = barDicKey;
+				int key = barDicKey;
 				// Key 20 with 16 rows lands in group 1, row 4, which is grid column 3.
-				int num1 = num / this._ActualRowNumbel;
-				int num2 = num % this._ActualRowNumbel + 1;
-				item = this.dataGridViewBarcodeGeneration.Rows[num2 - 1].Cells[num1 * 2 + 1];
+				int groupIndex = key / this._ActualRowNumbel;
+				int rowNo = key % this._ActualRowNumbel + 1;
+				cell = this.dataGridViewBarcodeGeneration.Rows[rowNo - 1].Cells[groupIndex * 2 + 1];
 			}
 			catch (Exception exception)
 			{
 				LogFile.LogErr(string.Format(Resource1.ManualEntryShow8, exception.Message));
-				item = null;
+				cell = null;
 			}
-			return item;
+			return cell;
 		}
 
 		private void txtLengthJudgment_KeyPress(object sender, KeyPressEventArgs e)
@@ -429,7 +429,7 @@ namespace Interface.EntryInterface
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
 		{
-			bool flag;
+			bool handled;
 			try
 			{
 				if (keyData == Keys.Return && this.dataGridViewBarcodeGeneration.CurrentCell != null)
@@ -449,15 +449,14 @@ namespace Interface.EntryInterface
 					// The cell is cleared here, and the key still goes on to the base handler.
 					this.dataGridViewBarcodeGeneration.CurrentCell.Value = "";
 				}
-				flag = base.ProcessCmdKey(ref msg, keyData);
+				handled = base.ProcessCmdKey(ref msg, keyData);
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				Exception exception = exception1;
 				LogFile.LogErr(exception.ToString());
-				flag = false;
+				handled = false;
 			}
-			return flag;
+			return handled;
 		}
 
 		private void chkLengthJudgment_CheckedChanged(object sender, EventArgs e)
@@ -537,9 +536,8 @@ namespace Interface.EntryInterface
 					}
 				}
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				Exception exception = exception1;
 				LogFile.LogErr(exception.ToString());
 			}
 		}
@@ -551,10 +549,10 @@ namespace Interface.EntryInterface
 				this._bsliderChanged = true;
 				// Barcodes are read before the rebuild because initDataGridView clears all rows.
 				// The keys are channel indexes, so they map into the new layout.
-				Dictionary<int, string> strs = this.DataDirBarcode();
+				Dictionary<int, string> dicBarcode = this.DataDirBarcode();
 				this.sliderFormSize.Text = this.sliderFormSize.Value.ToString() + "%";
 				this.AutoInitDataGridView();
-				this.setBarcodeGoToform(strs);
+				this.setBarcodeGoToform(dicBarcode);
 				// The flag is cleared before recolouring so that this single SameNameRed call
 				// runs.
 				this._bsliderChanged = false;
@@ -566,20 +564,20 @@ namespace Interface.EntryInterface
 		{
 			try
 			{
-				Dictionary<int, string> strs = this.DataDirBarcode();
-				if (strs == null)
+				Dictionary<int, string> dicBarcode = this.DataDirBarcode();
+				if (dicBarcode == null)
 				{
 					MessageBox.Show(Resource.ManualEntryShow11, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
-				string str = "0";
+				string retestFlag = "0";
 				if (this.chkRetest.Checked)
 				{
-					str = "1";
+					retestFlag = "1";
 				}
 				// One file per fixture: <BarcodeFolder>\Fixture<FixID>.csv.
-				string str1 = string.Format("{0}\\Fixture{1}.csv", this._manEntrybarcodeConfig.BarcodeFolder, this._manEntrybarcodeConfig.FixID);
+				string csvFilePath = string.Format("{0}\\Fixture{1}.csv", this._manEntrybarcodeConfig.BarcodeFolder, this._manEntrybarcodeConfig.FixID);
 				DialogResult dialogResult = DialogResult.Yes;
-				if (File.Exists(str1))
+				if (File.Exists(csvFilePath))
 				{
 					dialogResult = MessageBox.Show(Resource.ManualEntryShow12, Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 				}
@@ -587,7 +585,7 @@ namespace Interface.EntryInterface
 				// saved.
 				if (dialogResult == DialogResult.Yes)
 				{
-					CsvStreamWriter csvStreamWriter = new CsvStreamWriter(str1);
+					CsvStreamWriter csvStreamWriter = new CsvStreamWriter(csvFilePath);
 					csvStreamWriter[1, 1] = "Serial_Num";
 					csvStreamWriter[1, 2] = "Barcode";
 					csvStreamWriter[1, 3] = "Retest";
@@ -596,25 +594,24 @@ namespace Interface.EntryInterface
 						// Row 1 holds the headers and channel n goes in row n + 1. Filler keys
 						// past the channel count are not written.
 						csvStreamWriter[i + 2, 1] = (i + 1).ToString();
-						if (strs.ContainsKey(i))
+						if (dicBarcode.ContainsKey(i))
 						{
-							csvStreamWriter[i + 2, 2] = strs[i];
+							csvStreamWriter[i + 2, 2] = dicBarcode[i];
 						}
 						else
 						{
 							csvStreamWriter[i + 2, 2] = "";
 						}
 						// The retest flag is "1" or "0" and is the same for every row.
-						csvStreamWriter[i + 2, 3] = str;
+						csvStreamWriter[i + 2, 3] = retestFlag;
 					}
 					csvStreamWriter.Save(false);
 					MessageBox.Show(Resource.ManualEntryShow13, Resource.ok, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					this._bIsSave = true;
 				}
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
-				Exception exception = exception1;
 				MessageBox.Show(Resource.ManualEntryShow11, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				LogFile.LogErr(string.Format(Resource1.ManualEntryShow10, exception.Message));
 			}
@@ -633,10 +630,10 @@ namespace Interface.EntryInterface
 			{
 				this._manEntrybarcodeConfig.bManualChkRetest = this.chkRetest.Checked;
 				this._manEntrybarcodeConfig.bManualchkLength = this.chkLengthJudgment.Checked;
-				int num1 = 1;
-				// TryParse sets num1 to 0 when it fails, so empty text stores 0, not 1.
-				int.TryParse(this.txtLengthJudgment.Text, out num1);
-				this._manEntrybarcodeConfig.nManualtxtLength = num1;
+				int barcodeLength = 1;
+				// TryParse sets barcodeLength to 0 when it fails, so empty text stores 0, not 1.
+				int.TryParse(this.txtLengthJudgment.Text, out barcodeLength);
+				this._manEntrybarcodeConfig.nManualtxtLength = barcodeLength;
 				this._manEntrybarcodeConfig.nManualSliderFormSize = this.sliderFormSize.Value;
 				this.DialogResult = DialogResult.OK;
 				e.Cancel = false;
@@ -661,28 +658,28 @@ namespace Interface.EntryInterface
 			CreateBarcode createBarcode = new CreateBarcode();
 			if (this.chkLengthJudgment.Checked)
 			{
-				uint num = 0;
+				uint barcodeLength = 0;
 				// Empty text passes length 0.
-				uint.TryParse(this.txtLengthJudgment.Text, out num);
-				createBarcode.SysConfig.sysSet.BarcodeLength = num;
+				uint.TryParse(this.txtLengthJudgment.Text, out barcodeLength);
+				createBarcode.SysConfig.sysSet.BarcodeLength = barcodeLength;
 			}
 			createBarcode.EndIndex = this._totalChlCountEachFix;
 			createBarcode.StartIndex = 1;
 			if (createBarcode.ShowDialog() == DialogResult.OK)
 			{
-				int num1 = 0;
+				int counter = 0;
 				// The last four characters are taken as a counter. For example, "ABC0001" gives
 				// prefix "ABC" and counter 1, so the next value is "ABC0002". After 9999 the
 				// counter widens to five digits.
-				string str = createBarcode.StartBarcode.Substring(0, createBarcode.StartBarcode.Length - 4);
-				int.TryParse(createBarcode.StartBarcode.Substring(str.Length), out num1);
+				string prefix = createBarcode.StartBarcode.Substring(0, createBarcode.StartBarcode.Length - 4);
+				int.TryParse(createBarcode.StartBarcode.Substring(prefix.Length), out counter);
 				// Fills column-major across every row, including filler cells past the channel
 				// count.
 				for (int i = 0; i < this.dataGridViewBarcodeGeneration.ColumnCount / 2; i++)
 				{
 					for (int j = 0; j < this.dataGridViewBarcodeGeneration.RowCount; j++)
 					{
-						this.dataGridViewBarcodeGeneration.Rows[j].Cells[i * 2 + 1].Value = string.Format("{0}{1:D4}", str, num1++);
+						this.dataGridViewBarcodeGeneration.Rows[j].Cells[i * 2 + 1].Value = string.Format("{0}{1:D4}", prefix, counter++);
 					}
 				}
 			}
