@@ -656,12 +656,12 @@ namespace Steps
                             return false;
                         if (dValue3 < System.Int64.MinValue)
                             return false;
-                        long num4;
+                        long lValue;
                         // The long parse rejects text that double accepts but that is not a whole
                         // number, such as "3.5" or "1e3".
                         if (val != "-")
                         {
-                            if (!long.TryParse(val, out num4))
+                            if (!long.TryParse(val, out lValue))
                                 return false;
                         }
 
@@ -674,10 +674,10 @@ namespace Steps
                             return false;
                         if (dValue4 < System.Int64.MinValue)
                             return false;
-                        ulong num5;
+                        ulong ulValue;
                         // Parsing as ulong rejects any minus sign, so only whole numbers of zero
                         // or more pass here.
-                        if (!ulong.TryParse(val, out num5))
+                        if (!ulong.TryParse(val, out ulValue))
                             return false;
                         break;
 

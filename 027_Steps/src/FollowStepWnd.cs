@@ -111,16 +111,16 @@ namespace Steps
                 // set.
                 comboBoxFollowType.SelectedIndex = 0;
                 comboBoxChgSignal.Items.Clear();
-                List<GARRAVEX.ReadWrite> list = new List<GARRAVEX.ReadWrite>();
-                list.Add(GARRAVEX.ReadWrite.Feedback);
-                list.Add(GARRAVEX.ReadWrite.Operate);
+                List<GARRAVEX.ReadWrite> listReadWrite = new List<GARRAVEX.ReadWrite>();
+                listReadWrite.Add(GARRAVEX.ReadWrite.Feedback);
+                listReadWrite.Add(GARRAVEX.ReadWrite.Operate);
                 // Only Feedback and Operate signals are offered, followed by bit registers that
                 // can be read.
-                List<string> list2 = Grouping.GetAllSignalIfStr(ListGarravex, list);
-                list2.AddRange(Grouping.GetAllBitRegisterIfStr(Smbus, new List<SMBUS.RwType> { SMBUS.RwType.Read }));
-                foreach (string text in list2)
+                List<string> listSignal = Grouping.GetAllSignalIfStr(ListGarravex, listReadWrite);
+                listSignal.AddRange(Grouping.GetAllBitRegisterIfStr(Smbus, new List<SMBUS.RwType> { SMBUS.RwType.Read }));
+                foreach (string signalName in listSignal)
                 {
-                    comboBoxChgSignal.Items.Add(text);
+                    comboBoxChgSignal.Items.Add(signalName);
                 }
             }
             catch (Exception ex)
@@ -278,16 +278,16 @@ namespace Steps
             {
                 FollowStep.FollowType followType = FollowStep.TextToFollowType(comboBoxFollowType.Text);
                 // Only FollowPower switches the units to W. Every other type shows A.
-                string text = "A";
+                string unitText = "A";
                 if (followType == FollowStep.FollowType.FollowPower)
                 {
-                    text = "W";
+                    unitText = "W";
                 }
-                labOutputMaxUnit.Text = text;
-                labOutputMinUnit.Text = text;
-                labCutoffUnit.Text = text;
-                labCutoffDeviationUnit.Text = text;
-                labInitValueUnit.Text = text;
+                labOutputMaxUnit.Text = unitText;
+                labOutputMinUnit.Text = unitText;
+                labCutoffUnit.Text = unitText;
+                labCutoffDeviationUnit.Text = unitText;
+                labInitValueUnit.Text = unitText;
             }
             catch (Exception ex)
             {
@@ -400,37 +400,37 @@ namespace Steps
                 }
                 // Text that fails to parse counts as 0. For example, max "x" with min "-1"
                 // compares 0 against -1 and passes. Equal values also pass.
-                double num = 0.0;
-                double num2 = 0.0;
-                double.TryParse(txtOutputMax.Text, out num);
-                double.TryParse(txtOutputMin.Text, out num2);
-                if (num < num2)
+                double outputMax = 0.0;
+                double outputMin = 0.0;
+                double.TryParse(txtOutputMax.Text, out outputMax);
+                double.TryParse(txtOutputMin.Text, out outputMin);
+                if (outputMax < outputMin)
                 {
                     MessageBox.Show(string.Format(Common.Resource.Resource2.largeThan, Common.Resource.Resource.MaximumOutput, Common.Resource.Resource.OutputMinimum), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
-                string arg = string.Empty;
-                string arg2 = string.Empty;
+                string offsetText = string.Empty;
+                string factorText = string.Empty;
                 object signalOrVar = Grouping.GetSignalOrVar(comboBoxChgSignal.Text, ListGarravex, Smbus, new Grouping());
                 if (signalOrVar != null)
                 {
                     if (signalOrVar is GARRAVEXSignal)
                     {
                         GARRAVEXSignal dbcsignal = signalOrVar as GARRAVEXSignal;
-                        arg = dbcsignal.dOffset.ToString();
-                        arg2 = dbcsignal.dFactor.ToString();
+                        offsetText = dbcsignal.dOffset.ToString();
+                        factorText = dbcsignal.dFactor.ToString();
                     }
                     else if (signalOrVar is BitRegister)
                     {
                         BitRegister bitRegister = signalOrVar as BitRegister;
-                        arg = bitRegister.dOffset.ToString();
-                        arg2 = bitRegister.dFactor.ToString();
+                        offsetText = bitRegister.dOffset.ToString();
+                        factorText = bitRegister.dFactor.ToString();
                     }
                 }
                 // A deviation is required when the signal's offset or factor prints with a decimal
                 // point. For example, factor 0.1 prints "0.1", so the deviation box must not be
                 // empty. An unknown signal leaves both strings empty and skips this rule.
-                if (arg.Contains(".") || arg2.Contains("."))
+                if (offsetText.Contains(".") || factorText.Contains("."))
                 {
                     if (string.IsNullOrWhiteSpace(txtCutoffDeviation.Text))
                     {

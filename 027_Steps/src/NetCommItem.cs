@@ -198,22 +198,22 @@ namespace Steps
         private List<SuperTabControlPanel> GetTabPanelCan()
         {
             // Position in this list is the bus index used by _listCanGarravex and by btnOk_Click.
-            List<SuperTabControlPanel> list = new List<SuperTabControlPanel>()
+            List<SuperTabControlPanel> listCanPanel = new List<SuperTabControlPanel>()
             {
                 tabPanelCan1,tabPanelCan2,tabPanelCan3,tabPanelCan4,tabPanelCan5,tabPanelCan6,tabPanelCan7,tabPanelCan8,
             };
 
-            return list;
+            return listCanPanel;
         }
 
         private List<SuperTabItem> GetSuperTabItem()
         {
-            List<SuperTabItem> list = new List<SuperTabItem>()
+            List<SuperTabItem> listCanItem = new List<SuperTabItem>()
             {
                 tabItemCan1,tabItemCan2,tabItemCan3,tabItemCan4,tabItemCan5,tabItemCan6,tabItemCan7,tabItemCan8
             };
 
-            return list;
+            return listCanItem;
         }
 
         /// <summary>
@@ -225,15 +225,15 @@ namespace Steps
             // 7.
             if (nCount < 8)
             {
-                List<SuperTabControlPanel> list = GetTabPanelCan();
+                List<SuperTabControlPanel> listCanPanel = GetTabPanelCan();
                 for (int i = nCount; i < 8; i++)
                 {
-                    if (i < list.Count)
+                    if (i < listCanPanel.Count)
                     {
                         // The removed panel stays in GetTabPanelCan's list, so IndexOf in
                         // btnOk_Click still maps panels to bus numbers; loops over
                         // superTabControl.Controls no longer see it.
-                        this.superTabControl.Controls.Remove(list[i]);
+                        this.superTabControl.Controls.Remove(listCanPanel[i]);
                     }
                 }
             }
@@ -246,22 +246,22 @@ namespace Steps
         private List<SuperTabControlPanel> GetTabPanelRs485()
         {
             // Position in this list is the bus index used by _listRs485.
-            List<SuperTabControlPanel> list = new List<SuperTabControlPanel>()
+            List<SuperTabControlPanel> listRs485Panel = new List<SuperTabControlPanel>()
             {
                 tabPanelRs485_1,tabPanelRs485_2,tabPanelRs485_3,tabPanelRs485_4,tabPanelRs485_5,tabPanelRs485_6,tabPanelRs485_7,tabPanelRs485_8,
             };
 
-            return list;
+            return listRs485Panel;
         }
 
         private List<SuperTabItem> GetSuperTabItemRs485()
         {
-            List<SuperTabItem> list = new List<SuperTabItem>()
+            List<SuperTabItem> listRs485Item = new List<SuperTabItem>()
             {
                 tabItemRs485_1,tabItemRs485_2,tabItemRs485_3,tabItemRs485_4,tabItemRs485_5,tabItemRs485_6,tabItemRs485_7,tabItemRs485_8,
             };
 
-            return list;
+            return listRs485Item;
         }
 
         /// <summary>
@@ -271,12 +271,12 @@ namespace Steps
         {
             if (nCount < 8)
             {
-                List<SuperTabControlPanel> list = GetTabPanelRs485();
+                List<SuperTabControlPanel> listRs485Panel = GetTabPanelRs485();
                 for (int i = nCount; i < 8; i++)
                 {
-                    if (i < list.Count)
+                    if (i < listRs485Panel.Count)
                     {
-                        this.superTabControl.Controls.Remove(list[i]);
+                        this.superTabControl.Controls.Remove(listRs485Panel[i]);
                     }
                 }
             }

@@ -14,27 +14,27 @@ namespace Steps
     {
         private void btnToLeft_Click(object sender, EventArgs e)
         {
-            List<DataGridViewRow> list = new List<DataGridViewRow>();
+            List<DataGridViewRow> listHideRow = new List<DataGridViewRow>();
             foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewStepColHide.SelectedRows)
             {
-                list.Add(row);
+                listHideRow.Add(row);
             }
-            foreach (DataGridViewRow row2 in list)
+            foreach (DataGridViewRow hideRow in listHideRow)
             {
-                this.ToLeft(row2);
+                this.ToLeft(hideRow);
             }
         }
 
         private void btnToLeftAll_Click(object sender, EventArgs e)
         {
-            List<DataGridViewRow> list = new List<DataGridViewRow>();
+            List<DataGridViewRow> listHideRow = new List<DataGridViewRow>();
             foreach (DataGridViewRow row in (IEnumerable)this.dataGridViewStepColHide.Rows)
             {
-                list.Add(row);
+                listHideRow.Add(row);
             }
-            foreach (DataGridViewRow row2 in list)
+            foreach (DataGridViewRow hideRow in listHideRow)
             {
-                this.ToLeft(row2);
+                this.ToLeft(hideRow);
             }
         }
 
@@ -81,13 +81,13 @@ namespace Steps
             if (!string.IsNullOrWhiteSpace(this.txtStepDefaultVoltH.Text) &&
                  !string.IsNullOrWhiteSpace(this.txtStepDefaultVoltL.Text))
             {
-                double num = 0.0;
-                double.TryParse(this.txtStepDefaultVoltH.Text, out num);
+                double voltH = 0.0;
+                double.TryParse(this.txtStepDefaultVoltH.Text, out voltH);
 
-                double num2 = 0.0;
-                double.TryParse(this.txtStepDefaultVoltL.Text, out num2);
+                double voltL = 0.0;
+                double.TryParse(this.txtStepDefaultVoltL.Text, out voltL);
 
-                if (num2 >= num)
+                if (voltL >= voltH)
                 {
                     MessageBox.Show(Resource.defaultVoltErr);
                     return false;
@@ -97,13 +97,13 @@ namespace Steps
             if (!string.IsNullOrWhiteSpace(this.txtStepDefaultCurrH.Text) &&
                 !string.IsNullOrWhiteSpace(this.txtStepDefaultCurrL.Text))
             {
-                double num = 0.0;
-                double.TryParse(this.txtStepDefaultCurrH.Text, out num);
+                double currH = 0.0;
+                double.TryParse(this.txtStepDefaultCurrH.Text, out currH);
 
-                double num2 = 0.0;
-                double.TryParse(this.txtStepDefaultCurrL.Text, out num2);
+                double currL = 0.0;
+                double.TryParse(this.txtStepDefaultCurrL.Text, out currL);
 
-                if (num2 >= num)
+                if (currL >= currH)
                 {
                     MessageBox.Show(Resource.defaultCurrErr);
                     return false;
