@@ -268,36 +268,36 @@ namespace WpfBTSDALib.View
             {
                 return;
             }
-            List<double> list1 = new List<double>();
-            List<double> list2 = new List<double>();
+            List<double> listTime = new List<double>();
+            List<double> listDcir = new List<double>();
             // DcirParamList holds two rows per pair, so each pair adds the same Time1/DCIR point
             // twice.
             foreach (var item in DcirParamList)
             {
-                list1.Add(item.DcirParam.Time1);
-                list2.Add(item.DcirParam.DCIR);
+                listTime.Add(item.DcirParam.Time1);
+                listDcir.Add(item.DcirParam.DCIR);
             }
             // The old line is removed first, so repeated updates replace the curve instead of
             // stacking copies.
             _curve.RemoveCurver(_curverItem.YName[0], "");
             var unitMag = GetUnitMag(_curverItem.YName[0].UnitIndex, _curverItem.YName[0].AuxDataType);
-            _curve.AddLineItem(_curverItem.YName[0], list1, list2, _curverItem.BackColor, unitMag);
+            _curve.AddLineItem(_curverItem.YName[0], listTime, listDcir, _curverItem.BackColor, unitMag);
             // The power curve plots P1 at Time1 and P2 at Time2 for every row.
             if (IsDcirP)
             {
-                List<double> list3 = new List<double>();
-                List<double> list4 = new List<double>();
+                List<double> listPowerTime = new List<double>();
+                List<double> listPower = new List<double>();
                 foreach (var item in DcirParamList)
                 {
-                    list3.Add(item.DcirParam.Time1);
-                    list4.Add(item.DcirParam.P1);
+                    listPowerTime.Add(item.DcirParam.Time1);
+                    listPower.Add(item.DcirParam.P1);
 
-                    list3.Add(item.DcirParam.Time2);
-                    list4.Add(item.DcirParam.P2);
+                    listPowerTime.Add(item.DcirParam.Time2);
+                    listPower.Add(item.DcirParam.P2);
                 }
                 _curve.RemoveCurver(_curverItem.YName[1], "");
                 unitMag = GetUnitMag(_curverItem.YName[1].UnitIndex, _curverItem.YName[1].AuxDataType);
-                _curve.AddLineItem(_curverItem.YName[1], list3, list4, _curverItem.BackColor, unitMag);
+                _curve.AddLineItem(_curverItem.YName[1], listPowerTime, listPower, _curverItem.BackColor, unitMag);
             }
             // The scale is reset after the data changes so the axes fit the new points.
             _curve.ResetScale(true, true);
@@ -565,7 +565,7 @@ namespace WpfBTSDALib.View
             }
 
             List<DCIRParamModel> listDcirParamModel = new List<DCIRParamModel>();
-            int index1 = 0;
+            int rowIndex = 0;
             // Each DcirParam becomes two grid rows with consecutive Index values and nValueIndex 0
             // then 1, so pair k owns rows 2k and 2k+1. For example, three pairs give rows 0 to 5,
             // and rows 2 and 3 both show the second pair. Code that needs one entry per pair
@@ -575,11 +575,11 @@ namespace WpfBTSDALib.View
                 for (int j = 0; j < 2; j++)
                 {
                     DCIRParamModel model = new DCIRParamModel(listDcirParam[i]);
-                    model.Index = index1;
+                    model.Index = rowIndex;
                     model.nValueIndex = j;
                     model.RefreshData(_sysConfig.SysUnit);
                     listDcirParamModel.Add(model);
-                    index1++;
+                    rowIndex++;
                 }
             }
             // A new collection replaces the old one, so earlier deletions are discarded on every
@@ -969,29 +969,29 @@ namespace WpfBTSDALib.View
             cell = GetCell(sheet, nRow, nCol);
             cell.SetCellValue(Resource.record + ":");
             var step = _testInfo.GetStep();
-            string str2 = string.Empty;
+            string strRecord = string.Empty;
             // Only the first step's record settings are shown. A blank setting shows as 0 in its
             // unit.
             if (step != null && step.ListStep.Count > 0)
             {
                 if (!string.IsNullOrWhiteSpace(step.ListStep[0].Prt.recordTime))
                 {
-                    str2 += _sysConfig.SysUnit.ToDisplayTimeStr(step.ListStep[0].Prt.recordTime, true);
+                    strRecord += _sysConfig.SysUnit.ToDisplayTimeStr(step.ListStep[0].Prt.recordTime, true);
                 }
                 else
                 {
-                    str2 += _sysConfig.SysUnit.ToDisplayValue(0, Unit.type.TIME);
+                    strRecord += _sysConfig.SysUnit.ToDisplayValue(0, Unit.type.TIME);
                 }
-                str2 += _sysConfig.SysUnit.GetUnitStr(Unit.type.TIME) + "/";
+                strRecord += _sysConfig.SysUnit.GetUnitStr(Unit.type.TIME) + "/";
                 if (!string.IsNullOrWhiteSpace(step.ListStep[0].Prt.recordVolt))
                 {
-                    str2 += _sysConfig.SysUnit.ToDisplayVoltStr(step.ListStep[0].Prt.recordVolt, true);
+                    strRecord += _sysConfig.SysUnit.ToDisplayVoltStr(step.ListStep[0].Prt.recordVolt, true);
                 }
                 else
                 {
-                    str2 += _sysConfig.SysUnit.ToDisplayValue(0, Unit.type.VOLT);
+                    strRecord += _sysConfig.SysUnit.ToDisplayValue(0, Unit.type.VOLT);
                 }
-                str2 += _sysConfig.SysUnit.GetUnitStr(Unit.type.VOLT) + "/";
+                strRecord += _sysConfig.SysUnit.GetUnitStr(Unit.type.VOLT) + "/";
                 float fCurrRange = 0;
                 if (chl != null)
                 {
@@ -999,16 +999,16 @@ namespace WpfBTSDALib.View
                 }
                 if (!string.IsNullOrWhiteSpace(step.ListStep[0].Prt.recordCurr))
                 {
-                    str2 += _sysConfig.SysUnit.ToDisplayCurrStr(step.ListStep[0].Prt.recordCurr, fCurrRange, true);
+                    strRecord += _sysConfig.SysUnit.ToDisplayCurrStr(step.ListStep[0].Prt.recordCurr, fCurrRange, true);
                 }
                 else
                 {
-                    str2 += _sysConfig.SysUnit.ToDisplayValue(0, Unit.type.CURR);
+                    strRecord += _sysConfig.SysUnit.ToDisplayValue(0, Unit.type.CURR);
                 }
-                str2 += _sysConfig.SysUnit.GetUnitStr(Unit.type.CURR);
+                strRecord += _sysConfig.SysUnit.GetUnitStr(Unit.type.CURR);
             }
             cell = GetCell(sheet, nRow, nCol + 1);
-            cell.SetCellValue(str2);
+            cell.SetCellValue(strRecord);
             nRow++;
 
             cell = GetCell(sheet, nRow, nCol);
@@ -1088,16 +1088,16 @@ namespace WpfBTSDALib.View
             //写入表头
             foreach (var item in SysStepLimit.ReportType)
             {
-                string str = SysStepLimit.Text(item);
+                string strHeader = SysStepLimit.Text(item);
                 if (SysStepLimit.UnitType(item) != Unit.type.UNIT_MAX)
                 {
-                    str += "(" + _sysConfig.SysUnit.GetUnitStr(SysStepLimit.UnitType(item)) + ")";
+                    strHeader += "(" + _sysConfig.SysUnit.GetUnitStr(SysStepLimit.UnitType(item)) + ")";
                 }
                 else if (item == SysStepLimit.type.LIMIT_CURR_RATE || item == SysStepLimit.type.CUT_CURR_RATE)
                 {
-                    str += "(C)";
+                    strHeader += "(C)";
                 }
-                GetCell(sheet, nBeginRow, nCol++).SetCellValue(str);
+                GetCell(sheet, nBeginRow, nCol++).SetCellValue(strHeader);
             }
             var step = _testInfo.GetStep();
             if (step == null)
