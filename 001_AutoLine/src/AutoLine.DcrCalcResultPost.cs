@@ -516,14 +516,14 @@ namespace AutoLine
                 {
                     if (_config.IsDcrUseGen3)
                     {
-                        double dbA, dbB, garraVex;
+                        double dbA, dbB, dbC;
                         if (!string.IsNullOrWhiteSpace(_config.DcrAValue) && !string.IsNullOrWhiteSpace(_config.DcrBValue) && !string.IsNullOrWhiteSpace(_config.DcrCValue)
-                            && double.TryParse(_config.DcrAValue, out dbA) && double.TryParse(_config.DcrBValue, out dbB) && double.TryParse(_config.DcrCValue, out garraVex))
+                            && double.TryParse(_config.DcrAValue, out dbA) && double.TryParse(_config.DcrBValue, out dbB) && double.TryParse(_config.DcrCValue, out dbC))
                         {
                             // The Gen3 formula is R + A * (1 / T + B) + C, with T read from the V2
                             // row. A temperature of 0 makes 1 / T infinite under double arithmetic
                             // rather than throwing.
-                            dTempComval = dDcrValue + dbA * (1 / dTemp + dbB) + garraVex;
+                            dTempComval = dDcrValue + dbA * (1 / dTemp + dbB) + dbC;
                             bUseTempComp = true;
                         }
 

@@ -696,7 +696,7 @@ namespace AutoLine
 
                     List<Common.Nda.Curve.CycleParam> lisNdae = ndcFile.CycleStatisticsEx(cndEx); // 循环统计列表
 
-                    double garraVexCap = 0;
+                    double dbCCap = 0;
                     int UIndex = 0;
 
 
@@ -721,7 +721,7 @@ namespace AutoLine
                             if (StepType.IsCharge(step.StepTypee))
                             {
                                 // 充电容量累计
-                                garraVexCap += step.CCap;
+                                dbCCap += step.CCap;
                             }
 
                             if (UIndex == 2)
@@ -750,7 +750,7 @@ namespace AutoLine
 
                     }
 
-                    NextAHLSData.TotalCCap = Math.Round(Common.SystemUnit.ToDisplayValue(garraVexCap, Unit.UnitIndex.Uah), 8);
+                    NextAHLSData.TotalCCap = Math.Round(Common.SystemUnit.ToDisplayValue(dbCCap, Unit.UnitIndex.Uah), 8);
 
 
                 }

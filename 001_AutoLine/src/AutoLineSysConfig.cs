@@ -6562,7 +6562,7 @@ namespace AutoLine
         public Dictionary<MiniCellConfig.CTEDevRemark, string> CTEInterfaceAddress { get; set; }
 
         [IniConventionalAttributes]
-        public Dictionary<MiniCellConfig.GARRAVEXData, string> CTEDBCData { get; set; }
+        public Dictionary<MiniCellConfig.DBCData, string> CTEDBCData { get; set; }
 
         [IniJsonSerializeAttributes]
         public List<StationInfo> listStationInfo { get; set; }

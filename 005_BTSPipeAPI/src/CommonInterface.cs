@@ -292,13 +292,13 @@ namespace BTS.PipeAPI
                     ndcFile.FilePathMain = NdcPath;
                     if (ndcFile.OpenFile(true, false))
                     {
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, ndcFile.ListGarravex, ndcFile.Smbus, ndcFile.CusVarGroup, Chl.TestID,-1);
+                        DBC.Net.DBCDecode.GetChlDBCdata(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, ndcFile.ListDbc, ndcFile.Smbus, ndcFile.CusVarGroup, Chl.TestID,-1);
                         ndcFile.AdapterDf = MySql.GetAdapterDfFromSqlStepStartXml(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.TestID, 0);
 
                         AdapterInfo ai = MySql.GetAdapterInfoFromSql(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.TestID, 0);
                         ndcFile.Adapter = AdapterConfigInfo.ConvertThis(ai,false,"");
 
-                        ndcFile.SetGARRAVEXSignal();
+                        ndcFile.SetDBCSignal();
                         ndcFile.SetDicSmbusBit();
                         ndcFile.SetDicCustomVar();
                         ndcFile.SetAdapterDfItem();
@@ -347,24 +347,24 @@ namespace BTS.PipeAPI
                                     }
 
                                     data.Temp = ndcFile.Temp(Unit.UnitIndex.Deg_C_7);
-                                    List<Tuple<Common.Nda.Curve.AxisType, string[], GARRAVEXSignal>> newListGARRAVEXData = ndcFile.GetAllGarravex();
-                                    foreach (Tuple<Common.Nda.Curve.AxisType, string[], GARRAVEXSignal> garravex in newListGARRAVEXData)
+                                    List<Tuple<Common.Nda.Curve.AxisType, string[], DBCSignal>> newListDBCData = ndcFile.GetAllDbc();
+                                    foreach (Tuple<Common.Nda.Curve.AxisType, string[], DBCSignal> dbc in newListDBCData)
                                     {
-                                        ndcFile.Seek(Common.Ndc.AuxKey.GetGARRAVEXKey((int)garravex.Item3.AuxID), i);
-                                        PacketDownloadResp.GARRAVEXData d = new PacketDownloadResp.GARRAVEXData();
-                                        d.MessageName = garravex.Item2[1];
-                                        d.SignalName = garravex.Item3.strName;
-                                        d.SignalRemark = garravex.Item3.strComment;
+                                        ndcFile.Seek(Common.Ndc.AuxKey.GetDBCKey((int)dbc.Item3.AuxID), i);
+                                        PacketDownloadResp.DBCData d = new PacketDownloadResp.DBCData();
+                                        d.MessageName = dbc.Item2[1];
+                                        d.SignalName = dbc.Item3.strName;
+                                        d.SignalRemark = dbc.Item3.strComment;
                                         string strEnum;
-                                        d.Value = ndcFile.GarravexValue(garravex.Item3,out strEnum).ToString();
-                                        d.Unit = garravex.Item3.Unit;
-                                        data.ListGarravexData.Add(d);
+                                        d.Value = ndcFile.DbcValue(dbc.Item3,out strEnum).ToString();
+                                        d.Unit = dbc.Item3.Unit;
+                                        data.ListDbcData.Add(d);
                                     }
 
                                     List<Tuple<Common.Nda.Curve.AxisType, string[], BitRegister>> newListSmbus = ndcFile.GetAllSmbus();
                                     foreach (Tuple<Common.Nda.Curve.AxisType, string[], BitRegister> smbus in newListSmbus)
                                     {
-                                        ndcFile.Seek(Common.Ndc.AuxKey.GetGARRAVEXKey((int)smbus.Item3.AuxID), i);
+                                        ndcFile.Seek(Common.Ndc.AuxKey.GetDBCKey((int)smbus.Item3.AuxID), i);
                                         PacketDownloadResp.SmbusData d = new PacketDownloadResp.SmbusData();
                                         d.ChipName = smbus.Item2[1];
                                         d.RegisterName = smbus.Item2[2];
@@ -421,11 +421,11 @@ namespace BTS.PipeAPI
                     ndcFile.FilePathMain = NdcPath;
                     if (ndcFile.OpenFile(true, false))
                     {
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, ndcFile.ListGarravex, ndcFile.Smbus, ndcFile.CusVarGroup, Chl.TestID,-1);
+                        DBC.Net.DBCDecode.GetChlDBCdata(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, ndcFile.ListDbc, ndcFile.Smbus, ndcFile.CusVarGroup, Chl.TestID,-1);
                         ndcFile.AdapterDf = MySql.GetAdapterDfFromSqlStepStartXml(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.TestID, 0);
                         AdapterInfo ai = MySql.GetAdapterInfoFromSql(Chl.SvrIP, (byte)Chl.DevType, Chl.DevID, Chl.UnitID, Chl.ChlID, Chl.TestID, 0);
                         ndcFile.Adapter = AdapterConfigInfo.ConvertThis(ai,false,"");
-                        ndcFile.SetGARRAVEXSignal();
+                        ndcFile.SetDBCSignal();
                         ndcFile.SetDicSmbusBit();
                         ndcFile.SetDicCustomVar();
                         ndcFile.SetAdapterDfItem();
@@ -513,24 +513,24 @@ namespace BTS.PipeAPI
                                     data.Dcir = Common.SystemUnit.ToDisplayValue(dcir_param.DCIR, Unit.UnitIndex.Dcir);
                                 }
 
-                                List<Tuple<Common.Nda.Curve.AxisType, string[], GARRAVEXSignal>> newListGARRAVEXData = ndcFile.GetAllGarravex();
-                                foreach (Tuple<Common.Nda.Curve.AxisType, string[], GARRAVEXSignal> garravex in newListGARRAVEXData)
+                                List<Tuple<Common.Nda.Curve.AxisType, string[], DBCSignal>> newListDBCData = ndcFile.GetAllDbc();
+                                foreach (Tuple<Common.Nda.Curve.AxisType, string[], DBCSignal> dbc in newListDBCData)
                                 {
-                                    ndcFile.Seek(Common.Ndc.AuxKey.GetGARRAVEXKey((int)garravex.Item3.AuxID), s.EndSeqID);
-                                    PacketDownloadStepLayerResp.GARRAVEXData d = new PacketDownloadStepLayerResp.GARRAVEXData();
-                                    d.MessageName = garravex.Item2[1];
-                                    d.SignalName = garravex.Item3.strName;
-                                    d.SignalRemark = garravex.Item3.strComment;
+                                    ndcFile.Seek(Common.Ndc.AuxKey.GetDBCKey((int)dbc.Item3.AuxID), s.EndSeqID);
+                                    PacketDownloadStepLayerResp.DBCData d = new PacketDownloadStepLayerResp.DBCData();
+                                    d.MessageName = dbc.Item2[1];
+                                    d.SignalName = dbc.Item3.strName;
+                                    d.SignalRemark = dbc.Item3.strComment;
                                     string strEnum;
-                                    d.Value = ndcFile.GarravexValue(garravex.Item3, out strEnum).ToString();
-                                    d.Unit = garravex.Item3.Unit;
-                                    data.ListGarravexData.Add(d);
+                                    d.Value = ndcFile.DbcValue(dbc.Item3, out strEnum).ToString();
+                                    d.Unit = dbc.Item3.Unit;
+                                    data.ListDbcData.Add(d);
                                 }
 
                                 List<Tuple<Common.Nda.Curve.AxisType, string[], BitRegister>> newListSmbus = ndcFile.GetAllSmbus();
                                 foreach (Tuple<Common.Nda.Curve.AxisType, string[], BitRegister> smbus in newListSmbus)
                                 {
-                                    ndcFile.Seek(Common.Ndc.AuxKey.GetGARRAVEXKey((int)smbus.Item3.AuxID), s.EndSeqID);
+                                    ndcFile.Seek(Common.Ndc.AuxKey.GetDBCKey((int)smbus.Item3.AuxID), s.EndSeqID);
                                     PacketDownloadStepLayerResp.SmbusData d = new PacketDownloadStepLayerResp.SmbusData();
                                     d.ChipName = smbus.Item2[1];
                                     d.RegisterName = smbus.Item2[2];
@@ -1099,7 +1099,7 @@ namespace BTS.PipeAPI
                         else
                         {
                             //如果工步带有CAN配置，并且启动参数带了CAN ID参数，则用该参数替换第一个CAN配置的ID
-                            if (step.ListGarravex.Count > 0)
+                            if (step.ListDbc.Count > 0)
                             {
                                 if (!string.IsNullOrWhiteSpace(pack.CanID))
                                 {
@@ -1107,7 +1107,7 @@ namespace BTS.PipeAPI
                                     int.TryParse(pack.CanID, out id);
                                     if (id > 0)
                                     {
-                                        step.ListGarravex.First().CanID = (uint)id;
+                                        step.ListDbc.First().CanID = (uint)id;
                                     }
                                 }
                             }
@@ -1484,7 +1484,7 @@ namespace BTS.PipeAPI
                         else
                         {
                             //如果工步带有CAN配置，并且启动参数带了CAN ID参数，则用该参数替换第一个CAN配置的ID
-                            if (step.ListGarravex.Count > 0)
+                            if (step.ListDbc.Count > 0)
                             {
                                 if (!string.IsNullOrWhiteSpace(pack.CanID))
                                 {
@@ -1492,7 +1492,7 @@ namespace BTS.PipeAPI
                                     int.TryParse(pack.CanID, out id);
                                     if (id > 0)
                                     {
-                                        step.ListGarravex.First().CanID = (uint)id;
+                                        step.ListDbc.First().CanID = (uint)id;
                                     }
                                 }
                             }

@@ -1007,9 +1007,9 @@ namespace BTS.PipeAPI
                 // The reset element's inner XML is kept as raw text in the tuple, not parsed to a
                 // bool.
                 _channel = new Tuple<Channel, string>(chl, nodeChl.InnerXml);
-                // GARRAVEX_CAN is read from the root element, not from the reset element, so it sits
+                // DBC_CAN is read from the root element, not from the reset element, so it sits
                 // beside reset in the packet.
-                _canID = InnerTextStr(nodeRoot, "GARRAVEX_CAN");
+                _canID = InnerTextStr(nodeRoot, "DBC_CAN");
             }
         }
     }

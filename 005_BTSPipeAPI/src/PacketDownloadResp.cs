@@ -23,10 +23,10 @@ namespace BTS.PipeAPI
     public class PacketDownloadResp:PacketBase
     {
         /// <summary>
-        /// One CAN signal value, written as a "GARRAVEX" child of a data node; each field becomes an
+        /// One CAN signal value, written as a "DBC" child of a data node; each field becomes an
         /// attribute of the same name in snake case.
         /// </summary>
-        public class GARRAVEXData
+        public class DBCData
         {
             public string MessageName { get; set; }
             public string SignalName { get; set; }
@@ -49,7 +49,7 @@ namespace BTS.PipeAPI
         }
 
         /// <summary>
-        /// One custom-group value, written as a "GARRAVEXCustom" child with "custom_name" and "value".
+        /// One custom-group value, written as a "DBCCustom" child with "custom_name" and "value".
         /// </summary>
         public class GroupData
         {
@@ -98,11 +98,11 @@ namespace BTS.PipeAPI
                 get { return _listAuxData; }
                 set { _listAuxData = value; }
             }
-            private List<GARRAVEXData> _listGarravexData = new List<GARRAVEXData>();
-            public List<GARRAVEXData> ListGarravexData
+            private List<DBCData> _listDbcData = new List<DBCData>();
+            public List<DBCData> ListDbcData
             {
-                get { return _listGarravexData; }
-                set { _listGarravexData = value; }
+                get { return _listDbcData; }
+                set { _listDbcData = value; }
             }
             private List<SmbusData> _listSmbusData= new List<SmbusData>();
             public List<SmbusData> ListSmbusData
@@ -210,27 +210,27 @@ namespace BTS.PipeAPI
                                 SetAttribute(_xmlDoc, nodeData, aux.Key, aux.Value, false);
                             }
                             //DBC数据
-                            if (data.ListGarravexData.Count > 0)
+                            if (data.ListDbcData.Count > 0)
                             {
-                                foreach (var item in data.ListGarravexData)
+                                foreach (var item in data.ListDbcData)
                                 {
-                                    // A new GARRAVEX child is added for each signal; with an empty
-                                    // list, no GARRAVEX children appear.
-                                    XmlNode nodeGARRAVEX = GetChlNode(_xmlDoc,nodeData,"GARRAVEX",false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "message_name", item.MessageName, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "signal_name", item.SignalName, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "signal_remark", item.SignalRemark, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "value", item.Value, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "unit", item.Unit, false);
+                                    // A new DBC child is added for each signal; with an empty
+                                    // list, no DBC children appear.
+                                    XmlNode nodeDBC = GetChlNode(_xmlDoc,nodeData,"DBC",false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "message_name", item.MessageName, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "signal_name", item.SignalName, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "signal_remark", item.SignalRemark, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "value", item.Value, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "unit", item.Unit, false);
                                 }
                             }
                             if (data.ListGroupData.Count > 0)
                             {
                                 foreach (var item in data.ListGroupData)
                                 {
-                                    // Custom-group values use the element name "GARRAVEXCustom", not a
+                                    // Custom-group values use the element name "DBCCustom", not a
                                     // separate group tag.
-                                    XmlNode nodeGroup = GetChlNode(_xmlDoc, nodeData, "GARRAVEXCustom", false);
+                                    XmlNode nodeGroup = GetChlNode(_xmlDoc, nodeData, "DBCCustom", false);
                                     SetAttribute(_xmlDoc, nodeGroup, "custom_name", item.Name, false);
                                     SetAttribute(_xmlDoc, nodeGroup, "value", item.Value, false);
                                 }

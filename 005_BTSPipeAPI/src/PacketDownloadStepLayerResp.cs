@@ -7,11 +7,11 @@ namespace BTS.PipeAPI
 {
     /// <summary>
     /// Reply to downloadStepLayer: the channel header, then one "data" element per step summary,
-    /// each with its GARRAVEX, custom-group and SMBus children.
+    /// each with its DBC, custom-group and SMBus children.
     /// </summary>
     public class PacketDownloadStepLayerResp : PacketBase
     {
-        public class GARRAVEXData
+        public class DBCData
         {
             public string MessageName { get; set; }
             public string SignalName { get; set; }
@@ -60,11 +60,11 @@ namespace BTS.PipeAPI
             /// <summary>
             /// Lists start empty so that Encode can test Count; a null list makes Encode throw.
             /// </summary>
-            private List<GARRAVEXData> _listGarravexData = new List<GARRAVEXData>();
-            public List<GARRAVEXData> ListGarravexData
+            private List<DBCData> _listDbcData = new List<DBCData>();
+            public List<DBCData> ListDbcData
             {
-                get { return _listGarravexData; }
-                set { _listGarravexData = value; }
+                get { return _listDbcData; }
+                set { _listDbcData = value; }
             }
             private List<SmbusData> _listSmbusData = new List<SmbusData>();
             public List<SmbusData> ListSmbusData
@@ -157,25 +157,25 @@ namespace BTS.PipeAPI
                             SetAttribute(_xmlDoc, nodeStep, "dcir", step.Dcir.ToString(), false);
 
                             //DBC数据
-                            if (step.ListGarravexData.Count > 0)
+                            if (step.ListDbcData.Count > 0)
                             {
-                                foreach (var item in step.ListGarravexData)
+                                foreach (var item in step.ListDbcData)
                                 {
-                                    XmlNode nodeGARRAVEX = GetChlNode(_xmlDoc, nodeStep, "GARRAVEX",false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "message_name", item.MessageName, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "signal_name", item.SignalName, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "signal_remark", item.SignalRemark, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "value", item.Value, false);
-                                    SetAttribute(_xmlDoc, nodeGARRAVEX, "unit", item.Unit, false);
+                                    XmlNode nodeDBC = GetChlNode(_xmlDoc, nodeStep, "DBC",false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "message_name", item.MessageName, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "signal_name", item.SignalName, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "signal_remark", item.SignalRemark, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "value", item.Value, false);
+                                    SetAttribute(_xmlDoc, nodeDBC, "unit", item.Unit, false);
                                 }
                             }
                             if (step.ListGroupData.Count > 0)
                             {
                                 foreach (var item in step.ListGroupData)
                                 {
-                                    // Custom-group values are written as "GARRAVEXCustom" children, the
+                                    // Custom-group values are written as "DBCCustom" children, the
                                     // same as in the data download reply.
-                                    XmlNode nodeGroup = GetChlNode(_xmlDoc, nodeStep, "GARRAVEXCustom",false);
+                                    XmlNode nodeGroup = GetChlNode(_xmlDoc, nodeStep, "DBCCustom",false);
                                     SetAttribute(_xmlDoc, nodeGroup, "custom_name", item.Name, false);
                                     SetAttribute(_xmlDoc, nodeGroup, "value", item.Value, false);
                                 }

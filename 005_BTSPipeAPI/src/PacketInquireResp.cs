@@ -102,9 +102,9 @@ namespace BTS.PipeAPI
                                 // Only bit 0 of IR is reported, giving "1" or "0".
                                 SetAttribute(_xmlDoc, nodeChl, "open_or_close", (((long)chl.IR & 1) != 0) ? "1" : "0");
                                 SetAttribute(_xmlDoc, nodeChl, "log_code", chl.PrtCode.ToString());
-                                // GARRAVEX, SMBus and custom fields are added only to main-channel
+                                // DBC, SMBus and custom fields are added only to main-channel
                                 // entries.
-                                EncodeGarravex(chl, nodeChl);
+                                EncodeDbc(chl, nodeChl);
                             }
 
                             // A main-channel entry (0) gets every auxiliary channel's values. A
@@ -324,10 +324,10 @@ namespace BTS.PipeAPI
         /// DBC扩展字段增加,
         /// 需保证相同属性的单位一致,否则显示会乱掉
         /// </summary>
-        private void EncodeGarravex(Common.Channel chl, XmlNode nodeChl)
+        private void EncodeDbc(Common.Channel chl, XmlNode nodeChl)
         {
             // Any error here is logged and swallowed, so the inquiry reply is still produced
-            // without the remaining GARRAVEX fields.
+            // without the remaining DBC fields.
             try
             {
                 if (chl.ListVirtualAuxChl.Count <= 0)
@@ -339,41 +339,41 @@ namespace BTS.PipeAPI
                 if (chl.bRequery)
                 {
                     // Decoding runs when the test ID has changed or the grouping still reports
-                    // pending GARRAVEX/SMBus work. bRequery is cleared only once that query no longer
+                    // pending DBC/SMBus work. bRequery is cleared only once that query no longer
                     // reports pending work, so it is retried on the next encode until then.
-                    if (chl.bTestIDChange || Common.Grouping.QueryDecodeGarravexSmbus(chl.ListGarravex, chl.Smbus))
+                    if (chl.bTestIDChange || Common.Grouping.QueryDecodeDbcSmbus(chl.ListDbc, chl.Smbus))
                     {
 
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID,
-                            chl.ChlID, chl.ListGarravex, chl.Smbus, chl.CusVarGroup, chl.TestID);
+                        DBC.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID,
+                            chl.ChlID, chl.ListDbc, chl.Smbus, chl.CusVarGroup, chl.TestID);
 
-                        if (!Common.Grouping.QueryDecodeGarravexSmbus(chl.ListGarravex, chl.Smbus))
+                        if (!Common.Grouping.QueryDecodeDbcSmbus(chl.ListDbc, chl.Smbus))
                         {
                             chl.bRequery = false;
                         }
                     }
                 }
 
-                foreach (Common.GARRAVEX garravex in chl.ListGarravex)
+                foreach (Common.DBC dbc in chl.ListDbc)
                 {
-                    foreach (Common.GARRAVEXMessage dbcmessage in garravex.messages)
+                    foreach (Common.DBCMessage dbcmessage in dbc.messages)
                     {
-                        foreach (Common.GARRAVEXSignal Sig in dbcmessage.vSignals)
+                        foreach (Common.DBCSignal Sig in dbcmessage.vSignals)
                         {
-                            // A signal with no matching virtual aux channel produces no GARRAVEX node.
+                            // A signal with no matching virtual aux channel produces no DBC node.
                             Common.VirtualAuxChl virtualauxchl = chl.ListVirtualAuxChl.Find(p => p.AuxID == Sig.AuxID);
 
                             if (virtualauxchl != null)
                             {
-                                XmlNode nodeSig = GetChlNode(_xmlDoc, nodeChl, "GARRAVEX", false, true);
+                                XmlNode nodeSig = GetChlNode(_xmlDoc, nodeChl, "DBC", false, true);
                                 SetAttribute(_xmlDoc, nodeSig, "message_name", dbcmessage.Name);
                                 SetAttribute(_xmlDoc, nodeSig, "signal_name", Sig.strName);
                                 SetAttribute(_xmlDoc, nodeSig, "signal_remark", Sig.strComment);
 
                                 // The decoded raw and scaled values are stored back on the shared
                                 // signal object as well as being written out.
-                                Sig.nRawValue = Common.GARRAVEX.GetRawValue(virtualauxchl.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
-                                Sig.dValue = Common.GARRAVEX.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out string strtmp, Sig.DataType, Sig.DataFormat);
+                                Sig.nRawValue = Common.DBC.GetRawValue(virtualauxchl.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
+                                Sig.dValue = Common.DBC.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out string strtmp, Sig.DataType, Sig.DataFormat);
 
                                 SetAttribute(_xmlDoc, nodeSig, "value", strtmp);
                                 SetAttribute(_xmlDoc, nodeSig, "unit", Sig.Unit);
@@ -391,7 +391,7 @@ namespace BTS.PipeAPI
                             Common.VirtualAuxChl virtualauxchl = chl.ListVirtualAuxChl.Find(p => p.AuxID == bit.AuxID);
 
                             // SMBus bits in string format are skipped.
-                            if (virtualauxchl != null && bit.nFormat != (uint)GARRAVEX.Net.GARRAVEXDefine.DataFormat.STRING)
+                            if (virtualauxchl != null && bit.nFormat != (uint)DBC.Net.DBCDefine.DataFormat.STRING)
                             {
                                 XmlNode nodeSig = GetChlNode(_xmlDoc, nodeChl, "SMBUS", false, true);
                                 SetAttribute(_xmlDoc, nodeSig, "chip_name", chip.ChipName);
@@ -400,8 +400,8 @@ namespace BTS.PipeAPI
 
                                 SetAttribute(_xmlDoc, nodeSig, "bit_remark", bit.Comment);
 
-                                UInt64 nRawValue = Common.GARRAVEX.GetRawValue(virtualauxchl.ListData, (int)bit.DataPos, (int)bit.Length);
-                                double dValue = Common.GARRAVEX.GetValue(nRawValue, bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
+                                UInt64 nRawValue = Common.DBC.GetRawValue(virtualauxchl.ListData, (int)bit.DataPos, (int)bit.Length);
+                                double dValue = Common.DBC.GetValue(nRawValue, bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
 
                                 SetAttribute(_xmlDoc, nodeSig, "value", dValue.ToString());
                                 SetAttribute(_xmlDoc, nodeSig, "unit", bit.Unit);
@@ -415,7 +415,7 @@ namespace BTS.PipeAPI
                     // 自定義數據組、SMBUS值不會需要換單位
                     string strValue = cusVar.GetValue(chl.ListVirtualAuxChl);
 
-                    XmlNode nodeCus = GetChlNode(_xmlDoc, nodeChl, "GARRAVEXCustom", false, true);
+                    XmlNode nodeCus = GetChlNode(_xmlDoc, nodeChl, "DBCCustom", false, true);
                     SetAttribute(_xmlDoc, nodeCus, "custom_name", cusVar.Name);
                     SetAttribute(_xmlDoc, nodeCus, "value", strValue);
                     SetAttribute(_xmlDoc, nodeCus, "unit", cusVar.Unit);
@@ -423,7 +423,7 @@ namespace BTS.PipeAPI
             }
             catch (Exception ex)
             {
-                Common.LogFile.LogErr("EncodeGarravex()" + ex.ToString());
+                Common.LogFile.LogErr("EncodeDbc()" + ex.ToString());
             }
         }
     }

@@ -9,7 +9,7 @@ namespace BTS.PipeAPI
     <bts version="1.0">
 	    <cmd>start</cmd>
 	    <list>
-            <GARRAVEX_CAN></GARRAVEX_CAN>
+            <DBC_CAN></DBC_CAN>
 		    <start ip="192.168.0.180" devtype="0" devid="1"  subdevid="0" chlid="1" barcode="ok">363</start>
             <start ip="192.168.0.180" devtype="0" devid="2"  subdevid="0" chlid="1" barcode="ok">363</start>
 	    </list>
@@ -73,7 +73,7 @@ namespace BTS.PipeAPI
             }
         }
         /// <summary>
-        /// Reads GARRAVEX_CAN, then each start element, then an optional backup element under the same
+        /// Reads DBC_CAN, then each start element, then an optional backup element under the same
         /// list node.
         /// </summary>
         public void Decode()
@@ -85,8 +85,8 @@ namespace BTS.PipeAPI
                 XmlNode nodeList = FirstChlNode(nodeRoot, "list");
                 if (nodeList != null)
                 {
-                    // Read before the loop; a missing GARRAVEX_CAN element gives an empty string.
-                    _canID = InnerTextStr(nodeList, "GARRAVEX_CAN");
+                    // Read before the loop; a missing DBC_CAN element gives an empty string.
+                    _canID = InnerTextStr(nodeList, "DBC_CAN");
                     for (XmlNode node = FirstChlNode(nodeList, "start"); node != null; node = NextNode(node, "start"))
                     {
                         Channel chlInfo = new Channel();

@@ -533,13 +533,13 @@ namespace BTS.PipeAPI
                             }
                             else
                             {
-                                if (step.ListGarravex.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
+                                if (step.ListDbc.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
                                 {
                                     int nCanID = 0;
                                     int.TryParse(pack.CanID, out nCanID);
                                     if (nCanID > 0)//此处取值可改
                                     {
-                                        step.ListGarravex.First().CanID = (uint)nCanID;
+                                        step.ListDbc.First().CanID = (uint)nCanID;
                                     }
                                 }
 
@@ -731,13 +731,13 @@ namespace BTS.PipeAPI
                             }
                             else
                             {
-                                if (step.ListGarravex.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
+                                if (step.ListDbc.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
                                 {
                                     int nCanID = 0;
                                     int.TryParse(pack.CanID, out nCanID);
                                     if (nCanID > 0)//此处取值可改
                                     {
-                                        step.ListGarravex.First().CanID = (uint)nCanID;
+                                        step.ListDbc.First().CanID = (uint)nCanID;
                                     }
                                 }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// A row of the CAN bin editor's frame list (a GARRAVEXMessage sent as raw bytes): its name,
+    /// A row of the CAN bin editor's frame list (a DBCMessage sent as raw bytes): its name,
     /// ID, bytes (hex text), frame type, how it is sent (0 a number of times, 1 over and over), the
     /// count and the interval, and its data-increment rows.
     /// </summary>
@@ -33,7 +33,7 @@ namespace Common
             }
         }
 
-        public BinMsgView(GARRAVEXMessage msg)
+        public BinMsgView(DBCMessage msg)
         {
             Name = msg.Name;
             ID = msg.nMessage_Id;
@@ -48,15 +48,15 @@ namespace Common
         /// <summary>
         /// The message the row stands for.
         /// </summary>
-        public GARRAVEXMessage ToMessage()
+        public DBCMessage ToMessage()
         {
-            GARRAVEXMessage msg = new GARRAVEXMessage();
+            DBCMessage msg = new DBCMessage();
             msg.Name = Name;
             msg.nMessage_Id = ID;
-            msg.ListBinData = GARRAVEXMessage.GetListData(strData);
+            msg.ListBinData = DBCMessage.GetListData(strData);
             msg.bSize = (byte)msg.ListBinData.Count;
             msg.nFrame = FrameType;
-            msg.SendType = (GARRAVEX.SendMode)SendType;
+            msg.SendType = (DBC.SendMode)SendType;
             uint nValue;
             uint.TryParse(FrameSend, out nValue);
             msg.SendNum = nValue;
@@ -69,30 +69,30 @@ namespace Common
         /// <summary>
         /// Takes a cell of the frame grid (ID as hex, frame type and send kind by their texts).
         /// </summary>
-        public void SetValue(GarravexView.ColType colType, object value)
+        public void SetValue(DbcView.ColType colType, object value)
         {
             string strValue = null == value ? string.Empty : value.ToString().Trim();
             switch (colType)
             {
-                case GarravexView.ColType.信息名称:
+                case DbcView.ColType.信息名称:
                     Name = strValue;
                     break;
-                case GarravexView.ColType.信息ID:
+                case DbcView.ColType.信息ID:
                     ID = StrChg.HexStrToUInt(strValue);
                     break;
-                case GarravexView.ColType.Data:
-                    strData = GARRAVEXMessage.GetHexEmptyHexStr(strValue);
+                case DbcView.ColType.Data:
+                    strData = DBCMessage.GetHexEmptyHexStr(strValue);
                     break;
-                case GarravexView.ColType.信息帧类型:
+                case DbcView.ColType.信息帧类型:
                     FrameType = (byte)(strValue == Resource.Resource.ExtendFrame ? 1 : 0);
                     break;
-                case GarravexView.ColType.SendType:
+                case DbcView.ColType.SendType:
                     SendType = strValue == Resource.Resource.CycleSend ? 1 : 0;
                     break;
-                case GarravexView.ColType.FrameSend:
+                case DbcView.ColType.FrameSend:
                     FrameSend = strValue;
                     break;
-                case GarravexView.ColType.FrameInterval:
+                case DbcView.ColType.FrameInterval:
                     FrameInterval = strValue;
                     break;
             }
@@ -104,7 +104,7 @@ namespace Common
         /// </summary>
         public override bool Equals(object obj)
         {
-            GARRAVEXMessage msg = obj as GARRAVEXMessage;
+            DBCMessage msg = obj as DBCMessage;
             if (null != msg)
             {
                 return msg.Name == Name && msg.nMessage_Id == ID;

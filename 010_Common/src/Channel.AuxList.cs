@@ -7,8 +7,8 @@ namespace Common
         /// <summary>
         /// The names of the aux readings the channel views show for this channel, in the order the
         /// cells draw them and each once: the readings of every aux channel (V1, I1, T1, FT1, P1 ...,
-        /// a Plus aux channel as its type text and type number), the GARRAVEX signals that are read,
-        /// the custom variables and the SMBus bits. With bShowComment a GARRAVEX signal or SMBus bit
+        /// a Plus aux channel as its type text and type number), the DBC signals that are read,
+        /// the custom variables and the SMBus bits. With bShowComment a DBC signal or SMBus bit
         /// that has a comment is named by it, as the large cell labels it. The views keep the names
         /// the user hides (ListHideLargeAuxParam, ListHideSmallAuxParam) in these words.
         /// </summary>
@@ -19,13 +19,13 @@ namespace Common
             {
                 AddAuxNames(list, aux, startMode);
             }
-            foreach (GARRAVEX garravex in ListGarravex)
+            foreach (DBC dbc in ListDbc)
             {
-                foreach (GARRAVEXMessage message in garravex.messages)
+                foreach (DBCMessage message in dbc.messages)
                 {
-                    foreach (GARRAVEXSignal signal in message.vSignals)
+                    foreach (DBCSignal signal in message.vSignals)
                     {
-                        if (signal.ReadWrite == GARRAVEX.ReadWrite.WRITE)
+                        if (signal.ReadWrite == DBC.ReadWrite.WRITE)
                         {
                             continue;
                         }

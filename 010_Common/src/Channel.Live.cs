@@ -57,7 +57,7 @@ namespace Common
         public bool mesLocked { get; set; }
 
         /// <summary>
-        /// The channel's test number changed since its GARRAVEX/SMBus values were last read.
+        /// The channel's test number changed since its DBC/SMBus values were last read.
         /// </summary>
         public bool bTestIDChange { get; set; }
 

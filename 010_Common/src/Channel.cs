@@ -210,10 +210,10 @@ namespace Common
         /// The CAN/RS485 packages (DBC) of the test running on the channel, decoded from the
         /// server's database when the test changes; empty until then.
         /// </summary>
-        public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
+        public List<DBC> ListDbc { get; set; } = new List<DBC>();
 
         /// <summary>
-        /// The custom variable groups of the channel's test, decoded with ListGarravex.
+        /// The custom variable groups of the channel's test, decoded with ListDbc.
         /// </summary>
         public Grouping CusVarGroup { get; set; } = new Grouping();
 

@@ -78,9 +78,9 @@ namespace Common
             Depend = 11,
             ExpressCondition = 12,
             Expression = 13,
-            GARRAVEXDataCondition = 14,
+            DBCDataCondition = 14,
             GROUPN2 = 15,
-            Garravex = 16,
+            Dbc = 16,
             GlobleSet = 17,
             IfCheckDB = 18,
             IfCheckKeepFindDB = 19,
@@ -88,7 +88,7 @@ namespace Common
             IfDuration = 21,
             IfExpGlobalSet = 22,
             IfExpression = 23,
-            IfGarravexAuxCompareInt32s = 24,
+            IfDbcAuxCompareInt32s = 24,
             IfIORead = 25,
             IfIOWithDriveR = 26,
             IfIOWrite = 27,
@@ -132,7 +132,7 @@ namespace Common
             Continue = 65501,
             CycleJump = 65502,
             SpecDelim = 65503,
-            garravex0 = 65504,
+            dbc0 = 65504,
             nextLoop = 65505,
             smbus0 = 65506,
             stepBase = 65507,
@@ -171,7 +171,7 @@ namespace Common
 
         public enum CndType
         {
-            GARRAVEX = 0,
+            DBC = 0,
             Smbus = 1,
         }
 
@@ -279,7 +279,7 @@ namespace Common
         public static readonly List<type> DefaultType = DistinctValues<type>();
 
         /// <summary>
-        /// The special jump targets the goto columns offer before the step lines and the GARRAVEX/SMBus
+        /// The special jump targets the goto columns offer before the step lines and the DBC/SMBus
         /// targets: the next step, the end of the step, the next loop, continue and the cycle jump.
         /// </summary>
         public static readonly List<jumpType> DefaultJumpType = new List<jumpType>

@@ -24,7 +24,7 @@ namespace Common
 
         public string HumidityValueF { get; set; } = "";
 
-        public List<GARRAVEX> ListBinGarravex { get; set; } = new List<GARRAVEX>();
+        public List<DBC> ListBinDbc { get; set; } = new List<DBC>();
 
         public ControlStep.ModeOpenCloseType ModeOpenClose { get; set; }
 
@@ -391,19 +391,19 @@ namespace Common
         /// </summary>
         public string GetBmsCtrlStepText()
         {
-            return GetBmsCtrlStepText(ListBinGarravex, BinSmbus);
+            return GetBmsCtrlStepText(ListBinDbc, BinSmbus);
         }
 
         /// <summary>
         /// As GetBmsCtrlStepText, of the packages and SMBus given (a window's working copies).
         /// </summary>
-        public static string GetBmsCtrlStepText(List<GARRAVEX> listGarravex, SMBUS smbus)
+        public static string GetBmsCtrlStepText(List<DBC> listDbc, SMBUS smbus)
         {
             int nCan = 0;
             int nRs485 = 0;
-            foreach (GARRAVEX garravex in listGarravex ?? new List<GARRAVEX>())
+            foreach (DBC dbc in listDbc ?? new List<DBC>())
             {
-                if (garravex.IsRs485())
+                if (dbc.IsRs485())
                 {
                     nRs485++;
                 }
@@ -422,23 +422,23 @@ namespace Common
         /// </summary>
         public string GetBmsCtrlStepTip()
         {
-            return GetBmsCtrlStepTip(ListBinGarravex, BinSmbus);
+            return GetBmsCtrlStepTip(ListBinDbc, BinSmbus);
         }
 
         /// <summary>
         /// As GetBmsCtrlStepTip, of the packages and SMBus given (a window's working copies).
         /// </summary>
-        public static string GetBmsCtrlStepTip(List<GARRAVEX> listGarravex, SMBUS smbus)
+        public static string GetBmsCtrlStepTip(List<DBC> listDbc, SMBUS smbus)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (GARRAVEX garravex in listGarravex ?? new List<GARRAVEX>())
+            foreach (DBC dbc in listDbc ?? new List<DBC>())
             {
                 List<string> names = new List<string>();
-                foreach (GARRAVEXMessage msg in garravex.messages)
+                foreach (DBCMessage msg in dbc.messages)
                 {
                     names.Add(msg.Name);
                 }
-                sb.AppendLine(garravex.GetPrefix("") + ": " + string.Join(", ", names));
+                sb.AppendLine(dbc.GetPrefix("") + ": " + string.Join(", ", names));
             }
             if (smbus != null)
             {
@@ -455,20 +455,20 @@ namespace Common
         /// </summary>
         public int GetBmsDataFrameCount()
         {
-            return GetBmsDataFrameCount(ListBinGarravex, BinSmbus);
+            return GetBmsDataFrameCount(ListBinDbc, BinSmbus);
         }
 
         /// <summary>
         /// How many data frames the packages and SMBus given send: their messages and the written registers.
         /// </summary>
-        public static int GetBmsDataFrameCount(List<GARRAVEX> listGarravex, SMBUS smbus)
+        public static int GetBmsDataFrameCount(List<DBC> listDbc, SMBUS smbus)
         {
             int nCount = 0;
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    nCount += garravex.messages.Count;
+                    nCount += dbc.messages.Count;
                 }
             }
             if (smbus != null)

@@ -15,8 +15,8 @@ namespace Common
             {
                 return string.Empty;
             }
-            ulong nRaw = GARRAVEX.GetRawValue(aux.ListData, DataPos, 32);
-            return GARRAVEX.GetValue(nRaw, (uint)GARRAVEX.DataFormat.Float, 32, 1, 0).ToString();
+            ulong nRaw = DBC.GetRawValue(aux.ListData, DataPos, 32);
+            return DBC.GetValue(nRaw, (uint)DBC.DataFormat.Float, 32, 1, 0).ToString();
         }
     }
 }

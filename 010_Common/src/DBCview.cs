@@ -5,7 +5,7 @@ using System.Linq;
 namespace Common
 {
     /// <summary>
-    /// A CAN package (GARRAVEX) as the CAN editor's grid shows it: one row a signal, each row with
+    /// A CAN package (DBC) as the CAN editor's grid shows it: one row a signal, each row with
     /// its selection and the values the user gives it before they go back into the package.
     /// </summary>
     public class DBCview
@@ -103,17 +103,17 @@ namespace Common
         /// <summary>
         /// The package the rows come from.
         /// </summary>
-        public GARRAVEX garravexData = new GARRAVEX();
+        public DBC dbcData = new DBC();
 
         /// <summary>
         /// The rows shown now (sorted or filtered).
         /// </summary>
-        public List<Info> listGARRAVEXViewInfo = new List<Info>();
+        public List<Info> listDBCViewInfo = new List<Info>();
 
         /// <summary>
         /// The row of a signal.
         /// </summary>
-        public static Info GetInfo(GARRAVEXMessage msg, GARRAVEXSignal sig)
+        public static Info GetInfo(DBCMessage msg, DBCSignal sig)
         {
             Info info = new Info();
             info.MessageList = msg.Name;
@@ -143,16 +143,16 @@ namespace Common
         /// <summary>
         /// One row per signal of the package, in message order; nothing selected.
         /// </summary>
-        public List<Info> GetAllGARRAVEXViewInfo(GARRAVEX garravex)
+        public List<Info> GetAllDBCViewInfo(DBC dbc)
         {
             List<Info> list = new List<Info>();
-            if (null == garravex)
+            if (null == dbc)
             {
                 return list;
             }
-            foreach (GARRAVEXMessage msg in garravex.messages)
+            foreach (DBCMessage msg in dbc.messages)
             {
-                foreach (GARRAVEXSignal sig in msg.vSignals)
+                foreach (DBCSignal sig in msg.vSignals)
                 {
                     list.Add(GetInfo(msg, sig));
                 }
@@ -165,23 +165,23 @@ namespace Common
         /// </summary>
         public void LoadViewInfo(string strPath)
         {
-            GARRAVEX garravex = XmlGARRAVEX.LoadFile(strPath);
-            if (null == garravex)
+            DBC dbc = XmlDBC.LoadFile(strPath);
+            if (null == dbc)
             {
-                garravex = new GARRAVEX();
+                dbc = new DBC();
             }
-            garravex.GARRAVEXFilePath = strPath;
-            garravexData = garravex;
-            listGARRAVEXViewInfo = GetAllGARRAVEXViewInfo(garravexData);
+            dbc.DBCFilePath = strPath;
+            dbcData = dbc;
+            listDBCViewInfo = GetAllDBCViewInfo(dbcData);
         }
 
         /// <summary>
         /// Saves the package (all its messages and signals) to a file.
         /// </summary>
-        public void SaveGARRAVEX(string strPath)
+        public void SaveDBC(string strPath)
         {
-            garravexData.GARRAVEXFilePath = strPath;
-            XmlGARRAVEX.SaveFile(garravexData, "", 0);
+            dbcData.DBCFilePath = strPath;
+            XmlDBC.SaveFile(dbcData, "", 0);
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace Common
         public List<int> FindIndex(Dictionary<int, string> dicFind)
         {
             List<int> list = new List<int>();
-            for (int i = 0; i < listGARRAVEXViewInfo.Count; i++)
+            for (int i = 0; i < listDBCViewInfo.Count; i++)
             {
                 bool bMatch = true;
                 foreach (KeyValuePair<int, string> item in dicFind)
@@ -201,7 +201,7 @@ namespace Common
                         bMatch = false;
                         break;
                     }
-                    object value = GetValue(Default[item.Key], listGARRAVEXViewInfo[i]);
+                    object value = GetValue(Default[item.Key], listDBCViewInfo[i]);
                     string strCell = null == value ? "" : value.ToString();
                     if (strCell.IndexOf(item.Value, StringComparison.OrdinalIgnoreCase) < 0)
                     {

@@ -77,27 +77,27 @@ namespace Common
         /// <summary>
         /// Takes a cell of the data-increment grid (on: the yes text).
         /// </summary>
-        public void SetValue(GarravexView.ColType colType, object value)
+        public void SetValue(DbcView.ColType colType, object value)
         {
             string strValue = null == value ? string.Empty : value.ToString().Trim();
             switch (colType)
             {
-                case GarravexView.ColType.AddEnable:
+                case DbcView.ColType.AddEnable:
                     Enable = strValue == Resource.Resource.yes;
                     break;
-                case GarravexView.ColType.AddOrder:
+                case DbcView.ColType.AddOrder:
                     Order = strValue;
                     break;
-                case GarravexView.ColType.AddStart:
+                case DbcView.ColType.AddStart:
                     StartByte = strValue;
                     break;
-                case GarravexView.ColType.AddLen:
+                case DbcView.ColType.AddLen:
                     Len = strValue;
                     break;
-                case GarravexView.ColType.AddStep:
+                case DbcView.ColType.AddStep:
                     StepLen = strValue;
                     break;
-                case GarravexView.ColType.AddMax:
+                case DbcView.ColType.AddMax:
                     Max = strValue;
                     break;
             }

@@ -137,7 +137,7 @@ namespace Common
             FORMAT_4HD = 98,
             FTB2 = 99,
             FT_4S_12 = 100,
-            GARRAVEX24 = 101,
+            DBC24 = 101,
             GLST7210 = 102,
             HKB513 = 103,
             HotBox = 104,

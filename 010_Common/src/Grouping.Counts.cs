@@ -7,14 +7,14 @@ namespace Common
         /// <summary>
         /// The signals of all the packages.
         /// </summary>
-        public static int GetAllGarravexSignalCount(List<GARRAVEX> listGarravex)
+        public static int GetAllDbcSignalCount(List<DBC> listDbc)
         {
             int count = 0;
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    foreach (DBCMessage msg in dbc.messages)
                     {
                         count += msg.vSignals.Count;
                     }
@@ -27,16 +27,16 @@ namespace Common
         /// The signals of all the packages that are read (read-only or read and written), the
         /// ones whose values come back as data.
         /// </summary>
-        public static int GetAllGarravexReadCount(List<GARRAVEX> listGarravex)
+        public static int GetAllDbcReadCount(List<DBC> listDbc)
         {
             int count = 0;
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    foreach (DBCMessage msg in dbc.messages)
                     {
-                        count += msg.vSignals.FindAll(s => s.ReadWrite == GARRAVEX.ReadWrite.RADOnly || s.ReadWrite == GARRAVEX.ReadWrite.ReadAndWrite).Count;
+                        count += msg.vSignals.FindAll(s => s.ReadWrite == DBC.ReadWrite.RADOnly || s.ReadWrite == DBC.ReadWrite.ReadAndWrite).Count;
                     }
                 }
             }
@@ -46,9 +46,9 @@ namespace Common
         /// <summary>
         /// Every signal and custom variable a channel's data carries (as GetAllIfStr lists them).
         /// </summary>
-        public static int GetAllSignalAndVarCount(List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        public static int GetAllSignalAndVarCount(List<DBC> listDbc, SMBUS smbus, Grouping cusVarGroups)
         {
-            return GetAllIfStr(listGarravex, smbus, cusVarGroups).Count;
+            return GetAllIfStr(listDbc, smbus, cusVarGroups).Count;
         }
     }
 }

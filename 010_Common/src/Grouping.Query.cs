@@ -6,13 +6,13 @@ namespace Common
     {
         /// <summary>
         /// Whether a channel's bus definitions still have to be read from the database (its
-        /// GARRAVEX packages hold no message and its SMBus no chip yet).
+        /// DBC packages hold no message and its SMBus no chip yet).
         /// </summary>
-        public static bool QueryDecodeGarravexSmbus(List<GARRAVEX> listGarravex, SMBUS smbus)
+        public static bool QueryDecodeDbcSmbus(List<DBC> listDbc, SMBUS smbus)
         {
-            bool bGarravex = listGarravex == null || listGarravex.TrueForAll(p => p.messages.Count == 0);
+            bool bDbc = listDbc == null || listDbc.TrueForAll(p => p.messages.Count == 0);
             bool bSmbus = smbus == null || smbus.listChip.Count == 0;
-            return bGarravex && bSmbus;
+            return bDbc && bSmbus;
         }
     }
 }

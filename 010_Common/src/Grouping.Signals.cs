@@ -20,19 +20,19 @@ namespace Common
         /// <summary>
         /// The interface strings of the packages' signals whose direction is one of listRw.
         /// </summary>
-        public static List<string> GetAllSignalIfStr(List<GARRAVEX> listGarravex, List<GARRAVEX.ReadWrite> listRw)
+        public static List<string> GetAllSignalIfStr(List<DBC> listDbc, List<DBC.ReadWrite> listRw)
         {
             List<string> list = new List<string>();
-            if (listGarravex == null)
+            if (listDbc == null)
             {
                 return list;
             }
-            foreach (GARRAVEX garravex in listGarravex)
+            foreach (DBC dbc in listDbc)
             {
-                string strPrefix = garravex.GetPrefix("");
-                foreach (GARRAVEXMessage msg in garravex.messages)
+                string strPrefix = dbc.GetPrefix("");
+                foreach (DBCMessage msg in dbc.messages)
                 {
-                    foreach (GARRAVEXSignal sig in msg.vSignals)
+                    foreach (DBCSignal sig in msg.vSignals)
                     {
                         if (listRw == null || listRw.Contains(sig.ReadWrite))
                         {
@@ -53,23 +53,23 @@ namespace Common
         }
 
         /// <summary>
-        /// The signal (GARRAVEXSignal), SMBus bit field (BitRegister) or custom variable
+        /// The signal (DBCSignal), SMBus bit field (BitRegister) or custom variable
         /// (CustomVar) an interface string names, or null.
         /// </summary>
-        public static object GetSignalOrVar(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        public static object GetSignalOrVar(string strIfStr, List<DBC> listDbc, SMBUS smbus, Grouping cusVarGroups)
         {
             if (string.IsNullOrEmpty(strIfStr))
             {
                 return null;
             }
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    string strPrefix = garravex.GetPrefix("");
-                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    string strPrefix = dbc.GetPrefix("");
+                    foreach (DBCMessage msg in dbc.messages)
                     {
-                        GARRAVEXSignal sig = msg.vSignals.Find(s => s.GetIfStr(strPrefix) == strIfStr);
+                        DBCSignal sig = msg.vSignals.Find(s => s.GetIfStr(strPrefix) == strIfStr);
                         if (sig != null)
                         {
                             return sig;
@@ -102,12 +102,12 @@ namespace Common
         /// <summary>
         /// The unit of what an interface string names (empty when it names nothing).
         /// </summary>
-        public static string GetUnit(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        public static string GetUnit(string strIfStr, List<DBC> listDbc, SMBUS smbus, Grouping cusVarGroups)
         {
-            object item = GetSignalOrVar(strIfStr, listGarravex, smbus, cusVarGroups);
-            if (item is GARRAVEXSignal)
+            object item = GetSignalOrVar(strIfStr, listDbc, smbus, cusVarGroups);
+            if (item is DBCSignal)
             {
-                return ((GARRAVEXSignal)item).Unit;
+                return ((DBCSignal)item).Unit;
             }
             if (item is BitRegister)
             {
@@ -124,12 +124,12 @@ namespace Common
         /// The comment of the signal or bit field an interface string names (a custom variable
         /// has none: empty).
         /// </summary>
-        public static string GetComment(string strIfStr, List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        public static string GetComment(string strIfStr, List<DBC> listDbc, SMBUS smbus, Grouping cusVarGroups)
         {
-            object item = GetSignalOrVar(strIfStr, listGarravex, smbus, cusVarGroups);
-            if (item is GARRAVEXSignal)
+            object item = GetSignalOrVar(strIfStr, listDbc, smbus, cusVarGroups);
+            if (item is DBCSignal)
             {
-                return ((GARRAVEXSignal)item).strComment;
+                return ((DBCSignal)item).strComment;
             }
             if (item is BitRegister)
             {

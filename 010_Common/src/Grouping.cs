@@ -11,20 +11,20 @@ namespace Common
 
         /// <summary>
         /// The interface strings of every signal, in the order of their global numbers: the
-        /// GARRAVEX signals package by package, then the bit fields of the SMBus read registers,
+        /// DBC signals package by package, then the bit fields of the SMBus read registers,
         /// then the custom variables of cusVarGroups.
         /// </summary>
-        public static List<string> GetAllIfStr(List<GARRAVEX> listGarravex, SMBUS smbus, Grouping cusVarGroups)
+        public static List<string> GetAllIfStr(List<DBC> listDbc, SMBUS smbus, Grouping cusVarGroups)
         {
             List<string> listIfStr = new List<string>();
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    string strPrefix = garravex.GetPrefix("");
-                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    string strPrefix = dbc.GetPrefix("");
+                    foreach (DBCMessage msg in dbc.messages)
                     {
-                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        foreach (DBCSignal sig in msg.vSignals)
                         {
                             listIfStr.Add(sig.GetIfStr(strPrefix));
                         }
@@ -63,16 +63,16 @@ namespace Common
         /// Marks each signal and SMBus bit field with the names of the groups that use it
         /// (bClear: drop the old marks first).
         /// </summary>
-        public void SetSignalListCustomVar(List<GARRAVEX> listGarravex, SMBUS smbus, bool bClear)
+        public void SetSignalListCustomVar(List<DBC> listDbc, SMBUS smbus, bool bClear)
         {
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    string strPrefix = garravex.GetPrefix("");
-                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    string strPrefix = dbc.GetPrefix("");
+                    foreach (DBCMessage msg in dbc.messages)
                     {
-                        foreach (GARRAVEXSignal sig in msg.vSignals)
+                        foreach (DBCSignal sig in msg.vSignals)
                         {
                             if (bClear)
                             {
@@ -115,12 +115,12 @@ namespace Common
         }
 
         /// <summary>
-        /// The interface strings a GARRAVEX condition may compare: the packages' signals, then the
+        /// The interface strings a DBC condition may compare: the packages' signals, then the
         /// custom variables.
         /// </summary>
-        public static List<string> GetGarravexIfStr(List<GARRAVEX> listGarravex, Grouping cusVarGroups)
+        public static List<string> GetDbcIfStr(List<DBC> listDbc, Grouping cusVarGroups)
         {
-            return GetAllIfStr(listGarravex, null, cusVarGroups);
+            return GetAllIfStr(listDbc, null, cusVarGroups);
         }
 
         /// <summary>
@@ -133,28 +133,28 @@ namespace Common
         }
 
         /// <summary>
-        /// The named jump targets of the GARRAVEX packages (a package's messages, prefix and message
+        /// The named jump targets of the DBC packages (a package's messages, prefix and message
         /// name), then of the SMBus write registers.
         /// </summary>
-        public static List<string> GetAllGotoStr(List<GARRAVEX> listGarravex, SMBUS smbus)
+        public static List<string> GetAllGotoStr(List<DBC> listDbc, SMBUS smbus)
         {
-            List<string> list = GetGarravexGotoStr(listGarravex);
+            List<string> list = GetDbcGotoStr(listDbc);
             list.AddRange(GetSmbusGotoStr(smbus));
             return list;
         }
 
         /// <summary>
-        /// The named jump targets of the GARRAVEX packages: each message as prefix_message.
+        /// The named jump targets of the DBC packages: each message as prefix_message.
         /// </summary>
-        public static List<string> GetGarravexGotoStr(List<GARRAVEX> listGarravex)
+        public static List<string> GetDbcGotoStr(List<DBC> listDbc)
         {
             List<string> list = new List<string>();
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                foreach (GARRAVEX garravex in listGarravex)
+                foreach (DBC dbc in listDbc)
                 {
-                    string strPrefix = garravex.GetPrefix("");
-                    foreach (GARRAVEXMessage msg in garravex.messages)
+                    string strPrefix = dbc.GetPrefix("");
+                    foreach (DBCMessage msg in dbc.messages)
                     {
                         list.Add(strPrefix + "_" + msg.Name);
                     }

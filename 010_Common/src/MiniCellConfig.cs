@@ -57,7 +57,7 @@ namespace Common
         /// <summary>
         /// DBC data items kept with a CTE line's config.
         /// </summary>
-        public enum GARRAVEXData
+        public enum DBCData
         {
         }
 

@@ -1906,14 +1906,14 @@ namespace Common
                     m_modifyindex = nModifyIndex;
                 }
                 string strCurveQuerySql = string.Empty;
-                strCurveQuerySql = "select garravex_data from garravex" + historyDFTableName + " where dev_uid = " + ValueValidate.MakeDevUid(btDevType, sDevID)
+                strCurveQuerySql = "select dbc_data from dbc" + historyDFTableName + " where dev_uid = " + ValueValidate.MakeDevUid(btDevType, sDevID)
                             + " and unit_id = " + btUnitID + " and chl_id = " + nChlID + " and test_id =" + nTestID
                             + " and modify_index =" + m_modifyindex;
                 DataView dv = MySqlHelper.Execute(strSvrIP, strCurveQuerySql);
                 if (dv.Count > 0)
                 {
-                    byte[] byte_dbcdata = Sql.ParseBytes(dv, 0, "garravex_data");
-                    // garravex_data holds hexadecimal text. It is decoded with the system ANSI code
+                    byte[] byte_dbcdata = Sql.ParseBytes(dv, 0, "dbc_data");
+                    // dbc_data holds hexadecimal text. It is decoded with the system ANSI code
                     // page and then converted to bytes.
                     return StrChg.Str16ToBuf(System.Text.Encoding.Default.GetString(byte_dbcdata)).ToArray();
                 }

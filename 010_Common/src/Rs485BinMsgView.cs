@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Common
 {
     /// <summary>
-    /// A row of the RS485 bin editor's frame list (a GARRAVEXMessage sent as raw bytes): its name,
+    /// A row of the RS485 bin editor's frame list (a DBCMessage sent as raw bytes): its name,
     /// request bytes (hex text), how it is sent (0 a number of times, 1 over and over), the count
     /// and the interval, the reply's head and tail bytes and length, and its data-increment rows.
     /// </summary>
@@ -39,7 +39,7 @@ namespace Common
             return StrChg.BufToStr16(list);
         }
 
-        public Rs485BinMsgView(GARRAVEXMessage msg)
+        public Rs485BinMsgView(DBCMessage msg)
         {
             Name = msg.Name;
             strReqData = ToHex(msg.ListBinData);
@@ -55,20 +55,20 @@ namespace Common
         /// <summary>
         /// The message the row stands for.
         /// </summary>
-        public GARRAVEXMessage ToMessage()
+        public DBCMessage ToMessage()
         {
-            GARRAVEXMessage msg = new GARRAVEXMessage();
+            DBCMessage msg = new DBCMessage();
             msg.Name = Name;
-            msg.ListBinData = GARRAVEXMessage.GetListData(strReqData);
+            msg.ListBinData = DBCMessage.GetListData(strReqData);
             msg.bSize = (byte)Math.Min(msg.ListBinData.Count, 255);
-            msg.SendType = (GARRAVEX.SendMode)SendType;
+            msg.SendType = (DBC.SendMode)SendType;
             uint nValue;
             uint.TryParse(SendNum, out nValue);
             msg.SendNum = nValue;
             uint.TryParse(Interval, out nValue);
             msg.Interval = nValue;
-            msg.ListResHead = GARRAVEXMessage.GetListData(strResHead);
-            msg.ListResTail = GARRAVEXMessage.GetListData(strResTail);
+            msg.ListResHead = DBCMessage.GetListData(strResHead);
+            msg.ListResTail = DBCMessage.GetListData(strResTail);
             uint.TryParse(strResLen, out nValue);
             msg.ResLen = nValue;
             msg.ListDataAdd = ListDataAdd.ConvertAll(p => p.ToDataAdd());
@@ -78,33 +78,33 @@ namespace Common
         /// <summary>
         /// Takes a cell of the frame grid (bytes as hex, the send kind by its text).
         /// </summary>
-        public void SetValue(GarravexView.ColType colType, object value)
+        public void SetValue(DbcView.ColType colType, object value)
         {
             string strValue = null == value ? string.Empty : value.ToString().Trim();
             switch (colType)
             {
-                case GarravexView.ColType.信息名称:
+                case DbcView.ColType.信息名称:
                     Name = strValue;
                     break;
-                case GarravexView.ColType.Data:
-                    strReqData = GARRAVEXMessage.GetHexEmptyHexStr(strValue);
+                case DbcView.ColType.Data:
+                    strReqData = DBCMessage.GetHexEmptyHexStr(strValue);
                     break;
-                case GarravexView.ColType.SendType:
+                case DbcView.ColType.SendType:
                     SendType = strValue == Resource.Resource.CycleSend ? 1 : 0;
                     break;
-                case GarravexView.ColType.SendNum:
+                case DbcView.ColType.SendNum:
                     SendNum = strValue;
                     break;
-                case GarravexView.ColType.FrameInterval:
+                case DbcView.ColType.FrameInterval:
                     Interval = strValue;
                     break;
-                case GarravexView.ColType.ResHead:
-                    strResHead = GARRAVEXMessage.GetHexEmptyHexStr(strValue);
+                case DbcView.ColType.ResHead:
+                    strResHead = DBCMessage.GetHexEmptyHexStr(strValue);
                     break;
-                case GarravexView.ColType.ResTail:
-                    strResTail = GARRAVEXMessage.GetHexEmptyHexStr(strValue);
+                case DbcView.ColType.ResTail:
+                    strResTail = DBCMessage.GetHexEmptyHexStr(strValue);
                     break;
-                case GarravexView.ColType.ResLen:
+                case DbcView.ColType.ResLen:
                     strResLen = strValue;
                     break;
             }
@@ -116,7 +116,7 @@ namespace Common
         /// </summary>
         public override bool Equals(object obj)
         {
-            GARRAVEXMessage msg = obj as GARRAVEXMessage;
+            DBCMessage msg = obj as DBCMessage;
             if (null != msg)
             {
                 return msg.Name == Name && ToHex(msg.ListBinData) == strReqData;

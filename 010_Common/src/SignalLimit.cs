@@ -5,7 +5,7 @@ namespace Common
 {
     /// <summary>
     /// One BMS signal limit of a step (StepLimitItem.BmsLimit): which kind of limit the signal sets,
-    /// the signal (its GARRAVEX global ID, name, unit and message unit), and how it compares.
+    /// the signal (its DBC global ID, name, unit and message unit), and how it compares.
     /// </summary>
     public partial class SignalLimit
     {

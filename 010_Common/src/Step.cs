@@ -18,7 +18,7 @@ namespace Common
 
         public bool IsCycleStart { get; set; }
 
-        public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
+        public List<DBC> ListDbc { get; set; } = new List<DBC>();
 
         public List<StepItem> ListStep { get; set; } = new List<StepItem>();
 

@@ -12,7 +12,7 @@ namespace Common
     /// - ordinary condition: byte type, 16-byte GUID, byte compare, ushort jump line, float value,
     ///   ushort aux ID, byte set type, byte function, byte array count, byte user variable,
     ///   byte set variable, ushort array type;
-    /// - GARRAVEX (DBC) condition (type Garravex): byte type, byte compare, ushort jump line,
+    /// - DBC (DBC) condition (type Dbc): byte type, byte compare, ushort jump line,
     ///   float value, byte set type, 12 bytes message name, 12 bytes signal name (UTF-8, zero padded);
     /// - SMBus condition (type SmbusRead): byte type, byte compare, ushort jump line, float value,
     ///   byte set type, 24 bytes register name.
@@ -195,7 +195,7 @@ namespace Common
         }
 
         /// <summary>
-        /// Encodes the step's conditions (ListCondition, then ListGARRAVEX, then ListSmbusCnd) into
+        /// Encodes the step's conditions (ListCondition, then ListDBC, then ListSmbusCnd) into
         /// ListEncodeCndBuf, one record each, and marks record i in bit i % 32 of AllEncodeCndMap[i / 32]
         /// (the first 160). Conditions without a GUID get one (their expression files are found by
         /// it). Returns the number of records.
@@ -230,9 +230,9 @@ namespace Common
                 EncodeDecodeBase.EncodeValue(ListEncodeCndBuf, cnd.ArrayType, false);
                 Mark(count++);
             }
-            foreach (DBCcndStep cnd in Limit.ListGARRAVEX)
+            foreach (DBCcndStep cnd in Limit.ListDBC)
             {
-                EncodeDecodeBase.EncodeValue(ListEncodeCndBuf, (byte)ConditionStep.type.Garravex);
+                EncodeDecodeBase.EncodeValue(ListEncodeCndBuf, (byte)ConditionStep.type.Dbc);
                 EncodeDecodeBase.EncodeValue(ListEncodeCndBuf, (byte)cnd.CompareType);
                 EncodeDecodeBase.EncodeValue(ListEncodeCndBuf, (ushort)cnd.JumpLine, false);
                 EncodeDecodeBase.EncodeValue(ListEncodeCndBuf, (float)cnd.Value, false);
@@ -284,7 +284,7 @@ namespace Common
             return cnd;
         }
 
-        public DBCcndStep DecodeGARRAVEXCondition(List<byte> data, double curScale, ref int index)
+        public DBCcndStep DecodeDBCCondition(List<byte> data, double curScale, ref int index)
         {
             DBCcndStep cnd = new DBCcndStep();
             cnd.ConditionType = (ConditionStep.type)EncodeDecodeBase.DecodeByte(data, ref index);

@@ -88,7 +88,7 @@ namespace Common
 
         public List<ConditionStep> ListCondition { get; set; } = new List<ConditionStep>();
 
-        public List<DBCcndStep> ListGARRAVEX { get; set; } = new List<DBCcndStep>();
+        public List<DBCcndStep> ListDBC { get; set; } = new List<DBCcndStep>();
 
         public List<SmbusCnd> ListSmbusCnd { get; set; } = new List<SmbusCnd>();
 

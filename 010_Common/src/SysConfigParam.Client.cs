@@ -57,7 +57,7 @@ namespace Common
         public bool HideAuxDefaultInLarge { get; set; }
 
         [IniConventionalAttributes]
-        public bool AuxGARRAVEXShowCommentInLarge { get; set; }
+        public bool AuxDBCShowCommentInLarge { get; set; }
 
         [IniConventionalAttributes]
         public bool ShowFreeWhenPrt { get; set; }

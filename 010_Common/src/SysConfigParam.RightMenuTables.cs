@@ -35,9 +35,9 @@ namespace Common
             RightMenuType.Map, RightMenuType.Move, RightMenuType.NegativePressureContinue, RightMenuType.OpenJM, RightMenuType.OpenRss,
             RightMenuType.Parall, RightMenuType.ResetAlarm, RightMenuType.ResetBarcode, RightMenuType.ResetStep, RightMenuType.SAVEASPDF,
             RightMenuType.SAVEASSTATREPORT, RightMenuType.SAVEASSTATREPORTDOCUMENT, RightMenuType.SaveAsCsv1_6, RightMenuType.SaveAsCustomTemplate, RightMenuType.SaveAsExcel,
-            RightMenuType.SaveAsNda, RightMenuType.SaveAsPNG, RightMenuType.SendGarravexGeneral, RightMenuType.SetReservePause, RightMenuType.SetTempBox,
+            RightMenuType.SaveAsNda, RightMenuType.SaveAsPNG, RightMenuType.SendDbcGeneral, RightMenuType.SetReservePause, RightMenuType.SetTempBox,
             RightMenuType.SetUnit, RightMenuType.StartAll, RightMenuType.StartFloor, RightMenuType.StartMES, RightMenuType.StartSingle,
-            RightMenuType.StopAll, RightMenuType.StopCanSendModBus, RightMenuType.StopCanSendPass, RightMenuType.StopCanSendSmBus, RightMenuType.StopCanonGARRAVEX,
+            RightMenuType.StopAll, RightMenuType.StopCanSendModBus, RightMenuType.StopCanSendPass, RightMenuType.StopCanSendSmBus, RightMenuType.StopCanonDBC,
             RightMenuType.StopSingle, RightMenuType.UnLight, RightMenuType.Unlock, RightMenuType.ViewData, RightMenuType.ViewLog,
             RightMenuType.rss报告, RightMenuType.分层报表, RightMenuType.化成报表, RightMenuType.多通道自定义报表, RightMenuType.导出Export,
             RightMenuType.工况模拟, RightMenuType.常规Log, RightMenuType.循环log, RightMenuType.自定义报表, RightMenuType.通道对比,
@@ -59,7 +59,7 @@ namespace Common
         /// </summary>
         public static readonly Dictionary<RightMenuType, List<RightMenuType>> AllSubRightMenuType = new Dictionary<RightMenuType, List<RightMenuType>>
         {
-            { RightMenuType.CanSendPassData, new List<RightMenuType> { RightMenuType._Bms_Send_Bin, RightMenuType._Bms_Send_SelectBin, RightMenuType._Bms_Send_Garravex } },
+            { RightMenuType.CanSendPassData, new List<RightMenuType> { RightMenuType._Bms_Send_Bin, RightMenuType._Bms_Send_SelectBin, RightMenuType._Bms_Send_Dbc } },
             { RightMenuType.StopCanSendPass, new List<RightMenuType> { RightMenuType._Bms_Stop_Bin, RightMenuType._Bms_Stop_All } },
         };
 

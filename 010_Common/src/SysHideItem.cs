@@ -23,7 +23,7 @@ namespace Common
             StarEnd = 5,
             backup = 6,
             barcode = 7,
-            stepGARRAVEXTab = 8,
+            stepDBCTab = 8,
             stepIfTab = 9,
             stepSMBusTab = 10,
             stepValueTab = 11,

@@ -67,7 +67,7 @@ namespace Common
         /// the column's path) in the order the user left them, and those the user hid.
         /// </summary>
         [IniConventionalAttributes]
-        public List<string[]> ListAllGarravexSignal { get; set; } = new List<string[]>();
+        public List<string[]> ListAllDbcSignal { get; set; } = new List<string[]>();
 
         [IniConventionalAttributes]
         public List<string[]> ListAllSmbusData { get; set; } = new List<string[]>();
@@ -79,7 +79,7 @@ namespace Common
         public List<string[]> ListAllDfParam9 { get; set; } = new List<string[]>();
 
         [IniConventionalAttributes]
-        public List<string[]> ListHideGarravexSignal { get; set; } = new List<string[]>();
+        public List<string[]> ListHideDbcSignal { get; set; } = new List<string[]>();
 
         [IniConventionalAttributes]
         public List<string[]> ListHideSmbusData { get; set; } = new List<string[]>();
@@ -209,24 +209,24 @@ namespace Common
         /// user left them (listSaved, by names): those the saved order holds first, in that
         /// order, then the others in the file's order.
         /// </summary>
-        public static List<Tuple<Curve.AxisType, string[], T>> GetGarravexDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
+        public static List<Tuple<Curve.AxisType, string[], T>> GetDbcDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
         {
             return OrderByNames(listSaved, list);
         }
 
-        /// <summary>As GetGarravexDataType, for the SMBUS bit columns.</summary>
+        /// <summary>As GetDbcDataType, for the SMBUS bit columns.</summary>
         public static List<Tuple<Curve.AxisType, string[], T>> GetSmbusDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
         {
             return OrderByNames(listSaved, list);
         }
 
-        /// <summary>As GetGarravexDataType, for the custom variable columns.</summary>
+        /// <summary>As GetDbcDataType, for the custom variable columns.</summary>
         public static List<Tuple<Curve.AxisType, string[], T>> GetCustomVarDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
         {
             return OrderByNames(listSaved, list);
         }
 
-        /// <summary>As GetGarravexDataType, for the 9-series parameter columns.</summary>
+        /// <summary>As GetDbcDataType, for the 9-series parameter columns.</summary>
         public static List<Tuple<Curve.AxisType, string[], T>> GetDfParamDataType<T>(List<string[]> listSaved, List<Tuple<Curve.AxisType, string[], T>> list)
         {
             return OrderByNames(listSaved, list);

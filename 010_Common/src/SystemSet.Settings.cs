@@ -261,7 +261,7 @@ namespace Common
         public uint BarcodeLength { get; set; } = 0;
 
         [IniConventionalAttributes]
-        public uint CanGarravexCount { get; set; } = 0;
+        public uint CanDbcCount { get; set; } = 0;
 
         [IniConventionalAttributes]
         public uint Rs485Count { get; set; } = 0;

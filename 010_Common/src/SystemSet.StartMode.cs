@@ -1216,7 +1216,7 @@ namespace Common
             ShouYe2 = 1204,
             Sicker_Series = 1205,
             Simu = 1206,
-            SimuNoGARRAVEX = 1207,
+            SimuNoDBC = 1207,
             SingleStart = 1208,
             Single_2 = 1209,
             Socing = 1210,

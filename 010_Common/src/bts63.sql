@@ -4,7 +4,7 @@
 -- A channel is named by dev_uid (ValueValidate.MakeDevUid of device type and ID), unit_id and
 -- chl_id; a test on it by test_id. The server keeps finished tests in history tables named after
 -- the base table with a suffix (h_test<suffix>, h_bts612_chlmap<suffix>, bts_dfdata_finish<suffix>,
--- h_bts85_step<suffix>, h_log_mid<suffix>, garravex<suffix>), each laid out as its base table here.
+-- h_bts85_step<suffix>, h_log_mid<suffix>, dbc<suffix>), each laid out as its base table here.
 -- ChlBoxMacBind and tempbox_config_xml are made by the client itself (CREATE TABLE IF NOT EXISTS).
 
 CREATE DATABASE IF NOT EXISTS `bts63` DEFAULT CHARACTER SET utf8;
@@ -178,14 +178,14 @@ CREATE TABLE IF NOT EXISTS `bts_step_modify85` (
 
 CREATE TABLE IF NOT EXISTS `h_bts85_step` LIKE `bts_step_modify85`;
 
--- The GARRAVEX (BMS) data a test sent.
-CREATE TABLE IF NOT EXISTS `garravex` (
+-- The DBC (BMS) data a test sent.
+CREATE TABLE IF NOT EXISTS `dbc` (
   `dev_uid` INT UNSIGNED NOT NULL DEFAULT 0,
   `unit_id` TINYINT UNSIGNED NOT NULL DEFAULT 0,
   `chl_id` INT NOT NULL DEFAULT 0,
   `test_id` INT UNSIGNED NOT NULL DEFAULT 0,
   `modify_index` INT NOT NULL DEFAULT 0,
-  `garravex_data` MEDIUMBLOB,
+  `dbc_data` MEDIUMBLOB,
   KEY `chl` (`dev_uid`, `unit_id`, `chl_id`, `test_id`, `modify_index`)
 ) ENGINE=InnoDB;
 

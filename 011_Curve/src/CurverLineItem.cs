@@ -90,7 +90,7 @@ namespace Curve
 
         /// <summary>
         /// Short y caption. Branches run in order, each band going from its base value up to its
-        /// bound: RTB to 199998 gives "GARRAVEX", SMBUS_REC_VALUE to 299998 gives "SMBUS", VAR_1000 to
+        /// bound: RTB to 199998 gives "DBC", SMBUS_REC_VALUE to 299998 gives "SMBUS", VAR_1000 to
         /// 399998 gives the custom-variable caption. All other types use the shared name lookup.
         /// </summary>
         public string YText
@@ -103,7 +103,7 @@ namespace Curve
                 }
                 else if (_paramType >= AxisType.RTB && (int)_paramType < 199999)
                 {
-                    return "GARRAVEX";
+                    return "DBC";
                 }
                 else if (_paramType >= AxisType.SMBUS_REC_VALUE && (int)_paramType < 299999)
                 {
@@ -139,7 +139,7 @@ namespace Curve
                     {
                         return _paramType.ToString();
                     }
-                    return "GARRAVEX" + ((int)(_paramType - AxisType.RTB)).ToString();
+                    return "DBC" + ((int)(_paramType - AxisType.RTB)).ToString();
                 }
                 else if (_paramType >= AxisType.SMBUS_REC_VALUE && (int)_paramType < 299999)
                 {
@@ -261,8 +261,8 @@ namespace Curve
             return this.YAxisType;
         }
         /// <summary>
-        /// Caption with the unit in parentheses, e.g. YText "GARRAVEX" with SignalUnit "V" gives
-        /// "GARRAVEX(V)". A blank or whitespace unit leaves just the caption.
+        /// Caption with the unit in parentheses, e.g. YText "DBC" with SignalUnit "V" gives
+        /// "DBC(V)". A blank or whitespace unit leaves just the caption.
         /// </summary>
         public string YTextWithUnit()
         {

@@ -7,7 +7,7 @@ using Common;
 
 namespace Network
 {
-    using GARRAVEX = Common.GARRAVEX;
+    using DBC = Common.DBC;
     public partial class Client
     {
         /// <summary>
@@ -83,11 +83,11 @@ namespace Network
             {
                 if (chl != null)
                 {
-                    // New empty SMBus, GARRAVEX and custom variable holders replace the old ones, and
+                    // New empty SMBus, DBC and custom variable holders replace the old ones, and
                     // the virtual aux list is cleared. Nothing from a previous start remains on
                     // the channel. A null channel is ignored.
                     chl.Smbus = new SMBUS();    //启动时，一般类型，包括完整类型SMBusData、缺少类型SMBusCov，简易类型SMBusLess
-                    chl.ListGarravex = new List<GARRAVEX>();
+                    chl.ListDbc = new List<DBC>();
                     chl.CusVarGroup = new Grouping();
                     chl.ListVirtualAuxChl.Clear();
                 }

@@ -71,9 +71,9 @@ namespace Network
         }
 
         /// <summary>
-        /// Whether the server takes the GARRAVEX 2000 signal set.
+        /// Whether the server takes the DBC 2000 signal set.
         /// </summary>
-        public bool AllowGARRAVEX2000
+        public bool AllowDBC2000
         {
             get { return IsNewerServer(); }
         }

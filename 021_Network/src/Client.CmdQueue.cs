@@ -645,11 +645,11 @@ namespace Network
           case 0x80DA: OnRespGetTempMap(listRecBuf); break;             //获取临时文件
           case 0x80E4: OnRespGetWholeMap(listRecBuf); break;            //获取整体文件
           case 0x80E5: OnRespSetTftp(listRecBuf); break;                //设置TFTP
-          case 0x80E6: OnRespSetGARRAVEX(listRecBuf); break;                 //设置DBC
+          case 0x80E6: OnRespSetDBC(listRecBuf); break;                 //设置DBC
           case 0x80DC: OnRespChlCtrl(listRecBuf); break;                //通道总控条控制
           case 0x80E7: OnRespCailMsg(listRecBuf); break;                //获取上下限值对应的校准消息
           case 0x8220: OnRespCaliPlus(listRecBuf); break;               //校准消息下发验证，消息总线包 2016/09/08
-          case 0x80E9: OnRespSendGARRAVEX(listRecBuf); break;                //发送DBC
+          case 0x80E9: OnRespSendDBC(listRecBuf); break;                //发送DBC
           case 0x80BC: OnRespSetRtc(listRecBuf); break;                 //设置控制柜时钟 2017/01/03
           case 0x80EA: OnRespGetLastRecDfTime(listRecBuf); break;       //获取离线数据最大时间戳 2017/02/21 v1.0.6.23
 

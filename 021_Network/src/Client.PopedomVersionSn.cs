@@ -65,10 +65,10 @@ namespace Network
                                    (byte)chl.DevType, chl.DevID, 0, cmdRs82.ErrCode, null, null);
                 return;
             }
-            // The virtual auxiliary channels and SMBus/GARRAVEX data are set up only after SetStep
+            // The virtual auxiliary channels and SMBus/DBC data are set up only after SetStep
             // succeeds.
             InitVirtualAuxChl(chl);
-            cmdRs82.SetSmbusAndGARRAVEX(step);
+            cmdRs82.SetSmbusAndDBC(step);
             // The command is queued per device. It is sent when this device's queue reaches it.
             SaveCmd(chl.DevType, chl.DevID, cmdRs82);
             LogHit(string.Format("发送重置命令，{0}, 重置工步号:{1},GUID:{2}", chl.ToString(), step.StartStepID, StrChg.BufToStr16(cmdRs82.Guid, false)));

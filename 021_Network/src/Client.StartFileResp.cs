@@ -25,7 +25,7 @@ namespace Network
                 return;
             }
 
-            // The same pair of command types is used by every file and GARRAVEX reply handler here;
+            // The same pair of command types is used by every file and DBC reply handler here;
             // change them together so the handlers keep the same queue behaviour.
             var cmds = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.INVALID_HARD_VERSION, CmdToSvr.CmdType.NOT_SUPPORT_CONFIG_FILE_TYPE };
             // SendNextCmd runs before the result is checked, so the queue advances on failure as
@@ -115,10 +115,10 @@ namespace Network
         /// 发送DBC信息回应
         /// </summary>
         /// <param name="data"></param>
-        void OnRespSetGARRAVEX(List<byte> data)
+        void OnRespSetDBC(List<byte> data)
         {
             PacketProtoResp packetResp = new PacketProtoResp((ushort)0, null);
-            packetResp.ParseProto += ProtocSetGARRAVEXResp.ParseFrom;
+            packetResp.ParseProto += ProtocSetDBCResp.ParseFrom;
             if (packetResp.Decode(data.ToArray()) < 0)
             {
                 this.LogErr(string.Format("发送DBC或SMBUS信息回应解包失败"));
@@ -128,7 +128,7 @@ namespace Network
             this.LogDebug(string.Format("发送DBC信息回应，{0}-{1}-{2},result:{3}", (DevType.type)packetResp.DevType, packetResp.DevID, packetResp.UnitID, packetResp.Result));
             //->中位机回应后，发送下一个命令
             var cmds = new List<CmdToSvr.CmdType> { CmdToSvr.CmdType.INVALID_HARD_VERSION, CmdToSvr.CmdType.NOT_SUPPORT_CONFIG_FILE_TYPE };
-            // A GARRAVEX or SMBUS reply only advances the command queue; no success or failure event
+            // A DBC or SMBUS reply only advances the command queue; no success or failure event
             // goes to the parent.
             this.SendNextCmd((DevType.type)packetResp.DevType, packetResp.DevID, cmds, (uint)packetResp.Result);
         }

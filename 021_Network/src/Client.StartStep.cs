@@ -684,7 +684,7 @@ namespace Network
             InitListChlVirtualAux(listChl);
 
             //2016 - 3 - 21设置通道SMBUS和DBC
-            cmd.SetSmbusAndGARRAVEX(step);
+            cmd.SetSmbusAndDBC(step);
 
             LogHit(string.Format("发送启动测试命令，{0}-{1}, 起始工步号:{2},GUID:{3}",
                 listChl[0].DevType, listChl[0].DevID, step.StartStepID, Common.StrChg.BufToStr16(cmd.Guid, false)));

@@ -8,7 +8,7 @@ using Google.ProtocolBuffers;
 
 namespace Network
 {
-    using GARRAVEX = Common.GARRAVEX;
+    using DBC = Common.DBC;
     #region 中位机连接
     //客户端连接
     public partial class Client : OnLineEx
@@ -507,16 +507,16 @@ namespace Network
         #endregion
 
         #region 发送BMS信息
-        public void SendBmsData(List<Channel> listChl, List<GARRAVEX> listdbc, SMBUS smbus = null)
+        public void SendBmsData(List<Channel> listChl, List<DBC> listdbc, SMBUS smbus = null)
         {
             try
             {
-                // CmdSendGARRAVEX may split the data into several commands; each is sent in order and
+                // CmdSendDBC may split the data into several commands; each is sent in order and
                 // logged with a 1-based index.
-                CmdSendGARRAVEX cmdGARRAVEX = new CmdSendGARRAVEX(listChl, listdbc, smbus, SvrIP);
-                for (int i = 0; i < cmdGARRAVEX.ListCmd.Count; i++)
+                CmdSendDBC cmdDBC = new CmdSendDBC(listChl, listdbc, smbus, SvrIP);
+                for (int i = 0; i < cmdDBC.ListCmd.Count; i++)
                 {
-                    SendCmd(cmdGARRAVEX.ListCmd[i]);
+                    SendCmd(cmdDBC.ListCmd[i]);
                     // listChl[0] is only read for the log line; an empty list throws here and the
                     // exception is logged, not rethrown.
                     LogHit(string.Format("设备{0}-{1}发送BMS数据帧命令{2}", listChl[0].DevType, listChl[0].DevID, i + 1));
@@ -530,14 +530,14 @@ namespace Network
             }
         }
 
-        public void StopSendBms(List<Channel> listChl, CmdSendGARRAVEX.StopType type)
+        public void StopSendBms(List<Channel> listChl, CmdSendDBC.StopType type)
         {
             try
             {
-                CmdSendGARRAVEX cmdGARRAVEX = new CmdSendGARRAVEX(listChl, type);
-                for (int i = 0; i < cmdGARRAVEX.ListCmd.Count; i++)
+                CmdSendDBC cmdDBC = new CmdSendDBC(listChl, type);
+                for (int i = 0; i < cmdDBC.ListCmd.Count; i++)
                 {
-                    SendCmd(cmdGARRAVEX.ListCmd[i]);
+                    SendCmd(cmdDBC.ListCmd[i]);
                     LogHit(string.Format("设备{0}-{1}发送停止发送BMS数据帧命令{2}", listChl[0].DevType, listChl[0].DevID, i + 1));
                 }
             }
@@ -546,17 +546,17 @@ namespace Network
                 LogFile.LogErr(ex.ToString());
             }
         }
-        void OnRespSendGARRAVEX(List<byte> data)
+        void OnRespSendDBC(List<byte> data)
         {
             PacketProtoResp packet = new PacketProtoResp(0, null);
-            packet.ParseProto += ProtocSendGARRAVEXResp.ParseFrom;
+            packet.ParseProto += ProtocSendDBCResp.ParseFrom;
             if (packet.Decode(data.ToArray()) < 0)
             {
                 LogErr(string.Format("获取发送DBC回应解包失败"));
                 return;
             }
 
-            var proto = (ProtocSendGARRAVEXResp)packet.Proto;
+            var proto = (ProtocSendDBCResp)packet.Proto;
             if (ResultSuccess(packet.Result))
             {
                 LogDebug(string.Format

@@ -6,7 +6,7 @@ using Common;
 
 namespace Network
 {
-    using GARRAVEX = Common.GARRAVEX;
+    using DBC = Common.DBC;
     public partial class Client : OnLineEx
     {
         private void SendSetRtcPlus(Common.DevType.type devType, ushort sDevID)
@@ -517,7 +517,7 @@ namespace Network
                             listPrtChl.Add(item);
                         }
                         // Checked before RtTestID is overwritten below. A new test ID drops the
-                        // GARRAVEX list and SMBUS data kept for the previous test and marks the channel
+                        // DBC list and SMBUS data kept for the previous test and marks the channel
                         // for requery.
                         if (item.RtTestID != rt.TestID)
                         {
@@ -527,7 +527,7 @@ namespace Network
                             // flag.
                             bTestChange = true;
 
-                            item.ListGarravex = new List<GARRAVEX>();
+                            item.ListDbc = new List<DBC>();
                             item.Smbus = new SMBUS();
                             item.bRequery = true;
                         }

@@ -637,11 +637,11 @@ namespace Network
                     // next still reads the record from its start.
                     int nSrc = nIndex;
                     byte type = EncodeDecodeBase.DecodeByte(listBuf, ref nSrc);
-                    if (type == (byte)ConditionStep.type.Garravex)
+                    if (type == (byte)ConditionStep.type.Dbc)
                     {
                         //DBC条件
-                        DBCcndStep cnd = stepItem.DecodeGARRAVEXCondition(listBuf, curScale, ref nIndex);
-                        stepItem.Limit.ListGARRAVEX.Add(cnd);
+                        DBCcndStep cnd = stepItem.DecodeDBCCondition(listBuf, curScale, ref nIndex);
+                        stepItem.Limit.ListDBC.Add(cnd);
                     }
                     else if (type == (byte)ConditionStep.type.SmbusRead)
                      {

@@ -58,7 +58,7 @@ namespace Steps
         /// <summary>
         /// 数据显示视图，只用于列表展示
         /// </summary>
-        private GarravexView BinGarravexView = new GarravexView();
+        private DbcView BinDbcView = new DbcView();
 
         /// <summary>
         /// 消息显示视图，用于当前正在编辑的消息，
@@ -79,15 +79,15 @@ namespace Steps
         /// <summary>
         /// 发送的dbc文件
         /// </summary>
-        private GARRAVEX _binGarravex;
+        private DBC _binDbc;
 
         /// <summary>
         /// 发送的dbc文件 属性
         /// </summary>
-        public GARRAVEX BinGarravex
+        public DBC BinDbc
         {
-            get { return _binGarravex; }
-            set { _binGarravex = value; }
+            get { return _binDbc; }
+            set { _binDbc = value; }
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Steps
         /// </summary>
         private string _Path = string.Empty;
 
-        public BinDataEdit(GARRAVEX garravex, BinDataWnd.ShowMode Showmode)
+        public BinDataEdit(DBC dbc, BinDataWnd.ShowMode Showmode)
         {
             // While this is set, TextChanged, CheckedChanged and CellValueChanged raised by
             // filling controls do not mark the file as changed.
@@ -130,12 +130,12 @@ namespace Steps
             BinDataShowMode = Showmode;
             //初始化控件
 
-            RefreshPackCtrol(garravex);
+            RefreshPackCtrol(dbc);
             RefreshLanguage();
             //是否显示选择列
             VisibleManage();
             //dbc文件的初始化
-            Init(garravex);
+            Init(dbc);
 
             _isLoading = false;
         }
@@ -210,7 +210,7 @@ namespace Steps
         public void BinDataEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
             // The form stays open when the user wanted to save and the save did not complete.
-            if (!CheckGarravexSave())
+            if (!CheckDbcSave())
             {
                 e.Cancel = true;
             }
@@ -219,36 +219,36 @@ namespace Steps
         /// <summary>
         /// 初始化dbc文件
         /// </summary>
-        /// <param name="garravex"></param>
-        public void Init(GARRAVEX garravex)
+        /// <param name="dbc"></param>
+        public void Init(DBC dbc)
         {
             try
             {
-                GARRAVEX garravexSelect = garravex;
-                // In these modes the full list is reloaded from the file and the passed garravex only
-                // decides which rows get ticked. If the load fails, an empty GARRAVEX is shown. Other
-                // modes show the passed garravex as it is.
+                DBC dbcSelect = dbc;
+                // In these modes the full list is reloaded from the file and the passed dbc only
+                // decides which rows get ticked. If the load fails, an empty DBC is shown. Other
+                // modes show the passed dbc as it is.
                 if (BinDataShowMode == BinDataWnd.ShowMode.Normal || BinDataShowMode == BinDataWnd.ShowMode.CtrlBinData)
                 {
-                    if (File.Exists(garravex.GARRAVEXFilePath))
+                    if (File.Exists(dbc.DBCFilePath))
                     {
-                        garravexSelect = XmlGARRAVEX.LoadFile(garravex.GARRAVEXFilePath);
-                        if (garravexSelect == null)
+                        dbcSelect = XmlDBC.LoadFile(dbc.DBCFilePath);
+                        if (dbcSelect == null)
                         {
-                            garravexSelect = new GARRAVEX();
+                            dbcSelect = new DBC();
                         }
 
-                        RefreshPackCtrol(garravexSelect);
+                        RefreshPackCtrol(dbcSelect);
                     }
                 }
 
                 //初始化整体列表
-                InitDataGridView(garravexSelect);
+                InitDataGridView(dbcSelect);
 
                 if (BinDataShowMode == BinDataWnd.ShowMode.Normal || BinDataShowMode == BinDataWnd.ShowMode.CtrlBinData)
                 {
                     //选择的dbc里的数据
-                    InitSelectGARRAVEX(garravex);
+                    InitSelectDBC(dbc);
                 }
             }
             catch (Exception ex)
@@ -260,18 +260,18 @@ namespace Steps
         /// <summary>
         /// 将原始的视图勾选住
         /// </summary>
-        /// <param name="garravexSelect"></param>
-        private void InitSelectGARRAVEX(GARRAVEX garravexSelect)
+        /// <param name="dbcSelect"></param>
+        private void InitSelectDBC(DBC dbcSelect)
         {
             try
             {
                 //勾选
-                foreach (GARRAVEXMessage mes in garravexSelect.messages)
+                foreach (DBCMessage mes in dbcSelect.messages)
                 {
-                    int Index = BinGarravexView.ListBinMsgView.FindIndex(p => p.Equals(mes));
+                    int Index = BinDbcView.ListBinMsgView.FindIndex(p => p.Equals(mes));
                     if (Index != -1)
                     {
-                        BinGarravexView.ListBinMsgView[Index].Select = true;
+                        BinDbcView.ListBinMsgView[Index].Select = true;
                     }
                 }
             }
@@ -284,18 +284,18 @@ namespace Steps
         /// <summary>
         /// 初始化整体显示列表
         /// </summary>
-        /// <param name="garravex"></param>
-        public void InitDataGridView(GARRAVEX garravex)
+        /// <param name="dbc"></param>
+        public void InitDataGridView(DBC dbc)
         {
             try
             {
-                BinGarravexView.ListBinMsgView = BinGarravexView.GetBinMsgView(garravex);
-                dataGridViewSendList.RowCount = BinGarravexView.ListBinMsgView.Count;
+                BinDbcView.ListBinMsgView = BinDbcView.GetBinMsgView(dbc);
+                dataGridViewSendList.RowCount = BinDbcView.ListBinMsgView.Count;
 
                 //默认选择显示第一个消息的编辑框
                 BinMsgViewEdit = new BinMsgView(false);
                 BinMsgViewIndex = 0;
-                if (BinGarravexView.ListBinMsgView.Count > 0)
+                if (BinDbcView.ListBinMsgView.Count > 0)
                 {
                     // CurrentCell still refers to the previous grid. Its row is reused only if it
                     // is within the new list. Otherwise BinMsgViewEdit stays an empty placeholder
@@ -303,15 +303,15 @@ namespace Steps
                     if (dataGridViewSendList.CurrentCell != null)
                     {
                         int index = dataGridViewSendList.CurrentCell.RowIndex;
-                        if (BinGarravexView.ListBinMsgView.Count > index)
+                        if (BinDbcView.ListBinMsgView.Count > index)
                         {
                             BinMsgViewIndex = index;
-                            BinMsgViewEdit = BinGarravexView.ListBinMsgView[index];
+                            BinMsgViewEdit = BinDbcView.ListBinMsgView[index];
                         }
                     }
                     else
                     {
-                        BinMsgViewEdit = BinGarravexView.ListBinMsgView[0];
+                        BinMsgViewEdit = BinDbcView.ListBinMsgView[0];
                     }
                 }
                 RefreshDataGridView();
@@ -327,8 +327,8 @@ namespace Steps
         //语言
         private void InitComBox()
         {
-            // Item order is part of the file format. SelectedIndex is cast to GARRAVEX.CycleType and
-            // GARRAVEX.SendMode when saving and is set back from them when loading, so reordering items
+            // Item order is part of the file format. SelectedIndex is cast to DBC.CycleType and
+            // DBC.SendMode when saving and is set back from them when loading, so reordering items
             // changes saved values.
             comboBoxCycleType.Items.Clear();
             comboBoxCycleType.Items.Add(Resource.FrameLoop);
@@ -427,42 +427,42 @@ namespace Steps
 
         /// <summary>
         /// Virtual mode: every cell value is pulled from ListBinMsgView on demand.
-        /// GarravexView.BinSendMsgCol must list column types in the designer's column order. The guard
+        /// DbcView.BinSendMsgCol must list column types in the designer's column order. The guard
         /// covers rows or columns the model does not have, such as colFill.
         /// </summary>
         private void dataGridViewSendList_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0
-               || e.RowIndex >= BinGarravexView.ListBinMsgView.Count
-               || e.ColumnIndex >= GarravexView.BinSendMsgCol.Length)
+               || e.RowIndex >= BinDbcView.ListBinMsgView.Count
+               || e.ColumnIndex >= DbcView.BinSendMsgCol.Length)
             {
                 return;
             }
-            BinMsgView binMsgView = BinGarravexView.ListBinMsgView[e.RowIndex];
-            GarravexView.ColType colType = GarravexView.BinSendMsgCol[e.ColumnIndex];
+            BinMsgView binMsgView = BinDbcView.ListBinMsgView[e.RowIndex];
+            DbcView.ColType colType = DbcView.BinSendMsgCol[e.ColumnIndex];
             switch (colType)
             {
                 #region ID
-                case GarravexView.ColType.Index:
+                case DbcView.ColType.Index:
                     OnIndex(e);
                     break;
                 #endregion
 
                 #region Bool 操作
-                case GarravexView.ColType.TrueOrFalse:
+                case DbcView.ColType.TrueOrFalse:
                     OnCheck(binMsgView, e);
                     break;
                 #endregion
 
                 #region NotHandling
                 default:
-                    e.Value = GarravexView.GetValue(colType, binMsgView);
+                    e.Value = DbcView.GetValue(colType, binMsgView);
                     break;
                 #endregion
             }
             // This only ever sets the cell read-only. CellEnter sets it both ways, since a row's
             // send type can change back.
-            if (colType == GarravexView.ColType.FrameSend)
+            if (colType == DbcView.ColType.FrameSend)
             {
                 if (binMsgView.SendType == 1)
                 {
@@ -501,17 +501,17 @@ namespace Steps
             try
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0
-                    || e.RowIndex >= BinGarravexView.ListBinMsgView.Count
-                    || e.ColumnIndex >= GarravexView.BinSendMsgCol.Length)
+                    || e.RowIndex >= BinDbcView.ListBinMsgView.Count
+                    || e.ColumnIndex >= DbcView.BinSendMsgCol.Length)
                 {
                     return;
                 }
-                BinMsgView binMsgView = BinGarravexView.ListBinMsgView[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.BinSendMsgCol[e.ColumnIndex];
+                BinMsgView binMsgView = BinDbcView.ListBinMsgView[e.RowIndex];
+                DbcView.ColType colType = DbcView.BinSendMsgCol[e.ColumnIndex];
                 switch (colType)
                 {
                     #region CheckBox
-                    case GarravexView.ColType.TrueOrFalse:
+                    case DbcView.ColType.TrueOrFalse:
                         {
                             SetCheck(binMsgView, e);
                             break;
@@ -617,9 +617,9 @@ namespace Steps
                     UInt32 data = Convert.ToUInt32("0x" + value, 16);
                     if (data > 0x7FF)
                     {
-                        if (BinGarravexView.ListBinMsgView[e.RowIndex].FrameType == 0)
+                        if (BinDbcView.ListBinMsgView[e.RowIndex].FrameType == 0)
                         {
-                            BinGarravexView.ListBinMsgView[e.RowIndex].FrameType = 1;
+                            BinDbcView.ListBinMsgView[e.RowIndex].FrameType = 1;
                             dataGridViewSendList.Invalidate(dataGridViewSendList.GetCellDisplayRectangle(colFrameType.Index, e.RowIndex, false));
                         }
                     }
@@ -628,7 +628,7 @@ namespace Steps
                 {
                     // The model ID is tested, but the message shows the cell text. Yes clamps the
                     // ID to 0x7FF; No cancels the change and keeps the old frame type.
-                    UInt32 data = BinGarravexView.ListBinMsgView[e.RowIndex].ID;
+                    UInt32 data = BinDbcView.ListBinMsgView[e.RowIndex].ID;
                     if (value.Equals(Resource.StandardFrame) && data > 0x7FF)
                     {
                         //修正错误id
@@ -640,7 +640,7 @@ namespace Steps
                         if (MessageBox.Show(string.Format(Resource1.MessageIDInvalid, idStr),
                             Resource.warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            BinGarravexView.ListBinMsgView[e.RowIndex].ID = 0x7FF;
+                            BinDbcView.ListBinMsgView[e.RowIndex].ID = 0x7FF;
                             dataGridViewSendList.Invalidate(dataGridViewSendList.GetCellDisplayRectangle(colMsgID.Index, e.RowIndex, false));
                         }
                         else
@@ -681,12 +681,12 @@ namespace Steps
             try
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0 ||
-                    e.RowIndex >= BinGarravexView.ListBinMsgView.Count)
+                    e.RowIndex >= BinDbcView.ListBinMsgView.Count)
                 {
                     return;
                 }
                 BinMsgViewIndex = e.RowIndex;
-                BinMsgViewEdit = BinGarravexView.ListBinMsgView[e.RowIndex];
+                BinMsgViewEdit = BinDbcView.ListBinMsgView[e.RowIndex];
 
                 //数据递增
                 dataGridViewAutoAdd.RowCount = 0;
@@ -799,12 +799,12 @@ namespace Steps
             {
                 if (e.ColumnIndex == colFrameSend.Index)
                 {
-                    if (e.RowIndex >= BinGarravexView.ListBinMsgView.Count)
+                    if (e.RowIndex >= BinDbcView.ListBinMsgView.Count)
                     {
                         return;
                     }
 
-                    BinMsgView binMsgView = BinGarravexView.ListBinMsgView[e.RowIndex];
+                    BinMsgView binMsgView = BinDbcView.ListBinMsgView[e.RowIndex];
                     bool bReadOnly = false;
                     if (binMsgView.SendType == 1)
                     {
@@ -839,22 +839,22 @@ namespace Steps
             {
                 if (e.RowIndex < 0 || e.ColumnIndex < 0
                     || e.RowIndex >= BinMsgViewEdit.ListDataAdd.Count
-                    || e.ColumnIndex >= GarravexView.BinSendDataAddCol.Length)
+                    || e.ColumnIndex >= DbcView.BinSendDataAddCol.Length)
                 {
                     return;
                 }
                 DataAddView dataAdd = BinMsgViewEdit.ListDataAdd[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.BinSendDataAddCol[e.ColumnIndex];
+                DbcView.ColType colType = DbcView.BinSendDataAddCol[e.ColumnIndex];
                 switch (colType)
                 {
                     #region Index
-                    case GarravexView.ColType.Index:
+                    case DbcView.ColType.Index:
                         OnIndex(e);
                         break;
                     #endregion
 
                     default:
-                        e.Value = GarravexView.GetValue(colType, dataAdd);
+                        e.Value = DbcView.GetValue(colType, dataAdd);
                         break;
                 }
             }
@@ -882,7 +882,7 @@ namespace Steps
                     return;
                 }
                 DataAddView dataAdd = BinMsgViewEdit.ListDataAdd[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.BinSendDataAddCol[e.ColumnIndex];
+                DbcView.ColType colType = DbcView.BinSendDataAddCol[e.ColumnIndex];
 
                 dataAdd.SetValue(colType, e.Value);
             }
@@ -1125,10 +1125,10 @@ namespace Steps
                 }
 
                 // Index is a valid row or 0, so this always holds; Insert at Count appends.
-                if (BinGarravexView.ListBinMsgView.Count >= Index)
+                if (BinDbcView.ListBinMsgView.Count >= Index)
                 {
-                    BinGarravexView.ListBinMsgView.Insert(Index, new BinMsgView(true));
-                    BinMsgViewEdit = BinGarravexView.ListBinMsgView[Index];
+                    BinDbcView.ListBinMsgView.Insert(Index, new BinMsgView(true));
+                    BinMsgViewEdit = BinDbcView.ListBinMsgView[Index];
                     BinMsgViewIndex = Index;
 
                     DataAddView data = new DataAddView();
@@ -1171,7 +1171,7 @@ namespace Steps
 
 
                 // On an empty list the row goes first; otherwise below the current row.
-                if (BinGarravexView.ListBinMsgView.Count == 0)
+                if (BinDbcView.ListBinMsgView.Count == 0)
                 {
                     Index = 0;
                 }
@@ -1180,8 +1180,8 @@ namespace Steps
                     Index += 1;
                 }
 
-                BinGarravexView.ListBinMsgView.Insert(Index, new BinMsgView(true));
-                BinMsgViewEdit = BinGarravexView.ListBinMsgView[Index];
+                BinDbcView.ListBinMsgView.Insert(Index, new BinMsgView(true));
+                BinMsgViewEdit = BinDbcView.ListBinMsgView[Index];
                 BinMsgViewIndex = Index;
 
                 DataAddView data = new DataAddView();
@@ -1225,7 +1225,7 @@ namespace Steps
                 }
                 foreach (KeyValuePair<int, DataGridViewRow> item in NetCommWnd.GetSelectRow(dataGridView, false))
                 {
-                    BinGarravexView.ListBinMsgView.RemoveAt(item.Key);
+                    BinDbcView.ListBinMsgView.RemoveAt(item.Key);
                     dataGridView.Rows.RemoveAt(item.Key);
                 }
                 // After deleting, the edit message follows the current cell. An empty list gets a
@@ -1240,13 +1240,13 @@ namespace Steps
                     }
                 }
 
-                if (BinGarravexView.ListBinMsgView.Count > Index)
+                if (BinDbcView.ListBinMsgView.Count > Index)
                 {
                     BinMsgViewIndex = Index;
-                    BinMsgViewEdit = BinGarravexView.ListBinMsgView[Index];
+                    BinMsgViewEdit = BinDbcView.ListBinMsgView[Index];
                 }
 
-                if (BinGarravexView.ListBinMsgView.Count == 0)
+                if (BinDbcView.ListBinMsgView.Count == 0)
                 {
                     BinMsgViewEdit = new BinMsgView(false);
                 }
@@ -1278,7 +1278,7 @@ namespace Steps
                 }
                 foreach (var item in NetCommWnd.GetSelectRow(dataGridView, true))
                 {
-                    BinMsgView msgView = BinGarravexView.ListBinMsgView[item.Key];
+                    BinMsgView msgView = BinDbcView.ListBinMsgView[item.Key];
                     // _isChanged is set only when a tick actually flips. Invert always sets it,
                     // even on an empty list.
                     if (!msgView.Select)
@@ -1306,7 +1306,7 @@ namespace Steps
                 {
                     return;
                 }
-                foreach (var item in BinGarravexView.ListBinMsgView)
+                foreach (var item in BinDbcView.ListBinMsgView)
                 {
                     if (!item.Select)
                     {
@@ -1331,7 +1331,7 @@ namespace Steps
                 {
                     return;
                 }
-                foreach (var item in BinGarravexView.ListBinMsgView)
+                foreach (var item in BinDbcView.ListBinMsgView)
                 {
                     item.Select = !item.Select;
                 }
@@ -1359,7 +1359,7 @@ namespace Steps
                 }
                 foreach (var item in NetCommWnd.GetSelectRow(dataGridView, true))
                 {
-                    BinMsgView msgView = BinGarravexView.ListBinMsgView[item.Key];
+                    BinMsgView msgView = BinDbcView.ListBinMsgView[item.Key];
                     if (msgView.Select)
                     {
                         _isChanged = true;
@@ -1411,7 +1411,7 @@ namespace Steps
                 foreach (int Index in listIndex)
                 {
                     // Rows are cloned, so later edits do not change the copy.
-                    dicCopyBinMsg[bCol].Add(BinGarravexView.ListBinMsgView[Index].Clone());
+                    dicCopyBinMsg[bCol].Add(BinDbcView.ListBinMsgView[Index].Clone());
                 }
             }
             catch (Exception ex)
@@ -1465,20 +1465,20 @@ namespace Steps
                 int maxIndex = start + count - 1;
                 for (int loop1 = start, loop2 = 0; loop1 <= maxIndex; loop1++, loop2++)
                 {
-                    if (BinGarravexView.ListBinMsgView.Count > loop1)
+                    if (BinDbcView.ListBinMsgView.Count > loop1)
                     {
                         // The list and the grid are updated separately. RefreshDataGridView below
                         // must run before CurrentCell is set, or the rows past the old count do
                         // not exist yet.
-                        BinGarravexView.ListBinMsgView[loop1] = dicCopyBinMsg.First().Value[loop2].Clone();
+                        BinDbcView.ListBinMsgView[loop1] = dicCopyBinMsg.First().Value[loop2].Clone();
                     }
                     else
                     {
-                        BinGarravexView.ListBinMsgView.Add(dicCopyBinMsg.First().Value[loop2].Clone());
+                        BinDbcView.ListBinMsgView.Add(dicCopyBinMsg.First().Value[loop2].Clone());
                     }
                 }
 
-                BinMsgViewEdit = BinGarravexView.ListBinMsgView[maxIndex];
+                BinMsgViewEdit = BinDbcView.ListBinMsgView[maxIndex];
                 RefreshDataGridView();
 
                 dataGridView.CurrentCell = dataGridView.Rows[maxIndex].Cells[0];
@@ -1499,7 +1499,7 @@ namespace Steps
 
         private void MsgMenuItemClear_Click(object sender, EventArgs e)
         {
-            BinGarravexView.ListBinMsgView.Clear();
+            BinDbcView.ListBinMsgView.Clear();
             BinMsgViewEdit = new BinMsgView(false);
             BinMsgViewIndex = 0;
 
@@ -1792,14 +1792,14 @@ namespace Steps
         {
             try
             {
-                if (!CheckGarravexSave())
+                if (!CheckDbcSave())
                 {
                     return;
                 }
 
-                GARRAVEX garravex = new GARRAVEX();
-                InitDataGridView(garravex);
-                RefreshPackCtrol(garravex);
+                DBC dbc = new DBC();
+                InitDataGridView(dbc);
+                RefreshPackCtrol(dbc);
                 _isChanged = true;
                 _isFileChanged = false;
                 RefreshTitle();
@@ -1814,7 +1814,7 @@ namespace Steps
         {
             try
             {
-                if (!CheckGarravexSave())
+                if (!CheckDbcSave())
                 {
                     return;
                 }
@@ -1830,16 +1830,16 @@ namespace Steps
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     IniFile.WriteDocuments("BTS.ini", "DefaultDir", "BinData", Path.GetDirectoryName(openFileDialog.FileName));
-                    GARRAVEX garravex = XmlGARRAVEX.LoadFile(openFileDialog.FileName);
-                    // Only files whose sendType is ID are accepted. CtrolToGarravex always saves with
+                    DBC dbc = XmlDBC.LoadFile(openFileDialog.FileName);
+                    // Only files whose sendType is ID are accepted. CtrolToDbc always saves with
                     // that type.
-                    if (garravex == null || garravex.sendType != GARRAVEX.Type.ID)
+                    if (dbc == null || dbc.sendType != DBC.Type.ID)
                     {
                         MessageBox.Show(Resource.FailedToLoadCANBinaryFile);
                         return;
                     }
 
-                    InitDataGridView(garravex);
+                    InitDataGridView(dbc);
                     // Every loaded message is ticked, so an opened file is sent in full unless the
                     // user unticks rows.
                     MsgMenuItemSelectAll_Click(sender, e);
@@ -1848,7 +1848,7 @@ namespace Steps
                     // events. _isLoading keeps that from marking the freshly opened file as
                     // unsaved.
                     _isLoading = true;
-                    RefreshPackCtrol(garravex);
+                    RefreshPackCtrol(dbc);
                     _isLoading = false;
 
                     _isFileChanged = false;
@@ -1864,18 +1864,18 @@ namespace Steps
 
         public void btnSave_Click(object sender, EventArgs e)
         {
-            OnGarravexSave();
+            OnDbcSave();
         }
 
         public void btnSaveAs_Click(object sender, EventArgs e)
         {
-            OnGarravexSave(true);
+            OnDbcSave(true);
         }
 
         /// <summary>
         /// 退出时如果进行了文件更改则进行保存提问
         /// </summary>
-        private bool CheckGarravexSave()
+        private bool CheckDbcSave()
         {
             // Returns true to let the caller go on when nothing is unsaved or the user declines to
             // save. Returns false only when the user wanted to save and the save was cancelled or
@@ -1890,14 +1890,14 @@ namespace Steps
             {
                 return true;
             }
-            if (!OnGarravexSave())
+            if (!OnDbcSave())
             {
                 return false;
             }
             return true;
         }
 
-        private bool OnGarravexSave(bool bSaveAs = false)
+        private bool OnDbcSave(bool bSaveAs = false)
         {
             try
             {
@@ -1924,20 +1924,20 @@ namespace Steps
                         return false;
                     }
                 }
-                // EndEdit pushes any value still in an editing cell into the model before the GARRAVEX
+                // EndEdit pushes any value still in an editing cell into the model before the DBC
                 // is rebuilt. Without it, the last typed cell would be missing from the file.
                 dataGridViewAutoAdd.EndEdit();
                 dataGridViewSendList.EndEdit();
                 //重组dbc
-                GARRAVEX garravex = new GARRAVEX();
-                if (!CtrolToGarravex(garravex))
+                DBC dbc = new DBC();
+                if (!CtrolToDbc(dbc))
                 {
                     return false;
                 }
 
                 // The version string is written into the saved file.
                 string producedVersion = string.Format("BTS Client {0}({1})(R3)", this.ProductVersion.ToString(), "2021.07.02");
-                XmlGARRAVEX.SaveFile(garravex, producedVersion, 1);
+                XmlDBC.SaveFile(dbc, producedVersion, 1);
 
                 _isFileChanged = false;
                 RefreshTitle();
@@ -1953,14 +1953,14 @@ namespace Steps
         /// <summary>
         /// 选择项的dbc
         /// </summary>
-        /// <param name="garravex"></param>
+        /// <param name="dbc"></param>
         /// <returns></returns>
-        public bool CtrolToGarravex(GARRAVEX garravex, bool bOnlySelect = false)
+        public bool CtrolToDbc(DBC dbc, bool bOnlySelect = false)
         {
             try
             {
-                // Checks run before anything is copied into garravex. The first problem found is shown
-                // and garravex is left unfilled. ID and data checks come before the increment-rule
+                // Checks run before anything is copied into dbc. The first problem found is shown
+                // and dbc is left unfilled. ID and data checks come before the increment-rule
                 // checks.
                 string TxtValue = CheckMsg();
                 if (string.IsNullOrWhiteSpace(TxtValue))
@@ -1974,29 +1974,29 @@ namespace Steps
                 }
 
                 //DataGridView中的数据
-                BinGarravexView.BinMsgViewSetGarravex(garravex, bOnlySelect);
+                BinDbcView.BinMsgViewSetDbc(dbc, bOnlySelect);
 
                 UInt32 result = 0;
                 //dbc的命名输入框 
                 //名字不需要
-                garravex.GARRAVEXFilePath = _Path;
+                dbc.DBCFilePath = _Path;
 
                 // TryParse sets result to 0 on failure, so unparsable header text is saved as 0
                 // rather than carrying the previous field's value.
                 UInt32.TryParse(txtCanID.Text, out result);
-                garravex.CanID = result;
+                dbc.CanID = result;
                 UInt32.TryParse(txtPackSend.Text, out result);
-                garravex.SendNum = result;
+                dbc.SendNum = result;
                 UInt32.TryParse(txtPackInterval.Text, out result);
-                garravex.Interval = result;
-                garravex.CycleMode = (GARRAVEX.CycleType)(byte)comboBoxCycleType.SelectedIndex;
-                garravex.PackSend = (GARRAVEX.SendMode)(byte)comboBoxPackSendType.SelectedIndex;
-                garravex.Remark = txtRemark.Text;
-                garravex.sendType = GARRAVEX.Type.ID;
+                dbc.Interval = result;
+                dbc.CycleMode = (DBC.CycleType)(byte)comboBoxCycleType.SelectedIndex;
+                dbc.PackSend = (DBC.SendMode)(byte)comboBoxPackSendType.SelectedIndex;
+                dbc.Remark = txtRemark.Text;
+                dbc.sendType = DBC.Type.ID;
 
                 UInt32.TryParse(txtAdjacentInterval.Text, out result);
-                garravex.AdjacentInterval = result;
-                garravex.IsCanFD = checkBoxCanFD.Checked;
+                dbc.AdjacentInterval = result;
+                dbc.IsCanFD = checkBoxCanFD.Checked;
                 return true;
             }
             catch (Exception ex)
@@ -2016,14 +2016,14 @@ namespace Steps
             {
                 // An ID of 0 is reported before empty data. Only the first offending row is
                 // reported, numbered from 1.
-                int index = BinGarravexView.ListBinMsgView.FindIndex(p => p.ID == 0x0);
+                int index = BinDbcView.ListBinMsgView.FindIndex(p => p.ID == 0x0);
                 if (index != -1)
                 {
                     value = string.Format(Resource2.LineIs0, colMsgID.HeaderText, index + 1);
                     return value;
                 }
 
-                index = BinGarravexView.ListBinMsgView.FindIndex(p => string.IsNullOrWhiteSpace(p.strData));
+                index = BinDbcView.ListBinMsgView.FindIndex(p => string.IsNullOrWhiteSpace(p.strData));
                 if (index != -1)
                 {
                     value = string.Format(Resource2.LineIsEmpty, colData.HeaderText, index + 1);
@@ -2047,7 +2047,7 @@ namespace Steps
             try
             {
                 int loopIndex = 0;
-                foreach (var add in BinGarravexView.ListBinMsgView)
+                foreach (var add in BinDbcView.ListBinMsgView)
                 {
                     string addValue = CheckDataAddInfo(add);
                     if (!string.IsNullOrWhiteSpace(addValue))
@@ -2190,7 +2190,7 @@ namespace Steps
                     }
                     if (frameValue.Equals(Resource.StandardFrame))
                     {
-                        BinGarravexView.ListBinMsgView[row].FrameType = 1;
+                        BinDbcView.ListBinMsgView[row].FrameType = 1;
                         dataGridViewSendList.Invalidate(dataGridViewSendList.GetCellDisplayRectangle(colFrameType.Index, row, false));
                     }
                 }
@@ -2217,9 +2217,9 @@ namespace Steps
                     return;
                 }
                 int index = from.SelectionStart;//返回值对应当前cell的内容长度
-                string curValue = GARRAVEXMessage.GetHexEmptyHexStr(from.Text.Substring(0, index));
+                string curValue = DBCMessage.GetHexEmptyHexStr(from.Text.Substring(0, index));
                 string nextValue = from.Text.Substring(index);
-                string textValue = GARRAVEXMessage.GetHexEmptyHexStr(from.Text);
+                string textValue = DBCMessage.GetHexEmptyHexStr(from.Text);
 
                 index = curValue.Length;
                 if (index > 0 && index % 2 == 0 && !string.IsNullOrWhiteSpace(nextValue))
@@ -2329,7 +2329,7 @@ namespace Steps
                     }
                     if (data > 0x7FF)
                     {
-                        BinGarravexView.ListBinMsgView[row].ID = 0x7FF;
+                        BinDbcView.ListBinMsgView[row].ID = 0x7FF;
                         dataGridViewSendList.Invalidate(dataGridViewSendList.GetCellDisplayRectangle(colMsgID.Index, row, false));
                     }
                 }
@@ -2353,14 +2353,14 @@ namespace Steps
                 dataGridViewSendList.EndEdit();
 
                 //dbc的角度，发送就一个词
-                BinGarravex = new GARRAVEX();
-                if (!CtrolToGarravex(BinGarravex, true))
+                BinDbc = new DBC();
+                if (!CtrolToDbc(BinDbc, true))
                 {
                     return false;
                 }
                 // A CAN interface of 0 is refused only when there are messages to send. The
                 // designer sets txtCanID's Max to 8.
-                if (BinGarravex.CanID == 0 && BinGarravex.messages.Count > 0)
+                if (BinDbc.CanID == 0 && BinDbc.messages.Count > 0)
                 {
                     string str = Resource.CanIDNoSet;
                     LogFile.LogHit(str);
@@ -2368,7 +2368,7 @@ namespace Steps
                     return false;
                 }
                 // In CtrlBinData mode at most 10 messages may be handed over.
-                if (_binDataShowMode == BinDataWnd.ShowMode.CtrlBinData && BinGarravex.messages.Count > 10)
+                if (_binDataShowMode == BinDataWnd.ShowMode.CtrlBinData && BinDbc.messages.Count > 10)
                 {
                     MessageBox.Show(Resource.SendMaxCanData, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
@@ -2399,11 +2399,11 @@ namespace Steps
                 // A trailing "*" marks unsaved file changes.
                 if (_isFileChanged)
                 {
-                    title = string.Format("{0}  {1}*", Resource.SendGarravexGeneral, _Path);
+                    title = string.Format("{0}  {1}*", Resource.SendDbcGeneral, _Path);
                 }
                 else
                 {
-                    title = string.Format("{0}  {1}", Resource.SendGarravexGeneral, _Path);
+                    title = string.Format("{0}  {1}", Resource.SendDbcGeneral, _Path);
                 }
                 this.Text = title;
                 // The title reaches BinDataWnd either as the direct parent or through a
@@ -2437,7 +2437,7 @@ namespace Steps
             // Zeroing RowCount first makes the virtual grids drop every row and query the model
             // again. Call this after the list or BinMsgViewEdit changes.
             dataGridViewSendList.RowCount = 0;
-            dataGridViewSendList.RowCount = BinGarravexView.ListBinMsgView.Count;
+            dataGridViewSendList.RowCount = BinDbcView.ListBinMsgView.Count;
 
             dataGridViewAutoAdd.RowCount = 0;
             dataGridViewAutoAdd.RowCount = BinMsgViewEdit.ListDataAdd.Count;
@@ -2446,22 +2446,22 @@ namespace Steps
         /// <summary>
         /// 刷新控件到dbc
         /// </summary>
-        /// <param name="garravex"></param>
-        public void RefreshPackCtrol(GARRAVEX garravex)
+        /// <param name="dbc"></param>
+        public void RefreshPackCtrol(DBC dbc)
         {
             // Assigning these controls raises their change events, so callers that must not mark
-            // the file changed set _isLoading around this call. _Path is taken from the GARRAVEX, and
+            // the file changed set _isLoading around this call. _Path is taken from the DBC, and
             // later saves write there.
-            comboBoxCycleType.SelectedIndex = (byte)garravex.CycleMode;
-            comboBoxPackSendType.SelectedIndex = (byte)garravex.PackSend;
-            txtPackSend.Text = garravex.SendNum.ToString();
-            txtPackInterval.Text = garravex.Interval.ToString();
-            txtRemark.Text = garravex.Remark;
-            txtCanID.Text = garravex.CanID.ToString();
-            _Path = garravex.GARRAVEXFilePath;
-            txtAdjacentInterval.Text = garravex.AdjacentInterval.ToString();
+            comboBoxCycleType.SelectedIndex = (byte)dbc.CycleMode;
+            comboBoxPackSendType.SelectedIndex = (byte)dbc.PackSend;
+            txtPackSend.Text = dbc.SendNum.ToString();
+            txtPackInterval.Text = dbc.Interval.ToString();
+            txtRemark.Text = dbc.Remark;
+            txtCanID.Text = dbc.CanID.ToString();
+            _Path = dbc.DBCFilePath;
+            txtAdjacentInterval.Text = dbc.AdjacentInterval.ToString();
             // Set last so the CAN FD limits are applied for the loaded settings.
-            checkBoxCanFD.Checked = garravex.IsCanFD;
+            checkBoxCanFD.Checked = dbc.IsCanFD;
         }
 
     }

@@ -34,15 +34,15 @@ namespace Steps
         /// The index in this list is the CAN tab index, and Init keeps it equal to the configured
         /// CAN count, at most 8.
         /// </summary>
-        private List<GARRAVEX> _listCanGarravex = new List<GARRAVEX>();
-        public List<GARRAVEX> ListCanGarravex { get => _listCanGarravex; set => _listCanGarravex = value; }
+        private List<DBC> _listCanDbc = new List<DBC>();
+        public List<DBC> ListCanDbc { get => _listCanDbc; set => _listCanDbc = value; }
 
         /// <summary>
         /// The index in this list is the RS485 tab index, with the same length rules as the CAN
         /// list.
         /// </summary>
-        private List<GARRAVEX> _listRs485 = new List<GARRAVEX>();
-        public List<GARRAVEX> ListRs485 { get => _listRs485; set => _listRs485 = value; }
+        private List<DBC> _listRs485 = new List<DBC>();
+        public List<DBC> ListRs485 { get => _listRs485; set => _listRs485 = value; }
 
 
         /// <summary>
@@ -72,11 +72,11 @@ namespace Steps
                 List<string> lstNames = new List<string>();
                 if (_dicCount.ContainsKey(NetCommItem.Type.CAN))
                 {
-                    if (_listCanGarravex.Count > _dicCount[NetCommItem.Type.CAN])
+                    if (_listCanDbc.Count > _dicCount[NetCommItem.Type.CAN])
                     {
                         // Drops entries beyond the configured count. For example, count 3 with 5
                         // entries gives RemoveRange(3, 2).
-                        _listCanGarravex.RemoveRange(_dicCount[NetCommItem.Type.CAN], _listCanGarravex.Count - _dicCount[NetCommItem.Type.CAN]);
+                        _listCanDbc.RemoveRange(_dicCount[NetCommItem.Type.CAN], _listCanDbc.Count - _dicCount[NetCommItem.Type.CAN]);
                     }
 
                     List<SuperTabControlPanel> lstPanel = GetTabPanelCan();
@@ -90,12 +90,12 @@ namespace Steps
                         }
                         SuperTabControlPanel tabPanel = lstPanel[nIndex];
 
-                        if (nIndex >= _listCanGarravex.Count)
+                        if (nIndex >= _listCanDbc.Count)
                         {
-                            _listCanGarravex.Add(new GARRAVEX());
+                            _listCanDbc.Add(new DBC());
                         }
-                        // Garravex
-                        BinDataEdit binDataEdit = new BinDataEdit(_listCanGarravex[nIndex].Clone(), _showType);
+                        // Dbc
+                        BinDataEdit binDataEdit = new BinDataEdit(_listCanDbc[nIndex].Clone(), _showType);
                         binDataEdit.TopLevel = false;
                         tabPanel.Controls.Add(binDataEdit);
                         binDataEdit.Dock = DockStyle.Fill;
@@ -123,9 +123,9 @@ namespace Steps
 
                         if (nIndex >= _listRs485.Count)
                         {
-                            _listRs485.Add(new GARRAVEX());
+                            _listRs485.Add(new DBC());
                         }
-                        // Garravex
+                        // Dbc
                         Rs485BinDataEdit binDataEdit = new Rs485BinDataEdit(_listRs485[nIndex].Clone(), _showType);
                         binDataEdit.TopLevel = false;
                         tabPanel.Controls.Add(binDataEdit);
@@ -174,7 +174,7 @@ namespace Steps
         // 自然顺序
         private List<SuperTabControlPanel> GetTabPanelCan()
         {
-            // The list order is the tab order. btnOk_Click maps a panel to its slot in _listCanGarravex
+            // The list order is the tab order. btnOk_Click maps a panel to its slot in _listCanDbc
             // through IndexOf on this list.
             return new List<SuperTabControlPanel>() { tabPanelCan1, tabPanelCan2, tabPanelCan3, tabPanelCan4, tabPanelCan5,
                                                       tabPanelCan6, tabPanelCan7, tabPanelCan8};
@@ -360,9 +360,9 @@ namespace Steps
                         }
                         // 重新获取
                         int index = lstPanelCan.IndexOf(selectedTab);
-                        if (index != -1 && index < _listCanGarravex.Count)
+                        if (index != -1 && index < _listCanDbc.Count)
                         {
-                            _listCanGarravex[index] = binDataEdit.BinGarravex;
+                            _listCanDbc[index] = binDataEdit.BinDbc;
                             if (binDataEdit.IsChanged)
                             {
                                 IsChanged = true;   // 编辑过
@@ -383,7 +383,7 @@ namespace Steps
                         int index = lstPanelRs485.IndexOf(selectedTab);
                         if (index != -1 && index < _listRs485.Count)
                         {
-                            _listRs485[index] = rs485BinDataEdit.BinGarravex;
+                            _listRs485[index] = rs485BinDataEdit.BinDbc;
                             if (rs485BinDataEdit.IsChanged)
                             {
                                 IsChanged = true;   // 编辑过
@@ -413,7 +413,7 @@ namespace Steps
 
                 // The ID check runs only after every editor has committed, so it compares the
                 // values just written back. A rejection still leaves those values in the lists.
-                if(!CheckGarravexId())
+                if(!CheckDbcId())
                 {
                     return false;
                 }
@@ -436,7 +436,7 @@ namespace Steps
                 SuperTabControlPanel selectedTab = superTabControl.SelectedPanel;
                 if (selectedTab == null)
                     return;
-                // GARRAVEX
+                // DBC
                 BinDataEdit binDataEdit = GetBinDataEdit(selectedTab.Controls);
                 if (binDataEdit != null)
                 {
@@ -472,7 +472,7 @@ namespace Steps
                 if (selectedTab == null)
                     return;
 
-                // GARRAVEX
+                // DBC
                 BinDataEdit binDataEdit = GetBinDataEdit(selectedTab.Controls);
                 if (binDataEdit != null)
                 {
@@ -507,7 +507,7 @@ namespace Steps
                 if (selectedTab == null)
                     return;
 
-                // GARRAVEX
+                // DBC
                 BinDataEdit binDataEdit = GetBinDataEdit(selectedTab.Controls);
                 if (binDataEdit != null)
                 {
@@ -542,7 +542,7 @@ namespace Steps
                 if (selectedTab == null)
                     return;
 
-                // GARRAVEX
+                // DBC
                 BinDataEdit binDataEdit = GetBinDataEdit(selectedTab.Controls);
                 if (binDataEdit != null)
                 {
@@ -651,24 +651,24 @@ namespace Steps
             }
         }
 
-        public bool CheckGarravexId()
+        public bool CheckDbcId()
         {
             try
             {
                 // The loop stops one short of the end because the last entry has nothing after it
                 // to compare with.
-                for (int i = 0; i < _listCanGarravex.Count - 1; i++)
+                for (int i = 0; i < _listCanDbc.Count - 1; i++)
                 {
                     // An entry with no messages is not checked against later entries. It can still
                     // be reported as the duplicate of an earlier entry that has messages.
-                    if (_listCanGarravex[i].messages.Count == 0)
+                    if (_listCanDbc[i].messages.Count == 0)
                         continue;
                     // FindIndex searches from the next entry to the end of the list, so each pair
                     // is compared once. For example, IDs [1, 2, 1] fail at i = 0, with the match
                     // at index 2.
-                    if (_listCanGarravex.FindIndex(i + 1, (p) => { return p.CanID == _listCanGarravex[i].CanID; }) != -1)
+                    if (_listCanDbc.FindIndex(i + 1, (p) => { return p.CanID == _listCanDbc[i].CanID; }) != -1)
                     {
-                        MessageBox.Show(string.Format(Common.Resource.Resource1.TheSameCANInterfaceExists, _listCanGarravex[i].CanID), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(string.Format(Common.Resource.Resource1.TheSameCANInterfaceExists, _listCanDbc[i].CanID), Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -698,29 +698,29 @@ namespace Steps
         /// <summary>
         /// CAN and RS485 entries are picked out by sendType. Entries of any other type are ignored.
         /// </summary>
-        public void RefreshBinData(List<GARRAVEX> listGarravex,SMBUS smbus)
+        public void RefreshBinData(List<DBC> listDbc,SMBUS smbus)
         {
             try
             {
-                List<GARRAVEX> listGarravexCan = listGarravex.FindAll(p => { return p.sendType == GARRAVEX.Type.Can; });
-                List<GARRAVEX> listGarravexRs485 = listGarravex.FindAll(p => { return p.sendType == GARRAVEX.Type.Rs485; });
+                List<DBC> listDbcCan = listDbc.FindAll(p => { return p.sendType == DBC.Type.Can; });
+                List<DBC> listDbcRs485 = listDbc.FindAll(p => { return p.sendType == DBC.Type.Rs485; });
 
                 // CAN
                 int canCount = 0;
                 int rs485Count = 0;
-                if (listGarravexCan.Count > 0)
+                if (listDbcCan.Count > 0)
                 {
                     List<SuperTabControlPanel> lstPanel = GetTabPanelCan();
                     // Capped at the eight panels, so any extra DBCs are ignored. For example, 10
                     // CAN entries gives canCount 8.
-                    canCount = Math.Min(lstPanel.Count, listGarravexCan.Count);
+                    canCount = Math.Min(lstPanel.Count, listDbcCan.Count);
                     for (int index = 0; index < canCount; index++)
                     {
                         BinDataEdit binDataEdit = GetBinDataEdit(lstPanel[index].Controls);
-                        GARRAVEX item = new GARRAVEX();
-                        if(listGarravexCan.Count > index)
+                        DBC item = new DBC();
+                        if(listDbcCan.Count > index)
                         {
-                            item = listGarravexCan[index];
+                            item = listDbcCan[index];
                         }
                         if (binDataEdit != null)
                         {
@@ -731,7 +731,7 @@ namespace Steps
                         {
                             // A new editor is created only for panels at or beyond the configured
                             // count, because Init has already filled the panels below it. Data
-                            // placed in these new editors is not added to _listCanGarravex.
+                            // placed in these new editors is not added to _listCanDbc.
                             if (!_dicCount.ContainsKey(NetCommItem.Type.CAN) ||
                                 (_dicCount.ContainsKey(NetCommItem.Type.CAN) && _dicCount[NetCommItem.Type.CAN] <= index))
                             {
@@ -749,17 +749,17 @@ namespace Steps
                 // With no CAN entries, canCount is 0, which hides all eight CAN tabs.
                 VisibleSuperTabItemCan(canCount);
                 // RS485
-                if (listGarravexRs485.Count > 0)
+                if (listDbcRs485.Count > 0)
                 {
                     List<SuperTabControlPanel> lstPanel = GetTabPanelRs485();
-                    rs485Count = Math.Min(lstPanel.Count, listGarravexRs485.Count);
+                    rs485Count = Math.Min(lstPanel.Count, listDbcRs485.Count);
                     for (int index = 0; index < rs485Count; index++)
                     {
                         Rs485BinDataEdit binDataEditRs485 = GetRs485BinDataEdit(lstPanel[index].Controls);
-                        GARRAVEX item = new GARRAVEX();
-                        if (listGarravexRs485.Count > index)
+                        DBC item = new DBC();
+                        if (listDbcRs485.Count > index)
                         {
-                            item = listGarravexRs485[index];
+                            item = listDbcRs485[index];
                         }
                         if (binDataEditRs485 != null)
                         {

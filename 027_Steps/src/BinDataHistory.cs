@@ -1,4 +1,4 @@
-extern alias garravexnet;
+extern alias dbcnet;
 using Common;
 using Common.Resource;
 using CommonCtrl;
@@ -60,8 +60,8 @@ namespace Steps
                 // A Form must stop being top level before it can be added to a panel's Controls,
                 // so this line must come before the Add.
                 _wnd.TopLevel = false;
-                _wnd.ListCanGarravex = new List<Common.GARRAVEX>();
-                _wnd.ListRs485 = new List<Common.GARRAVEX>();
+                _wnd.ListCanDbc = new List<Common.DBC>();
+                _wnd.ListRs485 = new List<Common.DBC>();
                 _wnd.DicCount = _dicCount;
                 _wnd.ShowType = BinDataWnd.ShowMode.Redisplay;
                 _wnd.EnableEdit = false;
@@ -178,10 +178,10 @@ namespace Steps
                 // data from the previous row.
                 var item = listBinDataLog[e.RowIndex].BinData;
 
-                List<Common.GARRAVEX> listGarravex = new List<Common.GARRAVEX>();
+                List<Common.DBC> listDbc = new List<Common.DBC>();
                 SMBUS smbus = new SMBUS();
-                garravexnet::GARRAVEX.Net.GARRAVEXDecode.DecodeBinData(item, listGarravex, smbus);
-                RefreshBinData(listGarravex, smbus);
+                dbcnet::DBC.Net.DBCDecode.DecodeBinData(item, listDbc, smbus);
+                RefreshBinData(listDbc, smbus);
             }
             catch (Exception err)
             {
@@ -244,7 +244,7 @@ namespace Steps
                             info.UnitID = Sql.ParseByte(dv, i, "unit_id");
                             info.ChlID = Sql.ParseByte(dv, i, "chl_id");
                             info.Time = Sql.ParseDateTime(dv, i, "send_time");
-                            var binData = Sql.ParseBytes(dv, i, "garravex_data");
+                            var binData = Sql.ParseBytes(dv, i, "dbc_data");
                             // The column bytes are read as text with the system default encoding
                             // and passed to StrChg.Str16ToBuf.
                             string str = Encoding.Default.GetString(binData);
@@ -273,10 +273,10 @@ namespace Steps
                         // without a click.
                         if (listBinDataLog.Count > 0)
                         {
-                            List<Common.GARRAVEX> listGarravex = new List<Common.GARRAVEX>();
+                            List<Common.DBC> listDbc = new List<Common.DBC>();
                             SMBUS smbus = new SMBUS();
-                            garravexnet::GARRAVEX.Net.GARRAVEXDecode.DecodeBinData(listBinDataLog[0].BinData, listGarravex, smbus);
-                            RefreshBinData(listGarravex, smbus);
+                            dbcnet::DBC.Net.DBCDecode.DecodeBinData(listBinDataLog[0].BinData, listDbc, smbus);
+                            RefreshBinData(listDbc, smbus);
                         }
 
                         HideProgress();
@@ -328,9 +328,9 @@ namespace Steps
             ProgressQuery.Update();
         }
 
-        private void RefreshBinData(List<Common.GARRAVEX> listGarravex, SMBUS smbus)
+        private void RefreshBinData(List<Common.DBC> listDbc, SMBUS smbus)
         {
-            _wnd.RefreshBinData(listGarravex, smbus);
+            _wnd.RefreshBinData(listDbc, smbus);
             _wnd.Invalidate();
         }
 

@@ -34,7 +34,7 @@ namespace Steps
             Rs485Bin,   //Rs485数据帧编辑
             SmbusBin,   //Smbus数据帧编辑
             // The names the right-click send menu gives them: the CAN/RS485/SMBus editor, the one-CAN, the RS485 and the SMBus (byte) editor.
-            CanGarravex = All, GeneralGarravex = CanBin, Rs485 = Rs485Bin, Byte = SmbusBin,
+            CanDbc = All, GeneralDbc = CanBin, Rs485 = Rs485Bin, Byte = SmbusBin,
         }
 
         /// <summary>
@@ -52,8 +52,8 @@ namespace Steps
         /// This is handed to the combined editor only; the single-bus editors do not receive it.
         /// </summary>
         private Dictionary<NetCommItem.Type, int> _dicCount = new Dictionary<NetCommItem.Type, int>();
-        private List<GARRAVEX> _listCanGarravex = new List<GARRAVEX>();
-        private List<GARRAVEX> _listRs485 = new List<GARRAVEX>();
+        private List<DBC> _listCanDbc = new List<DBC>();
+        private List<DBC> _listRs485 = new List<DBC>();
         private SMBUS _binSmbus = new SMBUS();
         private ControlStep.CtrlJumpType _ctrlJump;
         private EditType _binEditType;
@@ -159,7 +159,7 @@ namespace Steps
                 // window's properties even before OK is pressed.
                 BinDataEditItem binDataEditItem = new BinDataEditItem();
                 binDataEditItem.TopLevel = false;
-                binDataEditItem.ListCanGarravex = _listCanGarravex;
+                binDataEditItem.ListCanDbc = _listCanDbc;
                 binDataEditItem.ListRs485 = _listRs485;
                 binDataEditItem.Smbus = _binSmbus;
                 binDataEditItem.DicCount = _dicCount;
@@ -171,22 +171,22 @@ namespace Steps
             }
             else if (_binEditType == EditType.CanBin)
             {
-                // With an empty CAN list, a blank GARRAVEX tagged CAN_GARRAVEX is edited instead. If the
+                // With an empty CAN list, a blank DBC tagged CAN_DBC is edited instead. If the
                 // list holds several frames, only the first one is shown, and on OK the list is
                 // replaced by that single frame.
-                GARRAVEX garravex = null;
-                if (_listCanGarravex.Count > 0)
+                DBC dbc = null;
+                if (_listCanDbc.Count > 0)
                 {
-                    garravex = _listCanGarravex[0];
+                    dbc = _listCanDbc[0];
                 }
                 else
                 {
-                    garravex = new GARRAVEX();
-                    garravex.sendType = GARRAVEX.Type.CAN_GARRAVEX;
+                    dbc = new DBC();
+                    dbc.sendType = DBC.Type.CAN_DBC;
                 }
-                BinDataEdit binDataEdit = new BinDataEdit(garravex, ShowType);
+                BinDataEdit binDataEdit = new BinDataEdit(dbc, ShowType);
                 binDataEdit.TopLevel = false;
-                binDataEdit.BinGarravex = garravex;
+                binDataEdit.BinDbc = dbc;
                 // This assigns the _showType field directly, while the RS485 branch uses the
                 // ShowType property. The property only wraps the field, so both give the same
                 // value.
@@ -198,21 +198,21 @@ namespace Steps
             }
             else if (_binEditType == EditType.Rs485Bin)
             {
-                // This mirrors the CAN branch. An empty RS485 list gets a fresh GARRAVEX tagged
-                // Rs485_GARRAVEX, and otherwise only element 0 is edited.
-                GARRAVEX garravex = null;
+                // This mirrors the CAN branch. An empty RS485 list gets a fresh DBC tagged
+                // Rs485_DBC, and otherwise only element 0 is edited.
+                DBC dbc = null;
                 if (_listRs485.Count > 0)
                 {
-                    garravex = _listRs485[0];
+                    dbc = _listRs485[0];
                 }
                 else
                 {
-                    garravex = new GARRAVEX();
-                    garravex.sendType = GARRAVEX.Type.Rs485_GARRAVEX;
+                    dbc = new DBC();
+                    dbc.sendType = DBC.Type.Rs485_DBC;
                 }
-                Rs485BinDataEdit rs485BinDataEdit = new Rs485BinDataEdit(garravex, ShowType);
+                Rs485BinDataEdit rs485BinDataEdit = new Rs485BinDataEdit(dbc, ShowType);
                 rs485BinDataEdit.TopLevel = false;
-                rs485BinDataEdit.BinGarravex = garravex;
+                rs485BinDataEdit.BinDbc = dbc;
                 rs485BinDataEdit.BinDataShowMode = ShowType;
                 rs485BinDataEdit.EnableEdit = _enableEdit;
                 panelTabCtrl.Controls.Add(rs485BinDataEdit);
@@ -532,7 +532,7 @@ namespace Steps
                     {
                         return;
                     }
-                    ListCanGarravex = binDataEditItemWnd.ListCanGarravex;
+                    ListCanDbc = binDataEditItemWnd.ListCanDbc;
                     ListRs485 = binDataEditItemWnd.ListRs485;
                     BinSmbus = binDataEditItemWnd.Smbus;
                     if (binDataEditItemWnd.IsChanged)
@@ -555,7 +555,7 @@ namespace Steps
                     }
                     // The CAN result is always a one-element list holding the edited frame, even
                     // if the list that was passed in held more frames.
-                    ListCanGarravex = new List<GARRAVEX>() { binDataEdit.BinGarravex };
+                    ListCanDbc = new List<DBC>() { binDataEdit.BinDbc };
                     if (binDataEdit.IsChanged)
                     {
                         IsChanged = true;
@@ -572,7 +572,7 @@ namespace Steps
                     {
                         return;
                     }
-                    ListRs485 = new List<GARRAVEX>() { rs485BinDataEdit.BinGarravex };
+                    ListRs485 = new List<DBC>() { rs485BinDataEdit.BinDbc };
                     if (rs485BinDataEdit.IsChanged)
                     {
                         IsChanged = true;
@@ -602,8 +602,8 @@ namespace Steps
                 // Confirmation requires that ControlStep.GetBmsDataFrameCount report at least one
                 // frame across the CAN, RS485 and SMBus data combined. If the count is 0, an error
                 // is shown and the dialog stays open.
-                List<GARRAVEX> listDataFrame = new List<GARRAVEX>();
-                listDataFrame.AddRange(_listCanGarravex);
+                List<DBC> listDataFrame = new List<DBC>();
+                listDataFrame.AddRange(_listCanDbc);
                 listDataFrame.AddRange(_listRs485);
                 if (ControlStep.GetBmsDataFrameCount(listDataFrame, _binSmbus) == 0)
                 {
@@ -761,16 +761,16 @@ namespace Steps
         /// <summary>
         /// Can数据帧
         /// </summary>
-        public List<GARRAVEX> ListCanGarravex
+        public List<DBC> ListCanDbc
         {
-            set { _listCanGarravex = value; }
-            get { return _listCanGarravex; }
+            set { _listCanDbc = value; }
+            get { return _listCanDbc; }
         }
 
         /// <summary>
         /// Rs485数据帧
         /// </summary>
-        public List<GARRAVEX> ListRs485
+        public List<DBC> ListRs485
         {
             set { _listRs485 = value; }
             get { return _listRs485; }

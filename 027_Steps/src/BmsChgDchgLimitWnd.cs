@@ -35,10 +35,10 @@ namespace Steps
         /// <summary>
         /// 通讯协议
         /// </summary>
-        public List<GARRAVEX> ListGarravex
+        public List<DBC> ListDbc
         {
-            get { return _listGarravex; }
-            set { _listGarravex = value; }
+            get { return _listDbc; }
+            set { _listDbc = value; }
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace Steps
         /// </summary>
         private bool _enableEdit = true;
         private BmsChgDchgLimitParam _signalLimit = new BmsChgDchgLimitParam();
-        private List<GARRAVEX> _listGarravex = new List<GARRAVEX>();
+        private List<DBC> _listDbc = new List<DBC>();
         private Grouping _cusVarGroup = new Grouping();
         private SMBUS _smbus = new SMBUS();
         private StepType.type _stepType = Common.StepType.type.Cycle;
@@ -171,7 +171,7 @@ namespace Steps
 
 
                 colSig.Items.Clear();
-                foreach (string sig in Grouping.GetAllIfStr(ListGarravex, Smbus, CusVarGroup))
+                foreach (string sig in Grouping.GetAllIfStr(ListDbc, Smbus, CusVarGroup))
                 {
                     colSig.Items.Add(sig);
                 }
@@ -297,7 +297,7 @@ namespace Steps
                 if (colSig.Index == columnIndex)
                 {
                     string sig = thisCombox.GetItemText(thisCombox.SelectedItem);
-                    row.Cells[colUnit.Index].Value = Grouping.GetUnit(sig, ListGarravex, Smbus, CusVarGroup);
+                    row.Cells[colUnit.Index].Value = Grouping.GetUnit(sig, ListDbc, Smbus, CusVarGroup);
                 }
             }
             catch (Exception err)

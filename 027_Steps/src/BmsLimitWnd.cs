@@ -22,7 +22,7 @@ namespace Steps
         /// </summary>
         private bool _enableEdit = true;
         private Common.BmsLimitParam _bmsLimit = new Common.BmsLimitParam();
-        private List<Common.GARRAVEX> _listGarravex = new List<Common.GARRAVEX>();
+        private List<Common.DBC> _listDbc = new List<Common.DBC>();
         private Grouping _cusVarGroup = new Grouping();
         private SMBUS _smbus = new SMBUS();
         private ComboBox comboBoxType;
@@ -70,15 +70,15 @@ namespace Steps
             }
         }
 
-        public List<Common.GARRAVEX> ListGarravex
+        public List<Common.DBC> ListDbc
         {
             get
             {
-                return this._listGarravex;
+                return this._listDbc;
             }
             set
             {
-                this._listGarravex = value;
+                this._listDbc = value;
             }
         }
 
@@ -159,7 +159,7 @@ namespace Steps
                 foreach (Common.CompareBase.compareType bmsLimitCompareType in Common.CompareBase.DefaultBmsLimitCompareType)
                     colOperator.Items.Add(Common.CompareBase.Text(bmsLimitCompareType));
                 colSig.Items.Clear();
-                foreach (string allIfStr in Common.Grouping.GetAllIfStr(ListGarravex, Smbus, CusVarGroup))
+                foreach (string allIfStr in Common.Grouping.GetAllIfStr(ListDbc, Smbus, CusVarGroup))
                     colSig.Items.Add(allIfStr);
             }
             catch (Exception ex)
@@ -303,7 +303,7 @@ namespace Steps
                 // The unit always comes from the signal lookup, since the unit column is
                 // read-only. It can be empty when the lookup finds nothing, and then OK reports
                 // the row.
-                row.Cells[colUnit.Index].Value = Common.Grouping.GetUnit(text, ListGarravex, Smbus, CusVarGroup);
+                row.Cells[colUnit.Index].Value = Common.Grouping.GetUnit(text, ListDbc, Smbus, CusVarGroup);
             }
             catch (Exception ex)
             {

@@ -26,11 +26,11 @@ namespace Steps
             set { _enableEdit = value; }
         }
 
-        private List<Common.GARRAVEX> _listGarravex = new List<Common.GARRAVEX>();
-        public List<Common.GARRAVEX> ListGarravex
+        private List<Common.DBC> _listDbc = new List<Common.DBC>();
+        public List<Common.DBC> ListDbc
         {
-            get { return _listGarravex; }
-            set { _listGarravex = value; }
+            get { return _listDbc; }
+            set { _listDbc = value; }
         }
 
         private SMBUS _smbus = new SMBUS();
@@ -64,15 +64,15 @@ namespace Steps
         /// <summary>
         /// The buses the step file has, in the order their bits are numbered.
         /// </summary>
-        public static List<string> GetBusNames(List<Common.GARRAVEX> listGarravex, SMBUS smbus)
+        public static List<string> GetBusNames(List<Common.DBC> listDbc, SMBUS smbus)
         {
             List<string> names = new List<string>();
-            if (listGarravex != null)
+            if (listDbc != null)
             {
-                for (int i = 0; i < listGarravex.Count; i++)
+                for (int i = 0; i < listDbc.Count; i++)
                 {
-                    string path = listGarravex[i].GARRAVEXFilePath;
-                    names.Add(string.IsNullOrWhiteSpace(path) ? string.Format("{0}{1}", listGarravex[i].sendType, i + 1) : Path.GetFileName(path));
+                    string path = listDbc[i].DBCFilePath;
+                    names.Add(string.IsNullOrWhiteSpace(path) ? string.Format("{0}{1}", listDbc[i].sendType, i + 1) : Path.GetFileName(path));
                 }
             }
             if (smbus != null && (smbus.listChip.Count > 0 || !string.IsNullOrWhiteSpace(smbus.Path)))
@@ -103,7 +103,7 @@ namespace Steps
 
         private void BmsPrtSetWnd_Load(object sender, EventArgs e)
         {
-            List<string> names = GetBusNames(_listGarravex, _smbus);
+            List<string> names = GetBusNames(_listDbc, _smbus);
             foreach (string name in names)
             {
                 checkedListBoxBus.Items.Add(name, _bmsPrtSet != null && _bmsPrtSet.ListPrtSet.Contains(name));
@@ -129,7 +129,7 @@ namespace Steps
             {
                 chosen.Add(item.ToString());
             }
-            _bmsPrtSet = MakePrtSet(GetBusNames(_listGarravex, _smbus), chosen);
+            _bmsPrtSet = MakePrtSet(GetBusNames(_listDbc, _smbus), chosen);
             DialogResult = DialogResult.OK;
             Close();
         }

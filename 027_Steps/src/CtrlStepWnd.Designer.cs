@@ -38,7 +38,7 @@ namespace Steps
             this.comboBoxWhetherUsing = new System.Windows.Forms.ComboBox();
             this.labCanData = new DevComponents.DotNetBar.LabelX();
             this.dataGridViewCanData = new CommonCtrl.DataGridViewNF();
-            this.colGarravexData = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colDbcData = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.txtCloseTime = new CommonCtrl.LimitTextBox();
             this.txtOpenTime = new CommonCtrl.LimitTextBox();
             this.txtValue = new CommonCtrl.LimitTextBox();
@@ -261,7 +261,7 @@ namespace Steps
             this.dataGridViewCanData.ColumnHeadersHeight = 20;
             this.dataGridViewCanData.ColumnHeadersVisible = false;
             this.dataGridViewCanData.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colGarravexData});
+            this.colDbcData});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -294,13 +294,13 @@ namespace Steps
             this.dataGridViewCanData.TabIndex = 31;
             this.dataGridViewCanData.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewDataEdit_CellMouseClick);
             // 
-            // colGarravexData
+            // colDbcData
             // 
-            this.colGarravexData.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colGarravexData.HeaderText = "CAN数据帧";
-            this.colGarravexData.Name = "colGarravexData";
-            this.colGarravexData.ReadOnly = true;
-            this.colGarravexData.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colDbcData.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colDbcData.HeaderText = "CAN数据帧";
+            this.colDbcData.Name = "colDbcData";
+            this.colDbcData.ReadOnly = true;
+            this.colDbcData.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // txtCloseTime
             // 
@@ -453,7 +453,7 @@ namespace Steps
         private System.Windows.Forms.ComboBox comboBoxWhetherUsing;
         private DevComponents.DotNetBar.LabelX labCanData;
         private CommonCtrl.DataGridViewNF dataGridViewCanData;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colGarravexData;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDbcData;
         private DevComponents.DotNetBar.LabelX lblOcvTestMode;
         private System.Windows.Forms.Panel panelOcvTestMode;
         private System.Windows.Forms.CheckBox cbOcv2;

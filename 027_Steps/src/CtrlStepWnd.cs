@@ -43,7 +43,7 @@ namespace Steps
         private            SysConfigParam           _sysConfig      = new SysConfigParam();
         private            ControlStep              _ctrlStep       = new ControlStep();
         private            ControlStep.CtrlJumpType ctrlJump;
-        private            List<GARRAVEX>                _listGarravex        = new List<GARRAVEX>();
+        private            List<DBC>                _listDbc        = new List<DBC>();
         private            SMBUS                    _smbus          = new SMBUS();
         private            bool                     _isCtrlType;
         private            List<Control>            _listLabel      = new List<Control>();
@@ -248,24 +248,24 @@ namespace Steps
                 cbOcv2.Checked      = (_ctrlStep.OcvTestMode & (byte)2) != 0;
             }
 
-            // CAN data is edited in _listGarravex, _smbus and ctrlJump. It reaches the step only
+            // CAN data is edited in _listDbc, _smbus and ctrlJump. It reaches the step only
             // through GetCtrlData for CanOpearteCtrl.
-            CloneListGarravexSmbus();
-			// This must come after CloneListGarravexSmbus, because RefreshCanData reads _listGarravex and
+            CloneListDbcSmbus();
+			// This must come after CloneListDbcSmbus, because RefreshCanData reads _listDbc and
 			// _smbus.
 			InitDataGridView();
 		}
-        private void CloneListGarravexSmbus()
+        private void CloneListDbcSmbus()
         {
             try
             {
                 // ctrlJump is taken first, so it is kept even if copying the lists throws. Errors
                 // are logged and loading continues.
                 ctrlJump = _ctrlStep.CtrlJump;
-                _listGarravex = new List<GARRAVEX>();
-                foreach (var item in _ctrlStep.ListBinGarravex)
+                _listDbc = new List<DBC>();
+                foreach (var item in _ctrlStep.ListBinDbc)
                 {
-                    _listGarravex.Add(item.Clone());
+                    _listDbc.Add(item.Clone());
                 }
                 _smbus = _ctrlStep.BinSmbus.Clone();
             }
@@ -610,7 +610,7 @@ namespace Steps
                 // A CAN step takes the dialog's working copies of the jump setting, frame list and
                 // SMBus data. It needs at least one data frame.
                 ctrl.CtrlJump = ctrlJump;
-                ctrl.ListBinGarravex = _listGarravex;
+                ctrl.ListBinDbc = _listDbc;
                 ctrl.BinSmbus = _smbus;
                 if (ctrl.GetBmsDataFrameCount() == 0)
                 {
@@ -680,7 +680,7 @@ namespace Steps
         /// </summary>
         private void dataGridViewDataEdit_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            EditGarravexData();
+            EditDbcData();
             RefreshCanData();
         }
         private void RefreshCanData()
@@ -704,7 +704,7 @@ namespace Steps
                 LogFile.LogErr(ex.ToString());
             }
         }
-        public void EditGarravexData()
+        public void EditDbcData()
         {
             try
             {
@@ -717,31 +717,31 @@ namespace Steps
                 // Entries are split by sendType: CAN1 and CAN2 go to the CAN list, and the two
                 // CANDriverEx types go to the RS-485 list. An entry with any other sendType goes
                 // to neither list.
-                var listCan     = _listGarravex.FindAll(p => p.sendType == GARRAVEX.Type.CAN1 || p.sendType == GARRAVEX.Type.CAN2);
-                var listRs485   = _listGarravex.FindAll(p => p.sendType == GARRAVEX.Type.CANDriverEx || p.sendType == GARRAVEX.Type.CANDriverExDebug);
+                var listCan     = _listDbc.FindAll(p => p.sendType == DBC.Type.CAN1 || p.sendType == DBC.Type.CAN2);
+                var listRs485   = _listDbc.FindAll(p => p.sendType == DBC.Type.CANDriverEx || p.sendType == DBC.Type.CANDriverExDebug);
                 var bindDataWnd = new BinDataWnd();
                 bindDataWnd.BinEditType = BinDataWnd.EditType.All;
                 bindDataWnd.ShowType    = mode;
                 bindDataWnd.EnableEdit  = _enableEdit;
                 bindDataWnd.CtrlJump    = ctrlJump;
-                bindDataWnd.ListCanGarravex  = listCan;
+                bindDataWnd.ListCanDbc  = listCan;
                 bindDataWnd.ListRs485   = listRs485;
                 bindDataWnd.BinSmbus    = _smbus;
 
                 // Per-bus frame limits come from the system settings.
                 bindDataWnd.DicCount    = new Dictionary<NetCommItem.Type, int>
                 {
-                    {NetCommItem.Type.CAN,      (int) _sysConfig.sysSet.CanGarravexCount},
+                    {NetCommItem.Type.CAN,      (int) _sysConfig.sysSet.CanDbcCount},
                     {NetCommItem.Type.RS485,    (int) _sysConfig.sysSet.Rs485Count}
                 };
                 
                 if (bindDataWnd.ShowDialog() == DialogResult.OK)
                 {
-                    // After OK, _listGarravex becomes the editor's CAN list object with the RS-485
+                    // After OK, _listDbc becomes the editor's CAN list object with the RS-485
                     // entries appended, CAN first. Only what the editor returns is kept.
-                    _listGarravex.Clear();
-                    _listGarravex     = bindDataWnd.ListCanGarravex;
-                    _listGarravex.AddRange(bindDataWnd.ListRs485);
+                    _listDbc.Clear();
+                    _listDbc     = bindDataWnd.ListCanDbc;
+                    _listDbc.AddRange(bindDataWnd.ListRs485);
                     _smbus       = bindDataWnd.BinSmbus;
                     ctrlJump     = bindDataWnd.CtrlJump;
                 }
@@ -757,11 +757,11 @@ namespace Steps
         /// </summary>
         public string GetBmsCtrlStepText()
         {
-            return ControlStep.GetBmsCtrlStepText(_listGarravex, _smbus);
+            return ControlStep.GetBmsCtrlStepText(_listDbc, _smbus);
         }
         public string GetBmsCtrlStepTip()
         {
-            return ControlStep.GetBmsCtrlStepTip(_listGarravex, _smbus);
+            return ControlStep.GetBmsCtrlStepTip(_listDbc, _smbus);
         }
 	}
 }

@@ -204,9 +204,9 @@ namespace Steps
             }
         }
 
-        private void AddGarravexAxis(AdvTree advTree, Curve.AxisType axisType, string strName = "", string strUnit = "")
+        private void AddDbcAxis(AdvTree advTree, Curve.AxisType axisType, string strName = "", string strUnit = "")
         {
-            AddNodeAxis(advTree, axisType, Curve.AxisType.GARRAVEX, strName, strUnit);
+            AddNodeAxis(advTree, axisType, Curve.AxisType.DBC, strName, strUnit);
         }
         private void AddSmbusAxis(AdvTree advTree, Curve.AxisType axisType, string strName = "", string strUnit = "")
         {
@@ -408,14 +408,14 @@ namespace Steps
                         {
                             Common.Ndc.NdcFile curFile = (Common.Ndc.NdcFile)_file;
                             // SMBUS and custom-variable nodes are added inside this check as well,
-                            // so they appear only when the file has at least one GARRAVEX entry.
-                            if (curFile.GetAuxGARRAVEXCount() > 0)
+                            // so they appear only when the file has at least one DBC entry.
+                            if (curFile.GetAuxDBCCount() > 0)
                             {
-                                foreach (Tuple<Curve.AxisType, string[], Common.GARRAVEXSignal> each in curFile.GetAllGarravex())
+                                foreach (Tuple<Curve.AxisType, string[], Common.DBCSignal> each in curFile.GetAllDbc())
                                 {
                                     foreach (AdvTree tree in listAdvTree)
                                     {
-                                        AddGarravexAxis(tree, each.Item1, each.Item3.strName, each.Item3.Unit);
+                                        AddDbcAxis(tree, each.Item1, each.Item3.strName, each.Item3.Unit);
                                     }
                                 }
                                 foreach (Tuple<Curve.AxisType, string[], Common.BitRegister> each in curFile.GetAllSmbus())
@@ -447,7 +447,7 @@ namespace Steps
                             AddAuxAxis(each, AuxDataType.type.GPSAltitude, 0, 0, 0);
                             AddAuxAxis(each, AuxDataType.type.SpeedofVehicle, 0, 0, 0);
 
-                            AddGarravexAxis(each, Curve.AxisType.GARRAVEX);
+                            AddDbcAxis(each, Curve.AxisType.DBC);
                             AddSmbusAxis(each, Curve.AxisType.SMBUS);
                             AddCustomVarAxis(each, Curve.AxisType.CustomVar);
                         }
@@ -663,7 +663,7 @@ namespace Steps
                 row.Cells[colYAxis.Name].Value = yLine;
             }
 
-            else if (yLine.AxisType >= Curve.AxisType.GARRAVEX && (int)yLine.AxisType < 199999)
+            else if (yLine.AxisType >= Curve.AxisType.DBC && (int)yLine.AxisType < 199999)
             {
                 DataGridViewRow row = null;
                 List<DataGridViewRow> listRemove = new List<DataGridViewRow>();
@@ -676,11 +676,11 @@ namespace Steps
                         {
                             row = curRow;
                         }
-                        else if (curAxis.AxisType == Curve.AxisType.GARRAVEX)
+                        else if (curAxis.AxisType == Curve.AxisType.DBC)
                         {
                             row = curRow;
                         }
-                        else if (curAxis.AxisType < Curve.AxisType.GARRAVEX || (int)curAxis.AxisType >= 199999)
+                        else if (curAxis.AxisType < Curve.AxisType.DBC || (int)curAxis.AxisType >= 199999)
                         {
                             listRemove.Add(curRow);
                         }
@@ -1078,9 +1078,9 @@ namespace Steps
 
                     foreach (NodeAxis nc in adv.Nodes)
                     {
-                        if (nc.AxisType == Curve.AxisType.GARRAVEX && line.AxisType >= Curve.AxisType.GARRAVEX && (int)line.AxisType < 199999)
+                        if (nc.AxisType == Curve.AxisType.DBC && line.AxisType >= Curve.AxisType.DBC && (int)line.AxisType < 199999)
                         {
-                            if (line.AxisType == Curve.AxisType.GARRAVEX)
+                            if (line.AxisType == Curve.AxisType.DBC)
                             {
                                 adv.SelectedNode = nc;
                                 nc.Checked = true;
@@ -1122,7 +1122,7 @@ namespace Steps
                                 }
                             }
                         }
-                        // The GARRAVEX and SMBUS checks above are separate ifs. A group-level GARRAVEX or
+                        // The DBC and SMBUS checks above are separate ifs. A group-level DBC or
                         // SMBUS line therefore also reaches the equal-type branch below, where
                         // AddYLine finds the row already holding that node and reuses it, so no
                         // second row is created.
@@ -1386,18 +1386,18 @@ namespace Steps
                     }
                     return Common.AuxDataType.Text(_auxDataType, _auxID, _typeID);
                 }
-                else if (_AxisType >= Curve.AxisType.GARRAVEX && (int)_AxisType < 199999)
+                else if (_AxisType >= Curve.AxisType.DBC && (int)_AxisType < 199999)
                 {
-                    if (_AxisType == Curve.AxisType.GARRAVEX)
+                    if (_AxisType == Curve.AxisType.DBC)
                     {
-                        return Curve.AxisType.GARRAVEX.ToString();
+                        return Curve.AxisType.DBC.ToString();
                     }
                     else
                     {
                         // A signal without a name is shown by its offset inside the family. An
-                        // axis type 12 above GARRAVEX shows as "GARRAVEX12".
+                        // axis type 12 above DBC shows as "DBC12".
                         if (String.IsNullOrWhiteSpace(_signalName))
-                            return "GARRAVEX" + ((int)_AxisType - (int)Curve.AxisType.GARRAVEX).ToString();
+                            return "DBC" + ((int)_AxisType - (int)Curve.AxisType.DBC).ToString();
                         else
                             return _signalName;
                     }

@@ -42,14 +42,14 @@ namespace Steps
         /// <summary>
         /// 数据库列表
         /// </summary>
-        private List<GARRAVEX> _listGarravex = new List<GARRAVEX>();
+        private List<DBC> _listDbc = new List<DBC>();
         /// <summary>
         /// 数据库列表
         /// </summary>
-        public List<GARRAVEX> ListGARRAVEX
+        public List<DBC> ListDBC
         {
-            set { _listGarravex = value; }
-            get { return _listGarravex; }
+            set { _listDbc = value; }
+            get { return _listDbc; }
         }
         //自定义变量分组
         private Grouping _cusVarGroup = new Grouping();
@@ -982,13 +982,13 @@ namespace Steps
         {
             try
             {
-                // The list is rebuilt from every GARRAVEX, taking signals with NONE or READWRITE
+                // The list is rebuilt from every DBC, taking signals with NONE or READWRITE
                 // access, followed by SMBUS signals with NONE access. Row i of the signal grid is
                 // ListSigStr[i].
                 ListSigStr = new List<CustomValueView>();
                 List<string> listSignalStr = new List<string>();
-                List<GARRAVEX.ReadWrite> listDBCRW = new List<GARRAVEX.ReadWrite> { GARRAVEX.ReadWrite.NONE, GARRAVEX.ReadWrite.READWRITE };
-                foreach (GARRAVEX item in ListGARRAVEX)
+                List<DBC.ReadWrite> listDBCRW = new List<DBC.ReadWrite> { DBC.ReadWrite.NONE, DBC.ReadWrite.READWRITE };
+                foreach (DBC item in ListDBC)
                 {
                     listSignalStr.AddRange(item.GetPrefixSignalStr(listDBCRW, ""));
                 }

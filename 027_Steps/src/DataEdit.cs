@@ -93,7 +93,7 @@ namespace Steps
         private void btnOK_Click(object sender, EventArgs e)
         {
             // strBinData covers all nCount bytes and stays empty unless OK is pressed.
-            strBinData = GARRAVEXMessage.GetHexStr(_listData, false);
+            strBinData = DBCMessage.GetHexStr(_listData, false);
 
             this.Close();
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -9,7 +9,7 @@ using CommonCtrl;
 namespace Steps
 {
     /// <summary>
-    /// Dialog that edits a FollowStep. Set FolStep, ListGarravex and Smbus before showing it. Read
+    /// Dialog that edits a FollowStep. Set FolStep, ListDbc and Smbus before showing it. Read
     /// FolStep after an OK result.
     /// </summary>
     public class FollowStepWnd : Form
@@ -34,10 +34,10 @@ namespace Steps
         /// <summary>
         /// 脚本列表
         /// </summary>
-        public List<GARRAVEX> ListGarravex
+        public List<DBC> ListDbc
         {
-            get { return _listGarravex; }
-            set { _listGarravex = value; }
+            get { return _listDbc; }
+            set { _listDbc = value; }
         }
         /// <summary>
         /// SMBUS
@@ -57,7 +57,7 @@ namespace Steps
         private bool _bLoading;
         private bool _enableEdit = true;
         private FollowStep _folStep = new FollowStep();
-        private List<GARRAVEX> _listGarravex = new List<GARRAVEX>();
+        private List<DBC> _listDbc = new List<DBC>();
         private SMBUS _smbus = new SMBUS();
         #endregion
 
@@ -111,12 +111,12 @@ namespace Steps
                 // set.
                 comboBoxFollowType.SelectedIndex = 0;
                 comboBoxChgSignal.Items.Clear();
-                List<GARRAVEX.ReadWrite> listReadWrite = new List<GARRAVEX.ReadWrite>();
-                listReadWrite.Add(GARRAVEX.ReadWrite.Feedback);
-                listReadWrite.Add(GARRAVEX.ReadWrite.Operate);
+                List<DBC.ReadWrite> listReadWrite = new List<DBC.ReadWrite>();
+                listReadWrite.Add(DBC.ReadWrite.Feedback);
+                listReadWrite.Add(DBC.ReadWrite.Operate);
                 // Only Feedback and Operate signals are offered, followed by bit registers that
                 // can be read.
-                List<string> listSignal = Grouping.GetAllSignalIfStr(ListGarravex, listReadWrite);
+                List<string> listSignal = Grouping.GetAllSignalIfStr(ListDbc, listReadWrite);
                 listSignal.AddRange(Grouping.GetAllBitRegisterIfStr(Smbus, new List<SMBUS.RwType> { SMBUS.RwType.Read }));
                 foreach (string signalName in listSignal)
                 {
@@ -222,7 +222,7 @@ namespace Steps
             {
                 // The unit follows the selected signal. An empty unit later blocks OK in
                 // CheckParam.
-                labSignalUnit.Text = Grouping.GetUnit(comboBoxChgSignal.Text, ListGarravex, Smbus, new Grouping());
+                labSignalUnit.Text = Grouping.GetUnit(comboBoxChgSignal.Text, ListDbc, Smbus, new Grouping());
             }
         }
 
@@ -411,12 +411,12 @@ namespace Steps
                 }
                 string offsetText = string.Empty;
                 string factorText = string.Empty;
-                object signalOrVar = Grouping.GetSignalOrVar(comboBoxChgSignal.Text, ListGarravex, Smbus, new Grouping());
+                object signalOrVar = Grouping.GetSignalOrVar(comboBoxChgSignal.Text, ListDbc, Smbus, new Grouping());
                 if (signalOrVar != null)
                 {
-                    if (signalOrVar is GARRAVEXSignal)
+                    if (signalOrVar is DBCSignal)
                     {
-                        GARRAVEXSignal dbcsignal = signalOrVar as GARRAVEXSignal;
+                        DBCSignal dbcsignal = signalOrVar as DBCSignal;
                         offsetText = dbcsignal.dOffset.ToString();
                         factorText = dbcsignal.dFactor.ToString();
                     }

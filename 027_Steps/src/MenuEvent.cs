@@ -5,7 +5,7 @@ namespace Steps
 {
     /// <summary>
     /// Event data for a step-editor menu action. Every list starts empty rather than null, so a
-    /// handler can iterate ListStepPrt, ListIf, ListGARRAVEX and ListSmbusCnd without null checks unless
+    /// handler can iterate ListStepPrt, ListIf, ListDBC and ListSmbusCnd without null checks unless
     /// a caller assigns null through a setter.
     /// </summary>
     public partial class MenuEvent:
@@ -15,7 +15,7 @@ namespace Steps
         int _stepID;
         System.Collections.Generic.List<StepPrtParam> _listStepPrt = new System.Collections.Generic.List<StepPrtParam>();
         System.Collections.Generic.List<Common.ConditionStep> _listIf = new System.Collections.Generic.List<Common.ConditionStep>();
-        System.Collections.Generic.List<Common.DBCcndStep> _listGARRAVEX = new List<DBCcndStep>();
+        System.Collections.Generic.List<Common.DBCcndStep> _listDBC = new List<DBCcndStep>();
         System.Collections.Generic.List<Common.SmbusCnd> _listSmbusCnd = new List<SmbusCnd>();
         Common.StepAtlPrt _atlPrt;
         bool _applyAll;
@@ -27,7 +27,7 @@ namespace Steps
         /// </summary>
         public List<StepPrtParam> ListStepPrt { get { return _listStepPrt; } set { _listStepPrt = value; } }
         public List<Common.ConditionStep> ListIf { get { return _listIf; } set { _listIf = value; } }
-        public List<Common.DBCcndStep> ListGARRAVEX { get { return _listGARRAVEX; } set { _listGARRAVEX = value; } }
+        public List<Common.DBCcndStep> ListDBC { get { return _listDBC; } set { _listDBC = value; } }
         public List<Common.SmbusCnd> ListSmbusCnd { get { return _listSmbusCnd; } set { _listSmbusCnd = value; } }
         public Common.StepAtlPrt AtlPrt { get { return _atlPrt; } set { _atlPrt = value; } }
         public bool ApplyAll { get { return _applyAll; } set { _applyAll = value; } }

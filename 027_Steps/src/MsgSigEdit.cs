@@ -37,25 +37,25 @@ namespace Steps
             set { _sysConfParam = value; }
         }
 
-        public GARRAVEX GarravexEdit
+        public DBC DbcEdit
         {
-            get { return _garravexEdit; }
-            set { _garravexEdit = value; }
+            get { return _dbcEdit; }
+            set { _dbcEdit = value; }
         }
 
         private bool _enableEdit = true;
         private SysConfigParam _sysConfParam = new SysConfigParam();
-        private Common.GARRAVEX _garravexEdit;
-        GARRAVEXMessage msgEdit = new GARRAVEXMessage();
-        GARRAVEXSignal sigEdit = new GARRAVEXSignal();
+        private Common.DBC _dbcEdit;
+        DBCMessage msgEdit = new DBCMessage();
+        DBCSignal sigEdit = new DBCSignal();
         /// <summary>
         /// Holds at most one entry. The key records whether the copied rows were consecutive, and
         /// the value holds clones of those rows.
         /// </summary>
-        Dictionary<bool, List<GARRAVEXMessage>> dicCopyMsg = new Dictionary<bool, List<GARRAVEXMessage>>();
-        Dictionary<bool, List<GARRAVEXSignal>> dicCopySig = new Dictionary<bool, List<GARRAVEXSignal>>();
+        Dictionary<bool, List<DBCMessage>> dicCopyMsg = new Dictionary<bool, List<DBCMessage>>();
+        Dictionary<bool, List<DBCSignal>> dicCopySig = new Dictionary<bool, List<DBCSignal>>();
         // 解析
-        public Dictionary<int, List<GARRAVEXSignal>> dicSigConf = new Dictionary<int, List<GARRAVEXSignal>>();
+        public Dictionary<int, List<DBCSignal>> dicSigConf = new Dictionary<int, List<DBCSignal>>();
         // 颜色
         public Dictionary<int, Color> dicSigColor = new Dictionary<int, Color>();
         // 颜色 10
@@ -108,14 +108,14 @@ namespace Steps
         /// </summary>
         private bool IsCanFD;
 
-        public MsgSigEdit(GARRAVEX garravex, bool bCanFD)
+        public MsgSigEdit(DBC dbc, bool bCanFD)
         {
             // During construction, grid value changes do not mark the data as changed.
             _isLoading = true;
             InitializeComponent();
             // All edits go to the object returned by Clone, and the caller reads the result from
-            // GarravexEdit, so garravex itself is not edited here.
-            GarravexEdit = garravex.Clone();
+            // DbcEdit, so dbc itself is not edited here.
+            DbcEdit = dbc.Clone();
             this.IsCanFD = bCanFD;
             RefreshLanguage();
             Init();
@@ -131,7 +131,7 @@ namespace Steps
                 if (dataGridViewMsg.RowCount > 0 && MsgIndex >= 0)
                 {
                     dataGridViewMsg.CurrentCell = dataGridViewMsg.Rows[MsgIndex].Cells[0];
-                    msgEdit = GarravexEdit.messages[MsgIndex];
+                    msgEdit = DbcEdit.messages[MsgIndex];
 
                     dataGridViewSignal.RowCount = 0;
                     dataGridViewSignal.RowCount = msgEdit.vSignals.Count;
@@ -253,14 +253,14 @@ namespace Steps
         private void InitcolTransmitter()
         {
             this.colTransmitter.Items.Clear();
-            foreach (var item in GarravexEdit.Nodes)
+            foreach (var item in DbcEdit.Nodes)
             {
                 this.colTransmitter.Items.Add(item);
             }
             // DefVector is offered after the nodes, so values that
             // RefreshDataGridViewTransmitterReceiver resets to DefVector still match an entry in
             // the list.
-            this.colTransmitter.Items.Add(GARRAVEX.DefVector);
+            this.colTransmitter.Items.Add(DBC.DefVector);
         }        
 
         private void InitDataGridViewLayout()
@@ -305,10 +305,10 @@ namespace Steps
         {
             try
             {
-                dataGridViewMsg.RowCount = GarravexEdit.messages.Count;
+                dataGridViewMsg.RowCount = DbcEdit.messages.Count;
 
-                msgEdit = new GARRAVEXMessage();
-                if (GarravexEdit.messages.Count > 0)
+                msgEdit = new DBCMessage();
+                if (DbcEdit.messages.Count > 0)
                 {
                     // 编辑当前信号
                     if (dataGridViewMsg.CurrentCell != null)
@@ -316,16 +316,16 @@ namespace Steps
                         #region
 
                         int nIndex = dataGridViewMsg.CurrentCell.RowIndex;
-                        if (GarravexEdit.messages.Count > nIndex)
+                        if (DbcEdit.messages.Count > nIndex)
                         {
-                            msgEdit = GarravexEdit.messages[nIndex];
+                            msgEdit = DbcEdit.messages[nIndex];
                         }
 
                         #endregion
                     }
                     else
                     {
-                        msgEdit = GarravexEdit.messages[0];
+                        msgEdit = DbcEdit.messages[0];
                     }
                 }
 
@@ -336,7 +336,7 @@ namespace Steps
                 RefreshDataGridView();
 
                 dataGridViewEcu.RowCount = 0;
-                dataGridViewEcu.RowCount = GarravexEdit.Nodes.Count;
+                dataGridViewEcu.RowCount = DbcEdit.Nodes.Count;
             }
             catch (Exception ex)
             {
@@ -349,7 +349,7 @@ namespace Steps
             try
             {
                 this.MenuItemSetReceiver.DropDownItems.Clear();
-                foreach (var item in GarravexEdit.Nodes)
+                foreach (var item in DbcEdit.Nodes)
                 {
                     ToolStripMenuItem ti = new ToolStripMenuItem();
                     ti.Name = string.Format("MenuItemEcu_{0}", item);
@@ -422,40 +422,40 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= GarravexEdit.messages.Count || e.ColumnIndex >= GarravexView.GarravexFileEditMsgColType.Length)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= DbcEdit.messages.Count || e.ColumnIndex >= DbcView.DbcFileEditMsgColType.Length)
                 {
                     return;
                 }
 
-                var MsgItem = GarravexEdit.messages[e.RowIndex];
+                var MsgItem = DbcEdit.messages[e.RowIndex];
 
-                var colType = GarravexView.GarravexFileEditMsgColType[e.ColumnIndex];
+                var colType = DbcView.DbcFileEditMsgColType[e.ColumnIndex];
                 switch (colType)
                 {
-                    case GarravexView.ColType.序号:
+                    case DbcView.ColType.序号:
                         e.Value = (e.RowIndex + 1).ToString();
                         break;
-                    case GarravexView.ColType.信息名称:
+                    case DbcView.ColType.信息名称:
                         e.Value = MsgItem.Name;
                         break;
-                    case GarravexView.ColType.信息ID:
+                    case DbcView.ColType.信息ID:
                         // IDs are shown as hex without a prefix, and pushed text is read back as
                         // hex.
                         e.Value = MsgItem.nMessage_Id.ToString("X");
                         break;
-                    case GarravexView.ColType.信息帧类型:
+                    case DbcView.ColType.信息帧类型:
                         OnFrameType(MsgItem, e);
                         break;
-                    case GarravexView.ColType.信息帧格式:
+                    case DbcView.ColType.信息帧格式:
                         OnFrameFormat(MsgItem, e);
                         break;
-                    case GarravexView.ColType.Dlc:
+                    case DbcView.ColType.Dlc:
                         e.Value = MsgItem.bSize.ToString();
                         break;
-                    case GarravexView.ColType.信息发送者:
+                    case DbcView.ColType.信息发送者:
                         e.Value = MsgItem.Transmitter;
                         break;
-                    case GarravexView.ColType.注释:
+                    case DbcView.ColType.注释:
                         e.Value = MsgItem.MsgComment;
                         break;
                 }
@@ -466,7 +466,7 @@ namespace Steps
             }
         }
 
-        private void OnFrameType(GARRAVEXMessage Msg, DataGridViewCellValueEventArgs e)
+        private void OnFrameType(DBCMessage Msg, DataGridViewCellValueEventArgs e)
         {
             // Bit 0 of nFrame selects standard (0) or extended (1). Bit 1, read in OnFrameFormat,
             // selects data (0) or remote (1). Example: nFrame 3 shows as an extended remote frame.
@@ -480,7 +480,7 @@ namespace Steps
             }
         }
 
-        private void OnFrameFormat(GARRAVEXMessage Msg, DataGridViewCellValueEventArgs e)
+        private void OnFrameFormat(DBCMessage Msg, DataGridViewCellValueEventArgs e)
         {
             if (((Msg.nFrame >> 1) & 0x01) == 0)
             {
@@ -501,12 +501,12 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= GarravexEdit.messages.Count || e.ColumnIndex >= GarravexView.GarravexFileEditMsgColType.Length)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= DbcEdit.messages.Count || e.ColumnIndex >= DbcView.DbcFileEditMsgColType.Length)
                 {
                     return;
                 }
 
-                var colType = GarravexView.GarravexFileEditMsgColType[e.ColumnIndex];
+                var colType = DbcView.DbcFileEditMsgColType[e.ColumnIndex];
 
                 byte value = 0;
                 string svalue = string.Empty;
@@ -518,28 +518,28 @@ namespace Steps
                 // one above 255 is stored as 0.
                 Byte.TryParse(svalue, out value);
 
-                var MsgItem = GarravexEdit.messages[e.RowIndex];
+                var MsgItem = DbcEdit.messages[e.RowIndex];
                 switch (colType)
                 {
-                    case GarravexView.ColType.信息名称:
+                    case DbcView.ColType.信息名称:
                         MsgItem.Name = svalue;
                         break;
-                    case GarravexView.ColType.信息ID:
+                    case DbcView.ColType.信息ID:
                         MsgItem.nMessage_Id = StrChg.HexStrToUInt(svalue);
                         break;
-                    case GarravexView.ColType.信息帧类型:
+                    case DbcView.ColType.信息帧类型:
                         MsgItem.SetFrame(svalue);
                         break;
-                    case GarravexView.ColType.信息帧格式:
+                    case DbcView.ColType.信息帧格式:
                         MsgItem.SetFrame(svalue);
                         break;
-                    case GarravexView.ColType.Dlc:
+                    case DbcView.ColType.Dlc:
                         MsgItem.bSize = value;
                         break;
-                    case GarravexView.ColType.信息发送者:
+                    case DbcView.ColType.信息发送者:
                         MsgItem.Transmitter = svalue;
                         break;
-                    case GarravexView.ColType.注释:
+                    case DbcView.ColType.注释:
                         MsgItem.MsgComment = svalue;
                         break;
                 }
@@ -554,12 +554,12 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= GarravexEdit.messages.Count)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= DbcEdit.messages.Count)
                 {
                     return;
                 }
 
-                msgEdit = GarravexEdit.messages[e.RowIndex];
+                msgEdit = DbcEdit.messages[e.RowIndex];
 
                 dataGridViewSignal.RowCount = 0;
                 dataGridViewSignal.RowCount = msgEdit.vSignals.Count;
@@ -678,54 +678,54 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= msgEdit.vSignals.Count || e.ColumnIndex >= GarravexView.GarravexFileEditSigColType.Length)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= msgEdit.vSignals.Count || e.ColumnIndex >= DbcView.DbcFileEditSigColType.Length)
                 {
                     return;
                 }
 
                 var SigItem = this.msgEdit.vSignals[e.RowIndex];
 
-                var colType = GarravexView.GarravexFileEditSigColType[e.ColumnIndex];
+                var colType = DbcView.DbcFileEditSigColType[e.ColumnIndex];
                 switch (colType)
                 {
-                    case GarravexView.ColType.序号:
+                    case DbcView.ColType.序号:
                         e.Value = (e.RowIndex + 1).ToString();
                         break;
-                    case GarravexView.ColType.信号名称:
+                    case DbcView.ColType.信号名称:
                         e.Value = SigItem.strName;
                         break;
-                    case GarravexView.ColType.信号起点:
+                    case DbcView.ColType.信号起点:
                         e.Value = SigItem.iStartBit.ToString();
                         break;
-                    case GarravexView.ColType.信号長度:
+                    case DbcView.ColType.信号長度:
                         e.Value = SigItem.iLength.ToString();
                         break;
-                    case GarravexView.ColType.字节顺序:
+                    case DbcView.ColType.字节顺序:
                         // Order 1 displays as Intel, and every other value displays as Motorola.
                         e.Value = SigItem.Order == (byte)1 ? "Intel" : "Motorola";
                         break;
-                    case GarravexView.ColType.因子1:
+                    case DbcView.ColType.因子1:
                         e.Value = SigItem.dFactor.ToString();
                         break;
-                    case GarravexView.ColType.偏移量0:
+                    case DbcView.ColType.偏移量0:
                         e.Value = SigItem.dOffset.ToString();
                         break;
-                    case GarravexView.ColType.讯号单位:
+                    case DbcView.ColType.讯号单位:
                         e.Value = SigItem.Unit;
                         break;
-                    case GarravexView.ColType.数据类型:
+                    case DbcView.ColType.数据类型:
                         e.Value = SigItem.IsSigned ? "Signed" : "Unsigned";
                         break;
-                    case GarravexView.ColType.最小值:
+                    case DbcView.ColType.最小值:
                         e.Value = SigItem.dMininum.ToString();
                         break;
-                    case GarravexView.ColType.最大值:
+                    case DbcView.ColType.最大值:
                         e.Value = SigItem.dMaxinum.ToString();
                         break;
-                    case GarravexView.ColType.信号接收者:
+                    case DbcView.ColType.信号接收者:
                         e.Value = string.Join(",", SigItem.Receiver.ToArray());
                         break;
-                    case GarravexView.ColType.注释:
+                    case DbcView.ColType.注释:
                         e.Value = SigItem.strComment;
                         break;
                 }
@@ -746,17 +746,17 @@ namespace Steps
             {
                 nMsgIndex = dataGridViewMsg.CurrentCell.RowIndex;
             }
-            if (nMsgIndex >= GarravexEdit.messages.Count)
+            if (nMsgIndex >= DbcEdit.messages.Count)
             {
                 return;
             }
 
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= msgEdit.vSignals.Count || e.ColumnIndex >= GarravexView.GarravexFileEditSigColType.Length)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= msgEdit.vSignals.Count || e.ColumnIndex >= DbcView.DbcFileEditSigColType.Length)
             {
                 return;
             }
 
-            var colType = GarravexView.GarravexFileEditSigColType[e.ColumnIndex];
+            var colType = DbcView.DbcFileEditSigColType[e.ColumnIndex];
 
             string svalue = string.Empty;
             if (e.Value != null)
@@ -773,44 +773,44 @@ namespace Steps
             var SigItem = msgEdit.vSignals[e.RowIndex];
             switch (colType)
             {
-                case GarravexView.ColType.信号名称:
+                case DbcView.ColType.信号名称:
                     SigItem.strName = svalue;
                     break;
-                case GarravexView.ColType.信号起点:
+                case DbcView.ColType.信号起点:
                     SigItem.iStartBit = uvalue;
                     break;
-                case GarravexView.ColType.信号長度:
+                case DbcView.ColType.信号長度:
                     SigItem.iLength = uvalue;
                     break;
-                case GarravexView.ColType.字节顺序:
+                case DbcView.ColType.字节顺序:
                     // Only the exact text "Intel" sets 1. Anything else is stored as Motorola (0),
                     // which matches the display rule in CellValueNeeded.
                     SigItem.Order = (byte)(svalue.Equals("Intel") ? 1 : 0);
                     break;
-                case GarravexView.ColType.因子1:
+                case DbcView.ColType.因子1:
                     SigItem.dFactor = fvalue;
                     break;
-                case GarravexView.ColType.偏移量0:
+                case DbcView.ColType.偏移量0:
                     SigItem.dOffset = fvalue;
                     break;
-                case GarravexView.ColType.讯号单位:
+                case DbcView.ColType.讯号单位:
                     SigItem.Unit = svalue;
                     break;
-                case GarravexView.ColType.数据类型:
+                case DbcView.ColType.数据类型:
                     SigItem.IsSigned = svalue.Equals("Signed") ? true : false;
                     break;
-                case GarravexView.ColType.最小值:
+                case DbcView.ColType.最小值:
                     SigItem.dMininum = fvalue;
                     break;
-                case GarravexView.ColType.最大值:
+                case DbcView.ColType.最大值:
                     SigItem.dMaxinum = fvalue;
                     break;
-                case GarravexView.ColType.信号接收者:
+                case DbcView.ColType.信号接收者:
                     // Receivers are edited as comma-separated text, the same form CellValueNeeded
                     // joins them into. Empty entries are dropped.
                     SigItem.Receiver = svalue.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     break;
-                case GarravexView.ColType.注释:
+                case DbcView.ColType.注释:
                     SigItem.strComment = svalue;
                     break;
             }
@@ -916,12 +916,12 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= GarravexEdit.Nodes.Count)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= DbcEdit.Nodes.Count)
                 {
                     return;
                 }
 
-                var value = GarravexEdit.Nodes[e.RowIndex];
+                var value = DbcEdit.Nodes[e.RowIndex];
 
                 if (e.ColumnIndex == this.colEcuIndex.Index)
                 {
@@ -942,7 +942,7 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= GarravexEdit.Nodes.Count)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= DbcEdit.Nodes.Count)
                 {
                     return;
                 }
@@ -954,7 +954,7 @@ namespace Steps
                 }
                 if (e.ColumnIndex == this.colEcu.Index)
                 {
-                    GarravexEdit.Nodes[e.RowIndex] = value;
+                    DbcEdit.Nodes[e.RowIndex] = value;
                 }
             }
             catch (Exception ex)
@@ -1189,10 +1189,10 @@ namespace Steps
                 }
                 // Count >= nIndex lets the new message go at the end of the list. With no current
                 // cell, it goes first.
-                if (GarravexEdit.messages.Count >= nIndex)
+                if (DbcEdit.messages.Count >= nIndex)
                 {
-                    GarravexEdit.messages.Insert(nIndex, new GARRAVEXMessage());
-                    msgEdit = GarravexEdit.messages[nIndex];
+                    DbcEdit.messages.Insert(nIndex, new DBCMessage());
+                    msgEdit = DbcEdit.messages[nIndex];
 
                     // 刷新 
                     RefreshDataGridView();
@@ -1226,7 +1226,7 @@ namespace Steps
                 }
                 // On an empty list the new message goes to index 0; otherwise it goes below the
                 // current row.
-                if (GarravexEdit.messages.Count == 0)
+                if (DbcEdit.messages.Count == 0)
                 {
                     nIndex = 0;
                 }
@@ -1235,8 +1235,8 @@ namespace Steps
                     nIndex++;
                 }
 
-                GarravexEdit.messages.Insert(nIndex, new GARRAVEXMessage());
-                msgEdit = GarravexEdit.messages[nIndex];
+                DbcEdit.messages.Insert(nIndex, new DBCMessage());
+                msgEdit = DbcEdit.messages[nIndex];
 
                 // 刷新 
                 RefreshDataGridView();
@@ -1276,9 +1276,9 @@ namespace Steps
                 foreach (var item in dataGridNode)
                 {
                     // Each row is removed from the list and the grid together, so the virtual grid
-                    // stays aligned with GarravexEdit.messages. This relies on GetSelectRow with false
+                    // stays aligned with DbcEdit.messages. This relies on GetSelectRow with false
                     // returning keys in an order where one removal does not shift the next.
-                    GarravexEdit.messages.RemoveAt(item.Key);
+                    DbcEdit.messages.RemoveAt(item.Key);
                     dataGridView.Rows.RemoveAt(item.Key);
                 }
                 int nIndex = 0;
@@ -1286,15 +1286,15 @@ namespace Steps
                 {
                     nIndex = dataGridView.CurrentCell.RowIndex;
                 }
-                if (GarravexEdit.messages.Count > nIndex)
+                if (DbcEdit.messages.Count > nIndex)
                 {
-                    msgEdit = GarravexEdit.messages[nIndex];
+                    msgEdit = DbcEdit.messages[nIndex];
                 }
                 // With no messages left, a new empty message stands in so the signal grid shows no
                 // rows.
-                if (GarravexEdit.messages.Count == 0)
+                if (DbcEdit.messages.Count == 0)
                 {
-                    msgEdit = new GARRAVEXMessage();
+                    msgEdit = new DBCMessage();
                 }
                 RefreshDataGridView();
 
@@ -1337,12 +1337,12 @@ namespace Steps
                     // with First() whatever its key.
                     bLine = (list.First() + list.Count - 1 == list.Last() ? true : false);
                 }
-                dicCopyMsg[bLine] = new List<GARRAVEXMessage>();
+                dicCopyMsg[bLine] = new List<DBCMessage>();
                 foreach (var item in list)
                 {
                     // Copies are cloned so later edits to the source rows do not change the
                     // clipboard. Signal selection flags are cleared on the copies.
-                    var Msg = GarravexEdit.messages[item].Clone();
+                    var Msg = DbcEdit.messages[item].Clone();
                     foreach (var sig in Msg.vSignals)
                     {
                         sig.Selected = false;
@@ -1408,19 +1408,19 @@ namespace Steps
                 var nEnd = nStart + nCount - 1; // 也是最后一帧
                 for (int i = nStart, j = 0; i <= nEnd; i++, j++)
                 {
-                    if (GarravexEdit.messages.Count > i)
+                    if (DbcEdit.messages.Count > i)
                     {
                         // Each paste clones again, so one clipboard can be pasted several times
                         // without rows sharing objects.
-                        GarravexEdit.messages[i] = dicCopyMsg.First().Value[j].Clone();
+                        DbcEdit.messages[i] = dicCopyMsg.First().Value[j].Clone();
                     }
                     else
                     {
-                        GarravexEdit.messages.Add(dicCopyMsg.First().Value[j].Clone());
+                        DbcEdit.messages.Add(dicCopyMsg.First().Value[j].Clone());
                     }
                 }
 
-                msgEdit = GarravexEdit.messages[nEnd];
+                msgEdit = DbcEdit.messages[nEnd];
 
                 RefreshDataGridView();
 
@@ -1444,8 +1444,8 @@ namespace Steps
 
         private void MsgMenuItemClear_Click(object sender, EventArgs e)
         {
-            GarravexEdit.messages.Clear();
-            msgEdit = new GARRAVEXMessage();
+            DbcEdit.messages.Clear();
+            msgEdit = new DBCMessage();
             RefreshDataGridView();
 
             _isChanged = true;
@@ -1493,10 +1493,10 @@ namespace Steps
                 }
                 if (msgEdit.vSignals.Count >= nIndex)
                 {
-                    GARRAVEXSignal SigItem = new GARRAVEXSignal();
+                    DBCSignal SigItem = new DBCSignal();
                     // New signals start with DefVector as their only receiver, which keeps the
                     // receiver list from being empty.
-                    SigItem.Receiver = new List<string>() { GARRAVEX.DefVector };
+                    SigItem.Receiver = new List<string>() { DBC.DefVector };
                     msgEdit.vSignals.Insert(nIndex, SigItem);
 
                     // 刷新 
@@ -1527,7 +1527,7 @@ namespace Steps
                 {
                     nIndex = dataGridViewSignal.CurrentCell.RowIndex;
                 }
-                GARRAVEXSignal SigItem = new GARRAVEXSignal();
+                DBCSignal SigItem = new DBCSignal();
                 if (msgEdit.vSignals.Count > 0)
                 {
                     // The new signal is placed right after the current one, using the current
@@ -1557,7 +1557,7 @@ namespace Steps
                     // 0 with the default start bit and order.
                     nIndex++;
                 }
-                SigItem.Receiver = new List<string>() { GARRAVEX.DefVector };
+                SigItem.Receiver = new List<string>() { DBC.DefVector };
                 msgEdit.vSignals.Insert(nIndex, SigItem);
 
                 // 刷新 
@@ -1640,7 +1640,7 @@ namespace Steps
                 {
                     bLine = (list.First() + list.Count - 1 == list.Last() ? true : false);
                 }
-                dicCopySig[bLine] = new List<GARRAVEXSignal>();
+                dicCopySig[bLine] = new List<DBCSignal>();
                 foreach (var item in list)
                 {
                     var sig = msgEdit.vSignals[item].Clone();
@@ -1737,10 +1737,10 @@ namespace Steps
             try
             {
                 bool bChange = false;
-                string name = GARRAVEX.DefVector;
-                if (GarravexEdit.Nodes != null && GarravexEdit.Nodes.Count > 0)
+                string name = DBC.DefVector;
+                if (DbcEdit.Nodes != null && DbcEdit.Nodes.Count > 0)
                 {
-                    name = GarravexEdit.Nodes.First();
+                    name = DbcEdit.Nodes.First();
                 }
                 foreach (var row in NetCommWnd.GetSelectRow(dataGridViewSignal, true))
                 {
@@ -1751,9 +1751,9 @@ namespace Steps
                     if (SigItem.Receiver.FindIndex(p => p.Equals(name)) == -1)
                     {
                         SigItem.Receiver.Add(name);
-                        if (SigItem.Receiver.Contains(GARRAVEX.DefVector) && !name.Equals(GARRAVEX.DefVector))
+                        if (SigItem.Receiver.Contains(DBC.DefVector) && !name.Equals(DBC.DefVector))
                         {
-                            SigItem.Receiver.Remove(GARRAVEX.DefVector);
+                            SigItem.Receiver.Remove(DBC.DefVector);
                         }
                         bChange = true;
                     }
@@ -1797,9 +1797,9 @@ namespace Steps
                         SigItem.Receiver.Add(name);
                         // A chosen node replaces the DefVector placeholder. A signal that already
                         // has that node is left unchanged.
-                        if (SigItem.Receiver.Contains(GARRAVEX.DefVector))
+                        if (SigItem.Receiver.Contains(DBC.DefVector))
                         {
-                            SigItem.Receiver.Remove(GARRAVEX.DefVector);
+                            SigItem.Receiver.Remove(DBC.DefVector);
                         }
                         bChange = true;
                     }
@@ -1829,10 +1829,10 @@ namespace Steps
                     {
                         // Receivers are reset to DefVector alone. A signal already in that state
                         // is skipped, so the changed flag is not set needlessly.
-                        if (SigItem.Receiver.Count != 1 || !SigItem.Receiver[0].Equals(GARRAVEX.DefVector))
+                        if (SigItem.Receiver.Count != 1 || !SigItem.Receiver[0].Equals(DBC.DefVector))
                         {
                             SigItem.Receiver.Clear();
-                            SigItem.Receiver.Add(GARRAVEX.DefVector);
+                            SigItem.Receiver.Add(DBC.DefVector);
                             bChange = true;
                         }
                     }
@@ -1885,15 +1885,15 @@ namespace Steps
                 {
                     nIndex = dataGridViewEcu.CurrentCell.RowIndex;
                 }
-                if (GarravexEdit.Nodes.Count >= nIndex)
+                if (DbcEdit.Nodes.Count >= nIndex)
                 {
                     // The new node is empty and must be named before OK, because CheckEcu rejects
                     // empty names.
-                    GarravexEdit.Nodes.Insert(nIndex, string.Empty);
+                    DbcEdit.Nodes.Insert(nIndex, string.Empty);
 
                     // 刷新 
                     dataGridViewEcu.RowCount = 0;
-                    dataGridViewEcu.RowCount = GarravexEdit.Nodes.Count;
+                    dataGridViewEcu.RowCount = DbcEdit.Nodes.Count;
                     dataGridViewEcu.CurrentCell = dataGridViewEcu.Rows[nIndex].Cells[0];
                 }
 
@@ -1919,7 +1919,7 @@ namespace Steps
                 {
                     nIndex = dataGridViewEcu.CurrentCell.RowIndex;
                 }
-                if (GarravexEdit.Nodes.Count == 0)
+                if (DbcEdit.Nodes.Count == 0)
                 {
                     nIndex = 0;
                 }
@@ -1928,11 +1928,11 @@ namespace Steps
                     nIndex++;
                 }
 
-                GarravexEdit.Nodes.Insert(nIndex, string.Empty);
+                DbcEdit.Nodes.Insert(nIndex, string.Empty);
 
                 // 刷新 
                 dataGridViewEcu.RowCount = 0;
-                dataGridViewEcu.RowCount = GarravexEdit.Nodes.Count;
+                dataGridViewEcu.RowCount = DbcEdit.Nodes.Count;
                 dataGridViewEcu.CurrentCell = dataGridViewEcu.Rows[nIndex].Cells[0];
 
                 _isChanged = true;
@@ -1964,14 +1964,14 @@ namespace Steps
             var dataGridNode = NetCommWnd.GetSelectRow(dataGridView, false);
             foreach (var item in dataGridNode)
             {
-                GarravexEdit.Nodes.RemoveAt(item.Key);
+                DbcEdit.Nodes.RemoveAt(item.Key);
                 dataGridView.Rows.RemoveAt(item.Key);
                 _isChanged = true;
             }
             // After removal, RefreshNode clears references to the deleted nodes from transmitters
             // and receivers.
             dataGridView.RowCount = 0;
-            dataGridView.RowCount = GarravexEdit.Nodes.Count;
+            dataGridView.RowCount = DbcEdit.Nodes.Count;
 
             // 刷新
             RefreshNode();
@@ -1981,7 +1981,7 @@ namespace Steps
         {
             // Clearing the nodes and then calling RefreshNode sets every transmitter and receiver
             // back to DefVector.
-            GarravexEdit.Nodes.Clear();
+            DbcEdit.Nodes.Clear();
             this.dataGridViewEcu.RowCount = 0;
 
             // 刷新
@@ -2087,11 +2087,11 @@ namespace Steps
                     return;
                 }
 
-                GARRAVEXSignal SigItem = new GARRAVEXSignal();
+                DBCSignal SigItem = new DBCSignal();
                 SigItem.Order = (byte)1;    // intel
                 SigItem.iStartBit = (UInt32)nStart;
                 SigItem.iLength = (UInt32)listSelect.Count;
-                SigItem.Receiver = new List<string>() { GARRAVEX.DefVector };
+                SigItem.Receiver = new List<string>() { DBC.DefVector };
                 msgEdit.vSignals.Add(SigItem);
 
                 // 刷新 
@@ -2121,11 +2121,11 @@ namespace Steps
                     return;
                 }
 
-                GARRAVEXSignal SigItem = new GARRAVEXSignal();
+                DBCSignal SigItem = new DBCSignal();
                 SigItem.Order = (byte)0;    // Motorola
                 SigItem.iStartBit = (UInt32)nStart;
                 SigItem.iLength = (UInt32)listSelect.Count;
-                SigItem.Receiver = new List<string>() { GARRAVEX.DefVector };
+                SigItem.Receiver = new List<string>() { DBC.DefVector };
                 msgEdit.vSignals.Add(SigItem);
 
                 // 刷新 
@@ -2184,7 +2184,7 @@ namespace Steps
                     }
                     if (type.Equals(Resource.StandardFrame))
                     {
-                        GarravexEdit.messages[nRowIndex].SetFrame(Resource.ExtendFrame);
+                        DbcEdit.messages[nRowIndex].SetFrame(Resource.ExtendFrame);
                         dataGridViewMsg.Invalidate(dataGridViewMsg.GetCellDisplayRectangle(colFrameType.Index, nRowIndex, false));
                     }
                 }
@@ -2227,7 +2227,7 @@ namespace Steps
                     // 0x7FF clamps the stored ID to 0x7FF.
                     if (iId > 2047)
                     {
-                        GarravexEdit.messages[nRowIndex].nMessage_Id = 2047;
+                        DbcEdit.messages[nRowIndex].nMessage_Id = 2047;
                         dataGridViewMsg.Invalidate(dataGridViewMsg.GetCellDisplayRectangle(colMsgID.Index, nRowIndex, false));
                     }
                 }
@@ -2246,7 +2246,7 @@ namespace Steps
         {
             try
             {
-                // EndEdit runs first so pending cell edits are pushed into GarravexEdit before
+                // EndEdit runs first so pending cell edits are pushed into DbcEdit before
                 // checking. The checks run messages, then nodes, then signals, and only the first
                 // error found is shown.
                 dataGridViewMsg.EndEdit();
@@ -2292,7 +2292,7 @@ namespace Steps
             // Resetting RowCount to 0 first makes the virtual-mode grid drop its rows and ask for
             // every value again through CellValueNeeded.
             dataGridViewMsg.RowCount = 0;
-            dataGridViewMsg.RowCount = GarravexEdit.messages.Count;
+            dataGridViewMsg.RowCount = DbcEdit.messages.Count;
 
             dataGridViewSignal.RowCount = 0;
             dataGridViewSignal.RowCount = msgEdit.vSignals.Count;
@@ -2302,14 +2302,14 @@ namespace Steps
         /// 刷新信号布局
         /// </summary>
         /// <param name="Msg"></param>
-        public void RefreshSignalLayout(GARRAVEXMessage Msg)
+        public void RefreshSignalLayout(DBCMessage Msg)
         {
             try
             {
                 // Both maps are rebuilt from scratch on every call and are keyed by bit number.
                 // dicSigConf lists every signal covering a bit, and dicSigColor holds the fill
                 // color for that bit.
-                dicSigConf = new Dictionary<int, List<GARRAVEXSignal>>();
+                dicSigConf = new Dictionary<int, List<DBCSignal>>();
                 dicSigColor = new Dictionary<int, Color>();
                 int nIndex = 0;
                 Color color = listColor[0];
@@ -2320,7 +2320,7 @@ namespace Steps
                     // Sorting by start bit fixes which signal comes first in each dicSigConf list
                     // and assigns colors in layout order. nIndex % 8 cycles through listColor
                     // entries 0 to 7 only. Entries 8 and 9 are kept for the arrow lines.
-                    foreach (GARRAVEXSignal SigItem in newList)
+                    foreach (DBCSignal SigItem in newList)
                     {
                         // 每个信号颜色不同
                         color = listColor[nIndex % 8];
@@ -2329,7 +2329,7 @@ namespace Steps
                             // 不存在
                             if (!dicSigConf.ContainsKey((int)nbit))
                             {
-                                dicSigConf.Add((int)nbit, new List<GARRAVEXSignal>() { SigItem });
+                                dicSigConf.Add((int)nbit, new List<DBCSignal>() { SigItem });
                                 dicSigColor.Add((int)nbit, color);
                             }
                             else
@@ -2430,14 +2430,14 @@ namespace Steps
                 bool bSigChange = false;
                 // This pass covers every message, not only the one shown, so deleted or renamed
                 // nodes vanish from all transmitters and receivers.
-                foreach (GARRAVEXMessage Msg in GarravexEdit.messages)
+                foreach (DBCMessage Msg in DbcEdit.messages)
                 {
                     // 发送方
-                    if (!Msg.Transmitter.Equals(GARRAVEX.DefVector) && !GarravexEdit.Nodes.Contains(Msg.Transmitter))
+                    if (!Msg.Transmitter.Equals(DBC.DefVector) && !DbcEdit.Nodes.Contains(Msg.Transmitter))
                     {
                         // A transmitter that is neither DefVector nor a current node falls back to
                         // DefVector.
-                        Msg.Transmitter = GARRAVEX.DefVector;
+                        Msg.Transmitter = DBC.DefVector;
                         bMsgChange = true;
                     }
 
@@ -2451,18 +2451,18 @@ namespace Steps
 
                         for (int i = 0; i < list.Count; i++)
                         {
-                            if (!list[i].Equals(GARRAVEX.DefVector) && !GarravexEdit.Nodes.Contains(list[i]))
+                            if (!list[i].Equals(DBC.DefVector) && !DbcEdit.Nodes.Contains(list[i]))
                             {
                                 SigItem.Receiver.Remove(list[i]);
                                 bSigChange = true;
                             }
                         }
 
-                        // A signal left with no receivers gets GARRAVEX.DefVector back, so the receiver
+                        // A signal left with no receivers gets DBC.DefVector back, so the receiver
                         // list is never empty after this pass.
                         if (SigItem.Receiver.Count == 0)
                         {
-                            SigItem.Receiver.Add(GARRAVEX.DefVector);
+                            SigItem.Receiver.Add(DBC.DefVector);
                         }
                     }
                 }
@@ -2666,17 +2666,17 @@ namespace Steps
             try
             {
                 int nMsg = 0;
-                while (nMsg < GarravexEdit.messages.Count)
+                while (nMsg < DbcEdit.messages.Count)
                 {
                     // Empty names are caught before the duplicate search would compare them.
-                    if (string.IsNullOrWhiteSpace(GarravexEdit.messages[nMsg].Name))
+                    if (string.IsNullOrWhiteSpace(DbcEdit.messages[nMsg].Name))
                     {
                         sError = string.Format(Resource2.LineIsEmpty, colMsgName.HeaderText, nMsg + 1);
                         return sError;
                     }
 
                     //报文名称一样
-                    int nSameMsgName = GarravexEdit.messages.FindIndex(nMsg + 1, p => p.Name.Equals(GarravexEdit.messages[nMsg].Name));
+                    int nSameMsgName = DbcEdit.messages.FindIndex(nMsg + 1, p => p.Name.Equals(DbcEdit.messages[nMsg].Name));
                     // Searching from nMsg + 1 reports each duplicate pair once, at its first
                     // occurrence, using 1-based line numbers. Names compare case-sensitively, so
                     // "Abc" and "abc" are distinct.
@@ -2687,7 +2687,7 @@ namespace Steps
                     }
 
                     //报文ID一样
-                    int nSameMsgID = GarravexEdit.messages.FindIndex(nMsg + 1, p => p.nMessage_Id == GarravexEdit.messages[nMsg].nMessage_Id);
+                    int nSameMsgID = DbcEdit.messages.FindIndex(nMsg + 1, p => p.nMessage_Id == DbcEdit.messages[nMsg].nMessage_Id);
                     if (nSameMsgID != -1)
                     {
                         sError = string.Format(ResourceN.SameLineInfo, colMsgID.HeaderText, nMsg + 1, nSameMsgID + 1);
@@ -2711,7 +2711,7 @@ namespace Steps
             try
             {
                 int nMsg = 0;
-                foreach (GARRAVEXMessage Msg in GarravexEdit.messages)
+                foreach (DBCMessage Msg in DbcEdit.messages)
                 {
                     // The first failing message stops the check, and its 1-based line is prefixed
                     // to the signal error.
@@ -2734,7 +2734,7 @@ namespace Steps
             }
         }
 
-        public string CheckSignal(GARRAVEXMessage MsgItem)
+        public string CheckSignal(DBCMessage MsgItem)
         {
             string sError = string.Empty;
             try
@@ -2787,7 +2787,7 @@ namespace Steps
             try
             {
                 int nEcu = 0;
-                foreach (string item in GarravexEdit.Nodes)
+                foreach (string item in DbcEdit.Nodes)
                 {
                     if (string.IsNullOrWhiteSpace(item))
                     {
@@ -2797,7 +2797,7 @@ namespace Steps
 
                     // Same forward search as the message check, so a duplicate node name is
                     // reported once and compared case-sensitively.
-                    int nSame = GarravexEdit.Nodes.FindIndex(nEcu + 1, p => p.Equals(item));
+                    int nSame = DbcEdit.Nodes.FindIndex(nEcu + 1, p => p.Equals(item));
                     if (nSame != -1)
                     {
                         sError = string.Format(ResourceN.EcuListeSameAsLine, nEcu + 1, nSame + 1, colEcu.HeaderText);

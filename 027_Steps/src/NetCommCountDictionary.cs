@@ -4,7 +4,7 @@ namespace Steps
 {
     /// <summary>
     /// The bus counts of the BMS editors (BinDataWnd.DicCount, BinDataHistory.DicCount) are ints;
-    /// the system settings keep them as uint (SystemSet.CanGarravexCount, Rs485Count), and the
+    /// the system settings keep them as uint (SystemSet.CanDbcCount, Rs485Count), and the
     /// channel menu fills the dictionary from them directly. This takes such a count as it is.
     /// </summary>
     public static class NetCommCountDictionary

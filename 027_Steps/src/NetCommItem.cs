@@ -19,11 +19,11 @@ namespace Steps
         /// <summary>
         /// Entry i belongs to CAN tab i; Init trims or pads the list to DicCount[Type.CAN].
         /// </summary>
-        public List<GARRAVEX> ListCanGarravex { get => _listCanGarravex; set => _listCanGarravex = value; }
+        public List<DBC> ListCanDbc { get => _listCanDbc; set => _listCanDbc = value; }
         /// <summary>
         /// Entry i belongs to RS485 tab i; Init trims or pads the list to DicCount[Type.RS485].
         /// </summary>
-        public List<GARRAVEX> ListRs485 { get => _listRs485; set => _listRs485 = value; }
+        public List<DBC> ListRs485 { get => _listRs485; set => _listRs485 = value; }
 
         /// <summary>
         /// 每一类通讯的数量，例如8个CAN接口，4个Rs485接口
@@ -33,14 +33,14 @@ namespace Steps
         /// 允许编辑
         /// </summary>
         private Boolean _enableEdit = true;
-        private List<GARRAVEX> _listCanGarravex = new List<GARRAVEX>();        //CAN接口的数据
-        private List<GARRAVEX> _listRs485 = new List<GARRAVEX>();        //485接口的数据
+        private List<DBC> _listCanDbc = new List<DBC>();        //CAN接口的数据
+        private List<DBC> _listRs485 = new List<DBC>();        //485接口的数据
         private SysConfigParam _sysConfig = new SysConfigParam();      //系统配置
 
         /// <summary>
         /// 显示类型
         /// </summary>
-        public CanGarravexEdit.ShowMode ShowType { get => _showType; set => _showType = value; }
+        public CanDbcEdit.ShowMode ShowType { get => _showType; set => _showType = value; }
 
         /// <summary>
         /// 数据库是否被修改
@@ -50,7 +50,7 @@ namespace Steps
         /// <summary>
         /// 显示类型
         /// </summary>
-        private CanGarravexEdit.ShowMode _showType;
+        private CanDbcEdit.ShowMode _showType;
         /// <summary>
         /// 是否更改
         /// </summary>
@@ -88,11 +88,11 @@ namespace Steps
                 if (_dicCount.ContainsKey(Type.CAN))
                 {
                     //判断CAN接口连接是否被改变
-                    if (_listCanGarravex.Count > _dicCount[Type.CAN])
+                    if (_listCanDbc.Count > _dicCount[Type.CAN])
                     {
                         // Drops entries past the configured bus count. For example, a count of 3
                         // with 5 entries gives RemoveRange(3, 2), so the last two are removed.
-                        _listCanGarravex.RemoveRange(_dicCount[Type.CAN], _listCanGarravex.Count - _dicCount[Type.CAN]);
+                        _listCanDbc.RemoveRange(_dicCount[Type.CAN], _listCanDbc.Count - _dicCount[Type.CAN]);
                     }
 
                     List<SuperTabControlPanel> listCan = GetTabPanelCan();
@@ -104,24 +104,24 @@ namespace Steps
                         {
                             SuperTabControlPanel panel = listCan[i];
                             //当实际CAN接口大于集合数量，则添加一个CAN接口自动分配的1个内存
-                            if (i >= _listCanGarravex.Count)
+                            if (i >= _listCanDbc.Count)
                             {
                                 // Pads the list so index i exists before it is cloned, keeping
                                 // list index equal to panel index.
-                                _listCanGarravex.Add(new GARRAVEX());
+                                _listCanDbc.Add(new DBC());
                             }
                             // The editor is given Clone() of the list entry; the list slot itself
                             // is reassigned only in btnOk_Click, from SendDBCinfo.
-                            CanGarravexEdit garravexEdit = new CanGarravexEdit(_sysConfig, _listCanGarravex[i].Clone(), _showType, CusVarGroup);
+                            CanDbcEdit dbcEdit = new CanDbcEdit(_sysConfig, _listCanDbc[i].Clone(), _showType, CusVarGroup);
                             // A form must stop being top-level before it can be added to another
                             // control's Controls; WinForms throws otherwise.
-                            garravexEdit.TopLevel = false;
-                            panel.Controls.Add(garravexEdit);
-                            garravexEdit.Dock = DockStyle.Fill;
-                            garravexEdit.EnableEdit = _enableEdit;
-                            garravexEdit.Show();
+                            dbcEdit.TopLevel = false;
+                            panel.Controls.Add(dbcEdit);
+                            dbcEdit.Dock = DockStyle.Fill;
+                            dbcEdit.EnableEdit = _enableEdit;
+                            dbcEdit.Show();
 
-                            listStr.Add(garravexEdit.Text);
+                            listStr.Add(dbcEdit.Text);
                         }
                     }
 
@@ -147,16 +147,16 @@ namespace Steps
                             //当实际RS485接口大于集合数量，则添加一个RS485接口自动分配的1个内存
                             if (i >= _listRs485.Count)
                             {
-                                _listRs485.Add(new GARRAVEX());
+                                _listRs485.Add(new DBC());
                             }
 
-                            Rs485Edit garravexEdit = new Rs485Edit(_listRs485[i].Clone(), _showType, CusVarGroup);
-                            garravexEdit.TopLevel = false;
-                            panel.Controls.Add(garravexEdit);
-                            garravexEdit.Dock = DockStyle.Fill;
-                            garravexEdit.EnableEdit = _enableEdit;
-                            garravexEdit.Show();
-                            listStr.Add(garravexEdit.Text);
+                            Rs485Edit dbcEdit = new Rs485Edit(_listRs485[i].Clone(), _showType, CusVarGroup);
+                            dbcEdit.TopLevel = false;
+                            panel.Controls.Add(dbcEdit);
+                            dbcEdit.Dock = DockStyle.Fill;
+                            dbcEdit.EnableEdit = _enableEdit;
+                            dbcEdit.Show();
+                            listStr.Add(dbcEdit.Text);
                         }
                     }
 
@@ -197,7 +197,7 @@ namespace Steps
         /// <returns></returns>
         private List<SuperTabControlPanel> GetTabPanelCan()
         {
-            // Position in this list is the bus index used by _listCanGarravex and by btnOk_Click.
+            // Position in this list is the bus index used by _listCanDbc and by btnOk_Click.
             List<SuperTabControlPanel> listCanPanel = new List<SuperTabControlPanel>()
             {
                 tabPanelCan1,tabPanelCan2,tabPanelCan3,tabPanelCan4,tabPanelCan5,tabPanelCan6,tabPanelCan7,tabPanelCan8,
@@ -294,11 +294,11 @@ namespace Steps
                 // A null SelectedPanel leads to the catch below and is only logged.
                 SuperTabControlPanel curPanel = superTabControl.SelectedPanel;
                 // Only CAN editors have a find window to close; RS485 panels are passed over.
-                CanGarravexEdit garravexEdit = GetCanGarravexEdit(curPanel.Controls);
-                if (garravexEdit != null)
+                CanDbcEdit dbcEdit = GetCanDbcEdit(curPanel.Controls);
+                if (dbcEdit != null)
                 {
                     //判断标签集合里有没有标签的搜索界面
-                    garravexEdit.CloseFindWnd();
+                    dbcEdit.CloseFindWnd();
                 }
             }
             catch (Exception ex)
@@ -318,11 +318,11 @@ namespace Steps
             {
                 CommItemEvent arg = new CommItemEvent();
                 SuperTabControlPanel curPanel = superTabControl.SelectedPanel;
-                CanGarravexEdit garravexEdit = GetCanGarravexEdit(curPanel.Controls);
+                CanDbcEdit dbcEdit = GetCanDbcEdit(curPanel.Controls);
                 // Panels without an editor leave the parent title as it was.
-                if (garravexEdit != null)
+                if (dbcEdit != null)
                 {
-                    arg.Title = garravexEdit.Text;
+                    arg.Title = dbcEdit.Text;
                     RefreshText(sender, arg);
                 }
                 else
@@ -351,10 +351,10 @@ namespace Steps
                     if (vari is SuperTabControlPanel)
                     {
                         SuperTabControlPanel cur = vari as SuperTabControlPanel;
-                        CanGarravexEdit garravexEdit = GetCanGarravexEdit(cur.Controls);
-                        if (garravexEdit != null)
+                        CanDbcEdit dbcEdit = GetCanDbcEdit(cur.Controls);
+                        if (dbcEdit != null)
                         {
-                            garravexEdit.GARRAVEXEdit_FormClosed(sender, e);
+                            dbcEdit.DBCEdit_FormClosed(sender, e);
                         }
                     }
                 }
@@ -380,10 +380,10 @@ namespace Steps
                 if (vari is SuperTabControlPanel)
                 {
                     SuperTabControlPanel cur = vari as SuperTabControlPanel;
-                    CanGarravexEdit garravexEdit = GetCanGarravexEdit(cur.Controls);
-                    if (garravexEdit != null)
+                    CanDbcEdit dbcEdit = GetCanDbcEdit(cur.Controls);
+                    if (dbcEdit != null)
                     {
-                        garravexEdit.GARRAVEXEdit_FormClosing(sender, e);
+                        dbcEdit.DBCEdit_FormClosing(sender, e);
                         continue;
                     }
                     Rs485Edit rs485Edit = GetRs485Edit(cur.Controls);
@@ -415,23 +415,23 @@ namespace Steps
                     if (vari is SuperTabControlPanel)
                     {
                         SuperTabControlPanel cur = vari as SuperTabControlPanel;
-                        CanGarravexEdit garravexEdit = GetCanGarravexEdit(cur.Controls);
-                        if (garravexEdit != null)
+                        CanDbcEdit dbcEdit = GetCanDbcEdit(cur.Controls);
+                        if (dbcEdit != null)
                         {
-                            if (!garravexEdit.btnOk_Click())
+                            if (!dbcEdit.btnOk_Click())
                             {
                                 superTabControl.SelectedPanel = cur;
                                 return false;
                             }
 
                             // GetTabPanelCan keeps a fixed order, so the index found here is the
-                            // bus index; Init has padded _listCanGarravex to that length.
+                            // bus index; Init has padded _listCanDbc to that length.
                             int nIndex = listCan.IndexOf(cur);
                             if (nIndex != -1)
                             {
-                                _listCanGarravex[nIndex] = garravexEdit.SendDBCinfo;
+                                _listCanDbc[nIndex] = dbcEdit.SendDBCinfo;
                                 // IsChanged is only ever set to true here, never cleared.
-                                if (garravexEdit.isGarravexChanged) IsChanged = true;
+                                if (dbcEdit.isDbcChanged) IsChanged = true;
                             }
 
                             continue;
@@ -448,7 +448,7 @@ namespace Steps
                             int nIndex = list485.IndexOf(cur);
                             if (nIndex != -1)
                             {
-                                _listRs485[nIndex] = rs485Edit.Garravex485;
+                                _listRs485[nIndex] = rs485Edit.Dbc485;
                                 if (rs485Edit.IsChanged) IsChanged = true;
                             }
 
@@ -459,7 +459,7 @@ namespace Steps
 
                 // Runs after every editor has been written back, so the duplicate check sees the
                 // edited bus numbers.
-                if (!CheckGarravexId())
+                if (!CheckDbcId())
                 {
                     return false;
                 }
@@ -484,10 +484,10 @@ namespace Steps
                 // is looked for first.
                 SuperTabControlPanel curPanel = superTabControl.SelectedPanel;
                 if (curPanel == null) return;
-                CanGarravexEdit garravexEdit = GetCanGarravexEdit(curPanel.Controls);
-                if (garravexEdit != null)
+                CanDbcEdit dbcEdit = GetCanDbcEdit(curPanel.Controls);
+                if (dbcEdit != null)
                 {
-                    garravexEdit.btnNew_Click(sender, e);
+                    dbcEdit.btnNew_Click(sender, e);
                     return;
                 }
                 Rs485Edit rs485Edit = GetRs485Edit(curPanel.Controls);
@@ -512,10 +512,10 @@ namespace Steps
             {
                 SuperTabControlPanel curPanel = superTabControl.SelectedPanel;
                 if (curPanel == null) return;
-                CanGarravexEdit garravexEdit = GetCanGarravexEdit(curPanel.Controls);
-                if (garravexEdit != null)
+                CanDbcEdit dbcEdit = GetCanDbcEdit(curPanel.Controls);
+                if (dbcEdit != null)
                 {
-                    garravexEdit.btnOpen_Click(sender, e);
+                    dbcEdit.btnOpen_Click(sender, e);
                     return;
                 }
                 Rs485Edit rs485Edit = GetRs485Edit(curPanel.Controls);
@@ -540,10 +540,10 @@ namespace Steps
             {
                 SuperTabControlPanel curPanel = superTabControl.SelectedPanel;
                 if (curPanel == null) return;
-                CanGarravexEdit garravexEdit = GetCanGarravexEdit(curPanel.Controls);
-                if (garravexEdit != null)
+                CanDbcEdit dbcEdit = GetCanDbcEdit(curPanel.Controls);
+                if (dbcEdit != null)
                 {
-                    garravexEdit.btnSave_Click(sender, e);
+                    dbcEdit.btnSave_Click(sender, e);
                     return;
                 }
                 Rs485Edit rs485Edit = GetRs485Edit(curPanel.Controls);
@@ -568,10 +568,10 @@ namespace Steps
             {
                 SuperTabControlPanel curPanel = superTabControl.SelectedPanel;
                 if (curPanel == null) return;
-                CanGarravexEdit garravexEdit = GetCanGarravexEdit(curPanel.Controls);
-                if (garravexEdit != null)
+                CanDbcEdit dbcEdit = GetCanDbcEdit(curPanel.Controls);
+                if (dbcEdit != null)
                 {
-                    garravexEdit.btnSaveAs_Click(sender, e);
+                    dbcEdit.btnSaveAs_Click(sender, e);
                     return;
                 }
                 Rs485Edit rs485Edit = GetRs485Edit(curPanel.Controls);
@@ -678,17 +678,17 @@ namespace Steps
         /// </summary>
         /// <param name="controls"></param>
         /// <returns></returns>
-        public CanGarravexEdit GetCanGarravexEdit(Control.ControlCollection controls)
+        public CanDbcEdit GetCanDbcEdit(Control.ControlCollection controls)
         {
             try
             {
-                CanGarravexEdit info = null;
-                // Returns the first CanGarravexEdit in the collection, or null when there is none.
-                foreach (var variGarravex in controls)
+                CanDbcEdit info = null;
+                // Returns the first CanDbcEdit in the collection, or null when there is none.
+                foreach (var variDbc in controls)
                 {
-                    if (variGarravex is CanGarravexEdit)
+                    if (variDbc is CanDbcEdit)
                     {
-                        info = variGarravex as CanGarravexEdit;
+                        info = variDbc as CanDbcEdit;
                         break;
                     }
                 }
@@ -713,11 +713,11 @@ namespace Steps
             {
                 Rs485Edit info = null;
                 // Returns the first Rs485Edit in the collection, or null when there is none.
-                foreach (var variGarravex in controls)
+                foreach (var variDbc in controls)
                 {
-                    if (variGarravex is Rs485Edit)
+                    if (variDbc is Rs485Edit)
                     {
-                        info = variGarravex as Rs485Edit;
+                        info = variDbc as Rs485Edit;
                         break;
                     }
                 }
@@ -754,25 +754,25 @@ namespace Steps
         /// 检测CanId的值只能用一次
         /// </summary>
         /// <returns></returns>
-        public bool CheckGarravexId()
+        public bool CheckDbcId()
         {
             try
             {
                 // Each pair is checked from its earlier entry, so the last entry needs no pass of
                 // its own; with zero or one entry the loop does not run and the method returns
                 // true.
-                for (int i = 0; i < _listCanGarravex.Count - 1; i++)
+                for (int i = 0; i < _listCanDbc.Count - 1; i++)
                 {
                     // The empty-messages skip applies only to the earlier entry of a pair; a later
                     // entry matches on CanID whatever its messages. For example, CanIDs 1, 2, 1
                     // with a non-empty first entry give FindIndex(1, ...) = 2, so the check fails.
-                    if (_listCanGarravex[i].messages.Count == 0) continue;
+                    if (_listCanDbc[i].messages.Count == 0) continue;
                     //找出相同CanId的个数，判断是否大于1。若大于1，不允许继续
-                    int nIndex = _listCanGarravex.FindIndex(i + 1, p => p.CanID == _listCanGarravex[i].CanID);
+                    int nIndex = _listCanDbc.FindIndex(i + 1, p => p.CanID == _listCanDbc[i].CanID);
                     // Only the first duplicate found is reported before returning false.
                     if (nIndex != -1)
                     {
-                        MessageBox.Show(string.Format(Resource1.TheSameCANInterfaceExists, _listCanGarravex[i].CanID), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(string.Format(Resource1.TheSameCANInterfaceExists, _listCanDbc[i].CanID), Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
                     }
                 }
@@ -811,7 +811,7 @@ namespace Steps
             CAN = 1,
             RS485 = 2,
             // The names the right-click send menu gives them.
-            CanGarravex = CAN, Rs485 = RS485,
+            CanDbc = CAN, Rs485 = RS485,
         }
     }
 }

@@ -28,9 +28,9 @@ namespace Steps
         ///</summary>
         private bool _enableEdit = true;
 
-        CanGarravexEdit.ShowMode _showType = CanGarravexEdit.ShowMode.SendMode;
-        List<GARRAVEX> _listCanGarravex = new List<GARRAVEX>();
-        List<GARRAVEX> _listRs485 = new List<GARRAVEX>();
+        CanDbcEdit.ShowMode _showType = CanDbcEdit.ShowMode.SendMode;
+        List<DBC> _listCanDbc = new List<DBC>();
+        List<DBC> _listRs485 = new List<DBC>();
 
         SysConfigParam _sysConfig = new SysConfigParam();
 
@@ -75,19 +75,19 @@ namespace Steps
             set { _enableEdit = value; }
         }
 
-        public List<GARRAVEX> ListCanGarravex
+        public List<DBC> ListCanDbc
         {
-            get { return _listCanGarravex; }
-            set { _listCanGarravex = value; }
+            get { return _listCanDbc; }
+            set { _listCanDbc = value; }
         }
 
-        public List<GARRAVEX> ListRs485
+        public List<DBC> ListRs485
         {
             get { return _listRs485; }
             set { _listRs485 = value; }
         }
 
-        public CanGarravexEdit.ShowMode ShowType
+        public CanDbcEdit.ShowMode ShowType
         {
             get { return _showType; }
             set { _showType = value; }
@@ -131,12 +131,12 @@ namespace Steps
         {
             try
             {
-                if (ShowType == CanGarravexEdit.ShowMode.SendMode)
+                if (ShowType == CanDbcEdit.ShowMode.SendMode)
                 {
                     bar1.Visible = false;
                     PictureBox_Set.Visible = false;
                 }
-                else if (ShowType == CanGarravexEdit.ShowMode.RedisplayMode)
+                else if (ShowType == CanDbcEdit.ShowMode.RedisplayMode)
                 {
                     PictureBox_Set.Visible = false;
                     btnNew.Visible = false;
@@ -144,7 +144,7 @@ namespace Steps
                     btnSaveAs.Visible = false;
                     btnOK.Visible = false;
                 }
-                else if (ShowType == CanGarravexEdit.ShowMode.CtrlCanData)
+                else if (ShowType == CanDbcEdit.ShowMode.CtrlCanData)
                 {
                     bar1.Visible = false;
                     PictureBox_Set.Visible = false;
@@ -191,7 +191,7 @@ namespace Steps
             // before the form loads; values assigned afterwards never reach the page.
             _wnd = new NetCommItem(_sysConfig);
             _wnd.TopLevel = false;
-            _wnd.ListCanGarravex = _listCanGarravex;
+            _wnd.ListCanDbc = _listCanDbc;
             _wnd.ListRs485 = _listRs485;
             _wnd.DicCount = _dicCount;
             _wnd.CusVarGroup = CusVarGroup;
@@ -233,16 +233,16 @@ namespace Steps
                     _wnd.NetCommItem_FormClosed(sender,e);
                 }
                 // The state is stored as its integer enum value.
-                BTSAuto.Write("GARRAVEXEditWndState", ((int)this.WindowState).ToString());
+                BTSAuto.Write("DBCEditWndState", ((int)this.WindowState).ToString());
                 // The size is saved only from the Normal state, since a maximized or minimized
                 // size is not a usable restore size; other states store 1000 x 600 instead.
                 if (this.WindowState == FormWindowState.Normal)
                 {
-                    BTSAuto.WriteSize("GARRAVEXEditSize", this.Size);
+                    BTSAuto.WriteSize("DBCEditSize", this.Size);
                 }
                 else
                 {
-                    BTSAuto.WriteSize("GARRAVEXEditSize", new Size(1000, 600));
+                    BTSAuto.WriteSize("DBCEditSize", new Size(1000, 600));
                 }
             }
             catch (System.Exception ex)

@@ -43,11 +43,11 @@ namespace Steps
             set { this._listIf = value; }
         }
 
-        private List<Common.DBCcndStep> _listGARRAVEX = new List<DBCcndStep>();
-        public List<DBCcndStep> ListGARRAVEX
+        private List<Common.DBCcndStep> _listDBC = new List<DBCcndStep>();
+        public List<DBCcndStep> ListDBC
         {
-            get { return this._listGARRAVEX; }
-            set { this._listGARRAVEX = value; }
+            get { return this._listDBC; }
+            set { this._listDBC = value; }
         }
 
         private List<SmbusCnd> _listSmbusCnd = new List<SmbusCnd>();
@@ -174,9 +174,9 @@ namespace Steps
         /// <summary>
         /// Appends with no duplicate check. Display grouping depends on list order.
         /// </summary>
-        public void AddGARRAVEX(DBCcndStep garravexItem)
+        public void AddDBC(DBCcndStep dbcItem)
         {
-            _listGARRAVEX.Add(garravexItem);
+            _listDBC.Add(dbcItem);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace Steps
                     ret += string.Format(Resource1.stepValueCount, _listStepValue.Count);
                 }
 
-                // These counters cover only StepPrtParam entries. Step values, conditions, GARRAVEX and
+                // These counters cover only StepPrtParam entries. Step values, conditions, DBC and
                 // SMBUS are counted straight from their own lists.
                 int recordCount = 0;
                 int prtCount = 0;
@@ -283,10 +283,10 @@ namespace Steps
                     ret += string.Format(Resource1.highPrtCount, nHighValueCount);
                 }
 
-                if (_listGARRAVEX.Count > 0)
+                if (_listDBC.Count > 0)
                 {
                     if (!string.IsNullOrWhiteSpace(ret)) ret += ",";
-                    ret += string.Format("{0}个DBC条件", _listGARRAVEX.Count);
+                    ret += string.Format("{0}个DBC条件", _listDBC.Count);
                 }
 
                 if (_listSmbusCnd.Count > 0)
@@ -1483,7 +1483,7 @@ namespace Steps
 
         /// <summary>
         /// Builds every detail line in a fixed order: step values, protection params, jump
-        /// conditions, GARRAVEX conditions, SMBUS conditions, the CCCV split flag, and then the Telletia
+        /// conditions, DBC conditions, SMBUS conditions, the CCCV split flag, and then the Telletia
         /// protections. Text() keeps only the first 30, so this order decides what gets cut off.
         /// </summary>
         public List<string> GetAllParamStr()
@@ -1717,18 +1717,18 @@ namespace Steps
                 allText.Add(strText);
             }
 
-            for (int i = 0; i < _listGARRAVEX.Count; i++)
+            for (int i = 0; i < _listDBC.Count; i++)
             {
                 string strText = string.Empty;
-                DBCcndStep item = _listGARRAVEX[i];
+                DBCcndStep item = _listDBC[i];
                 string jump = "goto ";
                 if (item.JumpLine == Common.ConditionStep.jumpType.其_步) jump = "";
 
-                // Uses the same grouping rule as the jump conditions, with "GARRAVEX" as the prefix and
+                // Uses the same grouping rule as the jump conditions, with "DBC" as the prefix and
                 // six spaces of indent for continuation lines.
-                if (i == 0 || _listGARRAVEX[i - 1].JumpLine != Common.ConditionStep.jumpType.其_步)
+                if (i == 0 || _listDBC[i - 1].JumpLine != Common.ConditionStep.jumpType.其_步)
                 {
-                    strText += "GARRAVEX";
+                    strText += "DBC";
                 }
                 else
                 {
@@ -1787,7 +1787,7 @@ namespace Steps
 
 
         /// <summary>
-        /// Clears only the GARRAVEX or SMBUS list. Any other type leaves both lists untouched.
+        /// Clears only the DBC or SMBUS list. Any other type leaves both lists untouched.
         /// Exceptions are logged and not rethrown.
         /// </summary>
         public void ClearCondition(Common.ConditionStep.CndType cndType)
@@ -1796,8 +1796,8 @@ namespace Steps
             {
                 switch (cndType)
                 {
-                    case Common.ConditionStep.CndType.GARRAVEX:
-                        this.ListGARRAVEX.Clear();
+                    case Common.ConditionStep.CndType.DBC:
+                        this.ListDBC.Clear();
                         break;
                     case Common.ConditionStep.CndType.Smbus:
                         this.ListSmbusCnd.Clear();
@@ -1819,11 +1819,11 @@ namespace Steps
         {
             try
             {
-                if (e.cndType == Common.ConditionStep.CndType.GARRAVEX)
+                if (e.cndType == Common.ConditionStep.CndType.DBC)
                 {
-                    foreach (Common.DBCcndStep item in e.ListGARRAVEX)
+                    foreach (Common.DBCcndStep item in e.ListDBC)
                     {
-                        AddGARRAVEX(item);
+                        AddDBC(item);
                     }
                 }
                 else if (e.cndType == Common.ConditionStep.CndType.Smbus)

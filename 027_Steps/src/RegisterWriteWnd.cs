@@ -101,7 +101,7 @@ namespace Steps
             {
                 return;
             }
-            string strText = GARRAVEXMessage.GetHexEmptyHexStr(txtContent.Text);
+            string strText = DBCMessage.GetHexEmptyHexStr(txtContent.Text);
             if (strText != txtContent.Text)
             {
                 _isLoading = true;

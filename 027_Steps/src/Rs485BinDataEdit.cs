@@ -45,7 +45,7 @@ namespace Steps
         /// <summary>
         /// 数据实例化对象
         /// </summary>
-        private GarravexView BinGarravexView = new GarravexView();
+        private DbcView BinDbcView = new DbcView();
 
         /// <summary>
         /// 当前用到的数据显示
@@ -65,10 +65,10 @@ namespace Steps
         /// <summary>
         /// 界面显示数据
         /// </summary>
-        private GARRAVEX _binGarravex;
+        private DBC _binDbc;
 
         /// <summary>
-        /// Empty until a file is opened or saved. OnGarravexSave asks for a file name while it is blank.
+        /// Empty until a file is opened or saved. OnDbcSave asks for a file name while it is blank.
         /// </summary>
         private string _Path = string.Empty;
         #endregion
@@ -107,10 +107,10 @@ namespace Steps
         /// <summary>
         /// Filled only by btnOk_Click, and only with the frames that are checked.
         /// </summary>
-        public GARRAVEX BinGarravex
+        public DBC BinDbc
         {
-            get { return _binGarravex; }
-            set { _binGarravex = value; }
+            get { return _binDbc; }
+            set { _binDbc = value; }
         }
         #endregion
 
@@ -118,24 +118,24 @@ namespace Steps
         /// <summary>
         /// 构造函数
         /// </summary>
-        public Rs485BinDataEdit(GARRAVEX garravex, BinDataWnd.ShowMode Showmode)
+        public Rs485BinDataEdit(DBC dbc, BinDataWnd.ShowMode Showmode)
         {
             // Raised first so the TextChanged events fired while the boxes are filled below do not
             // mark the file as changed; it is cleared only at the end of the constructor.
             _isLoading = true;
             InitializeComponent();
-            // Combo items must exist before RefreshPackCtrol sets SelectedIndex from the GARRAVEX, or
+            // Combo items must exist before RefreshPackCtrol sets SelectedIndex from the DBC, or
             // that index would be out of range.
             InitComBox();
 
             BinDataShowMode = Showmode;
-            // Fills the package controls and _Path from the passed GARRAVEX. Init may load the file
+            // Fills the package controls and _Path from the passed DBC. Init may load the file
             // again and refill them.
-            RefreshPackCtrol(garravex);
+            RefreshPackCtrol(dbc);
             RefreshLanguage();
 
             VisibleManage();
-            this.Init(garravex);
+            this.Init(dbc);
 
             _isLoading = false;
         }
@@ -167,7 +167,7 @@ namespace Steps
         /// </summary>
         public void Rs485BinDataEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!this.CheckGarravexSave())
+            if (!this.CheckDbcSave())
             {
                 e.Cancel = true;
             }
@@ -194,34 +194,34 @@ namespace Steps
         /// <summary>
         /// 界面初始化
         /// </summary>
-        /// <param name="garravex"></param>
-        public void Init(GARRAVEX garravex)
+        /// <param name="dbc"></param>
+        public void Init(DBC dbc)
         {
             try
             {
-                GARRAVEX garravexShow = garravex;
+                DBC dbcShow = dbc;
 
-                // In these modes the passed GARRAVEX only names the file and the chosen frames. The
-                // rows come from the file on disk. If the file is missing, the passed GARRAVEX is shown
+                // In these modes the passed DBC only names the file and the chosen frames. The
+                // rows come from the file on disk. If the file is missing, the passed DBC is shown
                 // as it is.
                 if (BinDataShowMode == BinDataWnd.ShowMode.Open || BinDataShowMode == BinDataWnd.ShowMode.CtrlBinData)
                 {
-                    if (File.Exists(garravex.GARRAVEXFilePath))
+                    if (File.Exists(dbc.DBCFilePath))
                     {
-                        garravexShow = XmlGARRAVEX.LoadFile(garravex.GARRAVEXFilePath);
+                        dbcShow = XmlDBC.LoadFile(dbc.DBCFilePath);
                         // A file that fails to load gives an empty list rather than a null that
                         // InitDataGridView could not walk.
-                        if (garravexShow == null) garravexShow = new GARRAVEX();
-                        RefreshPackCtrol(garravexShow);
+                        if (dbcShow == null) dbcShow = new DBC();
+                        RefreshPackCtrol(dbcShow);
                     }
                 }
 
-                InitDataGridView(garravexShow);
+                InitDataGridView(dbcShow);
                 if (BinDataShowMode == BinDataWnd.ShowMode.Open || BinDataShowMode == BinDataWnd.ShowMode.CtrlBinData)
                 {// 开放的界面数据
-                    // The selection is taken from the passed GARRAVEX, not from the file, so frames
+                    // The selection is taken from the passed DBC, not from the file, so frames
                     // chosen earlier stay checked.
-                    InitSelectGARRAVEX(garravex);
+                    InitSelectDBC(dbc);
                 }
             }
             catch (Exception ex)
@@ -233,18 +233,18 @@ namespace Steps
         /// <summary>
         /// 选择的数据筛选
         /// </summary>
-        private void InitSelectGARRAVEX(GARRAVEX garravexSelect)
+        private void InitSelectDBC(DBC dbcSelect)
         {
             try
             {
-                foreach (GARRAVEXMessage msg in garravexSelect.messages)
+                foreach (DBCMessage msg in dbcSelect.messages)
                 {
-                    // Matching relies on Rs485BinMsgView.Equals accepting a GARRAVEXMessage. Only the
+                    // Matching relies on Rs485BinMsgView.Equals accepting a DBCMessage. Only the
                     // first matching row is checked.
-                    int index = BinGarravexView.ListRs485BinMsgView.FindIndex(p => p.Equals(msg));
+                    int index = BinDbcView.ListRs485BinMsgView.FindIndex(p => p.Equals(msg));
                     if (index != -1)
                     {
-                        BinGarravexView.ListRs485BinMsgView[index].Select = true;
+                        BinDbcView.ListRs485BinMsgView[index].Select = true;
                     }
                 }
             }
@@ -254,17 +254,17 @@ namespace Steps
             }
         }
 
-        public void InitDataGridView(GARRAVEX garravex)
+        public void InitDataGridView(DBC dbc)
         {
             try
             {
                 // The grid is virtual, so only RowCount is set here. Cell values come from
                 // CellValueNeeded.
-                BinGarravexView.ListRs485BinMsgView = BinGarravexView.GetRs485BinMsgView(garravex);
-                dataGridViewMsg.RowCount = BinGarravexView.ListRs485BinMsgView.Count;
+                BinDbcView.ListRs485BinMsgView = BinDbcView.GetRs485BinMsgView(dbc);
+                dataGridViewMsg.RowCount = BinDbcView.ListRs485BinMsgView.Count;
 
                 Rs485BinMsgViewEdit = new Rs485BinMsgView(false);
-                if (BinGarravexView.ListRs485BinMsgView.Count > 0)
+                if (BinDbcView.ListRs485BinMsgView.Count > 0)
                 {
                     // The rule grid keeps following the row under the current cell if that row
                     // still exists. Otherwise it falls back to the first frame. With no frames it
@@ -272,14 +272,14 @@ namespace Steps
                     if (dataGridViewMsg.CurrentCell != null)
                     {
                         int rowIndex = dataGridViewMsg.CurrentCell.RowIndex;
-                        if (BinGarravexView.ListRs485BinMsgView.Count > rowIndex)
+                        if (BinDbcView.ListRs485BinMsgView.Count > rowIndex)
                         {
-                            Rs485BinMsgViewEdit = BinGarravexView.ListRs485BinMsgView[rowIndex];
+                            Rs485BinMsgViewEdit = BinDbcView.ListRs485BinMsgView[rowIndex];
                         }
                     }
                     else
                     {
-                        Rs485BinMsgViewEdit = BinGarravexView.ListRs485BinMsgView[0];
+                        Rs485BinMsgViewEdit = BinDbcView.ListRs485BinMsgView[0];
                     }
                 }
 
@@ -297,7 +297,7 @@ namespace Steps
         private void InitComBox()
         {
             // Items are added in enum order because SelectedIndex is converted straight to and
-            // from GARRAVEX.CycleType and GARRAVEX.SendMode.
+            // from DBC.CycleType and DBC.SendMode.
             comboBoxCycleType.Items.Clear();
             comboBoxCycleType.Items.Add(Resource.FrameLoop);
             comboBoxCycleType.Items.Add(Resource.PacketLoop);
@@ -397,28 +397,28 @@ namespace Steps
             {
                 // The virtual grid can ask for cells outside the list while rows are being
                 // rebuilt, so such requests are ignored.
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= BinGarravexView.ListRs485BinMsgView.Count
-                    || e.ColumnIndex >= GarravexView.Rs485BinSendMsgCol.Length) return;
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= BinDbcView.ListRs485BinMsgView.Count
+                    || e.ColumnIndex >= DbcView.Rs485BinSendMsgCol.Length) return;
 
-                Rs485BinMsgView Rs485MsgViewItem = this.BinGarravexView.ListRs485BinMsgView[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.Rs485BinSendMsgCol[e.ColumnIndex];
+                Rs485BinMsgView Rs485MsgViewItem = this.BinDbcView.ListRs485BinMsgView[e.RowIndex];
+                DbcView.ColType colType = DbcView.Rs485BinSendMsgCol[e.ColumnIndex];
 
                 switch (colType)
                 {
-                    case GarravexView.ColType.Index:
+                    case DbcView.ColType.Index:
                         OnIndex(e);
                         break;
-                    case GarravexView.ColType.Check:
+                    case DbcView.ColType.Check:
                         OnCheck(Rs485MsgViewItem, e);
                         break;
                     default:
-                        e.Value = GarravexView.GetValue(colType, Rs485MsgViewItem);
+                        e.Value = DbcView.GetValue(colType, Rs485MsgViewItem);
                         break;
                 }
 
                 // A frame whose SendType is 1 has no send count to edit, so the cell is locked as
                 // it is drawn. CellEnter unlocks it again for other send types.
-                if (colType == GarravexView.ColType.SendNum && Rs485MsgViewItem.SendType == 1)
+                if (colType == DbcView.ColType.SendNum && Rs485MsgViewItem.SendType == 1)
                 {
                     this.dataGridViewMsg.Rows[e.RowIndex].Cells[this.colSendNum.Index].ReadOnly = true;
                 }
@@ -457,13 +457,13 @@ namespace Steps
             {
                 // Virtual mode writes edits back through this handler. Without it, typed values
                 // would be lost on the next redraw.
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= BinGarravexView.ListRs485BinMsgView.Count
-                    || e.ColumnIndex >= GarravexView.Rs485BinSendMsgCol.Length) return;
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= BinDbcView.ListRs485BinMsgView.Count
+                    || e.ColumnIndex >= DbcView.Rs485BinSendMsgCol.Length) return;
 
-                Rs485BinMsgView Rs485MsgViewInfo = this.BinGarravexView.ListRs485BinMsgView[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.Rs485BinSendMsgCol[e.ColumnIndex];
+                Rs485BinMsgView Rs485MsgViewInfo = this.BinDbcView.ListRs485BinMsgView[e.RowIndex];
+                DbcView.ColType colType = DbcView.Rs485BinSendMsgCol[e.ColumnIndex];
 
-                if (colType == GarravexView.ColType.Check)
+                if (colType == DbcView.ColType.Check)
                 {
                     SetCheck(Rs485MsgViewInfo, e);
                 }
@@ -502,9 +502,9 @@ namespace Steps
         {
             try
             {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= BinGarravexView.ListRs485BinMsgView.Count)
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= BinDbcView.ListRs485BinMsgView.Count)
                     return;
-                Rs485BinMsgViewEdit = BinGarravexView.ListRs485BinMsgView[e.RowIndex];
+                Rs485BinMsgViewEdit = BinDbcView.ListRs485BinMsgView[e.RowIndex];
 
                 // Resetting to 0 first makes the virtual grid ask for every cell again. Setting
                 // the same count would keep showing the previous frame's rules.
@@ -627,9 +627,9 @@ namespace Steps
                 // switched away from SendType 1 become editable again.
                 if (e.ColumnIndex == colSendNum.Index)
                 {
-                    if (e.RowIndex >= BinGarravexView.ListRs485BinMsgView.Count)
+                    if (e.RowIndex >= BinDbcView.ListRs485BinMsgView.Count)
                         return;
-                    Rs485BinMsgView msgViewItem = BinGarravexView.ListRs485BinMsgView[e.RowIndex];
+                    Rs485BinMsgView msgViewItem = BinDbcView.ListRs485BinMsgView[e.RowIndex];
                     bool cellReadOnly = false;
                     if (msgViewItem.SendType == 1)
                     {
@@ -658,18 +658,18 @@ namespace Steps
                 // Rows here belong to the frame in Rs485BinMsgViewEdit, not to the current row of
                 // the frame grid.
                 if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= Rs485BinMsgViewEdit.ListDataAdd.Count
-                    || e.ColumnIndex >= GarravexView.BinSendDataAddCol.Length) return;
+                    || e.ColumnIndex >= DbcView.BinSendDataAddCol.Length) return;
 
                 DataAddView DataAddViewItem = this.Rs485BinMsgViewEdit.ListDataAdd[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.BinSendDataAddCol[e.ColumnIndex];
+                DbcView.ColType colType = DbcView.BinSendDataAddCol[e.ColumnIndex];
 
                 switch (colType)
                 {
-                    case GarravexView.ColType.Index:
+                    case DbcView.ColType.Index:
                         OnIndex(e);
                         break;
                     default:
-                        e.Value = GarravexView.GetValue(colType, DataAddViewItem);
+                        e.Value = DbcView.GetValue(colType, DataAddViewItem);
                         break;
                 }
 
@@ -696,7 +696,7 @@ namespace Steps
                     return;
 
                 DataAddView DataAddViewItem = this.Rs485BinMsgViewEdit.ListDataAdd[e.RowIndex];
-                GarravexView.ColType colType = GarravexView.BinSendDataAddCol[e.ColumnIndex];
+                DbcView.ColType colType = DbcView.BinSendDataAddCol[e.ColumnIndex];
 
                 DataAddViewItem.SetValue(colType, e.Value);
 
@@ -762,7 +762,7 @@ namespace Steps
                 // that fit after the start byte.
                 if (dataGridViewAutoAdd.CurrentCell is DataGridViewComboBoxCell && cell.ColumnIndex == colAddLen.Index)
                 {
-                    int dataLen = GARRAVEXMessage.GetListData(Rs485BinMsgViewEdit.strReqData).Count;
+                    int dataLen = DBCMessage.GetListData(Rs485BinMsgViewEdit.strReqData).Count;
                     ComboBox cbo = (ComboBox)e.Control;
                     string select = cbo.Text;
                     string addStart = string.Empty;
@@ -795,7 +795,7 @@ namespace Steps
                 else if(dataGridViewAutoAdd.CurrentCell is DataGridViewTextBoxCell && cell.ColumnIndex == colAddStart.Index)
                 {
                     txtAddStart = (LimitTextBox)e.Control;
-                    int dataLen = GARRAVEXMessage.GetListData(Rs485BinMsgViewEdit.strReqData).Count;
+                    int dataLen = DBCMessage.GetListData(Rs485BinMsgViewEdit.strReqData).Count;
                     // The last valid byte index. A 6-byte request allows start bytes 0 to 5.
                     txtAddStart.Max = dataLen - 1;
                     txtAddStart.TextChanged += new EventHandler(txtAddStart_TextChanged);
@@ -903,10 +903,10 @@ namespace Steps
                 }
                 // A current row is never past the end of the list, so the new frame goes above it,
                 // or at 0 when there is no current cell.
-                if (BinGarravexView.ListRs485BinMsgView.Count >= rowIndex)
+                if (BinDbcView.ListRs485BinMsgView.Count >= rowIndex)
                 {
-                    BinGarravexView.ListRs485BinMsgView.Insert(rowIndex, new Rs485BinMsgView(true));
-                    Rs485BinMsgViewEdit = BinGarravexView.ListRs485BinMsgView[rowIndex];
+                    BinDbcView.ListRs485BinMsgView.Insert(rowIndex, new Rs485BinMsgView(true));
+                    Rs485BinMsgViewEdit = BinDbcView.ListRs485BinMsgView[rowIndex];
 
                     // A new frame starts with one rule that steps byte 0 by 1, so the rule grid is
                     // never empty for it.
@@ -946,7 +946,7 @@ namespace Steps
                 }
                 // With no frames the new one goes at 0. Otherwise it goes just below the current
                 // row.
-                if (BinGarravexView.ListRs485BinMsgView.Count == 0)
+                if (BinDbcView.ListRs485BinMsgView.Count == 0)
                 {
                     rowIndex = 0;
                 }
@@ -955,8 +955,8 @@ namespace Steps
                     rowIndex = rowIndex + 1;
                 }
 
-                BinGarravexView.ListRs485BinMsgView.Insert(rowIndex, new Rs485BinMsgView(true));
-                Rs485BinMsgViewEdit = BinGarravexView.ListRs485BinMsgView[rowIndex];
+                BinDbcView.ListRs485BinMsgView.Insert(rowIndex, new Rs485BinMsgView(true));
+                Rs485BinMsgViewEdit = BinDbcView.ListRs485BinMsgView[rowIndex];
 
                 DataAddView dataAdd = new DataAddView();
                 dataAdd.StartByte = "0";
@@ -1000,7 +1000,7 @@ namespace Steps
                 Dictionary<int, DataGridViewRow> dicRow = NetCommWnd.GetSelectRow(dataGridView, false);
                 foreach (var item in dicRow)
                 {
-                    BinGarravexView.ListRs485BinMsgView.RemoveAt(item.Key);
+                    BinDbcView.ListRs485BinMsgView.RemoveAt(item.Key);
                     dataGridView.Rows.RemoveAt(item.Key);
                 }
 
@@ -1010,14 +1010,14 @@ namespace Steps
                     rowIndex = dataGridView.CurrentCell.RowIndex;
                 }
                 // The rule grid then follows whatever row is current after the removal.
-                if (this.BinGarravexView.ListRs485BinMsgView.Count>rowIndex)
+                if (this.BinDbcView.ListRs485BinMsgView.Count>rowIndex)
                 {
-                    this.Rs485BinMsgViewEdit = this.BinGarravexView.ListRs485BinMsgView[rowIndex];
+                    this.Rs485BinMsgViewEdit = this.BinDbcView.ListRs485BinMsgView[rowIndex];
                 }
 
                 // With no frames left, a blank view stands in so the rule grid has a list to
                 // count.
-                if (BinGarravexView.ListRs485BinMsgView.Count == 0)
+                if (BinDbcView.ListRs485BinMsgView.Count == 0)
                 {
                     this.Rs485BinMsgViewEdit = new Rs485BinMsgView(false);
                 }
@@ -1046,7 +1046,7 @@ namespace Steps
                 Dictionary<int, DataGridViewRow> dicRow = NetCommWnd.GetSelectRow(dataGridView, true);
                 foreach (var item in dicRow)
                 {
-                    Rs485BinMsgView msg = BinGarravexView.ListRs485BinMsgView[item.Key];
+                    Rs485BinMsgView msg = BinDbcView.ListRs485BinMsgView[item.Key];
                     // _isChanged is set only when a check mark actually flips.
                     if (!msg.Select)
                     {
@@ -1076,7 +1076,7 @@ namespace Steps
                 if (!_enableEdit)
                     return;
 
-                foreach (var i in BinGarravexView.ListRs485BinMsgView)
+                foreach (var i in BinDbcView.ListRs485BinMsgView)
                 {
                     if (!i.Select)
                     {
@@ -1100,7 +1100,7 @@ namespace Steps
                 if (!_enableEdit)
                     return;
 
-                foreach (var i in BinGarravexView.ListRs485BinMsgView)
+                foreach (var i in BinDbcView.ListRs485BinMsgView)
                 {
                     i.Select = !i.Select;
                 }
@@ -1130,7 +1130,7 @@ namespace Steps
                 Dictionary<int, DataGridViewRow> dicRow = NetCommWnd.GetSelectRow(dataGridView, true);
                 foreach (var item in dicRow)
                 {
-                    Rs485BinMsgView msg = BinGarravexView.ListRs485BinMsgView[item.Key];
+                    Rs485BinMsgView msg = BinDbcView.ListRs485BinMsgView[item.Key];
                     if (msg.Select)
                     {
                         _isChanged = true;
@@ -1171,7 +1171,7 @@ namespace Steps
                 {
                     // Copies are cloned so later edits to the source rows do not change what is
                     // pasted.
-                    dicCopyRs485BinMsg[bCurrent].Add(BinGarravexView.ListRs485BinMsgView[rowIndex].Clone());
+                    dicCopyRs485BinMsg[bCurrent].Add(BinDbcView.ListRs485BinMsgView[rowIndex].Clone());
                 }
             }
             catch (Exception ex)
@@ -1229,20 +1229,20 @@ namespace Steps
                 // list ends with 6.
                 for (int i = pasteRow, j = 0; i <= pasteEndIndex; i++, j++)
                 {
-                    if (BinGarravexView.ListRs485BinMsgView.Count > i)
+                    if (BinDbcView.ListRs485BinMsgView.Count > i)
                     {
                         // Clones again so the same copy can be pasted more than once without rows
                         // sharing objects.
-                        this.BinGarravexView.ListRs485BinMsgView[i] = dicCopyRs485BinMsg.First().Value[j].Clone();
+                        this.BinDbcView.ListRs485BinMsgView[i] = dicCopyRs485BinMsg.First().Value[j].Clone();
                     }
                     else
                     {
-                        BinGarravexView.ListRs485BinMsgView.Add(dicCopyRs485BinMsg.First().Value[j].Clone());
+                        BinDbcView.ListRs485BinMsgView.Add(dicCopyRs485BinMsg.First().Value[j].Clone());
                     }
                    
                 }
                 // The rule grid switches to the last pasted frame.
-                Rs485BinMsgViewEdit = this.BinGarravexView.ListRs485BinMsgView[pasteEndIndex];
+                Rs485BinMsgViewEdit = this.BinDbcView.ListRs485BinMsgView[pasteEndIndex];
 
                 RefreshDataGridView();
 
@@ -1268,7 +1268,7 @@ namespace Steps
             if (!_enableEdit)
                 return;
 
-            this.BinGarravexView.ListRs485BinMsgView.Clear();
+            this.BinDbcView.ListRs485BinMsgView.Clear();
             this.Rs485BinMsgViewEdit = new Rs485BinMsgView(false);
             RefreshDataGridView();
             FileChanged();
@@ -1541,14 +1541,14 @@ namespace Steps
             try
             {
                 // Stops when the user chose to save and the save was cancelled or failed.
-                if (!CheckGarravexSave())
+                if (!CheckDbcSave())
                 {
                     return;
                 }
 
-                GARRAVEX garravex = new GARRAVEX();
-                InitDataGridView(garravex);
-                RefreshPackCtrol(garravex);
+                DBC dbc = new DBC();
+                InitDataGridView(dbc);
+                RefreshPackCtrol(dbc);
 
                 // The new list counts as a change for the caller, but the file is clean until
                 // edited.
@@ -1569,7 +1569,7 @@ namespace Steps
         {
             try
             {
-                if (!CheckGarravexSave())
+                if (!CheckDbcSave())
                 {
                     return;
                 }
@@ -1588,20 +1588,20 @@ namespace Steps
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     IniFile.WriteDocuments("BTS.ini", "DefaultDir", "Rs485Bin", Path.GetDirectoryName(ofd.FileName));
-                    GARRAVEX garravex = XmlGARRAVEX.LoadFile(ofd.FileName);
+                    DBC dbc = XmlDBC.LoadFile(ofd.FileName);
                     // Files of any other bus type are refused, even if they parse.
-                    if (garravex == null || garravex.sendType != GARRAVEX.Type.Uart485)
+                    if (dbc == null || dbc.sendType != DBC.Type.Uart485)
                     {
                         MessageBox.Show(Resource.FailedToLoadRS485BinaryFile);
                         return;
                     }
-                    this.InitDataGridView(garravex);
+                    this.InitDataGridView(dbc);
                     // Every frame of an opened file starts checked.
                     this.MsgMenuItemSelectAll_Click(sender, e);
                     // Suppresses the TextChanged events from refilling the package boxes, which
                     // would otherwise mark the freshly opened file as changed.
                     _isLoading = true;
-                    this.RefreshPackCtrol(garravex);
+                    this.RefreshPackCtrol(dbc);
                     _isLoading = false;
                     _isFileChanged = false;
                     RefreshTitle();
@@ -1619,7 +1619,7 @@ namespace Steps
         /// </summary>
         public void btnSave_Click(object sender, EventArgs e)
         {
-            OnGarravexSave();
+            OnDbcSave();
         }
 
         /// <summary>
@@ -1627,7 +1627,7 @@ namespace Steps
         /// </summary>
         public void btnSaveAs_Click(object sender, EventArgs e)
         {
-            OnGarravexSave(true);
+            OnDbcSave(true);
         }
         #endregion
 
@@ -1636,7 +1636,7 @@ namespace Steps
         /// <summary>
         /// 文件保存询问操作
         /// </summary>
-        private bool CheckGarravexSave()
+        private bool CheckDbcSave()
         {
             // Returns true when there is nothing to save or the user declines. It returns false
             // only when the chosen save does not finish, so callers abort. Form closing is
@@ -1646,13 +1646,13 @@ namespace Steps
 
             if (MessageBox.Show(Resource.RS485BinaryFileHasChangedWhetherToSave, Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return true;
-            return OnGarravexSave();
+            return OnDbcSave();
         }
 
         /// <summary>
         /// 文件保存操作
         /// </summary>
-        private bool OnGarravexSave(bool bSaveAs = false)
+        private bool OnDbcSave(bool bSaveAs = false)
         {
             try
             {
@@ -1684,16 +1684,16 @@ namespace Steps
                 // are copied.
                 dataGridViewAutoAdd.EndEdit();
                 dataGridViewMsg.EndEdit();
-                GARRAVEX garravex = new GARRAVEX();
+                DBC dbc = new DBC();
                 // With bOnlySelect false, every frame is written, not just the checked ones.
-                if (!CtrolToGarravex(garravex))
+                if (!CtrolToDbc(dbc))
                 {
                     return false;
                 }
 
                 string fileInfo = string.Format("BTS Client {0}({1})(R3)", ProductVersion.ToString(), "2021.07.02");
-                // The target path travels in garravex.GARRAVEXFilePath, which CtrolToGarravex set from _Path.
-                XmlGARRAVEX.SaveFile(garravex, fileInfo, 1);
+                // The target path travels in dbc.DBCFilePath, which CtrolToDbc set from _Path.
+                XmlDBC.SaveFile(dbc, fileInfo, 1);
                 this._isFileChanged = false;
                 RefreshTitle();
 
@@ -1709,7 +1709,7 @@ namespace Steps
         /// <summary>
         /// 选择的内容加载到界面显示的Dbc对象上
         /// </summary>
-        public bool CtrolToGarravex(GARRAVEX garravex, bool bOnlySelect = false)
+        public bool CtrolToDbc(DBC dbc, bool bOnlySelect = false)
         {
             try
             {
@@ -1726,30 +1726,30 @@ namespace Steps
                     return false;
                 }
 
-                BinGarravexView.Rs485BinMsgViewSetGarravex(garravex, bOnlySelect);
+                BinDbcView.Rs485BinMsgViewSetDbc(dbc, bOnlySelect);
 
                 // value is reused for each box. A failed TryParse sets it to 0, so an empty or
                 // non-numeric box gives 0 rather than the previous field's number.
                 uint value = 0;
-                garravex.GARRAVEXFilePath = _Path;
+                dbc.DBCFilePath = _Path;
                 // The bus number is stored in the CanID field. btnOk_Click rejects 0 when any
                 // frame is chosen.
                 UInt32.TryParse(txtRs485BusIndex.Text, out value);
-                garravex.CanID = value;
+                dbc.CanID = value;
                 UInt32.TryParse(txtPackSend.Text, out value);
-                garravex.SendNum = value;
+                dbc.SendNum = value;
                 UInt32.TryParse(txtPackInterval.Text, out value);
-                garravex.Interval = value;
+                dbc.Interval = value;
                 // SelectedIndex is converted straight to the enum, so the item order in InitComBox
                 // must match the enum values. With no item selected, -1 becomes 255 in the byte
                 // cast.
-                garravex.CycleMode = (GARRAVEX.CycleType)(Byte)comboBoxCycleType.SelectedIndex;
-                garravex.PackSend = (GARRAVEX.SendMode)(Byte)comboBoxPackSendType.SelectedIndex;
-                garravex.sendType = GARRAVEX.Type.Uart485;
-                garravex.Remark = this.txtRemark.Text;
+                dbc.CycleMode = (DBC.CycleType)(Byte)comboBoxCycleType.SelectedIndex;
+                dbc.PackSend = (DBC.SendMode)(Byte)comboBoxPackSendType.SelectedIndex;
+                dbc.sendType = DBC.Type.Uart485;
+                dbc.Remark = this.txtRemark.Text;
 
                 UInt32.TryParse(this.txtAdjacentInterval.Text, out value);
-                garravex.AdjacentInterval = value;
+                dbc.AdjacentInterval = value;
 
                 return true;
             }
@@ -1769,7 +1769,7 @@ namespace Steps
             try
             {
                 // Row numbers in the messages are 1-based, as shown in the index column.
-                int index = BinGarravexView.ListRs485BinMsgView.FindIndex(p => string.IsNullOrWhiteSpace(p.strReqData));
+                int index = BinDbcView.ListRs485BinMsgView.FindIndex(p => string.IsNullOrWhiteSpace(p.strReqData));
                 if (index != -1)
                 {
                     err = string.Format(Resource2.LineIs0,
@@ -1778,7 +1778,7 @@ namespace Steps
                 }
 
                 // Only the response header is required. The tail may be empty.
-                index = BinGarravexView.ListRs485BinMsgView.FindIndex(p => string.IsNullOrWhiteSpace(p.strResHead));
+                index = BinDbcView.ListRs485BinMsgView.FindIndex(p => string.IsNullOrWhiteSpace(p.strResHead));
                 if (index != -1)
                 {
                     err = string.Format(Resource2.LineIsEmpty,
@@ -1804,7 +1804,7 @@ namespace Steps
             try
             {
                 int i = 0;
-                foreach (Rs485BinMsgView msgView in BinGarravexView.ListRs485BinMsgView)
+                foreach (Rs485BinMsgView msgView in BinDbcView.ListRs485BinMsgView)
                 {
                     err = CheckDataAddInfo(msgView);
                     if (!string.IsNullOrWhiteSpace(err))
@@ -1838,7 +1838,7 @@ namespace Steps
                 // Keyed by the 1-based rule row, so an overlap message names both rows as the user
                 // sees them.
                 Dictionary<int,List<uint>> dicAddIndex = new Dictionary<int,List<uint>>();
-                int dataLenMax = GARRAVEXMessage.GetListData(msgView.strReqData).Count;
+                int dataLenMax = DBCMessage.GetListData(msgView.strReqData).Count;
                 int addCount = msgView.ListDataAdd.Count;
                 // At most 8 rules per frame.
                 if (addCount > 8)
@@ -1955,7 +1955,7 @@ namespace Steps
 
                     uint addLen = 0;
                     UInt32.TryParse(addStart, out addLen);
-                    int dataLen = GARRAVEXMessage.GetListData(Rs485BinMsgViewEdit.strReqData).Count;
+                    int dataLen = DBCMessage.GetListData(Rs485BinMsgViewEdit.strReqData).Count;
                     // The length is cut back so start plus length never passes the request end. A
                     // 6-byte request with start 4 and length 3 has its length set to 2.
                     if (startValue + addLen > dataLen)
@@ -1986,10 +1986,10 @@ namespace Steps
                 int start = txtBox.SelectionStart;
                 // The caret is measured against the reformatted text before it, so it stays behind
                 // the same hex digits after the text is rewritten.
-                string beforStart = GARRAVEXMessage.GetHexEmptyHexStr(txtBox.Text.Substring(0, start));
+                string beforStart = DBCMessage.GetHexEmptyHexStr(txtBox.Text.Substring(0, start));
                 string last = txtBox.Text.Substring(start);
 
-                string text = GARRAVEXMessage.GetHexEmptyHexStr(txtBox.Text);
+                string text = DBCMessage.GetHexEmptyHexStr(txtBox.Text);
                 start = beforStart.Length;
                 // On an even, non-zero position with more text after the caret, the caret moves
                 // two further.
@@ -2039,8 +2039,8 @@ namespace Steps
                         resEnd = txtBox.Text;
                     }
 
-                    List<byte> listResHead = GARRAVEXMessage.GetListData(resHead);
-                    List<byte> listResEnd = GARRAVEXMessage.GetListData(resEnd);
+                    List<byte> listResHead = DBCMessage.GetListData(resHead);
+                    List<byte> listResEnd = DBCMessage.GetListData(resEnd);
                     uint reqValueInt = 0;
                     UInt32.TryParse(reqValue,out reqValueInt);
                     // A header that parses to 2 bytes and a tail of 1 byte give 3. A stored length
@@ -2090,16 +2090,16 @@ namespace Steps
                 // Ends open cell edits so their values count before the checked frames are read.
                 dataGridViewAutoAdd.EndEdit();
                 dataGridViewMsg.EndEdit();
-                BinGarravex = new GARRAVEX();
-                // Only checked frames go into BinGarravex. The same checks as for saving apply first.
-                if (!CtrolToGarravex(BinGarravex, true))
+                BinDbc = new DBC();
+                // Only checked frames go into BinDbc. The same checks as for saving apply first.
+                if (!CtrolToDbc(BinDbc, true))
                 {
                     return false;
                 }
 
                 // A bus number of 0 is refused only when at least one frame is chosen. An empty
                 // selection passes.
-                if (BinGarravex.CanID == 0 && BinGarravex.messages.Count > 0)
+                if (BinDbc.CanID == 0 && BinDbc.messages.Count > 0)
                 {
                     string err = Resource.CanIDNoSet;
                     Common.LogFile.LogHit(err);
@@ -2110,7 +2110,7 @@ namespace Steps
                 if (_binDataShowMode == BinDataWnd.ShowMode.CtrlBinData)
                 {
                     // In CtrlBinData mode at most 10 frames may be chosen.
-                    if (BinGarravex.messages.Count > 10)
+                    if (BinDbc.messages.Count > 10)
                     {
                         MessageBox.Show(Resource.SendMaxCanData, Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return false;
@@ -2190,7 +2190,7 @@ namespace Steps
             // Both grids are reset to 0 first so every virtual cell is requested again, even when
             // the counts did not change.
             this.dataGridViewMsg.RowCount = 0;
-            this.dataGridViewMsg.RowCount = BinGarravexView.ListRs485BinMsgView.Count;
+            this.dataGridViewMsg.RowCount = BinDbcView.ListRs485BinMsgView.Count;
             this.dataGridViewAutoAdd.RowCount = 0;
             this.dataGridViewAutoAdd.RowCount = Rs485BinMsgViewEdit.ListDataAdd.Count;
         }
@@ -2198,20 +2198,20 @@ namespace Steps
         /// <summary>
         /// 包控件刷新
         /// </summary>
-        public void RefreshPackCtrol(GARRAVEX garravex)
+        public void RefreshPackCtrol(DBC dbc)
         {
-            this.txtRemark.Text = garravex.Remark;
-            this.txtRs485BusIndex.Text = garravex.CanID.ToString();
+            this.txtRemark.Text = dbc.Remark;
+            this.txtRs485BusIndex.Text = dbc.CanID.ToString();
             // The enum value is used as the combo index. This relies on the item order set in
             // InitComBox.
-            this.comboBoxCycleType.SelectedIndex = (Int32)garravex.CycleMode;
-            this.comboBoxPackSendType.SelectedIndex = (Int32)garravex.PackSend;
-            this.txtPackSend.Text = garravex.SendNum.ToString();
-            this.txtPackInterval.Text = garravex.Interval.ToString();
-            // Taking the path from the GARRAVEX makes a later Save write back to the file that was
+            this.comboBoxCycleType.SelectedIndex = (Int32)dbc.CycleMode;
+            this.comboBoxPackSendType.SelectedIndex = (Int32)dbc.PackSend;
+            this.txtPackSend.Text = dbc.SendNum.ToString();
+            this.txtPackInterval.Text = dbc.Interval.ToString();
+            // Taking the path from the DBC makes a later Save write back to the file that was
             // loaded.
-            _Path = garravex.GARRAVEXFilePath;
-            this.txtAdjacentInterval.Text = garravex.AdjacentInterval.ToString();
+            _Path = dbc.DBCFilePath;
+            this.txtAdjacentInterval.Text = dbc.AdjacentInterval.ToString();
         }
         #endregion                    
  

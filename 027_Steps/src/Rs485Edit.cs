@@ -7,29 +7,29 @@ namespace Steps
 {
     /// <summary>
     /// The RS485 package editor of one RS485 bus (a tab of NetCommItem): it shows the package's
-    /// messages and signals, opens, saves and creates package files (.garravex), edits messages
-    /// and signals in GarravexDataEditWnd, and on OK gives the package in Garravex485. Its static
+    /// messages and signals, opens, saves and creates package files (.dbc), edits messages
+    /// and signals in DbcDataEditWnd, and on OK gives the package in Dbc485. Its static
     /// helpers serve the context menus of the other BMS editors' grids.
     /// </summary>
     public class Rs485Edit : Form
     {
-        private GARRAVEX _garravex = new GARRAVEX();
-        private CanGarravexEdit.ShowMode _showMode;
+        private DBC _dbc = new DBC();
+        private CanDbcEdit.ShowMode _showMode;
         private Grouping _cusVarGroup = new Grouping();
         private string _filePath = string.Empty;
         private bool _isFileChanged;
-        private GarravexView _view = new GarravexView();
+        private DbcView _view = new DbcView();
         private DataGridView dataGridView;
         private TextBox txtFilePath;
         private TextBox txtBusID;
         private Button btnEdit;
 
-        private static readonly GarravexView.ColType[] Columns = new GarravexView.ColType[]
+        private static readonly DbcView.ColType[] Columns = new DbcView.ColType[]
         {
-            GarravexView.ColType.信息名称, GarravexView.ColType.信息ID, GarravexView.ColType.信号名称,
-            GarravexView.ColType.信号起点, GarravexView.ColType.信号長度, GarravexView.ColType.因子1,
-            GarravexView.ColType.偏移量0, GarravexView.ColType.最小值, GarravexView.ColType.最大值,
-            GarravexView.ColType.讯号单位, GarravexView.ColType.注释,
+            DbcView.ColType.信息名称, DbcView.ColType.信息ID, DbcView.ColType.信号名称,
+            DbcView.ColType.信号起点, DbcView.ColType.信号長度, DbcView.ColType.因子1,
+            DbcView.ColType.偏移量0, DbcView.ColType.最小值, DbcView.ColType.最大值,
+            DbcView.ColType.讯号单位, DbcView.ColType.注释,
         };
 
         public bool EnableEdit { get; set; } = true;
@@ -42,15 +42,15 @@ namespace Steps
         /// <summary>
         /// The package as OK gave it.
         /// </summary>
-        public GARRAVEX Garravex485 { get; set; } = new GARRAVEX();
+        public DBC Dbc485 { get; set; } = new DBC();
 
-        public Rs485Edit(GARRAVEX garravex, CanGarravexEdit.ShowMode showMode, Grouping cusVarGroup)
+        public Rs485Edit(DBC dbc, CanDbcEdit.ShowMode showMode, Grouping cusVarGroup)
         {
-            _garravex = garravex ?? new GARRAVEX();
-            _garravex.sendType = GARRAVEX.Type.rs485;
+            _dbc = dbc ?? new DBC();
+            _dbc.sendType = DBC.Type.rs485;
             _showMode = showMode;
             _cusVarGroup = cusVarGroup ?? new Grouping();
-            _filePath = _garravex.GARRAVEXFilePath ?? string.Empty;
+            _filePath = _dbc.DBCFilePath ?? string.Empty;
             InitializeComponent();
             RefreshGrid();
             RefreshTitle();
@@ -90,7 +90,7 @@ namespace Steps
             this.dataGridView.AllowUserToDeleteRows = false;
             this.dataGridView.RowHeadersVisible = false;
             this.dataGridView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            foreach (GarravexView.ColType col in Columns)
+            foreach (DbcView.ColType col in Columns)
             {
                 this.dataGridView.Columns.Add(col.ToString(), col.ToString());
             }
@@ -106,16 +106,16 @@ namespace Steps
 
         private void RefreshGrid()
         {
-            _view.ListInfo = _view.GetGarravexShow(_garravex);
+            _view.ListInfo = _view.GetDbcShow(_dbc);
             this.dataGridView.RowCount = 0;
             this.dataGridView.RowCount = _view.ListInfo.Count;
             this.txtFilePath.Text = _filePath;
-            this.txtBusID.Text = _garravex.CanID.ToString();
+            this.txtBusID.Text = _dbc.CanID.ToString();
         }
 
         private void RefreshTitle()
         {
-            string strTitle = "RS485 " + Common.Resource.Resource.garravexEditor + " " + _filePath;
+            string strTitle = "RS485 " + Common.Resource.Resource.dbcEditor + " " + _filePath;
             if (_isFileChanged)
             {
                 strTitle += "*";
@@ -129,7 +129,7 @@ namespace Steps
             {
                 return;
             }
-            e.Value = GarravexView.GetValue(Columns[e.ColumnIndex], _view.ListInfo[e.RowIndex]);
+            e.Value = DbcView.GetValue(Columns[e.ColumnIndex], _view.ListInfo[e.RowIndex]);
         }
 
         /// <summary>
@@ -141,19 +141,19 @@ namespace Steps
             {
                 return;
             }
-            GarravexDataEditWnd wnd = new GarravexDataEditWnd();
-            wnd.GarravexEdit = _garravex;
+            DbcDataEditWnd wnd = new DbcDataEditWnd();
+            wnd.DbcEdit = _dbc;
             wnd.EnableEdit = EnableEdit;
             if (this.dataGridView.CurrentCell != null && this.dataGridView.CurrentCell.RowIndex < _view.ListInfo.Count)
             {
-                GarravexViewInfo info = _view.ListInfo[this.dataGridView.CurrentCell.RowIndex];
-                wnd.MsgIndex = _garravex.messages.IndexOf(info.Message);
+                DbcViewInfo info = _view.ListInfo[this.dataGridView.CurrentCell.RowIndex];
+                wnd.MsgIndex = _dbc.messages.IndexOf(info.Message);
                 wnd.SigIndex = null == info.Signal ? 0 : info.Message.vSignals.IndexOf(info.Signal);
             }
             if (wnd.ShowDialog() == DialogResult.OK)
             {
-                _garravex = wnd.GarravexEdit;
-                _garravex.sendType = GARRAVEX.Type.rs485;
+                _dbc = wnd.DbcEdit;
+                _dbc.sendType = DBC.Type.rs485;
                 if (wnd.IsChanged)
                 {
                     _isFileChanged = true;
@@ -168,7 +168,7 @@ namespace Steps
         {
             if (_isFileChanged && EnableEdit)
             {
-                if (DialogResult.Yes == MessageBox.Show(Common.Resource.Resource.garravexFileChangedSave, Common.Resource.Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                if (DialogResult.Yes == MessageBox.Show(Common.Resource.Resource.dbcFileChangedSave, Common.Resource.Resource.ask, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
                     return OnSave(false);
                 }
@@ -181,17 +181,17 @@ namespace Steps
             if (bSaveAs || string.IsNullOrWhiteSpace(_filePath))
             {
                 SaveFileDialog dlg = new SaveFileDialog();
-                dlg.Filter = @"*.garravex|*.garravex";
+                dlg.Filter = @"*.dbc|*.dbc";
                 if (dlg.ShowDialog() != DialogResult.OK)
                 {
                     return false;
                 }
                 _filePath = dlg.FileName;
             }
-            _garravex.GARRAVEXFilePath = _filePath;
-            if (!XmlGARRAVEX.SaveFile(_garravex, "BTS Client", 0))
+            _dbc.DBCFilePath = _filePath;
+            if (!XmlDBC.SaveFile(_dbc, "BTS Client", 0))
             {
-                MessageBox.Show(XmlGARRAVEX.ErrCode, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(XmlDBC.ErrCode, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             _isFileChanged = false;
@@ -206,8 +206,8 @@ namespace Steps
             {
                 return;
             }
-            _garravex = new GARRAVEX();
-            _garravex.sendType = GARRAVEX.Type.rs485;
+            _dbc = new DBC();
+            _dbc.sendType = DBC.Type.rs485;
             _filePath = string.Empty;
             _isFileChanged = false;
             IsChanged = true;
@@ -222,21 +222,21 @@ namespace Steps
                 return;
             }
             OpenFileDialog dlg = new OpenFileDialog();
-            dlg.Filter = @"*.garravex|*.garravex";
+            dlg.Filter = @"*.dbc|*.dbc";
             if (dlg.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            GARRAVEX garravex = XmlGARRAVEX.LoadFile(dlg.FileName);
-            if (null == garravex)
+            DBC dbc = XmlDBC.LoadFile(dlg.FileName);
+            if (null == dbc)
             {
-                MessageBox.Show(XmlGARRAVEX.ErrCode, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(XmlDBC.ErrCode, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            uint nBus = _garravex.CanID;
-            _garravex = garravex;
-            _garravex.sendType = GARRAVEX.Type.rs485;
-            _garravex.CanID = nBus;
+            uint nBus = _dbc.CanID;
+            _dbc = dbc;
+            _dbc.sendType = DBC.Type.rs485;
+            _dbc.CanID = nBus;
             _filePath = dlg.FileName;
             _isFileChanged = false;
             IsChanged = true;
@@ -260,24 +260,24 @@ namespace Steps
         }
 
         /// <summary>
-        /// Takes the bus number and gives the package in Garravex485. False (nothing given) when a
+        /// Takes the bus number and gives the package in Dbc485. False (nothing given) when a
         /// package with messages has no bus number (see CheckRs485BusIndex).
         /// </summary>
         public bool btnOk_Click()
         {
-            uint nOld = _garravex.CanID;
+            uint nOld = _dbc.CanID;
             string strMsg = string.Empty;
-            if (!CheckRs485BusIndex(_garravex, this.txtBusID.Text, ref strMsg))
+            if (!CheckRs485BusIndex(_dbc, this.txtBusID.Text, ref strMsg))
             {
                 MessageBox.Show(strMsg, Common.Resource.Resource.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (_garravex.CanID != nOld)
+            if (_dbc.CanID != nOld)
             {
                 IsChanged = true;
             }
-            _garravex.GARRAVEXFilePath = _filePath;
-            Garravex485 = _garravex;
+            _dbc.DBCFilePath = _filePath;
+            Dbc485 = _dbc;
             return true;
         }
 
@@ -285,17 +285,17 @@ namespace Steps
         /// The RS485 bus of a package with messages must be set (a number, not 0); the reason of a
         /// refusal is given in strMsg. On success the bus goes into the package.
         /// </summary>
-        public static bool CheckRs485BusIndex(GARRAVEX garravex, string strBusIndex, ref string strMsg)
+        public static bool CheckRs485BusIndex(DBC dbc, string strBusIndex, ref string strMsg)
         {
             uint nBus;
             bool bNumber = uint.TryParse((strBusIndex ?? string.Empty).Trim(), out nBus);
-            if ((!bNumber || 0 == nBus) && garravex.messages.Count > 0)
+            if ((!bNumber || 0 == nBus) && dbc.messages.Count > 0)
             {
                 strMsg = string.Format("{0}: {1}", Common.Resource.Resource.RS485BusNumber, Common.Resource.Resource.NoSetBusIndex);
                 LogFile.LogHit(strMsg);
                 return false;
             }
-            garravex.CanID = nBus;
+            dbc.CanID = nBus;
             return true;
         }
 

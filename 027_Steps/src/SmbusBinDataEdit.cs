@@ -1833,10 +1833,10 @@ namespace Steps
                 // SelectionStart never exceeds Text.Length, so both Substring calls stay in range,
                 // including a caret at the very end.
                 string fontLeftSel = txtBox.Text.Substring(0, nIndex);
-                string fontLeftNext = GARRAVEXMessage.GetHexEmptyHexStr(fontLeftSel);
+                string fontLeftNext = DBCMessage.GetHexEmptyHexStr(fontLeftSel);
                 string sRight = txtBox.Text.Substring(nIndex);
 
-                string sNewData = GARRAVEXMessage.GetHexEmptyHexStr(txtBox.Text);
+                string sNewData = DBCMessage.GetHexEmptyHexStr(txtBox.Text);
 
                 //变化后的光标选择位置
                 nIndex = fontLeftNext.Length;

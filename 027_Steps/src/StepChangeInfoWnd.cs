@@ -490,7 +490,7 @@ namespace Steps
                     AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.auxChl + " " + Common.Resource.Resource.cycleCount,
                         lastStepItem.Limit.auxCycleCount, curStepItem.Limit.auxCycleCount);
                 }
-                // Conditions, GARRAVEX entries and SMBus entries are each handled in three stages. A
+                // Conditions, DBC entries and SMBus entries are each handled in three stages. A
                 // length change gives one row holding both counts. A type change at any index
                 // gives one row with empty values and no detail. Only when lengths and all types
                 // match are the entries compared field by field. Entries are paired by position,
@@ -675,19 +675,19 @@ namespace Steps
                         }
                     }
                 }
-                // GARRAVEX entries follow the same three-stage rule as the condition list above.
-                if (curStepItem.Limit.ListGARRAVEX.Count != lastStepItem.Limit.ListGARRAVEX.Count)
+                // DBC entries follow the same three-stage rule as the condition list above.
+                if (curStepItem.Limit.ListDBC.Count != lastStepItem.Limit.ListDBC.Count)
                 {
                     AddStepChangedInfo(curStepItem.StepID, type, Common.Resource.Resource.DBCstepCountModified ?? "",
-                        lastStepItem.Limit.ListGARRAVEX.Count.ToString(), curStepItem.Limit.ListGARRAVEX.Count.ToString());
+                        lastStepItem.Limit.ListDBC.Count.ToString(), curStepItem.Limit.ListDBC.Count.ToString());
                 }
                 else
                 {
                     bool differenceExists = false;
-                    for (int j = 0; j < curStepItem.Limit.ListGARRAVEX.Count; j++)
+                    for (int j = 0; j < curStepItem.Limit.ListDBC.Count; j++)
                     {
-                        DBCcndStep a = curStepItem.Limit.ListGARRAVEX[j];
-                        DBCcndStep b = lastStepItem.Limit.ListGARRAVEX[j];
+                        DBCcndStep a = curStepItem.Limit.ListDBC[j];
+                        DBCcndStep b = lastStepItem.Limit.ListDBC[j];
                         if (a.ConditionType != b.ConditionType)
                         {
                             differenceExists = true;
@@ -696,74 +696,74 @@ namespace Steps
                     }
                     if (differenceExists)
                     {
-                        AddStepChangedInfo(curStepItem.StepID, type, "GARRAVEX" + Common.Resource.Resource.step + " " + Common.Resource.Resource.ConditionStepTypeModified, "", "");
+                        AddStepChangedInfo(curStepItem.StepID, type, "DBC" + Common.Resource.Resource.step + " " + Common.Resource.Resource.ConditionStepTypeModified, "", "");
                     }
                     else
                     {
-                        for (int j = 0; j < curStepItem.Limit.ListGARRAVEX.Count; j++)
+                        for (int j = 0; j < curStepItem.Limit.ListDBC.Count; j++)
                         {
-                            DBCcndStep a = curStepItem.Limit.ListGARRAVEX[j];
-                            DBCcndStep b = lastStepItem.Limit.ListGARRAVEX[j];
+                            DBCcndStep a = curStepItem.Limit.ListDBC[j];
+                            DBCcndStep b = lastStepItem.Limit.ListDBC[j];
                             string curBms = a.BmsSendSignal?.ToString();
                             string lastBms = b.BmsSendSignal?.ToString();
                             if (curBms != lastBms)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.SetBmsTriggerSendSignal}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.SetBmsTriggerSendSignal}",
                                     b.BmsSendSignal?.ToString(), a.BmsSendSignal?.ToString());
                             }
                             string curMessage = a.DBCmessage ?? string.Empty;
                             string lastMessage = b.DBCmessage ?? string.Empty;
                             if (curMessage != lastMessage)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 GARRAVEX{Common.Resource.Resource.message}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 DBC{Common.Resource.Resource.message}",
                                     b.DBCmessage?.ToString(), a.DBCmessage?.ToString());
                             }
                             string curSignal = a.DBCsignal ?? string.Empty;
                             string lastSignal = b.DBCsignal ?? string.Empty;
                             if (curSignal != lastSignal)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 GARRAVEX{Common.Resource.Resource.signal}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 DBC{Common.Resource.Resource.signal}",
                                     b.DBCsignal?.ToString(), a.DBCsignal?.ToString());
                             }
 
                             if (a.CompareType != b.CompareType)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.compareType}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.compareType}",
                                                     CompareBase.Text(b.CompareType), CompareBase.Text(a.CompareType));
                             }
                             if (a.JumpLine != b.JumpLine)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.Jump}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.Jump}",
                                     ConditionStep.Text(b.JumpLine), ConditionStep.Text(a.JumpLine));
                             }
 
                             if (a.Value != b.Value)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.value}", b.Value.ToString(), a.Value.ToString());
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.value}", b.Value.ToString(), a.Value.ToString());
                             }
                             string curComment = a.Comment ?? string.Empty;
                             string lastComment = b.Comment ?? string.Empty;
                             if (curComment != lastComment)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.comment}", b.Comment?.ToString(),
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.comment}", b.Comment?.ToString(),
                                     a.Comment?.ToString());
                             }
                             string curUnit = a.Unit ?? string.Empty;
                             string lastUnit = b.Unit ?? string.Empty;
                             if (curUnit != lastUnit)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.unit}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.unit}",
                                     b.Unit?.ToString(), a.Unit?.ToString());
                             }
 
                             if (a.GlobleVarUserID != b.GlobleVarUserID)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.grobleVarant}",
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.grobleVarant}",
                                     Expression.Key(b.GlobleVarUserID), Expression.Key(a.GlobleVarUserID));
                             }
                             if (a.GlobleType != b.GlobleType)
                             {
-                                AddStepChangedInfo(curStepItem.StepID, type, $"GARRAVEX{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.set}{Common.Resource.Resource.type}", b.GlobleType.ToString(),
+                                AddStepChangedInfo(curStepItem.StepID, type, $"DBC{Common.Resource.Resource.step}【{j + 1}】 {Common.Resource.Resource.set}{Common.Resource.Resource.type}", b.GlobleType.ToString(),
                                     a.GlobleType.ToString());
                             }
                         }

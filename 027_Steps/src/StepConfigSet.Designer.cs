@@ -34,8 +34,8 @@ namespace Steps
             this.lblStepCurrAbsDefault = new System.Windows.Forms.Label();
             this.txtRs485Count = new CommonCtrl.LimitTextBox();
             this.labRs485Count = new System.Windows.Forms.Label();
-            this.txtCanGarravexCount = new CommonCtrl.LimitTextBox();
-            this.labCanGarravexCount = new System.Windows.Forms.Label();
+            this.txtCanDbcCount = new CommonCtrl.LimitTextBox();
+            this.labCanDbcCount = new System.Windows.Forms.Label();
             this.panelEx2 = new DevComponents.DotNetBar.PanelEx();
             this.checkBoxStepDCToDVNo = new System.Windows.Forms.RadioButton();
             this.checkBoxStepDCToDVYes = new System.Windows.Forms.RadioButton();
@@ -271,8 +271,8 @@ namespace Steps
             panelStay.Controls.Add(this.lblStepCurrAbsDefault);
             panelStay.Controls.Add(this.txtRs485Count);
             panelStay.Controls.Add(this.labRs485Count);
-            panelStay.Controls.Add(this.txtCanGarravexCount);
-            panelStay.Controls.Add(this.labCanGarravexCount);
+            panelStay.Controls.Add(this.txtCanDbcCount);
+            panelStay.Controls.Add(this.labCanDbcCount);
             panelStay.Controls.Add(this.panelEx2);
             panelStay.Controls.Add(this.lblStepDCToDV);
             panelStay.Controls.Add(this.panelEx1);
@@ -396,32 +396,32 @@ namespace Steps
             this.labRs485Count.TabIndex = 126;
             this.labRs485Count.Text = "RS485总线个数：";
             // 
-            // txtCanGarravexCount
+            // txtCanDbcCount
             // 
-            this.txtCanGarravexCount.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158))))); ;
-            this.txtCanGarravexCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtCanGarravexCount.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.txtCanGarravexCount.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
-            this.txtCanGarravexCount.Location = new System.Drawing.Point(296, 218);
-            this.txtCanGarravexCount.Max = 8D;
-            this.txtCanGarravexCount.MaxLength = 40;
-            this.txtCanGarravexCount.Min = 0D;
-            this.txtCanGarravexCount.Name = "txtCanGarravexCount";
-            this.txtCanGarravexCount.Size = new System.Drawing.Size(64, 23);
-            this.txtCanGarravexCount.TabIndex = 125;
-            this.txtCanGarravexCount.Text = "1";
-            this.txtCanGarravexCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCanGarravexCount.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtCanGarravexCount.TextEncode")));
-            this.txtCanGarravexCount.TextInputType = CommonCtrl.LimitTextBox.InputType.Int;
+            this.txtCanDbcCount.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(240)))), ((int)(((byte)(158))))); ;
+            this.txtCanDbcCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtCanDbcCount.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.txtCanDbcCount.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
+            this.txtCanDbcCount.Location = new System.Drawing.Point(296, 218);
+            this.txtCanDbcCount.Max = 8D;
+            this.txtCanDbcCount.MaxLength = 40;
+            this.txtCanDbcCount.Min = 0D;
+            this.txtCanDbcCount.Name = "txtCanDbcCount";
+            this.txtCanDbcCount.Size = new System.Drawing.Size(64, 23);
+            this.txtCanDbcCount.TabIndex = 125;
+            this.txtCanDbcCount.Text = "1";
+            this.txtCanDbcCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCanDbcCount.TextEncode = ((System.Text.Encoding)(resources.GetObject("txtCanDbcCount.TextEncode")));
+            this.txtCanDbcCount.TextInputType = CommonCtrl.LimitTextBox.InputType.Int;
             // 
-            // labCanGarravexCount
+            // labCanDbcCount
             // 
-            this.labCanGarravexCount.AutoSize = true;
-            this.labCanGarravexCount.Location = new System.Drawing.Point(31, 221);
-            this.labCanGarravexCount.Name = "labCanGarravexCount";
-            this.labCanGarravexCount.Size = new System.Drawing.Size(83, 12);
-            this.labCanGarravexCount.TabIndex = 124;
-            this.labCanGarravexCount.Text = "CAN总线个数：";
+            this.labCanDbcCount.AutoSize = true;
+            this.labCanDbcCount.Location = new System.Drawing.Point(31, 221);
+            this.labCanDbcCount.Name = "labCanDbcCount";
+            this.labCanDbcCount.Size = new System.Drawing.Size(83, 12);
+            this.labCanDbcCount.TabIndex = 124;
+            this.labCanDbcCount.Text = "CAN总线个数：";
             // 
             // panelEx2
             // 

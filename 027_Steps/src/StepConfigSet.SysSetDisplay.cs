@@ -164,7 +164,7 @@ namespace Steps
             txtStepDefaultCurrL.Text = set.DefaultCurrL;
             txtStepRangePercent.Text = set.PrtRange.ToString();
             txtStepCurrAbsDefault.Text = set.CurrAbsDefault;
-            txtCanGarravexCount.Text = set.CanGarravexCount.ToString();
+            txtCanDbcCount.Text = set.CanDbcCount.ToString();
             txtRs485Count.Text = set.Rs485Count.ToString();
 
             // Each rule uses a pair of check boxes: the "No" box is the one that gets set when the
@@ -499,8 +499,8 @@ namespace Steps
             uint temp = 0;
             // If the text does not parse, TryParse sets temp to 0, so an invalid or empty count is
             // saved as 0 rather than left unchanged.
-            uint.TryParse(txtCanGarravexCount.Text, out temp);
-            set.CanGarravexCount = temp;
+            uint.TryParse(txtCanDbcCount.Text, out temp);
+            set.CanDbcCount = temp;
             uint.TryParse(txtRs485Count.Text, out temp);
             set.Rs485Count = temp;
 

@@ -204,8 +204,8 @@ namespace Steps
         private System.Windows.Forms.Label lblStepDCToDV;
         private CommonCtrl.LimitTextBox txtRs485Count;
         private System.Windows.Forms.Label labRs485Count;
-        private CommonCtrl.LimitTextBox txtCanGarravexCount;
-        private System.Windows.Forms.Label labCanGarravexCount;
+        private CommonCtrl.LimitTextBox txtCanDbcCount;
+        private System.Windows.Forms.Label labCanDbcCount;
         private CommonCtrl.LimitTextBox txtStepCurrAbsDefault;
         private System.Windows.Forms.Label lblStepCurrAbsDefault;
         private System.Windows.Forms.Label lblStepCurrAbsDefaultUnit;
@@ -374,7 +374,7 @@ namespace Steps
             this.colStepBackColor.HeaderText = Resource.balckColor;
             this.colStepTypeCustom.HeaderText = Resource.customName;
             this.checkBoxStepPTN.Text = Resource.stepManagerPTNPath;
-            this.labCanGarravexCount.Text = Resource.CANBusNumber;
+            this.labCanDbcCount.Text = Resource.CANBusNumber;
             this.labRs485Count.Text = Resource.RS485BusNumber;
 
             this.colName.HeaderText = Resource.Name;

@@ -96,71 +96,71 @@ namespace Steps
             this.panelDockContainerBackup.Style.GradientAngle = 90;
             this.panelDockContainerBackup.TabIndex = 6;
             // 
-            // panelDockContainerGARRAVEX
+            // panelDockContainerDBC
             // 
-            this.panelDockContainerGARRAVEX.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
-            this.panelDockContainerGARRAVEX.Controls.Add(this.panelGARRAVEX);
-            this.panelDockContainerGARRAVEX.DisabledBackColor = System.Drawing.Color.Empty;
-            this.panelDockContainerGARRAVEX.Location = new System.Drawing.Point(3, 26);
-            this.panelDockContainerGARRAVEX.Name = "panelDockContainerGARRAVEX";
-            this.panelDockContainerGARRAVEX.Size = new System.Drawing.Size(233, 467);
-            this.panelDockContainerGARRAVEX.Style.Alignment = System.Drawing.StringAlignment.Center;
-            this.panelDockContainerGARRAVEX.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
-            this.panelDockContainerGARRAVEX.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.ItemText;
-            this.panelDockContainerGARRAVEX.Style.GradientAngle = 90;
-            this.panelDockContainerGARRAVEX.TabIndex = 8;
+            this.panelDockContainerDBC.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
+            this.panelDockContainerDBC.Controls.Add(this.panelDBC);
+            this.panelDockContainerDBC.DisabledBackColor = System.Drawing.Color.Empty;
+            this.panelDockContainerDBC.Location = new System.Drawing.Point(3, 26);
+            this.panelDockContainerDBC.Name = "panelDockContainerDBC";
+            this.panelDockContainerDBC.Size = new System.Drawing.Size(233, 467);
+            this.panelDockContainerDBC.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelDockContainerDBC.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
+            this.panelDockContainerDBC.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.ItemText;
+            this.panelDockContainerDBC.Style.GradientAngle = 90;
+            this.panelDockContainerDBC.TabIndex = 8;
             // 
-            // panelGARRAVEX
+            // panelDBC
             // 
-            this.panelGARRAVEX.Controls.Add(this.splitContainerGarravex);
-            this.panelGARRAVEX.Controls.Add(this.btnDBCdetails);
-            this.panelGARRAVEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelGARRAVEX.Location = new System.Drawing.Point(0, 0);
-            this.panelGARRAVEX.Name = "panelGARRAVEX";
-            this.panelGARRAVEX.Size = new System.Drawing.Size(233, 467);
-            this.panelGARRAVEX.TabIndex = 0;
+            this.panelDBC.Controls.Add(this.splitContainerDbc);
+            this.panelDBC.Controls.Add(this.btnDBCdetails);
+            this.panelDBC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelDBC.Location = new System.Drawing.Point(0, 0);
+            this.panelDBC.Name = "panelDBC";
+            this.panelDBC.Size = new System.Drawing.Size(233, 467);
+            this.panelDBC.TabIndex = 0;
             // 
-            // splitContainerGarravex
+            // splitContainerDbc
             // 
-            this.splitContainerGarravex.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.splitContainerDbc.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.splitContainerGarravex.Location = new System.Drawing.Point(0, 36);
-            this.splitContainerGarravex.Name = "splitContainerGarravex";
-            this.splitContainerGarravex.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainerDbc.Location = new System.Drawing.Point(0, 36);
+            this.splitContainerDbc.Name = "splitContainerDbc";
+            this.splitContainerDbc.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainerGarravex.Panel1
+            // splitContainerDbc.Panel1
             // 
-            this.splitContainerGarravex.Panel1.Controls.Add(this.panelListGarravex);
+            this.splitContainerDbc.Panel1.Controls.Add(this.panelListDbc);
             // 
-            // splitContainerGarravex.Panel2
+            // splitContainerDbc.Panel2
             // 
-            this.splitContainerGarravex.Panel2.Controls.Add(this.dataGridViewCurGarravex);
-            this.splitContainerGarravex.Size = new System.Drawing.Size(230, 431);
-            this.splitContainerGarravex.SplitterDistance = 140;
-            this.splitContainerGarravex.TabIndex = 76;
+            this.splitContainerDbc.Panel2.Controls.Add(this.dataGridViewCurDbc);
+            this.splitContainerDbc.Size = new System.Drawing.Size(230, 431);
+            this.splitContainerDbc.SplitterDistance = 140;
+            this.splitContainerDbc.TabIndex = 76;
             // 
-            // panelListGarravex
+            // panelListDbc
             // 
-            this.panelListGarravex.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelListGarravex.Controls.Add(this.dataGridViewListGarravex);
-            this.panelListGarravex.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelListGarravex.Location = new System.Drawing.Point(0, 0);
-            this.panelListGarravex.Name = "panelListGarravex";
-            this.panelListGarravex.Size = new System.Drawing.Size(230, 140);
-            this.panelListGarravex.TabIndex = 74;
+            this.panelListDbc.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelListDbc.Controls.Add(this.dataGridViewListDbc);
+            this.panelListDbc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelListDbc.Location = new System.Drawing.Point(0, 0);
+            this.panelListDbc.Name = "panelListDbc";
+            this.panelListDbc.Size = new System.Drawing.Size(230, 140);
+            this.panelListDbc.TabIndex = 74;
             // 
-            // dataGridViewListGarravex
+            // dataGridViewListDbc
             // 
-            this.dataGridViewListGarravex.AllowUserToAddRows = false;
-            this.dataGridViewListGarravex.AllowUserToDeleteRows = false;
-            this.dataGridViewListGarravex.AllowUserToResizeRows = false;
-            this.dataGridViewListGarravex.BackgroundColor = System.Drawing.Color.FromArgb(240, 240, 240);
-            this.dataGridViewListGarravex.bIntervalColor = false;
-            this.dataGridViewListGarravex.bNeedDisableGray = false;
-            this.dataGridViewListGarravex.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dataGridViewListGarravex.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewListGarravex.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewListDbc.AllowUserToAddRows = false;
+            this.dataGridViewListDbc.AllowUserToDeleteRows = false;
+            this.dataGridViewListDbc.AllowUserToResizeRows = false;
+            this.dataGridViewListDbc.BackgroundColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.dataGridViewListDbc.bIntervalColor = false;
+            this.dataGridViewListDbc.bNeedDisableGray = false;
+            this.dataGridViewListDbc.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridViewListDbc.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewListDbc.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.FromArgb(232, 232, 232);
             dataGridViewCellStyle8.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -168,15 +168,15 @@ namespace Steps
             dataGridViewCellStyle8.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle8.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewListGarravex.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle8;
-            this.dataGridViewListGarravex.ColumnHeadersHeight = 25;
-            this.dataGridViewListGarravex.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dataGridViewListGarravex.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colGarravexType,
+            this.dataGridViewListDbc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle8;
+            this.dataGridViewListDbc.ColumnHeadersHeight = 25;
+            this.dataGridViewListDbc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridViewListDbc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colDbcType,
             this.colInterfaceId,
             this.colPath,
-            this.colListGarravexFill});
-            this.dataGridViewListGarravex.ContextMenuStrip = this.contextMenuStripDelete;
+            this.colListDbcFill});
+            this.dataGridViewListDbc.ContextMenuStrip = this.contextMenuStripDelete;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle9.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle9.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -184,16 +184,16 @@ namespace Steps
             dataGridViewCellStyle9.SelectionBackColor = System.Drawing.Color.FromArgb(255, 170, 5);
             dataGridViewCellStyle9.SelectionForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
             dataGridViewCellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewListGarravex.DefaultCellStyle = dataGridViewCellStyle9;
-            this.dataGridViewListGarravex.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridViewListGarravex.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
-            this.dataGridViewListGarravex.EnableHeadersVisualStyles = false;
-            this.dataGridViewListGarravex.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.dataGridViewListGarravex.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
-            this.dataGridViewListGarravex.Location = new System.Drawing.Point(0, 0);
-            this.dataGridViewListGarravex.Name = "dataGridViewListGarravex";
-            this.dataGridViewListGarravex.ReDrawHead = false;
-            this.dataGridViewListGarravex.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewListDbc.DefaultCellStyle = dataGridViewCellStyle9;
+            this.dataGridViewListDbc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewListDbc.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dataGridViewListDbc.EnableHeadersVisualStyles = false;
+            this.dataGridViewListDbc.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.dataGridViewListDbc.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
+            this.dataGridViewListDbc.Location = new System.Drawing.Point(0, 0);
+            this.dataGridViewListDbc.Name = "dataGridViewListDbc";
+            this.dataGridViewListDbc.ReDrawHead = false;
+            this.dataGridViewListDbc.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle10.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle10.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -201,30 +201,30 @@ namespace Steps
             dataGridViewCellStyle10.SelectionBackColor = System.Drawing.Color.FromArgb(255, 170, 5);
             dataGridViewCellStyle10.SelectionForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
             dataGridViewCellStyle10.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewListGarravex.RowHeadersDefaultCellStyle = dataGridViewCellStyle10;
-            this.dataGridViewListGarravex.RowHeadersVisible = false;
-            this.dataGridViewListGarravex.RowHeadersWidth = 20;
-            this.dataGridViewListGarravex.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dataGridViewListGarravex.RowTemplate.Height = 25;
-            this.dataGridViewListGarravex.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewListGarravex.Size = new System.Drawing.Size(228, 138);
-            this.dataGridViewListGarravex.TabIndex = 73;
-            this.dataGridViewListGarravex.VirtualMode = true;
-            this.dataGridViewListGarravex.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewListGarravex_CellClick);
-            this.dataGridViewListGarravex.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewListGarravex_CellValidating);
-            this.dataGridViewListGarravex.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewListGarravex_CellValueNeeded);
-            this.dataGridViewListGarravex.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewListGarravex_CellValuePushed);
-            this.dataGridViewListGarravex.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridViewListGarravex_Scroll);
+            this.dataGridViewListDbc.RowHeadersDefaultCellStyle = dataGridViewCellStyle10;
+            this.dataGridViewListDbc.RowHeadersVisible = false;
+            this.dataGridViewListDbc.RowHeadersWidth = 20;
+            this.dataGridViewListDbc.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridViewListDbc.RowTemplate.Height = 25;
+            this.dataGridViewListDbc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewListDbc.Size = new System.Drawing.Size(228, 138);
+            this.dataGridViewListDbc.TabIndex = 73;
+            this.dataGridViewListDbc.VirtualMode = true;
+            this.dataGridViewListDbc.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewListDbc_CellClick);
+            this.dataGridViewListDbc.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewListDbc_CellValidating);
+            this.dataGridViewListDbc.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewListDbc_CellValueNeeded);
+            this.dataGridViewListDbc.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewListDbc_CellValuePushed);
+            this.dataGridViewListDbc.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridViewListDbc_Scroll);
             // 
-            // colGarravexType
+            // colDbcType
             // 
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colGarravexType.DefaultCellStyle = dataGridViewCellStyle11;
-            this.colGarravexType.HeaderText = "类型";
-            this.colGarravexType.Name = "colGarravexType";
-            this.colGarravexType.ReadOnly = true;
-            this.colGarravexType.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colGarravexType.Width = 45;
+            this.colDbcType.DefaultCellStyle = dataGridViewCellStyle11;
+            this.colDbcType.HeaderText = "类型";
+            this.colDbcType.Name = "colDbcType";
+            this.colDbcType.ReadOnly = true;
+            this.colDbcType.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colDbcType.Width = 45;
             // 
             // colInterfaceId
             // 
@@ -248,13 +248,13 @@ namespace Steps
             this.colPath.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.colPath.Width = 200;
             // 
-            // colListGarravexFill
+            // colListDbcFill
             // 
-            this.colListGarravexFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colListGarravexFill.HeaderText = "";
-            this.colListGarravexFill.Name = "colListGarravexFill";
-            this.colListGarravexFill.ReadOnly = true;
-            this.colListGarravexFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colListDbcFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colListDbcFill.HeaderText = "";
+            this.colListDbcFill.Name = "colListDbcFill";
+            this.colListDbcFill.ReadOnly = true;
+            this.colListDbcFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // contextMenuStripDelete
             // 
@@ -272,17 +272,17 @@ namespace Steps
             this.MenuItemDelete.Text = "删除";
             this.MenuItemDelete.Click += new System.EventHandler(this.MenuItemDelete_Click);
             // 
-            // dataGridViewCurGarravex
+            // dataGridViewCurDbc
             // 
-            this.dataGridViewCurGarravex.AllowUserToAddRows = false;
-            this.dataGridViewCurGarravex.AllowUserToDeleteRows = false;
-            this.dataGridViewCurGarravex.AllowUserToResizeRows = false;
-            this.dataGridViewCurGarravex.BackgroundColor = System.Drawing.Color.FromArgb(240, 240, 240);
-            this.dataGridViewCurGarravex.bIntervalColor = false;
-            this.dataGridViewCurGarravex.bNeedDisableGray = false;
-            this.dataGridViewCurGarravex.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dataGridViewCurGarravex.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewCurGarravex.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewCurDbc.AllowUserToAddRows = false;
+            this.dataGridViewCurDbc.AllowUserToDeleteRows = false;
+            this.dataGridViewCurDbc.AllowUserToResizeRows = false;
+            this.dataGridViewCurDbc.BackgroundColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.dataGridViewCurDbc.bIntervalColor = false;
+            this.dataGridViewCurDbc.bNeedDisableGray = false;
+            this.dataGridViewCurDbc.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridViewCurDbc.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewCurDbc.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle13.BackColor = System.Drawing.Color.FromArgb(232, 232, 232);
             dataGridViewCellStyle13.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -290,15 +290,15 @@ namespace Steps
             dataGridViewCellStyle13.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle13.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle13.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewCurGarravex.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle13;
-            this.dataGridViewCurGarravex.ColumnHeadersHeight = 25;
-            this.dataGridViewCurGarravex.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dataGridViewCurGarravex.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewCurDbc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle13;
+            this.dataGridViewCurDbc.ColumnHeadersHeight = 25;
+            this.dataGridViewCurDbc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridViewCurDbc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colMsgName,
             this.colSigName,
             this.colSigComment,
-            this.colCurGarravexFill});
-            this.dataGridViewCurGarravex.ContextMenuStrip = this.contextMenuStripDelete;
+            this.colCurDbcFill});
+            this.dataGridViewCurDbc.ContextMenuStrip = this.contextMenuStripDelete;
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle14.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle14.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -306,15 +306,15 @@ namespace Steps
             dataGridViewCellStyle14.SelectionBackColor = System.Drawing.Color.FromArgb(255, 170, 5);
             dataGridViewCellStyle14.SelectionForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
             dataGridViewCellStyle14.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewCurGarravex.DefaultCellStyle = dataGridViewCellStyle14;
-            this.dataGridViewCurGarravex.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridViewCurGarravex.EnableHeadersVisualStyles = false;
-            this.dataGridViewCurGarravex.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.dataGridViewCurGarravex.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
-            this.dataGridViewCurGarravex.Location = new System.Drawing.Point(0, 0);
-            this.dataGridViewCurGarravex.Name = "dataGridViewCurGarravex";
-            this.dataGridViewCurGarravex.ReDrawHead = false;
-            this.dataGridViewCurGarravex.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewCurDbc.DefaultCellStyle = dataGridViewCellStyle14;
+            this.dataGridViewCurDbc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewCurDbc.EnableHeadersVisualStyles = false;
+            this.dataGridViewCurDbc.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.dataGridViewCurDbc.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
+            this.dataGridViewCurDbc.Location = new System.Drawing.Point(0, 0);
+            this.dataGridViewCurDbc.Name = "dataGridViewCurDbc";
+            this.dataGridViewCurDbc.ReDrawHead = false;
+            this.dataGridViewCurDbc.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle15.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle15.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -322,17 +322,17 @@ namespace Steps
             dataGridViewCellStyle15.SelectionBackColor = System.Drawing.Color.FromArgb(255, 170, 5);
             dataGridViewCellStyle15.SelectionForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
             dataGridViewCellStyle15.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewCurGarravex.RowHeadersDefaultCellStyle = dataGridViewCellStyle15;
-            this.dataGridViewCurGarravex.RowHeadersVisible = false;
-            this.dataGridViewCurGarravex.RowHeadersWidth = 20;
-            this.dataGridViewCurGarravex.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dataGridViewCurGarravex.RowTemplate.Height = 25;
-            this.dataGridViewCurGarravex.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewCurGarravex.Size = new System.Drawing.Size(230, 287);
-            this.dataGridViewCurGarravex.TabIndex = 75;
-            this.dataGridViewCurGarravex.VirtualMode = true;
-            this.dataGridViewCurGarravex.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewCurGarravex_CellValueNeeded);
-            this.dataGridViewCurGarravex.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridViewCurGarravex_Scroll);
+            this.dataGridViewCurDbc.RowHeadersDefaultCellStyle = dataGridViewCellStyle15;
+            this.dataGridViewCurDbc.RowHeadersVisible = false;
+            this.dataGridViewCurDbc.RowHeadersWidth = 20;
+            this.dataGridViewCurDbc.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridViewCurDbc.RowTemplate.Height = 25;
+            this.dataGridViewCurDbc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewCurDbc.Size = new System.Drawing.Size(230, 287);
+            this.dataGridViewCurDbc.TabIndex = 75;
+            this.dataGridViewCurDbc.VirtualMode = true;
+            this.dataGridViewCurDbc.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridViewCurDbc_CellValueNeeded);
+            this.dataGridViewCurDbc.Scroll += new System.Windows.Forms.ScrollEventHandler(this.dataGridViewCurDbc_Scroll);
             // 
             // colMsgName
             // 
@@ -361,13 +361,13 @@ namespace Steps
             this.colSigComment.ReadOnly = true;
             this.colSigComment.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // colCurGarravexFill
+            // colCurDbcFill
             // 
-            this.colCurGarravexFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colCurGarravexFill.HeaderText = "";
-            this.colCurGarravexFill.Name = "colCurGarravexFill";
-            this.colCurGarravexFill.ReadOnly = true;
-            this.colCurGarravexFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colCurDbcFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colCurDbcFill.HeaderText = "";
+            this.colCurDbcFill.Name = "colCurDbcFill";
+            this.colCurDbcFill.ReadOnly = true;
+            this.colCurDbcFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // btnDBCdetails
             // 
@@ -377,7 +377,7 @@ namespace Steps
             this.btnDBCdetails.TabIndex = 20;
             this.btnDBCdetails.Text = "DBC编辑";
             this.btnDBCdetails.UseVisualStyleBackColor = true;
-            this.btnDBCdetails.Click += new System.EventHandler(this.btnGARRAVEXEdit_Click);
+            this.btnDBCdetails.Click += new System.EventHandler(this.btnDBCEdit_Click);
             // 
             // panelDockContainerSMBUS
             // 
@@ -583,11 +583,11 @@ namespace Steps
             this.dockContainerItemBackup.Name = "dockContainerItemBackup";
             this.dockContainerItemBackup.Text = "备份设置";
             // 
-            // dockContainerItemGARRAVEX
+            // dockContainerItemDBC
             // 
-            this.dockContainerItemGARRAVEX.Control = this.panelDockContainerGARRAVEX;
-            this.dockContainerItemGARRAVEX.Name = "dockContainerItemGARRAVEX";
-            this.dockContainerItemGARRAVEX.Text = "GARRAVEX";
+            this.dockContainerItemDBC.Control = this.panelDockContainerDBC;
+            this.dockContainerItemDBC.Name = "dockContainerItemDBC";
+            this.dockContainerItemDBC.Text = "DBC";
             // 
             // dockContainerItemSMBUS
             // 

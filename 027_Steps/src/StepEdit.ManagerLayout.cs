@@ -68,22 +68,22 @@ namespace Steps
             this.MenuItemBarcodePaste = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemBarcodeDel = new System.Windows.Forms.ToolStripMenuItem();
             this.panelDockContainerBackup = new DevComponents.DotNetBar.PanelDockContainer();
-            this.panelDockContainerGARRAVEX = new DevComponents.DotNetBar.PanelDockContainer();
-            this.panelGARRAVEX = new System.Windows.Forms.Panel();
-            this.splitContainerGarravex = new System.Windows.Forms.SplitContainer();
-            this.panelListGarravex = new System.Windows.Forms.Panel();
-            this.dataGridViewListGarravex = new CommonCtrl.DataGridViewNF();
-            this.colGarravexType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panelDockContainerDBC = new DevComponents.DotNetBar.PanelDockContainer();
+            this.panelDBC = new System.Windows.Forms.Panel();
+            this.splitContainerDbc = new System.Windows.Forms.SplitContainer();
+            this.panelListDbc = new System.Windows.Forms.Panel();
+            this.dataGridViewListDbc = new CommonCtrl.DataGridViewNF();
+            this.colDbcType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colInterfaceId = new CommonCtrl.DataGridViewLimitTextBoxColumn();
             this.colPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colListGarravexFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colListDbcFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStripDelete = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MenuItemDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.dataGridViewCurGarravex = new CommonCtrl.DataGridViewNF();
+            this.dataGridViewCurDbc = new CommonCtrl.DataGridViewNF();
             this.colMsgName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSigName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSigComment = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colCurGarravexFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCurDbcFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnDBCdetails = new System.Windows.Forms.Button();
             this.panelDockContainerSMBUS = new DevComponents.DotNetBar.PanelDockContainer();
             this.panelSMBUS = new System.Windows.Forms.Panel();
@@ -102,7 +102,7 @@ namespace Steps
             this.dockContainerItemStepManager = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItemBarcodeManager = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItemBackup = new DevComponents.DotNetBar.DockContainerItem();
-            this.dockContainerItemGARRAVEX = new DevComponents.DotNetBar.DockContainerItem();
+            this.dockContainerItemDBC = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItemSMBUS = new DevComponents.DotNetBar.DockContainerItem();
             this.barTopDockSite = new DevComponents.DotNetBar.DockSite();
             this.barBottomDockSite = new DevComponents.DotNetBar.DockSite();
@@ -318,16 +318,16 @@ namespace Steps
             this.panelBarcodeManager.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBarcode)).BeginInit();
             this.contextMenuStripBarocde.SuspendLayout();
-            this.panelDockContainerGARRAVEX.SuspendLayout();
-            this.panelGARRAVEX.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerGarravex)).BeginInit();
-            this.splitContainerGarravex.Panel1.SuspendLayout();
-            this.splitContainerGarravex.Panel2.SuspendLayout();
-            this.splitContainerGarravex.SuspendLayout();
-            this.panelListGarravex.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewListGarravex)).BeginInit();
+            this.panelDockContainerDBC.SuspendLayout();
+            this.panelDBC.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerDbc)).BeginInit();
+            this.splitContainerDbc.Panel1.SuspendLayout();
+            this.splitContainerDbc.Panel2.SuspendLayout();
+            this.splitContainerDbc.SuspendLayout();
+            this.panelListDbc.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewListDbc)).BeginInit();
             this.contextMenuStripDelete.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurGarravex)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurDbc)).BeginInit();
             this.panelDockContainerSMBUS.SuspendLayout();
             this.panelSMBUS.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSMBUS)).BeginInit();
@@ -461,7 +461,7 @@ namespace Steps
             this.barLeft.ColorScheme.BarCaptionBackground = System.Drawing.SystemColors.Control;
             this.barLeft.Controls.Add(this.panelDockContainerBarcodeManager);
             this.barLeft.Controls.Add(this.panelDockContainerBackup);
-            this.barLeft.Controls.Add(this.panelDockContainerGARRAVEX);
+            this.barLeft.Controls.Add(this.panelDockContainerDBC);
             this.barLeft.Controls.Add(this.panelDockContainerSMBUS);
             this.barLeft.Controls.Add(this.panelDockContainerStepManager);
             this.barLeft.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -470,7 +470,7 @@ namespace Steps
             this.dockContainerItemStepManager,
             this.dockContainerItemBarcodeManager,
             this.dockContainerItemBackup,
-            this.dockContainerItemGARRAVEX,
+            this.dockContainerItemDBC,
             this.dockContainerItemSMBUS});
             this.barLeft.LayoutType = DevComponents.DotNetBar.eLayoutType.DockContainer;
             this.barLeft.Location = new System.Drawing.Point(0, 0);

@@ -1494,7 +1494,7 @@ namespace Steps
         /// </summary>
         private void btnEditSMBUS_Click(object sender, EventArgs e)
         {
-            btnGARRAVEXEdit_Click(sender, e);
+            btnDBCEdit_Click(sender, e);
             RefreshSmbusRows();
         }
 
@@ -1519,14 +1519,14 @@ namespace Steps
                 txt_TextChanged(sender, e);
                 return;
             }
-            if (contextMenuStripDelete.SourceControl != dataGridViewListGarravex)
+            if (contextMenuStripDelete.SourceControl != dataGridViewListDbc)
             {
                 return;
             }
             List<int> rows = new List<int>();
-            foreach (DataGridViewCell cell in dataGridViewListGarravex.SelectedCells)
+            foreach (DataGridViewCell cell in dataGridViewListDbc.SelectedCells)
             {
-                if (!rows.Contains(cell.RowIndex) && cell.RowIndex >= 0 && cell.RowIndex < _listGarravex.Count)
+                if (!rows.Contains(cell.RowIndex) && cell.RowIndex >= 0 && cell.RowIndex < _listDbc.Count)
                 {
                     rows.Add(cell.RowIndex);
                 }
@@ -1534,11 +1534,11 @@ namespace Steps
             rows.Sort();
             for (int i = rows.Count - 1; i >= 0; i--)
             {
-                _listGarravex.RemoveAt(rows[i]);
+                _listDbc.RemoveAt(rows[i]);
             }
-            dataGridViewListGarravex.RowCount = _listGarravex.Count;
-            dataGridViewListGarravex.Invalidate();
-            stepListPanelNormal.SetListGarravex(_listGarravex);
+            dataGridViewListDbc.RowCount = _listDbc.Count;
+            dataGridViewListDbc.Invalidate();
+            stepListPanelNormal.SetListDbc(_listDbc);
             txt_TextChanged(sender, e);
         }
 
@@ -1548,9 +1548,9 @@ namespace Steps
         /// </summary>
         private void SetGroupsSignalStr()
         {
-            foreach (Common.GARRAVEX garravex in _listGarravex)
+            foreach (Common.DBC dbc in _listDbc)
             {
-                garravex.SetCustomVarGroupsSigStr(CusVarGroup, garravex.GetPrefix(""));
+                dbc.SetCustomVarGroupsSigStr(CusVarGroup, dbc.GetPrefix(""));
             }
         }
 

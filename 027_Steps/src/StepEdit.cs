@@ -378,9 +378,9 @@ namespace Steps
         public DelegateCheckPwd CheckPwd = null;
 
         //临时编辑DBC信息列表
-        private List<Common.GARRAVEX> _listGarravex = new List<Common.GARRAVEX>();
+        private List<Common.DBC> _listDbc = new List<Common.DBC>();
         //显示信息
-        private GarravexView garravexView = new Common.GarravexView();
+        private DbcView dbcView = new Common.DbcView();
         /// <summary>
         /// 临时编辑SMBUS信息列表,根据dbcView.device来判断是用公司的还是客户的
         /// </summary>
@@ -409,7 +409,7 @@ namespace Steps
         /// <summary>
         /// 当前进行DBC选择的Index
         /// </summary>
-        private int CurrentGarravexIndex; 
+        private int CurrentDbcIndex; 
         #endregion
          #region 构造函数
         /// <summary>
@@ -740,9 +740,9 @@ namespace Steps
         private System.Windows.Forms.CheckBox checkBoxBackup;
         private System.Windows.Forms.ToolStripMenuItem MenuScanAutoBarcode;
         private DevComponents.DotNetBar.ButtonItem btnSaveAs;
-        private DevComponents.DotNetBar.PanelDockContainer panelDockContainerGARRAVEX;
-        private System.Windows.Forms.Panel panelGARRAVEX;
-        private DevComponents.DotNetBar.DockContainerItem dockContainerItemGARRAVEX;
+        private DevComponents.DotNetBar.PanelDockContainer panelDockContainerDBC;
+        private System.Windows.Forms.Panel panelDBC;
+        private DevComponents.DotNetBar.DockContainerItem dockContainerItemDBC;
         private System.Windows.Forms.Button btnDBCdetails;
         private System.Windows.Forms.CheckBox checkBoxRateMode;
         private System.Windows.Forms.ToolStripMenuItem MenuItemBarcodeCopy;
@@ -782,19 +782,19 @@ namespace Steps
         private CommonCtrl.DataGridViewNF dataGridViewSMBUS;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripDelete;
         private System.Windows.Forms.ToolStripMenuItem MenuItemDelete;
-        private CommonCtrl.DataGridViewNF dataGridViewListGarravex;
-        private CommonCtrl.DataGridViewNF dataGridViewCurGarravex;
-        private System.Windows.Forms.SplitContainer splitContainerGarravex;
+        private CommonCtrl.DataGridViewNF dataGridViewListDbc;
+        private CommonCtrl.DataGridViewNF dataGridViewCurDbc;
+        private System.Windows.Forms.SplitContainer splitContainerDbc;
         private System.Windows.Forms.DataGridViewTextBoxColumn colMsgName;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSigName;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSigComment;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colCurGarravexFill;
-        private System.Windows.Forms.Panel panelListGarravex;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colCurDbcFill;
+        private System.Windows.Forms.Panel panelListDbc;
         private CommonCtrl.ButtonEx btnPrtSet;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colGarravexType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDbcType;
         private CommonCtrl.DataGridViewLimitTextBoxColumn colInterfaceId;
         private System.Windows.Forms.DataGridViewTextBoxColumn colPath;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colListGarravexFill;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colListDbcFill;
         private System.Windows.Forms.DataGridViewTextBoxColumn colChipName;
         private System.Windows.Forms.DataGridViewTextBoxColumn colRegisterName;
         private System.Windows.Forms.DataGridViewTextBoxColumn colRegisterAdrress;

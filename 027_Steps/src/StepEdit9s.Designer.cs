@@ -76,20 +76,20 @@ namespace Steps
             this.barLeftDockSite = new DevComponents.DotNetBar.DockSite();
             this.barLeft = new DevComponents.DotNetBar.Bar();
             this.panelDockContainerBackup = new DevComponents.DotNetBar.PanelDockContainer();
-            this.panelDockContainerGARRAVEX = new DevComponents.DotNetBar.PanelDockContainer();
-            this.panelGARRAVEX = new System.Windows.Forms.Panel();
-            this.splitContainerGarravex = new System.Windows.Forms.SplitContainer();
-            this.panelListGarravex = new System.Windows.Forms.Panel();
-            this.dataGridViewListGarravex = new CommonCtrl.DataGridViewNF();
-            this.colGarravexType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.panelDockContainerDBC = new DevComponents.DotNetBar.PanelDockContainer();
+            this.panelDBC = new System.Windows.Forms.Panel();
+            this.splitContainerDbc = new System.Windows.Forms.SplitContainer();
+            this.panelListDbc = new System.Windows.Forms.Panel();
+            this.dataGridViewListDbc = new CommonCtrl.DataGridViewNF();
+            this.colDbcType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colInterfaceId = new CommonCtrl.DataGridViewLimitTextBoxColumn();
             this.colPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colListGarravexFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewCurGarravex = new CommonCtrl.DataGridViewNF();
+            this.colListDbcFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewCurDbc = new CommonCtrl.DataGridViewNF();
             this.colMsgName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSigName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colSigComment = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colCurGarravexFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colCurDbcFill = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnDBCdetails = new System.Windows.Forms.Button();
             this.panelDockContainerSMBUS = new DevComponents.DotNetBar.PanelDockContainer();
             this.panelSMBUS = new System.Windows.Forms.Panel();
@@ -143,7 +143,7 @@ namespace Steps
             this.dockContainerItemStepManager = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItemBarcodeManager = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItemBackup = new DevComponents.DotNetBar.DockContainerItem();
-            this.dockContainerItemGARRAVEX = new DevComponents.DotNetBar.DockContainerItem();
+            this.dockContainerItemDBC = new DevComponents.DotNetBar.DockContainerItem();
             this.dockContainerItemSMBUS = new DevComponents.DotNetBar.DockContainerItem();
             this.barTopDockSite = new DevComponents.DotNetBar.DockSite();
             this.barBottomDockSite = new DevComponents.DotNetBar.DockSite();
@@ -216,15 +216,15 @@ namespace Steps
             this.barLeftDockSite.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.barLeft)).BeginInit();
             this.barLeft.SuspendLayout();
-            this.panelDockContainerGARRAVEX.SuspendLayout();
-            this.panelGARRAVEX.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerGarravex)).BeginInit();
-            this.splitContainerGarravex.Panel1.SuspendLayout();
-            this.splitContainerGarravex.Panel2.SuspendLayout();
-            this.splitContainerGarravex.SuspendLayout();
-            this.panelListGarravex.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewListGarravex)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurGarravex)).BeginInit();
+            this.panelDockContainerDBC.SuspendLayout();
+            this.panelDBC.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerDbc)).BeginInit();
+            this.splitContainerDbc.Panel1.SuspendLayout();
+            this.splitContainerDbc.Panel2.SuspendLayout();
+            this.splitContainerDbc.SuspendLayout();
+            this.panelListDbc.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewListDbc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurDbc)).BeginInit();
             this.panelDockContainerSMBUS.SuspendLayout();
             this.panelSMBUS.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSMBUS)).BeginInit();
@@ -713,7 +713,7 @@ namespace Steps
             this.barLeft.ColorScheme.BarBackground = System.Drawing.SystemColors.Control;
             this.barLeft.ColorScheme.BarCaptionBackground = System.Drawing.SystemColors.Control;
             this.barLeft.Controls.Add(this.panelDockContainerBackup);
-            this.barLeft.Controls.Add(this.panelDockContainerGARRAVEX);
+            this.barLeft.Controls.Add(this.panelDockContainerDBC);
             this.barLeft.Controls.Add(this.panelDockContainerSMBUS);
             this.barLeft.Controls.Add(this.panelDockContainerStepManager);
             this.barLeft.Controls.Add(this.panelDockContainerBarcodeManager);
@@ -723,7 +723,7 @@ namespace Steps
             this.dockContainerItemStepManager,
             this.dockContainerItemBarcodeManager,
             this.dockContainerItemBackup,
-            this.dockContainerItemGARRAVEX,
+            this.dockContainerItemDBC,
             this.dockContainerItemSMBUS});
             this.barLeft.LayoutType = DevComponents.DotNetBar.eLayoutType.DockContainer;
             this.barLeft.Location = new System.Drawing.Point(0, 0);
@@ -749,71 +749,71 @@ namespace Steps
             this.panelDockContainerBackup.Style.GradientAngle = 90;
             this.panelDockContainerBackup.TabIndex = 6;
             // 
-            // panelDockContainerGARRAVEX
+            // panelDockContainerDBC
             // 
-            this.panelDockContainerGARRAVEX.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
-            this.panelDockContainerGARRAVEX.Controls.Add(this.panelGARRAVEX);
-            this.panelDockContainerGARRAVEX.DisabledBackColor = System.Drawing.Color.Empty;
-            this.panelDockContainerGARRAVEX.Location = new System.Drawing.Point(3, 26);
-            this.panelDockContainerGARRAVEX.Name = "panelDockContainerGARRAVEX";
-            this.panelDockContainerGARRAVEX.Size = new System.Drawing.Size(233, 520);
-            this.panelDockContainerGARRAVEX.Style.Alignment = System.Drawing.StringAlignment.Center;
-            this.panelDockContainerGARRAVEX.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.panelDockContainerGARRAVEX.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            this.panelDockContainerGARRAVEX.Style.GradientAngle = 90;
-            this.panelDockContainerGARRAVEX.TabIndex = 8;
+            this.panelDockContainerDBC.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.OfficeXP;
+            this.panelDockContainerDBC.Controls.Add(this.panelDBC);
+            this.panelDockContainerDBC.DisabledBackColor = System.Drawing.Color.Empty;
+            this.panelDockContainerDBC.Location = new System.Drawing.Point(3, 26);
+            this.panelDockContainerDBC.Name = "panelDockContainerDBC";
+            this.panelDockContainerDBC.Size = new System.Drawing.Size(233, 520);
+            this.panelDockContainerDBC.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelDockContainerDBC.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelDockContainerDBC.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelDockContainerDBC.Style.GradientAngle = 90;
+            this.panelDockContainerDBC.TabIndex = 8;
             // 
-            // panelGARRAVEX
+            // panelDBC
             // 
-            this.panelGARRAVEX.Controls.Add(this.splitContainerGarravex);
-            this.panelGARRAVEX.Controls.Add(this.btnDBCdetails);
-            this.panelGARRAVEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelGARRAVEX.Location = new System.Drawing.Point(0, 0);
-            this.panelGARRAVEX.Name = "panelGARRAVEX";
-            this.panelGARRAVEX.Size = new System.Drawing.Size(233, 520);
-            this.panelGARRAVEX.TabIndex = 0;
+            this.panelDBC.Controls.Add(this.splitContainerDbc);
+            this.panelDBC.Controls.Add(this.btnDBCdetails);
+            this.panelDBC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelDBC.Location = new System.Drawing.Point(0, 0);
+            this.panelDBC.Name = "panelDBC";
+            this.panelDBC.Size = new System.Drawing.Size(233, 520);
+            this.panelDBC.TabIndex = 0;
             // 
-            // splitContainerGarravex
+            // splitContainerDbc
             // 
-            this.splitContainerGarravex.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.splitContainerDbc.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.splitContainerGarravex.Location = new System.Drawing.Point(0, 36);
-            this.splitContainerGarravex.Name = "splitContainerGarravex";
-            this.splitContainerGarravex.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainerDbc.Location = new System.Drawing.Point(0, 36);
+            this.splitContainerDbc.Name = "splitContainerDbc";
+            this.splitContainerDbc.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
-            // splitContainerGarravex.Panel1
+            // splitContainerDbc.Panel1
             // 
-            this.splitContainerGarravex.Panel1.Controls.Add(this.panelListGarravex);
+            this.splitContainerDbc.Panel1.Controls.Add(this.panelListDbc);
             // 
-            // splitContainerGarravex.Panel2
+            // splitContainerDbc.Panel2
             // 
-            this.splitContainerGarravex.Panel2.Controls.Add(this.dataGridViewCurGarravex);
-            this.splitContainerGarravex.Size = new System.Drawing.Size(230, 484);
-            this.splitContainerGarravex.SplitterDistance = 149;
-            this.splitContainerGarravex.TabIndex = 76;
+            this.splitContainerDbc.Panel2.Controls.Add(this.dataGridViewCurDbc);
+            this.splitContainerDbc.Size = new System.Drawing.Size(230, 484);
+            this.splitContainerDbc.SplitterDistance = 149;
+            this.splitContainerDbc.TabIndex = 76;
             // 
-            // panelListGarravex
+            // panelListDbc
             // 
-            this.panelListGarravex.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelListGarravex.Controls.Add(this.dataGridViewListGarravex);
-            this.panelListGarravex.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelListGarravex.Location = new System.Drawing.Point(0, 0);
-            this.panelListGarravex.Name = "panelListGarravex";
-            this.panelListGarravex.Size = new System.Drawing.Size(230, 149);
-            this.panelListGarravex.TabIndex = 74;
+            this.panelListDbc.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelListDbc.Controls.Add(this.dataGridViewListDbc);
+            this.panelListDbc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelListDbc.Location = new System.Drawing.Point(0, 0);
+            this.panelListDbc.Name = "panelListDbc";
+            this.panelListDbc.Size = new System.Drawing.Size(230, 149);
+            this.panelListDbc.TabIndex = 74;
             // 
-            // dataGridViewListGarravex
+            // dataGridViewListDbc
             // 
-            this.dataGridViewListGarravex.AllowUserToAddRows = false;
-            this.dataGridViewListGarravex.AllowUserToDeleteRows = false;
-            this.dataGridViewListGarravex.AllowUserToResizeRows = false;
-            this.dataGridViewListGarravex.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.dataGridViewListGarravex.bIntervalColor = false;
-            this.dataGridViewListGarravex.bNeedDisableGray = false;
-            this.dataGridViewListGarravex.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dataGridViewListGarravex.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewListGarravex.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewListDbc.AllowUserToAddRows = false;
+            this.dataGridViewListDbc.AllowUserToDeleteRows = false;
+            this.dataGridViewListDbc.AllowUserToResizeRows = false;
+            this.dataGridViewListDbc.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.dataGridViewListDbc.bIntervalColor = false;
+            this.dataGridViewListDbc.bNeedDisableGray = false;
+            this.dataGridViewListDbc.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridViewListDbc.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewListDbc.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(232)))), ((int)(((byte)(232)))));
             dataGridViewCellStyle1.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -821,14 +821,14 @@ namespace Steps
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewListGarravex.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridViewListGarravex.ColumnHeadersHeight = 25;
-            this.dataGridViewListGarravex.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dataGridViewListGarravex.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colGarravexType,
+            this.dataGridViewListDbc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dataGridViewListDbc.ColumnHeadersHeight = 25;
+            this.dataGridViewListDbc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridViewListDbc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colDbcType,
             this.colInterfaceId,
             this.colPath,
-            this.colListGarravexFill});
+            this.colListDbcFill});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -836,17 +836,17 @@ namespace Steps
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(170)))), ((int)(((byte)(5)))));
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewListGarravex.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridViewListGarravex.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridViewListGarravex.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
-            this.dataGridViewListGarravex.EnableCellValueChanged = true;
-            this.dataGridViewListGarravex.EnableHeadersVisualStyles = false;
-            this.dataGridViewListGarravex.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.dataGridViewListGarravex.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
-            this.dataGridViewListGarravex.Location = new System.Drawing.Point(0, 0);
-            this.dataGridViewListGarravex.Name = "dataGridViewListGarravex";
-            this.dataGridViewListGarravex.ReDrawHead = false;
-            this.dataGridViewListGarravex.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewListDbc.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dataGridViewListDbc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewListDbc.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dataGridViewListDbc.EnableCellValueChanged = true;
+            this.dataGridViewListDbc.EnableHeadersVisualStyles = false;
+            this.dataGridViewListDbc.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.dataGridViewListDbc.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.dataGridViewListDbc.Location = new System.Drawing.Point(0, 0);
+            this.dataGridViewListDbc.Name = "dataGridViewListDbc";
+            this.dataGridViewListDbc.ReDrawHead = false;
+            this.dataGridViewListDbc.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -854,25 +854,25 @@ namespace Steps
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(170)))), ((int)(((byte)(5)))));
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewListGarravex.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
-            this.dataGridViewListGarravex.RowHeadersVisible = false;
-            this.dataGridViewListGarravex.RowHeadersWidth = 20;
-            this.dataGridViewListGarravex.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dataGridViewListGarravex.RowTemplate.Height = 25;
-            this.dataGridViewListGarravex.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewListGarravex.Size = new System.Drawing.Size(228, 147);
-            this.dataGridViewListGarravex.TabIndex = 73;
-            this.dataGridViewListGarravex.VirtualMode = true;
+            this.dataGridViewListDbc.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dataGridViewListDbc.RowHeadersVisible = false;
+            this.dataGridViewListDbc.RowHeadersWidth = 20;
+            this.dataGridViewListDbc.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridViewListDbc.RowTemplate.Height = 25;
+            this.dataGridViewListDbc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewListDbc.Size = new System.Drawing.Size(228, 147);
+            this.dataGridViewListDbc.TabIndex = 73;
+            this.dataGridViewListDbc.VirtualMode = true;
             // 
-            // colGarravexType
+            // colDbcType
             // 
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            this.colGarravexType.DefaultCellStyle = dataGridViewCellStyle4;
-            this.colGarravexType.HeaderText = "类型";
-            this.colGarravexType.Name = "colGarravexType";
-            this.colGarravexType.ReadOnly = true;
-            this.colGarravexType.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colGarravexType.Width = 45;
+            this.colDbcType.DefaultCellStyle = dataGridViewCellStyle4;
+            this.colDbcType.HeaderText = "类型";
+            this.colDbcType.Name = "colDbcType";
+            this.colDbcType.ReadOnly = true;
+            this.colDbcType.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colDbcType.Width = 45;
             // 
             // colInterfaceId
             // 
@@ -896,25 +896,25 @@ namespace Steps
             this.colPath.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.colPath.Width = 200;
             // 
-            // colListGarravexFill
+            // colListDbcFill
             // 
-            this.colListGarravexFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colListGarravexFill.HeaderText = "";
-            this.colListGarravexFill.Name = "colListGarravexFill";
-            this.colListGarravexFill.ReadOnly = true;
-            this.colListGarravexFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colListDbcFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colListDbcFill.HeaderText = "";
+            this.colListDbcFill.Name = "colListDbcFill";
+            this.colListDbcFill.ReadOnly = true;
+            this.colListDbcFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // dataGridViewCurGarravex
+            // dataGridViewCurDbc
             // 
-            this.dataGridViewCurGarravex.AllowUserToAddRows = false;
-            this.dataGridViewCurGarravex.AllowUserToDeleteRows = false;
-            this.dataGridViewCurGarravex.AllowUserToResizeRows = false;
-            this.dataGridViewCurGarravex.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
-            this.dataGridViewCurGarravex.bIntervalColor = false;
-            this.dataGridViewCurGarravex.bNeedDisableGray = false;
-            this.dataGridViewCurGarravex.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dataGridViewCurGarravex.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewCurGarravex.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewCurDbc.AllowUserToAddRows = false;
+            this.dataGridViewCurDbc.AllowUserToDeleteRows = false;
+            this.dataGridViewCurDbc.AllowUserToResizeRows = false;
+            this.dataGridViewCurDbc.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.dataGridViewCurDbc.bIntervalColor = false;
+            this.dataGridViewCurDbc.bNeedDisableGray = false;
+            this.dataGridViewCurDbc.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dataGridViewCurDbc.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewCurDbc.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(232)))), ((int)(((byte)(232)))));
             dataGridViewCellStyle6.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -922,14 +922,14 @@ namespace Steps
             dataGridViewCellStyle6.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewCurGarravex.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle6;
-            this.dataGridViewCurGarravex.ColumnHeadersHeight = 25;
-            this.dataGridViewCurGarravex.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dataGridViewCurGarravex.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewCurDbc.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle6;
+            this.dataGridViewCurDbc.ColumnHeadersHeight = 25;
+            this.dataGridViewCurDbc.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dataGridViewCurDbc.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colMsgName,
             this.colSigName,
             this.colSigComment,
-            this.colCurGarravexFill});
+            this.colCurDbcFill});
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle7.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -937,16 +937,16 @@ namespace Steps
             dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(170)))), ((int)(((byte)(5)))));
             dataGridViewCellStyle7.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
             dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewCurGarravex.DefaultCellStyle = dataGridViewCellStyle7;
-            this.dataGridViewCurGarravex.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridViewCurGarravex.EnableCellValueChanged = true;
-            this.dataGridViewCurGarravex.EnableHeadersVisualStyles = false;
-            this.dataGridViewCurGarravex.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.dataGridViewCurGarravex.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
-            this.dataGridViewCurGarravex.Location = new System.Drawing.Point(0, 0);
-            this.dataGridViewCurGarravex.Name = "dataGridViewCurGarravex";
-            this.dataGridViewCurGarravex.ReDrawHead = false;
-            this.dataGridViewCurGarravex.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewCurDbc.DefaultCellStyle = dataGridViewCellStyle7;
+            this.dataGridViewCurDbc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewCurDbc.EnableCellValueChanged = true;
+            this.dataGridViewCurDbc.EnableHeadersVisualStyles = false;
+            this.dataGridViewCurDbc.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.dataGridViewCurDbc.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.dataGridViewCurDbc.Location = new System.Drawing.Point(0, 0);
+            this.dataGridViewCurDbc.Name = "dataGridViewCurDbc";
+            this.dataGridViewCurDbc.ReDrawHead = false;
+            this.dataGridViewCurDbc.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle8.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -954,15 +954,15 @@ namespace Steps
             dataGridViewCellStyle8.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(170)))), ((int)(((byte)(5)))));
             dataGridViewCellStyle8.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(47)))), ((int)(((byte)(68)))));
             dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewCurGarravex.RowHeadersDefaultCellStyle = dataGridViewCellStyle8;
-            this.dataGridViewCurGarravex.RowHeadersVisible = false;
-            this.dataGridViewCurGarravex.RowHeadersWidth = 20;
-            this.dataGridViewCurGarravex.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dataGridViewCurGarravex.RowTemplate.Height = 25;
-            this.dataGridViewCurGarravex.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewCurGarravex.Size = new System.Drawing.Size(230, 331);
-            this.dataGridViewCurGarravex.TabIndex = 75;
-            this.dataGridViewCurGarravex.VirtualMode = true;
+            this.dataGridViewCurDbc.RowHeadersDefaultCellStyle = dataGridViewCellStyle8;
+            this.dataGridViewCurDbc.RowHeadersVisible = false;
+            this.dataGridViewCurDbc.RowHeadersWidth = 20;
+            this.dataGridViewCurDbc.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            this.dataGridViewCurDbc.RowTemplate.Height = 25;
+            this.dataGridViewCurDbc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewCurDbc.Size = new System.Drawing.Size(230, 331);
+            this.dataGridViewCurDbc.TabIndex = 75;
+            this.dataGridViewCurDbc.VirtualMode = true;
             // 
             // colMsgName
             // 
@@ -991,13 +991,13 @@ namespace Steps
             this.colSigComment.ReadOnly = true;
             this.colSigComment.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // colCurGarravexFill
+            // colCurDbcFill
             // 
-            this.colCurGarravexFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colCurGarravexFill.HeaderText = "";
-            this.colCurGarravexFill.Name = "colCurGarravexFill";
-            this.colCurGarravexFill.ReadOnly = true;
-            this.colCurGarravexFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colCurDbcFill.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colCurDbcFill.HeaderText = "";
+            this.colCurDbcFill.Name = "colCurDbcFill";
+            this.colCurDbcFill.ReadOnly = true;
+            this.colCurDbcFill.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // btnDBCdetails
             // 
@@ -1664,12 +1664,12 @@ namespace Steps
             this.dockContainerItemBackup.Name = "dockContainerItemBackup";
             this.dockContainerItemBackup.Text = "备份设置";
             // 
-            // dockContainerItemGARRAVEX
+            // dockContainerItemDBC
             // 
-            this.dockContainerItemGARRAVEX.Control = this.panelDockContainerGARRAVEX;
-            this.dockContainerItemGARRAVEX.Name = "dockContainerItemGARRAVEX";
-            this.dockContainerItemGARRAVEX.Text = "GARRAVEX";
-            this.dockContainerItemGARRAVEX.Visible = false;
+            this.dockContainerItemDBC.Control = this.panelDockContainerDBC;
+            this.dockContainerItemDBC.Name = "dockContainerItemDBC";
+            this.dockContainerItemDBC.Text = "DBC";
+            this.dockContainerItemDBC.Visible = false;
             // 
             // dockContainerItemSMBUS
             // 
@@ -2530,15 +2530,15 @@ namespace Steps
             this.barLeftDockSite.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.barLeft)).EndInit();
             this.barLeft.ResumeLayout(false);
-            this.panelDockContainerGARRAVEX.ResumeLayout(false);
-            this.panelGARRAVEX.ResumeLayout(false);
-            this.splitContainerGarravex.Panel1.ResumeLayout(false);
-            this.splitContainerGarravex.Panel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerGarravex)).EndInit();
-            this.splitContainerGarravex.ResumeLayout(false);
-            this.panelListGarravex.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewListGarravex)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurGarravex)).EndInit();
+            this.panelDockContainerDBC.ResumeLayout(false);
+            this.panelDBC.ResumeLayout(false);
+            this.splitContainerDbc.Panel1.ResumeLayout(false);
+            this.splitContainerDbc.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerDbc)).EndInit();
+            this.splitContainerDbc.ResumeLayout(false);
+            this.panelListDbc.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewListDbc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurDbc)).EndInit();
             this.panelDockContainerSMBUS.ResumeLayout(false);
             this.panelSMBUS.ResumeLayout(false);
             this.panelSMBUS.PerformLayout();

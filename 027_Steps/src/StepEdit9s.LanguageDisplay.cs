@@ -121,14 +121,14 @@ namespace Steps
             colBitComment.HeaderText = Common.Resource.Resource.BitComment;
             btnEditSMBUS.Text = Common.Resource.Resource.smbusEdit;
 
-            //garravex
-            colGarravexType.HeaderText = Common.Resource.Resource.type;
+            //dbc
+            colDbcType.HeaderText = Common.Resource.Resource.type;
             colInterfaceId.HeaderText = Common.Resource.Resource.Interface;
             colPath.HeaderText = Common.Resource.Resource.directory;
             colMsgName.HeaderText = Common.Resource.Resource.message;
             colSigName.HeaderText = Common.Resource.Resource.signal;
             colSigComment.HeaderText = Common.Resource.Resource.comment;
-            btnDBCdetails.Text = Common.Resource.Resource.garravexEdit;
+            btnDBCdetails.Text = Common.Resource.Resource.dbcEdit;
 
 
             //var 

@@ -205,8 +205,8 @@ namespace Steps
                 return;
             }
             ControlStep ctrlStep = this.dataGridView1.Rows[cell.RowIndex].Cells[2].Value as ControlStep;
-            List<GARRAVEX> listCanGarravex = new List<GARRAVEX>();
-            List<GARRAVEX> listRs485Garravex = new List<GARRAVEX>();
+            List<DBC> listCanDbc = new List<DBC>();
+            List<DBC> listRs485Dbc = new List<DBC>();
             SMBUS binSmbus = new SMBUS();
             ControlStep.CtrlJumpType jumpType = ControlStep.CtrlJumpType.notJump;
             BinDataWnd.ShowMode showMode = BinDataWnd.ShowMode.CtrlBinData;
@@ -217,10 +217,10 @@ namespace Steps
             }
             if (ctrlStep != null)
             {
-                // Only GARRAVEX entries whose send type is a CAN line or an RS485 line reach the
+                // Only DBC entries whose send type is a CAN line or an RS485 line reach the
                 // dialog; entries with any other send type are not shown.
-                listCanGarravex = ctrlStep.ListBinGarravex.FindAll(p => p.sendType == GARRAVEX.Type.CANLine1OrCANLine3 || p.sendType == GARRAVEX.Type.CANLine2);
-                listRs485Garravex = ctrlStep.ListBinGarravex.FindAll(p => p.sendType == GARRAVEX.Type.RS485Line1 || p.sendType == GARRAVEX.Type.RS485Line2);
+                listCanDbc = ctrlStep.ListBinDbc.FindAll(p => p.sendType == DBC.Type.CANLine1OrCANLine3 || p.sendType == DBC.Type.CANLine2);
+                listRs485Dbc = ctrlStep.ListBinDbc.FindAll(p => p.sendType == DBC.Type.RS485Line1 || p.sendType == DBC.Type.RS485Line2);
                 jumpType = ctrlStep.CtrlJump;
                 binSmbus = ctrlStep.BinSmbus;
             }
@@ -230,23 +230,23 @@ namespace Steps
             wnd.ShowType = showMode;
             wnd.EnableEdit = _enableEdit;
             wnd.CtrlJump = jumpType;
-            wnd.ListCanGarravex = listCanGarravex;
-            wnd.ListRs485 = listRs485Garravex;
+            wnd.ListCanDbc = listCanDbc;
+            wnd.ListRs485 = listRs485Dbc;
             wnd.BinSmbus = binSmbus;
-            // The dialog gets the configured number of CAN and RS485 GARRAVEX entries, keyed by bus
+            // The dialog gets the configured number of CAN and RS485 DBC entries, keyed by bus
             // type.
-            wnd.DicCount = new Dictionary<NetCommItem.Type, int> { { NetCommItem.Type.CAN, (int)_sysConfig.sysSet.CanGarravexCount }, { NetCommItem.Type.RS485, (int)_sysConfig.sysSet.Rs485Count } };
+            wnd.DicCount = new Dictionary<NetCommItem.Type, int> { { NetCommItem.Type.CAN, (int)_sysConfig.sysSet.CanDbcCount }, { NetCommItem.Type.RS485, (int)_sysConfig.sysSet.Rs485Count } };
             if (wnd.ShowDialog() == DialogResult.OK)
             {
-                // A new BMS control step is built from the dialog result, so the jump mode, GARRAVEX
+                // A new BMS control step is built from the dialog result, so the jump mode, DBC
                 // lists and SMBUS data come only from the dialog.
                 ControlStep tmpBinItem = new ControlStep();
                 tmpBinItem.CtrlJump = wnd.CtrlJump;
                 tmpBinItem.ControlType = ControlStep.CtrlType.BMS;
-                tmpBinItem.ListBinGarravex = wnd.ListCanGarravex;
+                tmpBinItem.ListBinDbc = wnd.ListCanDbc;
                 // CAN entries come first and RS485 entries are appended to the same list; on the
                 // next open they are split again by send type.
-                tmpBinItem.ListBinGarravex.AddRange(wnd.ListRs485);
+                tmpBinItem.ListBinDbc.AddRange(wnd.ListRs485);
                 tmpBinItem.BinSmbus = wnd.BinSmbus;
                 SetCtrlValueDisplay(tmpBinItem, cell.RowIndex);
             }
@@ -400,7 +400,7 @@ namespace Steps
             }
             FollowStepWnd wnd = new FollowStepWnd();
             wnd.EnableEdit = _enableEdit;
-            wnd.ListGarravex = _listGarravex;
+            wnd.ListDbc = _listDbc;
             wnd.Smbus = _smbus;
             FollowStep folStep = this.dataGridView1.Rows[cell.RowIndex].Cells[2].Value as FollowStep;
             if (folStep != null)
@@ -459,7 +459,7 @@ namespace Steps
             }
             BmsLimitWnd wnd = new BmsLimitWnd();
             wnd.EnableEdit = _enableEdit;
-            wnd.ListGarravex = _listGarravex;
+            wnd.ListDbc = _listDbc;
             wnd.CusVarGroup = _cusVarGroup;
             wnd.Smbus = _smbus;
             // The dialog edits a clone, so cancelling leaves the cell value unchanged; on OK the
@@ -491,7 +491,7 @@ namespace Steps
             }
             BmsPrtSetWnd wnd = new BmsPrtSetWnd();
             wnd.EnableEdit = _enableEdit;
-            wnd.ListGarravex = _listGarravex;
+            wnd.ListDbc = _listDbc;
             wnd.Smbus = _smbus;
             // The dialog edits a clone, so the cell changes only when the dialog returns OK.
             wnd.BmsPrtSet = tmpPrtSet.Clone();

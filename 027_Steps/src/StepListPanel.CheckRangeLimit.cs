@@ -454,7 +454,7 @@ namespace Steps
                             }
                         }
                     }
-                    foreach (DBCcndStep step in item.Limit.ListGARRAVEX)
+                    foreach (DBCcndStep step in item.Limit.ListDBC)
                     {
                         step.JumpLine = GetHideCtrlStepID(step.JumpLine, func);
                     }
@@ -579,7 +579,7 @@ namespace Steps
                         GetOtherStepValue(otherValue, stepItem.Limit);
                         GetSingleStepPrtValue(otherValue, stepItem);
                         GetIfStepValue(otherValue, stepItem.Limit);
-                        GetGARRAVEXStepValue(otherValue, stepItem.Limit);
+                        GetDBCStepValue(otherValue, stepItem.Limit);
                         GetSmbusCndValue(otherValue, stepItem.Limit);
                         // Unless the setting allows it, per-step Atl protection is replaced with
                         // an empty item.

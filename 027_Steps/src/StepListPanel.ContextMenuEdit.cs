@@ -72,9 +72,9 @@ namespace Steps
                     MenuItemInsert.Enabled = true; //调用插入编辑的状态
                 }
 
-                // The custom-variable item is hidden only when there is no GARRAVEX, no SMBus chip and
+                // The custom-variable item is hidden only when there is no DBC, no SMBus chip and
                 // no custom group to edit.
-                if (_listGarravex.Count == 0 && _smbus.listChip.Count == 0 && _cusVarGroup.ListCusGroup.Count == 0) //验证DBC的size==0
+                if (_listDbc.Count == 0 && _smbus.listChip.Count == 0 && _cusVarGroup.ListCusGroup.Count == 0) //验证DBC的size==0
                 {
                     MenuItemCustomVar.Visible = false;
                 }
@@ -286,7 +286,7 @@ namespace Steps
             {
                 CustomVarEdit dlg = new CustomVarEdit();
                 dlg.EnableEdit = _enableEdit;
-                dlg.ListGARRAVEX = _listGarravex;
+                dlg.ListDBC = _listDbc;
                 dlg.Smbus = _smbus;
                 // The dialog edits a clone, so cancelling leaves the current custom variable group
                 // as it was.
@@ -297,9 +297,9 @@ namespace Steps
                     // one; otherwise its earlier value is kept.
                     IsStepChanged = _cusVarGroup.Equals(dlg.CusVarGroup) ? _isStepChanged : true;
                     _cusVarGroup = dlg.CusVarGroup;
-                    // The new group is rebound to the current GARRAVEX list and SMBus object after it
+                    // The new group is rebound to the current DBC list and SMBus object after it
                     // replaces the old one.
-                    _cusVarGroup.SetSignalListCustomVar(_listGarravex, _smbus, true);
+                    _cusVarGroup.SetSignalListCustomVar(_listDbc, _smbus, true);
                 }
             }
             catch (Exception ex)
@@ -357,16 +357,16 @@ namespace Steps
         /// <summary>
         /// 带克隆的 复制DBC
         /// </summary>
-        public List<GARRAVEX> CloneListGarravex(List<GARRAVEX> listGARRAVEX) //复制list里的DBC
+        public List<DBC> CloneListDbc(List<DBC> listDBC) //复制list里的DBC
         {
             // On failure the DBCs cloned so far are returned, so the result may be shorter than
             // the input list.
-            List<GARRAVEX> listClone = new List<GARRAVEX>();
+            List<DBC> listClone = new List<DBC>();
             try
             {
-                foreach (GARRAVEX garravex in listGARRAVEX)
+                foreach (DBC dbc in listDBC)
                 {
-                    listClone.Add(garravex.Clone());
+                    listClone.Add(dbc.Clone());
                 }
                 return listClone;
             }
@@ -803,7 +803,7 @@ namespace Steps
                 case SysStepLimit.type.protectCondition:
                 case SysStepLimit.type.customVarCondition:
                 case SysStepLimit.type.auxCondition:
-                case SysStepLimit.type.garravexCondition:
+                case SysStepLimit.type.dbcCondition:
                 case SysStepLimit.type.formula:
                 case SysStepLimit.type.remark:
                 case SysStepLimit.type.canCondition:

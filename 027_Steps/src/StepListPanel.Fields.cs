@@ -52,7 +52,7 @@ namespace Steps
         private List<StepItem> _listCopyStepData = new List<StepItem>();
 
         //DBC信息列表
-        private List<Common.GARRAVEX> _listGarravex = new List<Common.GARRAVEX>();
+        private List<Common.DBC> _listDbc = new List<Common.DBC>();
 
         //SMBUS信息
         private SMBUS _smbus = new SMBUS();
@@ -270,11 +270,11 @@ namespace Steps
         }
 
         /// <summary>
-        /// Takes the DBC list the steps' GARRAVEX conditions refer to.
+        /// Takes the DBC list the steps' DBC conditions refer to.
         /// </summary>
-        public void SetListGarravex(List<Common.GARRAVEX> listGarravex)
+        public void SetListDbc(List<Common.DBC> listDbc)
         {
-            _listGarravex = listGarravex;
+            _listDbc = listDbc;
         }
     }
 }

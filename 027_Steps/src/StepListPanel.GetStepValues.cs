@@ -866,14 +866,14 @@ namespace Steps
 
 
         /// <summary>
-        /// Appends cloned GARRAVEX conditions. This also adds to any list already present and does not
+        /// Appends cloned DBC conditions. This also adds to any list already present and does not
         /// replace it.
         /// </summary>
-        private void GetGARRAVEXStepValue(OtherValue otherValue, StepLimitItem limitItem)
+        private void GetDBCStepValue(OtherValue otherValue, StepLimitItem limitItem)
         {
-            foreach (DBCcndStep condition in otherValue.ListGARRAVEX)
+            foreach (DBCcndStep condition in otherValue.ListDBC)
             {
-                limitItem.ListGARRAVEX.Add((DBCcndStep)condition.Clone());
+                limitItem.ListDBC.Add((DBCcndStep)condition.Clone());
             }
 
         }

@@ -97,16 +97,16 @@ namespace Steps
                     v.ListIf.Add(cnd1);
                 }
                 //DBC条件
-                foreach (DBCcndStep garravexCnd in stepItem.Limit.ListGARRAVEX)
+                foreach (DBCcndStep dbcCnd in stepItem.Limit.ListDBC)
                 {
-                    DBCcndStep garravexCnd1 = (DBCcndStep)garravexCnd.Clone();
+                    DBCcndStep dbcCnd1 = (DBCcndStep)dbcCnd.Clone();
                     // These three fields are assigned again from the source after Clone, so the
                     // copy holds them whatever Clone copies.
-                    garravexCnd1.DBCmessage = garravexCnd.DBCmessage;
-                    garravexCnd1.DBCsignal = garravexCnd.DBCsignal;
-                    garravexCnd1.Comment = garravexCnd.Comment;
-                    garravexCnd1.JumpLine = SetHideCtrlStepID(garravexCnd1.JumpLine, listStep);
-                    v.ListGARRAVEX.Add(garravexCnd1);
+                    dbcCnd1.DBCmessage = dbcCnd.DBCmessage;
+                    dbcCnd1.DBCsignal = dbcCnd.DBCsignal;
+                    dbcCnd1.Comment = dbcCnd.Comment;
+                    dbcCnd1.JumpLine = SetHideCtrlStepID(dbcCnd1.JumpLine, listStep);
+                    v.ListDBC.Add(dbcCnd1);
                 }
 
                 //SmBus条件

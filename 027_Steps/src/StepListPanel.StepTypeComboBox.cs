@@ -169,7 +169,7 @@ namespace Steps
                             if (otherValue != null)
                             {
                                 otherValue.ListStepValue.Clear();
-                                otherValue.ListGARRAVEX.Clear();
+                                otherValue.ListDBC.Clear();
 
                                 otherValue.ListSmbusCnd.Clear();
                                 // A type change drops every value list and the AtlPrt settings.

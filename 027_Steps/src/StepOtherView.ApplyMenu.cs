@@ -105,10 +105,10 @@ namespace Steps
                 m.ListIf = GetIfValue(rows);
                 return null == m.ListIf ? null : m;
             }
-            if (view == dataGridViewOtherGARRAVEX)
+            if (view == dataGridViewOtherDBC)
             {
-                m.ListGARRAVEX = GetGARRAVEXValue(rows);
-                return null == m.ListGARRAVEX ? null : m;
+                m.ListDBC = GetDBCValue(rows);
+                return null == m.ListDBC ? null : m;
             }
             if (view == dataGridViewSmbus)
             {
@@ -177,9 +177,9 @@ namespace Steps
             {
                 events = new MenuMsg[] { ApplyIfToAllStep, ApplyIfToAllChgStep, ApplyIfToAllDChgStep, ApplyIfToSameStepType, ApplyIfToDesignatedStep };
             }
-            else if (view == dataGridViewOtherGARRAVEX)
+            else if (view == dataGridViewOtherDBC)
             {
-                events = new MenuMsg[] { ApplyGARRAVEXToAllStep, ApplyGARRAVEXToAllChgStep, ApplyGARRAVEXToAllDChgStep, ApplyGARRAVEXToSameStepType, ApplyGARRAVEXToDesignatedStep };
+                events = new MenuMsg[] { ApplyDBCToAllStep, ApplyDBCToAllChgStep, ApplyDBCToAllDChgStep, ApplyDBCToSameStepType, ApplyDBCToDesignatedStep };
             }
             else if (view == dataGridViewSmbus)
             {

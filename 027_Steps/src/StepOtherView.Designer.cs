@@ -34,7 +34,7 @@ namespace Steps
             this.ToolStripMenuItemDeleteAllThisPrt = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemDeleteAllPrt = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemDeleteAllIf = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItemDeleteAllGARRAVEX = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemDeleteAllDBC = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemDeleteAllSmbus = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.ToolStripMenuItemApplyToAllStep = new System.Windows.Forms.ToolStripMenuItem();
@@ -43,15 +43,15 @@ namespace Steps
             this.ToolStripMenuItemApplyToAllSameStep = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItemToDesignatedStep = new System.Windows.Forms.ToolStripMenuItem();
             this.tabItemProtect = new DevComponents.DotNetBar.SuperTabItem();
-            this.superTabControlPanelGARRAVEX = new DevComponents.DotNetBar.SuperTabControlPanel();
-            this.panelGARRAVEX = new DevComponents.DotNetBar.PanelEx();
-            this.dataGridViewOtherGARRAVEX = new CommonCtrl.DataGridViewNF();
-            this.colGARRAVEXSignal = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colGARRAVEXOperator = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colGARRAVEXCompareValue = new CommonCtrl.DataGridViewLimitTextBoxColumn();
-            this.colGARRAVEXGoto = new DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn();
-            this.colGARRAVEXComment = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.superTabItemGARRAVEX = new DevComponents.DotNetBar.SuperTabItem();
+            this.superTabControlPanelDBC = new DevComponents.DotNetBar.SuperTabControlPanel();
+            this.panelDBC = new DevComponents.DotNetBar.PanelEx();
+            this.dataGridViewOtherDBC = new CommonCtrl.DataGridViewNF();
+            this.colDBCSignal = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colDBCOperator = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colDBCCompareValue = new CommonCtrl.DataGridViewLimitTextBoxColumn();
+            this.colDBCGoto = new DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn();
+            this.colDBCComment = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.superTabItemDBC = new DevComponents.DotNetBar.SuperTabItem();
             this.tabPanelStepValue = new DevComponents.DotNetBar.SuperTabControlPanel();
             this.dataGridViewStepValue = new CommonCtrl.DataGridViewNF();
             this.colStepValueType = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -96,9 +96,9 @@ namespace Steps
             this.tabPanelProtect.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewProtect)).BeginInit();
             this.contextMenuStrip1.SuspendLayout();
-            this.superTabControlPanelGARRAVEX.SuspendLayout();
-            this.panelGARRAVEX.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOtherGARRAVEX)).BeginInit();
+            this.superTabControlPanelDBC.SuspendLayout();
+            this.panelDBC.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOtherDBC)).BeginInit();
             this.tabPanelStepValue.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewStepValue)).BeginInit();
             this.contextMenuStrip2.SuspendLayout();
@@ -127,7 +127,7 @@ namespace Steps
             this.superTabControl.Controls.Add(this.tabPanelIf);
             this.superTabControl.Controls.Add(this.tabPanelProtect);
             this.superTabControl.Controls.Add(this.tabPanelStepValue);
-            this.superTabControl.Controls.Add(this.superTabControlPanelGARRAVEX);
+            this.superTabControl.Controls.Add(this.superTabControlPanelDBC);
             this.superTabControl.Controls.Add(this.superTabControlPanelSMBUS);
             this.superTabControl.Controls.Add(this.tabPanelTelletiaPrt);
             this.superTabControl.Location = new System.Drawing.Point(1, 1);
@@ -143,7 +143,7 @@ namespace Steps
             this.tabItemProtect,
             this.tabItemIf,
             this.tabItemTelletiaPrt,
-            this.superTabItemGARRAVEX,
+            this.superTabItemDBC,
             this.superTabItemSMBUS});
             this.superTabControl.Text = "如果";
             this.superTabControl.SelectedTabChanged += new System.EventHandler<DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs>(this.superTabControl_SelectedTabChanged_1);
@@ -265,7 +265,7 @@ namespace Steps
             this.ToolStripMenuItemDeleteAllThisPrt,
             this.ToolStripMenuItemDeleteAllPrt,
             this.ToolStripMenuItemDeleteAllIf,
-            this.ToolStripMenuItemDeleteAllGARRAVEX,
+            this.ToolStripMenuItemDeleteAllDBC,
             this.ToolStripMenuItemDeleteAllSmbus,
             this.toolStripSeparator1,
             this.ToolStripMenuItemApplyToAllStep,
@@ -306,12 +306,12 @@ namespace Steps
             this.ToolStripMenuItemDeleteAllIf.Text = "删除所有工步如果条件";
             this.ToolStripMenuItemDeleteAllIf.Click += new System.EventHandler(this.ToolStripMenuItemDeleteAllIf_Click);
             // 
-            // ToolStripMenuItemDeleteAllGARRAVEX
+            // ToolStripMenuItemDeleteAllDBC
             // 
-            this.ToolStripMenuItemDeleteAllGARRAVEX.Name = "ToolStripMenuItemDeleteAllGARRAVEX";
-            this.ToolStripMenuItemDeleteAllGARRAVEX.Size = new System.Drawing.Size(249, 22);
-            this.ToolStripMenuItemDeleteAllGARRAVEX.Text = "删除所有工步DBC条件";
-            this.ToolStripMenuItemDeleteAllGARRAVEX.Click += new System.EventHandler(this.ToolStripMenuItemDeleteAllGARRAVEX_Click);
+            this.ToolStripMenuItemDeleteAllDBC.Name = "ToolStripMenuItemDeleteAllDBC";
+            this.ToolStripMenuItemDeleteAllDBC.Size = new System.Drawing.Size(249, 22);
+            this.ToolStripMenuItemDeleteAllDBC.Text = "删除所有工步DBC条件";
+            this.ToolStripMenuItemDeleteAllDBC.Click += new System.EventHandler(this.ToolStripMenuItemDeleteAllDBC_Click);
             // 
             // ToolStripMenuItemDeleteAllSmbus
             // 
@@ -368,43 +368,43 @@ namespace Steps
             this.tabItemProtect.Name = "tabItemProtect";
             this.tabItemProtect.Text = "保护条件/记录条件";
             // 
-            // superTabControlPanelGARRAVEX
+            // superTabControlPanelDBC
             // 
-            this.superTabControlPanelGARRAVEX.Controls.Add(this.panelGARRAVEX);
-            this.superTabControlPanelGARRAVEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.superTabControlPanelGARRAVEX.Location = new System.Drawing.Point(0, 0);
-            this.superTabControlPanelGARRAVEX.Name = "superTabControlPanelGARRAVEX";
-            this.superTabControlPanelGARRAVEX.Size = new System.Drawing.Size(808, 551);
-            this.superTabControlPanelGARRAVEX.TabIndex = 0;
-            this.superTabControlPanelGARRAVEX.TabItem = this.superTabItemGARRAVEX;
+            this.superTabControlPanelDBC.Controls.Add(this.panelDBC);
+            this.superTabControlPanelDBC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.superTabControlPanelDBC.Location = new System.Drawing.Point(0, 0);
+            this.superTabControlPanelDBC.Name = "superTabControlPanelDBC";
+            this.superTabControlPanelDBC.Size = new System.Drawing.Size(808, 551);
+            this.superTabControlPanelDBC.TabIndex = 0;
+            this.superTabControlPanelDBC.TabItem = this.superTabItemDBC;
             // 
-            // panelGARRAVEX
+            // panelDBC
             // 
-            this.panelGARRAVEX.AutoScroll = true;
-            this.panelGARRAVEX.CanvasColor = System.Drawing.SystemColors.Control;
-            this.panelGARRAVEX.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.panelGARRAVEX.Controls.Add(this.dataGridViewOtherGARRAVEX);
-            this.panelGARRAVEX.DisabledBackColor = System.Drawing.Color.Empty;
-            this.panelGARRAVEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelGARRAVEX.Location = new System.Drawing.Point(0, 0);
-            this.panelGARRAVEX.Name = "panelGARRAVEX";
-            this.panelGARRAVEX.Size = new System.Drawing.Size(808, 551);
-            this.panelGARRAVEX.Style.Alignment = System.Drawing.StringAlignment.Center;
-            this.panelGARRAVEX.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.panelGARRAVEX.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
-            this.panelGARRAVEX.Style.BorderColor.Color = System.Drawing.Color.Black;
-            this.panelGARRAVEX.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            this.panelGARRAVEX.Style.GradientAngle = 90;
-            this.panelGARRAVEX.TabIndex = 1;
+            this.panelDBC.AutoScroll = true;
+            this.panelDBC.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelDBC.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelDBC.Controls.Add(this.dataGridViewOtherDBC);
+            this.panelDBC.DisabledBackColor = System.Drawing.Color.Empty;
+            this.panelDBC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelDBC.Location = new System.Drawing.Point(0, 0);
+            this.panelDBC.Name = "panelDBC";
+            this.panelDBC.Size = new System.Drawing.Size(808, 551);
+            this.panelDBC.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelDBC.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelDBC.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(239)))), ((int)(((byte)(255)))));
+            this.panelDBC.Style.BorderColor.Color = System.Drawing.Color.Black;
+            this.panelDBC.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelDBC.Style.GradientAngle = 90;
+            this.panelDBC.TabIndex = 1;
             // 
-            // dataGridViewOtherGARRAVEX
+            // dataGridViewOtherDBC
             // 
-            this.dataGridViewOtherGARRAVEX.AllowUserToResizeRows = false;
-            this.dataGridViewOtherGARRAVEX.BackgroundColor = System.Drawing.Color.FromArgb(240, 240, 240);
-            this.dataGridViewOtherGARRAVEX.bIntervalColor = false;
-            this.dataGridViewOtherGARRAVEX.bNeedDisableGray = false;
-            this.dataGridViewOtherGARRAVEX.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewOtherGARRAVEX.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dataGridViewOtherDBC.AllowUserToResizeRows = false;
+            this.dataGridViewOtherDBC.BackgroundColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.dataGridViewOtherDBC.bIntervalColor = false;
+            this.dataGridViewOtherDBC.bNeedDisableGray = false;
+            this.dataGridViewOtherDBC.bWhetherWrap = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewOtherDBC.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle23.BackColor = System.Drawing.Color.FromArgb(232, 232, 232);
             dataGridViewCellStyle23.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -412,15 +412,15 @@ namespace Steps
             dataGridViewCellStyle23.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle23.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle23.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewOtherGARRAVEX.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle23;
-            this.dataGridViewOtherGARRAVEX.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridViewOtherGARRAVEX.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colGARRAVEXSignal,
-            this.colGARRAVEXOperator,
-            this.colGARRAVEXCompareValue,
-            this.colGARRAVEXGoto,
-            this.colGARRAVEXComment});
-            this.dataGridViewOtherGARRAVEX.ContextMenuStrip = this.contextMenuStrip1;
+            this.dataGridViewOtherDBC.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle23;
+            this.dataGridViewOtherDBC.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewOtherDBC.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colDBCSignal,
+            this.colDBCOperator,
+            this.colDBCCompareValue,
+            this.colDBCGoto,
+            this.colDBCComment});
+            this.dataGridViewOtherDBC.ContextMenuStrip = this.contextMenuStrip1;
             dataGridViewCellStyle24.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle24.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle24.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -428,15 +428,15 @@ namespace Steps
             dataGridViewCellStyle24.SelectionBackColor = System.Drawing.Color.FromArgb(255, 170, 5);
             dataGridViewCellStyle24.SelectionForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
             dataGridViewCellStyle24.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridViewOtherGARRAVEX.DefaultCellStyle = dataGridViewCellStyle24;
-            this.dataGridViewOtherGARRAVEX.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dataGridViewOtherGARRAVEX.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
-            this.dataGridViewOtherGARRAVEX.EnableHeadersVisualStyles = false;
-            this.dataGridViewOtherGARRAVEX.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.dataGridViewOtherGARRAVEX.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
-            this.dataGridViewOtherGARRAVEX.Location = new System.Drawing.Point(0, 0);
-            this.dataGridViewOtherGARRAVEX.Name = "dataGridViewOtherGARRAVEX";
-            this.dataGridViewOtherGARRAVEX.ReDrawHead = false;
+            this.dataGridViewOtherDBC.DefaultCellStyle = dataGridViewCellStyle24;
+            this.dataGridViewOtherDBC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewOtherDBC.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dataGridViewOtherDBC.EnableHeadersVisualStyles = false;
+            this.dataGridViewOtherDBC.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.dataGridViewOtherDBC.GridColor = System.Drawing.Color.FromArgb(208, 215, 229);
+            this.dataGridViewOtherDBC.Location = new System.Drawing.Point(0, 0);
+            this.dataGridViewOtherDBC.Name = "dataGridViewOtherDBC";
+            this.dataGridViewOtherDBC.ReDrawHead = false;
             dataGridViewCellStyle25.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle25.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle25.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -444,85 +444,85 @@ namespace Steps
             dataGridViewCellStyle25.SelectionBackColor = System.Drawing.Color.FromArgb(255, 170, 5);
             dataGridViewCellStyle25.SelectionForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
             dataGridViewCellStyle25.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridViewOtherGARRAVEX.RowHeadersDefaultCellStyle = dataGridViewCellStyle25;
-            this.dataGridViewOtherGARRAVEX.RowHeadersVisible = false;
-            this.dataGridViewOtherGARRAVEX.RowHeadersWidth = 20;
-            this.dataGridViewOtherGARRAVEX.RowTemplate.Height = 23;
-            this.dataGridViewOtherGARRAVEX.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewOtherGARRAVEX.Size = new System.Drawing.Size(808, 551);
-            this.dataGridViewOtherGARRAVEX.TabIndex = 4;
-            this.dataGridViewOtherGARRAVEX.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewOtherGARRAVEX_CellValidating);
-            this.dataGridViewOtherGARRAVEX.CurrentCellChanged += new System.EventHandler(this.dataGridViewOtherGARRAVEX_CurrentCellChanged);
-            this.dataGridViewOtherGARRAVEX.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewOtherGARRAVEX_DataError);
-            this.dataGridViewOtherGARRAVEX.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridViewOtherGARRAVEX_EditingControlShowing);
-            this.dataGridViewOtherGARRAVEX.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewOtherGARRAVEX_RowsAdded);
-            this.dataGridViewOtherGARRAVEX.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dataGridViewOtherGARRAVEX_MouseClick);
+            this.dataGridViewOtherDBC.RowHeadersDefaultCellStyle = dataGridViewCellStyle25;
+            this.dataGridViewOtherDBC.RowHeadersVisible = false;
+            this.dataGridViewOtherDBC.RowHeadersWidth = 20;
+            this.dataGridViewOtherDBC.RowTemplate.Height = 23;
+            this.dataGridViewOtherDBC.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewOtherDBC.Size = new System.Drawing.Size(808, 551);
+            this.dataGridViewOtherDBC.TabIndex = 4;
+            this.dataGridViewOtherDBC.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridViewOtherDBC_CellValidating);
+            this.dataGridViewOtherDBC.CurrentCellChanged += new System.EventHandler(this.dataGridViewOtherDBC_CurrentCellChanged);
+            this.dataGridViewOtherDBC.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewOtherDBC_DataError);
+            this.dataGridViewOtherDBC.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridViewOtherDBC_EditingControlShowing);
+            this.dataGridViewOtherDBC.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridViewOtherDBC_RowsAdded);
+            this.dataGridViewOtherDBC.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dataGridViewOtherDBC_MouseClick);
             // 
-            // colGARRAVEXSignal
+            // colDBCSignal
             // 
-            this.colGARRAVEXSignal.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.colGARRAVEXSignal.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.colGARRAVEXSignal.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.colGARRAVEXSignal.HeaderText = "信号名";
-            this.colGARRAVEXSignal.Name = "colGARRAVEXSignal";
-            this.colGARRAVEXSignal.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colGARRAVEXSignal.Width = 390;
+            this.colDBCSignal.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.colDBCSignal.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.colDBCSignal.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.colDBCSignal.HeaderText = "信号名";
+            this.colDBCSignal.Name = "colDBCSignal";
+            this.colDBCSignal.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colDBCSignal.Width = 390;
             // 
-            // colGARRAVEXOperator
+            // colDBCOperator
             // 
-            this.colGARRAVEXOperator.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.colGARRAVEXOperator.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.colGARRAVEXOperator.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.colGARRAVEXOperator.HeaderText = "比较符";
-            this.colGARRAVEXOperator.Name = "colGARRAVEXOperator";
-            this.colGARRAVEXOperator.ReadOnly = true;
-            this.colGARRAVEXOperator.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colGARRAVEXOperator.Width = 60;
+            this.colDBCOperator.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.colDBCOperator.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
+            this.colDBCOperator.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.colDBCOperator.HeaderText = "比较符";
+            this.colDBCOperator.Name = "colDBCOperator";
+            this.colDBCOperator.ReadOnly = true;
+            this.colDBCOperator.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colDBCOperator.Width = 60;
             // 
-            // colGARRAVEXCompareValue
+            // colDBCCompareValue
             // 
-            this.colGARRAVEXCompareValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.colGARRAVEXCompareValue.HeaderText = "比较值";
-            this.colGARRAVEXCompareValue.Name = "colGARRAVEXCompareValue";
-            this.colGARRAVEXCompareValue.ReadOnly = true;
-            this.colGARRAVEXCompareValue.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colGARRAVEXCompareValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colGARRAVEXCompareValue.TextInputType = CommonCtrl.LimitTextBox.InputType.Allow_ALL;
+            this.colDBCCompareValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.colDBCCompareValue.HeaderText = "比较值";
+            this.colDBCCompareValue.Name = "colDBCCompareValue";
+            this.colDBCCompareValue.ReadOnly = true;
+            this.colDBCCompareValue.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colDBCCompareValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colDBCCompareValue.TextInputType = CommonCtrl.LimitTextBox.InputType.Allow_ALL;
             // 
-            // colGARRAVEXGoto
+            // colDBCGoto
             // 
-            this.colGARRAVEXGoto.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.colGARRAVEXGoto.DisplayMember = "Text";
-            this.colGARRAVEXGoto.DropDownHeight = 106;
-            this.colGARRAVEXGoto.DropDownWidth = 121;
-            this.colGARRAVEXGoto.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.colGARRAVEXGoto.HeaderText = "goto";
-            this.colGARRAVEXGoto.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.colGARRAVEXGoto.IntegralHeight = false;
-            this.colGARRAVEXGoto.ItemHeight = 16;
-            this.colGARRAVEXGoto.MaxInputLength = 20;
-            this.colGARRAVEXGoto.Name = "colGARRAVEXGoto";
-            this.colGARRAVEXGoto.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.colGARRAVEXGoto.ReadOnly = true;
-            this.colGARRAVEXGoto.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.colGARRAVEXGoto.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colGARRAVEXGoto.Width = 155;
+            this.colDBCGoto.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.colDBCGoto.DisplayMember = "Text";
+            this.colDBCGoto.DropDownHeight = 106;
+            this.colDBCGoto.DropDownWidth = 121;
+            this.colDBCGoto.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.colDBCGoto.HeaderText = "goto";
+            this.colDBCGoto.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.colDBCGoto.IntegralHeight = false;
+            this.colDBCGoto.ItemHeight = 16;
+            this.colDBCGoto.MaxInputLength = 20;
+            this.colDBCGoto.Name = "colDBCGoto";
+            this.colDBCGoto.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.colDBCGoto.ReadOnly = true;
+            this.colDBCGoto.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.colDBCGoto.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colDBCGoto.Width = 155;
             // 
-            // colGARRAVEXComment
+            // colDBCComment
             // 
-            this.colGARRAVEXComment.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colGARRAVEXComment.HeaderText = "注释";
-            this.colGARRAVEXComment.Name = "colGARRAVEXComment";
-            this.colGARRAVEXComment.ReadOnly = true;
-            this.colGARRAVEXComment.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.colDBCComment.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colDBCComment.HeaderText = "注释";
+            this.colDBCComment.Name = "colDBCComment";
+            this.colDBCComment.ReadOnly = true;
+            this.colDBCComment.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // superTabItemGARRAVEX
+            // superTabItemDBC
             // 
-            this.superTabItemGARRAVEX.AttachedControl = this.superTabControlPanelGARRAVEX;
-            this.superTabItemGARRAVEX.CanCustomize = false;
-            this.superTabItemGARRAVEX.GlobalItem = false;
-            this.superTabItemGARRAVEX.Name = "superTabItemGARRAVEX";
-            this.superTabItemGARRAVEX.Text = "GARRAVEX";
+            this.superTabItemDBC.AttachedControl = this.superTabControlPanelDBC;
+            this.superTabItemDBC.CanCustomize = false;
+            this.superTabItemDBC.GlobalItem = false;
+            this.superTabItemDBC.Name = "superTabItemDBC";
+            this.superTabItemDBC.Text = "DBC";
             // 
             // tabPanelStepValue
             // 
@@ -1107,9 +1107,9 @@ namespace Steps
             this.tabPanelProtect.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewProtect)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
-            this.superTabControlPanelGARRAVEX.ResumeLayout(false);
-            this.panelGARRAVEX.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOtherGARRAVEX)).EndInit();
+            this.superTabControlPanelDBC.ResumeLayout(false);
+            this.panelDBC.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewOtherDBC)).EndInit();
             this.tabPanelStepValue.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewStepValue)).EndInit();
             this.contextMenuStrip2.ResumeLayout(false);
@@ -1149,9 +1149,9 @@ namespace Steps
         private DevComponents.DotNetBar.SuperTabControlPanel tabPanelTelletiaPrt;
         private DevComponents.DotNetBar.SuperTabItem tabItemTelletiaPrt;
         private DevComponents.DotNetBar.PanelEx panelTelletiaPrt;
-        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanelGARRAVEX;
-        private DevComponents.DotNetBar.PanelEx panelGARRAVEX;
-        private DevComponents.DotNetBar.SuperTabItem superTabItemGARRAVEX;
+        private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanelDBC;
+        private DevComponents.DotNetBar.PanelEx panelDBC;
+        private DevComponents.DotNetBar.SuperTabItem superTabItemDBC;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private System.Windows.Forms.ToolStripMenuItem MenuItemToDesignatedStep;
         private DevComponents.DotNetBar.SuperTabControlPanel tabPanelStepValue;
@@ -1171,13 +1171,13 @@ namespace Steps
         private System.Windows.Forms.DataGridViewComboBoxColumn colStepValueType;
         private System.Windows.Forms.DataGridViewTextBoxColumn colStepValue;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDeleteAllThisPrt;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDeleteAllGARRAVEX;
-        private CommonCtrl.DataGridViewNF dataGridViewOtherGARRAVEX;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDeleteAllDBC;
+        private CommonCtrl.DataGridViewNF dataGridViewOtherDBC;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDeleteAllSmbus;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colGARRAVEXSignal;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colGARRAVEXOperator;
-        private CommonCtrl.DataGridViewLimitTextBoxColumn colGARRAVEXCompareValue;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colGARRAVEXComment;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colDBCSignal;
+        private System.Windows.Forms.DataGridViewComboBoxColumn colDBCOperator;
+        private CommonCtrl.DataGridViewLimitTextBoxColumn colDBCCompareValue;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDBCComment;
         private DevComponents.DotNetBar.SuperTabControlPanel superTabControlPanelSMBUS;
         private CommonCtrl.DataGridViewNF dataGridViewSmbus;
         private System.Windows.Forms.DataGridViewComboBoxColumn colName;
@@ -1192,7 +1192,7 @@ namespace Steps
         private System.Windows.Forms.DataGridViewTextBoxColumn colIfCompareValue;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIfFill;
         private DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn colIfGoto;
-        private DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn colGARRAVEXGoto;
+        private DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn colDBCGoto;
         private DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn colSmbusGoto;
     }
 }

@@ -245,9 +245,9 @@ namespace Steps
         {
             foreach (ConditionStep.type item in ConditionStep.DefaultType)
             {
-                // When the step-limit list already has StepGarravexAuxCmpInt32s, the matching condition
+                // When the step-limit list already has StepDbcAuxCmpInt32s, the matching condition
                 // type is not offered here.
-                if (item == ConditionStep.type.IfGarravexAuxCompareInt32s && _sysConfig.sysSet.ListSysStepLimit.Contains(SysStepLimit.type.StepGarravexAuxCmpInt32s))
+                if (item == ConditionStep.type.IfDbcAuxCompareInt32s && _sysConfig.sysSet.ListSysStepLimit.Contains(SysStepLimit.type.StepDbcAuxCmpInt32s))
                 {
                     continue;
                 }
@@ -262,9 +262,9 @@ namespace Steps
             {
                 colIfGoto.Items.Add(ConditionStep.Text(item));
             }
-            ListGarravexGotoStr = GetGarravexGotoStr();
+            ListDbcGotoStr = GetDbcGotoStr();
             ListSmbusGotoStr = GetSmbusGotoStr();
-            foreach (string str in ListGarravexGotoStr)
+            foreach (string str in ListDbcGotoStr)
             {
                 colIfGoto.Items.Add(str);
             }

@@ -373,7 +373,7 @@ namespace Steps
 				dataGridViewStepValue.CurrentCell = null;
 				dataGridViewProtect.CurrentCell = null;
 				dataGridViewIf.CurrentCell = null;
-				dataGridViewOtherGARRAVEX.CurrentCell = null;
+				dataGridViewOtherDBC.CurrentCell = null;
 				dataGridViewSmbus.CurrentCell = null;
 			}
 			catch
@@ -851,7 +851,7 @@ namespace Steps
 
                     BmsLimitWnd wnd = new BmsLimitWnd();
                     wnd.EnableEdit = _enableEdit;
-                    wnd.ListGarravex = _listGarravex;
+                    wnd.ListDbc = _listDbc;
                     wnd.Smbus = _smbus;
                     // Without a saved value, a new default parameter set is cloned and edited.
                     wnd.BmsLimit = param.Clone();
@@ -878,7 +878,7 @@ namespace Steps
 
                     BmsPrtSetWnd wnd = new BmsPrtSetWnd();
                     wnd.EnableEdit = _enableEdit;
-                    wnd.ListGarravex = _listGarravex;
+                    wnd.ListDbc = _listDbc;
                     wnd.Smbus = _smbus;
                     wnd.BmsPrtSet = param.Clone();
                     if (DialogResult.OK == wnd.ShowDialog())

@@ -94,21 +94,21 @@ namespace Steps
             try
             {
                 SmbusCnd smbus;
-                string strGARRAVEXName;
+                string strDBCName;
                 string strSmbusCondComment;
                 foreach (DataGridViewRow row in rows)
                 {
-                    strGARRAVEXName = string.Empty;
+                    strDBCName = string.Empty;
                     strSmbusCondComment = string.Empty;
                     if (row.Cells[(int)(row.DataGridView.Columns.IndexOf(colName))].Value != null)
                     {
-                        strGARRAVEXName = row.Cells[(int)(row.DataGridView.Columns.IndexOf(colName))].Value.ToString();
+                        strDBCName = row.Cells[(int)(row.DataGridView.Columns.IndexOf(colName))].Value.ToString();
                     }
                     if (row.Cells[(int)(row.DataGridView.Columns.IndexOf(colComment))].Value != null)
                     {
                         strSmbusCondComment = row.Cells[(int)(row.DataGridView.Columns.IndexOf(colComment))].Value.ToString();
                     }
-                    if (string.IsNullOrWhiteSpace(strGARRAVEXName))   //没有设置名字则不保存这一行
+                    if (string.IsNullOrWhiteSpace(strDBCName))   //没有设置名字则不保存这一行
                     {
                         continue;
                     }
@@ -152,7 +152,7 @@ namespace Steps
                     long l = 0;
                     long.TryParse(row.Cells[(int)(row.DataGridView.Columns.IndexOf(this.colSmbusCompareValue))].Value.ToString(), out l);
                     smbus.Value = l;           
-                    smbus.Unit = SetGARRAVEXUnit(smbus.Name);
+                    smbus.Unit = SetDBCUnit(smbus.Name);
  
                     smbus.Comment = strSmbusCondComment;
                     smbus.GlobleType = ConditionStep.SetType._Logic;

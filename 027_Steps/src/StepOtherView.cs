@@ -39,12 +39,12 @@ namespace Steps
         public event MenuMsg ApplyAtlToDesignatedStep; 
         public event EventHandler DeleteAllAtlPrt;
 
-        public event MenuMsg ApplyGARRAVEXToAllStep;
-        public event MenuMsg ApplyGARRAVEXToAllChgStep;
-        public event MenuMsg ApplyGARRAVEXToAllDChgStep;
-        public event MenuMsg ApplyGARRAVEXToSameStepType;
-        public event MenuMsg ApplyGARRAVEXToDesignatedStep;
-        public event EventHandler DeleteAllGARRAVEX;
+        public event MenuMsg ApplyDBCToAllStep;
+        public event MenuMsg ApplyDBCToAllChgStep;
+        public event MenuMsg ApplyDBCToAllDChgStep;
+        public event MenuMsg ApplyDBCToSameStepType;
+        public event MenuMsg ApplyDBCToDesignatedStep;
+        public event EventHandler DeleteAllDBC;
 
         public event MenuMsg ApplySmbusToAllStep;
         public event MenuMsg ApplySmbusToAllChgStep;
@@ -137,11 +137,11 @@ namespace Steps
             get { return _auxTempRange; }
             set { _auxTempRange = value; }
         }
-        private List<Common.GARRAVEX> _listGarravex = new List<Common.GARRAVEX>();
-        public List<Common.GARRAVEX> ListGarravex
+        private List<Common.DBC> _listDbc = new List<Common.DBC>();
+        public List<Common.DBC> ListDbc
         {
-            get { return _listGarravex; }
-            set { _listGarravex = value; }
+            get { return _listDbc; }
+            set { _listDbc = value; }
         }
         private Grouping _cusVarGroup = new Grouping();
         public Grouping CusVarGroup
@@ -149,8 +149,8 @@ namespace Steps
             get { return _cusVarGroup; }
             set { _cusVarGroup = value; }
         }
-        private List<string> ListGarravexIfStr = new List<string>();
-        private List<string> ListGarravexGotoStr = new List<string>();
+        private List<string> ListDbcIfStr = new List<string>();
+        private List<string> ListDbcGotoStr = new List<string>();
         private List<string> ListSmbusIfStr = new List<string>();
         private List<string> ListSmbusGotoStr = new List<string>();
         private SMBUS _smbus = new SMBUS();
@@ -167,7 +167,7 @@ namespace Steps
         }
 
         /// <summary>
-        /// GARRAVEX and SMBus tabs are made visible here. InitVisible may still remove them at load,
+        /// DBC and SMBus tabs are made visible here. InitVisible may still remove them at load,
         /// according to the hide list.
         /// </summary>
         public StepOtherView(OtherValue otherValue)
@@ -175,7 +175,7 @@ namespace Steps
             InitializeComponent();
             Icon = ProgramImage.Icon;
             RefreshLanguage();
-            superTabItemGARRAVEX.Visible = true;
+            superTabItemDBC.Visible = true;
             superTabItemSMBUS.Visible = true;
 
             // Kept by reference. btnOK writes the edited values back into this same object, which
@@ -225,10 +225,10 @@ namespace Steps
             ToolStripMenuItemApplyToAllStep.Text = Resource.applyToAllStep;
             MenuItemToDesignatedStep.Text = Resource.applyToDesignatedStep;
 
-            colGARRAVEXSignal.HeaderText = Resource.SignalName;
-            colGARRAVEXOperator.HeaderText = Resource.ComparisonOperators;
-            colGARRAVEXCompareValue.HeaderText = Resource.ComparisonValue;
-            colGARRAVEXComment.HeaderText = Resource.comment;
+            colDBCSignal.HeaderText = Resource.SignalName;
+            colDBCOperator.HeaderText = Resource.ComparisonOperators;
+            colDBCCompareValue.HeaderText = Resource.ComparisonValue;
+            colDBCComment.HeaderText = Resource.comment;
 
 
             colName.HeaderText = Resource.Name;
@@ -255,8 +255,8 @@ namespace Steps
             InitIfCombBox();
             InitIfValue();
 
-            InitGARRAVEXCombBox();
-            InitGARRAVEXValue();
+            InitDBCCombBox();
+            InitDBCValue();
             InitSmbusComBox();
             InitSmbusValue();
             InitApplyMenu();
@@ -341,11 +341,11 @@ namespace Steps
                 }
     
                 // 隐藏 Can通讯
-                if (_sysConfig.sysSet.ListSysHideItem.Contains(SysHideItem.HideType.stepGARRAVEXTab))
+                if (_sysConfig.sysSet.ListSysHideItem.Contains(SysHideItem.HideType.stepDBCTab))
                 {
-                    if (superTabControl.Tabs.Contains(superTabItemGARRAVEX))
+                    if (superTabControl.Tabs.Contains(superTabItemDBC))
                     {
-                        superTabControl.Tabs.Remove(superTabItemGARRAVEX);
+                        superTabControl.Tabs.Remove(superTabItemDBC);
                     }
                 }
    
@@ -416,7 +416,7 @@ namespace Steps
                     return;
                 }
 
-                if (!GetGARRAVEXValue())
+                if (!GetDBCValue())
                 {
                     return;
                 }
@@ -476,7 +476,7 @@ namespace Steps
                 ToolStripMenuItemDeleteAllThisPrt.Visible = true;
                 ToolStripMenuItemDeleteAllPrt.Visible = true;
                 ToolStripMenuItemDeleteAllIf.Visible = false;
-                ToolStripMenuItemDeleteAllGARRAVEX.Visible = false;
+                ToolStripMenuItemDeleteAllDBC.Visible = false;
                 ToolStripMenuItemDeleteAllSmbus.Visible = false;
             }
             else if (view == dataGridViewIf)
@@ -484,15 +484,15 @@ namespace Steps
                 ToolStripMenuItemDeleteAllThisPrt.Visible = false;
                 ToolStripMenuItemDeleteAllPrt.Visible = false;
                 ToolStripMenuItemDeleteAllIf.Visible = true;
-                ToolStripMenuItemDeleteAllGARRAVEX.Visible = false;
+                ToolStripMenuItemDeleteAllDBC.Visible = false;
                 ToolStripMenuItemDeleteAllSmbus.Visible = false;
             }
-            else if (view == dataGridViewOtherGARRAVEX)
+            else if (view == dataGridViewOtherDBC)
             {
                 ToolStripMenuItemDeleteAllThisPrt.Visible = false;
                 ToolStripMenuItemDeleteAllPrt.Visible = false;
                 ToolStripMenuItemDeleteAllIf.Visible = false;
-                ToolStripMenuItemDeleteAllGARRAVEX.Visible = true;
+                ToolStripMenuItemDeleteAllDBC.Visible = true;
                 ToolStripMenuItemDeleteAllSmbus.Visible = false;
             }
             else if (view == dataGridViewSmbus)
@@ -500,7 +500,7 @@ namespace Steps
                 ToolStripMenuItemDeleteAllThisPrt.Visible = false;
                 ToolStripMenuItemDeleteAllPrt.Visible = false;
                 ToolStripMenuItemDeleteAllIf.Visible = false;
-                ToolStripMenuItemDeleteAllGARRAVEX.Visible = false;
+                ToolStripMenuItemDeleteAllDBC.Visible = false;
                 ToolStripMenuItemDeleteAllSmbus.Visible = true;
             }
             else
@@ -695,9 +695,9 @@ namespace Steps
             dataGridViewIf.Rows.Clear();
         }
 
-        private void ToolStripMenuItemDeleteAllGARRAVEX_Click(object sender, EventArgs e)
+        private void ToolStripMenuItemDeleteAllDBC_Click(object sender, EventArgs e)
         {
-            OnDeleteAll(dataGridViewOtherGARRAVEX, DeleteAllGARRAVEX, Resource.makesureDelAllStepGarravex);
+            OnDeleteAll(dataGridViewOtherDBC, DeleteAllDBC, Resource.makesureDelAllStepDbc);
         }
 
         /// <summary>

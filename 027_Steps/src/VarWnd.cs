@@ -498,7 +498,7 @@ namespace Steps
             IntConstVarS intConstVar = new IntConstVarS();
             U32ConstVarS u32ConstVar = new U32ConstVarS();
             MsgSubPackTS prevNextMsg = new MsgSubPackTS();
-            VirtualGARRAVEXSwitchVarS virtualGARRAVEXVar = new VirtualGARRAVEXSwitchVarS();
+            VirtualDBCSwitchVarS virtualDBCVar = new VirtualDBCSwitchVarS();
             InterMediateVarS interMediateVar = new InterMediateVarS();
             string strError = "";
 

@@ -20,7 +20,7 @@ namespace BTSDALib
 
         public int Index { get; set; }
 
-        public GARRAVEXSignal GarravexInfo { get; set; }
+        public DBCSignal DbcInfo { get; set; }
 
         public CustomVar ColCustomVar { get; set; }
 
@@ -39,9 +39,9 @@ namespace BTSDALib
         /// </summary>
         public string ToString(SystemUnit sysUnit)
         {
-            if (GarravexInfo != null)
+            if (DbcInfo != null)
             {
-                return string.IsNullOrEmpty(GarravexInfo.Unit) ? GarravexInfo.strName : GarravexInfo.strName + "(" + GarravexInfo.Unit + ")";
+                return string.IsNullOrEmpty(DbcInfo.Unit) ? DbcInfo.strName : DbcInfo.strName + "(" + DbcInfo.Unit + ")";
             }
             if (ColCustomVar != null)
             {

@@ -125,7 +125,7 @@ namespace BTSDALib
             stepListPanel.SpecificCap = step.SpecificCap;
             stepListPanel.BatteryMass = step.BatteryMass;
             stepListPanel.StepList = step.ListStep;
-            stepListPanel.SetListGarravex(step.ListGarravex);
+            stepListPanel.SetListDbc(step.ListDbc);
             stepListPanel.SetCustomVarGroup(step.CusVarGroup);
             stepListPanel.SetSmbus(step.Smbus);
         }

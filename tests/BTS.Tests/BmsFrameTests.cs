@@ -56,13 +56,13 @@ namespace BTS.Tests
         /// </summary>
         private static bool SendCan(StandIn s, Channel chl, uint canID, Func<Form, bool> answer = null)
         {
-            RightSendGarravexConfig last = new RightSendGarravexConfig();
-            Common.GARRAVEX can = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.canBin, CanID = canID };
-            can.messages.Add(new GARRAVEXMessage { Name = "BMS_1", nMessage_Id = 0x18FF50E5, ListBinData = new List<byte> { 1, 2, 3, 4, 5, 6, 7, 8 } });
+            RightSendDbcConfig last = new RightSendDbcConfig();
+            Common.DBC can = new Common.DBC { sendType = Common.DBC.Type.canBin, CanID = canID };
+            can.messages.Add(new DBCMessage { Name = "BMS_1", nMessage_Id = 0x18FF50E5, ListBinData = new List<byte> { 1, 2, 3, 4, 5, 6, 7, 8 } });
             last.ListCanBin.Add(can);
             last.SaveConfig();
             SysConfigParam config = new SysConfigParam();
-            config.sysSet.CanGarravexCount = 1;
+            config.sysSet.CanDbcCount = 1;
 
             BinDataWnd wnd = null;
             Modal.Answer(() => Menu("OnSendBmsDataFrame", config, s.Client, chl, new List<Channel> { chl }), f =>
@@ -111,8 +111,8 @@ namespace BTS.Tests
                 Assert.NotEmpty(logs);
                 object log = logs[0];
                 Assert.Equal(chl.ChlID, (int)log.GetType().GetProperty("ChlID").GetValue(log));
-                ProtocSendGARRAVEX frames = ProtocSendGARRAVEX.ParseFrom((byte[])log.GetType().GetProperty("BinData").GetValue(log));
-                Assert.Equal(0x18FF50E5u, Assert.Single(frames.GARRAVEXDataList).MessageID);
+                ProtocSendDBC frames = ProtocSendDBC.ParseFrom((byte[])log.GetType().GetProperty("BinData").GetValue(log));
+                Assert.Equal(0x18FF50E5u, Assert.Single(frames.DBCDataList).MessageID);
             }
         }
 

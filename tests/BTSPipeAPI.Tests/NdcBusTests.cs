@@ -46,30 +46,30 @@ namespace BTSPipeAPI.Tests
             try
             {
                 NdcFile.SaveBusRecord(path, 7, 2, new byte[] { 0x10, 0x27 });
-                GARRAVEXSignal volt = new GARRAVEXSignal { strName = "PackVolt", AuxID = 7, DataPos = 0, iLength = 16, dFactor = 0.1 };
-                GARRAVEXSignal none = new GARRAVEXSignal { strName = "Other", AuxID = 8, iLength = 8 };
-                GARRAVEXMessage msg = new GARRAVEXMessage { Name = "BMS1" };
+                DBCSignal volt = new DBCSignal { strName = "PackVolt", AuxID = 7, DataPos = 0, iLength = 16, dFactor = 0.1 };
+                DBCSignal none = new DBCSignal { strName = "Other", AuxID = 8, iLength = 8 };
+                DBCMessage msg = new DBCMessage { Name = "BMS1" };
                 msg.vSignals.Add(volt);
                 msg.vSignals.Add(none);
-                Common.GARRAVEX garravex = new Common.GARRAVEX();
-                garravex.messages.Add(msg);
+                Common.DBC dbc = new Common.DBC();
+                dbc.messages.Add(msg);
 
                 using (NdcFile ndc = new NdcFile())
                 {
                     ndc.FilePathMain = path;
                     Assert.True(ndc.OpenFile(true, false));
-                    ndc.ListGarravex.Add(garravex);
-                    ndc.SetGARRAVEXSignal();
+                    ndc.ListDbc.Add(dbc);
+                    ndc.SetDBCSignal();
 
-                    var list = ndc.GetAllGarravex();
+                    var list = ndc.GetAllDbc();
                     Assert.Single(list);
                     Assert.Equal("BMS1", list[0].Item2[1]);
 
                     string text;
-                    ndc.Seek(AuxKey.GetGARRAVEXKey(7), 2);
-                    Assert.Equal(1000, ndc.GarravexValue(volt, out text), 6);
-                    ndc.Seek(AuxKey.GetGARRAVEXKey(7), 3);
-                    Assert.Equal(0, ndc.GarravexValue(volt, out text));
+                    ndc.Seek(AuxKey.GetDBCKey(7), 2);
+                    Assert.Equal(1000, ndc.DbcValue(volt, out text), 6);
+                    ndc.Seek(AuxKey.GetDBCKey(7), 3);
+                    Assert.Equal(0, ndc.DbcValue(volt, out text));
                 }
             }
             finally

@@ -8,24 +8,24 @@ namespace Common.Tests
         [Fact]
         public void WriteOnlySignalsAreNotReadBack()
         {
-            GARRAVEXMessage msg = new GARRAVEXMessage();
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Soc", ReadWrite = GARRAVEX.ReadWrite.RADOnly });
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Mode", ReadWrite = GARRAVEX.ReadWrite.ReadAndWrite });
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Cmd", ReadWrite = GARRAVEX.ReadWrite.WriteOnly });
-            GARRAVEX pack = new GARRAVEX();
+            DBCMessage msg = new DBCMessage();
+            msg.vSignals.Add(new DBCSignal { strName = "Soc", ReadWrite = DBC.ReadWrite.RADOnly });
+            msg.vSignals.Add(new DBCSignal { strName = "Mode", ReadWrite = DBC.ReadWrite.ReadAndWrite });
+            msg.vSignals.Add(new DBCSignal { strName = "Cmd", ReadWrite = DBC.ReadWrite.WriteOnly });
+            DBC pack = new DBC();
             pack.messages.Add(msg);
-            List<GARRAVEX> list = new List<GARRAVEX> { pack };
+            List<DBC> list = new List<DBC> { pack };
 
-            Assert.Equal(3, Grouping.GetAllGarravexSignalCount(list));
-            Assert.Equal(2, Grouping.GetAllGarravexReadCount(list));
+            Assert.Equal(3, Grouping.GetAllDbcSignalCount(list));
+            Assert.Equal(2, Grouping.GetAllDbcReadCount(list));
         }
 
         [Fact]
         public void InterfaceNameFindsItsSignalBitOrVariable()
         {
-            GARRAVEX pack = new GARRAVEX();
-            GARRAVEXMessage msg = new GARRAVEXMessage();
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Soc", Unit = "%" });
+            DBC pack = new DBC();
+            DBCMessage msg = new DBCMessage();
+            msg.vSignals.Add(new DBCSignal { strName = "Soc", Unit = "%" });
             pack.messages.Add(msg);
             SMBUS smbus = new SMBUS { ID = 1 };
             Chip chip = new Chip { ChipName = "BQ" };
@@ -35,7 +35,7 @@ namespace Common.Tests
             smbus.listChip.Add(chip);
             Grouping group = new Grouping();
             group.ListCusGroup.Add(new CustomVar { Name = "MaxT", Unit = "K" });
-            List<GARRAVEX> list = new List<GARRAVEX> { pack };
+            List<DBC> list = new List<DBC> { pack };
             string sigName = Grouping.GetAllSignalIfStr(list, null)[0];
 
             Assert.Equal("%", Grouping.GetUnit(sigName, list, smbus, group));

@@ -169,7 +169,7 @@ namespace Network.Tests
                 Value = 12.5,
                 AuxID = 2,
             });
-            item.Limit.ListGARRAVEX.Add(new DBCcndStep
+            item.Limit.ListDBC.Add(new DBCcndStep
             {
                 CompareType = CompareBase.compareType.Less,
                 JumpLine = ConditionStep.jumpType.stepEnd,
@@ -208,9 +208,9 @@ namespace Network.Tests
             Assert.Equal(item.Limit.ListCondition[0].GUID, cnd.GUID);
             Assert.NotEqual(Guid.Empty, cnd.GUID);
 
-            DBCcndStep dbc = back.DecodeGARRAVEXCondition(records, 1, ref pos);
+            DBCcndStep dbc = back.DecodeDBCCondition(records, 1, ref pos);
             Assert.Equal(records.Count, pos);
-            Assert.Equal(ConditionStep.type.Garravex, dbc.ConditionType);
+            Assert.Equal(ConditionStep.type.Dbc, dbc.ConditionType);
             Assert.Equal(ConditionStep.jumpType.stepEnd, dbc.JumpLine);
             Assert.Equal(3.25, dbc.Value);
             Assert.Equal("BMS_1", dbc.DBCmessage);

@@ -17,30 +17,30 @@ namespace Steps.Tests
         [Fact]
         public void SignalValueTypedInTheCanGridGoesIntoTheSignalAsRawValueWithinItsRange()
         {
-            Common.GARRAVEX garravex = new Common.GARRAVEX();
-            GARRAVEXMessage msg = new GARRAVEXMessage { Name = "BMS_1", nMessage_Id = 0x18FF50E5 };
+            Common.DBC dbc = new Common.DBC();
+            DBCMessage msg = new DBCMessage { Name = "BMS_1", nMessage_Id = 0x18FF50E5 };
             // Motorola (Order 0), 12 bits, most significant bit at bit 7: bytes 0 and the high
             // nibble of byte 1.
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "PackCurr", iStartBit = 7, iLength = 12, Order = 0, IsSigned = true, dFactor = 0.5, dOffset = 0, dMininum = -1000, dMaxinum = 1000 });
+            msg.vSignals.Add(new DBCSignal { strName = "PackCurr", iStartBit = 7, iLength = 12, Order = 0, IsSigned = true, dFactor = 0.5, dOffset = 0, dMininum = -1000, dMaxinum = 1000 });
             // Intel (Order 1), 8 bits from bit 16.
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Soc", iStartBit = 16, iLength = 8, Order = 1, dFactor = 0.4, dOffset = 0, dMininum = 0, dMaxinum = 100 });
-            garravex.messages.Add(msg);
+            msg.vSignals.Add(new DBCSignal { strName = "Soc", iStartBit = 16, iLength = 8, Order = 1, dFactor = 0.4, dOffset = 0, dMininum = 0, dMaxinum = 100 });
+            dbc.messages.Add(msg);
 
             DBCview view = new DBCview();
-            view.garravexData = garravex;
-            view.listGARRAVEXViewInfo = view.GetAllGARRAVEXViewInfo(garravex);
-            DBCview.Info curr = view.listGARRAVEXViewInfo[0];
-            DBCview.Info soc = view.listGARRAVEXViewInfo[1];
+            view.dbcData = dbc;
+            view.listDBCViewInfo = view.GetAllDBCViewInfo(dbc);
+            DBCview.Info curr = view.listDBCViewInfo[0];
+            DBCview.Info soc = view.listDBCViewInfo[1];
 
             curr.strValue = "-12.5";
-            Assert.True(garravex.ValueFromInfo(curr));
+            Assert.True(dbc.ValueFromInfo(curr));
             soc.strValue = "80";
-            Assert.True(garravex.ValueFromInfo(soc));
+            Assert.True(dbc.ValueFromInfo(soc));
             Assert.Equal("FE7", curr.RawValue);
 
             // A value outside the signal's range is refused and the row shows the signal's value.
             soc.strValue = "120";
-            Assert.False(garravex.ValueFromInfo(soc));
+            Assert.False(dbc.ValueFromInfo(soc));
             Assert.Equal("80", soc.strValue);
 
             // The layout grid draws the Motorola signal from its most significant bit down through
@@ -93,25 +93,25 @@ namespace Steps.Tests
         [Fact]
         public void CanEditorGivesBackThePackageWithTheTickedSignalsOnly()
         {
-            Common.GARRAVEX garravex = new Common.GARRAVEX();
-            garravex.CanID = 2;
-            GARRAVEXMessage msg = new GARRAVEXMessage { Name = "BMS_1", nMessage_Id = 0x100 };
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Volt", iStartBit = 0, iLength = 16, Order = 1, dFactor = 0.001, dMaxinum = 65 });
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Temp", iStartBit = 16, iLength = 8, Order = 1, dOffset = -40, dMininum = -40, dMaxinum = 215 });
-            msg.vSignals.Add(new GARRAVEXSignal { strName = "Soc", iStartBit = 24, iLength = 8, Order = 1, dFactor = 0.4, dMaxinum = 100 });
-            garravex.messages.Add(msg);
+            Common.DBC dbc = new Common.DBC();
+            dbc.CanID = 2;
+            DBCMessage msg = new DBCMessage { Name = "BMS_1", nMessage_Id = 0x100 };
+            msg.vSignals.Add(new DBCSignal { strName = "Volt", iStartBit = 0, iLength = 16, Order = 1, dFactor = 0.001, dMaxinum = 65 });
+            msg.vSignals.Add(new DBCSignal { strName = "Temp", iStartBit = 16, iLength = 8, Order = 1, dOffset = -40, dMininum = -40, dMaxinum = 215 });
+            msg.vSignals.Add(new DBCSignal { strName = "Soc", iStartBit = 24, iLength = 8, Order = 1, dFactor = 0.4, dMaxinum = 100 });
+            dbc.messages.Add(msg);
             // The package is kept in a file; the step holds Volt and Soc of it.
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bms_" + System.Guid.NewGuid().ToString("N") + ".garravex");
-            garravex.GARRAVEXFilePath = path;
-            Assert.True(XmlGARRAVEX.SaveFile(garravex, "test", 0));
-            Common.GARRAVEX selected = garravex.Clone();
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bms_" + System.Guid.NewGuid().ToString("N") + ".dbc");
+            dbc.DBCFilePath = path;
+            Assert.True(XmlDBC.SaveFile(dbc, "test", 0));
+            Common.DBC selected = dbc.Clone();
             selected.messages[0].vSignals.RemoveAt(1);
             selected.messages[0].vSignals[1].dValue = 80;
 
-            using (CanGarravexEdit edit = new CanGarravexEdit(new SysConfigParam(), selected, CanGarravexEdit.ShowMode.SendMode, new Grouping()))
+            using (CanDbcEdit edit = new CanDbcEdit(new SysConfigParam(), selected, CanDbcEdit.ShowMode.SendMode, new Grouping()))
             {
                 Assert.True(edit.btnOk_Click());
-                Common.GARRAVEX sent = edit.SendDBCinfo;
+                Common.DBC sent = edit.SendDBCinfo;
                 Assert.Equal(2u, sent.CanID);
                 Assert.Single(sent.messages);
                 Assert.Equal(new[] { "Volt", "Soc" }, sent.messages[0].vSignals.ConvertAll(p => p.strName));
@@ -125,25 +125,25 @@ namespace Steps.Tests
         [Fact]
         public void BusWindowGivesBackTheRs485PackageWithItsBusNumber()
         {
-            Common.GARRAVEX rs485 = new Common.GARRAVEX();
-            rs485.sendType = Common.GARRAVEX.Type.rs485;
+            Common.DBC rs485 = new Common.DBC();
+            rs485.sendType = Common.DBC.Type.rs485;
             rs485.CanID = 3;
-            GARRAVEXMessage msg = new GARRAVEXMessage { Name = "Query", ResLen = 7 };
+            DBCMessage msg = new DBCMessage { Name = "Query", ResLen = 7 };
             msg.ListBinData.AddRange(new byte[] { 0x01, 0x03, 0x00, 0x10 });
             rs485.messages.Add(msg);
 
             using (NetCommItem item = new NetCommItem(new SysConfigParam()))
             {
                 item.DicCount = new Dictionary<NetCommItem.Type, int> { { NetCommItem.Type.RS485, 1 } };
-                item.ListRs485 = new List<Common.GARRAVEX> { rs485 };
-                item.ShowType = CanGarravexEdit.ShowMode.EditMode;
+                item.ListRs485 = new List<Common.DBC> { rs485 };
+                item.ShowType = CanDbcEdit.ShowMode.EditMode;
                 item.Show();
                 Assert.True(item.btnOk_Click());
-                Common.GARRAVEX back = item.ListRs485[0];
+                Common.DBC back = item.ListRs485[0];
                 // The RS485 editor of the tab worked on a copy and gave it back.
                 Assert.NotSame(rs485, back);
                 Assert.Equal(3u, back.CanID);
-                Assert.Equal(Common.GARRAVEX.Type.rs485, back.sendType);
+                Assert.Equal(Common.DBC.Type.rs485, back.sendType);
                 Assert.Equal(new List<byte> { 0x01, 0x03, 0x00, 0x10 }, back.messages[0].ListBinData);
             }
         }

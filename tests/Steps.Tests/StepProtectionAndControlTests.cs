@@ -39,13 +39,13 @@ namespace Steps.Tests
         [Fact]
         public void BmsControlStepKeepsItsJumpAndPackagesInTheStepFile()
         {
-            Common.GARRAVEX can = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.CANLine1OrCANLine3, CanID = 1 };
-            can.messages.Add(new GARRAVEXMessage { Name = "Wake", nMessage_Id = 0x100 });
-            Common.GARRAVEX rs485 = new Common.GARRAVEX { sendType = Common.GARRAVEX.Type.RS485Line1, CanID = 2 };
+            Common.DBC can = new Common.DBC { sendType = Common.DBC.Type.CANLine1OrCANLine3, CanID = 1 };
+            can.messages.Add(new DBCMessage { Name = "Wake", nMessage_Id = 0x100 });
+            Common.DBC rs485 = new Common.DBC { sendType = Common.DBC.Type.RS485Line1, CanID = 2 };
             StepItem ctrl = new StepItem(StepType.type.TypeControlStep) { StepID = 1 };
             ctrl.Limit.ctrlValue.ControlType = ControlStep.CtrlType.BMS;
             ctrl.Limit.ctrlValue.CtrlJump = ControlStep.CtrlJumpType.nextStep;
-            ctrl.Limit.ctrlValue.ListBinGarravex.AddRange(new[] { can, rs485 });
+            ctrl.Limit.ctrlValue.ListBinDbc.AddRange(new[] { can, rs485 });
             Step step = new Step();
             step.ListStep.Add(ctrl);
 
@@ -57,8 +57,8 @@ namespace Steps.Tests
 
                 Assert.Equal(ControlStep.CtrlType.BMS, back.ControlType);
                 Assert.Equal(ControlStep.CtrlJumpType.nextStep, back.CtrlJump);
-                Assert.Equal(2, back.ListBinGarravex.Count);
-                Assert.Equal("Wake", back.ListBinGarravex[0].messages[0].Name);
+                Assert.Equal(2, back.ListBinDbc.Count);
+                Assert.Equal("Wake", back.ListBinDbc[0].messages[0].Name);
                 Assert.Equal("CAN:1 RS485:1 SMBUS:0", back.GetBmsCtrlStepText());
             }
             finally

@@ -63,16 +63,16 @@ namespace Steps.Tests
         public void BmsPrtSetWindowSetsTheBitOfEachChosenBus()
         {
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
-            List<Common.GARRAVEX> buses = new List<Common.GARRAVEX>
+            List<Common.DBC> buses = new List<Common.DBC>
             {
-                new Common.GARRAVEX { GARRAVEXFilePath = System.IO.Path.Combine(dir, "pack.dbc") },
-                new Common.GARRAVEX { GARRAVEXFilePath = System.IO.Path.Combine(dir, "rs485.xml"), sendType = Common.GARRAVEX.Type.rs485 },
+                new Common.DBC { DBCFilePath = System.IO.Path.Combine(dir, "pack.dbc") },
+                new Common.DBC { DBCFilePath = System.IO.Path.Combine(dir, "rs485.xml"), sendType = Common.DBC.Type.rs485 },
             };
             BmsPrtSetValue prtSet = new BmsPrtSetValue();
             prtSet.ListPrtSet.Add("rs485.xml");
             using (BmsPrtSetWnd wnd = new BmsPrtSetWnd())
             {
-                wnd.ListGarravex = buses;
+                wnd.ListDbc = buses;
                 wnd.Smbus = new SMBUS { Path = System.IO.Path.Combine(dir, "chip.smbus") };
                 wnd.BmsPrtSet = prtSet.Clone();
                 wnd.Show();

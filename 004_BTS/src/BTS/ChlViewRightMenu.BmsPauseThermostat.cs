@@ -15,7 +15,7 @@ using BTS.RigthMenuView;
 using BTSCS;
 namespace BTS
 {
-    using GARRAVEX = Common.GARRAVEX;
+    using DBC = Common.DBC;
     /// <summary>
     /// 通道视野右键菜单相关函数
     /// </summary>
@@ -189,19 +189,19 @@ namespace BTS
 
             // The dialog opens with the last saved CAN, RS485 and SMBus settings, and the counts
             // from the system settings limit how many of each it offers.
-            RightSendGarravexConfig garravexConfig = RightSendGarravexConfig.LoadConfig(sysConfig.sysSet.CanGarravexCount, sysConfig.sysSet.Rs485Count, 1);
+            RightSendDbcConfig dbcConfig = RightSendDbcConfig.LoadConfig(sysConfig.sysSet.CanDbcCount, sysConfig.sysSet.Rs485Count, 1);
 
             BinDataWnd form = new BinDataWnd();
             //暂先设置为发送模式
             form.ShowType = BinDataWnd.ShowMode.Send;
             //允许编辑
             form.EnableEdit = true;
-            form.BinEditType = BinDataWnd.EditType.CanGarravex;
-            form.ListCanGarravex = garravexConfig.ListCanBin;
-            form.ListRs485 = garravexConfig.ListRs485Bin;
-            form.BinSmbus = garravexConfig.BinSmbus;
+            form.BinEditType = BinDataWnd.EditType.CanDbc;
+            form.ListCanDbc = dbcConfig.ListCanBin;
+            form.ListRs485 = dbcConfig.ListRs485Bin;
+            form.BinSmbus = dbcConfig.BinSmbus;
             form.DicCount = new Dictionary<NetCommItem.Type, int>() {
-                {NetCommItem.Type.CanGarravex,sysConfig.sysSet.CanGarravexCount},
+                {NetCommItem.Type.CanDbc,sysConfig.sysSet.CanDbcCount},
                 {NetCommItem.Type.Rs485,sysConfig.sysSet.Rs485Count}
             };
 
@@ -210,18 +210,18 @@ namespace BTS
                 // CAN and RS485 frames go out in one send together with the SMBus data. The
                 // settings are saved only after the send call, and only when the dialog is
                 // confirmed.
-                List<GARRAVEX> listSendGARRAVEX = new List<GARRAVEX>();
-                listSendGARRAVEX.AddRange(form.ListCanGarravex);
-                listSendGARRAVEX.AddRange(form.ListRs485);
+                List<DBC> listSendDBC = new List<DBC>();
+                listSendDBC.AddRange(form.ListCanDbc);
+                listSendDBC.AddRange(form.ListRs485);
 
-                client.SendBmsData(listChl, listSendGARRAVEX, form.BinSmbus);
+                client.SendBmsData(listChl, listSendDBC, form.BinSmbus);
 
                 //保存DBC设定
-                garravexConfig.ListCanBin = form.ListCanGarravex;
-                garravexConfig.ListRs485Bin = form.ListRs485;
-                garravexConfig.BinSmbus = form.BinSmbus;
+                dbcConfig.ListCanBin = form.ListCanDbc;
+                dbcConfig.ListRs485Bin = form.ListRs485;
+                dbcConfig.BinSmbus = form.BinSmbus;
 
-                garravexConfig.SaveConfig();
+                dbcConfig.SaveConfig();
             }
         }
 
@@ -240,59 +240,59 @@ namespace BTS
 
             // This does the same as the CAN BMS send, but without the drop-down guard, so it
             // always opens the dialog.
-            RightSendGarravexConfig garravexConfig = RightSendGarravexConfig.LoadConfig(sysConfig.sysSet.CanGarravexCount, sysConfig.sysSet.Rs485Count, 1);
+            RightSendDbcConfig dbcConfig = RightSendDbcConfig.LoadConfig(sysConfig.sysSet.CanDbcCount, sysConfig.sysSet.Rs485Count, 1);
 
             BinDataWnd form = new BinDataWnd();
             //暂先设置为发送模式
             form.ShowType = BinDataWnd.ShowMode.Send;
             //允许编辑
             form.EnableEdit = true;
-            form.BinEditType = BinDataWnd.EditType.CanGarravex;
-            form.ListCanGarravex = garravexConfig.ListCanBin;
-            form.ListRs485 = garravexConfig.ListRs485Bin;
-            form.BinSmbus = garravexConfig.BinSmbus;
+            form.BinEditType = BinDataWnd.EditType.CanDbc;
+            form.ListCanDbc = dbcConfig.ListCanBin;
+            form.ListRs485 = dbcConfig.ListRs485Bin;
+            form.BinSmbus = dbcConfig.BinSmbus;
             form.DicCount = new Dictionary<NetCommItem.Type, int>() {
-                {NetCommItem.Type.CanGarravex,sysConfig.sysSet.CanGarravexCount},
+                {NetCommItem.Type.CanDbc,sysConfig.sysSet.CanDbcCount},
                 {NetCommItem.Type.Rs485,sysConfig.sysSet.Rs485Count}
             };
 
             if (form.ShowDialog() == DialogResult.OK)
             {
-                List<GARRAVEX> listSendGARRAVEX = new List<GARRAVEX>();
-                listSendGARRAVEX.AddRange(form.ListCanGarravex);
-                listSendGARRAVEX.AddRange(form.ListRs485);
+                List<DBC> listSendDBC = new List<DBC>();
+                listSendDBC.AddRange(form.ListCanDbc);
+                listSendDBC.AddRange(form.ListRs485);
 
-                client.SendBmsData(listChl, listSendGARRAVEX, form.BinSmbus);
+                client.SendBmsData(listChl, listSendDBC, form.BinSmbus);
 
                 //保存DBC设定
-                garravexConfig.ListCanBin = form.ListCanGarravex;
-                garravexConfig.ListRs485Bin = form.ListRs485;
-                garravexConfig.BinSmbus = form.BinSmbus;
+                dbcConfig.ListCanBin = form.ListCanDbc;
+                dbcConfig.ListRs485Bin = form.ListRs485;
+                dbcConfig.BinSmbus = form.BinSmbus;
 
-                garravexConfig.SaveConfig();
+                dbcConfig.SaveConfig();
             }
         }
 
         //菜单:发送DBC(公版)
-        public static void OnSendGarravexGeneral(SysConfigParam sysConfig, Client client, Channel chl, List<Channel> listChl)
+        public static void OnSendDbcGeneral(SysConfigParam sysConfig, Client client, Channel chl, List<Channel> listChl)
         {
             if (client == null) { return; }
             if (chl == null) { return; }
             if (listChl.Count == 0) { return; }
 
             //判断权限
-            if (!OnMenuSendGarravexGeneralOpening(sysConfig, client, chl, listChl, null))
+            if (!OnMenuSendDbcGeneralOpening(sysConfig, client, chl, listChl, null))
             {
                 return;
             }
 
 
-            RightSendGarravexConfig garravexConfig = RightSendGarravexConfig.LoadConfig(1, 0, 0);
+            RightSendDbcConfig dbcConfig = RightSendDbcConfig.LoadConfig(1, 0, 0);
 
             BinDataWnd form = new BinDataWnd();
-            form.BinEditType = BinDataWnd.EditType.GeneralGarravex;
+            form.BinEditType = BinDataWnd.EditType.GeneralDbc;
             form.ShowType = BinDataWnd.ShowMode.Send;
-            form.ListCanGarravex = garravexConfig.ListCanBin;
+            form.ListCanDbc = dbcConfig.ListCanBin;
             //防止多通道发送Bms大数据卡顿
             form.EnableEdit = true;
 
@@ -300,13 +300,13 @@ namespace BTS
             {
                 // Only the CAN list is sent here. The saved RS485 list is replaced with an empty
                 // list below, so a later load in this mode starts without RS485 frames.
-                client.SendBmsData(listChl, form.ListCanGarravex, null);
+                client.SendBmsData(listChl, form.ListCanDbc, null);
 
                 //保存DBC设定
-                garravexConfig.ListCanBin = form.ListCanGarravex;
-                garravexConfig.ListRs485Bin = new List<GARRAVEX>();
+                dbcConfig.ListCanBin = form.ListCanDbc;
+                dbcConfig.ListRs485Bin = new List<DBC>();
 
-                garravexConfig.SaveConfig();
+                dbcConfig.SaveConfig();
             }
         }
 
@@ -336,7 +336,7 @@ namespace BTS
             }
 
             //停止CAN
-            client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.GarravexCmd);
+            client.StopSendBms(listChl, CmdSendDBC.StopType.DbcCmd);
         }
 
         //菜单:停止发送CAN BMS DATA (全部向导)
@@ -359,7 +359,7 @@ namespace BTS
             }
 
             //停止CAN
-            client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.GarravexCmd);
+            client.StopSendBms(listChl, CmdSendDBC.StopType.DbcCmd);
         }
 
         //菜单: 停止发送CAN DATA
@@ -370,19 +370,19 @@ namespace BTS
             if (listChl.Count == 0) { return; }
 
             //判断权限
-            if (!OnMenuStopSendGarravexOpening(sysConfig, client, chl, listChl, null))
+            if (!OnMenuStopSendDbcOpening(sysConfig, client, chl, listChl, null))
             {
                 return;
             }
 
-            if (MessageBox.Show(Resource.DoYouStopSendingGARRAVEX, Resource.tip, MessageBoxButtons.YesNo,
+            if (MessageBox.Show(Resource.DoYouStopSendingDBC, Resource.tip, MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
 
             //停止CAN
-            client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.Can);
+            client.StopSendBms(listChl, CmdSendDBC.StopType.Can);
         }
 
         //菜单: 常用设定
@@ -414,12 +414,12 @@ namespace BTS
                 return;
             }
 
-            RightSendGarravexConfig garravexConfig = RightSendGarravexConfig.LoadConfig(0, 1, 0);
+            RightSendDbcConfig dbcConfig = RightSendDbcConfig.LoadConfig(0, 1, 0);
 
             BinDataWnd form = new BinDataWnd();
             form.BinEditType = BinDataWnd.EditType.Rs485;
             form.ShowType = BinDataWnd.ShowMode.Send;
-            form.ListRs485 = garravexConfig.ListRs485Bin;
+            form.ListRs485 = dbcConfig.ListRs485Bin;
             //防止卡死
             form.EnableEdit = true;
 
@@ -430,10 +430,10 @@ namespace BTS
                 client.SendBmsData(listChl, form.ListRs485, null);
 
                 //保存DBC设定
-                garravexConfig.ListRs485Bin = form.ListRs485;
-                garravexConfig.ListCanBin = new List<GARRAVEX>();
+                dbcConfig.ListRs485Bin = form.ListRs485;
+                dbcConfig.ListCanBin = new List<DBC>();
 
-                garravexConfig.SaveConfig();
+                dbcConfig.SaveConfig();
             }
         }
 
@@ -457,7 +457,7 @@ namespace BTS
             }
 
             //停止485
-            client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.Rs485);
+            client.StopSendBms(listChl, CmdSendDBC.StopType.Rs485);
         }
 
         //菜单: 发送BIN DATA 记录
@@ -480,7 +480,7 @@ namespace BTS
             form.ChlID = chl.ChlID;
 
             form.DicCount = new Dictionary<NetCommItem.Type, int>() {
-                {NetCommItem.Type.CanGarravex,sysConfig.sysSet.CanGarravexCount},
+                {NetCommItem.Type.CanDbc,sysConfig.sysSet.CanDbcCount},
                 {NetCommItem.Type.Rs485,sysConfig.sysSet.Rs485Count}
             };
 
@@ -500,25 +500,25 @@ namespace BTS
                 return;
             }
 
-            RightSendGarravexConfig garravexConfig = RightSendGarravexConfig.LoadConfig(0, 0, 1);
+            RightSendDbcConfig dbcConfig = RightSendDbcConfig.LoadConfig(0, 0, 1);
 
             BinDataWnd form = new BinDataWnd();
             form.BinEditType = BinDataWnd.EditType.Byte;
             form.ShowType = BinDataWnd.ShowMode.Send;
-            form.BinSmbus = garravexConfig.BinSmbus;
+            form.BinSmbus = dbcConfig.BinSmbus;
             //防止卡死
             form.EnableEdit = true;
 
             if (form.ShowDialog() == DialogResult.OK)
             {
-                // An empty GARRAVEX list is passed so that only the SMBus data is sent. The saved CAN
+                // An empty DBC list is passed so that only the SMBus data is sent. The saved CAN
                 // and RS485 lists are left as they were.
-                client.SendBmsData(listChl, new List<GARRAVEX>(), form.BinSmbus);
+                client.SendBmsData(listChl, new List<DBC>(), form.BinSmbus);
 
                 //保存DBC设定
-                garravexConfig.BinSmbus = form.BinSmbus;
+                dbcConfig.BinSmbus = form.BinSmbus;
 
-                garravexConfig.SaveConfig();
+                dbcConfig.SaveConfig();
             }
         }
 
@@ -542,7 +542,7 @@ namespace BTS
             }
 
             //停止SMBUS
-            client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.Smbus);
+            client.StopSendBms(listChl, CmdSendDBC.StopType.Smbus);
         }
 
         #region 右键菜单权限相关

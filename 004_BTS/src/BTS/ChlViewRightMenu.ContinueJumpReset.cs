@@ -12,7 +12,7 @@ using BTS.RigthMenuView;
 
 using Common;
 using Common.Resource;
-using GARRAVEX.Net;
+using DBC.Net;
 using Network;
 using Proto;
 
@@ -268,10 +268,10 @@ namespace BTS {
 
             List<SqlStep> listStep = MySql.GetStepInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
             Step currStep = MySql.GetStepChlInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
-            // Loads the channel's GARRAVEX, SMBus and custom-variable data into currStep's collections
+            // Loads the channel's DBC, SMBus and custom-variable data into currStep's collections
             // before the step list is converted. The jump dialog then shows them filled in.
-            GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
-    currStep.ListGarravex,currStep.Smbus, currStep.CusVarGroup, 0, -1);
+            DBC.Net.DBCDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
+    currStep.ListDbc,currStep.Smbus, currStep.CusVarGroup, 0, -1);
 
             // 通道
             Channel chlNew = new Channel(chl);
@@ -436,8 +436,8 @@ namespace BTS {
 
             List<SqlStep> sqlStep = MySql.GetStepInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
             Step currStep = MySql.GetStepChlInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
-            GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
-    currStep.ListGarravex, currStep.Smbus, currStep.CusVarGroup, 0, -1);
+            DBC.Net.DBCDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
+    currStep.ListDbc, currStep.Smbus, currStep.CusVarGroup, 0, -1);
             //通道
             Channel chlNew = new Channel(chl);
             MySql.GetChlRange(chlNew.SvrIP, chlNew);

@@ -43,8 +43,8 @@ namespace BTS
             // opens with the source channel's stored procedure.
             List<SqlStep> listSqlStep = Common.MySql.GetStepInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0);
             Common.Step step = Common.MySql.GetStepChlInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, 0, -1);
-            //GARRAVEX
-            GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, step.ListGarravex, step.Smbus, step.CusVarGroup);
+            //DBC
+            DBC.Net.DBCDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, step.ListDbc, step.Smbus, step.CusVarGroup);
 
             // A copy of the channel is filled with range data from the database, so the range
             // lookup does not change the live channel.

@@ -614,9 +614,9 @@ namespace BTS
             }
         }
         //绑定发送通用DBC
-        internal static bool OnMenuSendGarravexGeneralOpening(SysConfigParam sysConfig, Client client, Channel currChl, List<Channel> listChl, ToolStripMenuItem menuItem = null)
+        internal static bool OnMenuSendDbcGeneralOpening(SysConfigParam sysConfig, Client client, Channel currChl, List<Channel> listChl, ToolStripMenuItem menuItem = null)
         {
-            return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.SendGarravexGeneral, menuItem);
+            return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.SendDbcGeneral, menuItem);
         }
         internal static bool OnMenuAllSendBinOpening(SysConfigParam sysConfig, Client client, Channel currChl, List<Channel> listChl, ToolStripMenuItem menuItem = null)
         {
@@ -635,9 +635,9 @@ namespace BTS
         {
             return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.StopBmsDataFrame, menuItem);
         }
-        internal static bool OnMenuStopSendGarravexOpening(SysConfigParam sysConfig, Client client, Channel currChl, List<Channel> listChl, ToolStripMenuItem menuItem = null)
+        internal static bool OnMenuStopSendDbcOpening(SysConfigParam sysConfig, Client client, Channel currChl, List<Channel> listChl, ToolStripMenuItem menuItem = null)
         {
-            return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.StopSendGarravex, menuItem);
+            return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.StopSendDbc, menuItem);
         }
         internal static bool OnMenuStopSendRs485Opening(SysConfigParam sysConfig, Client client, Channel currChl, List<Channel> listChl, ToolStripMenuItem menuItem = null)
         {
@@ -648,7 +648,7 @@ namespace BTS
             return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.AllStopBms, menuItem);
         }
         /// <summary>
-        /// Shared gate for BMS, GARRAVEX, RS485 and Smbus actions. Device and server capability are
+        /// Shared gate for BMS, DBC, RS485 and Smbus actions. Device and server capability are
         /// checked before the permission, and the general single-channel checks in OnMenuOpening
         /// run last, so the tooltip shows the first failing reason in that order.
         /// </summary>

@@ -11,7 +11,7 @@ using System.Drawing;
 using BTS.CurrentView;
 using BTS.RigthMenuView;
 using System.IO;
-using GARRAVEX.Net;
+using DBC.Net;
 using Proto;
 
 namespace BTS
@@ -58,7 +58,7 @@ namespace BTS
             step.StepFileName = tni.StepName;
 
             // 加载DBC数据
-            GARRAVEXDecode.GetChlDBCdata(client.SvrIP, (int)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, step.ListGarravex, step.Smbus, step.CusVarGroup, 0);
+            DBCDecode.GetChlDBCdata(client.SvrIP, (int)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, step.ListDbc, step.Smbus, step.CusVarGroup, 0);
 
             // This copy holds the range used to convert the proto steps. Refreshing the copy
             // leaves the caller's chl untouched, even when chl is online.

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AutoLine;
-using GARRAVEX.Net;
+using DBC.Net;
 using Keyence.AutoID.SDK;
 using MySql.Data.MySqlClient;
 using Network;
@@ -137,7 +137,7 @@ namespace BTS
             {
                 List<SqlStep> listSqlStep = Common.MySql.GetStepInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
                 Step lastStep = Common.MySql.GetStepChlInfo(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID);
-                GARRAVEXDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, lastStep.ListGarravex, lastStep.Smbus, lastStep.CusVarGroup);
+                DBCDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, lastStep.ListDbc, lastStep.Smbus, lastStep.CusVarGroup);
                 // The range is read into a copy so the live channel object shown in the view is
                 // not overwritten by the database value.
                 Channel tempChl = new Channel(chl);
@@ -158,8 +158,8 @@ namespace BTS
             // Closing the step editor with anything other than OK abandons the start; nothing has
             // been sent and the backup defaults are left untouched.
             if (wnd.ShowDialog() != DialogResult.OK) return;
-            if (wnd.ListGarravex != null)
-                wnd.StartStep.ListGarravex = wnd.ListGarravex;
+            if (wnd.ListDbc != null)
+                wnd.StartStep.ListDbc = wnd.ListDbc;
             Step step = wnd.StartStep;
 
 
@@ -352,7 +352,7 @@ namespace BTS
                 MessageBox.Show(Common.Resource.Resource.stepCount255);
                 return;
             }
-            GARRAVEXDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, lastStep.ListGarravex, lastStep.Smbus, lastStep.CusVarGroup);
+            DBCDecode.GetChlDBCdata(client.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, lastStep.ListDbc, lastStep.Smbus, lastStep.CusVarGroup);
             Channel tempChl = new Channel(chl);
             Common.MySql.GetChlRange(tempChl.SvrIP, tempChl);
             ProtoStep.StepFromProto(listSqlStep, tempChl.ChgCurrRange, chl.DevType, lastStep, sysConfig.sysSet.HideCtrlStepID);

@@ -244,8 +244,8 @@ namespace BTS
                 case RightMenuType.SendBmsDataFrame:
                     menuItem.Enabled = OnMenuSendBmsDataFrameOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
-                case RightMenuType.SendGarravexSelf:
-                    menuItem.Enabled = OnMenuSendGarravexGeneralOpening(sysConfig, client, currChl, listChl, menuItem);
+                case RightMenuType.SendDbcSelf:
+                    menuItem.Enabled = OnMenuSendDbcGeneralOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
                 case RightMenuType.AllSendBin:
                     menuItem.Enabled = OnMenuAllSendBinOpening(sysConfig, client, currChl, listChl, menuItem);
@@ -253,8 +253,8 @@ namespace BTS
                 case RightMenuType.StopBmsDataFrame:
                     menuItem.Enabled = OnMenuStopBmsDataFrameOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
-                case RightMenuType.StopSendGarravexGeneral:
-                    menuItem.Enabled = OnMenuStopSendGarravexOpening(sysConfig, client, currChl, listChl, menuItem);
+                case RightMenuType.StopSendDbcGeneral:
+                    menuItem.Enabled = OnMenuStopSendDbcOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
                 case RightMenuType.GFReport:
                     menuItem.Enabled = OnMenuGFReportOpening(sysConfig, client, listChl, menuItem);

@@ -1666,10 +1666,10 @@ namespace BTS
 
                 //最近运行信息
                 List<SqlStep> listStepNote = Common.MySql.GetStepInfo(chl);//依赖chlRange 工步sql与测试sql id相同 获取每一步起始行数 后续读取文件获取相应范围内数据
-                Common.Step garravexStep = Common.MySql.GetStepChlInfo(chl, -1);
-                GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
-                    garravexStep.ListGarravex, garravexStep.Smbus, garravexStep.CusVarGroup, chl.TestID, -1);
-                Proto.ProtoStep.StepFromProto(listStepNote, chl.ChgCurrRange, chl.DevType, garravexStep, _sysConfig.sysSet.HideCtrlStepID);
+                Common.Step dbcStep = Common.MySql.GetStepChlInfo(chl, -1);
+                DBC.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID,
+                    dbcStep.ListDbc, dbcStep.Smbus, dbcStep.CusVarGroup, chl.TestID, -1);
+                Proto.ProtoStep.StepFromProto(listStepNote, chl.ChgCurrRange, chl.DevType, dbcStep, _sysConfig.sysSet.HideCtrlStepID);
                 //测试记录信息
                 TestNoteChlInfo testNote = Common.MySql.GetTestNoteChlInfo(chl, -1);
                 BTSDALib.ViewChlInfo wnd = new BTSDALib.ViewChlInfo();
@@ -1689,9 +1689,9 @@ namespace BTS
 
                 wnd.StartTime = Common.MySql.GetStartTime(chl, chl.TestID);
                 wnd.Barcode = Common.MySql.GetBarcode(chl);
-                wnd.SetStep(garravexStep);
+                wnd.SetStep(dbcStep);
 
-                new Network.DownloadStepGuidFileManager(garravexStep, chl, wnd, chl.TestID);
+                new Network.DownloadStepGuidFileManager(dbcStep, chl, wnd, chl.TestID);
 
                 _client.SendGetZwjSnEx(chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.TestID, wnd.StepHeadPanel);
                 _client.SendGetXwjSn(chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.TestID, wnd.StepHeadPanel);

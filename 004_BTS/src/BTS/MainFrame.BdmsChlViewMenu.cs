@@ -725,12 +725,12 @@ namespace BTS
 
                     break;
 
-                case SysConfigParam.RightMenuType.SendGarravexGeneral:
+                case SysConfigParam.RightMenuType.SendDbcGeneral:
 
-                    ChlViewRightMenu.OnSendGarravexGeneral(_sysConfig, _currentClient, currChl, listChl);
+                    ChlViewRightMenu.OnSendDbcGeneral(_sysConfig, _currentClient, currChl, listChl);
 
                     break;
-                case SysConfigParam.RightMenuType.StopCanonGARRAVEX:
+                case SysConfigParam.RightMenuType.StopCanonDBC:
 
                     ChlViewRightMenu.OnStopSendCanData(_sysConfig, _currentClient, currChl, listChl);
 

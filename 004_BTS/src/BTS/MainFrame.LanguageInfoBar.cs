@@ -590,7 +590,7 @@ namespace BTS
                 {
                     InitLartDisplayControl();
                     Rectangle rect = this.barStatusCurrent.Items[this.btnDisplay.Name].DisplayRectangle;
-                    _regionControlDisplayLarge.checkBoxGARRAVEXShowCommentRefresh(chl);
+                    _regionControlDisplayLarge.checkBoxDBCShowCommentRefresh(chl);
                     _regionControlDisplayLarge.RefreshAuxListBox(chl);
                     _regionHostDisplayLarge.Show(this.barStatusCurrent, rect);
                 }
@@ -632,7 +632,7 @@ namespace BTS
                 _regionHostDisplayLarge.ChangeRegion = true;
                 _regionControlDisplayLarge.OnDisplayChanged += _regionControlDisplayLarge_OnDisplayChanged;
                 _regionControlDisplayLarge.OnHideAuxChanged += _regionControlDisplayLarge_OnHideAuxChanged;
-                _regionControlDisplayLarge.OnAuxGARRAVEXShowComment += _regionControlDisplayLarge_OnAuxGARRAVEXShowComment;
+                _regionControlDisplayLarge.OnAuxDBCShowComment += _regionControlDisplayLarge_OnAuxDBCShowComment;
                 _regionControlDisplayLarge.RefreshLanguage();
             }
         }
@@ -733,7 +733,7 @@ namespace BTS
                 LogFile.LogErr(ex.ToString());
             }
         }
-        void _regionControlDisplayLarge_OnAuxGARRAVEXShowComment(object sender, EventArgs e)
+        void _regionControlDisplayLarge_OnAuxDBCShowComment(object sender, EventArgs e)
         {
             try
             {

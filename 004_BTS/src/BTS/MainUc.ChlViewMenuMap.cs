@@ -490,8 +490,8 @@ namespace BTS
 					ChlViewRightMenu.OnAllStopBms(_sysConfig, _currentClient, currChl, listChl);
 					break;
 				//数据发送配置导入
-				case SysConfigParam.RightMenuType.SendGARRAVEXGeneral:
-					ChlViewRightMenu.OnSendGarravexGeneral(_sysConfig, _currentClient, currChl, listChl);
+				case SysConfigParam.RightMenuType.SendDBCGeneral:
+					ChlViewRightMenu.OnSendDbcGeneral(_sysConfig, _currentClient, currChl, listChl);
 					break;
 				case SysConfigParam.RightMenuType.StopCANDATA:
 					ChlViewRightMenu.OnStopSendCanData(_sysConfig, _currentClient, currChl, listChl);

@@ -303,9 +303,9 @@ namespace BTS
                 StripMenuItemUpdateZwjAll.Visible = true;
                 if (node.IsOnline)
                 {
-                    // The 2X-to-3X upgrade is offered only for online GARRAVEX24 devices whose version
+                    // The 2X-to-3X upgrade is offered only for online DBC24 devices whose version
                     // string starts with "4S_2", and only when the simulation ini enables it.
-                    if ((node.DeviceType == DevType.type.GARRAVEX24) && node.DevVer.IndexOf("4S_2") == 0)
+                    if ((node.DeviceType == DevType.type.DBC24) && node.DevVer.IndexOf("4S_2") == 0)
                     {
                         if (TestSimuIni.EnableUpgrade2Xto3X())
                         {

@@ -8,7 +8,7 @@ using BTS.MiniCell352;
 using System.Linq;
 using Common.UcForProtocolAgreement;
 using static Common.Step;
-using GARRAVEX.AutoReadGARRAVEX;
+using DBC.AutoReadDBC;
 using AutoLineLogistics.Static;
 using Regedit;
 using BTSCS;

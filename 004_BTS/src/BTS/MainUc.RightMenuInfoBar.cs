@@ -17,7 +17,7 @@ using DevComponents.AdvTree;
 using Network;
 using BTS.Download;
 using BTS.CurrentView;
-using GARRAVEX.Core;
+using DBC.Core;
 using BTS.ExportCsv;
 using BTS.ChlView;
 using BTSZipSharp;
@@ -330,7 +330,7 @@ namespace BTS
                 if (_sysConfig.ViewType == SysConfigParam.View_Type.Large)
                 {
                     InitLargeDisplayControl();
-                    _regionControlDisplayLarge.checkBoxGARRAVEXShowCommentRefresh(chlTem);
+                    _regionControlDisplayLarge.checkBoxDBCShowCommentRefresh(chlTem);
                     _regionControlDisplayLarge.RefreshAuxListBox(chlTem);
                     if (sender is Rectangle)
                     {
@@ -376,7 +376,7 @@ namespace BTS
                 _regionHostDisplayLarge.ChangeRegion = true;
                 _regionControlDisplayLarge.OnDisplayChanged += _regionControlDisplayLarge_OnDisplayChanged;
                 _regionControlDisplayLarge.OnHideAuxChanged += _regionControlDisplayLarge_OnHideAuxChanged;
-                _regionControlDisplayLarge.OnAuxGARRAVEXShowComment += _regionControlDisplayLarge_OnAuxGARRAVEXShowComment;
+                _regionControlDisplayLarge.OnAuxDBCShowComment += _regionControlDisplayLarge_OnAuxDBCShowComment;
                 _regionControlDisplayLarge.SysConfig = _sysConfig;
                 _regionControlDisplayLarge.RefreshLanguage();
             }
@@ -475,7 +475,7 @@ namespace BTS
             }
         }
 
-        void _regionControlDisplayLarge_OnAuxGARRAVEXShowComment(object sender, EventArgs e)
+        void _regionControlDisplayLarge_OnAuxDBCShowComment(object sender, EventArgs e)
         {
             try
             {

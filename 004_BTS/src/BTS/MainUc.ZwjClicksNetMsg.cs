@@ -23,7 +23,7 @@ using System.Net.NetworkInformation;
 using BTS.PipeAPI.WCFApiManager;
 using BTSBrush;
 using Microsoft.Win32;
-using GARRAVEX.Net;
+using DBC.Net;
 using static Common.Version;
 using Regedit;
 using System.Collections.Generic;

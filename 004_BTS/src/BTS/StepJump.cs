@@ -186,7 +186,7 @@ namespace BTS
 			stepListPanel.SpecificCap = step.SpecificCap;
 			stepListPanel.BatteryMass = step.BatteryMass;
 			stepListPanel.StepList = step.ListStep;
-			stepListPanel.SetListGarravex(step.ListGarravex);
+			stepListPanel.SetListDbc(step.ListDbc);
 			stepListPanel.SetCustomVarGroup(step.CusVarGroup);
 			stepListPanel.SetSmbus(step.Smbus);
 		}

@@ -20,7 +20,7 @@ namespace BTS
         private System.Windows.Forms.CheckedListBox checkedListBoxAux;
         private System.Windows.Forms.CheckedListBox checkedListBoxFinish;
         private DevComponents.DotNetBar.LabelX lblFinish;
-        private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxGARRAVEXShowComment;
+        private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxDBCShowComment;
         private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxStopAndPrt;
         private DevComponents.DotNetBar.Controls.CheckBoxX checkBoxHideAux;
         #endregion
@@ -87,14 +87,14 @@ namespace BTS
             lblFinish.Text = Common.Resource.Resource.mainFinishStatus + ":";
            
             checkBoxStopAndPrt.Text = Common.Resource.Resource.StopAndPrt;
-            checkBoxGARRAVEXShowComment.Text = Common.Resource.Resource.GarravexTip;
+            checkBoxDBCShowComment.Text = Common.Resource.Resource.DbcTip;
 
         }
         #endregion
         /// <summary>
         /// 回调辅助通道显示注释更改事件
         /// </summary>
-        public event EventHandler OnAuxGARRAVEXShowComment;
+        public event EventHandler OnAuxDBCShowComment;
 
         #region 组件设计器生成的代码
         private void InitializeComponent()
@@ -106,7 +106,7 @@ namespace BTS
             this.checkedListBoxAux = new System.Windows.Forms.CheckedListBox();
             this.checkedListBoxFinish = new System.Windows.Forms.CheckedListBox();
             this.lblFinish = new DevComponents.DotNetBar.LabelX();
-            this.checkBoxGARRAVEXShowComment = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.checkBoxDBCShowComment = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.checkBoxStopAndPrt = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.SuspendLayout();
             // 
@@ -183,16 +183,16 @@ namespace BTS
             this.lblFinish.Text = "主通道空闲状态";
             this.lblFinish.WordWrap = true;
             // 
-            // checkBoxGARRAVEXShowComment
+            // checkBoxDBCShowComment
             // 
-            this.checkBoxGARRAVEXShowComment.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.checkBoxGARRAVEXShowComment.Location = new System.Drawing.Point(366, 32);
-            this.checkBoxGARRAVEXShowComment.Name = "checkBoxGARRAVEXShowComment";
-            this.checkBoxGARRAVEXShowComment.Size = new System.Drawing.Size(177, 18);
-            this.checkBoxGARRAVEXShowComment.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.checkBoxGARRAVEXShowComment.TabIndex = 7;
-            this.checkBoxGARRAVEXShowComment.Text = "DBC显示注释";
-            this.checkBoxGARRAVEXShowComment.CheckedChanged += new System.EventHandler(this.checkBoxGARRAVEXShowComment_CheckedChanged);
+            this.checkBoxDBCShowComment.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.checkBoxDBCShowComment.Location = new System.Drawing.Point(366, 32);
+            this.checkBoxDBCShowComment.Name = "checkBoxDBCShowComment";
+            this.checkBoxDBCShowComment.Size = new System.Drawing.Size(177, 18);
+            this.checkBoxDBCShowComment.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.checkBoxDBCShowComment.TabIndex = 7;
+            this.checkBoxDBCShowComment.Text = "DBC显示注释";
+            this.checkBoxDBCShowComment.CheckedChanged += new System.EventHandler(this.checkBoxDBCShowComment_CheckedChanged);
             // 
             // checkBoxStopAndPrt
             // 
@@ -209,7 +209,7 @@ namespace BTS
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.Controls.Add(this.checkBoxStopAndPrt);
-            this.Controls.Add(this.checkBoxGARRAVEXShowComment);
+            this.Controls.Add(this.checkBoxDBCShowComment);
             this.Controls.Add(this.checkedListBoxAux);
             this.Controls.Add(this.lblAux);
             this.Controls.Add(this.lblFinish);
@@ -260,9 +260,9 @@ namespace BTS
                 if (null != chl)
                 {
                     // The display names depend on whether comments are shown, so a change to
-                    // AuxGARRAVEXShowCommentInLarge needs this list rebuilt to keep the hidden-name
+                    // AuxDBCShowCommentInLarge needs this list rebuilt to keep the hidden-name
                     // list matching.
-                    foreach (string strAuxParam in chl.GetAuxDataList(_sysConfig.sysSet.StartModee, _sysConfig.AuxGARRAVEXShowCommentInLarge))
+                    foreach (string strAuxParam in chl.GetAuxDataList(_sysConfig.sysSet.StartModee, _sysConfig.AuxDBCShowCommentInLarge))
                     {
                         checkedListBoxAux.Items.Add(strAuxParam);
                         int index = checkedListBoxAux.FindStringExact(strAuxParam);
@@ -317,7 +317,7 @@ namespace BTS
                 checkBoxHideAux.Checked = _sysConfig.HideAuxDefaultInLarge;
 
                 //显示注释
-                checkBoxGARRAVEXShowComment.Checked = _sysConfig.AuxGARRAVEXShowCommentInLarge;
+                checkBoxDBCShowComment.Checked = _sysConfig.AuxDBCShowCommentInLarge;
 
                 //停止和保护状态  
                 checkBoxStopAndPrt.Checked = _sysConfig.ShowFreeWhenPrt;
@@ -534,7 +534,7 @@ namespace BTS
             }
         }
 
-        private void checkBoxGARRAVEXShowComment_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxDBCShowComment_CheckedChanged(object sender, EventArgs e)
         {
             if (_isRefreshing)
             {
@@ -542,11 +542,11 @@ namespace BTS
             }
             try
             {
-                _sysConfig.AuxGARRAVEXShowCommentInLarge = checkBoxGARRAVEXShowComment.Checked;
-                if (null != this.OnAuxGARRAVEXShowComment)
+                _sysConfig.AuxDBCShowCommentInLarge = checkBoxDBCShowComment.Checked;
+                if (null != this.OnAuxDBCShowComment)
                 {
                     EventArgs eArgs = new EventArgs();
-                    this.OnAuxGARRAVEXShowComment(this, eArgs);
+                    this.OnAuxDBCShowComment(this, eArgs);
                 }
             }
             catch (System.Exception ex) 
@@ -568,10 +568,10 @@ namespace BTS
                 _sysConfig.ShowFreeWhenPrt = checkBoxStopAndPrt.Checked;
                 // This raises the same host event as the comment checkbox, so the host reacts to
                 // this option through that handler.
-                if (null != this.OnAuxGARRAVEXShowComment)
+                if (null != this.OnAuxDBCShowComment)
                 {
                     EventArgs eArgs = new EventArgs();
-                    this.OnAuxGARRAVEXShowComment(this, eArgs);
+                    this.OnAuxDBCShowComment(this, eArgs);
                 }
             }
             catch (System.Exception ex)
@@ -584,27 +584,27 @@ namespace BTS
         /// 按通道类型刷新注释复选框
         /// </summary>
         /// <param name="chl"></param>
-        public void checkBoxGARRAVEXShowCommentRefresh(Common.Channel chl)
+        public void checkBoxDBCShowCommentRefresh(Common.Channel chl)
         {
             // With a null channel the checkbox keeps its previous visibility and text.
             try
             {
                 if (null != chl)
                 {
-                    this.checkBoxGARRAVEXShowComment.Visible = true;
-                    // SMBus chips take priority over GARRAVEX, and the caption is chosen accordingly; a
+                    this.checkBoxDBCShowComment.Visible = true;
+                    // SMBus chips take priority over DBC, and the caption is chosen accordingly; a
                     // channel with neither hides the option.
                     if (chl.Smbus.listChip.Count > 0)
                     {
-                        checkBoxGARRAVEXShowComment.Text = Common.Resource.Resource.SmbusTip;
+                        checkBoxDBCShowComment.Text = Common.Resource.Resource.SmbusTip;
                     }
-                    else if (chl.ListGarravex.Count > 0)
+                    else if (chl.ListDbc.Count > 0)
                     {
-                        checkBoxGARRAVEXShowComment.Text = Common.Resource.Resource.GarravexTip;
+                        checkBoxDBCShowComment.Text = Common.Resource.Resource.DbcTip;
                     }
                     else
                     {
-                        checkBoxGARRAVEXShowComment.Visible = false;
+                        checkBoxDBCShowComment.Visible = false;
                     }
                 }
             }

@@ -173,7 +173,7 @@ namespace BTS
                     // Every reading starts checked unless its exact text is in
                     // ListHideSmallAuxParam. The hide list is keyed by the display string, so a
                     // change to the reading's text shows it again.
-                    foreach (string item in chl.GetAuxDataList(_sysConfig.sysSet.StartModee, _sysConfig.AuxGARRAVEXShowCommentInLarge))
+                    foreach (string item in chl.GetAuxDataList(_sysConfig.sysSet.StartModee, _sysConfig.AuxDBCShowCommentInLarge))
                     {
                         checkedListBoxAux.Items.Add(item);
                         // Looked up by exact text after adding. With duplicate reading names this

@@ -528,8 +528,8 @@ namespace BTS
                 case SysConfigParam.RightMenuType._Bms_Send_SelectBin:
                     ChlViewRightMenu.OnAllSendBin(_sysConfig, _currentClient, currChl, listChl);
                     break;
-                case SysConfigParam.RightMenuType._Bms_Send_Garravex:
-                    ChlViewRightMenu.OnSendGarravexGeneral(_sysConfig, _currentClient, currChl, listChl);
+                case SysConfigParam.RightMenuType._Bms_Send_Dbc:
+                    ChlViewRightMenu.OnSendDbcGeneral(_sysConfig, _currentClient, currChl, listChl);
                     break;
                 case SysConfigParam.RightMenuType._Bms_Stop_Bin:
                     if (menuItem == null)

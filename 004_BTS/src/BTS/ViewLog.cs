@@ -2371,7 +2371,7 @@ namespace BTS
                     if (!_dicSmbus.ContainsKey(log.TestID) && log.DevType < 27)
                     {
                         Common.SMBUS smbus = new Common.SMBUS();
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(_currSvrIP, log.DevType, log.DevID, log.UnitID, log.ChlID, new List<Common.GARRAVEX>(), smbus, new Common.Grouping(), log.TestID, -1);
+                        DBC.Net.DBCDecode.GetChlDBCdata(_currSvrIP, log.DevType, log.DevID, log.UnitID, log.ChlID, new List<Common.DBC>(), smbus, new Common.Grouping(), log.TestID, -1);
                         if (smbus.Exists(log.LogCode))
                         {
                             _dicSmbus[log.TestID] = smbus;

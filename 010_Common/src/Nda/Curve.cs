@@ -137,7 +137,7 @@ namespace Common.Nda
             dischargEnergyCapacityRatio = 214,
 
             RTB = 100000,
-            GARRAVEX = 100000,
+            DBC = 100000,
             SMBUS_REC_VALUE = 200000,
             SMBUS = 200000,
             VAR_1000 = 300000,

@@ -4,16 +4,16 @@ namespace Common.Ndc
 {
     /// <summary>
     /// The keys a data file's values are sought by (NdcFile.Seek's first argument): 0 the main
-    /// channel, an aux channel its aux ID, a bus value (virtual aux channel) GarravexKeyBase and
+    /// channel, an aux channel its aux ID, a bus value (virtual aux channel) DbcKeyBase and
     /// its aux ID above it.
     /// </summary>
     public static class AuxKey
     {
-        public const int GarravexKeyBase = 0x10000;
+        public const int DbcKeyBase = 0x10000;
 
-        public static int GetGARRAVEXKey(int auxID)
+        public static int GetDBCKey(int auxID)
         {
-            return GarravexKeyBase + auxID;
+            return DbcKeyBase + auxID;
         }
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace Common.Ndc
         /// </summary>
         public static int GetNdcDataType(int key)
         {
-            return key >= GarravexKeyBase ? 1 : 0;
+            return key >= DbcKeyBase ? 1 : 0;
         }
     }
 }

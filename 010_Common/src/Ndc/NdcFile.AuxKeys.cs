@@ -57,11 +57,11 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// How many bus (GARRAVEX) definitions the file carries.
+        /// How many bus (DBC) definitions the file carries.
         /// </summary>
-        public int GetAuxGARRAVEXCount()
+        public int GetAuxDBCCount()
         {
-            return ListGarravex == null ? 0 : ListGarravex.Count;
+            return ListDbc == null ? 0 : ListDbc.Count;
         }
 
         public Common.DataFlag.type AuxDataFlag(int auxID, int auxType, int typeID)

@@ -7,7 +7,7 @@ using Common.Nda;
 namespace Common.Ndc
 {
     /// <summary>
-    /// The bus values (GARRAVEX / SMBus signals and custom variables) and the log stream of a
+    /// The bus values (DBC / SMBus signals and custom variables) and the log stream of a
     /// channel's data file. The records layout of the file (version 29, see NdcFile.Reader.cs)
     /// has neither, so they are kept beside it, in the form this class writes and reads:
     /// - "&lt;data file&gt;.bus": one record per virtual aux channel and data record, as the device
@@ -22,14 +22,14 @@ namespace Common.Ndc
         private uint _seekSeq;
         private string _busLoadedFor;
         private Dictionary<int, Dictionary<uint, List<byte>>> _busRecords = new Dictionary<int, Dictionary<uint, List<byte>>>();
-        private List<Tuple<string, GARRAVEXSignal>> _listSignal = new List<Tuple<string, GARRAVEXSignal>>();
+        private List<Tuple<string, DBCSignal>> _listSignal = new List<Tuple<string, DBCSignal>>();
         private List<Tuple<string, string, BitRegister>> _listSmbusBit = new List<Tuple<string, string, BitRegister>>();
         private List<CustomVar> _listCustomVar = new List<CustomVar>();
 
         /// <summary>
-        /// The test's GARRAVEX packages (the signals GetAllGarravex offers are theirs).
+        /// The test's DBC packages (the signals GetAllDbc offers are theirs).
         /// </summary>
-        public List<GARRAVEX> ListGarravex { get; set; } = new List<GARRAVEX>();
+        public List<DBC> ListDbc { get; set; } = new List<DBC>();
 
         /// <summary>
         /// The test's SMBus chips.
@@ -164,18 +164,18 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// Takes the signals of ListGarravex (with their message names) as the file's GARRAVEX values.
+        /// Takes the signals of ListDbc (with their message names) as the file's DBC values.
         /// </summary>
-        public void SetGARRAVEXSignal()
+        public void SetDBCSignal()
         {
             _listSignal.Clear();
-            foreach (GARRAVEX garravex in ListGarravex ?? new List<GARRAVEX>())
+            foreach (DBC dbc in ListDbc ?? new List<DBC>())
             {
-                foreach (GARRAVEXMessage msg in garravex.messages)
+                foreach (DBCMessage msg in dbc.messages)
                 {
-                    foreach (GARRAVEXSignal sig in msg.vSignals)
+                    foreach (DBCSignal sig in msg.vSignals)
                     {
-                        _listSignal.Add(new Tuple<string, GARRAVEXSignal>(msg.Name, sig));
+                        _listSignal.Add(new Tuple<string, DBCSignal>(msg.Name, sig));
                     }
                 }
             }
@@ -247,18 +247,18 @@ namespace Common.Ndc
         }
 
         /// <summary>
-        /// The GARRAVEX signals the file has values of: line type, names (package, message,
+        /// The DBC signals the file has values of: line type, names (package, message,
         /// signal) and the signal.
         /// </summary>
-        public List<Tuple<Curve.AxisType, string[], GARRAVEXSignal>> GetAllGarravex()
+        public List<Tuple<Curve.AxisType, string[], DBCSignal>> GetAllDbc()
         {
-            List<Tuple<Curve.AxisType, string[], GARRAVEXSignal>> list = new List<Tuple<Curve.AxisType, string[], GARRAVEXSignal>>();
-            foreach (Tuple<string, GARRAVEXSignal> item in _listSignal)
+            List<Tuple<Curve.AxisType, string[], DBCSignal>> list = new List<Tuple<Curve.AxisType, string[], DBCSignal>>();
+            foreach (Tuple<string, DBCSignal> item in _listSignal)
             {
                 if (HasBus(item.Item2.AuxID))
                 {
-                    list.Add(new Tuple<Curve.AxisType, string[], GARRAVEXSignal>(Curve.AxisType.GARRAVEX,
-                        new string[] { "GARRAVEX", item.Item1, item.Item2.strName }, item.Item2));
+                    list.Add(new Tuple<Curve.AxisType, string[], DBCSignal>(Curve.AxisType.DBC,
+                        new string[] { "DBC", item.Item1, item.Item2.strName }, item.Item2));
                 }
             }
             return list;
@@ -301,7 +301,7 @@ namespace Common.Ndc
         /// The signal's value at the record Seek went to (its text, with the enum's name where
         /// the signal names one, in strValue); 0 and empty text where the record has none.
         /// </summary>
-        public double GarravexValue(GARRAVEXSignal sig, out string strValue)
+        public double DbcValue(DBCSignal sig, out string strValue)
         {
             strValue = string.Empty;
             List<byte> data = sig == null ? null : BusData(sig.AuxID, SoughtSeq);
@@ -309,8 +309,8 @@ namespace Common.Ndc
             {
                 return 0;
             }
-            ulong raw = GARRAVEX.GetRawValue(data, (int)sig.DataPos, (int)sig.GetLength());
-            return GARRAVEX.GetValue(raw, sig.dFactor, sig.dOffset, sig.IsSigned, (int)sig.iLength, out strValue, sig.DataType, sig.DataFormat);
+            ulong raw = DBC.GetRawValue(data, (int)sig.DataPos, (int)sig.GetLength());
+            return DBC.GetValue(raw, sig.dFactor, sig.dOffset, sig.IsSigned, (int)sig.iLength, out strValue, sig.DataType, sig.DataFormat);
         }
 
         /// <summary>
@@ -323,8 +323,8 @@ namespace Common.Ndc
             {
                 return 0;
             }
-            ulong raw = GARRAVEX.GetRawValue(data, (int)bit.DataPos, (int)bit.Length);
-            return GARRAVEX.GetValue(raw, bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
+            ulong raw = DBC.GetRawValue(data, (int)bit.DataPos, (int)bit.Length);
+            return DBC.GetValue(raw, bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
         }
 
         /// <summary>

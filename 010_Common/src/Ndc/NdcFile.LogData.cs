@@ -94,8 +94,8 @@ namespace Common.Ndc
             {
                 return reg.Name;
             }
-            ulong raw = GARRAVEX.GetRawValue(data, (int)reg.DataPos, (int)reg.Length);
-            return string.Format("{0}: {1}", reg.Name, GARRAVEX.GetValue(raw, reg.nFormat, (int)reg.Length, reg.dFactor, reg.dOffset));
+            ulong raw = DBC.GetRawValue(data, (int)reg.DataPos, (int)reg.Length);
+            return string.Format("{0}: {1}", reg.Name, DBC.GetValue(raw, reg.nFormat, (int)reg.Length, reg.dFactor, reg.dOffset));
         }
     }
 }

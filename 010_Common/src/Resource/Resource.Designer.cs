@@ -3181,11 +3181,11 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cannot send GARRAVEX and SMBUS.
+        ///   Looks up a localized string similar to Cannot send DBC and SMBUS.
         /// </summary>
-        public static string CannotSendGARRAVEXAndSMBUS {
+        public static string CannotSendDBCAndSMBUS {
             get {
-                return ResourceManager.GetString("CannotSendGARRAVEXAndSMBUS", resourceCulture);
+                return ResourceManager.GetString("CannotSendDBCAndSMBUS", resourceCulture);
             }
         }
         
@@ -6115,11 +6115,11 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Do you stop sending GARRAVEX.
+        ///   Looks up a localized string similar to Do you stop sending DBC.
         /// </summary>
-        public static string DoYouStopSendingGARRAVEX {
+        public static string DoYouStopSendingDBC {
             get {
-                return ResourceManager.GetString("DoYouStopSendingGARRAVEX", resourceCulture);
+                return ResourceManager.GetString("DoYouStopSendingDBC", resourceCulture);
             }
         }
         
@@ -8554,11 +8554,11 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex tip.
+        ///   Looks up a localized string similar to Dbc tip.
         /// </summary>
-        public static string GarravexTip {
+        public static string DbcTip {
             get {
-                return ResourceManager.GetString("GarravexTip", resourceCulture);
+                return ResourceManager.GetString("DbcTip", resourceCulture);
             }
         }
         
@@ -17599,20 +17599,20 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send garravex failure.
+        ///   Looks up a localized string similar to Send dbc failure.
         /// </summary>
-        public static string SendGarravexFailure {
+        public static string SendDbcFailure {
             get {
-                return ResourceManager.GetString("SendGarravexFailure", resourceCulture);
+                return ResourceManager.GetString("SendDbcFailure", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Send garravex general.
+        ///   Looks up a localized string similar to Send dbc general.
         /// </summary>
-        public static string SendGarravexGeneral {
+        public static string SendDbcGeneral {
             get {
-                return ResourceManager.GetString("SendGarravexGeneral", resourceCulture);
+                return ResourceManager.GetString("SendDbcGeneral", resourceCulture);
             }
         }
         
@@ -27350,29 +27350,29 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to garravex edit.
+        ///   Looks up a localized string similar to dbc edit.
         /// </summary>
-        public static string garravexEdit {
+        public static string dbcEdit {
             get {
-                return ResourceManager.GetString("garravexEdit", resourceCulture);
+                return ResourceManager.GetString("dbcEdit", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to garravex editor.
+        ///   Looks up a localized string similar to dbc editor.
         /// </summary>
-        public static string garravexEditor {
+        public static string dbcEditor {
             get {
-                return ResourceManager.GetString("garravexEditor", resourceCulture);
+                return ResourceManager.GetString("dbcEditor", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to garravex file changed save.
+        ///   Looks up a localized string similar to dbc file changed save.
         /// </summary>
-        public static string garravexFileChangedSave {
+        public static string dbcFileChangedSave {
             get {
-                return ResourceManager.GetString("garravexFileChangedSave", resourceCulture);
+                return ResourceManager.GetString("dbcFileChangedSave", resourceCulture);
             }
         }
         
@@ -28763,11 +28763,11 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to makesure del all step garravex.
+        ///   Looks up a localized string similar to makesure del all step dbc.
         /// </summary>
-        public static string makesureDelAllStepGarravex {
+        public static string makesureDelAllStepDbc {
             get {
-                return ResourceManager.GetString("makesureDelAllStepGarravex", resourceCulture);
+                return ResourceManager.GetString("makesureDelAllStepDbc", resourceCulture);
             }
         }
         

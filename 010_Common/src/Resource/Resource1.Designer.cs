@@ -4385,29 +4385,29 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no GARRAVEX compare value {0}.
+        ///   Looks up a localized string similar to no DBC compare value {0}.
         /// </summary>
-        public static string noGARRAVEXCompareValue {
+        public static string noDBCCompareValue {
             get {
-                return ResourceManager.GetString("noGARRAVEXCompareValue", resourceCulture);
+                return ResourceManager.GetString("noDBCCompareValue", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no GARRAVEX go to {0}.
+        ///   Looks up a localized string similar to no DBC go to {0}.
         /// </summary>
-        public static string noGARRAVEXGoTo {
+        public static string noDBCGoTo {
             get {
-                return ResourceManager.GetString("noGARRAVEXGoTo", resourceCulture);
+                return ResourceManager.GetString("noDBCGoTo", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to no GARRAVEX operatore {0}.
+        ///   Looks up a localized string similar to no DBC operatore {0}.
         /// </summary>
-        public static string noGARRAVEXOperatore {
+        public static string noDBCOperatore {
             get {
-                return ResourceManager.GetString("noGARRAVEXOperatore", resourceCulture);
+                return ResourceManager.GetString("noDBCOperatore", resourceCulture);
             }
         }
         

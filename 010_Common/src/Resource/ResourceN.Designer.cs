@@ -704,29 +704,29 @@ namespace Common.Resource {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex signal 2000 dev type stay {0} {1} {2} {3}.
+        ///   Looks up a localized string similar to Dbc signal 2000 dev type stay {0} {1} {2} {3}.
         /// </summary>
-        public static string GarravexSignal2000DevTypeStay {
+        public static string DbcSignal2000DevTypeStay {
             get {
-                return ResourceManager.GetString("GarravexSignal2000DevTypeStay", resourceCulture);
+                return ResourceManager.GetString("DbcSignal2000DevTypeStay", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex signal 2000 dev type svr stay {0} {1} {2} {3} {4}.
+        ///   Looks up a localized string similar to Dbc signal 2000 dev type svr stay {0} {1} {2} {3} {4}.
         /// </summary>
-        public static string GarravexSignal2000DevTypeSvrStay {
+        public static string DbcSignal2000DevTypeSvrStay {
             get {
-                return ResourceManager.GetString("GarravexSignal2000DevTypeSvrStay", resourceCulture);
+                return ResourceManager.GetString("DbcSignal2000DevTypeSvrStay", resourceCulture);
             }
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Garravex signal 2000 svr stay {0} {1} {2} {3}.
+        ///   Looks up a localized string similar to Dbc signal 2000 svr stay {0} {1} {2} {3}.
         /// </summary>
-        public static string GarravexSignal2000SvrStay {
+        public static string DbcSignal2000SvrStay {
             get {
-                return ResourceManager.GetString("GarravexSignal2000SvrStay", resourceCulture);
+                return ResourceManager.GetString("DbcSignal2000SvrStay", resourceCulture);
             }
         }
         

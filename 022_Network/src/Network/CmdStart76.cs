@@ -48,15 +48,15 @@ namespace Network
         protected int _cndFileIndex = 0;
         protected int _simFileIndex = 0;
         protected int _tempBoxMapIndex = 0;
-        protected int _garravexIndex = 0;
+        protected int _dbcIndex = 0;
         protected int _SmbusIndex = 0;
         protected int _paralIndex = 0;
 
-        private List<PacketSendEx> _listGARRAVEXCmd = new List<PacketSendEx>();
+        private List<PacketSendEx> _listDBCCmd = new List<PacketSendEx>();
         private List<PacketSendEx> _listSmbusCmd = new List<PacketSendEx>();
         private List<PacketSendBarcode760> _listBarcodeCmd = new List<PacketSendBarcode760>();
         protected List<PacketSendEx> _listStepCmd = new List<PacketSendEx>();
-        public List<PacketSendEx> ListGARRAVEXCmd { get => _listGARRAVEXCmd; set => _listGARRAVEXCmd = value; }
+        public List<PacketSendEx> ListDBCCmd { get => _listDBCCmd; set => _listDBCCmd = value; }
         public List<PacketSendEx> ListSmbusCmd { get => _listSmbusCmd; set => _listSmbusCmd = value; }
         public List<PacketSendBarcode760> ListBarcodeCmd { get => _listBarcodeCmd; set => _listBarcodeCmd = value; }
 
@@ -72,7 +72,7 @@ namespace Network
         public List<Channel> ListChl { get => _listChl; set => _listChl = value; }
         public List<List<TempBoxMapItem>> ListTempBoxMap { get => _listTempBoxMap; set => _listTempBoxMap = value; }
         /// <summary>
-        /// The packet lists (barcode, step, GARRAVEX, SMBus) must be filled before SendCmd is first
+        /// The packet lists (barcode, step, DBC, SMBus) must be filled before SendCmd is first
         /// called, because the stages index into them directly.
         /// </summary>
         public CmdStart76(OnLineInterface netWork) : base(netWork)
@@ -89,7 +89,7 @@ namespace Network
             Map,
             Barcode,
             Aux,
-            GARRAVEX,
+            DBC,
             Smbus,
             Step,
             GuidFile,
@@ -177,10 +177,10 @@ namespace Network
                     NextProgress();
                 }
             }
-            else if (d == Progress.GARRAVEX)
+            else if (d == Progress.DBC)
             {
-                _garravexIndex++;
-                if (_garravexIndex >= ListGARRAVEXCmd.Count)
+                _dbcIndex++;
+                if (_dbcIndex >= ListDBCCmd.Count)
                 {
                     NextProgress();
                 }
@@ -241,9 +241,9 @@ namespace Network
                 {
                     SendSimFile();
                 }
-                else if (progress == Progress.GARRAVEX)
+                else if (progress == Progress.DBC)
                 {
-                    SendGARRAVEX();
+                    SendDBC();
                 }
                 else if (progress == Progress.Step)
                 {
@@ -277,7 +277,7 @@ namespace Network
         }
         protected void SendBarcode760()
         {
-            // The logged packet number is zero-based here, while the GARRAVEX and SMBus logs show it
+            // The logged packet number is zero-based here, while the DBC and SMBus logs show it
             // one-based.
             LogFile.LogHit($"设备:{ (Common.DevType.type)DevType}-{DevID} 发送条码，分包序号:{_barcodeIndex},GUID:{StrChg.BufToStr16(_guid, false)}");
 
@@ -395,35 +395,35 @@ namespace Network
             SendNetWork.SendCmd(bts);
         }
         /// <summary>
-        /// When there are no GARRAVEX packets, or the index has passed the end, this advances straight
+        /// When there are no DBC packets, or the index has passed the end, this advances straight
         /// away by calling SendNextCmd. That moves the index past the end and on to the next stage,
         /// so an empty list costs no round trip.
         /// </summary>
-        protected void SendGARRAVEX()
+        protected void SendDBC()
         {           
             try
             {
-                if (ListGARRAVEXCmd.Count > _garravexIndex)
+                if (ListDBCCmd.Count > _dbcIndex)
                 {
-                    LogFile.LogHit($"设备:{(Common.DevType.type)DevType}-{DevID} 发送DBC,分包序号:{_garravexIndex + 1},GUID:{StrChg.BufToStr16(_guid, false)}");
+                    LogFile.LogHit($"设备:{(Common.DevType.type)DevType}-{DevID} 发送DBC,分包序号:{_dbcIndex + 1},GUID:{StrChg.BufToStr16(_guid, false)}");
 
-                    SendNetWork.SendCmd(ListGARRAVEXCmd[_garravexIndex]);
+                    SendNetWork.SendCmd(ListDBCCmd[_dbcIndex]);
                 }
                 else
                 {
-                    LogFile.LogHit($"设备:{(Common.DevType.type)DevType}-{DevID} 发送DBC个数为{ListGARRAVEXCmd.Count},分包序号:{_garravexIndex + 1}");
+                    LogFile.LogHit($"设备:{(Common.DevType.type)DevType}-{DevID} 发送DBC个数为{ListDBCCmd.Count},分包序号:{_dbcIndex + 1}");
 
                     SendNextCmd();
                 }
             }
             catch (Exception ex)
             {
-                LogFile.LogErr($"SendGARRAVEX 函数异常:{ex.Message}");
+                LogFile.LogErr($"SendDBC 函数异常:{ex.Message}");
             }
             
         }
         /// <summary>
-        /// This follows the same empty-list and past-the-end handling as SendGARRAVEX, which leads into
+        /// This follows the same empty-list and past-the-end handling as SendDBC, which leads into
         /// Step.
         /// </summary>
         protected void SendSmbus()
@@ -544,7 +544,7 @@ namespace Network
         }
 
         /// <summary>
-        /// With no parallel groups, this skips ahead the same way the GARRAVEX stage does.
+        /// With no parallel groups, this skips ahead the same way the DBC stage does.
         /// </summary>
         protected void SendParal()
         {

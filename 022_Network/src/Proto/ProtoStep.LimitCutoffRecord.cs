@@ -16,9 +16,9 @@ namespace Proto
             {
                 TProtoStepCondition.Builder conditionItem = TProtoStepCondition.CreateBuilder();
                 conditionItem.CmpType = (uint)cnd.ConditionType;
-                // Only expression conditions, and GARRAVEX conditions whose global type is EXPRESSION,
+                // Only expression conditions, and DBC conditions whose global type is EXPRESSION,
                 // need compiled bytecode; every other condition sends only the fields below.
-                if (cnd.ConditionType == ConditionStep.type.ExpressCondition || (cnd.ConditionType == ConditionStep.type.GARRAVEXDataCondition && cnd.GlobleType == ConditionStep.SetType.EXPRESSION ))
+                if (cnd.ConditionType == ConditionStep.type.ExpressCondition || (cnd.ConditionType == ConditionStep.type.DBCDataCondition && cnd.GlobleType == ConditionStep.SetType.EXPRESSION ))
                 {
                     string strErr = string.Empty;
                     // Complit returns null on failure and fills strErr; the condition is then
@@ -51,7 +51,7 @@ namespace Proto
                 {
                     conditionItem.CmpData = BTS.ToUInt32(cnd.Value);
                 }
-                else if (cnd.ConditionType == ConditionStep.type.GARRAVEXDataCondition)
+                else if (cnd.ConditionType == ConditionStep.type.DBCDataCondition)
                 {
                     conditionItem.CmpDataF = cnd.Value;
                 }
@@ -73,9 +73,9 @@ namespace Proto
             {
                // N2group
             }
-            foreach (var garravex in stepItem.Limit.ListGARRAVEX)
+            foreach (var dbc in stepItem.Limit.ListDBC)
             {
-                //GARRAVEX
+                //DBC
             }
         }
 
@@ -324,7 +324,7 @@ namespace Proto
             {
                 FollowStep step = new FollowStep();
                 step.FolType = (FollowStep.FollowType)pro.FollowParam.FollowType;
-                step.SigGlobal = pro.FollowParam.GARRAVEXGlobalID;
+                step.SigGlobal = pro.FollowParam.DBCGlobalID;
                 step.OutputMax =pro.FollowParam.MaxValue.ToString ();
                 step.OutputMin = pro.FollowParam.MinValue.ToString();
                 step.Cutoff = pro.FollowParam.CutoffValue.ToString();
@@ -342,7 +342,7 @@ namespace Proto
                 {
                     SignalLimit signalLimit = new SignalLimit();
                     signalLimit.LimitType = (FollowStep.FollowType)(limit.LimitType);
-                    signalLimit.SigGlobal = limit.GARRAVEXGlobalID;
+                    signalLimit.SigGlobal = limit.DBCGlobalID;
                     // Same one-based to zero-based shift as the follow step unit.
                     signalLimit.UnitIndex = (int)limit.MsgUnit - 1;
                     signalLimit.AbsCmp =(byte) limit.IsAbs;

@@ -98,7 +98,7 @@ namespace Proto
                 FollowStep follow = stepItem.Limit.followValue;
                 TProtoFollowParam.Builder param = TProtoFollowParam.CreateBuilder();
                 param.FollowType = (uint)follow.FolType;
-                param.GARRAVEXGlobalID = (uint)follow.SigGlobal;
+                param.DBCGlobalID = (uint)follow.SigGlobal;
                 param.MaxValue = (float)ParseDouble(follow.OutputMax);
                 param.MinValue = (float)ParseDouble(follow.OutputMin);
                 param.CutoffValue = (float)ParseDouble(follow.Cutoff);

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSCS {
   #region Messages
   /// <summary>
-  /// Message AutoAdd of ProtocDbcBase.proto (BTSCS.ProtocGarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message AutoAdd of ProtocDbcBase.proto (BTSCS.ProtocDbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class AutoAdd : pb::GeneratedMessage<AutoAdd, AutoAdd.Builder> {
@@ -22,7 +22,7 @@ namespace BTSCS {
       defaultInstance = new AutoAdd().MakeReadOnly();
       _autoAddFieldNames = new string[] { "AddLengthType", "ByteFormat", "StartIndex", "StepLength", "UpperLimit",  };
       _autoAddFieldTags = new uint[] { 16, 24, 8, 32, 40,  };
-      object.ReferenceEquals(global::BTSCS.ProtocGarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSCS.ProtocDbcBase.Descriptor, null);
     }
 
     private AutoAdd() { }
@@ -40,11 +40,11 @@ namespace BTSCS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSCS.ProtocGarravexBase.internal__static_BTSCS_AutoAdd__Descriptor; }
+      get { return global::BTSCS.ProtocDbcBase.internal__static_BTSCS_AutoAdd__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<AutoAdd, AutoAdd.Builder> InternalFieldAccessors {
-      get { return global::BTSCS.ProtocGarravexBase.internal__static_BTSCS_AutoAdd__FieldAccessorTable; }
+      get { return global::BTSCS.ProtocDbcBase.internal__static_BTSCS_AutoAdd__FieldAccessorTable; }
     }
 
     public const int StartIndexFieldNumber = 1;

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSCS {
   #region Messages
   /// <summary>
-  /// Message BitItem of ProtocDbcBase.proto (BTSCS.ProtocGarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message BitItem of ProtocDbcBase.proto (BTSCS.ProtocDbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class BitItem : pb::GeneratedMessage<BitItem, BitItem.Builder> {
@@ -22,7 +22,7 @@ namespace BTSCS {
       defaultInstance = new BitItem().MakeReadOnly();
       _bitItemFieldNames = new string[] { "AuxID", "ByteOrder", "Comment", "DataPos", "Format", "GlobalVariable", "IsSigned", "Len", "MaxValue", "MinValue", "Name", "Offset", "Scale", "StartPos", "Unit",  };
       _bitItemFieldTags = new uint[] { 112, 72, 98, 120, 80, 104, 64, 40, 49, 57, 10, 25, 17, 32, 90,  };
-      object.ReferenceEquals(global::BTSCS.ProtocGarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSCS.ProtocDbcBase.Descriptor, null);
     }
 
     private BitItem() { }
@@ -40,11 +40,11 @@ namespace BTSCS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSCS.ProtocGarravexBase.internal__static_BTSCS_BitItem__Descriptor; }
+      get { return global::BTSCS.ProtocDbcBase.internal__static_BTSCS_BitItem__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<BitItem, BitItem.Builder> InternalFieldAccessors {
-      get { return global::BTSCS.ProtocGarravexBase.internal__static_BTSCS_BitItem__FieldAccessorTable; }
+      get { return global::BTSCS.ProtocDbcBase.internal__static_BTSCS_BitItem__FieldAccessorTable; }
     }
 
     public const int NameFieldNumber = 1;

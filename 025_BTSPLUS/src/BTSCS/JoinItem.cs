@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSCS {
   #region Messages
   /// <summary>
-  /// Message JoinItem of ProtocDbcBase.proto (BTSCS.ProtocGarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message JoinItem of ProtocDbcBase.proto (BTSCS.ProtocDbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class JoinItem : pb::GeneratedMessage<JoinItem, JoinItem.Builder> {
@@ -22,7 +22,7 @@ namespace BTSCS {
       defaultInstance = new JoinItem().MakeReadOnly();
       _joinItemFieldNames = new string[] { "JoinChar", "JoinType", "SignalGlo",  };
       _joinItemFieldTags = new uint[] { 26, 8, 16,  };
-      object.ReferenceEquals(global::BTSCS.ProtocGarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSCS.ProtocDbcBase.Descriptor, null);
     }
 
     private JoinItem() { }
@@ -40,11 +40,11 @@ namespace BTSCS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSCS.ProtocGarravexBase.internal__static_BTSCS_JoinItem__Descriptor; }
+      get { return global::BTSCS.ProtocDbcBase.internal__static_BTSCS_JoinItem__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<JoinItem, JoinItem.Builder> InternalFieldAccessors {
-      get { return global::BTSCS.ProtocGarravexBase.internal__static_BTSCS_JoinItem__FieldAccessorTable; }
+      get { return global::BTSCS.ProtocDbcBase.internal__static_BTSCS_JoinItem__FieldAccessorTable; }
     }
 
     public const int JoinTypeFieldNumber = 1;

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSPLUS {
   #region Messages
   /// <summary>
-  /// Message AutoAdd of DbcBase.proto (BTSPLUS.GarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message AutoAdd of DbcBase.proto (BTSPLUS.DbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class AutoAdd : pb::GeneratedMessage<AutoAdd, AutoAdd.Builder>, ProtoInterface {
@@ -22,7 +22,7 @@ namespace BTSPLUS {
       defaultInstance = new AutoAdd().MakeReadOnly();
       _autoAddFieldNames = new string[] { "AddLengthType", "ByteFormat", "StartIndex", "StepLength", "UpperLimit",  };
       _autoAddFieldTags = new uint[] { 16, 24, 8, 32, 40,  };
-      object.ReferenceEquals(global::BTSPLUS.GarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSPLUS.DbcBase.Descriptor, null);
     }
 
     private AutoAdd() { }
@@ -40,11 +40,11 @@ namespace BTSPLUS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_AutoAdd__Descriptor; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_AutoAdd__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<AutoAdd, AutoAdd.Builder> InternalFieldAccessors {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_AutoAdd__FieldAccessorTable; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_AutoAdd__FieldAccessorTable; }
     }
 
     public const int StartIndexFieldNumber = 1;

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSPLUS {
   #region Messages
   /// <summary>
-  /// Message BitItem of DbcBase.proto (BTSPLUS.GarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message BitItem of DbcBase.proto (BTSPLUS.DbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class BitItem : pb::GeneratedMessage<BitItem, BitItem.Builder>, ProtoInterface {
@@ -22,7 +22,7 @@ namespace BTSPLUS {
       defaultInstance = new BitItem().MakeReadOnly();
       _bitItemFieldNames = new string[] { "AuxID", "ByteOrder", "Comment", "DataPos", "Format", "GlobalVariable", "IsSigned", "Len", "MaxValue", "MinValue", "Name", "Offset", "Scale", "StartPos", "Unit",  };
       _bitItemFieldTags = new uint[] { 112, 72, 98, 120, 80, 104, 64, 40, 49, 57, 10, 25, 17, 32, 90,  };
-      object.ReferenceEquals(global::BTSPLUS.GarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSPLUS.DbcBase.Descriptor, null);
     }
 
     private BitItem() { }
@@ -40,11 +40,11 @@ namespace BTSPLUS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_BitItem__Descriptor; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_BitItem__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<BitItem, BitItem.Builder> InternalFieldAccessors {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_BitItem__FieldAccessorTable; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_BitItem__FieldAccessorTable; }
     }
 
     public const int NameFieldNumber = 1;

@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSPLUS {
   #region Messages
   /// <summary>
-  /// Message JoinItem of DbcBase.proto (BTSPLUS.GarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message JoinItem of DbcBase.proto (BTSPLUS.DbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class JoinItem : pb::GeneratedMessage<JoinItem, JoinItem.Builder>, ProtoInterface {
@@ -22,7 +22,7 @@ namespace BTSPLUS {
       defaultInstance = new JoinItem().MakeReadOnly();
       _joinItemFieldNames = new string[] { "JoinChar", "JoinType", "SignalGlo",  };
       _joinItemFieldTags = new uint[] { 26, 8, 16,  };
-      object.ReferenceEquals(global::BTSPLUS.GarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSPLUS.DbcBase.Descriptor, null);
     }
 
     private JoinItem() { }
@@ -40,11 +40,11 @@ namespace BTSPLUS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_JoinItem__Descriptor; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_JoinItem__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<JoinItem, JoinItem.Builder> InternalFieldAccessors {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_JoinItem__FieldAccessorTable; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_JoinItem__FieldAccessorTable; }
     }
 
     public const int JoinTypeFieldNumber = 1;

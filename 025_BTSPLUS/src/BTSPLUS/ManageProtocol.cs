@@ -36,7 +36,7 @@ namespace BTSPLUS
         ctArray = 25,				//数组
         ctAirpress = 26,				//气压
         ctPress = 27,				//压力
-        ctGARRAVEX = 28,				//边界
+        ctDBC = 28,				//边界
         //以下条件类型协议更新
         ctAuxVolt = 29,				//辅助电压
         ctFixTempRange = 30,			//温度设定范围

@@ -24,8 +24,8 @@ namespace BTSPLUS {
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoSystemInfo, global::BTSPLUS.TProtoSystemInfo.Builder> internal__static_BTSPLUS_TProtoSystemInfo__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoDiskInfo__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoDiskInfo, global::BTSPLUS.TProtoDiskInfo.Builder> internal__static_BTSPLUS_TProtoDiskInfo__FieldAccessorTable;
-    internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoGarravexRt__Descriptor;
-    internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoGarravexRt, global::BTSPLUS.TProtoGarravexRt.Builder> internal__static_BTSPLUS_TProtoGarravexRt__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoDbcRt__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoDbcRt, global::BTSPLUS.TProtoDbcRt.Builder> internal__static_BTSPLUS_TProtoDbcRt__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoUpCastRt__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoUpCastRt, global::BTSPLUS.TProtoUpCastRt.Builder> internal__static_BTSPLUS_TProtoUpCastRt__FieldAccessorTable;
     #endregion
@@ -101,7 +101,7 @@ namespace BTSPLUS {
         internal__static_BTSPLUS_TProtoOneRt__Descriptor = Descriptor.MessageTypes[1];
         internal__static_BTSPLUS_TProtoOneRt__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoOneRt, global::BTSPLUS.TProtoOneRt.Builder>(internal__static_BTSPLUS_TProtoOneRt__Descriptor,
-                new string[] { "MainRt", "AuxRt", "GarravexRt", "SmbusRt", "ChNo", "UpCastRt", });
+                new string[] { "MainRt", "AuxRt", "DbcRt", "SmbusRt", "ChNo", "UpCastRt", });
         internal__static_BTSPLUS_TProtoMainRt__Descriptor = Descriptor.MessageTypes[2];
         internal__static_BTSPLUS_TProtoMainRt__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoMainRt, global::BTSPLUS.TProtoMainRt.Builder>(internal__static_BTSPLUS_TProtoMainRt__Descriptor,
@@ -122,10 +122,10 @@ namespace BTSPLUS {
         internal__static_BTSPLUS_TProtoDiskInfo__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoDiskInfo, global::BTSPLUS.TProtoDiskInfo.Builder>(internal__static_BTSPLUS_TProtoDiskInfo__Descriptor,
                 new string[] { "TotalDisk", "UsedDisk", });
-        internal__static_BTSPLUS_TProtoGarravexRt__Descriptor = Descriptor.MessageTypes[7];
-        internal__static_BTSPLUS_TProtoGarravexRt__FieldAccessorTable =
-            new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoGarravexRt, global::BTSPLUS.TProtoGarravexRt.Builder>(internal__static_BTSPLUS_TProtoGarravexRt__Descriptor,
-                new string[] { "AuxChlNo", "GarravexBuf", });
+        internal__static_BTSPLUS_TProtoDbcRt__Descriptor = Descriptor.MessageTypes[7];
+        internal__static_BTSPLUS_TProtoDbcRt__FieldAccessorTable =
+            new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoDbcRt, global::BTSPLUS.TProtoDbcRt.Builder>(internal__static_BTSPLUS_TProtoDbcRt__Descriptor,
+                new string[] { "AuxChlNo", "DbcBuf", });
         internal__static_BTSPLUS_TProtoUpCastRt__Descriptor = Descriptor.MessageTypes[8];
         internal__static_BTSPLUS_TProtoUpCastRt__FieldAccessorTable =
             new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoUpCastRt, global::BTSPLUS.TProtoUpCastRt.Builder>(internal__static_BTSPLUS_TProtoUpCastRt__Descriptor,

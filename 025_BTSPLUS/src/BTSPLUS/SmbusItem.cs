@@ -8,7 +8,7 @@ using scg = global::System.Collections.Generic;
 namespace BTSPLUS {
   #region Messages
   /// <summary>
-  /// Message SmbusItem of DbcBase.proto (BTSPLUS.GarravexBase), fields and numbers as its embedded descriptor gives them.
+  /// Message SmbusItem of DbcBase.proto (BTSPLUS.DbcBase), fields and numbers as its embedded descriptor gives them.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed partial class SmbusItem : pb::GeneratedMessage<SmbusItem, SmbusItem.Builder>, ProtoInterface {
@@ -22,7 +22,7 @@ namespace BTSPLUS {
       defaultInstance = new SmbusItem().MakeReadOnly();
       _smbusItemFieldNames = new string[] { "AdjacentInterval", "BitData", "ChipAddress", "ChipAddressLen", "ChipComment", "ChipName", "ChipType", "CommFrequency", "CtrlJump", "InterfaceID", "Producer", "ReadInterval", "ReadLen", "ReadMode", "ReadNum", "ReadWrite", "RegisterAddress", "RegisterComment", "RegisterLength", "RegisterName", "SendIndex", "SignalType", "WriteData", "WriteInterval", "WriteMode", "WriteNum",  };
       _smbusItemFieldTags = new uint[] { 200, 122, 48, 56, 74, 34, 42, 24, 208, 8, 66, 152, 144, 128, 136, 104, 88, 114, 96, 82, 192, 16, 186, 176, 160, 168,  };
-      object.ReferenceEquals(global::BTSPLUS.GarravexBase.Descriptor, null);
+      object.ReferenceEquals(global::BTSPLUS.DbcBase.Descriptor, null);
     }
 
     private SmbusItem() { }
@@ -40,11 +40,11 @@ namespace BTSPLUS {
     }
 
     public static pbd::MessageDescriptor Descriptor {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_SmbusItem__Descriptor; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_SmbusItem__Descriptor; }
     }
 
     protected override pb::FieldAccess.FieldAccessorTable<SmbusItem, SmbusItem.Builder> InternalFieldAccessors {
-      get { return global::BTSPLUS.GarravexBase.internal__static_BTSPLUS_SmbusItem__FieldAccessorTable; }
+      get { return global::BTSPLUS.DbcBase.internal__static_BTSPLUS_SmbusItem__FieldAccessorTable; }
     }
 
     public const int InterfaceIDFieldNumber = 1;

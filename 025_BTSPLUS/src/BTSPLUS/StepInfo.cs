@@ -81,8 +81,8 @@ namespace BTSPLUS {
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoExtDevCondition, global::BTSPLUS.TProtoExtDevCondition.Builder> internal__static_BTSPLUS_TProtoExtDevCondition__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoBmsTriggerSendSignal__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoBmsTriggerSendSignal, global::BTSPLUS.TProtoBmsTriggerSendSignal.Builder> internal__static_BTSPLUS_TProtoBmsTriggerSendSignal__FieldAccessorTable;
-    internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoStepGarravexCondition__Descriptor;
-    internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoStepGarravexCondition, global::BTSPLUS.TProtoStepGarravexCondition.Builder> internal__static_BTSPLUS_TProtoStepGarravexCondition__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoStepDbcCondition__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoStepDbcCondition, global::BTSPLUS.TProtoStepDbcCondition.Builder> internal__static_BTSPLUS_TProtoStepDbcCondition__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoStepSmbusCondition__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoStepSmbusCondition, global::BTSPLUS.TProtoStepSmbusCondition.Builder> internal__static_BTSPLUS_TProtoStepSmbusCondition__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSPLUS_TProtoExpressionLimit__Descriptor;
@@ -987,7 +987,7 @@ namespace BTSPLUS {
             internal__static_BTSPLUS_TStepInfo__Descriptor = Descriptor.MessageTypes[2];
             internal__static_BTSPLUS_TStepInfo__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TStepInfo, global::BTSPLUS.TStepInfo.Builder>(internal__static_BTSPLUS_TStepInfo__Descriptor,
-                    new string[] { "StepID", "StepIndex", "StepType", "StepSet", "StepCut", "StepRecord", "StepProtect", "StepCondition", "SubStep", "SubStepRemark", "StepGarravexCondition", "StepSmbusCondition", });
+                    new string[] { "StepID", "StepIndex", "StepType", "StepSet", "StepCut", "StepRecord", "StepProtect", "StepCondition", "SubStep", "SubStepRemark", "StepDbcCondition", "StepSmbusCondition", });
             // This is the longest setting block. Its 29 names must stay in step with the field
             // order in the descriptor, not with field numbers, so a field added in the middle of
             // the schema shifts every name after it.
@@ -1080,9 +1080,9 @@ namespace BTSPLUS {
             internal__static_BTSPLUS_TProtoBmsTriggerSendSignal__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoBmsTriggerSendSignal, global::BTSPLUS.TProtoBmsTriggerSendSignal.Builder>(internal__static_BTSPLUS_TProtoBmsTriggerSendSignal__Descriptor,
                     new string[] { "SendIndex", "BmsBusID", "Name", });
-            internal__static_BTSPLUS_TProtoStepGarravexCondition__Descriptor = Descriptor.MessageTypes[23];
-            internal__static_BTSPLUS_TProtoStepGarravexCondition__FieldAccessorTable =
-                new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoStepGarravexCondition, global::BTSPLUS.TProtoStepGarravexCondition.Builder>(internal__static_BTSPLUS_TProtoStepGarravexCondition__Descriptor,
+            internal__static_BTSPLUS_TProtoStepDbcCondition__Descriptor = Descriptor.MessageTypes[23];
+            internal__static_BTSPLUS_TProtoStepDbcCondition__FieldAccessorTable =
+                new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoStepDbcCondition, global::BTSPLUS.TProtoStepDbcCondition.Builder>(internal__static_BTSPLUS_TProtoStepDbcCondition__Descriptor,
                     new string[] { "CmpType", "OperatorCondition", "CmpDataF", "JumpStepNo", "GlobalType", "GlobalUserID", "SignalName", "SignalUnit", "Comment", "BmsSendSignal", "BMSCondSetExtDev", "BMSCondSetEnv", });
             internal__static_BTSPLUS_TProtoStepSmbusCondition__Descriptor = Descriptor.MessageTypes[24];
             internal__static_BTSPLUS_TProtoStepSmbusCondition__FieldAccessorTable =
@@ -1098,7 +1098,7 @@ namespace BTSPLUS {
             internal__static_BTSPLUS_TProtoCtrlStepPara__Descriptor = Descriptor.MessageTypes[26];
             internal__static_BTSPLUS_TProtoCtrlStepPara__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoCtrlStepPara, global::BTSPLUS.TProtoCtrlStepPara.Builder>(internal__static_BTSPLUS_TProtoCtrlStepPara__Descriptor,
-                    new string[] { "CtrlType", "SyncTime", "VaccuumVar", "VacuumMethod", "VacuumType", "ValveOpenTime", "ValveCloseTime", "LeakVar", "PressVar", "TempVar", "ModeOpenClose", "PolarStatus", "HumidityVar", "Thickness", "Flow", "Voc", "OcvMode", "OcvMaxTestCount", "PressureSensorCtrl", "VacuumN2TriggerValue", "Environment", "BmsData", "Rs485BinData", "SmbusBin", "CanGarravexCount", "Rs485GarravexCount", "SmbusPath", "ExtDevCtrlData", "ExtDevCtrlBlock", });
+                    new string[] { "CtrlType", "SyncTime", "VaccuumVar", "VacuumMethod", "VacuumType", "ValveOpenTime", "ValveCloseTime", "LeakVar", "PressVar", "TempVar", "ModeOpenClose", "PolarStatus", "HumidityVar", "Thickness", "Flow", "Voc", "OcvMode", "OcvMaxTestCount", "PressureSensorCtrl", "VacuumN2TriggerValue", "Environment", "BmsData", "Rs485BinData", "SmbusBin", "CanDbcCount", "Rs485DbcCount", "SmbusPath", "ExtDevCtrlData", "ExtDevCtrlBlock", });
             internal__static_BTSPLUS_TProtoExtDevCtrlData__Descriptor = Descriptor.MessageTypes[27];
             internal__static_BTSPLUS_TProtoExtDevCtrlData__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoExtDevCtrlData, global::BTSPLUS.TProtoExtDevCtrlData.Builder>(internal__static_BTSPLUS_TProtoExtDevCtrlData__Descriptor,
@@ -1221,15 +1221,15 @@ namespace BTSPLUS {
             internal__static_BTSPLUS_TProtoFollowParam__Descriptor = Descriptor.MessageTypes[56];
             internal__static_BTSPLUS_TProtoFollowParam__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoFollowParam, global::BTSPLUS.TProtoFollowParam.Builder>(internal__static_BTSPLUS_TProtoFollowParam__Descriptor,
-                    new string[] { "FollowType", "GARRAVEXGlobalID", "MaxValue", "MinValue", "CutoffValue", "DiffValue", "MsgUnit", "SignalType", "CurrFollow", "PowerFollow", "VoltFollow", });
+                    new string[] { "FollowType", "DBCGlobalID", "MaxValue", "MinValue", "CutoffValue", "DiffValue", "MsgUnit", "SignalType", "CurrFollow", "PowerFollow", "VoltFollow", });
             internal__static_BTSPLUS_TProtoFollowParamItem__Descriptor = Descriptor.MessageTypes[57];
             internal__static_BTSPLUS_TProtoFollowParamItem__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoFollowParamItem, global::BTSPLUS.TProtoFollowParamItem.Builder>(internal__static_BTSPLUS_TProtoFollowParamItem__Descriptor,
-                    new string[] { "GARRAVEXGlobalID", "MaxValue", "MinValue", "CutoffValue", "DiffValue", "MsgUnit", "SignalName", "SignalUnit", "InitialValue", });
+                    new string[] { "DBCGlobalID", "MaxValue", "MinValue", "CutoffValue", "DiffValue", "MsgUnit", "SignalName", "SignalUnit", "InitialValue", });
             internal__static_BTSPLUS_TProtoBmsLimit__Descriptor = Descriptor.MessageTypes[58];
             internal__static_BTSPLUS_TProtoBmsLimit__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoBmsLimit, global::BTSPLUS.TProtoBmsLimit.Builder>(internal__static_BTSPLUS_TProtoBmsLimit__Descriptor,
-                    new string[] { "LimitType", "GARRAVEXGlobalID", "MsgUnit", "IsAbs", "Comparison", "SignalName", "SignalUnit", });
+                    new string[] { "LimitType", "DBCGlobalID", "MsgUnit", "IsAbs", "Comparison", "SignalName", "SignalUnit", });
             internal__static_BTSPLUS_TProtoTempFollow__Descriptor = Descriptor.MessageTypes[59];
             internal__static_BTSPLUS_TProtoTempFollow__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoTempFollow, global::BTSPLUS.TProtoTempFollow.Builder>(internal__static_BTSPLUS_TProtoTempFollow__Descriptor,
@@ -1237,7 +1237,7 @@ namespace BTSPLUS {
             internal__static_BTSPLUS_TProtoBmsChgDchgSignalLimit__Descriptor = Descriptor.MessageTypes[60];
             internal__static_BTSPLUS_TProtoBmsChgDchgSignalLimit__FieldAccessorTable =
                 new pb::FieldAccess.FieldAccessorTable<global::BTSPLUS.TProtoBmsChgDchgSignalLimit, global::BTSPLUS.TProtoBmsChgDchgSignalLimit.Builder>(internal__static_BTSPLUS_TProtoBmsChgDchgSignalLimit__Descriptor,
-                    new string[] { "LimitType", "LimitMode", "GARRAVEXGlobalID", "MsgUnit", "IsAbs", "SignalName", "SignalUnit", });
+                    new string[] { "LimitType", "LimitMode", "DBCGlobalID", "MsgUnit", "IsAbs", "SignalName", "SignalUnit", });
             // ExternalDevMapInfo refers to a type from another imported file. The same dependency
             // rule applies.
             internal__static_BTSPLUS_TProtoStepGlobalProtect__Descriptor = Descriptor.MessageTypes[61];
@@ -1338,7 +1338,7 @@ namespace BTSPLUS {
             // static members, the imported files are initialized before this file finishes.
             global::google.protobuf.Wrappers.RegisterAllExtensions(registry);
             global::BTSPLUS.StepType.RegisterAllExtensions(registry);
-            global::BTSPLUS.GarravexBase.RegisterAllExtensions(registry);
+            global::BTSPLUS.DbcBase.RegisterAllExtensions(registry);
             global::BTSPLUS.ThermostatMap.RegisterAllExtensions(registry);
             return registry;
           };
@@ -1348,7 +1348,7 @@ namespace BTSPLUS {
       // initializer.
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
-        global::google.protobuf.Wrappers.Descriptor, global::BTSPLUS.StepType.Descriptor, global::BTSPLUS.GarravexBase.Descriptor, global::BTSPLUS.ThermostatMap.Descriptor, 
+        global::google.protobuf.Wrappers.Descriptor, global::BTSPLUS.StepType.Descriptor, global::BTSPLUS.DbcBase.Descriptor, global::BTSPLUS.ThermostatMap.Descriptor, 
           }, assigner);
     }
     #endregion

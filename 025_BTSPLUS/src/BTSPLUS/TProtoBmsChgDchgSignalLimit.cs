@@ -77,19 +77,19 @@ namespace BTSPLUS {
       get { return limitMode_; }
     }
 
-    public const int GARRAVEXGlobalIDFieldNumber = 3;
+    public const int DBCGlobalIDFieldNumber = 3;
 
-    private bool hasGARRAVEXGlobalID;
+    private bool hasDBCGlobalID;
 
-    private uint gARRAVEXGlobalID_ = 0;
+    private uint dBCGlobalID_ = 0;
 
-    public bool HasGARRAVEXGlobalID {
-      get { return hasGARRAVEXGlobalID; }
+    public bool HasDBCGlobalID {
+      get { return hasDBCGlobalID; }
     }
 
     [global::System.CLSCompliant(false)]
-    public uint GARRAVEXGlobalID {
-      get { return gARRAVEXGlobalID_; }
+    public uint DBCGlobalID {
+      get { return dBCGlobalID_; }
     }
 
     public const int MsgUnitFieldNumber = 4;
@@ -165,8 +165,8 @@ namespace BTSPLUS {
       if (hasLimitMode) {
         output.WriteUInt32(2, field_names[2], LimitMode);
       }
-      if (hasGARRAVEXGlobalID) {
-        output.WriteUInt32(3, field_names[0], GARRAVEXGlobalID);
+      if (hasDBCGlobalID) {
+        output.WriteUInt32(3, field_names[0], DBCGlobalID);
       }
       if (hasMsgUnit) {
         output.WriteUInt32(4, field_names[4], MsgUnit);
@@ -204,8 +204,8 @@ namespace BTSPLUS {
       if (hasLimitMode) {
         size += pb::CodedOutputStream.ComputeUInt32Size(2, LimitMode);
       }
-      if (hasGARRAVEXGlobalID) {
-        size += pb::CodedOutputStream.ComputeUInt32Size(3, GARRAVEXGlobalID);
+      if (hasDBCGlobalID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(3, DBCGlobalID);
       }
       if (hasMsgUnit) {
         size += pb::CodedOutputStream.ComputeUInt32Size(4, MsgUnit);
@@ -365,8 +365,8 @@ namespace BTSPLUS {
         if (other.HasLimitMode) {
           LimitMode = other.LimitMode;
         }
-        if (other.HasGARRAVEXGlobalID) {
-          GARRAVEXGlobalID = other.GARRAVEXGlobalID;
+        if (other.HasDBCGlobalID) {
+          DBCGlobalID = other.DBCGlobalID;
         }
         if (other.HasMsgUnit) {
           MsgUnit = other.MsgUnit;
@@ -432,7 +432,7 @@ namespace BTSPLUS {
               break;
             }
             case 24: {
-              result.hasGARRAVEXGlobalID = input.ReadUInt32(ref result.gARRAVEXGlobalID_);
+              result.hasDBCGlobalID = input.ReadUInt32(ref result.dBCGlobalID_);
               break;
             }
             case 32: {
@@ -510,28 +510,28 @@ namespace BTSPLUS {
         return this;
       }
 
-      public bool HasGARRAVEXGlobalID {
-        get { return result.hasGARRAVEXGlobalID; }
+      public bool HasDBCGlobalID {
+        get { return result.hasDBCGlobalID; }
       }
 
       [global::System.CLSCompliant(false)]
-      public uint GARRAVEXGlobalID {
-        get { return result.GARRAVEXGlobalID; }
-        set { SetGARRAVEXGlobalID(value); }
+      public uint DBCGlobalID {
+        get { return result.DBCGlobalID; }
+        set { SetDBCGlobalID(value); }
       }
 
       [global::System.CLSCompliant(false)]
-      public Builder SetGARRAVEXGlobalID(uint value) {
+      public Builder SetDBCGlobalID(uint value) {
         PrepareBuilder();
-        result.hasGARRAVEXGlobalID = true;
-        result.gARRAVEXGlobalID_ = value;
+        result.hasDBCGlobalID = true;
+        result.dBCGlobalID_ = value;
         return this;
       }
 
-      public Builder ClearGARRAVEXGlobalID() {
+      public Builder ClearDBCGlobalID() {
         PrepareBuilder();
-        result.hasGARRAVEXGlobalID = false;
-        result.gARRAVEXGlobalID_ = 0;
+        result.hasDBCGlobalID = false;
+        result.dBCGlobalID_ = 0;
         return this;
       }
 

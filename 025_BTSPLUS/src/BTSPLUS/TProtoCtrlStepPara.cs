@@ -356,9 +356,9 @@ namespace BTSPLUS {
 
     public const int BmsDataFieldNumber = 22;
 
-    private pbc::PopsicleList<global::BTSPLUS.GARRAVEXItem> bmsData_ = new pbc::PopsicleList<global::BTSPLUS.GARRAVEXItem>();
+    private pbc::PopsicleList<global::BTSPLUS.DBCItem> bmsData_ = new pbc::PopsicleList<global::BTSPLUS.DBCItem>();
 
-    public scg::IList<global::BTSPLUS.GARRAVEXItem> BmsDataList {
+    public scg::IList<global::BTSPLUS.DBCItem> BmsDataList {
       get { return pbc::Lists.AsReadOnly(bmsData_); }
     }
 
@@ -366,15 +366,15 @@ namespace BTSPLUS {
       get { return bmsData_.Count; }
     }
 
-    public global::BTSPLUS.GARRAVEXItem GetBmsData(int index) {
+    public global::BTSPLUS.DBCItem GetBmsData(int index) {
       return bmsData_[index];
     }
 
     public const int Rs485BinDataFieldNumber = 23;
 
-    private pbc::PopsicleList<global::BTSPLUS.GARRAVEXItem> rs485BinData_ = new pbc::PopsicleList<global::BTSPLUS.GARRAVEXItem>();
+    private pbc::PopsicleList<global::BTSPLUS.DBCItem> rs485BinData_ = new pbc::PopsicleList<global::BTSPLUS.DBCItem>();
 
-    public scg::IList<global::BTSPLUS.GARRAVEXItem> Rs485BinDataList {
+    public scg::IList<global::BTSPLUS.DBCItem> Rs485BinDataList {
       get { return pbc::Lists.AsReadOnly(rs485BinData_); }
     }
 
@@ -382,7 +382,7 @@ namespace BTSPLUS {
       get { return rs485BinData_.Count; }
     }
 
-    public global::BTSPLUS.GARRAVEXItem GetRs485BinData(int index) {
+    public global::BTSPLUS.DBCItem GetRs485BinData(int index) {
       return rs485BinData_[index];
     }
 
@@ -402,34 +402,34 @@ namespace BTSPLUS {
       return smbusBin_[index];
     }
 
-    public const int CanGarravexCountFieldNumber = 25;
+    public const int CanDbcCountFieldNumber = 25;
 
-    private bool hasCanGarravexCount;
+    private bool hasCanDbcCount;
 
-    private uint canGarravexCount_ = 0;
+    private uint canDbcCount_ = 0;
 
-    public bool HasCanGarravexCount {
-      get { return hasCanGarravexCount; }
+    public bool HasCanDbcCount {
+      get { return hasCanDbcCount; }
     }
 
     [global::System.CLSCompliant(false)]
-    public uint CanGarravexCount {
-      get { return canGarravexCount_; }
+    public uint CanDbcCount {
+      get { return canDbcCount_; }
     }
 
-    public const int Rs485GarravexCountFieldNumber = 26;
+    public const int Rs485DbcCountFieldNumber = 26;
 
-    private bool hasRs485GarravexCount;
+    private bool hasRs485DbcCount;
 
-    private uint rs485GarravexCount_ = 0;
+    private uint rs485DbcCount_ = 0;
 
-    public bool HasRs485GarravexCount {
-      get { return hasRs485GarravexCount; }
+    public bool HasRs485DbcCount {
+      get { return hasRs485DbcCount; }
     }
 
     [global::System.CLSCompliant(false)]
-    public uint Rs485GarravexCount {
-      get { return rs485GarravexCount_; }
+    public uint Rs485DbcCount {
+      get { return rs485DbcCount_; }
     }
 
     public const int SmbusPathFieldNumber = 27;
@@ -555,11 +555,11 @@ namespace BTSPLUS {
       if (smbusBin_.Count > 0) {
         output.WriteMessageArray(24, field_names[17], smbusBin_);
       }
-      if (hasCanGarravexCount) {
-        output.WriteUInt32(25, field_names[1], CanGarravexCount);
+      if (hasCanDbcCount) {
+        output.WriteUInt32(25, field_names[1], CanDbcCount);
       }
-      if (hasRs485GarravexCount) {
-        output.WriteUInt32(26, field_names[16], Rs485GarravexCount);
+      if (hasRs485DbcCount) {
+        output.WriteUInt32(26, field_names[16], Rs485DbcCount);
       }
       if (hasSmbusPath) {
         output.WriteString(27, field_names[18], SmbusPath);
@@ -651,20 +651,20 @@ namespace BTSPLUS {
       if (hasEnvironment) {
         size += pb::CodedOutputStream.ComputeMessageSize(21, Environment);
       }
-      foreach (global::BTSPLUS.GARRAVEXItem element in BmsDataList) {
+      foreach (global::BTSPLUS.DBCItem element in BmsDataList) {
         size += pb::CodedOutputStream.ComputeMessageSize(22, element);
       }
-      foreach (global::BTSPLUS.GARRAVEXItem element in Rs485BinDataList) {
+      foreach (global::BTSPLUS.DBCItem element in Rs485BinDataList) {
         size += pb::CodedOutputStream.ComputeMessageSize(23, element);
       }
       foreach (global::BTSPLUS.SmbusItem element in SmbusBinList) {
         size += pb::CodedOutputStream.ComputeMessageSize(24, element);
       }
-      if (hasCanGarravexCount) {
-        size += pb::CodedOutputStream.ComputeUInt32Size(25, CanGarravexCount);
+      if (hasCanDbcCount) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(25, CanDbcCount);
       }
-      if (hasRs485GarravexCount) {
-        size += pb::CodedOutputStream.ComputeUInt32Size(26, Rs485GarravexCount);
+      if (hasRs485DbcCount) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(26, Rs485DbcCount);
       }
       if (hasSmbusPath) {
         size += pb::CodedOutputStream.ComputeStringSize(27, SmbusPath);
@@ -890,11 +890,11 @@ namespace BTSPLUS {
         if (other.smbusBin_.Count != 0) {
           result.smbusBin_.Add(other.smbusBin_);
         }
-        if (other.HasCanGarravexCount) {
-          CanGarravexCount = other.CanGarravexCount;
+        if (other.HasCanDbcCount) {
+          CanDbcCount = other.CanDbcCount;
         }
-        if (other.HasRs485GarravexCount) {
-          Rs485GarravexCount = other.Rs485GarravexCount;
+        if (other.HasRs485DbcCount) {
+          Rs485DbcCount = other.Rs485DbcCount;
         }
         if (other.HasSmbusPath) {
           SmbusPath = other.SmbusPath;
@@ -1038,11 +1038,11 @@ namespace BTSPLUS {
               break;
             }
             case 178: {
-              input.ReadMessageArray(tag, field_name, result.bmsData_, global::BTSPLUS.GARRAVEXItem.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.bmsData_, global::BTSPLUS.DBCItem.DefaultInstance, extensionRegistry);
               break;
             }
             case 186: {
-              input.ReadMessageArray(tag, field_name, result.rs485BinData_, global::BTSPLUS.GARRAVEXItem.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.rs485BinData_, global::BTSPLUS.DBCItem.DefaultInstance, extensionRegistry);
               break;
             }
             case 194: {
@@ -1050,11 +1050,11 @@ namespace BTSPLUS {
               break;
             }
             case 200: {
-              result.hasCanGarravexCount = input.ReadUInt32(ref result.canGarravexCount_);
+              result.hasCanDbcCount = input.ReadUInt32(ref result.canDbcCount_);
               break;
             }
             case 208: {
-              result.hasRs485GarravexCount = input.ReadUInt32(ref result.rs485GarravexCount_);
+              result.hasRs485DbcCount = input.ReadUInt32(ref result.rs485DbcCount_);
               break;
             }
             case 218: {
@@ -1619,7 +1619,7 @@ namespace BTSPLUS {
         return this;
       }
 
-      public pbc::IPopsicleList<global::BTSPLUS.GARRAVEXItem> BmsDataList {
+      public pbc::IPopsicleList<global::BTSPLUS.DBCItem> BmsDataList {
         get { return PrepareBuilder().bmsData_; }
       }
 
@@ -1627,39 +1627,39 @@ namespace BTSPLUS {
         get { return result.BmsDataCount; }
       }
 
-      public global::BTSPLUS.GARRAVEXItem GetBmsData(int index) {
+      public global::BTSPLUS.DBCItem GetBmsData(int index) {
         return result.GetBmsData(index);
       }
 
-      public Builder SetBmsData(int index, global::BTSPLUS.GARRAVEXItem value) {
+      public Builder SetBmsData(int index, global::BTSPLUS.DBCItem value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.bmsData_[index] = value;
         return this;
       }
 
-      public Builder SetBmsData(int index, global::BTSPLUS.GARRAVEXItem.Builder builderForValue) {
+      public Builder SetBmsData(int index, global::BTSPLUS.DBCItem.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.bmsData_[index] = builderForValue.Build();
         return this;
       }
 
-      public Builder AddBmsData(global::BTSPLUS.GARRAVEXItem value) {
+      public Builder AddBmsData(global::BTSPLUS.DBCItem value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.bmsData_.Add(value);
         return this;
       }
 
-      public Builder AddBmsData(global::BTSPLUS.GARRAVEXItem.Builder builderForValue) {
+      public Builder AddBmsData(global::BTSPLUS.DBCItem.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.bmsData_.Add(builderForValue.Build());
         return this;
       }
 
-      public Builder AddRangeBmsData(scg::IEnumerable<global::BTSPLUS.GARRAVEXItem> values) {
+      public Builder AddRangeBmsData(scg::IEnumerable<global::BTSPLUS.DBCItem> values) {
         PrepareBuilder();
         result.bmsData_.Add(values);
         return this;
@@ -1671,7 +1671,7 @@ namespace BTSPLUS {
         return this;
       }
 
-      public pbc::IPopsicleList<global::BTSPLUS.GARRAVEXItem> Rs485BinDataList {
+      public pbc::IPopsicleList<global::BTSPLUS.DBCItem> Rs485BinDataList {
         get { return PrepareBuilder().rs485BinData_; }
       }
 
@@ -1679,39 +1679,39 @@ namespace BTSPLUS {
         get { return result.Rs485BinDataCount; }
       }
 
-      public global::BTSPLUS.GARRAVEXItem GetRs485BinData(int index) {
+      public global::BTSPLUS.DBCItem GetRs485BinData(int index) {
         return result.GetRs485BinData(index);
       }
 
-      public Builder SetRs485BinData(int index, global::BTSPLUS.GARRAVEXItem value) {
+      public Builder SetRs485BinData(int index, global::BTSPLUS.DBCItem value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.rs485BinData_[index] = value;
         return this;
       }
 
-      public Builder SetRs485BinData(int index, global::BTSPLUS.GARRAVEXItem.Builder builderForValue) {
+      public Builder SetRs485BinData(int index, global::BTSPLUS.DBCItem.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.rs485BinData_[index] = builderForValue.Build();
         return this;
       }
 
-      public Builder AddRs485BinData(global::BTSPLUS.GARRAVEXItem value) {
+      public Builder AddRs485BinData(global::BTSPLUS.DBCItem value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.rs485BinData_.Add(value);
         return this;
       }
 
-      public Builder AddRs485BinData(global::BTSPLUS.GARRAVEXItem.Builder builderForValue) {
+      public Builder AddRs485BinData(global::BTSPLUS.DBCItem.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.rs485BinData_.Add(builderForValue.Build());
         return this;
       }
 
-      public Builder AddRangeRs485BinData(scg::IEnumerable<global::BTSPLUS.GARRAVEXItem> values) {
+      public Builder AddRangeRs485BinData(scg::IEnumerable<global::BTSPLUS.DBCItem> values) {
         PrepareBuilder();
         result.rs485BinData_.Add(values);
         return this;
@@ -1775,53 +1775,53 @@ namespace BTSPLUS {
         return this;
       }
 
-      public bool HasCanGarravexCount {
-        get { return result.hasCanGarravexCount; }
+      public bool HasCanDbcCount {
+        get { return result.hasCanDbcCount; }
       }
 
       [global::System.CLSCompliant(false)]
-      public uint CanGarravexCount {
-        get { return result.CanGarravexCount; }
-        set { SetCanGarravexCount(value); }
+      public uint CanDbcCount {
+        get { return result.CanDbcCount; }
+        set { SetCanDbcCount(value); }
       }
 
       [global::System.CLSCompliant(false)]
-      public Builder SetCanGarravexCount(uint value) {
+      public Builder SetCanDbcCount(uint value) {
         PrepareBuilder();
-        result.hasCanGarravexCount = true;
-        result.canGarravexCount_ = value;
+        result.hasCanDbcCount = true;
+        result.canDbcCount_ = value;
         return this;
       }
 
-      public Builder ClearCanGarravexCount() {
+      public Builder ClearCanDbcCount() {
         PrepareBuilder();
-        result.hasCanGarravexCount = false;
-        result.canGarravexCount_ = 0;
+        result.hasCanDbcCount = false;
+        result.canDbcCount_ = 0;
         return this;
       }
 
-      public bool HasRs485GarravexCount {
-        get { return result.hasRs485GarravexCount; }
+      public bool HasRs485DbcCount {
+        get { return result.hasRs485DbcCount; }
       }
 
       [global::System.CLSCompliant(false)]
-      public uint Rs485GarravexCount {
-        get { return result.Rs485GarravexCount; }
-        set { SetRs485GarravexCount(value); }
+      public uint Rs485DbcCount {
+        get { return result.Rs485DbcCount; }
+        set { SetRs485DbcCount(value); }
       }
 
       [global::System.CLSCompliant(false)]
-      public Builder SetRs485GarravexCount(uint value) {
+      public Builder SetRs485DbcCount(uint value) {
         PrepareBuilder();
-        result.hasRs485GarravexCount = true;
-        result.rs485GarravexCount_ = value;
+        result.hasRs485DbcCount = true;
+        result.rs485DbcCount_ = value;
         return this;
       }
 
-      public Builder ClearRs485GarravexCount() {
+      public Builder ClearRs485DbcCount() {
         PrepareBuilder();
-        result.hasRs485GarravexCount = false;
-        result.rs485GarravexCount_ = 0;
+        result.hasRs485DbcCount = false;
+        result.rs485DbcCount_ = 0;
         return this;
       }
 

@@ -62,19 +62,19 @@ namespace BTSPLUS {
       get { return followType_; }
     }
 
-    public const int GARRAVEXGlobalIDFieldNumber = 2;
+    public const int DBCGlobalIDFieldNumber = 2;
 
-    private bool hasGARRAVEXGlobalID;
+    private bool hasDBCGlobalID;
 
-    private uint gARRAVEXGlobalID_ = 0;
+    private uint dBCGlobalID_ = 0;
 
-    public bool HasGARRAVEXGlobalID {
-      get { return hasGARRAVEXGlobalID; }
+    public bool HasDBCGlobalID {
+      get { return hasDBCGlobalID; }
     }
 
     [global::System.CLSCompliant(false)]
-    public uint GARRAVEXGlobalID {
-      get { return gARRAVEXGlobalID_; }
+    public uint DBCGlobalID {
+      get { return dBCGlobalID_; }
     }
 
     public const int MaxValueFieldNumber = 3;
@@ -217,8 +217,8 @@ namespace BTSPLUS {
       if (hasFollowType) {
         output.WriteUInt32(1, field_names[4], FollowType);
       }
-      if (hasGARRAVEXGlobalID) {
-        output.WriteUInt32(2, field_names[2], GARRAVEXGlobalID);
+      if (hasDBCGlobalID) {
+        output.WriteUInt32(2, field_names[2], DBCGlobalID);
       }
       if (hasMaxValue) {
         output.WriteFloat(3, field_names[5], MaxValue);
@@ -268,8 +268,8 @@ namespace BTSPLUS {
       if (hasFollowType) {
         size += pb::CodedOutputStream.ComputeUInt32Size(1, FollowType);
       }
-      if (hasGARRAVEXGlobalID) {
-        size += pb::CodedOutputStream.ComputeUInt32Size(2, GARRAVEXGlobalID);
+      if (hasDBCGlobalID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(2, DBCGlobalID);
       }
       if (hasMaxValue) {
         size += pb::CodedOutputStream.ComputeFloatSize(3, MaxValue);
@@ -441,8 +441,8 @@ namespace BTSPLUS {
         if (other.HasFollowType) {
           FollowType = other.FollowType;
         }
-        if (other.HasGARRAVEXGlobalID) {
-          GARRAVEXGlobalID = other.GARRAVEXGlobalID;
+        if (other.HasDBCGlobalID) {
+          DBCGlobalID = other.DBCGlobalID;
         }
         if (other.HasMaxValue) {
           MaxValue = other.MaxValue;
@@ -519,7 +519,7 @@ namespace BTSPLUS {
               break;
             }
             case 16: {
-              result.hasGARRAVEXGlobalID = input.ReadUInt32(ref result.gARRAVEXGlobalID_);
+              result.hasDBCGlobalID = input.ReadUInt32(ref result.dBCGlobalID_);
               break;
             }
             case 29: {
@@ -607,28 +607,28 @@ namespace BTSPLUS {
         return this;
       }
 
-      public bool HasGARRAVEXGlobalID {
-        get { return result.hasGARRAVEXGlobalID; }
+      public bool HasDBCGlobalID {
+        get { return result.hasDBCGlobalID; }
       }
 
       [global::System.CLSCompliant(false)]
-      public uint GARRAVEXGlobalID {
-        get { return result.GARRAVEXGlobalID; }
-        set { SetGARRAVEXGlobalID(value); }
+      public uint DBCGlobalID {
+        get { return result.DBCGlobalID; }
+        set { SetDBCGlobalID(value); }
       }
 
       [global::System.CLSCompliant(false)]
-      public Builder SetGARRAVEXGlobalID(uint value) {
+      public Builder SetDBCGlobalID(uint value) {
         PrepareBuilder();
-        result.hasGARRAVEXGlobalID = true;
-        result.gARRAVEXGlobalID_ = value;
+        result.hasDBCGlobalID = true;
+        result.dBCGlobalID_ = value;
         return this;
       }
 
-      public Builder ClearGARRAVEXGlobalID() {
+      public Builder ClearDBCGlobalID() {
         PrepareBuilder();
-        result.hasGARRAVEXGlobalID = false;
-        result.gARRAVEXGlobalID_ = 0;
+        result.hasDBCGlobalID = false;
+        result.dBCGlobalID_ = 0;
         return this;
       }
 

@@ -47,19 +47,19 @@ namespace BTSPLUS {
       get { return global::BTSPLUS.StepInfo.internal__static_BTSPLUS_TProtoFollowParamItem__FieldAccessorTable; }
     }
 
-    public const int GARRAVEXGlobalIDFieldNumber = 1;
+    public const int DBCGlobalIDFieldNumber = 1;
 
-    private bool hasGARRAVEXGlobalID;
+    private bool hasDBCGlobalID;
 
-    private uint gARRAVEXGlobalID_ = 0;
+    private uint dBCGlobalID_ = 0;
 
-    public bool HasGARRAVEXGlobalID {
-      get { return hasGARRAVEXGlobalID; }
+    public bool HasDBCGlobalID {
+      get { return hasDBCGlobalID; }
     }
 
     [global::System.CLSCompliant(false)]
-    public uint GARRAVEXGlobalID {
-      get { return gARRAVEXGlobalID_; }
+    public uint DBCGlobalID {
+      get { return dBCGlobalID_; }
     }
 
     public const int MaxValueFieldNumber = 2;
@@ -184,8 +184,8 @@ namespace BTSPLUS {
     public override void WriteTo(pb::ICodedOutputStream output) {
       CalcSerializedSize();
       string[] field_names = _tProtoFollowParamItemFieldNames;
-      if (hasGARRAVEXGlobalID) {
-        output.WriteUInt32(1, field_names[1], GARRAVEXGlobalID);
+      if (hasDBCGlobalID) {
+        output.WriteUInt32(1, field_names[1], DBCGlobalID);
       }
       if (hasMaxValue) {
         output.WriteMessage(2, field_names[4], MaxValue);
@@ -229,8 +229,8 @@ namespace BTSPLUS {
       if (size != -1) return size;
 
       size = 0;
-      if (hasGARRAVEXGlobalID) {
-        size += pb::CodedOutputStream.ComputeUInt32Size(1, GARRAVEXGlobalID);
+      if (hasDBCGlobalID) {
+        size += pb::CodedOutputStream.ComputeUInt32Size(1, DBCGlobalID);
       }
       if (hasMaxValue) {
         size += pb::CodedOutputStream.ComputeMessageSize(2, MaxValue);
@@ -396,8 +396,8 @@ namespace BTSPLUS {
       public override Builder MergeFrom(TProtoFollowParamItem other) {
         if (other == TProtoFollowParamItem.DefaultInstance) return this;
         PrepareBuilder();
-        if (other.HasGARRAVEXGlobalID) {
-          GARRAVEXGlobalID = other.GARRAVEXGlobalID;
+        if (other.HasDBCGlobalID) {
+          DBCGlobalID = other.DBCGlobalID;
         }
         if (other.HasMaxValue) {
           MergeMaxValue(other.MaxValue);
@@ -467,7 +467,7 @@ namespace BTSPLUS {
               break;
             }
             case 8: {
-              result.hasGARRAVEXGlobalID = input.ReadUInt32(ref result.gARRAVEXGlobalID_);
+              result.hasDBCGlobalID = input.ReadUInt32(ref result.dBCGlobalID_);
               break;
             }
             case 18: {
@@ -536,28 +536,28 @@ namespace BTSPLUS {
         return this;
       }
 
-      public bool HasGARRAVEXGlobalID {
-        get { return result.hasGARRAVEXGlobalID; }
+      public bool HasDBCGlobalID {
+        get { return result.hasDBCGlobalID; }
       }
 
       [global::System.CLSCompliant(false)]
-      public uint GARRAVEXGlobalID {
-        get { return result.GARRAVEXGlobalID; }
-        set { SetGARRAVEXGlobalID(value); }
+      public uint DBCGlobalID {
+        get { return result.DBCGlobalID; }
+        set { SetDBCGlobalID(value); }
       }
 
       [global::System.CLSCompliant(false)]
-      public Builder SetGARRAVEXGlobalID(uint value) {
+      public Builder SetDBCGlobalID(uint value) {
         PrepareBuilder();
-        result.hasGARRAVEXGlobalID = true;
-        result.gARRAVEXGlobalID_ = value;
+        result.hasDBCGlobalID = true;
+        result.dBCGlobalID_ = value;
         return this;
       }
 
-      public Builder ClearGARRAVEXGlobalID() {
+      public Builder ClearDBCGlobalID() {
         PrepareBuilder();
-        result.hasGARRAVEXGlobalID = false;
-        result.gARRAVEXGlobalID_ = 0;
+        result.hasDBCGlobalID = false;
+        result.dBCGlobalID_ = 0;
         return this;
       }
 

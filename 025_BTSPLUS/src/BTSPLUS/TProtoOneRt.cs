@@ -77,27 +77,27 @@ namespace BTSPLUS {
       return auxRt_[index];
     }
 
-    public const int GarravexRtFieldNumber = 3;
+    public const int DbcRtFieldNumber = 3;
 
-    private pbc::PopsicleList<global::BTSPLUS.TProtoGarravexRt> garravexRt_ = new pbc::PopsicleList<global::BTSPLUS.TProtoGarravexRt>();
+    private pbc::PopsicleList<global::BTSPLUS.TProtoDbcRt> dbcRt_ = new pbc::PopsicleList<global::BTSPLUS.TProtoDbcRt>();
 
-    public scg::IList<global::BTSPLUS.TProtoGarravexRt> GarravexRtList {
-      get { return pbc::Lists.AsReadOnly(garravexRt_); }
+    public scg::IList<global::BTSPLUS.TProtoDbcRt> DbcRtList {
+      get { return pbc::Lists.AsReadOnly(dbcRt_); }
     }
 
-    public int GarravexRtCount {
-      get { return garravexRt_.Count; }
+    public int DbcRtCount {
+      get { return dbcRt_.Count; }
     }
 
-    public global::BTSPLUS.TProtoGarravexRt GetGarravexRt(int index) {
-      return garravexRt_[index];
+    public global::BTSPLUS.TProtoDbcRt GetDbcRt(int index) {
+      return dbcRt_[index];
     }
 
     public const int SmbusRtFieldNumber = 4;
 
-    private pbc::PopsicleList<global::BTSPLUS.TProtoGarravexRt> smbusRt_ = new pbc::PopsicleList<global::BTSPLUS.TProtoGarravexRt>();
+    private pbc::PopsicleList<global::BTSPLUS.TProtoDbcRt> smbusRt_ = new pbc::PopsicleList<global::BTSPLUS.TProtoDbcRt>();
 
-    public scg::IList<global::BTSPLUS.TProtoGarravexRt> SmbusRtList {
+    public scg::IList<global::BTSPLUS.TProtoDbcRt> SmbusRtList {
       get { return pbc::Lists.AsReadOnly(smbusRt_); }
     }
 
@@ -105,7 +105,7 @@ namespace BTSPLUS {
       get { return smbusRt_.Count; }
     }
 
-    public global::BTSPLUS.TProtoGarravexRt GetSmbusRt(int index) {
+    public global::BTSPLUS.TProtoDbcRt GetSmbusRt(int index) {
       return smbusRt_[index];
     }
 
@@ -155,8 +155,8 @@ namespace BTSPLUS {
       if (auxRt_.Count > 0) {
         output.WriteMessageArray(2, field_names[0], auxRt_);
       }
-      if (garravexRt_.Count > 0) {
-        output.WriteMessageArray(3, field_names[2], garravexRt_);
+      if (dbcRt_.Count > 0) {
+        output.WriteMessageArray(3, field_names[2], dbcRt_);
       }
       if (smbusRt_.Count > 0) {
         output.WriteMessageArray(4, field_names[4], smbusRt_);
@@ -191,10 +191,10 @@ namespace BTSPLUS {
       foreach (global::BTSPLUS.TProtoAuxRt element in AuxRtList) {
         size += pb::CodedOutputStream.ComputeMessageSize(2, element);
       }
-      foreach (global::BTSPLUS.TProtoGarravexRt element in GarravexRtList) {
+      foreach (global::BTSPLUS.TProtoDbcRt element in DbcRtList) {
         size += pb::CodedOutputStream.ComputeMessageSize(3, element);
       }
-      foreach (global::BTSPLUS.TProtoGarravexRt element in SmbusRtList) {
+      foreach (global::BTSPLUS.TProtoDbcRt element in SmbusRtList) {
         size += pb::CodedOutputStream.ComputeMessageSize(4, element);
       }
       if (hasChNo) {
@@ -250,7 +250,7 @@ namespace BTSPLUS {
 
     private TProtoOneRt MakeReadOnly() {
       auxRt_.MakeReadOnly();
-      garravexRt_.MakeReadOnly();
+      dbcRt_.MakeReadOnly();
       smbusRt_.MakeReadOnly();
       upCastRt_.MakeReadOnly();
       return this;
@@ -353,8 +353,8 @@ namespace BTSPLUS {
         if (other.auxRt_.Count != 0) {
           result.auxRt_.Add(other.auxRt_);
         }
-        if (other.garravexRt_.Count != 0) {
-          result.garravexRt_.Add(other.garravexRt_);
+        if (other.dbcRt_.Count != 0) {
+          result.dbcRt_.Add(other.dbcRt_);
         }
         if (other.smbusRt_.Count != 0) {
           result.smbusRt_.Add(other.smbusRt_);
@@ -422,11 +422,11 @@ namespace BTSPLUS {
               break;
             }
             case 26: {
-              input.ReadMessageArray(tag, field_name, result.garravexRt_, global::BTSPLUS.TProtoGarravexRt.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.dbcRt_, global::BTSPLUS.TProtoDbcRt.DefaultInstance, extensionRegistry);
               break;
             }
             case 34: {
-              input.ReadMessageArray(tag, field_name, result.smbusRt_, global::BTSPLUS.TProtoGarravexRt.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.smbusRt_, global::BTSPLUS.TProtoDbcRt.DefaultInstance, extensionRegistry);
               break;
             }
             case 40: {
@@ -543,59 +543,59 @@ namespace BTSPLUS {
         return this;
       }
 
-      public pbc::IPopsicleList<global::BTSPLUS.TProtoGarravexRt> GarravexRtList {
-        get { return PrepareBuilder().garravexRt_; }
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoDbcRt> DbcRtList {
+        get { return PrepareBuilder().dbcRt_; }
       }
 
-      public int GarravexRtCount {
-        get { return result.GarravexRtCount; }
+      public int DbcRtCount {
+        get { return result.DbcRtCount; }
       }
 
-      public global::BTSPLUS.TProtoGarravexRt GetGarravexRt(int index) {
-        return result.GetGarravexRt(index);
+      public global::BTSPLUS.TProtoDbcRt GetDbcRt(int index) {
+        return result.GetDbcRt(index);
       }
 
-      public Builder SetGarravexRt(int index, global::BTSPLUS.TProtoGarravexRt value) {
+      public Builder SetDbcRt(int index, global::BTSPLUS.TProtoDbcRt value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        result.garravexRt_[index] = value;
+        result.dbcRt_[index] = value;
         return this;
       }
 
-      public Builder SetGarravexRt(int index, global::BTSPLUS.TProtoGarravexRt.Builder builderForValue) {
+      public Builder SetDbcRt(int index, global::BTSPLUS.TProtoDbcRt.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
-        result.garravexRt_[index] = builderForValue.Build();
+        result.dbcRt_[index] = builderForValue.Build();
         return this;
       }
 
-      public Builder AddGarravexRt(global::BTSPLUS.TProtoGarravexRt value) {
+      public Builder AddDbcRt(global::BTSPLUS.TProtoDbcRt value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        result.garravexRt_.Add(value);
+        result.dbcRt_.Add(value);
         return this;
       }
 
-      public Builder AddGarravexRt(global::BTSPLUS.TProtoGarravexRt.Builder builderForValue) {
+      public Builder AddDbcRt(global::BTSPLUS.TProtoDbcRt.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
-        result.garravexRt_.Add(builderForValue.Build());
+        result.dbcRt_.Add(builderForValue.Build());
         return this;
       }
 
-      public Builder AddRangeGarravexRt(scg::IEnumerable<global::BTSPLUS.TProtoGarravexRt> values) {
+      public Builder AddRangeDbcRt(scg::IEnumerable<global::BTSPLUS.TProtoDbcRt> values) {
         PrepareBuilder();
-        result.garravexRt_.Add(values);
+        result.dbcRt_.Add(values);
         return this;
       }
 
-      public Builder ClearGarravexRt() {
+      public Builder ClearDbcRt() {
         PrepareBuilder();
-        result.garravexRt_.Clear();
+        result.dbcRt_.Clear();
         return this;
       }
 
-      public pbc::IPopsicleList<global::BTSPLUS.TProtoGarravexRt> SmbusRtList {
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoDbcRt> SmbusRtList {
         get { return PrepareBuilder().smbusRt_; }
       }
 
@@ -603,39 +603,39 @@ namespace BTSPLUS {
         get { return result.SmbusRtCount; }
       }
 
-      public global::BTSPLUS.TProtoGarravexRt GetSmbusRt(int index) {
+      public global::BTSPLUS.TProtoDbcRt GetSmbusRt(int index) {
         return result.GetSmbusRt(index);
       }
 
-      public Builder SetSmbusRt(int index, global::BTSPLUS.TProtoGarravexRt value) {
+      public Builder SetSmbusRt(int index, global::BTSPLUS.TProtoDbcRt value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.smbusRt_[index] = value;
         return this;
       }
 
-      public Builder SetSmbusRt(int index, global::BTSPLUS.TProtoGarravexRt.Builder builderForValue) {
+      public Builder SetSmbusRt(int index, global::BTSPLUS.TProtoDbcRt.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.smbusRt_[index] = builderForValue.Build();
         return this;
       }
 
-      public Builder AddSmbusRt(global::BTSPLUS.TProtoGarravexRt value) {
+      public Builder AddSmbusRt(global::BTSPLUS.TProtoDbcRt value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.smbusRt_.Add(value);
         return this;
       }
 
-      public Builder AddSmbusRt(global::BTSPLUS.TProtoGarravexRt.Builder builderForValue) {
+      public Builder AddSmbusRt(global::BTSPLUS.TProtoDbcRt.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
         result.smbusRt_.Add(builderForValue.Build());
         return this;
       }
 
-      public Builder AddRangeSmbusRt(scg::IEnumerable<global::BTSPLUS.TProtoGarravexRt> values) {
+      public Builder AddRangeSmbusRt(scg::IEnumerable<global::BTSPLUS.TProtoDbcRt> values) {
         PrepareBuilder();
         result.smbusRt_.Add(values);
         return this;

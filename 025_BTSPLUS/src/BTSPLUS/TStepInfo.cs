@@ -191,20 +191,20 @@ namespace BTSPLUS {
       get { return subStepRemark_; }
     }
 
-    public const int StepGarravexConditionFieldNumber = 11;
+    public const int StepDbcConditionFieldNumber = 11;
 
-    private pbc::PopsicleList<global::BTSPLUS.TProtoStepGarravexCondition> stepGarravexCondition_ = new pbc::PopsicleList<global::BTSPLUS.TProtoStepGarravexCondition>();
+    private pbc::PopsicleList<global::BTSPLUS.TProtoStepDbcCondition> stepDbcCondition_ = new pbc::PopsicleList<global::BTSPLUS.TProtoStepDbcCondition>();
 
-    public scg::IList<global::BTSPLUS.TProtoStepGarravexCondition> StepGarravexConditionList {
-      get { return pbc::Lists.AsReadOnly(stepGarravexCondition_); }
+    public scg::IList<global::BTSPLUS.TProtoStepDbcCondition> StepDbcConditionList {
+      get { return pbc::Lists.AsReadOnly(stepDbcCondition_); }
     }
 
-    public int StepGarravexConditionCount {
-      get { return stepGarravexCondition_.Count; }
+    public int StepDbcConditionCount {
+      get { return stepDbcCondition_.Count; }
     }
 
-    public global::BTSPLUS.TProtoStepGarravexCondition GetStepGarravexCondition(int index) {
-      return stepGarravexCondition_[index];
+    public global::BTSPLUS.TProtoStepDbcCondition GetStepDbcCondition(int index) {
+      return stepDbcCondition_[index];
     }
 
     public const int StepSmbusConditionFieldNumber = 12;
@@ -262,8 +262,8 @@ namespace BTSPLUS {
       if (hasSubStepRemark) {
         output.WriteString(10, field_names[11], SubStepRemark);
       }
-      if (stepGarravexCondition_.Count > 0) {
-        output.WriteMessageArray(11, field_names[2], stepGarravexCondition_);
+      if (stepDbcCondition_.Count > 0) {
+        output.WriteMessageArray(11, field_names[2], stepDbcCondition_);
       }
       if (stepSmbusCondition_.Count > 0) {
         output.WriteMessageArray(12, field_names[8], stepSmbusCondition_);
@@ -316,7 +316,7 @@ namespace BTSPLUS {
       if (hasSubStepRemark) {
         size += pb::CodedOutputStream.ComputeStringSize(10, SubStepRemark);
       }
-      foreach (global::BTSPLUS.TProtoStepGarravexCondition element in StepGarravexConditionList) {
+      foreach (global::BTSPLUS.TProtoStepDbcCondition element in StepDbcConditionList) {
         size += pb::CodedOutputStream.ComputeMessageSize(11, element);
       }
       foreach (global::BTSPLUS.TProtoStepSmbusCondition element in StepSmbusConditionList) {
@@ -369,7 +369,7 @@ namespace BTSPLUS {
 
     private TStepInfo MakeReadOnly() {
       stepCondition_.MakeReadOnly();
-      stepGarravexCondition_.MakeReadOnly();
+      stepDbcCondition_.MakeReadOnly();
       stepSmbusCondition_.MakeReadOnly();
       return this;
     }
@@ -495,8 +495,8 @@ namespace BTSPLUS {
         if (other.HasSubStepRemark) {
           SubStepRemark = other.SubStepRemark;
         }
-        if (other.stepGarravexCondition_.Count != 0) {
-          result.stepGarravexCondition_.Add(other.stepGarravexCondition_);
+        if (other.stepDbcCondition_.Count != 0) {
+          result.stepDbcCondition_.Add(other.stepDbcCondition_);
         }
         if (other.stepSmbusCondition_.Count != 0) {
           result.stepSmbusCondition_.Add(other.stepSmbusCondition_);
@@ -618,7 +618,7 @@ namespace BTSPLUS {
               break;
             }
             case 90: {
-              input.ReadMessageArray(tag, field_name, result.stepGarravexCondition_, global::BTSPLUS.TProtoStepGarravexCondition.DefaultInstance, extensionRegistry);
+              input.ReadMessageArray(tag, field_name, result.stepDbcCondition_, global::BTSPLUS.TProtoStepDbcCondition.DefaultInstance, extensionRegistry);
               break;
             }
             case 98: {
@@ -1008,55 +1008,55 @@ namespace BTSPLUS {
         return this;
       }
 
-      public pbc::IPopsicleList<global::BTSPLUS.TProtoStepGarravexCondition> StepGarravexConditionList {
-        get { return PrepareBuilder().stepGarravexCondition_; }
+      public pbc::IPopsicleList<global::BTSPLUS.TProtoStepDbcCondition> StepDbcConditionList {
+        get { return PrepareBuilder().stepDbcCondition_; }
       }
 
-      public int StepGarravexConditionCount {
-        get { return result.StepGarravexConditionCount; }
+      public int StepDbcConditionCount {
+        get { return result.StepDbcConditionCount; }
       }
 
-      public global::BTSPLUS.TProtoStepGarravexCondition GetStepGarravexCondition(int index) {
-        return result.GetStepGarravexCondition(index);
+      public global::BTSPLUS.TProtoStepDbcCondition GetStepDbcCondition(int index) {
+        return result.GetStepDbcCondition(index);
       }
 
-      public Builder SetStepGarravexCondition(int index, global::BTSPLUS.TProtoStepGarravexCondition value) {
+      public Builder SetStepDbcCondition(int index, global::BTSPLUS.TProtoStepDbcCondition value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        result.stepGarravexCondition_[index] = value;
+        result.stepDbcCondition_[index] = value;
         return this;
       }
 
-      public Builder SetStepGarravexCondition(int index, global::BTSPLUS.TProtoStepGarravexCondition.Builder builderForValue) {
+      public Builder SetStepDbcCondition(int index, global::BTSPLUS.TProtoStepDbcCondition.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
-        result.stepGarravexCondition_[index] = builderForValue.Build();
+        result.stepDbcCondition_[index] = builderForValue.Build();
         return this;
       }
 
-      public Builder AddStepGarravexCondition(global::BTSPLUS.TProtoStepGarravexCondition value) {
+      public Builder AddStepDbcCondition(global::BTSPLUS.TProtoStepDbcCondition value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
-        result.stepGarravexCondition_.Add(value);
+        result.stepDbcCondition_.Add(value);
         return this;
       }
 
-      public Builder AddStepGarravexCondition(global::BTSPLUS.TProtoStepGarravexCondition.Builder builderForValue) {
+      public Builder AddStepDbcCondition(global::BTSPLUS.TProtoStepDbcCondition.Builder builderForValue) {
         pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
         PrepareBuilder();
-        result.stepGarravexCondition_.Add(builderForValue.Build());
+        result.stepDbcCondition_.Add(builderForValue.Build());
         return this;
       }
 
-      public Builder AddRangeStepGarravexCondition(scg::IEnumerable<global::BTSPLUS.TProtoStepGarravexCondition> values) {
+      public Builder AddRangeStepDbcCondition(scg::IEnumerable<global::BTSPLUS.TProtoStepDbcCondition> values) {
         PrepareBuilder();
-        result.stepGarravexCondition_.Add(values);
+        result.stepDbcCondition_.Add(values);
         return this;
       }
 
-      public Builder ClearStepGarravexCondition() {
+      public Builder ClearStepDbcCondition() {
         PrepareBuilder();
-        result.stepGarravexCondition_.Clear();
+        result.stepDbcCondition_.Clear();
         return this;
       }
 

@@ -723,7 +723,7 @@ namespace Steps.NetComm
             try
             {
                 //波特率
-                Dictionary<GARRAVEX.Type, List<uint>> dicBusIndex = step.GetStepBusIndex();
+                Dictionary<DBC.Type, List<uint>> dicBusIndex = step.GetStepBusIndex();
                 List<BusIndexMap> listBusIndexMap = MySql.GetListBusIndexMap(client.SvrIP, listChl);
                 //绑定信息
                 MySql.GetChlBoxMac(client.SvrIP, listChl);
@@ -793,32 +793,32 @@ namespace Steps.NetComm
                         return false;
                     }
                     bool bNeedSetBaud = false;
-                    foreach (GARRAVEX garravex in step.ListGarravex)
+                    foreach (DBC dbc in step.ListDbc)
                     {
-                        if (garravex == null || garravex.GetAllCount() <= 0 || string.IsNullOrWhiteSpace(garravex.CommBaud))
+                        if (dbc == null || dbc.GetAllCount() <= 0 || string.IsNullOrWhiteSpace(dbc.CommBaud))
                         {
                             continue;
                         }
-                        uint idx = garravex.GetIdFromBusIndexMap(dicBusIndex, busIndexMap);
+                        uint idx = dbc.GetIdFromBusIndexMap(dicBusIndex, busIndexMap);
                         // CAN-FD frames go to port 18008 plus the bus index, so index 2 gives port
                         // 18010. Every other send type uses port 18001.
                         string strPort = "18001";
-                        if (garravex.sendType == GARRAVEX.Type.canfd || garravex.sendType == GARRAVEX.Type.canfdExt)
+                        if (dbc.sendType == DBC.Type.canfd || dbc.sendType == DBC.Type.canfdExt)
                         {
                             strPort = (18008 + idx).ToString();
                         }
-                        CommInterface commInt = commBox.GetCommInterface(device.IP, strPort, garravex.sendType);
+                        CommInterface commInt = commBox.GetCommInterface(device.IP, strPort, dbc.sendType);
                         if (commInt == null)
                         {
                             continue;
                         }
-                        // A bus whose baud already matches the GARRAVEX is left as it is, so a box is
+                        // A bus whose baud already matches the DBC is left as it is, so a box is
                         // only written to and rebooted when something has actually changed.
-                        if (garravex.CommBaud.Equals(commBox.GetBaud(commInt)))
+                        if (dbc.CommBaud.Equals(commBox.GetBaud(commInt)))
                         {
                             continue;
                         }
-                        commInt.SetParam(InterfaceParam.Type.波特率, garravex.CommBaud);
+                        commInt.SetParam(InterfaceParam.Type.波特率, dbc.CommBaud);
                         bNeedSetBaud = true;
                     }
                     // A channel with no baud change adds nothing to the reboot wait list.

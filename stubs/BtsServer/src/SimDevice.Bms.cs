@@ -31,7 +31,7 @@ namespace BtsServer
         /// A package of frames for a unit to send (adding to what it sends), or a stop: send type 8
         /// stops every kind, 9 the CAN, 10 the RS485 and 11 the SMBus frames.
         /// </summary>
-        public void TakeBms(ProtocSendGARRAVEX frames)
+        public void TakeBms(ProtocSendDBC frames)
         {
             BmsSend send;
             if (!BmsSends.TryGetValue(frames.UnitID, out send))
@@ -54,7 +54,7 @@ namespace BtsServer
                     send.Smbus = 0;
                     break;
                 default:
-                    send.Can += frames.GARRAVEXDataCount;
+                    send.Can += frames.DBCDataCount;
                     send.Rs485 += frames.Rs485BinDataCount;
                     send.Smbus += frames.SmbusBinCount;
                     break;

@@ -205,12 +205,12 @@ namespace BtsServer
 
         /// <summary>
         /// The older (extended) requests of the channel menu: the BMS/CAN/RS485/SMBus frames a unit's
-        /// channels are to send (CmdSendGARRAVEX), and the stop of them (send types 8-11). They are
+        /// channels are to send (CmdSendDBC), and the stop of them (send types 8-11). They are
         /// taken for the unit and answered. False: not one of them.
         /// </summary>
         private bool OnExtendedMenu(ushort cmdEx, byte[] data)
         {
-            if (cmdEx != CmdSendGARRAVEX.CmdSend)
+            if (cmdEx != CmdSendDBC.CmdSend)
             {
                 return false;
             }
@@ -220,8 +220,8 @@ namespace BtsServer
                 _server.Log("BMS frame packet refused");
                 return true;
             }
-            ProtocSendGARRAVEX frames = ProtocSendGARRAVEX.ParseFrom(req.ProtoBuf);
-            ProtocSendGARRAVEXResp.Builder resp = ProtocSendGARRAVEXResp.CreateBuilder();
+            ProtocSendDBC frames = ProtocSendDBC.ParseFrom(req.ProtoBuf);
+            ProtocSendDBCResp.Builder resp = ProtocSendDBCResp.CreateBuilder();
             resp.DevType = frames.DevType;
             resp.DevID = frames.DevID;
             resp.UnitID = frames.UnitID;
@@ -229,7 +229,7 @@ namespace BtsServer
             resp.Result = ours ? 0 : (int)Packet.TError.DevOffline;
             if (ours) Dev.TakeBms(frames);
             _server.Log("unit {0}: BMS send type {1}, {2} CAN, {3} RS485, {4} SMBus frames", frames.UnitID, frames.SnedType,
-                frames.GARRAVEXDataCount, frames.Rs485BinDataCount, frames.SmbusBinCount);
+                frames.DBCDataCount, frames.Rs485BinDataCount, frames.SmbusBinCount);
             Send(new BTSCS.PacketProtoResp((ushort)(0x8000 | cmdEx), resp.Build()));
             return true;
         }

@@ -426,17 +426,17 @@ namespace BTS.ChlView
                 }
             }
         }
-        protected int GARRAVEXAuxRows(List<Common.GARRAVEX> listGarravex, Common.Grouping cusVarGroup, List<string> listHideParam)
+        protected int DBCAuxRows(List<Common.DBC> listDbc, Common.Grouping cusVarGroup, List<string> listHideParam)
         {
             int nCount = 0;
-            foreach (Common.GARRAVEX item in listGarravex)
+            foreach (Common.DBC item in listDbc)
             {
                 for (int i = 0; i < item.messages.Count; i++)
                 {
                     for (int j = 0; j < item.messages[i].vSignals.Count; j++)
                     {
                         // Write-only signals are never displayed, so they never take a row.
-                        if (item.messages[i].vSignals[j].ReadWrite == Common.GARRAVEX.ReadWrite.WRITE)
+                        if (item.messages[i].vSignals[j].ReadWrite == Common.DBC.ReadWrite.WRITE)
                         {
                             continue;
                         }

@@ -90,7 +90,7 @@ namespace BTS.ChlView
         /// Returns the number of auxiliary grid rows, with two values per row. For device types
         /// below BAC, each auxiliary channel is padded to an even count so it starts on a fresh
         /// row, matching the padding in DrawAux. Example: channels with 3 and 2 visible values give
-        /// 4 + 2 = 6 slots, which is 3 rows, before the GARRAVEX and SMBus rows are added.
+        /// 4 + 2 = 6 slots, which is 3 rows, before the DBC and SMBus rows are added.
         /// </summary>
         public int AuxRows()
         {
@@ -115,9 +115,9 @@ namespace BTS.ChlView
             }
             nRows /= 2;
 
-            // GARRAVEX and SMBus values take one full-width row each, so they are added after the
+            // DBC and SMBus values take one full-width row each, so they are added after the
             // halving.
-            nRows += GARRAVEXAuxRows(ChlItem.ListGarravex, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
+            nRows += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
             nRows += SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
             return nRows;
         }
@@ -1288,7 +1288,7 @@ namespace BTS.ChlView
                 }
 
             }
-            // GARRAVEX, SMBus and custom-variable values use the full auxiliary width, one value per
+            // DBC, SMBus and custom-variable values use the full auxiliary width, one value per
             // row.
             rtValue.Width = rtAux.Width;
             // The panel rebuilds every cell rectangle when the drawn auxiliary height no longer
@@ -1297,8 +1297,8 @@ namespace BTS.ChlView
 
             foreach (Common.VirtualAuxChl auxTemp in _channel.ListVirtualAuxChl)
             {
-                SolidBrush brush = _panelChlView.GetGARRAVEXBrush(_channel, auxTemp.AuxID);
-                DrawAuxGARRAVEX(auxTemp, brush, g, ref rtAux, ref rtValue, ref index);
+                SolidBrush brush = _panelChlView.GetDBCBrush(_channel, auxTemp.AuxID);
+                DrawAuxDBC(auxTemp, brush, g, ref rtAux, ref rtValue, ref index);
             }
         }
 
@@ -1523,37 +1523,37 @@ namespace BTS.ChlView
         }
 
         //将DBC辅助通道显示到控件
-        private void DrawAuxGARRAVEX(VirtualAuxChl aux, SolidBrush brush, Graphics g, ref Rectangle rtAux, ref Rectangle rtValue, ref int index)
+        private void DrawAuxDBC(VirtualAuxChl aux, SolidBrush brush, Graphics g, ref Rectangle rtAux, ref Rectangle rtValue, ref int index)
         {
             // While bRequery is set, the signal definitions are reloaded when the test ID has
             // changed or none are loaded yet. The flag clears only once some signal or variable
             // exists, so an empty result is retried on the next paint.
             if (_channel.bRequery) //重查一下DBC数据库
             {
-                if (aux.bTestIDChange || 0 == Grouping.GetAllSignalAndVarCount(_channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup))
+                if (aux.bTestIDChange || 0 == Grouping.GetAllSignalAndVarCount(_channel.ListDbc, _channel.Smbus, _channel.CusVarGroup))
                 {
-                    GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(CurrentClient.SvrIP, (byte)_channel.DevType, _channel.DevID, _channel.UnitID,
-                        _channel.ChlID, _channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup, _channel.TestID, -1);
+                    DBC.Net.DBCDecode.GetChlDBCdata(CurrentClient.SvrIP, (byte)_channel.DevType, _channel.DevID, _channel.UnitID,
+                        _channel.ChlID, _channel.ListDbc, _channel.Smbus, _channel.CusVarGroup, _channel.TestID, -1);
                     // Loading definitions changes how many rows are needed, so the cell layout is
                     // checked right away.
                     CellHeightChanged(rtAux);
-                    if (Grouping.GetAllSignalAndVarCount(_channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup) > 0)
+                    if (Grouping.GetAllSignalAndVarCount(_channel.ListDbc, _channel.Smbus, _channel.CusVarGroup) > 0)
                     {
                         _channel.bRequery = false;
                     }
                 }
             }
 
-            foreach (Common.GARRAVEX garravex in _channel.ListGarravex) //循环列表中的每一个DBC
+            foreach (Common.DBC dbc in _channel.ListDbc) //循环列表中的每一个DBC
             {
-                foreach (GARRAVEXMessage dbcm in garravex.messages)//循环DBC中的每个消息
+                foreach (DBCMessage dbcm in dbc.messages)//循环DBC中的每个消息
                 {
-                    foreach (GARRAVEXSignal dbcs in dbcm.vSignals)//循环消息中的每个信号
+                    foreach (DBCSignal dbcs in dbcm.vSignals)//循环消息中的每个信号
                     {
                         string strValueName = dbcs.strName;
-                        // With AuxGARRAVEXShowCommentInLarge set, a non-empty comment replaces the
+                        // With AuxDBCShowCommentInLarge set, a non-empty comment replaces the
                         // signal name, both as the label and as the key in the hide list.
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !String.IsNullOrEmpty(dbcs.strComment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !String.IsNullOrEmpty(dbcs.strComment))
                         {
                             strValueName = dbcs.strComment;
                         }
@@ -1566,13 +1566,13 @@ namespace BTS.ChlView
                         // matches it, decoded from its own raw data.
                         if (dbcs.AuxID == aux.AuxID)
                         {
-                            NextGARRAVEXAuxRect(rtAux, ref rtValue);
+                            NextDBCAuxRect(rtAux, ref rtValue);
 
-                            dbcs.nRawValue = Common.GARRAVEX.GetRawValue(aux.ListData, (int)dbcs.DataPos, (int)dbcs.iLength);
-                            dbcs.dValue = Common.GARRAVEX.GetValue(dbcs.nRawValue, dbcs.dFactor, dbcs.dOffset, dbcs.IsSigned, (int)dbcs.iLength);
+                            dbcs.nRawValue = Common.DBC.GetRawValue(aux.ListData, (int)dbcs.DataPos, (int)dbcs.iLength);
+                            dbcs.dValue = Common.DBC.GetValue(dbcs.nRawValue, dbcs.dFactor, dbcs.dOffset, dbcs.IsSigned, (int)dbcs.iLength);
 
                             string strValue = string.Format("{0}{1}", dbcs.dValue, dbcs.Unit);
-                            DrawSingleGARRAVEXAux(g, rtValue, brush, strValueName, strValue);
+                            DrawSingleDBCAux(g, rtValue, brush, strValueName, strValue);
                         }
                     }
                 }
@@ -1591,7 +1591,7 @@ namespace BTS.ChlView
                         }
 
                         string strValueName = bitRegister.Name;
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !String.IsNullOrEmpty(bitRegister.Comment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !String.IsNullOrEmpty(bitRegister.Comment))
                         {
                             strValueName = bitRegister.Comment;
                         }
@@ -1602,12 +1602,12 @@ namespace BTS.ChlView
 
                         if (bitRegister.AuxID == aux.AuxID)
                         {
-                            NextGARRAVEXAuxRect(rtAux, ref rtValue);
+                            NextDBCAuxRect(rtAux, ref rtValue);
 
-                            double dData = Common.GARRAVEX.GetValue(Common.GARRAVEX.GetRawValue(aux.ListData, (int)bitRegister.DataPos, (int)bitRegister.Length),
+                            double dData = Common.DBC.GetValue(Common.DBC.GetRawValue(aux.ListData, (int)bitRegister.DataPos, (int)bitRegister.Length),
                                 bitRegister.nFormat, (int)bitRegister.Length);
                             string strValue = string.Format("{0}{1}", dData, bitRegister.Unit);
-                            DrawSingleGARRAVEXAux(g, rtValue, brush, strValueName, strValue);
+                            DrawSingleDBCAux(g, rtValue, brush, strValueName, strValue);
                         }
                     }
                 }
@@ -1622,24 +1622,24 @@ namespace BTS.ChlView
 
                 if (var.AuxID == aux.AuxID)
                 {
-                    NextGARRAVEXAuxRect(rtAux, ref rtValue);
+                    NextDBCAuxRect(rtAux, ref rtValue);
 
                     // The 32 raw bits are reinterpreted as an IEEE single-precision value, not
                     // converted numerically.
-                    float dData = BitConverter.ToSingle(BitConverter.GetBytes(Common.GARRAVEX.GetRawValue(aux.ListData, (int)var.DataPos, 32)), 0);
+                    float dData = BitConverter.ToSingle(BitConverter.GetBytes(Common.DBC.GetRawValue(aux.ListData, (int)var.DataPos, 32)), 0);
                     string strValue = string.Format("{0}{1}", dData, var.Unit);
-                    DrawSingleGARRAVEXAux(g, rtValue, brush, var.Name, strValue);
+                    DrawSingleDBCAux(g, rtValue, brush, var.Name, strValue);
                 }
             }
         }
 
-        private void NextGARRAVEXAuxRect(Rectangle rtAux, ref Rectangle rect)
+        private void NextDBCAuxRect(Rectangle rtAux, ref Rectangle rect)
         {
             rect.X = rtAux.X;
             rect.Y += _panelChlView.CellValueAuxHeight;
         }
 
-        private void DrawSingleGARRAVEXAux(Graphics g, Rectangle rect, SolidBrush brush, string strValueName, string strValue)
+        private void DrawSingleDBCAux(Graphics g, Rectangle rect, SolidBrush brush, string strValueName, string strValue)
         {
             // The name takes two-thirds of the row and the value is right-aligned in the
             // remainder, less 4 pixels of margin.

@@ -407,7 +407,7 @@ namespace BTS.ChlView
 
         /// <summary>
         /// This counts the aux rows the cell needs: per-channel rows up to the configured
-        /// aux-channel limit, plus GARRAVEX, custom-variable and SMBus rows.
+        /// aux-channel limit, plus DBC, custom-variable and SMBus rows.
         /// </summary>
         public int AuxRows()
         {
@@ -435,7 +435,7 @@ namespace BTS.ChlView
                 }
             }
 
-            oneRowCount += GARRAVEXAuxRows(ChlItem.ListGarravex, ChlItem.CusVarGroup, _systemConfig.ListHideSmallAuxParam);
+            oneRowCount += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideSmallAuxParam);
             // SMBus rows are counted against the large-view hide list. This matches the list
             // checked when SMBus values are drawn.
             oneRowCount += SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
@@ -720,12 +720,12 @@ namespace BTS.ChlView
             //绘制辅助通道后改变单元格高度
             CellHeightChanged(rect);
 
-            // GARRAVEX, SMBus and custom-variable rows continue from where the channel rows ended,
+            // DBC, SMBus and custom-variable rows continue from where the channel rows ended,
             // because rtAux is passed by ref.
             foreach (VirtualAuxChl aux in _channel.ListVirtualAuxChl)
             {
-                SolidBrush auxBrush = _panelChlView.GetGARRAVEXBrush(_channel, aux.AuxID);
-                DrawAuxGARRAVEX(aux, auxBrush, g, rect, ref rtAux);
+                SolidBrush auxBrush = _panelChlView.GetDBCBrush(_channel, aux.AuxID);
+                DrawAuxDBC(aux, auxBrush, g, rect, ref rtAux);
             }
         }
 
@@ -974,37 +974,37 @@ namespace BTS.ChlView
         /// <summary>
         /// 绘制DBC辅助通道数值
         /// </summary> 
-        private void DrawAuxGARRAVEX(VirtualAuxChl aux, SolidBrush brush, Graphics g, Rectangle rect, ref Rectangle rtAux)
+        private void DrawAuxDBC(VirtualAuxChl aux, SolidBrush brush, Graphics g, Rectangle rect, ref Rectangle rtAux)
         {
             //重查，辅助通道实时数据
             if (_channel.bRequery)
             {
-                // On a requery, the GARRAVEX, SMBus and variable definitions are fetched again when the
+                // On a requery, the DBC, SMBus and variable definitions are fetched again when the
                 // test ID changed or none are loaded. Then the cell height is rechecked.
-                if (aux.bTestIDChange || Grouping.GetAllSignalAndVarCount(_channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup) == 0)
+                if (aux.bTestIDChange || Grouping.GetAllSignalAndVarCount(_channel.ListDbc, _channel.Smbus, _channel.CusVarGroup) == 0)
                 {
-                    GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata((CurrentClient as Network.OnLine).SvrIP, (byte)_channel.DevType, _channel.DevID,
-                        _channel.UnitID, _channel.ChlID, _channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup, _channel.TestID);
+                    DBC.Net.DBCDecode.GetChlDBCdata((CurrentClient as Network.OnLine).SvrIP, (byte)_channel.DevType, _channel.DevID,
+                        _channel.UnitID, _channel.ChlID, _channel.ListDbc, _channel.Smbus, _channel.CusVarGroup, _channel.TestID);
                     CellHeightChanged(rect);
                     // The requery flag is cleared only once something was loaded, so an empty
                     // result is fetched again on the next paint.
-                    if (Grouping.GetAllSignalAndVarCount(_channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup) > 0)
+                    if (Grouping.GetAllSignalAndVarCount(_channel.ListDbc, _channel.Smbus, _channel.CusVarGroup) > 0)
                     {
                         _channel.bRequery = false;
                     }
                 }
             }
-            //GARRAVEX
-            foreach (Common.GARRAVEX garravex in _channel.ListGarravex)
+            //DBC
+            foreach (Common.DBC dbc in _channel.ListDbc)
             {
-                foreach (Common.GARRAVEXMessage Message in garravex.messages)
+                foreach (Common.DBCMessage Message in dbc.messages)
                 {
-                    foreach (Common.GARRAVEXSignal signal in Message.vSignals)
+                    foreach (Common.DBCSignal signal in Message.vSignals)
                     {
                         string name = signal.strName;
                         // When comments are enabled and present, the comment replaces the name,
                         // both for the hide check and for display.
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(signal.strComment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(signal.strComment))
                         {
                             name = signal.strComment;
                         }
@@ -1016,10 +1016,10 @@ namespace BTS.ChlView
                             {
                                 // The decoded raw and scaled values are stored back into the
                                 // shared signal object.
-                                signal.nRawValue = Common.GARRAVEX.GetRawValue(aux.ListData, (int)signal.DataPos, (int)signal.iLength);
-                                signal.dValue = Common.GARRAVEX.GetValue(signal.nRawValue, signal.dFactor, signal.dOffset, signal.IsSigned, (int)signal.iLength);
+                                signal.nRawValue = Common.DBC.GetRawValue(aux.ListData, (int)signal.DataPos, (int)signal.iLength);
+                                signal.dValue = Common.DBC.GetValue(signal.nRawValue, signal.dFactor, signal.dOffset, signal.IsSigned, (int)signal.iLength);
                                 string strValue = string.Format("{0}{1}", signal.dValue, signal.Unit);
-                                DrawSingleGARRAVEXAux(g, rtAux, brush, strValue);
+                                DrawSingleDBCAux(g, rtAux, brush, strValue);
                                 NextAuxRect(ref rtAux);
                             }
                         }
@@ -1039,7 +1039,7 @@ namespace BTS.ChlView
                             continue;
                         }
                         string name = bit.Name;
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
                         {
                             name = bit.Comment;
                         }
@@ -1049,10 +1049,10 @@ namespace BTS.ChlView
                         {
                             if (bit.AuxID == (int)aux.AuxID)
                             {
-                                var nValue = Common.GARRAVEX.GetRawValue(aux.ListData, (int)bit.DataPos, (int)bit.Length);
-                                double dValue = Common.GARRAVEX.GetValue(nValue, bit.nFormat, (int)bit.Length);
+                                var nValue = Common.DBC.GetRawValue(aux.ListData, (int)bit.DataPos, (int)bit.Length);
+                                double dValue = Common.DBC.GetValue(nValue, bit.nFormat, (int)bit.Length);
                                 string strValue = string.Format("{0}{1}", dValue, bit.Unit);
-                                DrawSingleGARRAVEXAux(g, rtAux, brush, strValue);
+                                DrawSingleDBCAux(g, rtAux, brush, strValue);
                                 NextAuxRect(ref rtAux);
                             }
                         }
@@ -1068,9 +1068,9 @@ namespace BTS.ChlView
                     {
                         // The 32 raw bits are reinterpreted as an IEEE float, not converted
                         // numerically.
-                        float fValue = BitConverter.ToSingle(BitConverter.GetBytes(Common.GARRAVEX.GetRawValue(aux.ListData, (int)var.DataPos, 32)), 0);
+                        float fValue = BitConverter.ToSingle(BitConverter.GetBytes(Common.DBC.GetRawValue(aux.ListData, (int)var.DataPos, 32)), 0);
                         string strValue = string.Format("{0}{1}", fValue, var.Unit);
-                        DrawSingleGARRAVEXAux(g, rtAux, brush, strValue);
+                        DrawSingleDBCAux(g, rtAux, brush, strValue);
                         NextAuxRect(ref rtAux);
                     }
                 }
@@ -1078,7 +1078,7 @@ namespace BTS.ChlView
         }
 
         //绘制DBC一个辅助值用于区分字符串
-        private void DrawSingleGARRAVEXAux(Graphics g, Rectangle rect, SolidBrush brush, string strValue)
+        private void DrawSingleDBCAux(Graphics g, Rectangle rect, SolidBrush brush, string strValue)
         {
             g.DrawString(strValue, _panelChlView.CellFont, brush, rect, _panelChlView._stringFormatFar);
         }

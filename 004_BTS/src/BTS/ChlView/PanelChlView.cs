@@ -170,7 +170,7 @@ namespace BTS.ChlView
             }
             return brush;
         }
-        internal SolidBrush GetGARRAVEXBrush(Channel chl, int nAuxID = 0)
+        internal SolidBrush GetDBCBrush(Channel chl, int nAuxID = 0)
         {
             SolidBrush brush = _brushDefault;
             ChlColor.type t = ChlColor.GetType(chl);

@@ -9,7 +9,7 @@ using Common;
 using static Common.Unit;
 using BTSDALib.Export;
 using BTSDALib.Command;
-using GARRAVEX.Net;
+using DBC.Net;
 using Common.Ndc;
 using static Common.Nda.Curve;
 using BTS.CurrentView.QuavilorReport;

@@ -8,7 +8,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using AutoLine;
-using GARRAVEX.Net;
+using DBC.Net;
 
 namespace BTS.MiniCell352
 {

@@ -27,7 +27,7 @@ using static System.ComponentModel.Design.ObjectSelectorEditor;
 using Common.Log;
 using static System.Net.Mime.MediaTypeNames;
 using CommonCtrl;
-using GARRAVEX.Net;
+using DBC.Net;
 using Merry_BurninIn;
 using PlcStatus = Common.Device.PlcStatus;
 namespace BTS.MiniCell352

@@ -283,7 +283,7 @@ namespace BTS.MiniCell352
         /// <summary> 
         /// DBC数据库设置
         /// </summary>  
-        private AutoLineConfigGARRAVEXName _ConfigGARRAVEXName = new AutoLineConfigGARRAVEXName();
+        private AutoLineConfigDBCName _ConfigDBCName = new AutoLineConfigDBCName();
         private Button btnOK;
         private Button btnCancel;
         private TabControl tabConfig;
@@ -338,7 +338,7 @@ namespace BTS.MiniCell352
             _configDevRemark.TopLevel = false;
             autoLineConfigPrt.TopLevel = false;
             _configExportData.TopLevel = false;
-            _ConfigGARRAVEXName.TopLevel = false;
+            _ConfigDBCName.TopLevel = false;
 
             _listAllParms.Add(_configDevInfo);
             _listAllParms.Add(_configParam);
@@ -379,7 +379,7 @@ namespace BTS.MiniCell352
             _listAllParms.Add(_configDevRemark);
             _listAllParms.Add(autoLineConfigPrt);
             _listAllParms.Add(_configExportData);
-            _listAllParms.Add(_ConfigGARRAVEXName);
+            _listAllParms.Add(_ConfigDBCName);
         }
 
         /// <summary>
@@ -864,7 +864,7 @@ namespace BTS.MiniCell352
             {
                 AddTable(Resource.FoolProof, _configStay);
                 AddTable(Resource.ResultJudg, _configJudgResult);
-                AddTable(Resource.TestParam, _ConfigGARRAVEXName);
+                AddTable(Resource.TestParam, _ConfigDBCName);
             }
             else if (_sysConfigParam.sysSet.StartModee == SystemSet.StartMode.Z_PreCharge)
             {//预充电装置

@@ -414,7 +414,7 @@ namespace BTS.PipeAPI
             XmlNode xmlList = FirstChlNode(xmlRoot, "list");
             if (xmlList != null)
             {
-                _canID = InnerTextStr(xmlList, "GARRAVEX_CAN");
+                _canID = InnerTextStr(xmlList, "DBC_CAN");
 
                 XmlNode xmlStart = FirstChlNode(xmlList, "start");
                 while (xmlStart != null)
@@ -472,7 +472,7 @@ namespace BTS.PipeAPI
                 {
                     SetAttribute(_xmlDoc, xmlList, "count", _listChl.Count.ToString());
 
-                    SetAttribute(_xmlDoc, xmlList, "GARRAVEX_CAN", _canID);
+                    SetAttribute(_xmlDoc, xmlList, "DBC_CAN", _canID);
 
                     foreach (var item in _listChl)
                     {

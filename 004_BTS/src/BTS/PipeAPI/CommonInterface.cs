@@ -282,8 +282,8 @@ namespace BTS.PipeAPI
                     file.FilePathMain = path;
                     if (file.OpenFile(true))
                     {
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, file.ListGarravex, file.Smbus, file.CusVarGroup, chl.TestID);
-                        file.SetGARRAVEXSignal();
+                        DBC.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, file.ListDbc, file.Smbus, file.CusVarGroup, chl.TestID);
+                        file.SetDBCSignal();
                         file.SetDicSmbusBit();
                         file.SetDicCustomVar();
                         for (uint i = pack.Chl.Item2; i < pack.Chl.Item2 + pack.Chl.Item3; i++)
@@ -312,17 +312,17 @@ namespace BTS.PipeAPI
                                     df.Temp = file.Temp(Unit.UnitIndex.Temp);
 
                                     #region dbc数据
-                                    var dbcdata = file.GetAllGarravex();
-                                    foreach (var garravex in dbcdata)
+                                    var dbcdata = file.GetAllDbc();
+                                    foreach (var dbc in dbcdata)
                                     {
-                                        file.Seek(file.SetGARRAVEXAuxID(garravex.Item3.AuxID), i);
-                                        PacketDownloadResp.GARRAVEXData data = new PacketDownloadResp.GARRAVEXData();
-                                        data.MessageName = garravex.Item2[1];
-                                        data.SignalName = garravex.Item3.strName;
-                                        data.SignalRemark = garravex.Item3.strComment;
-                                        data.Value = file.GarravexValue(garravex.Item3).ToString();
-                                        data.Unit = garravex.Item3.Unit;
-                                        df.ListGarravexData.Add(data);
+                                        file.Seek(file.SetDBCAuxID(dbc.Item3.AuxID), i);
+                                        PacketDownloadResp.DBCData data = new PacketDownloadResp.DBCData();
+                                        data.MessageName = dbc.Item2[1];
+                                        data.SignalName = dbc.Item3.strName;
+                                        data.SignalRemark = dbc.Item3.strComment;
+                                        data.Value = file.DbcValue(dbc.Item3).ToString();
+                                        data.Unit = dbc.Item3.Unit;
+                                        df.ListDbcData.Add(data);
                                     }
                                     #endregion
 
@@ -330,7 +330,7 @@ namespace BTS.PipeAPI
                                     var smbusdata = file.GetAllSmbus();
                                     foreach (var smbus in smbusdata)
                                     {
-                                        file.Seek(file.SetGARRAVEXAuxID(smbus.Item3.AuxID), i);
+                                        file.Seek(file.SetDBCAuxID(smbus.Item3.AuxID), i);
                                         PacketDownloadResp.SmbusData data = new PacketDownloadResp.SmbusData();
                                         data.ChipName = smbus.Item2[1];
                                         data.RegisterName = smbus.Item2[2];
@@ -346,7 +346,7 @@ namespace BTS.PipeAPI
                                     var cusvardata = file.GetAllCustomVar();
                                     foreach (var cusvar in cusvardata)
                                     {
-                                        file.Seek(file.SetGARRAVEXAuxID(cusvar.Item3.AuxID), i);
+                                        file.Seek(file.SetDBCAuxID(cusvar.Item3.AuxID), i);
                                         PacketDownloadResp.GroupData data = new PacketDownloadResp.GroupData();
                                         data.Name = cusvar.Item3.Name;
                                         data.Value = file.CustomVarValue(cusvar.Item3).ToString();
@@ -391,8 +391,8 @@ namespace BTS.PipeAPI
                     file.FilePathMain = path;
                     if (file.OpenFile(true))
                     {
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, file.ListGarravex, file.Smbus, file.CusVarGroup, chl.TestID);
-                        file.SetGARRAVEXSignal();
+                        DBC.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, file.ListDbc, file.Smbus, file.CusVarGroup, chl.TestID);
+                        file.SetDBCSignal();
                         file.SetDicSmbusBit();
                         file.SetDicCustomVar();
 
@@ -456,17 +456,17 @@ namespace BTS.PipeAPI
                                     data.Dcir = SystemUnit.ToDisplayValue(dcir.DCIR, Unit.UnitIndex.Resistance);
                                 }
                                 #region dbc数据
-                                var dbcdata = file.GetAllGarravex();
-                                foreach (var garravex in dbcdata)
+                                var dbcdata = file.GetAllDbc();
+                                foreach (var dbc in dbcdata)
                                 {
-                                    file.Seek(file.SetGARRAVEXAuxID(garravex.Item3.AuxID), step.EndSeqID);
-                                    PacketDownloadStepLayerResp.GARRAVEXData dbcdata1 = new PacketDownloadStepLayerResp.GARRAVEXData();
-                                    dbcdata1.MessageName = garravex.Item2[1];
-                                    dbcdata1.SignalName = garravex.Item3.strName;
-                                    dbcdata1.SignalRemark = garravex.Item3.strComment;
-                                    dbcdata1.Value = file.GarravexValue(garravex.Item3).ToString();
-                                    dbcdata1.Unit = garravex.Item3.Unit;
-                                    data.ListGarravexData.Add(dbcdata1);
+                                    file.Seek(file.SetDBCAuxID(dbc.Item3.AuxID), step.EndSeqID);
+                                    PacketDownloadStepLayerResp.DBCData dbcdata1 = new PacketDownloadStepLayerResp.DBCData();
+                                    dbcdata1.MessageName = dbc.Item2[1];
+                                    dbcdata1.SignalName = dbc.Item3.strName;
+                                    dbcdata1.SignalRemark = dbc.Item3.strComment;
+                                    dbcdata1.Value = file.DbcValue(dbc.Item3).ToString();
+                                    dbcdata1.Unit = dbc.Item3.Unit;
+                                    data.ListDbcData.Add(dbcdata1);
                                 }
                                 #endregion
 
@@ -474,7 +474,7 @@ namespace BTS.PipeAPI
                                 var smbusdata = file.GetAllSmbus();
                                 foreach (var smbus in smbusdata)
                                 {
-                                    file.Seek(file.SetGARRAVEXAuxID(smbus.Item3.AuxID), step.EndSeqID);
+                                    file.Seek(file.SetDBCAuxID(smbus.Item3.AuxID), step.EndSeqID);
                                     PacketDownloadStepLayerResp.SmbusData data2 = new PacketDownloadStepLayerResp.SmbusData();
                                     data2.ChipName = smbus.Item2[1];
                                     data2.RegisterName = smbus.Item2[2];
@@ -490,7 +490,7 @@ namespace BTS.PipeAPI
                                 var cusvardata = file.GetAllCustomVar();
                                 foreach (var cusvar in cusvardata)
                                 {
-                                    file.Seek(file.SetGARRAVEXAuxID(cusvar.Item3.AuxID), step.EndSeqID);
+                                    file.Seek(file.SetDBCAuxID(cusvar.Item3.AuxID), step.EndSeqID);
                                     PacketDownloadStepLayerResp.GroupData data3 = new PacketDownloadStepLayerResp.GroupData();
                                     data3.Name = cusvar.Item3.Name;
                                     data3.Value = file.CustomVarValue(cusvar.Item3).ToString();
@@ -957,13 +957,13 @@ namespace BTS.PipeAPI
                         }
                         else
                         {
-                            if (step.ListGarravex.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
+                            if (step.ListDbc.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
                             {
                                 int BarCHLight = 0;
                                 Int32.TryParse(pack.CanID, out BarCHLight);
                                 if (BarCHLight > 0)
                                 {
-                                    step.ListGarravex.First().CanID = (uint)BarCHLight;
+                                    step.ListDbc.First().CanID = (uint)BarCHLight;
                                 }
                             }
                             step.StepFileName = Path.GetFileName(item.Value.Item3);

@@ -30,10 +30,10 @@ namespace BTS.PipeAPI
             set { _listDf = value; }
         }
         /// <summary>
-        /// One CAN signal decoded from a GARRAVEX definition. All fields are kept as already-formatted
+        /// One CAN signal decoded from a DBC definition. All fields are kept as already-formatted
         /// strings and written as they are.
         /// </summary>
-        public class GARRAVEXData
+        public class DBCData
         {
             public string MessageName { get; set; }
             public string SignalName { get; set; }
@@ -75,11 +75,11 @@ namespace BTS.PipeAPI
             public double Cap { get; set; }
             public double Eng { get; set; }
             public double Temp { get; set; }
-            private List<GARRAVEXData> _listGarravexData = new List<GARRAVEXData>();
-            public List<GARRAVEXData> ListGarravexData
+            private List<DBCData> _listDbcData = new List<DBCData>();
+            public List<DBCData> ListDbcData
             {
-                get { return _listGarravexData; }
-                set { _listGarravexData = value; }
+                get { return _listDbcData; }
+                set { _listDbcData = value; }
             }
             private List<SmbusData> _listSmbusData = new List<SmbusData>();
             public List<SmbusData> ListSmbusData
@@ -153,11 +153,11 @@ namespace BTS.PipeAPI
                         SetAttribute(_xmlDoc, nodeData, "cap", it.Cap.ToString());
                         SetAttribute(_xmlDoc, nodeData, "eng", it.Eng.ToString());
                         SetAttribute(_xmlDoc, nodeData, "temp", it.Temp.ToString());
-                        if (it.ListGarravexData.Count > 0)
+                        if (it.ListDbcData.Count > 0)
                         {
-                            foreach (var subit in it.ListGarravexData)
+                            foreach (var subit in it.ListDbcData)
                             {
-                                XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "GARRAVEX");
+                                XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "DBC");
                                 SetAttribute(_xmlDoc, nodeSubData, "message_name", subit.MessageName);
                                 SetAttribute(_xmlDoc, nodeSubData, "signal_name", subit.SignalName);
                                 SetAttribute(_xmlDoc, nodeSubData, "signal_remark", subit.SignalRemark);
@@ -165,13 +165,13 @@ namespace BTS.PipeAPI
                                 SetAttribute(_xmlDoc, nodeSubData, "unit", subit.Unit);
                             }
                         }
-                        // Custom group values go out under the element name "GARRAVEXCustom", even
+                        // Custom group values go out under the element name "DBCCustom", even
                         // though they come from ListGroupData.
                         if (it.ListGroupData.Count > 0)
                         {
                             foreach (var subit in it.ListGroupData)
                             {
-                                XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "GARRAVEXCustom");
+                                XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "DBCCustom");
                                 SetAttribute(_xmlDoc, nodeSubData, "custom_name", subit.Name);
                                 SetAttribute(_xmlDoc, nodeSubData, "value", subit.Value);
                             }

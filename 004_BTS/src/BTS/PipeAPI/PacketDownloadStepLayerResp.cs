@@ -21,7 +21,7 @@ namespace BTS.PipeAPI
             get { return _listStepData; }
             set { _listStepData = value; }
         }
-        public class GARRAVEXData
+        public class DBCData
         {
             public string MessageName { get; set; }
             public string SignalName { get; set; }
@@ -68,11 +68,11 @@ namespace BTS.PipeAPI
             /// current-culture formatting.
             /// </summary>
             public double Dcir { get; set; }
-            private List<GARRAVEXData> _listGarravexData = new List<GARRAVEXData>();
-            public List<GARRAVEXData> ListGarravexData
+            private List<DBCData> _listDbcData = new List<DBCData>();
+            public List<DBCData> ListDbcData
             {
-                get { return _listGarravexData; }
-                set { _listGarravexData = value; }
+                get { return _listDbcData; }
+                set { _listDbcData = value; }
             }
             private List<SmbusData> _listSmbusData = new List<SmbusData>();
             public List<SmbusData> ListSmbusData
@@ -142,14 +142,14 @@ namespace BTS.PipeAPI
                             SetAttribute(_xmlDoc, nodeData, "cap", item.Cap.ToString());
                             SetAttribute(_xmlDoc, nodeData, "eng", item.Eng.ToString());
                             SetAttribute(_xmlDoc, nodeData, "dcir", item.Dcir.ToString());
-                            // A step's children are written as all GARRAVEX entries first, then
-                            // GARRAVEXCustom, then SMBUS. Readers that rely on this order depend on the
+                            // A step's children are written as all DBC entries first, then
+                            // DBCCustom, then SMBUS. Readers that rely on this order depend on the
                             // order of these three blocks.
-                            if (item.ListGarravexData.Count > 0)
+                            if (item.ListDbcData.Count > 0)
                             {
-                                foreach (var subit in item.ListGarravexData)
+                                foreach (var subit in item.ListDbcData)
                                 {
-                                    XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "GARRAVEX");
+                                    XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "DBC");
                                     SetAttribute(_xmlDoc, nodeSubData, "message_name", subit.MessageName);
                                     SetAttribute(_xmlDoc, nodeSubData, "signal_name", subit.SignalName);
                                     SetAttribute(_xmlDoc, nodeSubData, "signal_remark", subit.SignalRemark);
@@ -161,8 +161,8 @@ namespace BTS.PipeAPI
                             {
                                 foreach (var subit in item.ListGroupData)
                                 {
-                                    // Group data is written under the element name "GARRAVEXCustom".
-                                    XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "GARRAVEXCustom");
+                                    // Group data is written under the element name "DBCCustom".
+                                    XmlNode nodeSubData = GetChlNode(_xmlDoc, nodeData, "DBCCustom");
                                     SetAttribute(_xmlDoc, nodeSubData, "custom_name", subit.Name);
                                     SetAttribute(_xmlDoc, nodeSubData, "value", subit.Value);
                                 }

@@ -78,7 +78,7 @@ namespace BTS.PipeAPI
                             // auxiliary entries.
                             if (it.Item2 == 0)
                             {
-                                EncodeGarravex(Chl, nodeInquire);
+                                EncodeDbc(Chl, nodeInquire);
                             }
                         }
                     }
@@ -87,39 +87,39 @@ namespace BTS.PipeAPI
             return base.Encode();
         }
         /// <summary>
-        /// Appends the GARRAVEX and SMBUS elements decoded from each virtual auxiliary channel's raw
+        /// Appends the DBC and SMBUS elements decoded from each virtual auxiliary channel's raw
         /// data. An empty list adds nothing.
         /// </summary>
-        void EncodeGarravex(Common.Channel chl, XmlNode nodeChl)
+        void EncodeDbc(Common.Channel chl, XmlNode nodeChl)
         {
             if (chl.ListVirtualAuxChl.Count <= 0) return;
 
             foreach (var it in chl.ListVirtualAuxChl)
             {
-                // Definitions are reloaded only when a requery is flagged and either the GARRAVEX list
+                // Definitions are reloaded only when a requery is flagged and either the DBC list
                 // or the SMBus chip list is empty.
                 if (chl.bRequery)
                 {
-                    if ((chl.ListGarravex.Count == 0) || (chl.Smbus.listChip.Count == 0))
+                    if ((chl.ListDbc.Count == 0) || (chl.Smbus.listChip.Count == 0))
                     {
-                        chl.ListGarravex.Clear();
-                        GARRAVEX.Net.GARRAVEXDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.ListGarravex, chl.Smbus, chl.CusVarGroup, chl.TestID);
+                        chl.ListDbc.Clear();
+                        DBC.Net.DBCDecode.GetChlDBCdata(chl.SvrIP, (byte)chl.DevType, chl.DevID, chl.UnitID, chl.ChlID, chl.ListDbc, chl.Smbus, chl.CusVarGroup, chl.TestID);
                     }
                 }
-                foreach (Common.GARRAVEX garravex in chl.ListGarravex)
+                foreach (Common.DBC dbc in chl.ListDbc)
                 {
-                    foreach (var message in garravex.messages)
+                    foreach (var message in dbc.messages)
                     {
                         foreach (var signal in message.vSignals)
                         {
-                            XmlNode nodeSig = GetChlNode(_xmlDoc, nodeChl, "GARRAVEX");
+                            XmlNode nodeSig = GetChlNode(_xmlDoc, nodeChl, "DBC");
                             SetAttribute(_xmlDoc, nodeSig, "message_name", message.Name);
                             SetAttribute(_xmlDoc, nodeSig, "signal_name", signal.strName);
                             SetAttribute(_xmlDoc, nodeSig, "signal_remark", signal.strComment);
                             // The decoded values are stored back on the shared signal objects, so
                             // the last virtual channel's values remain afterwards.
-                            signal.nRawValue = Common.GARRAVEX.GetRawValue(it.ListData, (int)(signal.DataPos), (int)(signal.iLength));
-                            signal.dValue = Common.GARRAVEX.GetValue(signal.nRawValue, signal.dFactor, signal.dOffset, signal.IsSigned, (int)signal.iLength);
+                            signal.nRawValue = Common.DBC.GetRawValue(it.ListData, (int)(signal.DataPos), (int)(signal.iLength));
+                            signal.dValue = Common.DBC.GetValue(signal.nRawValue, signal.dFactor, signal.dOffset, signal.IsSigned, (int)signal.iLength);
                             SetAttribute(_xmlDoc, nodeSig, "value", signal.dValue.ToString());
                             SetAttribute(_xmlDoc, nodeSig, "unit", signal.Unit);
                         }
@@ -138,7 +138,7 @@ namespace BTS.PipeAPI
                             SetAttribute(_xmlDoc, bitreg, "bit_remark", bit.Comment);
                             // SMBus bits are decoded with their own format code and length, taken
                             // from the same raw buffer as the signals.
-                            double v = Common.GARRAVEX.GetValue(Common.GARRAVEX.GetRawValue(it.ListData, (int)(bit.DataPos), (int)(bit.Length)), bit.nFormat, (int)bit.Length);
+                            double v = Common.DBC.GetValue(Common.DBC.GetRawValue(it.ListData, (int)(bit.DataPos), (int)(bit.Length)), bit.nFormat, (int)bit.Length);
                             SetAttribute(_xmlDoc, bitreg, "value", v.ToString());
                             SetAttribute(_xmlDoc, bitreg, "unit", bit.Unit);
                         }

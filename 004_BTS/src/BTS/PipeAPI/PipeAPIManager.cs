@@ -596,14 +596,14 @@ namespace BTS.PipeAPI
                     }
                     continue;
                 }
-                if (step.ListGarravex.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
+                if (step.ListDbc.Count > 0 && !string.IsNullOrWhiteSpace(pack.CanID))
                 {
                     int id = 0;
                     if (int.TryParse(pack.CanID, out id))
                     {
                         if (id > 0)
                         {
-                            step.ListGarravex.First().CanID = (uint)id;
+                            step.ListDbc.First().CanID = (uint)id;
                         }
                     }
                 }

@@ -26,7 +26,7 @@ using Path = System.IO.Path;
 
 namespace WpfBTS.ChlView
 {
-    using GARRAVEX = Common.GARRAVEX;
+    using DBC = Common.DBC;
     public abstract class BatteryBase
     {
         protected Rect _rect = new Rect(0, 0, 0, 0); //dc区域
@@ -488,27 +488,27 @@ namespace WpfBTS.ChlView
                 nCount++;
             }
         }
-        protected int GARRAVEXAuxRows(List<GARRAVEX> listGarravex,Grouping cusVarGroup, List<string> listHideParam)
+        protected int DBCAuxRows(List<DBC> listDbc,Grouping cusVarGroup, List<string> listHideParam)
         {
             int nCount = 0;
-            foreach (GARRAVEX garravex in listGarravex)
+            foreach (DBC dbc in listDbc)
             {
-                for (int i = 0; i < garravex.messages.Count; i++)
+                for (int i = 0; i < dbc.messages.Count; i++)
                 {
-                    for (int j = 0; j < garravex.messages[i].vSignals.Count; j++)
+                    for (int j = 0; j < dbc.messages[i].vSignals.Count; j++)
                     {
                         // Signals marked R and signals with no control type are never counted.
                         // Custom group names are counted afterwards, each against the same hide
                         // list.
-                        if (garravex.messages[i].vSignals[j].ReadWrite == GARRAVEX.ReadWrite.R)
+                        if (dbc.messages[i].vSignals[j].ReadWrite == DBC.ReadWrite.R)
                         {
                             continue;
                         }
-                        if (garravex.messages[i].vSignals[j].CtrlType == GARRAVEX.CtrlSignalType.GARRAVEX_NULL) //不是数据类型
+                        if (dbc.messages[i].vSignals[j].CtrlType == DBC.CtrlSignalType.DBC_NULL) //不是数据类型
                         {
                             continue;
                         }
-                        string strName = garravex.messages[i].vSignals[j].strName;
+                        string strName = dbc.messages[i].vSignals[j].strName;
                         if (!listHideParam.Contains(strName))
                         {
                             nCount++;

@@ -2,7 +2,7 @@ using Common;
 using static Common.Nda.Curve;
 using Common.Ndc;
 using Curve;
-using GARRAVEX.Net;
+using DBC.Net;
 using Network;
 using System;
 using static ZedGraph.GraphPaneBorderSides;
@@ -115,11 +115,11 @@ namespace WpfBTS.ChlView
             }
 
             // Up to here the count is in half-row slots (two values per row); dividing converts to
-            // rows. Example: 5 slots become 6, then 3 rows. GARRAVEX and SMBus values are added
-            // afterwards as whole rows because DrawAuxGARRAVEX puts one per row.
+            // rows. Example: 5 slots become 6, then 3 rows. DBC and SMBus values are added
+            // afterwards as whole rows because DrawAuxDBC puts one per row.
             nHasAuxRows /= 2;
 
-            nHasAuxRows += GARRAVEXAuxRows(ChlItem.ListGarravex, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
+            nHasAuxRows += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
             nHasAuxRows += SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
             return nHasAuxRows;
         }
@@ -1072,7 +1072,7 @@ namespace WpfBTS.ChlView
 
             if (_channel.ListVirtualAuxChl != null && _channel.ListVirtualAuxChl.Count > 0)
             {
-                DrawAuxGARRAVEX(g, ref rectAux, ref rectValue);
+                DrawAuxDBC(g, ref rectAux, ref rectValue);
             }
         }
         private void DrawAux(System.Windows.Media.DrawingContext g, Rect rect)
@@ -1344,7 +1344,7 @@ namespace WpfBTS.ChlView
 
             if (_channel.ListVirtualAuxChl != null && _channel.ListVirtualAuxChl.Count > 0)
             {
-                DrawAuxGARRAVEX(g, ref rectAux, ref rectValue);
+                DrawAuxDBC(g, ref rectAux, ref rectValue);
             }
         }
 
@@ -1677,35 +1677,35 @@ namespace WpfBTS.ChlView
             DrawingContextJustify(g, rect, strValueType, strValue, Unit.type.ANY, isWarn);
         }
 
-        private void DrawAuxGARRAVEX(System.Windows.Media.DrawingContext g, ref Rect rtAux, ref Rect rtValue)
+        private void DrawAuxDBC(System.Windows.Media.DrawingContext g, ref Rect rtAux, ref Rect rtValue)
         {
-            // The GARRAVEX/SMBus definitions are reloaded from the server only while bRequery is set
+            // The DBC/SMBus definitions are reloaded from the server only while bRequery is set
             // and the test ID changed or decoding is still needed; the flag is cleared once
             // decoding no longer asks for it, so the query is not repeated every frame.
             if (this._channel.bRequery)
             {
                 //如果测试ID发生变化，重新解析
-                if (this._channel.bTestIDChange || Common.Grouping.QueryDecodeGarravexSmbus(this._channel.ListGarravex, this._channel.Smbus))
+                if (this._channel.bTestIDChange || Common.Grouping.QueryDecodeDbcSmbus(this._channel.ListDbc, this._channel.Smbus))
                 {
-                    GARRAVEXDecode.GetChlDBCdata(WpfCommon.RuntimeData.CurrClient.SvrIP, (byte)_channel.DevType, _channel.DevID, _channel.UnitID, _channel.ChlID, this._channel.ListGarravex,
+                    DBCDecode.GetChlDBCdata(WpfCommon.RuntimeData.CurrClient.SvrIP, (byte)_channel.DevType, _channel.DevID, _channel.UnitID, _channel.ChlID, this._channel.ListDbc,
                         this._channel.Smbus, this._channel.CusVarGroup, _channel.TestID);
                     // Reloading can change the number of signal rows, so the height check is armed
                     // again before it runs.
                     IsCheckHeightChanged = true;
                     CellHeightChanged(_rect);
 
-                    if (!Common.Grouping.QueryDecodeGarravexSmbus(this._channel.ListGarravex, this._channel.Smbus))
+                    if (!Common.Grouping.QueryDecodeDbcSmbus(this._channel.ListDbc, this._channel.Smbus))
                     {
                         this._channel.bRequery = false;
                     }
                 }
             }
 
-            foreach (Common.GARRAVEX garravex in this._channel.ListGarravex)
+            foreach (Common.DBC dbc in this._channel.ListDbc)
             {
-                foreach (GARRAVEXMessage msg in garravex.messages)
+                foreach (DBCMessage msg in dbc.messages)
                 {
-                    foreach (GARRAVEXSignal Sig in msg.vSignals)
+                    foreach (DBCSignal Sig in msg.vSignals)
                     {
                         VirtualAuxChl VirtualAux = this._channel.ListVirtualAuxChl.Find(p => 
                         p.AuxID == Sig.AuxID);
@@ -1714,23 +1714,23 @@ namespace WpfBTS.ChlView
                         {
                             //信号量名
                             string strSigName = Sig.strName;
-                            if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
+                            if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
                             {
                                 strSigName = Sig.strComment;
                             }
 
                             // Control signals and write-only signals are never shown; only
                             // readable signals bound to a virtual aux channel get a row.
-                            if ((Sig.CtrlType != Common.GARRAVEX.CtrlSignalType.CSIGNAL) && (Sig.ReadWrite != Common.GARRAVEX.ReadWrite.WRITE) &&
+                            if ((Sig.CtrlType != Common.DBC.CtrlSignalType.CSIGNAL) && (Sig.ReadWrite != Common.DBC.ReadWrite.WRITE) &&
                                 !_systemConfig.ListHideLargeAuxParam.Contains(strSigName) && (Sig.AuxID == VirtualAux.AuxID))
                             {
-                                NextGARRAVEXAuxRect(rtAux, ref rtValue);
+                                NextDBCAuxRect(rtAux, ref rtValue);
                                 // The raw value and decoded value are stored back on the signal
                                 // object, so other readers of Sig see the last drawn value.
-                                Sig.nRawValue = Common.GARRAVEX.GetRawValue(VirtualAux.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
+                                Sig.nRawValue = Common.DBC.GetRawValue(VirtualAux.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
 
                                 string strValue;
-                                Sig.dValue = Common.GARRAVEX.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out strValue, Sig.DataType, Sig.DataFormat);
+                                Sig.dValue = Common.DBC.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out strValue, Sig.DataType, Sig.DataFormat);
 
                                 string strValue1 = string.Format("{0}", strValue);
                                 if (!string.IsNullOrEmpty(Sig.Unit))
@@ -1760,15 +1760,15 @@ namespace WpfBTS.ChlView
                             {
                                 //信号量名
                                 string strSigName = bit.Name;
-                                if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
+                                if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
                                 {
                                     strSigName = bit.Comment;
                                 }
 
                                 if (!_systemConfig.ListHideLargeAuxParam.Contains(strSigName) && (bit.AuxID == VirtualAux.AuxID))
                                 {
-                                    NextGARRAVEXAuxRect(rtAux, ref rtValue);
-                                    double dValue = Common.GARRAVEX.GetValue(Common.GARRAVEX.GetRawValue(VirtualAux.ListData, (int)bit.DataPos, (int)bit.Length), bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
+                                    NextDBCAuxRect(rtAux, ref rtValue);
+                                    double dValue = Common.DBC.GetValue(Common.DBC.GetRawValue(VirtualAux.ListData, (int)bit.DataPos, (int)bit.Length), bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
                                     string strValue = string.Format("{0}", dValue);
                                     if (!string.IsNullOrEmpty(bit.Unit))
                                     {
@@ -1786,7 +1786,7 @@ namespace WpfBTS.ChlView
             {
                 if (!_systemConfig.ListHideLargeAuxParam.Contains(cusVar.Name))
                 {
-                    NextGARRAVEXAuxRect(rtAux, ref rtValue);
+                    NextDBCAuxRect(rtAux, ref rtValue);
                     string strValue = cusVar.GetValue(_channel.ListVirtualAuxChl);
                     string strValue1 = cusVar.Name;
                     if (!string.IsNullOrEmpty(cusVar.Unit))
@@ -1798,13 +1798,13 @@ namespace WpfBTS.ChlView
             }
         }
 
-        private void NextGARRAVEXAuxRect(Rect rtAux, ref Rect rect)
+        private void NextDBCAuxRect(Rect rtAux, ref Rect rect)
         {
             rect.X = rtAux.X;
             rect.Y += _panelChlView.CellValueAuxHeight;
         }
 
-        private void DrawSingleGARRAVEXAux(System.Windows.Media.DrawingContext g, Rect rect, string strValueName, string strValue)
+        private void DrawSingleDBCAux(System.Windows.Media.DrawingContext g, Rect rect, string strValueName, string strValue)
         {
             Rect rect1 = new Rect(rect.X + 2, rect.Y, rect.Width * 2 / 3, rect.Height);
             g.DrawText(GetFormattedText(strValueName, _panelChlView.FontSolidColorBrush, rect1), rect1.Location);

@@ -1,5 +1,5 @@
 using Common;
-using GARRAVEX.Net;
+using DBC.Net;
 using System;
 using static ZedGraph.GraphPaneBorderSides;
 using System.Collections.Generic;
@@ -101,9 +101,9 @@ namespace WpfBTS.ChlView
             if (nCount % 2 != 0) nCount++;
             nCount /= 2;
 
-            // GARRAVEX, SMBus and custom-variable rows are added after the halving because
-            // NextGARRAVEXAuxRect puts each of them on its own full-width row.
-            nCount += GARRAVEXAuxRows(ChlItem.ListGarravex, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
+            // DBC, SMBus and custom-variable rows are added after the halving because
+            // NextDBCAuxRect puts each of them on its own full-width row.
+            nCount += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideLargeAuxParam);
 
             nCount += SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
             
@@ -1041,7 +1041,7 @@ namespace WpfBTS.ChlView
 
             if (_channel.ListVirtualAuxChl != null && _channel.ListVirtualAuxChl.Count > 0)
             {
-                DrawAuxGARRAVEX(g, ref rt, ref rtValue);
+                DrawAuxDBC(g, ref rt, ref rtValue);
             }
         }
 
@@ -1270,10 +1270,10 @@ namespace WpfBTS.ChlView
 
             CellHeightChanged(_rect);
 
-            //GARRAVEX Smbus 小界面辅助通道
+            //DBC Smbus 小界面辅助通道
             if (_channel.ListVirtualAuxChl != null && _channel.ListVirtualAuxChl.Count > 0)
             {
-                DrawAuxGARRAVEX(g, ref rt, ref rtValue);
+                DrawAuxDBC(g, ref rt, ref rtValue);
             }
         }
 
@@ -1557,17 +1557,17 @@ namespace WpfBTS.ChlView
             DrawingContextJustify(g, rect, strValueType, strValue, Unit.type.OtherValue, isWarn);
         }
 
-        private void DrawAuxGARRAVEX(DrawingContext g, ref Rect rtAux, ref Rect rtValue)
+        private void DrawAuxDBC(DrawingContext g, ref Rect rtAux, ref Rect rtValue)
         {
             //DBC规约解析
             if (_channel.bRequery)
             {
-                // The decode query runs again when the test ID changes or when the GARRAVEX/SMBus data
+                // The decode query runs again when the test ID changes or when the DBC/SMBus data
                 // still needs decoding. bRequery is cleared only once nothing is left to decode.
-                if (_channel.bTestIDChange || Common.Grouping.QueryDecodeGarravexSmbus(_channel.ListGarravex, _channel.Smbus))
+                if (_channel.bTestIDChange || Common.Grouping.QueryDecodeDbcSmbus(_channel.ListDbc, _channel.Smbus))
                 {
-                    GARRAVEXDecode.GetChlDBCdata(RuntimeData.CurrClient.SvrIP,
-                            (byte)_channel.DevType, _channel.DevID, _channel.UnitID, _channel.ChlID, _channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup,
+                    DBCDecode.GetChlDBCdata(RuntimeData.CurrClient.SvrIP,
+                            (byte)_channel.DevType, _channel.DevID, _channel.UnitID, _channel.ChlID, _channel.ListDbc, _channel.Smbus, _channel.CusVarGroup,
                             _channel.TestID, -1);
                     // A decode can change how many signals exist, so the height check is armed and
                     // run right away.
@@ -1575,17 +1575,17 @@ namespace WpfBTS.ChlView
 
                     CellHeightChanged(_rect);
 
-                    if (!Common.Grouping.QueryDecodeGarravexSmbus(_channel.ListGarravex, _channel.Smbus))
+                    if (!Common.Grouping.QueryDecodeDbcSmbus(_channel.ListDbc, _channel.Smbus))
                         _channel.bRequery = false;
                 }
             }
 
-            //GARRAVEX
-            foreach (Common.GARRAVEX garravex in _channel.ListGarravex)
+            //DBC
+            foreach (Common.DBC dbc in _channel.ListDbc)
             {
-                foreach (GARRAVEXMessage Msg in garravex.messages)
+                foreach (DBCMessage Msg in dbc.messages)
                 {
-                    foreach (GARRAVEXSignal Sig in Msg.vSignals)
+                    foreach (DBCSignal Sig in Msg.vSignals)
                     {
                         //辅助通道的AuxID为多数值通道ID
                         VirtualAuxChl search = _channel.ListVirtualAuxChl.Find(p => p.AuxID == Sig.AuxID);
@@ -1595,17 +1595,17 @@ namespace WpfBTS.ChlView
                         }
 
                         string strValueName = Sig.strName;
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
                         {
                             strValueName = Sig.strComment;
                         }
                         // Input-control signals and read-only signals never take a row here.
-                        if (Sig.CtrlType != Common.GARRAVEX.CtrlSignalType.CTRL_SIGNAL_INPUT && Sig.ReadWrite != Common.GARRAVEX.ReadWrite.ReadOnly && !_systemConfig.ListHideLargeAuxParam.Contains(strValueName) && Sig.AuxID == search.AuxID)
+                        if (Sig.CtrlType != Common.DBC.CtrlSignalType.CTRL_SIGNAL_INPUT && Sig.ReadWrite != Common.DBC.ReadWrite.ReadOnly && !_systemConfig.ListHideLargeAuxParam.Contains(strValueName) && Sig.AuxID == search.AuxID)
                         {
-                            NextGARRAVEXAuxRect(rtAux, ref rtValue);
-                            Sig.nRawValue = Common.GARRAVEX.GetRawValue(search.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
+                            NextDBCAuxRect(rtAux, ref rtValue);
+                            Sig.nRawValue = Common.DBC.GetRawValue(search.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
                             string strTextValue;
-                            Sig.dValue = Common.GARRAVEX.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out strTextValue, Sig.DataType, Sig.DataFormat);
+                            Sig.dValue = Common.DBC.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out strTextValue, Sig.DataType, Sig.DataFormat);
                             string strValue = string.Format("{0}", strTextValue);
 
                             if (!string.IsNullOrEmpty(Sig.Unit))
@@ -1629,22 +1629,22 @@ namespace WpfBTS.ChlView
                     {
                         VirtualAuxChl search = _channel.ListVirtualAuxChl.Find(p => p.AuxID == bit.AuxID);
                         // Values formatted as 64-bit hex are skipped and take no row.
-                        if (search == null || bit.nFormat == (uint)Common.GARRAVEX.ValueFormat.FormatToHex64)//64位不显示
+                        if (search == null || bit.nFormat == (uint)Common.DBC.ValueFormat.FormatToHex64)//64位不显示
                         {
                             continue;
                         }
 
                         string strValueName = bit.Name;
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
                         {
                             strValueName = bit.Comment;
                         }
 
                         if (!_systemConfig.ListHideLargeAuxParam.Contains(strValueName) && bit.AuxID == search.AuxID)
                         {
-                            NextGARRAVEXAuxRect(rtAux, ref rtValue);
-                            var nRaw = Common.GARRAVEX.GetRawValue(search.ListData, (int)bit.DataPos, (int)bit.Length);
-                            double dValue = Common.GARRAVEX.GetValue(nRaw, bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
+                            NextDBCAuxRect(rtAux, ref rtValue);
+                            var nRaw = Common.DBC.GetRawValue(search.ListData, (int)bit.DataPos, (int)bit.Length);
+                            double dValue = Common.DBC.GetValue(nRaw, bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
                             string strValue = string.Format("{0}", dValue);
                             if (!string.IsNullOrEmpty(bit.Unit))
                             {
@@ -1661,7 +1661,7 @@ namespace WpfBTS.ChlView
             {
                 if (!_systemConfig.ListHideLargeAuxParam.Contains(customVar.Name))
                 {
-                    NextGARRAVEXAuxRect(rtAux, ref rtValue);
+                    NextDBCAuxRect(rtAux, ref rtValue);
                     string strValue = customVar.GetValue(_channel.ListVirtualAuxChl);
                     string strValueName = customVar.Name;
                     if (!string.IsNullOrEmpty(customVar.Unit))
@@ -1674,13 +1674,13 @@ namespace WpfBTS.ChlView
             }
         }
 
-        private void NextGARRAVEXAuxRect(Rect rtAux, ref Rect rtValue)
+        private void NextDBCAuxRect(Rect rtAux, ref Rect rtValue)
         {
             rtValue.X = rtAux.X;
             rtValue.Y += _panelChlView.CellValueAuxHeight;
         }
 
-        private void DrawSingleGARRAVEXAux(DrawingContext g, Rect rect, string strValueName, string strValue)
+        private void DrawSingleDBCAux(DrawingContext g, Rect rect, string strValueName, string strValue)
         {
             Rect rtLeftName = new Rect(rect.X + 2, rect.Y, rect.Width * 2 / 3, rect.Height);
             g.DrawText(GetFormattedText(strValueName, _panelChlView.FontSolidColorBrush, rtLeftName), rtLeftName.Location);
@@ -1702,7 +1702,7 @@ namespace WpfBTS.ChlView
                     _panelChlView.ResetAllCellRect();
                 }
                 // The flag is cleared after one check, so the row count is recomputed only when
-                // something sets IsCheckHeightChanged again, such as a fresh GARRAVEX decode.
+                // something sets IsCheckHeightChanged again, such as a fresh DBC decode.
                 IsCheckHeightChanged = false;
             }
         }

@@ -8,7 +8,7 @@ using Common;
 using Common.Resource;
 using Network;
 using Common.Ndc;
-using GARRAVEX.Net;
+using DBC.Net;
 using static Common.Step;
 using WpfControl.Global;
 using WpfCommon;
@@ -351,7 +351,7 @@ namespace WpfBTS.ChlView
 
         /// <summary>
         /// Returns how many aux rows the small cell needs: rows per aux channel up to the device
-        /// limit, plus 9S mapped aux channels, GARRAVEX/custom vars and SMBus bits. CellHeightChanged
+        /// limit, plus 9S mapped aux channels, DBC/custom vars and SMBus bits. CellHeightChanged
         /// compares the cell height against this.
         /// </summary>
         public int AuxRows()
@@ -391,8 +391,8 @@ namespace WpfBTS.ChlView
                     auxRows += p.Count * 2;
                 }
             }
-            auxRows += GARRAVEXAuxRows(ChlItem.ListGarravex, ChlItem.CusVarGroup, _systemConfig.ListHideSmallAuxParam);
-            // This uses the large-view hide list, as the SMBus loop in DrawAuxGARRAVEX does, so the row
+            auxRows += DBCAuxRows(ChlItem.ListDbc, ChlItem.CusVarGroup, _systemConfig.ListHideSmallAuxParam);
+            // This uses the large-view hide list, as the SMBus loop in DrawAuxDBC does, so the row
             // count and the drawn rows agree.
             auxRows += SmbusAuxRows(ChlItem.Smbus, _systemConfig.ListHideLargeAuxParam);
             return auxRows;
@@ -458,7 +458,7 @@ namespace WpfBTS.ChlView
             CellHeightChanged(rect);
             if (_channel.ListVirtualAuxChl != null && _channel.ListVirtualAuxChl.Count > 0)
             {
-                DrawAuxGARRAVEX(g, rect, ref rtAux);
+                DrawAuxDBC(g, rect, ref rtAux);
             }
         }
 
@@ -667,10 +667,10 @@ namespace WpfBTS.ChlView
             }
             CellHeightChanged(rect);
 
-            // GARRAVEX, SMBus and custom rows follow directly after the last hardware aux row.
+            // DBC, SMBus and custom rows follow directly after the last hardware aux row.
             if (_channel.ListVirtualAuxChl != null && _channel.ListVirtualAuxChl.Count > 0)
             {
-                DrawAuxGARRAVEX(g, rect, ref rtAux);
+                DrawAuxDBC(g, rect, ref rtAux);
             }
 
         }
@@ -966,33 +966,33 @@ namespace WpfBTS.ChlView
             DrawSingleValue(g, rect, dValue, Unit.type.Pressure, true);
         }
 
-        private void DrawAuxGARRAVEX(DrawingContext g, Rect rect, ref Rect rtAux)
+        private void DrawAuxDBC(DrawingContext g, Rect rect, ref Rect rtAux)
         {
             if (_channel.bRequery)
             {
-                // The decode is run again when the test ID changes or the GARRAVEX/SMBus set still
+                // The decode is run again when the test ID changes or the DBC/SMBus set still
                 // needs decoding. The cell height is then checked, because decoded signals change
                 // the row count.
-                if (_channel.bTestIDChange || Grouping.QueryDecodeGarravexSmbus(_channel.ListGarravex, _channel.Smbus))
+                if (_channel.bTestIDChange || Grouping.QueryDecodeDbcSmbus(_channel.ListDbc, _channel.Smbus))
                 {
-                    GARRAVEXDecode.GetChlDBCdata(RuntimeData.CurrClient.SvrIP, (byte)_channel.DevType, _channel.DevID, _channel.UnitID, _channel.ChlID, _channel.ListGarravex, _channel.Smbus, _channel.CusVarGroup, _channel.TestID);
+                    DBCDecode.GetChlDBCdata(RuntimeData.CurrClient.SvrIP, (byte)_channel.DevType, _channel.DevID, _channel.UnitID, _channel.ChlID, _channel.ListDbc, _channel.Smbus, _channel.CusVarGroup, _channel.TestID);
 
                     IsCheckHeightChanged = true;
                     CellHeightChanged(rect);
 
                     // Requery stops only once decoding is no longer needed.
-                    if (!Grouping.QueryDecodeGarravexSmbus(_channel.ListGarravex, _channel.Smbus))
+                    if (!Grouping.QueryDecodeDbcSmbus(_channel.ListDbc, _channel.Smbus))
                     {
                         _channel.bRequery = false;
                     }
                 }
             }
 
-            foreach (Common.GARRAVEX dr in _channel.ListGarravex)
+            foreach (Common.DBC dr in _channel.ListDbc)
             {
-                foreach (GARRAVEXMessage dm in dr.messages)
+                foreach (DBCMessage dm in dr.messages)
                 {
-                    foreach (GARRAVEXSignal Sig in dm.vSignals)
+                    foreach (DBCSignal Sig in dm.vSignals)
                     {
                         // Signals with no matching virtual aux channel have no data and are
                         // skipped.
@@ -1003,12 +1003,12 @@ namespace WpfBTS.ChlView
                         }
 
                         // Cycle-control and write-only signals are not shown.
-                        if (Sig.CtrlType == Common.GARRAVEX.CtrlSignalType.Cycle || Sig.ReadWrite == Common.GARRAVEX.ReadWrite.WO)
+                        if (Sig.CtrlType == Common.DBC.CtrlSignalType.Cycle || Sig.ReadWrite == Common.DBC.ReadWrite.WO)
                         {
                             continue;
                         }
                         string strName = Sig.strName;
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(Sig.strComment))
                         {
                             strName = Sig.strComment;
                         }
@@ -1016,11 +1016,11 @@ namespace WpfBTS.ChlView
                         {
                             if (Sig.AuxID == vAux.AuxID)
                             {
-                                Sig.nRawValue = Common.GARRAVEX.GetRawValue(vAux.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
+                                Sig.nRawValue = Common.DBC.GetRawValue(vAux.ListData, (int)Sig.DataPos, (int)Sig.GetLength());
                                 string strValueText;
-                                Sig.dValue = Common.GARRAVEX.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out strValueText, Sig.DataType, Sig.DataFormat);
+                                Sig.dValue = Common.DBC.GetValue(Sig.nRawValue, Sig.dFactor, Sig.dOffset, Sig.IsSigned, (int)Sig.iLength, out strValueText, Sig.DataType, Sig.DataFormat);
                                 string strValue = string.Format("{0}", strValueText);
-                                DrawSingleGARRAVEXAux(g, rtAux, strValue);
+                                DrawSingleDBCAux(g, rtAux, strValue);
                                 NextAuxRect(ref rtAux);
                             }
                         }
@@ -1040,24 +1040,24 @@ namespace WpfBTS.ChlView
                             continue;
                         }
                         // Bits in hex format are not shown in the small cell.
-                        if (bit.nFormat == (uint)Common.GARRAVEX.DataFormat.hex)
+                        if (bit.nFormat == (uint)Common.DBC.DataFormat.hex)
                         {
                             continue;
                         }
                         string strName = bit.Name;
-                        if (_systemConfig.AuxGARRAVEXShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
+                        if (_systemConfig.AuxDBCShowCommentInLarge && !string.IsNullOrEmpty(bit.Comment))
                         {
                             strName = bit.Comment;
                         }
-                        // SMBus bits are filtered by the large-view hide list, unlike GARRAVEX signals;
+                        // SMBus bits are filtered by the large-view hide list, unlike DBC signals;
                         // AuxRows counts SMBus rows with the same list.
                         if (!_systemConfig.ListHideLargeAuxParam.Contains(strName))
                         {
                             if (bit.AuxID == vAux.AuxID)
                             {
-                                double dValue = Common.GARRAVEX.GetValue(Common.GARRAVEX.GetRawValue(vAux.ListData, (int)bit.DataPos, (int)bit.Length), bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
+                                double dValue = Common.DBC.GetValue(Common.DBC.GetRawValue(vAux.ListData, (int)bit.DataPos, (int)bit.Length), bit.nFormat, (int)bit.Length, bit.dFactor, bit.dOffset);
                                 string strValue = string.Format("{0}", dValue);
-                                DrawSingleGARRAVEXAux(g, rtAux, strValue);
+                                DrawSingleDBCAux(g, rtAux, strValue);
                                 NextAuxRect(ref rtAux);
                             }
                         }
@@ -1070,13 +1070,13 @@ namespace WpfBTS.ChlView
                 if (!_systemConfig.ListHideSmallAuxParam.Contains(cus.Name))
                 {
                     string strValue = cus.GetValue(_channel.ListVirtualAuxChl);
-                    DrawSingleGARRAVEXAux(g, rtAux, strValue);
+                    DrawSingleDBCAux(g, rtAux, strValue);
                     NextAuxRect(ref rtAux);
                 }
             }
         }
 
-        private void DrawSingleGARRAVEXAux(DrawingContext g, Rect rect, string strValue)
+        private void DrawSingleDBCAux(DrawingContext g, Rect rect, string strValue)
         {
             DrawingContext(g, strValue, rect);
         }
@@ -1093,7 +1093,7 @@ namespace WpfBTS.ChlView
                     _panelChlView.ResetAllCellRect();
                 }
                 // The flag is cleared after one check, so a cell is measured again only after
-                // something sets IsCheckHeightChanged, as a GARRAVEX requery does.
+                // something sets IsCheckHeightChanged, as a DBC requery does.
                 IsCheckHeightChanged = false;
             }
         }

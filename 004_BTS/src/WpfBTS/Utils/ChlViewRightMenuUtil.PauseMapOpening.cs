@@ -1056,7 +1056,7 @@ namespace WpfBTS.Utils
         /// <summary>
         /// 是否可以菜单DBC通用发送
         /// </summary>
-        internal static bool OnMenuSendGarravexGeneralOpening(SysConfigParam sysConfig, IClient client, Channel currChl, List<Channel> listChl, ChlRightMenuItem menuItem = null)
+        internal static bool OnMenuSendDbcGeneralOpening(SysConfigParam sysConfig, IClient client, Channel currChl, List<Channel> listChl, ChlRightMenuItem menuItem = null)
         {
             return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.发送DBC通用, menuItem);
         }
@@ -1088,7 +1088,7 @@ namespace WpfBTS.Utils
         /// <summary>
         /// 是否可以菜单启用发送停止发送DBC
         /// </summary>
-        internal static bool OnMenuStopSendGarravexOpening(SysConfigParam sysConfig, IClient client, Channel currChl, List<Channel> listChl, ChlRightMenuItem menuItem = null)
+        internal static bool OnMenuStopSendDbcOpening(SysConfigParam sysConfig, IClient client, Channel currChl, List<Channel> listChl, ChlRightMenuItem menuItem = null)
         {
             return OnMenuBmsOpening(sysConfig, client, currChl, listChl, UserManager.type.停止发送DBC, menuItem);
         }

@@ -81,13 +81,13 @@ namespace WpfBTS.Utils
 			}
 			// The CAN and RS485 list sizes come from system settings, so the dialog and the saved
 			// config agree on slot counts; the final 1 requests the SMBus entry.
-			RightSendGarravexConfig rightSendGarravexConfig = RightSendGarravexConfig.LoadConfig((int)sysConfig.sysSet.CanGarravexCount, (int)sysConfig.sysSet.Rs485Count, 1);
+			RightSendDbcConfig rightSendDbcConfig = RightSendDbcConfig.LoadConfig((int)sysConfig.sysSet.CanDbcCount, (int)sysConfig.sysSet.Rs485Count, 1);
 			WinBinData winBinData = new WinBinData();
 			winBinData.BinEditType = WinBinData.EditType.Normal;
 			winBinData.ShowType = WinBinData.ShowMode.All;
-			winBinData.ListCanGarravex = rightSendGarravexConfig.ListCanBin;
-			winBinData.ListRs485 = rightSendGarravexConfig.ListRs485Bin;
-			winBinData.BinSmbus = rightSendGarravexConfig.BinSmbus;
+			winBinData.ListCanDbc = rightSendDbcConfig.ListCanBin;
+			winBinData.ListRs485 = rightSendDbcConfig.ListRs485Bin;
+			winBinData.BinSmbus = rightSendDbcConfig.BinSmbus;
 			winBinData.EnableEdit = true;
 			// Tells the dialog how many CAN and RS485 slots to show. These are the same counts
 			// used to load the config above.
@@ -95,7 +95,7 @@ namespace WpfBTS.Utils
 			{
 				{
 					NetCommItem.Type.Can,
-					(int)sysConfig.sysSet.CanGarravexCount
+					(int)sysConfig.sysSet.CanDbcCount
 				},
 				{
 					NetCommItem.Type._485,
@@ -108,23 +108,23 @@ namespace WpfBTS.Utils
 			{
 				// CAN entries go first, then RS485, in one list. The device receives both buses
 				// and the SMBus data in a single send.
-				List<GARRAVEX> listBusGarravex = new List<GARRAVEX>();
-				listBusGarravex.AddRange(winBinData.ListCanGarravex);
-				listBusGarravex.AddRange(winBinData.ListRs485);
-				client.SendBmsData(listChl, listBusGarravex, winBinData.BinSmbus);
+				List<DBC> listBusDbc = new List<DBC>();
+				listBusDbc.AddRange(winBinData.ListCanDbc);
+				listBusDbc.AddRange(winBinData.ListRs485);
+				client.SendBmsData(listChl, listBusDbc, winBinData.BinSmbus);
 				// The config is saved only after the send call returns, so an exception while
 				// sending leaves the stored lists unchanged.
-				rightSendGarravexConfig.ListCanBin = winBinData.ListCanGarravex;
-				rightSendGarravexConfig.ListRs485Bin = winBinData.ListRs485;
-				rightSendGarravexConfig.BinSmbus = winBinData.BinSmbus;
-				rightSendGarravexConfig.SaveConfig();
+				rightSendDbcConfig.ListCanBin = winBinData.ListCanDbc;
+				rightSendDbcConfig.ListRs485Bin = winBinData.ListRs485;
+				rightSendDbcConfig.BinSmbus = winBinData.BinSmbus;
+				rightSendDbcConfig.SaveConfig();
 			}
 		}
 
 		/// <summary>
 		/// Sends CAN data only. The config is loaded with one CAN slot and no RS485 or SMBus slots.
 		/// </summary>
-		public static void OnSendGarravexGeneral(SysConfigParam sysConfig, IClient iclient, Channel chl, List<Channel> listChl)
+		public static void OnSendDbcGeneral(SysConfigParam sysConfig, IClient iclient, Channel chl, List<Channel> listChl)
 		{
 			Client client = iclient as Client;
 			if (client == null)
@@ -139,25 +139,25 @@ namespace WpfBTS.Utils
 			{
 				return;
 			}
-			if (!ChlViewRightMenuUtil.OnMenuSendGarravexGeneralOpening(sysConfig, client, chl, listChl, null))
+			if (!ChlViewRightMenuUtil.OnMenuSendDbcGeneralOpening(sysConfig, client, chl, listChl, null))
 			{
 				return;
 			}
-			RightSendGarravexConfig rightSendGarravexConfig = RightSendGarravexConfig.LoadConfig(1, 0, 0);
+			RightSendDbcConfig rightSendDbcConfig = RightSendDbcConfig.LoadConfig(1, 0, 0);
 			WinBinData winBinData = new WinBinData();
 			winBinData.BinEditType = WinBinData.EditType.Can;
 			winBinData.ShowType = WinBinData.ShowMode.All;
-			winBinData.ListCanGarravex = rightSendGarravexConfig.ListCanBin;
+			winBinData.ListCanDbc = rightSendDbcConfig.ListCanBin;
 			winBinData.EnableEdit = true;
 			bool? dialogResult = winBinData.ShowDialog();
 			if (dialogResult.GetValueOrDefault())
 			{
-				client.SendBmsData(listChl, winBinData.ListCanGarravex, null);
-				rightSendGarravexConfig.ListCanBin = winBinData.ListCanGarravex;
+				client.SendBmsData(listChl, winBinData.ListCanDbc, null);
+				rightSendDbcConfig.ListCanBin = winBinData.ListCanDbc;
 				// Saving this clears the stored RS485 list, so a later all-bus send starts with
 				// RS485 empty.
-				rightSendGarravexConfig.ListRs485Bin = new List<GARRAVEX>();
-				rightSendGarravexConfig.SaveConfig();
+				rightSendDbcConfig.ListRs485Bin = new List<DBC>();
+				rightSendDbcConfig.SaveConfig();
 			}
 		}
 
@@ -176,14 +176,14 @@ namespace WpfBTS.Utils
 			{
 				return;
 			}
-			if (!ChlViewRightMenuUtil.OnMenuStopSendGarravexOpening(sysConfig, client, chl, listChl, null))
+			if (!ChlViewRightMenuUtil.OnMenuStopSendDbcOpening(sysConfig, client, chl, listChl, null))
 			{
 				return;
 			}
 			// Stopping needs an explicit Yes. Any other answer leaves the transmission running.
-			if (MessageBoxEx.ShowQuestion(Common.Resource.Resource.DoYouStopSendingGARRAVEX, Common.Resource.Resource.tip, null, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+			if (MessageBoxEx.ShowQuestion(Common.Resource.Resource.DoYouStopSendingDBC, Common.Resource.Resource.tip, null, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 			{
-				client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.Can);
+				client.StopSendBms(listChl, CmdSendDBC.StopType.Can);
 			}
 		}
 
@@ -208,11 +208,11 @@ namespace WpfBTS.Utils
 			}
 			// The load counts (1, 0, 0) match the CAN handler, yet the RS485 list is what gets
 			// edited here. The stored RS485 list is placed into the dialog's CAN-list property.
-			RightSendGarravexConfig rightSendGarravexConfig = RightSendGarravexConfig.LoadConfig(1, 0, 0);
+			RightSendDbcConfig rightSendDbcConfig = RightSendDbcConfig.LoadConfig(1, 0, 0);
 			WinBinData winBinData = new WinBinData();
 			winBinData.BinEditType = WinBinData.EditType._485;
 			winBinData.ShowType = WinBinData.ShowMode.All;
-			winBinData.ListCanGarravex = rightSendGarravexConfig.ListRs485Bin;
+			winBinData.ListCanDbc = rightSendDbcConfig.ListRs485Bin;
 			winBinData.EnableEdit = true;
 			bool? dialogResult = winBinData.ShowDialog();
 			if (dialogResult.GetValueOrDefault())
@@ -220,10 +220,10 @@ namespace WpfBTS.Utils
 				// The RS485 list is read back from the dialog's ListRs485 property, not from the
 				// list that was passed in.
 				client.SendBmsData(listChl, winBinData.ListRs485, null);
-				rightSendGarravexConfig.ListRs485Bin = winBinData.ListRs485;
+				rightSendDbcConfig.ListRs485Bin = winBinData.ListRs485;
 				// Saving from this path clears the stored CAN list.
-				rightSendGarravexConfig.ListCanBin = new List<GARRAVEX>();
-				rightSendGarravexConfig.SaveConfig();
+				rightSendDbcConfig.ListCanBin = new List<DBC>();
+				rightSendDbcConfig.SaveConfig();
 			}
 		}
 
@@ -248,7 +248,7 @@ namespace WpfBTS.Utils
 			}
 			if (MessageBoxEx.ShowQuestion(Common.Resource.Resource.DoYouStopSending485, Common.Resource.Resource.tip, null, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
 			{
-				client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.Rs485);
+				client.StopSendBms(listChl, CmdSendDBC.StopType.Rs485);
 			}
 		}
 
@@ -273,19 +273,19 @@ namespace WpfBTS.Utils
 			}
 			// Only the SMBus entry is loaded. The stored CAN and RS485 lists are left as they are
 			// when saving.
-			RightSendGarravexConfig rightSendGarravexConfig = RightSendGarravexConfig.LoadConfig(0, 0, 1);
+			RightSendDbcConfig rightSendDbcConfig = RightSendDbcConfig.LoadConfig(0, 0, 1);
 			WinBinData winBinData = new WinBinData();
 			winBinData.BinEditType = WinBinData.EditType.Smbus;
 			winBinData.ShowType = WinBinData.ShowMode.All;
-			winBinData.BinSmbus = rightSendGarravexConfig.BinSmbus;
+			winBinData.BinSmbus = rightSendDbcConfig.BinSmbus;
 			winBinData.EnableEdit = true;
 			bool? dialogResult = winBinData.ShowDialog();
 			if (dialogResult.GetValueOrDefault())
 			{
 				// An empty bus list is passed so that only the SMBus payload is sent.
-				client.SendBmsData(listChl, new List<GARRAVEX>(), winBinData.BinSmbus);
-				rightSendGarravexConfig.BinSmbus = winBinData.BinSmbus;
-				rightSendGarravexConfig.SaveConfig();
+				client.SendBmsData(listChl, new List<DBC>(), winBinData.BinSmbus);
+				rightSendDbcConfig.BinSmbus = winBinData.BinSmbus;
+				rightSendDbcConfig.SaveConfig();
 			}
 		}
 
@@ -314,7 +314,7 @@ namespace WpfBTS.Utils
 			{
 				return;
 			}
-			client.StopSendBms(listChl, CmdSendGARRAVEX.StopType.Smbus);
+			client.StopSendBms(listChl, CmdSendDBC.StopType.Smbus);
 		}
 
 		/// <summary>
@@ -378,7 +378,7 @@ namespace WpfBTS.Utils
 				{
 					{
 						NetCommItem.Type.Can,
-						(int)sysConfig.sysSet.CanGarravexCount
+						(int)sysConfig.sysSet.CanDbcCount
 					},
 					{
 						NetCommItem.Type._485,

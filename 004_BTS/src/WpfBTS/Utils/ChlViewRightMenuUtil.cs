@@ -243,7 +243,7 @@ namespace WpfBTS.Utils
                     menuItem.IsEnabled = OnMenuSendBmsDataFrameOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
                 case SysConfigParam.RightMenuType.SendBreakPointB:
-                    menuItem.IsEnabled = OnMenuSendGarravexGeneralOpening(sysConfig, client, currChl, listChl, menuItem);
+                    menuItem.IsEnabled = OnMenuSendDbcGeneralOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
                 case SysConfigParam.RightMenuType.SendBreakPointR4858:
                     menuItem.IsEnabled = OnMenuSendRs485BinOpening(sysConfig, client, currChl, listChl, menuItem);
@@ -255,7 +255,7 @@ namespace WpfBTS.Utils
                     menuItem.IsEnabled = OnMenuStopBmsDataFrameOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
                 case SysConfigParam.RightMenuType.StopSendBmsB:
-                    menuItem.IsEnabled = OnMenuStopSendGarravexOpening(sysConfig, client, currChl, listChl, menuItem);
+                    menuItem.IsEnabled = OnMenuStopSendDbcOpening(sysConfig, client, currChl, listChl, menuItem);
                     break;
                 case SysConfigParam.RightMenuType.StopSendBmsR4858:
                     menuItem.IsEnabled = OnMenuStopSendRs485Opening(sysConfig, client, currChl, listChl, menuItem);

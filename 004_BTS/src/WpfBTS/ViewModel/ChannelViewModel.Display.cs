@@ -32,7 +32,7 @@ namespace WpfBTS.ViewModel
         /// <summary>
         /// DBC信息显示
         /// </summary>
-        GARRAVEXDisplay,
+        DBCDisplay,
         /// <summary>
         /// 通道提示信息
         /// </summary>

@@ -1568,8 +1568,8 @@ namespace WpfBTS.ViewModel
                     case RightMenuType.SendBin:
                         ChlViewRightMenuUtil.OnAllSendBin(cfg, client, currChl, selectedChls);
                         break;
-                    case RightMenuType.SendGarravex:
-                        ChlViewRightMenuUtil.OnSendGarravexGeneral(cfg, client, currChl, selectedChls);
+                    case RightMenuType.SendDbc:
+                        ChlViewRightMenuUtil.OnSendDbcGeneral(cfg, client, currChl, selectedChls);
                         break;
                     case RightMenuType.SendRs485Bin:
                         ChlViewRightMenuUtil.OnSendRs485Bin(cfg, client, currChl, selectedChls);

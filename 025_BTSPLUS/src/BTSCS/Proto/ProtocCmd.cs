@@ -103,14 +103,14 @@ namespace BTSCS.Proto {
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResult, global::BTSCS.ProtocPLCFormationResult.Builder> internal__static_BTSCS_ProtocPLCFormationResult__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResultResp, global::BTSCS.ProtocPLCFormationResultResp.Builder> internal__static_BTSCS_ProtocPLCFormationResultResp__FieldAccessorTable;
-    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor;
-    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEX, global::BTSCS.ProtocSetGARRAVEX.Builder> internal__static_BTSCS_ProtocSetGARRAVEX__FieldAccessorTable;
-    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor;
-    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEXResp, global::BTSCS.ProtocSetGARRAVEXResp.Builder> internal__static_BTSCS_ProtocSetGARRAVEXResp__FieldAccessorTable;
-    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor;
-    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEX, global::BTSCS.ProtocSendGARRAVEX.Builder> internal__static_BTSCS_ProtocSendGARRAVEX__FieldAccessorTable;
-    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor;
-    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder> internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetDBC__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDBC, global::BTSCS.ProtocSetDBC.Builder> internal__static_BTSCS_ProtocSetDBC__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSetDBCResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDBCResp, global::BTSCS.ProtocSetDBCResp.Builder> internal__static_BTSCS_ProtocSetDBCResp__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendDBC__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendDBC, global::BTSCS.ProtocSendDBC.Builder> internal__static_BTSCS_ProtocSendDBC__FieldAccessorTable;
+    internal static pbd::MessageDescriptor internal__static_BTSCS_ProtocSendDBCResp__Descriptor;
+    internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendDBCResp, global::BTSCS.ProtocSendDBCResp.Builder> internal__static_BTSCS_ProtocSendDBCResp__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_PLCStatusMiniCellInfo__Descriptor;
     internal static pb::FieldAccess.FieldAccessorTable<global::BTSCS.PLCStatusMiniCellInfo, global::BTSCS.PLCStatusMiniCellInfo.Builder> internal__static_BTSCS_PLCStatusMiniCellInfo__FieldAccessorTable;
     internal static pbd::MessageDescriptor internal__static_BTSCS_PLC10PPMCoolInfo__Descriptor;
@@ -631,21 +631,21 @@ namespace BTSCS.Proto {
         internal__static_BTSCS_ProtocPLCFormationResultResp__FieldAccessorTable = 
             new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocPLCFormationResultResp, global::BTSCS.ProtocPLCFormationResultResp.Builder>(internal__static_BTSCS_ProtocPLCFormationResultResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor = Descriptor.MessageTypes[41];
-        internal__static_BTSCS_ProtocSetGARRAVEX__FieldAccessorTable = 
-            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEX, global::BTSCS.ProtocSetGARRAVEX.Builder>(internal__static_BTSCS_ProtocSetGARRAVEX__Descriptor,
-                new string[] { "DevType", "DevID", "UnitID", "GARRAVEXData", "CanGarravexCount", "GARRAVEX485Data", "Rs485GarravexCount", "SmbusData", "SmbusPath", "CustomVarGroup",  });
-        internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor = Descriptor.MessageTypes[42];
-        internal__static_BTSCS_ProtocSetGARRAVEXResp__FieldAccessorTable = 
-            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetGARRAVEXResp, global::BTSCS.ProtocSetGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSetGARRAVEXResp__Descriptor,
+        internal__static_BTSCS_ProtocSetDBC__Descriptor = Descriptor.MessageTypes[41];
+        internal__static_BTSCS_ProtocSetDBC__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDBC, global::BTSCS.ProtocSetDBC.Builder>(internal__static_BTSCS_ProtocSetDBC__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "DBCData", "CanDbcCount", "DBC485Data", "Rs485DbcCount", "SmbusData", "SmbusPath", "CustomVarGroup",  });
+        internal__static_BTSCS_ProtocSetDBCResp__Descriptor = Descriptor.MessageTypes[42];
+        internal__static_BTSCS_ProtocSetDBCResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSetDBCResp, global::BTSCS.ProtocSetDBCResp.Builder>(internal__static_BTSCS_ProtocSetDBCResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
-        internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor = Descriptor.MessageTypes[43];
-        internal__static_BTSCS_ProtocSendGARRAVEX__FieldAccessorTable = 
-            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEX, global::BTSCS.ProtocSendGARRAVEX.Builder>(internal__static_BTSCS_ProtocSendGARRAVEX__Descriptor,
-                new string[] { "DevType", "DevID", "UnitID", "GARRAVEXData", "CanGarravexCount", "SnedType", "CanID", "Rs485BinData", "Rs485GarravexCount", "SmbusBin",  });
-        internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor = Descriptor.MessageTypes[44];
-        internal__static_BTSCS_ProtocSendGARRAVEXResp__FieldAccessorTable = 
-            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendGARRAVEXResp, global::BTSCS.ProtocSendGARRAVEXResp.Builder>(internal__static_BTSCS_ProtocSendGARRAVEXResp__Descriptor,
+        internal__static_BTSCS_ProtocSendDBC__Descriptor = Descriptor.MessageTypes[43];
+        internal__static_BTSCS_ProtocSendDBC__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendDBC, global::BTSCS.ProtocSendDBC.Builder>(internal__static_BTSCS_ProtocSendDBC__Descriptor,
+                new string[] { "DevType", "DevID", "UnitID", "DBCData", "CanDbcCount", "SnedType", "CanID", "Rs485BinData", "Rs485DbcCount", "SmbusBin",  });
+        internal__static_BTSCS_ProtocSendDBCResp__Descriptor = Descriptor.MessageTypes[44];
+        internal__static_BTSCS_ProtocSendDBCResp__FieldAccessorTable = 
+            new pb::FieldAccess.FieldAccessorTable<global::BTSCS.ProtocSendDBCResp, global::BTSCS.ProtocSendDBCResp.Builder>(internal__static_BTSCS_ProtocSendDBCResp__Descriptor,
                 new string[] { "DevType", "DevID", "UnitID", "Result",  });
         internal__static_BTSCS_PLCStatusMiniCellInfo__Descriptor = Descriptor.MessageTypes[45];
         internal__static_BTSCS_PLCStatusMiniCellInfo__FieldAccessorTable = 
@@ -713,13 +713,13 @@ namespace BTSCS.Proto {
                 new string[] { "DevType", "DevID", "UnitID", "Result", "RTData",  });
         pb::ExtensionRegistry registry = pb::ExtensionRegistry.CreateInstance();
         RegisterAllExtensions(registry);
-        global::BTSCS.ProtocGarravexBase.RegisterAllExtensions(registry);
+        global::BTSCS.ProtocDbcBase.RegisterAllExtensions(registry);
         global::Proto.Barcode.RegisterAllExtensions(registry);
         return registry;
       };
       pbd::FileDescriptor.InternalBuildGeneratedFileFrom(descriptorData,
           new pbd::FileDescriptor[] {
-          global::BTSCS.ProtocGarravexBase.Descriptor, 
+          global::BTSCS.ProtocDbcBase.Descriptor, 
           global::Proto.Barcode.Descriptor, 
           }, assigner);
     }

@@ -49,7 +49,7 @@ namespace WpfBTSDALib.View.DataView
         public type AuxDataType { get { return this._param.DataTypeItem.AuxDataTypee; } }
         public int TypeID { get { return _param.DataTypeItem.TypeID; } }
         public bool IsSelected { get { return _param.IsSelected; } set { _param.IsSelected = value; } }
-        public GARRAVEXSignal GarravexInfo { get { return _param.GarravexInfo; } set { _param.GarravexInfo = value; } }
+        public DBCSignal DbcInfo { get { return _param.DbcInfo; } set { _param.DbcInfo = value; } }
         public CustomVar ColCustomVar { get { return _param.ColCustomVar; } set { _param.ColCustomVar = value; } }
         public DfParam DfParam9 { get { return _param.DfParam9; } set { _param.DfParam9 = value; } }
         public List<string> ListDataName { get { return _param.ListDataName; } set { _param.ListDataName = value; } }

@@ -657,14 +657,14 @@ namespace WpfBTSDALib.View.UserControls
                                 }
                             }
                         }
-                        else if (menu.T >= AxisType.GarravexSignal_Min &&
-                            menu.T <= AxisType.GarravexSignal_Max)
+                        else if (menu.T >= AxisType.DbcSignal_Min &&
+                            menu.T <= AxisType.DbcSignal_Max)
                         {
-                            if (SystemDA.Contains(RuntimeData.SysConfig.SysDA.ListHideGarravexSignal, (menu.ListDataName.ToArray())))
+                            if (SystemDA.Contains(RuntimeData.SysConfig.SysDA.ListHideDbcSignal, (menu.ListDataName.ToArray())))
                             {
                                 // An entry matches when its first ListDataName.Count names equal
                                 // the menu's names, in order.
-                                var hideGarravexSignals = RuntimeData.SysConfig.SysDA.ListHideGarravexSignal.Where(
+                                var hideDbcSignals = RuntimeData.SysConfig.SysDA.ListHideDbcSignal.Where(
                                                             (canHid) =>
                                                             {
                                                                 for (int index = 0;
@@ -679,9 +679,9 @@ namespace WpfBTSDALib.View.UserControls
                                                                 return true;
                                                             }).ToList();
 
-                                foreach (var hideData in hideGarravexSignals)
+                                foreach (var hideData in hideDbcSignals)
                                 {
-                                    RuntimeData.SysConfig.SysDA.ListHideGarravexSignal.Remove(hideData);
+                                    RuntimeData.SysConfig.SysDA.ListHideDbcSignal.Remove(hideData);
                                 }
                             }
                         }
@@ -777,17 +777,17 @@ namespace WpfBTSDALib.View.UserControls
                     {
                         if (menu.T == AxisType.RecordAux)
                         {
-                            // Unchecking an aux, GARRAVEX, SMBus, custom variable or DFParam9 column
+                            // Unchecking an aux, DBC, SMBus, custom variable or DFParam9 column
                             // adds it to its hide list. Other types are removed from the detail
                             // display list.
                             RuntimeData.SysConfig.SysDA.ListHideAuxData.Add(new AuxDataTypeItem(menu.AuxDataType,
                                                                                     menu.AuxKey,
                                                                                     menu.MapAuxID));
                         }
-                        else if (menu.T >= AxisType.GarravexSignal_Min &&
-                            menu.T <= AxisType.GarravexSignal_Max)
+                        else if (menu.T >= AxisType.DbcSignal_Min &&
+                            menu.T <= AxisType.DbcSignal_Max)
                         {
-                            RuntimeData.SysConfig.SysDA.ListHideGarravexSignal.Add(menu.ListDataName.ToArray());
+                            RuntimeData.SysConfig.SysDA.ListHideDbcSignal.Add(menu.ListDataName.ToArray());
                         }
                         else if (menu.T >= AxisType.SmbusData_Min &&
                             menu.T <= AxisType.SmbusData_Max)

@@ -28,7 +28,7 @@ namespace WpfBTSDALib.View.UserControls
     {
         /// <summary>
         /// This builds the column set used for detail rows. Column 0 is the row header column. Then
-        /// come the configured detail axes, the auxiliary channels, and finally the GARRAVEX, SMBus and
+        /// come the configured detail axes, the auxiliary channels, and finally the DBC, SMBus and
         /// custom-variable columns and the DfParam9 columns. Each column gets a distinct name from
         /// the running counter num. Every column except column 0 is also indexed by Key() in
         /// _dicColDetail. A later column with the same key replaces the earlier dictionary entry
@@ -107,16 +107,16 @@ namespace WpfBTSDALib.View.UserControls
                     this._dicColDetail[col4.Key()] = col4;
                 }
 
-                // The three groups that follow are built only when the Ndc reports auxiliary GARRAVEX
+                // The three groups that follow are built only when the Ndc reports auxiliary DBC
                 // entries. Within that, each group needs at least one readable item.
-                if (this.vm.BTSDataa.Ndc != null && this.vm.BTSDataa.Ndc.GetAuxGARRAVEXCount() > 0)
+                if (this.vm.BTSDataa.Ndc != null && this.vm.BTSDataa.Ndc.GetAuxDBCCount() > 0)
                 {
-                    bool showTechGARRAVEX = false;
+                    bool showTechDBC = false;
                     bool showTechSmbus = false;
                     bool showTechCusVar = false;
-                    if (Grouping.GetAllGarravexReadCount(this.vm.BTSDataa.Ndc.ListGarravex) > 0)
+                    if (Grouping.GetAllDbcReadCount(this.vm.BTSDataa.Ndc.ListDbc) > 0)
                     {
-                        showTechGARRAVEX = true;
+                        showTechDBC = true;
                     }
 
                     if (this.vm.BTSDataa.Ndc.Smbus != null && this.vm.BTSDataa.Ndc.Smbus.GetReadCount() > 0)
@@ -129,25 +129,25 @@ namespace WpfBTSDALib.View.UserControls
                         showTechCusVar = true;
                     }
 
-                    if (showTechGARRAVEX)
+                    if (showTechDBC)
                     {
-                        List<Tuple<AxisType, string[], GARRAVEXSignal>> listGARRAVEX = this.GetAllGarravexColumn();
-                        foreach (Tuple<AxisType, string[], GARRAVEXSignal> item3 in listGARRAVEX)
+                        List<Tuple<AxisType, string[], DBCSignal>> listDBC = this.GetAllDbcColumn();
+                        foreach (Tuple<AxisType, string[], DBCSignal> item3 in listDBC)
                         {
                             TreeGridColumnWpf col5 = TreeGridColumnWpf.NewColumn(
                                 this.vm.BTSDataa,
                                 string.Format("TreeGridColumnWpf{0}", num++),
                                 item3.Item1,
                                 DataType.DataRow,
-                                Common.Ndc.AuxKey.GetGARRAVEXKey((int)item3.Item3.AuxID),
+                                Common.Ndc.AuxKey.GetDBCKey((int)item3.Item3.AuxID),
                                 AuxDataType.type.UnKnown,
                                 0);
 
                             // ListDataName holds the signal's name path. The hide lists are
                             // matched against this path and not against the column key.
-                            col5.GarravexInfo = item3.Item3;
+                            col5.DbcInfo = item3.Item3;
                             col5.ListDataName = item3.Item2.ToList();
-                            if (SystemDA.Contains(RuntimeData.SysConfig.SysDA.ListHideGarravexSignal, item3.Item2))
+                            if (SystemDA.Contains(RuntimeData.SysConfig.SysDA.ListHideDbcSignal, item3.Item2))
                             {
                                 col5.Visible = false;
                             }
@@ -167,7 +167,7 @@ namespace WpfBTSDALib.View.UserControls
                                 string.Format("TreeGridColumnWpf{0}", num++),
                                 item4.Item1,
                                 DataType.DataRow,
-                                Common.Ndc.AuxKey.GetGARRAVEXKey((int)item4.Item3.AuxID),
+                                Common.Ndc.AuxKey.GetDBCKey((int)item4.Item3.AuxID),
                                 AuxDataType.type.UnKnown,
                                 0);
                             col9.SmbusColumn = item4.Item3;
@@ -192,7 +192,7 @@ namespace WpfBTSDALib.View.UserControls
                                 string.Format("TreeGridColumnWpf{0}", num++),
                                 item.Item1,
                                 DataType.DataRow,
-                                Common.Ndc.AuxKey.GetGARRAVEXKey((int)item.Item3.AuxID),
+                                Common.Ndc.AuxKey.GetDBCKey((int)item.Item3.AuxID),
                                 AuxDataType.type.UnKnown,
                                 0);
                             col9.ColCustomVar = item.Item3;
@@ -264,63 +264,63 @@ namespace WpfBTSDALib.View.UserControls
         /// Errors are logged, and any partial result is returned instead of propagating the
         /// exception. An empty list leaves the configured filter unapplied.
         /// </summary>
-        public List<Tuple<AxisType, string[], GARRAVEXSignal>> GetAllGarravexColumn()
+        public List<Tuple<AxisType, string[], DBCSignal>> GetAllDbcColumn()
         {
-            List<Tuple<AxisType, string[], GARRAVEXSignal>> listGARRAVEX = new();
+            List<Tuple<AxisType, string[], DBCSignal>> listDBC = new();
             try
             {
-                listGARRAVEX = this.vm.BTSDataa.Ndc.GetAllGarravex();
-                if (listGARRAVEX.Count > 0)
+                listDBC = this.vm.BTSDataa.Ndc.GetAllDbc();
+                if (listDBC.Count > 0)
                 {
-                    listGARRAVEX = SystemDA.GetGarravexDataType(RuntimeData.SysConfig.SysDA.ListAllGarravexSignal, listGARRAVEX);
+                    listDBC = SystemDA.GetDbcDataType(RuntimeData.SysConfig.SysDA.ListAllDbcSignal, listDBC);
                 }
 
-                return listGARRAVEX;
+                return listDBC;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
-                return listGARRAVEX;
+                return listDBC;
             }
         }
 
         public List<Tuple<AxisType, string[], BitRegister>> GetAllSmbusColumn()
         {
-            List<Tuple<AxisType, string[], BitRegister>> listGARRAVEX = new();
+            List<Tuple<AxisType, string[], BitRegister>> listDBC = new();
             try
             {
-                listGARRAVEX = this.vm.BTSDataa.Ndc.GetAllSmbus();
-                if (listGARRAVEX.Count > 0)
+                listDBC = this.vm.BTSDataa.Ndc.GetAllSmbus();
+                if (listDBC.Count > 0)
                 {
-                    listGARRAVEX = SystemDA.GetSmbusDataType(RuntimeData.SysConfig.SysDA.ListAllSmbusData, listGARRAVEX);
+                    listDBC = SystemDA.GetSmbusDataType(RuntimeData.SysConfig.SysDA.ListAllSmbusData, listDBC);
                 }
 
-                return listGARRAVEX;
+                return listDBC;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
-                return listGARRAVEX;
+                return listDBC;
             }
         }
 
         public List<Tuple<AxisType, string[], CustomVar>> GetAllCustomVarColumn()
         {
-            List<Tuple<AxisType, string[], CustomVar>> listGARRAVEX = new();
+            List<Tuple<AxisType, string[], CustomVar>> listDBC = new();
             try
             {
-                listGARRAVEX = this.vm.BTSDataa.Ndc.GetAllCustomVar();
-                if (listGARRAVEX.Count > 0)
+                listDBC = this.vm.BTSDataa.Ndc.GetAllCustomVar();
+                if (listDBC.Count > 0)
                 {
-                    listGARRAVEX = SystemDA.GetCustomVarDataType(RuntimeData.SysConfig.SysDA.ListAllCustomVarData, listGARRAVEX);
+                    listDBC = SystemDA.GetCustomVarDataType(RuntimeData.SysConfig.SysDA.ListAllCustomVarData, listDBC);
                 }
 
-                return listGARRAVEX;
+                return listDBC;
             }
             catch (Exception ex)
             {
                 LogFile.LogErr(ex.ToString());
-                return listGARRAVEX;
+                return listDBC;
             }
         }
 

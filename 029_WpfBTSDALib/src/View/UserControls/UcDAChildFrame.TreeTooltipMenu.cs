@@ -73,7 +73,7 @@ namespace WpfBTSDALib.View.UserControls
             // AuxDataType and AuxKey rather than by its code.
             var x2 = cols.Where(table => (int)table.Value == 10002).OrderBy(table => table.DisplayIndex);
             // Each band of 100000 codes is a separate group whose columns are saved as their
-            // ListDataName arrays. For example, 150000 goes to the GARRAVEX list and 250000 to the
+            // ListDataName arrays. For example, 150000 goes to the DBC list and 250000 to the
             // SMBus list.
             var x3 = cols.Where(table => (int)table.Value <= 199999 && (int)table.Value >= 100000).OrderBy(table => table.DisplayIndex);
             var x4 = cols.Where(table => (int)table.Value <= 299999 && (int)table.Value >= 200000).OrderBy(table => table.DisplayIndex);
@@ -151,10 +151,10 @@ namespace WpfBTSDALib.View.UserControls
                 {
                     SysConfig.SysDA.ListAllAuxData.Add(new AuxDataTypeItem(item.AuxDataType, item.AuxKey));
                 }
-                SysConfig.SysDA.ListAllGarravexSignal.Clear();
+                SysConfig.SysDA.ListAllDbcSignal.Clear();
                 foreach (var item in x3)
                 {
-                    SysConfig.SysDA.ListAllGarravexSignal.Add(item.ListDataName.ToArray());
+                    SysConfig.SysDA.ListAllDbcSignal.Add(item.ListDataName.ToArray());
                 }
 
                 SysConfig.SysDA.ListAllSmbusData.Clear();

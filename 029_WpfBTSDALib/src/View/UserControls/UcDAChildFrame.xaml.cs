@@ -191,27 +191,27 @@ namespace WpfBTSDALib.View.UserControls
                         this.ListRecordMenuItems.Add(dt);
                     }
                     // Bus-signal, slave-bus and custom-variable items are only considered when the
-                    // Ndc reports at least one aux GARRAVEX. Each group also needs its own read count
+                    // Ndc reports at least one aux DBC. Each group also needs its own read count
                     // or group count above zero.
-                    if (vm.BTSDataa.Ndc != null && vm.BTSDataa.Ndc.GetAuxGARRAVEXCount() > 0)
+                    if (vm.BTSDataa.Ndc != null && vm.BTSDataa.Ndc.GetAuxDBCCount() > 0)
                     {
-                        bool garravex = false;
+                        bool dbc = false;
                         bool slave = false;
-                        if (Grouping.GetAllGarravexReadCount(vm.BTSDataa.Ndc.ListGarravex) > 0)
+                        if (Grouping.GetAllDbcReadCount(vm.BTSDataa.Ndc.ListDbc) > 0)
                         {
-                            garravex = true;
+                            dbc = true;
                         }
                         if (vm.BTSDataa.Ndc.Smbus != null && vm.BTSDataa.Ndc.Smbus.GetReadCount() > 0)
                         {
                             slave = true;
                         }
-                        if (garravex)
+                        if (dbc)
                         {
-                            List<Tuple<AxisType, string[], GARRAVEXSignal>> listTup = GetAllGarravexColumn();
+                            List<Tuple<AxisType, string[], DBCSignal>> listTup = GetAllDbcColumn();
                             foreach (var tup in listTup)
                             {
                                 DataTitleRightMenuItem dt = DataTitleRightMenuItem.NewMenuItem(tup.Item1, (int)tup.Item3.AuxID, tup.Item2);
-                                if (!SystemDA.Contains(SysConfig.SysDA.ListHideGarravexSignal, tup.Item2))
+                                if (!SystemDA.Contains(SysConfig.SysDA.ListHideDbcSignal, tup.Item2))
                                 {
                                     dt.Checked = true;
                                 }
@@ -427,16 +427,16 @@ namespace WpfBTSDALib.View.UserControls
                                 }
                             }
                         }
-                        else if (menu.T >= AxisType.GarravexColStart && menu.T <= AxisType.GarravexColEnd)
+                        else if (menu.T >= AxisType.DbcColStart && menu.T <= AxisType.DbcColEnd)
                         {
-                            if (SystemDA.Contains(SysConfig.SysDA.ListHideGarravexSignal, menu.ListDataName.ToArray()))
+                            if (SystemDA.Contains(SysConfig.SysDA.ListHideDbcSignal, menu.ListDataName.ToArray()))
                             {
                                 // Hide entries are name paths compared element by element with
                                 // SequenceEqual, so a stored array matches by content, not by
                                 // reference.
-                                foreach (var item in SysConfig.SysDA.ListHideGarravexSignal.Where(x => x.SequenceEqual(menu.ListDataName)).ToList())
+                                foreach (var item in SysConfig.SysDA.ListHideDbcSignal.Where(x => x.SequenceEqual(menu.ListDataName)).ToList())
                                 {
-                                    SysConfig.SysDA.ListHideGarravexSignal.Remove(item);
+                                    SysConfig.SysDA.ListHideDbcSignal.Remove(item);
                                 }
                             }
                         }
@@ -498,9 +498,9 @@ namespace WpfBTSDALib.View.UserControls
                                 SysConfig.SysDA.ListHideAuxData.Add(new AuxDataTypeItem(menu.AuxDataType, menu.AuxKey, menu.MapAuxID));
                             }
                         }
-                        else if (menu.T >= AxisType.GarravexColStart && menu.T <= AxisType.GarravexColEnd)
+                        else if (menu.T >= AxisType.DbcColStart && menu.T <= AxisType.DbcColEnd)
                         {
-                            SysConfig.SysDA.ListHideGarravexSignal.Add(menu.ListDataName.ToArray());
+                            SysConfig.SysDA.ListHideDbcSignal.Add(menu.ListDataName.ToArray());
                         }
                         else if (menu.T >= AxisType.SmbusColStart && menu.T <= AxisType.SmbusColEnd)
                         {
@@ -594,9 +594,9 @@ namespace WpfBTSDALib.View.UserControls
                             col.Visible = true;
                         }
                     }
-                    else if (col.Value > AxisType.GarravexColStart && col.Value < AxisType.GarravexColEnd)
+                    else if (col.Value > AxisType.DbcColStart && col.Value < AxisType.DbcColEnd)
                     {
-                        if (SystemDA.Contains(SysConfig.SysDA.ListHideGarravexSignal, col.ListDataName.ToArray()))
+                        if (SystemDA.Contains(SysConfig.SysDA.ListHideDbcSignal, col.ListDataName.ToArray()))
                         {
                             col.Visible = false;
                         }

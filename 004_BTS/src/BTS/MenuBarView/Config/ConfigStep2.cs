@@ -62,8 +62,8 @@ namespace BTS.MenuBarView.Config
         private LimitTextBox txtStepDefaultRecord;
         private LabelX lblStepDefaultRecord;
 
-        private LimitTextBox txtCanGarravexCount;
-        private LabelX labCanGarravexCount;
+        private LimitTextBox txtCanDbcCount;
+        private LabelX labCanDbcCount;
         private LimitTextBox txtRs485Count;
         private LabelX labRs485Count;
 
@@ -112,7 +112,7 @@ namespace BTS.MenuBarView.Config
             this.checkBoxStepRangeLimitTip.Text = Resource.tip;
             this.checkBoxStepRangeLimitForbit.Text = Resource.forbit;
 
-            this.labCanGarravexCount.Text = Resource.CANBusNumber;
+            this.labCanDbcCount.Text = Resource.CANBusNumber;
             this.labRs485Count.Text = Resource.RS485BusNumber;
         }
 
@@ -130,7 +130,7 @@ namespace BTS.MenuBarView.Config
             this.txtStepDefaultCurrL.Text = sysSet.DefaultCurrL;
             this.txtStepRangePercent.Text = sysSet.PrtRange.ToString();
             this.txtStepCurrAbsDefault.Text = sysSet.CurrAbsDefault;
-            this.txtCanGarravexCount.Text= sysSet.CanGarravexCount.ToString();
+            this.txtCanDbcCount.Text= sysSet.CanDbcCount.ToString();
             this.txtRs485Count.Text = sysSet.Rs485Count.ToString();
 
             if (sysSet.MustSetCutoffCurrWhenCCCVChg)
@@ -268,8 +268,8 @@ namespace BTS.MenuBarView.Config
             // buses. Reusing temp for the second field is fine because the out argument is always
             // overwritten.
             uint temp = 0;
-            uint.TryParse(txtCanGarravexCount.Text, out temp);
-            sysSet.CanGarravexCount = temp;
+            uint.TryParse(txtCanDbcCount.Text, out temp);
+            sysSet.CanDbcCount = temp;
 
             uint.TryParse(txtRs485Count.Text, out temp);
             sysSet.Rs485Count = temp;
@@ -397,8 +397,8 @@ namespace BTS.MenuBarView.Config
             this.panelStepCVDChg.SuspendLayout();
             this.panelStepCVChg.SuspendLayout();
             this.panelStepCCCVChg.SuspendLayout();
-            this.txtCanGarravexCount = new CommonCtrl.LimitTextBox();
-            this.labCanGarravexCount = new DevComponents.DotNetBar.LabelX();
+            this.txtCanDbcCount = new CommonCtrl.LimitTextBox();
+            this.labCanDbcCount = new DevComponents.DotNetBar.LabelX();
             this.txtRs485Count = new CommonCtrl.LimitTextBox();
             this.labRs485Count = new DevComponents.DotNetBar.LabelX();
             this.SuspendLayout();
@@ -884,30 +884,30 @@ namespace BTS.MenuBarView.Config
 
 
 
-            // txtCanGarravexCount
-            this.txtCanGarravexCount.BackColor = System.Drawing.Color.FromArgb(254, 240, 158);
-            this.txtCanGarravexCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtCanGarravexCount.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.txtCanGarravexCount.ForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
-            this.txtCanGarravexCount.Location = new System.Drawing.Point(336, 227);
-            this.txtCanGarravexCount.Max = 8D;
-            this.txtCanGarravexCount.MaxLength = 40;
-            this.txtCanGarravexCount.Min = 0D;
-            this.txtCanGarravexCount.Name = "txtCanGarravexCount";
-            this.txtCanGarravexCount.Size = new System.Drawing.Size(64, 23);
-            this.txtCanGarravexCount.TabIndex = 145;
-            this.txtCanGarravexCount.Text = "1";
-            this.txtCanGarravexCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCanGarravexCount.TextEncode = ((System.Text.Encoding)(componentResourceManager.GetObject("txtCanGarravexCount.TextEncode")));
-            this.txtCanGarravexCount.TextInputType = CommonCtrl.LimitTextBox.InputType.UnsignedIntegerHexEx;
-            // labCanGarravexCount
-            this.labCanGarravexCount.AutoSize = true;
-            this.labCanGarravexCount.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.labCanGarravexCount.Location = new System.Drawing.Point(30, 229);
-            this.labCanGarravexCount.Name = "labCanGarravexCount";
-            this.labCanGarravexCount.Size = new System.Drawing.Size(87, 18);
-            this.labCanGarravexCount.TabIndex = 144;
-            this.labCanGarravexCount.Text = "CAN总线个数：";
+            // txtCanDbcCount
+            this.txtCanDbcCount.BackColor = System.Drawing.Color.FromArgb(254, 240, 158);
+            this.txtCanDbcCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtCanDbcCount.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.txtCanDbcCount.ForeColor = System.Drawing.Color.FromArgb(36, 47, 68);
+            this.txtCanDbcCount.Location = new System.Drawing.Point(336, 227);
+            this.txtCanDbcCount.Max = 8D;
+            this.txtCanDbcCount.MaxLength = 40;
+            this.txtCanDbcCount.Min = 0D;
+            this.txtCanDbcCount.Name = "txtCanDbcCount";
+            this.txtCanDbcCount.Size = new System.Drawing.Size(64, 23);
+            this.txtCanDbcCount.TabIndex = 145;
+            this.txtCanDbcCount.Text = "1";
+            this.txtCanDbcCount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCanDbcCount.TextEncode = ((System.Text.Encoding)(componentResourceManager.GetObject("txtCanDbcCount.TextEncode")));
+            this.txtCanDbcCount.TextInputType = CommonCtrl.LimitTextBox.InputType.UnsignedIntegerHexEx;
+            // labCanDbcCount
+            this.labCanDbcCount.AutoSize = true;
+            this.labCanDbcCount.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labCanDbcCount.Location = new System.Drawing.Point(30, 229);
+            this.labCanDbcCount.Name = "labCanDbcCount";
+            this.labCanDbcCount.Size = new System.Drawing.Size(87, 18);
+            this.labCanDbcCount.TabIndex = 144;
+            this.labCanDbcCount.Text = "CAN总线个数：";
             // txtRs485Count
             this.txtRs485Count.BackColor = System.Drawing.Color.FromArgb(254, 240, 158);
             this.txtRs485Count.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -938,8 +938,8 @@ namespace BTS.MenuBarView.Config
             this.ClientSize = new System.Drawing.Size(560, 724);
             this.Controls.Add(this.txtRs485Count);
             this.Controls.Add(this.labRs485Count);
-            this.Controls.Add(this.txtCanGarravexCount);
-            this.Controls.Add(this.labCanGarravexCount);
+            this.Controls.Add(this.txtCanDbcCount);
+            this.Controls.Add(this.labCanDbcCount);
             this.Controls.Add(this.panelStepCCCVDCChg);
             this.Controls.Add(this.lblStepCCCVDCChg);
             this.Controls.Add(this.lblStepCurrAbsDefaultUnit);

@@ -64,13 +64,13 @@ namespace BTS.MiniCell352.FireAlarm1230
         public int nDevID = 1;
         public int nUnitID = 1;
         /// <summary>
-        /// The closing check is on only in Simu or SimuNoGARRAVEX start mode with a PLC connection
+        /// The closing check is on only in Simu or SimuNoDBC start mode with a PLC connection
         /// configured. In every other mode it never blocks closing.
         /// </summary>
         private void AutoSprayWnd_Load(object sender, EventArgs e)
         {
             lblAutoSprayTip.Text = ManualSprayTip;
-            if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.Simu || _sysConfig.sysSet.StartModee == SystemSet.StartMode.SimuNoGARRAVEX)
+            if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.Simu || _sysConfig.sysSet.StartModee == SystemSet.StartMode.SimuNoDBC)
             {
                 if (!_autoLine.Config.NoPLCConnect)
                 {
@@ -101,7 +101,7 @@ namespace BTS.MiniCell352.FireAlarm1230
                 {
                     return false;
                 }
-                if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.Simu || _sysConfig.sysSet.StartModee == SystemSet.StartMode.SimuNoGARRAVEX)
+                if (_sysConfig.sysSet.StartModee == SystemSet.StartMode.Simu || _sysConfig.sysSet.StartModee == SystemSet.StartMode.SimuNoDBC)
                 {
                     Device device = null;
                     Device.PlcStatusshortingM dev = null;
