@@ -115,7 +115,7 @@ namespace Common
             }
             // Each value is wrapped in single quotes. A database name, user or password that
             // contains a quote or a semicolon changes how the connection string is parsed.
-            return "Database='" + _dbName + "';Data Source='" + strIP + "';User Id='" + _userName + "';" + "Password='" + _pwd + "';charset='" + strCharSet + "';pooling=true;port='" + _port + "' ;SslMode = None";
+            return "Database='" + _dbName + "';Data Source='" + strIP + "';User Id='" + _userName + "';" + "Password='" + _pwd + "';charset='" + strCharSet + "';pooling=true;port='" + _port + "' ;SslMode = Preferred";
         }
 
         //数据库连接字符串(使用传入的参数)
@@ -127,7 +127,7 @@ namespace Common
             {
                 strCharSet = _dicCharSet[keyIP];
             }
-            return "Database='" + strDbName + "';Data Source='" + strIP + "';User Id='" + strUserName + "';" + "Password='" + strPwd + "';charset='" + strCharSet + "';pooling=true;port='" + _port + "' ;SslMode = None";
+            return "Database='" + strDbName + "';Data Source='" + strIP + "';User Id='" + strUserName + "';" + "Password='" + strPwd + "';charset='" + strCharSet + "';pooling=true;port='" + _port + "' ;SslMode = Preferred";
         }
 
         //数据库连接字符串(使用传入的参数)
@@ -144,7 +144,7 @@ namespace Common
                     strCharSet = _dicCharSet[keyIP];
                 }
             }
-            return "Database='" + strDbName + "';Data Source='" + strIP + "';User Id='" + strUserName + "';" + "Password='" + strPwd + "';charset='" + strCharSet + "';pooling=true;port='" + strPort + "' ;SslMode = None";
+            return "Database='" + strDbName + "';Data Source='" + strIP + "';User Id='" + strUserName + "';" + "Password='" + strPwd + "';charset='" + strCharSet + "';pooling=true;port='" + strPort + "' ;SslMode = Preferred";
         }
 
         /// <summary>

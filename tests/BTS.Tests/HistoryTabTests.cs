@@ -103,4 +103,19 @@ namespace BTS.Tests
             }
         }
     }
+
+    /// <summary>The history's reads of the server's database (MySqlHelper.Execute) on a server that takes TLS connections only.</summary>
+    public class HistoryTlsTests
+    {
+        [MariaDbFact]
+        public void TheHistorysReadsReachAServerThatTakesTlsConnectionsOnly()
+        {
+            using (MariaDb db = new MariaDb(true))
+            {
+                db.Exec("insert into h_test (dev_uid,unit_id,chl_id,test_id,start_time,end_time,rec_num) values (2020001,0,5,77,now(),now(),360)");
+                System.Data.DataView dv = MySqlHelper.Execute(MariaDb.Host, "select test_id from h_test where chl_id = 5");
+                Assert.Equal(1, dv.Count);
+            }
+        }
+    }
 }

@@ -31,7 +31,12 @@ namespace BTS.Tests
 
         public int Port { get; private set; }
 
-        public MariaDb()
+        public MariaDb() : this(false)
+        {
+        }
+
+        /// <param name="tlsOnly">The server gets a certificate of its own and the client's user logs in over TLS only.</param>
+        internal MariaDb(bool tlsOnly)
         {
             _dir = Path.Combine(Path.GetTempPath(), "bts-mariadb-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             string data = Path.Combine(_dir, "data");
@@ -44,13 +49,20 @@ namespace BTS.Tests
             l.Stop();
 
             string user = Environment.UserName;
+            string tls = string.Empty;
+            if (tlsOnly)
+            {
+                Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 1 -subj /CN=" + Host + " -keyout " + Path.Combine(_dir, "key.pem")
+                    + " -out " + Path.Combine(_dir, "cert.pem"), null);
+                tls = " --ssl-cert=" + Path.Combine(_dir, "cert.pem") + " --ssl-key=" + Path.Combine(_dir, "key.pem");
+            }
             Run("mariadb-install-db", "--no-defaults --datadir=" + data + " --user=" + user
                 + " --auth-root-authentication-method=normal --skip-test-db", null);
 
             ProcessStartInfo si = new ProcessStartInfo(Daemon, "--no-defaults --datadir=" + data
                 + " --user=" + user + " --socket=" + _socket + " --port=" + Port + " --bind-address=" + Host + "," + RemoteHost
                 + " --pid-file=" + Path.Combine(_dir, "mysqld.pid") + " --log-error=" + Path.Combine(_dir, "error.log")
-                + " --skip-log-bin --innodb-buffer-pool-size=16M");
+                + " --skip-log-bin --innodb-buffer-pool-size=16M" + tls);
             si.UseShellExecute = false;
             _server = Process.Start(si);
 
@@ -65,8 +77,9 @@ namespace BTS.Tests
             }
 
             string schema = File.ReadAllText(FindSchema());
-            string grant = "\nCREATE USER IF NOT EXISTS '" + User + "'@'127.0.0.1' IDENTIFIED BY '" + Password + "';"
-                + "\nCREATE USER IF NOT EXISTS '" + User + "'@'localhost' IDENTIFIED BY '" + Password + "';"
+            string require = tlsOnly ? " REQUIRE SSL" : string.Empty;
+            string grant = "\nCREATE USER IF NOT EXISTS '" + User + "'@'127.0.0.1' IDENTIFIED BY '" + Password + "'" + require + ";"
+                + "\nCREATE USER IF NOT EXISTS '" + User + "'@'localhost' IDENTIFIED BY '" + Password + "'" + require + ";"
                 + "\nGRANT ALL ON `" + Database + "`.* TO '" + User + "'@'127.0.0.1';"
                 + "\nGRANT ALL ON `" + Database + "`.* TO '" + User + "'@'localhost';\n";
             Run("mariadb", "--no-defaults --socket=" + _socket + " -u root", schema + grant);
@@ -87,7 +100,7 @@ namespace BTS.Tests
         public void Exec(string sql, params object[] values)
         {
             string conn = "Database=" + Database + ";Data Source=" + Host + ";Port=" + Port + ";User Id=" + User
-                + ";Password=" + Password + ";SslMode=None;charset=utf8";
+                + ";Password=" + Password + ";SslMode=Preferred;charset=utf8";
             using (MySqlConnection c = new MySqlConnection(conn))
             using (MySqlCommand cmd = new MySqlCommand(sql, c))
             {
