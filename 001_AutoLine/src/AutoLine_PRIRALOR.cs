@@ -266,7 +266,7 @@ namespace AutoLine
                 }
                 else
                 {
-                    iWCSInterface.TrayInfoResult(strTray, ref trayInfo, _config.WCFDispatchServiceAddress, _config.TransferMode);
+                    wcfReturnResult = iWCSInterface.TrayInfoResult(strTray, ref trayInfo, _config.WCFDispatchServiceAddress, _config.TransferMode);
                 }
             }
             // The logged JSON is the tray info, not the return code. A failed call is reported by

@@ -155,6 +155,26 @@ namespace AutoLineTests
             Assert.True(engine.CheckBarcodeInfo(fix), fix.Errorr);
         }
 
+        [Fact]
+        public void ATrayTheDispatchGivesNoBarcodesForFailsTheBarcodeFetch()
+        {
+            SysConfigParam sys = new SysConfigParam();
+            sys.sysSet.StartModee = SystemSet.StartMode.CCD_SinglePoint;
+            string configName = "FixtureRunTests" + Guid.NewGuid().ToString("N");
+            AutoLine.AutoLine engine = new AutoLine.AutoLine(configName, sys);
+            try
+            {
+                // No dispatch service address is set: the dispatch cannot be asked for the tray.
+                System.Collections.Generic.List<BarcodeDefine> listBarcode = new System.Collections.Generic.List<BarcodeDefine>();
+                Assert.False(engine.PRIRALOR_MesInterFace(engine.ListFixStatus[0], ref listBarcode, "TRAY-1", 0));
+                Assert.Empty(listBarcode);
+            }
+            finally
+            {
+                File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
+            }
+        }
+
         private static void Run(Action<AutoLine.AutoLine, BtsServer.BtsServer, FixtureStatus> body)
         {
             SysConfigParam sys = new SysConfigParam();
