@@ -710,9 +710,10 @@ namespace AutoLine
                             && double.TryParse(_config.BTSjudg[judgeType][1], out upper)
                             && dicJudgeResultData.ContainsKey(keySchedulStepnum))
                         {
-                            // All three range checks compare dVolt, whatever judgeType is passed
-                            // in.
-                            if ((dicJudgeResultData[keySchedulStepnum].dVolt < lower || dicJudgeResultData[keySchedulStepnum].dVolt > upper)
+                            // BTS_Volt is judged on the step's voltage, DisCap and ChgCap on its
+                            // capacity.
+                            double value = judgeType == BTSJudgOKNG.BTSJudgOKNG.type.BTS_Volt ? dicJudgeResultData[keySchedulStepnum].dVolt : dicJudgeResultData[keySchedulStepnum].dCap;
+                            if ((value < lower || value > upper)
                                 && judgeResult.resultStatus == _config.DicJudgResults[BTSJudgOKNG.BTSJudgOKNGResult.type.OK])
                             {
                                 judgeResult.resultStatus = _config.DicJudgResults[judgeResultType];
