@@ -630,11 +630,12 @@ namespace AutoLine
                             double value2 = Convert.ToDouble(SystemUnit.ToDisplayValueStr(tempNdc.Curr(),
                                    Unit.UnitIndex.CURR_INDEX, StepRange));
                             double value3 = 0;
-                            // Capacity is only read for charge and discharge steps; on other steps
-                            // it is 0.
+                            // Capacity is only read for charge and discharge steps (the charge
+                            // capacity on a charge step, the discharge capacity on a discharge
+                            // step); on other steps it is 0.
                             if (StepType.IsCharge(StepTp) || StepType.IsDisCharge(StepTp))
                             {
-                                value3 = Convert.ToDouble(SystemUnit.ToDisplayValueStr(tempNdc.CCap(),
+                                value3 = Convert.ToDouble(SystemUnit.ToDisplayValueStr(StepType.IsCharge(StepTp) ? tempNdc.CCap() : tempNdc.DCap(),
                                       Unit.UnitIndex.CAPA_INDEX, StepRange));
                             }
                             // Later records of the same step overwrite earlier ones, so each step
