@@ -501,9 +501,9 @@ namespace AutoLine
                     if (!BRANEMEX_fnFinishTestInfoIsExit())
                     {
                         printLog.SendTipPrintCount(this, fix.FixtureID, Log.Leaver.Err, Resource.Resource.Export0Send39,0);
-                        // This false value is overwritten by the true value a few lines below, so
-                        // in this stage Exported always ends up true.
+                        // With no channel result the fixture stays not exported.
                         fix.Exported = false;
+                        return;
                     }
                     printLog.SendTipPrintCount(this, fix.FixtureID, Log.Leaver.Send, Resource.Resource.Export0Send2,0);
                     fix.ExportErrCnt = 0;    //重置错误计数信息             
