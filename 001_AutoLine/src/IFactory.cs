@@ -375,9 +375,8 @@ namespace AutoLine
             int iFixID = GetFTWFixID(fix.FixtureID);
             string strTrayBarCode = string.Empty;
             // In FtwFlow mode, and in TSC_1200 or XWD with MES reform, the first non-empty code
-            // among the fixture's trays is used. When the trays had to be fetched here,
-            // strTrayBarCode stays empty and the query searches for an empty TrayBarcode. The same
-            // happens on the single-tray path when the tray is fetched here.
+            // among the fixture's trays is used, fetched here when the fixture has none yet; on
+            // the single-tray path the fixture's tray code is used, fetched the same way.
             if (StartModee == Common.SystemSet.StartMode.FtwFlow || ((StartModee == Common.SystemSet.StartMode.TSC_1200 || StartModee==Common.SystemSet.StartMode.XWD) && bMesReform))
             {
                 List<string> listTray = new List<string>();
@@ -387,6 +386,7 @@ namespace AutoLine
                     {
                         return false;
                     }
+                    strTrayBarCode = fix.listTrayCode.FirstOrDefault(t => !string.IsNullOrWhiteSpace(t)) ?? string.Empty;
                 }
                 else
                 {
@@ -408,6 +408,7 @@ namespace AutoLine
                     {
                         return false;
                     }
+                    strTrayBarCode = fix.TrayCode;
                 }
                 else
                 {
