@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using AutoLineLogistics.Static;
 using AutoLineLogistics.Way;
@@ -10,7 +11,9 @@ namespace AutoLineLogisticsTests
     /// <summary>
     /// The Plus line's export stage (StandardProcessApproach.RunExport through ExportData): a
     /// fixture whose line configures no export passes on to its next stage; a customer export
-    /// with no export root configured holds the fixture in the stage with an error tip.
+    /// with no export root configured holds the fixture in the stage with an error tip. And its
+    /// temperature check stage (RunTempCheck), which passes once the PLC's temperatures are in
+    /// range.
     /// </summary>
     public class RunExportTests
     {
@@ -63,6 +66,32 @@ namespace AutoLineLogisticsTests
 
             Assert.False(Export(config));
             Assert.Contains(_log.Tips, t => t.Key == Leaver.error && t.Value == Common.Resource.Resource.ExportPathIsEmptyNotConfigured);
+        }
+
+        [Fact]
+        public void TemperatureCheckPassesOnTemperaturesInRangeWhateverTheHumidity()
+        {
+            // Limits 20 to 30 degrees, no stability time; the HR_TL PLC reads 25 degrees and 55 % humidity.
+            AutoLineConfigPlus config = new AutoLineConfigPlus { devPlcType = Common.Device.PlcType.HR_TL, TempCheckL = 20, TempCheckH = 30, OutTime = 600000 };
+            config.listFixDeviceMapping.Add(new Common.AutoLinePlusConfig.ConfigInterface.FixDeviceMapping { nIndex = 0, FixID = 1, DevID = 1 });
+            ConfigVariable.Instance.ConfigPlus = config;
+            ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat.Clear();
+            ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat[0] = new Dictionary<Common.PlcStatus.type, int>
+            {
+                { Common.PlcStatus.type.Temperature, 25 }, { Common.PlcStatus.type.Humidity, 55 },
+            };
+            StandardProcessApproach way = new StandardProcessApproach();
+            way.actSaveProgress_AutoSwitch = f => _advanced.Add(f);
+            FixStatusPlus fix = new FixStatusPlus { FixtureID = 1, tempCheck_TimeoutRecordPoint = DateTime.Now, tempCheck_StableRecordPoint = DateTime.Now.AddSeconds(-1) };
+            try
+            {
+                way.RunTempCheck(fix);
+            }
+            finally
+            {
+                ConfigVariable.Instance.dicDataGridIndex_dicPlcStatus_Heat.Clear();
+            }
+            Assert.Contains(fix, _advanced);
         }
     }
 }

@@ -48,11 +48,7 @@ namespace AutoLineLogistics.Process.TempCheck
                 {
                     List<int> listTemp = new List<int>();
                     List<int> listTemp_ch1 = Other.LookPlcStatus(fix, PlcStatus.type.Temperature);//温度
-                    List<int> listHumity_ch1 = Other.LookPlcStatus(fix, PlcStatus.type.Humidity);//湿度
                     listTemp.AddRange(listTemp_ch1);
-                    // Humidity readings are checked against the same temperature range as
-                    // temperatures.
-                    listTemp.AddRange(listHumity_ch1);
                     foreach (int value in listTemp)
                     {
                         if (!CalRange.RangeInside_LR(SystemUnit.ToDisplayValue((float)value, Unit.UnitIndex.U度), LowRange, HighRange))
