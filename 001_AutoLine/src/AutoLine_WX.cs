@@ -552,6 +552,9 @@ namespace AutoLine
                                 mmo.Add(new Tuple<int, uint>(0, recordIndex + 1));
                                 continue;
                             }
+                            // Each record read gets its own oneInformation, with no CC sequence
+                            // until the step map below gives one.
+                            oncehcdate = new oneInformation { ccSeqID = -1 };
                             Common.Unit.UnitIndex unitIndex = (Common.Unit.UnitIndex)ndcFile.CurStepRange();
                             Common.StepType.type StepStatu = (Common.StepType.type)ndcFile.StepType();
                             oncehcdate.Stepstatu = Common.StepType.Text(StepStatu);
@@ -578,8 +581,7 @@ namespace AutoLine
 
                             #region 序列
                             // The ccSeqID of the record comes from the step map built above. For
-                            // steps missing from the map it keeps whatever value was last
-                            // assigned.
+                            // steps missing from the map it stays -1.
                             foreach (var item in dic)
                             {
                                 if (oncehcdate.stepID == item.Key)
