@@ -764,8 +764,7 @@ namespace BTS.MiniCell352
                 var nPlcStatus = plc.ListHotStatus[hotNeedIndex];
                 // The meaning of the flag depends on this setting. When IsTempOutofRangeSet1 is
                 // false, a set bit is shown as out of range with a warning. When it is true, a set
-                // bit is shown as out of range yet coloured normal, and a clear bit is shown as
-                // within range with a warning.
+                // bit is shown as within range, and a clear bit as out of range with a warning.
                 if (!_autoLine.Config.IsTempOutofRangeSet1)
                 {
                     if (Plc10PPM.GetPlcStatus(nPlcStatus, Plc10PPM.type.form_tempSt))
@@ -783,12 +782,12 @@ namespace BTS.MiniCell352
                 {
                     if (Plc10PPM.GetPlcStatus(nPlcStatus, Plc10PPM.type.form_tempSt))
                     {
-                        e.Value = Resource.OutsideScope;
+                        e.Value = Resource.WithinScope;
                         style = _styleNormal;
                     }
                     else
                     {
-                        e.Value = Resource.WithinScope;
+                        e.Value = Resource.OutsideScope;
                         style = _styleWarning;
                     }
                 }
