@@ -410,12 +410,12 @@ namespace BTS.MiniCell352
                 {
                     if (PlcM2AU.GetPlcStatus(plc.ListCoolStatus[nCoolFixID - 1].Status, PlcM2AU.type.unexpected))
                     {
-                        e.Value = Resource.NoAlarm;
+                        e.Value = Resource.HaveAlarm;
                         style = this._styleWarning;
                     }
                     else
                     {
-                        e.Value = Resource.HaveAlarm;
+                        e.Value = Resource.NoAlarm;
                         style = this._styleNormal;
                     }
                 }
