@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -143,6 +145,28 @@ namespace BTS.Tests
                 wnd.Dispose();
                 Directory.Delete(dir);
                 File.Delete(Common.BTS.ConfigDir() + "\\" + configName + ".ini");
+            }
+        }
+
+        [MariaDbFact]
+        public void TheExportByTimeTakesEachTestsBarcodeFromItsHistoryTableOnAServerOf2048()
+        {
+            using (MariaDb db = new MariaDb())
+            {
+                // A server of version 0x800 keeps each test, its barcode and data file in h_test<suffix>.
+                db.Exec("insert into db_ver (version) values ('800')");
+                db.Exec("create table h_test20260101 like test");
+                db.Exec("insert into h_test20260101 (dev_uid,unit_id,chl_id,test_id,battery_code,ndc_path,start_time) values (1,1,1,1,'CELL-A','a.ndc',@p0)", DateTime.Today.AddHours(1));
+                db.Exec("insert into h_test20260101 (dev_uid,unit_id,chl_id,test_id,battery_code,ndc_path,start_time) values (1,1,2,2,'CELL-B','b.ndc',@p0)", DateTime.Today.AddHours(1));
+                using (ExportDataByTime dlg = new ExportDataByTime())
+                {
+                    dlg.strSvrIP = MariaDb.Host;
+                    dlg.Show();
+                    // The tests started today, as the export's thread asks for them.
+                    List<ExportDataByTime.ndcInfo> list = new List<ExportDataByTime.ndcInfo>();
+                    dlg.GetInfo(ref list);
+                    Assert.Equal(new[] { "a.ndc 1 CELL-A", "b.ndc 2 CELL-B" }, list.Select(i => i.NDCPath + " " + i.ChlID + " " + i.BarCode).OrderBy(x => x));
+                }
             }
         }
 

@@ -329,8 +329,17 @@ namespace BTS.MiniCell352
         public string GetSql(string strSvrIP, Common.Version.ServerVersion svrVer, string strTableName, int nLimit)
         {
             string strCmd = "select t.ndc_path,t.chl_id,";
-            strCmd += " b.battery_code ";
-            strCmd += "from h_test as t,test_note as n ,barcode_history as b ";
+            // Newer servers keep the barcode in the test's own history table h_test<suffix>.
+            if (svrVer < Common.Version.ServerVersion.版本2048)
+            {
+                strCmd += " b.battery_code ";
+                strCmd += "from h_test as t,test_note as n ,barcode_history as b ";
+            }
+            else
+            {
+                strCmd += " t.battery_code ";
+                strCmd += "from h_test" + strTableName + " as t ";
+            }
             string strCndCompTime = "";
             AddSqlCndTime(ref strCndCompTime, StartTime, "t.start_time", " >= ");
             AddSqlCndTime(ref strCndCompTime, EndTime, "t.start_time", " <= ");
