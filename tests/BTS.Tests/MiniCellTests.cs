@@ -148,6 +148,26 @@ namespace BTS.Tests
             }
         }
 
+        [Fact]
+        public void ADecimalDcirFitCoefficientTypedOnItsSettingsPageIsSaved()
+        {
+            AutoLineSysConfig cfg = new AutoLineSysConfig();
+            // The fit page as the line's settings window fills it and saves it.
+            using (BTS.MiniCell352.Config.AutoLineConfigFitParam page = new BTS.MiniCell352.Config.AutoLineConfigFitParam())
+            {
+                page.SysConfig = cfg;
+                page.SysConfigParam = new SysConfigParam();
+                page.SetConfig();
+                page.Show();
+                ((CheckBox)page.Controls.Find("checkBoxFitDCIR", true)[0]).Checked = true;
+                TextBox box = (TextBox)page.Controls.Find("TextBoxFitDcirY", true)[0];
+                box.SelectAll();
+                box.Paste("0.03");
+                page.GetConfig();
+                Assert.Equal(0.03, cfg.DcirFitParam.FitDcirY);
+            }
+        }
+
         [MariaDbFact]
         public void TheExportByTimeTakesEachTestsBarcodeFromItsHistoryTableOnAServerOf2048()
         {

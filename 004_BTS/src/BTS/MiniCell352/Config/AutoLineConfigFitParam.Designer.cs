@@ -168,7 +168,7 @@ namespace BTS.MiniCell352.Config {
             this.TextBoxFitDcirZ.Name = "TextBoxFitDcirZ";
             this.TextBoxFitDcirZ.Size = new System.Drawing.Size(90, 21);
             this.TextBoxFitDcirZ.TabIndex = 24;
-            this.TextBoxFitDcirZ.TextInputType = CommonCtrl.LimitTextBox.InputType.IntNum;
+            this.TextBoxFitDcirZ.TextInputType = CommonCtrl.LimitTextBox.InputType.Double;
             // 
             // txtFitDcirQ
             // 
@@ -202,7 +202,7 @@ namespace BTS.MiniCell352.Config {
             this.TextBoxFitDcirP.Name = "TextBoxFitDcirP";
             this.TextBoxFitDcirP.Size = new System.Drawing.Size(90, 21);
             this.TextBoxFitDcirP.TabIndex = 20;
-            this.TextBoxFitDcirP.TextInputType = CommonCtrl.LimitTextBox.InputType.IntNum;
+            this.TextBoxFitDcirP.TextInputType = CommonCtrl.LimitTextBox.InputType.Double;
             // 
             // txtFitDcirN
             // 
@@ -254,7 +254,7 @@ namespace BTS.MiniCell352.Config {
             this.TextBoxFitDcirM.Name = "TextBoxFitDcirM";
             this.TextBoxFitDcirM.Size = new System.Drawing.Size(90, 21);
             this.TextBoxFitDcirM.TabIndex = 12;
-            this.TextBoxFitDcirM.TextInputType = CommonCtrl.LimitTextBox.InputType.IntNum;
+            this.TextBoxFitDcirM.TextInputType = CommonCtrl.LimitTextBox.InputType.Double;
             // 
             // TextBoxFitDcirY
             // 
@@ -262,7 +262,7 @@ namespace BTS.MiniCell352.Config {
             this.TextBoxFitDcirY.Name = "TextBoxFitDcirY";
             this.TextBoxFitDcirY.Size = new System.Drawing.Size(90, 21);
             this.TextBoxFitDcirY.TabIndex = 13;
-            this.TextBoxFitDcirY.TextInputType = CommonCtrl.LimitTextBox.InputType.IntNum;
+            this.TextBoxFitDcirY.TextInputType = CommonCtrl.LimitTextBox.InputType.Double;
             // 
             // labeltxtFitDCIRDefaultValue
             // 
@@ -442,7 +442,7 @@ namespace BTS.MiniCell352.Config {
             this.TextBoxFitCapacityD.Name = "TextBoxFitCapacityD";
             this.TextBoxFitCapacityD.Size = new System.Drawing.Size(90, 21);
             this.TextBoxFitCapacityD.TabIndex = 51;
-            this.TextBoxFitCapacityD.TextInputType = CommonCtrl.LimitTextBox.InputType.IntNum;
+            this.TextBoxFitCapacityD.TextInputType = CommonCtrl.LimitTextBox.InputType.Double;
             // 
             // labeltxtFitCapacityDefaultValue
             // 
@@ -485,7 +485,7 @@ namespace BTS.MiniCell352.Config {
             this.TextBoxFitCapacityB.Name = "TextBoxFitCapacityB";
             this.TextBoxFitCapacityB.Size = new System.Drawing.Size(90, 21);
             this.TextBoxFitCapacityB.TabIndex = 44;
-            this.TextBoxFitCapacityB.TextInputType = CommonCtrl.LimitTextBox.InputType.IntNum;
+            this.TextBoxFitCapacityB.TextInputType = CommonCtrl.LimitTextBox.InputType.Double;
             // 
             // txtFitCapacityB
             // 
