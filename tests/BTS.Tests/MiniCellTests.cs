@@ -168,6 +168,30 @@ namespace BTS.Tests
             }
         }
 
+        [Fact]
+        public void AClearedExportCountKeepsItsValueAndTheOtherSettingsAreSaved()
+        {
+            AutoLineSysConfig cfg = new AutoLineSysConfig();
+            cfg.BisExportTableDataCount = 50;
+            SysConfigParam sys = new SysConfigParam();
+            // A line mode that shows the export count box.
+            sys.sysSet.StartModee = SystemSet.StartMode.ACYW;
+            using (BTS.MiniCell352.Config.AutoLineConfigParam page = new BTS.MiniCell352.Config.AutoLineConfigParam())
+            {
+                page.SysConfig = cfg;
+                page.SysConfigParam = sys;
+                page.SetConfig();
+                page.Show();
+                ((TextBox)page.Controls.Find("ltxb_exportDataCount", true)[0]).Clear();
+                TextBox maxCnt = (TextBox)page.Controls.Find("textBoxMaxCnt", true)[0];
+                maxCnt.SelectAll();
+                maxCnt.Paste("7");
+                page.GetConfig();
+                Assert.Equal(50, cfg.BisExportTableDataCount);
+                Assert.Equal("7", cfg.BisRequestMaxCnt);
+            }
+        }
+
         [MariaDbFact]
         public void TheExportByTimeTakesEachTestsBarcodeFromItsHistoryTableOnAServerOf2048()
         {

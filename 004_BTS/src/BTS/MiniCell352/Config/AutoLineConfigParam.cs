@@ -95,10 +95,13 @@ namespace BTS.MiniCell352.Config
             _sysConfig.BisResultTimeInterVal = this.textBoxBisTime.Text;
             _sysConfig.BisResultTimeInterVal2 = this.textBoxBisTime2.Text;
 
-            // int.Parse throws on empty or non-numeric text, and GetConfig has no catch, so the
-            // export-count box must hold a number even when it is hidden for the current line
-            // mode.
-            _sysConfig.BisExportTableDataCount = int.Parse(this.ltxb_exportDataCount.Text);
+            // An export count that does not parse (a cleared box) leaves the stored count unchanged,
+            // as ExportInterval does.
+            int exportDataCount = 0;
+            if (int.TryParse(this.ltxb_exportDataCount.Text, out exportDataCount))
+            {
+                _sysConfig.BisExportTableDataCount = exportDataCount;
+            }
             _sysConfig.BisRequestMaxCnt = this.textBoxMaxCnt.Text;
             _sysConfig.BisResultDispose = this.ckb_ngDispose.Checked;
             _sysConfig.ExportThreadCnt = textExportThreadCnt.Text;
