@@ -812,15 +812,15 @@ namespace BTS.MiniCell352
 				{
 					return;
 				}
-				// When the status bit is set the no-alarm text is shown, with warning style.
+				// When the status bit is set the alarm text is shown, with warning style.
 				if (Device.PlcM2AU.GetPlcStatus(plcFix.ListHotStatus[tmpIndex], Device.PlcM2AU.type.HotStatus))
 				{
-					e.Value = Resource.Resource.NoAlarm;
+					e.Value = Resource.Resource.HaveAlarm;
 					cellStyle = _styleWarning;
 				}
 				else
 				{
-					e.Value = Resource.Resource.HaveAlarm;
+					e.Value = Resource.Resource.NoAlarm;
 					cellStyle = _styleNormal;
 				}
 			}
