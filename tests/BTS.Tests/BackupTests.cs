@@ -71,5 +71,30 @@ namespace BTS.Tests
                 BackupManager.SaveBackupSet();
             }
         }
+
+        [Fact]
+        public void AJobLookedUpByTestIDIsTheOneOfItsOwnDevice()
+        {
+            Channel chl = new Channel();
+            chl.SvrIP = "127.0.0.1";
+            chl.DevType = DevType.type.CBTS24;
+            chl.UnitID = 1;
+            chl.ChlID = 78;
+            try
+            {
+                chl.DevID = 9;
+                Assert.True(BackupManager.AddTask(new BackupParam { BackupDir = "backup-dev9" }, chl, 502));
+                chl.DevID = 10;
+                Assert.True(BackupManager.AddTask(new BackupParam { BackupDir = "backup-dev10" }, chl, 502));
+
+                Assert.Equal("backup-dev9", BackupManager.GetParam(chl.SvrIP, chl.DevType, 9, 1, 78, 502).BackupDir);
+                Assert.Equal("backup-dev10", BackupManager.GetParam(chl.SvrIP, chl.DevType, 10, 1, 78, 502).BackupDir);
+            }
+            finally
+            {
+                BackupManager.GetAllTask().FindAll(t => t.ChlID == 78).ForEach(t => BackupManager.DelTask(t));
+                BackupManager.SaveBackupSet();
+            }
+        }
     }
 }

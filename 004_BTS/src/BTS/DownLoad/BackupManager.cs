@@ -427,9 +427,8 @@ namespace BTS.Download
         }
 
         /// <summary>
-        /// Unlike the overload above, this one does not match DevID. Jobs for different devices
-        /// with the same unit, channel and test ID can therefore match, and the newest one among
-        /// them is returned.
+        /// Like the overload above, but only among the jobs of the given test ID; the newest one
+        /// is returned.
         /// </summary>
         public static Common.BackupParam GetParam(string strSvrIP, Common.DevType.type devType, int nDevID, int nUnitID, int nChlID, uint nTestID)
         {
@@ -443,6 +442,7 @@ namespace BTS.Download
                     //查询条件
                     var question = backupSet.ListBackup.Where(table => table.SvrIP == strSvrIP
                         && table.DeviceType == devType
+                        && table.DevID == nDevID
                         && table.UnitID == nUnitID
                         && table.ChlID == nChlID
                         && table.TestID == nTestID
