@@ -69,5 +69,36 @@ namespace BTS.Tests
                 Assert.False(applied);
             }
         }
+
+        /// <summary>
+        /// A start mode ticked in the system settings (the licence's box for it stands, as the
+        /// window makes it) writes that mode's line setup.
+        /// </summary>
+        [Fact]
+        public void TickingTheQhAutoFormStartModeWritesTheFormLineSetup()
+        {
+            string form = Common.BTS.ConfigDir() + @"\QHAutoFormPlcDisplay.config";
+            string cap = Common.BTS.ConfigDir() + @"\QHAutoCapPlcDisplay.config";
+            File.Delete(form);
+            File.Delete(cap);
+            try
+            {
+                using (ConfigWnd wnd = new ConfigWnd(null, new SysConfigParam()))
+                {
+                    wnd.Show();
+                    Application.DoEvents();
+                    CheckBox box = (CheckBox)Activator.CreateInstance(typeof(ConfigWnd).GetNestedType("CheckBoxStartMode", BindingFlags.NonPublic), SystemSet.StartMode.QHAutoFormAutoLine);
+                    box.Checked = true;
+                    Modal.Answer(() => typeof(ConfigWnd).GetMethod("checkBoxStartMode_CheckedChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { box, EventArgs.Empty }), f => Modal.Reply(f, DialogResult.OK));
+                }
+                Assert.True(File.Exists(form));
+                Assert.False(File.Exists(cap));
+            }
+            finally
+            {
+                File.Delete(form);
+                File.Delete(cap);
+            }
+        }
     }
 }

@@ -162,10 +162,10 @@ namespace BTS {
                     SetDefaultInquireConfig(systemSet);
                     break;
                 case StartModeEnum.QHAutoFormAutoLine:
-                    SetDefaultQHAutoCapConfig(systemSet);
+                    SetDefaultQHAutoFormConfig(systemSet);
                     break;
                 case StartModeEnum.QHAutoCapAutoLine:
-                    SetDefaultQHAutoFormConfig(systemSet);
+                    SetDefaultQHAutoCapConfig(systemSet);
                     break;
                 case StartModeEnum.QHManualCapAutoLine:
                     SetDefaultQHManualCapConfig(systemSet);
