@@ -209,6 +209,53 @@ namespace BTS.Tests
         }
 
         [MariaDbFact]
+        public void TheLgExportsRecordsOfAChargeStepUnderTheChargeStepType()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using (StandIn s = new StandIn())
+                {
+                    s.Server.Device.DataDir = dir;
+                    Channel chl;
+                    uint testID;
+                    Run(s, 3, out chl, out testID);
+
+                    // The user exports every field of all layers, the records one row a record.
+                    Modal.Answer(() => Menu("OnMenuExport", new SysConfigParam(), s.Client, new List<Channel> { chl }, "lg"), f =>
+                    {
+                        if (!(f is CurrentView.LgExportWnd))
+                        {
+                            return false;
+                        }
+                        Field<RadioButton>(f, "radioButtonDetail").Checked = true;
+                        Field<RadioButton>(f, "radioButtonH").Checked = true;
+                        Field<CheckBox>(f, "checkBoxAllLayer").Checked = true;
+                        Field<TextBox>(f, "txtDir").Text = dir;
+                        foreach (DevComponents.AdvTree.Node node in Field<DevComponents.AdvTree.AdvTree>(f, "advTreeExportParam").Nodes)
+                        {
+                            node.Checked = true;
+                        }
+                        typeof(CurrentView.LgExportWnd).GetMethod("btnOK_Click", Inst).Invoke(f, new object[] { null, EventArgs.Empty });
+                        return true;
+                    });
+
+                    ISheet sheet = Sheet(Directory.GetFiles(dir, "lg_*.xlsx").Single(), "Detail");
+                    List<string> cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()).ToList();
+                    Assert.Equal(10, cells.Count(c => c == "CC/C"));
+                    Assert.DoesNotContain("CC/D", cells);
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+
+        [MariaDbFact]
         public void TheCurveCompareDrawsTheRunsVoltageRecordByRecord()
         {
             string dir = Path.Combine(Path.GetTempPath(), "BTS-" + Guid.NewGuid().ToString("N"));

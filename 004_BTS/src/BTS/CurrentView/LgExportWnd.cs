@@ -2873,19 +2873,19 @@ namespace BTS.CurrentView
 			string s = "--";
 			switch (t)
 			{
-				case Common.StepType.type.CCDch:
+				case Common.StepType.type.CCChg:
 					s = "CC/C";
 					break;
-				case Common.StepType.type.CVDch:
+				case Common.StepType.type.CV_Chg:
 					s = "CV/C";
 					break;
-				case Common.StepType.type.CCCVDch:
+				case Common.StepType.type.CCCVChg:
 					s = "CC/CV/C";
 					break;
 				case Common.StepType.type.Rest:
 					s = "CC/R";
 					break;
-				case Common.StepType.type.CCChg:
+				case Common.StepType.type.CCDch:
 					s = "CC/D";
 					break;
 			}
