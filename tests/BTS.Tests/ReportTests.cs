@@ -221,7 +221,7 @@ namespace BTS.Tests
                     uint testID;
                     Run(s, 3, out chl, out testID);
 
-                    // The user exports every field of all layers, the records one row a record.
+                    // The user exports every field of the record layer alone, one row a record.
                     Modal.Answer(() => Menu("OnMenuExport", new SysConfigParam(), s.Client, new List<Channel> { chl }, "lg"), f =>
                     {
                         if (!(f is CurrentView.LgExportWnd))
@@ -230,7 +230,7 @@ namespace BTS.Tests
                         }
                         Field<RadioButton>(f, "radioButtonDetail").Checked = true;
                         Field<RadioButton>(f, "radioButtonH").Checked = true;
-                        Field<CheckBox>(f, "checkBoxAllLayer").Checked = true;
+                        Field<CheckBox>(f, "checkBoxAllLayer").Checked = false;
                         Field<TextBox>(f, "txtDir").Text = dir;
                         foreach (DevComponents.AdvTree.Node node in Field<DevComponents.AdvTree.AdvTree>(f, "advTreeExportParam").Nodes)
                         {

@@ -1091,7 +1091,7 @@ namespace BTS.CurrentView
 				else
 				{
 					string strSheetName = GetSheetName(_config.LgExportDataType);
-					CreateSheet(workbook, strSheetName, (int)_config.LgExportDataType);
+					CreateSheet(workbook, strSheetName, _config.LgExportDataType == Common.Nda.Curve.DataType.Cycle ? 0 : (_config.LgExportDataType == Common.Nda.Curve.DataType.Step ? 1 : 2));
 				}
 
 				// Saving is what fires SheetData_OnWriteSheet for every sheet, and that is where
