@@ -132,6 +132,18 @@ namespace BTS.Tests
         }
 
         [Fact]
+        public void ADeviceWhoseChannelsAreAllOnlineAndIdleShowsTheFinishIcon()
+        {
+            WithDevice((frame, server, events) =>
+            {
+                DevComponents.AdvTree.AdvTree tree = (DevComponents.AdvTree.AdvTree)typeof(MainFrame).GetField("advTree1", Flags).GetValue(frame);
+                NodeEx dev = (NodeEx)tree.SelectedNode;
+                Assert.True(dev.ListChl.All(c => c.IsOnline && !c.IsRunning));
+                Assert.True(PumpUntil(() => dev.ImageIndex == tree.ImageList.Images.IndexOfKey("finish"), 5000));
+            });
+        }
+
+        [Fact]
         public void AStepsProtectionCrossedShowsInTheAlarmWindow()
         {
             WithDevice((frame, server, events) =>

@@ -759,7 +759,7 @@ namespace BTS
                         // Despite the names, these flags mean "at least one channel" is in that
                         // state, except allIdle, which stays true only if no channel claimed
                         // another state. allOffline starts true and is cleared as soon as any
-                        // channel is offline.
+                        // channel is online.
                         bool allProtect = false;
                         bool allPrototypeTest = false;
                         bool allRun = false;
@@ -777,9 +777,9 @@ namespace BTS
                                 // block the "finish" icon.
                                 if (false == item.IsOnline)
                                 {
-                                    allOffline = false;
                                     continue;
                                 }
+                                allOffline = false;
                                 if (WorkType.type.SelfProtected == item.WorkTypee)
                                 {
                                     allProtect = true;
