@@ -29,5 +29,24 @@ namespace BTS.Tests
                 Assert.Equal(new Dictionary<int, string> { { 2, "c.wav" } }, wnd.dicgradePath);
             }
         }
+
+        [Fact]
+        public void ARefusedSaveKeepsTheSoundPathsTheWindowWasGiven()
+        {
+            Dictionary<int, string> paths = new Dictionary<int, string> { { 1, "a.wav" }, { 2, "b.wav" } };
+            using (AudioPathsWnd wnd = new AudioPathsWnd())
+            {
+                wnd.dicgradePath = paths;
+                DataGridView grid = (DataGridView)Member(wnd, "dataGridViewSignalField");
+                grid.Rows.Add("1", "c.wav");
+                grid.Rows.Add("two", "d.wav");
+
+                Modal.Answer(() => typeof(AudioPathsWnd).GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { null, null }),
+                    f => Modal.Reply(f, DialogResult.OK));
+
+                Assert.NotEqual(DialogResult.OK, wnd.DialogResult);
+            }
+            Assert.Equal(new Dictionary<int, string> { { 1, "a.wav" }, { 2, "b.wav" } }, paths);
+        }
     }
 }

@@ -93,9 +93,9 @@ namespace BTS.PopBubble
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // The dictionary is cleared before the rows are checked, so a rejected row leaves it
-            // holding only the rows above it.
-            _dicgradePath.Clear();
+            // The rows are read into a new dictionary, so a rejected row leaves the caller's one as
+            // it was.
+            Dictionary<int, string> dicPath = new Dictionary<int, string>();
             // Count - 1 skips the new row the grid keeps at the bottom for adding entries.
             for (int i = 0; i < this.dataGridViewSignalField.Rows.Count - 1; i++) //排除new行
             {
@@ -119,8 +119,9 @@ namespace BTS.PopBubble
 
                 // Grades are keys, so a repeated grade keeps the last row's path: rows 1/a.wav and
                 // 1/b.wav save only 1 → b.wav.
-                _dicgradePath[grad] = strpath;
+                dicPath[grad] = strpath;
             }
+            _dicgradePath = dicPath;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
