@@ -196,7 +196,12 @@ namespace Common
                 DateTime date = _fileDate == DateTime.MinValue ? DateTime.Now.Date : _fileDate;
                 _filePath = GetFilePath(date);
                 Directory.CreateDirectory(Path.GetDirectoryName(_filePath));
-                File.AppendAllText(_filePath, _buffer.ToString(), Encoding.UTF8);
+                // Shared for writing: under Mono, a thread aborted while opening the file leaves a handle behind
+                // that would refuse every later writer that did not share it, and the log would stop for the day.
+                using (StreamWriter w = new StreamWriter(new FileStream(_filePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), Encoding.UTF8))
+                {
+                    w.Write(_buffer.ToString());
+                }
                 _buffer.Clear();
                 _lastWrite = DateTime.Now;
             }
