@@ -76,7 +76,7 @@ namespace BTS.Tests
             {
                 Window.Dispose();
                 Server.Dispose();
-                System.IO.Directory.Delete(Server.Options.DataDir, true);
+                if (System.IO.Directory.Exists(Server.Options.DataDir)) System.IO.Directory.Delete(Server.Options.DataDir, true);
             }
         }
 

@@ -698,6 +698,7 @@ namespace BTS
                 }
                 file.Close();
 
+                listViewLocal.BeginUpdate();
                 for (int i = (listLogMsg.Count - 1); i >= 0; --i)
                 {
                     LogActionParam log = new LogActionParam(listLogMsg[i]);
@@ -714,6 +715,7 @@ namespace BTS
                     _listLocalLog.Add(log);
                     index++;
                 }
+                listViewLocal.EndUpdate();
             }
             catch (IOException ex)
             {
