@@ -264,6 +264,36 @@ namespace BTS.Tests
             }
         }
 
+        /// <summary>
+        /// Copying the step of an online channel whose lower machine speaks English is refused
+        /// while the client speaks Chinese: the editor does not open.
+        /// </summary>
+        [Fact]
+        public void ChannelCopyIsRefusedOnAChannelOfALowerMachineOfAnotherLanguage()
+        {
+            using (StandIn s = new StandIn(o => o.EnglishXwj = true))
+            using (MainWindow w = new MainWindow(s))
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                w.LogIn();
+                Channel chl = w.Chls[0];
+                Assert.True(chl.IsOnline);
+                bool opened = false;
+                timer.Tick += (o, e) =>
+                {
+                    foreach (Steps.StepEdit wnd in Application.OpenForms.OfType<Steps.StepEdit>().ToList())
+                    {
+                        opened = true;
+                        wnd.Close();
+                    }
+                };
+                timer.Start();
+
+                w.Menu(chl, SysConfigParam.RightMenuType.ChlCopy);
+                Assert.False(opened, "the step editor opened");
+            }
+        }
+
         /// <summary>A row of the MB barcode file as MBStartUpWnd reads it (its internal BarCodeContent).</summary>
         private static object BarCodeContent(System.Collections.IList list, Channel chl, string code, bool valid)
         {

@@ -738,19 +738,18 @@ namespace BTS
                 }
                 if (listChl.Count == 1)
                 {
-                    // For an offline channel, the language refusal takes priority over the offline
-                    // message. An online channel returns true without a language check.
+                    // The language is checked first; it passes for an offline channel, which ends
+                    // in the offline message.
+                    if (false == IsLanguageValid(client, listChl[0], sysConfig.Language))
+                    {
+                        if (null != menuItem)
+                        {
+                            menuItem.ToolTipText = Resource.noLanguagePopedom;
+                        }
+                        return false;
+                    }
                     if (!listChl[0].IsOnline )
                     {
-                        if (false == IsLanguageValid(client, listChl[0], sysConfig.Language))
-                        {
-                            if (null != menuItem)
-                            {
-                                menuItem.ToolTipText = Resource.noLanguagePopedom;
-                            }
-                            return false;
-                        }
-
                         if (null != menuItem)
                         {
                             menuItem.ToolTipText = Resource.chlOffline;

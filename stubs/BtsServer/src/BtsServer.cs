@@ -37,6 +37,7 @@ namespace BtsServer
             _options = options;
             Device = new SimDevice(options.DevType, options.DevID, options.Units);
             Device.AuxTempCount = options.AuxTemps;
+            Device.EnglishXwj = options.EnglishXwj;
             Device.DataDir = options.DataDir;
             Device.PlcType = options.PlcType;
             Device.Bts63 = options.MySqlConnection != null ? new Bts63Store(options.MySqlConnection) : null;

@@ -53,6 +53,11 @@ namespace BtsServer
         /// </summary>
         public int AuxTemps;
 
+        /// <summary>
+        /// Whether the device's lower machines speak English (else Chinese).
+        /// </summary>
+        public bool EnglishXwj;
+
         public static ServerOptions Parse(string[] args)
         {
             ServerOptions o = new ServerOptions();
@@ -83,6 +88,7 @@ namespace BtsServer
                     case "--upgraded-devtype": o.UpgradedDevType = ParseDevType(value); break;
                     case "--plc-type": o.PlcType = ParsePlcType(value); break;
                     case "--aux-temps": o.AuxTemps = int.Parse(value, CultureInfo.InvariantCulture); break;
+                    case "--english-xwj": o.EnglishXwj = bool.Parse(value); break;
                     case "--plc-trays":
                         foreach (string layer in value.Split(','))
                         {

@@ -16,6 +16,11 @@ namespace BtsServer
         public int AuxTempCount;
 
         /// <summary>
+        /// Whether the main lower machines speak English (else Chinese).
+        /// </summary>
+        public bool EnglishXwj;
+
+        /// <summary>
         /// The aux channels mapped to each main channel, by the main channel.
         /// </summary>
         public Dictionary<uint, TAuxChlMap> AuxMaps = new Dictionary<uint, TAuxChlMap>();

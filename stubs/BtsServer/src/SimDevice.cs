@@ -156,7 +156,7 @@ namespace BtsServer
                 x.DChgRange = 10;
                 x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
                 // The top bit: the lower machine speaks Chinese (as the Plus layout's Language 0).
-                x.Function = 0x80000000;
+                x.Function = EnglishXwj ? 0u : 0x80000000;
                 info.AddXwjInfo(x.Build());
             }
             if (ChlMap83 != null)
@@ -209,6 +209,7 @@ namespace BtsServer
                 x.AddDchgCurRange(10);
                 x.VolRange = 5;
                 x.SoftVersion = ByteString.CopyFromUtf8(XwjSoftVersion);
+                x.Language = EnglishXwj ? 1u : 0u;
                 info.AddXwjInfo(x.Build());
             }
             AddAuxInfo(info);

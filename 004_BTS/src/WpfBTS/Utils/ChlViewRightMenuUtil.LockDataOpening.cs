@@ -247,18 +247,17 @@ namespace WpfBTS.Utils
                         if (menuItem != null) menuItem.ToolTip = Resource.caliing;
                         return false;
                     }
-                    // An online single channel is accepted here, before the language check. The
-                    // language is only examined for an offline channel, and that path still ends
+                    // The language is checked first; it passes for an offline channel, which ends
                     // in the offline tooltip.
-                    if (listChl[0].IsOnline)
-                    {
-                        menuItem.ToolTip = string.Empty;
-                        return true;
-                    }
                     if (!IsLanguageValid(client, listChl[0], sysConfig.Language))
                     {
                         menuItem.ToolTip = Resource.noLanguagePopedom;
                         return false;
+                    }
+                    if (listChl[0].IsOnline)
+                    {
+                        menuItem.ToolTip = string.Empty;
+                        return true;
                     }
                     menuItem.ToolTip = Resource.chlOffline;
                     return false;
