@@ -666,9 +666,9 @@ namespace Common
                 //按创建时间先后顺序拼接sql
                 if (LstSql.Count > 1)
                 {
-                    // With several tables, each query is parenthesised and joined with UNION ALL
-                    // in table-name order. Only the first row of the combined result is read.
-                    SQL = string.Format("({0})", string.Join(") UNION ALL (", LstSql));
+                    // With several tables, each query is parenthesised and joined with UNION ALL,
+                    // and the combined rows are sorted so the first row read is the largest.
+                    SQL = string.Format("({0}) order by test_datasn_max desc limit 1", string.Join(") UNION ALL (", LstSql));
                 }
                 else //基础表也没有多少份
                 {

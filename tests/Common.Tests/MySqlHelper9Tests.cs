@@ -39,6 +39,17 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void TheLastDataSequenceNumberIsTheLargestOverAllTheChannelsDataTables()
+        {
+            _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_5 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
+            _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_5_1 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
+            _db.Exec("INSERT INTO bts902_data_df_blob_04030201_5 VALUES (7, 100), (7, 200), (8, 900)");
+            _db.Exec("INSERT INTO bts902_data_df_blob_04030201_5_1 VALUES (7, 300), (7, 250)");
+
+            Assert.Equal(300, MySqlHelper9.GetChlTestDataSnMax(MariaDb.Host, Mid, 5, 7));
+        }
+
+        [Fact]
         public void ClientLogsAreSavedOnceAndReadBackInTheirHalfMonthTable()
         {
             DateTime epoch = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
