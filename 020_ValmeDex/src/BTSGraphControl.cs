@@ -2167,10 +2167,8 @@ namespace ValmeDex
             double times = 1 + diffVal / diffValOld * 4;
             if (endVal > startVal)
                 times = 1 / times;
-            // ZoomStatePush records the press-time snapshot and then nulls _zoomState. Only the
-            // first move of a stretch adds an undo step; later moves find _zoomState null and push
-            // nothing.
-            ZoomStatePush(_dragPane);
+            // The press-time snapshot stays in _zoomState until the release pushes it as one undo
+            // step, or Escape restores it.
             // Both ends are scaled about startVal, the value under the press point, so that value
             // stays fixed on screen. With range 0..100, start 50 and factor 1.4, the new range is
             // 50-50*1.4 = -20 to 50+50*1.4 = 120. Start values come from _dragAxisStartScale, not

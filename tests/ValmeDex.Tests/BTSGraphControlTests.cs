@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using ValmeDex;
 using Xunit;
 
@@ -58,6 +59,62 @@ namespace ValmeDex.Tests
                     Assert.True(count > chart.Width, "curve pixels: " + count);
                     Assert.True(maxX - minX > chart.Width * 0.9, "curve spans " + minX + ".." + maxX);
                 }
+            }
+        }
+
+        /// <summary>The control as the user works it: mouse and keys reach it as its events.</summary>
+        private class Driven : BTSGraphControl
+        {
+            public void Press(Point p) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0)); }
+            public void Move(Point p) { OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0)); }
+            public void Release(Point p) { OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0)); }
+            public void Escape() { OnKeyDown(new KeyEventArgs(Keys.Escape)); }
+        }
+
+        /// <summary>
+        /// Stretching the Y axis on its band left of the chart and pressing Escape before the
+        /// release gives the axis back the range it had at the press.
+        /// </summary>
+        [Fact]
+        public void EscapeDuringAnAxisStretchRestoresTheAxisRange()
+        {
+            using (Driven control = new Driven())
+            {
+                control.Size = new Size(400, 300);
+                ZedGraph.GraphPane pane = control.GraphPane;
+                pane.CurveList.Add(new LineItem("Y1", "volt", new List<double> { 0, 100 }, new List<double> { 0, 10 }, Color.Red, false, true));
+                pane.XAxis.Scale.Min = 0;
+                pane.XAxis.Scale.Max = 100;
+                pane.YAxis.Scale.Min = 0;
+                pane.YAxis.Scale.Max = 10;
+                control.AxisChange();
+                using (Bitmap bmp = new Bitmap(control.Width, control.Height))
+                {
+                    control.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                }
+                int y = (int)(pane.Chart.Rect.Top + pane.Chart.Rect.Height / 2);
+                bool stretched = false;
+                for (int x = 1; x < pane.Chart.Rect.Left && !stretched; x++)
+                {
+                    control.Press(new Point(x, y));
+                    control.Move(new Point(x, y - 60));
+                    control.Move(new Point(x, y - 80));
+                    // A stretch changes the range; a drag of the axis only shifts it.
+                    stretched = Math.Abs(pane.YAxis.Scale.Max - pane.YAxis.Scale.Min - 10) > 0.5;
+                    if (stretched)
+                    {
+                        control.Escape();
+                    }
+                    else
+                    {
+                        control.Release(new Point(x, y - 80));
+                        pane.YAxis.Scale.Min = 0;
+                        pane.YAxis.Scale.Max = 10;
+                    }
+                }
+                Assert.True(stretched, "no stretch band found");
+                Assert.Equal(0, pane.YAxis.Scale.Min, 6);
+                Assert.Equal(10, pane.YAxis.Scale.Max, 6);
             }
         }
     }
