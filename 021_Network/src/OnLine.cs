@@ -398,9 +398,14 @@ namespace Network
                 _recPacketCount++;
                 _dateTimeLastRec = DateTime.Now;
                 SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
-                // EndReceive returns 0 when the peer closes gracefully. OnReceive is still called
-                // with nLen 0, and a new receive is posted on the same socket.
+                // EndReceive returns 0 when the peer closes gracefully: the connection is closed
+                // here, and RunThread connects again.
                 int recved = theSockId.thisSocket.EndReceive(asyn);
+                if (recved == 0)
+                {
+                    Disconnect();
+                    return;
+                }
 
                 // Only the first recved bytes of the 4096-byte buffer are valid. A new
                 // SocketPacket is made for each read, so the override may keep the array.

@@ -148,5 +148,29 @@ namespace Network.Tests
 
             Assert.Equal(new List<ushort> { (ushort)NetSvrCmd.TPlusCmdStop }, link.Received);
         }
+
+        [Fact]
+        public void AConnectionTheServerClosesIsMadeAgain()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            RecordingLink link = new RecordingLink(((IPEndPoint)listener.LocalEndpoint).Port);
+            try
+            {
+                link.Start();
+                using (TcpClient server = listener.AcceptTcpClient())
+                {
+                    server.Client.Shutdown(SocketShutdown.Both);
+                }
+                var again = listener.AcceptTcpClientAsync();
+                Assert.True(again.Wait(5000), "the client did not connect again");
+                again.Result.Close();
+            }
+            finally
+            {
+                link.Dispose();
+                listener.Stop();
+            }
+        }
     }
 }
