@@ -17,6 +17,8 @@ namespace Network
         // 每个连接各自的分包拼接缓存及已收到的分包个数
         private Dictionary<Socket, List<byte>> _PassBufDic = new Dictionary<Socket, List<byte>>();
         private Dictionary<Socket, int> _PassPcsDic = new Dictionary<Socket, int>();
+        // 每个连接各自尚未成帧的字节, 一帧分几次收到时留到下次接收
+        private Dictionary<Socket, List<byte>> _RevBufDic = new Dictionary<Socket, List<byte>>();
         public ServerSocket(string port) : base(port)
         {
             this._port = port;
@@ -28,9 +30,9 @@ namespace Network
             byte[] newDataBuffer = new byte[nLen];
 
             Array.Copy(dataBuffer, newDataBuffer, nLen);
-            List<byte> listBuf = new List<byte>();
-            listBuf.AddRange(newDataBuffer);
             List<byte> passBufList = GetPassBufList(so);
+            List<byte> listBuf = GetRevBufList(so);
+            listBuf.AddRange(newDataBuffer);
             ushort curLen = 0;
             while (true)
             {
@@ -39,8 +41,13 @@ namespace Network
                     return;
                 }
                 int nresult = CheckMesFormat(listBuf, out curLen);
+                if (nresult == -2)
+                {
+                    return;
+                }
                 if (nresult == -1)
                 {
+                    listBuf.Clear();
                     passBufList.Clear();
                     SetPassPcs(so, 0);
                     return;
@@ -77,6 +84,7 @@ namespace Network
 
                 if (listBuf.Count <= curLen + 8)
                 {
+                    listBuf.Clear();
                     break;
                 }
                 else
@@ -103,9 +111,13 @@ namespace Network
             }
             _CurIndex = dataBuffer[9];
             len = BitConverter.ToUInt16(dataBuffer.ToArray(), 10);
-            if (len < 8 || dataBuffer.Count < len + 8)
+            if (len < 8)
             {
                 return -1;
+            }
+            if (dataBuffer.Count < len + 8)
+            {
+                return -2;  // 帧未收全
             }
             if (dataBuffer[len + 6] != 0xEE || dataBuffer[len + 7] != 0xEE)
             {
@@ -134,12 +146,27 @@ namespace Network
                     {
                         _PassBufDic.Remove(closed);
                         _PassPcsDic.Remove(closed);
+                        _RevBufDic.Remove(closed);
                     }
                     passBufList = new List<byte>();
                     _PassBufDic[so] = passBufList;
                     _PassPcsDic[so] = 0;
                 }
                 return passBufList;
+            }
+        }
+
+        private List<byte> GetRevBufList(Socket so)
+        {
+            lock (_PassBufDic)
+            {
+                List<byte> revBufList;
+                if (!_RevBufDic.TryGetValue(so, out revBufList))
+                {
+                    revBufList = new List<byte>();
+                    _RevBufDic[so] = revBufList;
+                }
+                return revBufList;
             }
         }
 

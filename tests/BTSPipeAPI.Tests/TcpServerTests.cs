@@ -17,7 +17,7 @@ namespace BTSPipeAPI.Tests
     /// A program talking to the running client over the TCP API (ServerManager on PortTCP): its
     /// device query is answered from the client's devices on the BtsServer stand-in, a channel is
     /// started with a step file, its real-time data come by UDP, and it is stopped; a frame that is
-    /// not one is dropped and the connection still answers.
+    /// not one is dropped, and the connection still answers a frame that comes in two reads.
     /// </summary>
     public class TcpServerTests
     {
@@ -173,8 +173,11 @@ namespace BTSPipeAPI.Tests
                         Thread.Sleep(300);
                         Assert.False(stream.DataAvailable);
 
+                        // A good frame that comes in two reads is answered once it is whole.
                         byte[] good = Frame(query);
-                        stream.Write(good, 0, good.Length);
+                        stream.Write(good, 0, 9);
+                        Thread.Sleep(300);
+                        stream.Write(good, 9, good.Length - 9);
                         WaitData(stream);
                         PacketDevQuery answer = new PacketDevQuery();
                         Assert.True(answer.Decode(ReadFrame(stream)) > 0);
