@@ -288,6 +288,9 @@ namespace Network.Tests
             item.Atl.Safe.V3_1 = new SecondGroupV3 { CapH = 2000, CapL = 500, DV = 20, ErrCount = 2, Time = 4 };
             item.Atl.Safe.T1 = new SecondGroupT1 { DT = 3, ErrCount = 1, Time = 6 };
             item.Telletia.Safe.FreeVoltRise = "100";
+            item.Telletia.Whole.pressureLeakageRateTime = "30000";
+            item.Telletia.Whole.vacuumTime = "60000";
+            item.Prt.VoltIntervalDiff = new VoltIntervalDiffParam { RecordTime = 5000, IntervalTime = 20000, DiffVolt = 150 };
 
             StepItem back = new StepItem();
             ProtoStep.StepItemFromProto(ProtoStep.StepItemToProto(item, 0).Build(), back, 0);
@@ -299,6 +302,10 @@ namespace Network.Tests
             Assert.Equal(7, back.Telletia.Safe.V1.ErrCount);
             Assert.Equal(100, double.Parse(back.Telletia.Safe.FreeVoltRise), 3);
             Assert.Equal("", back.Telletia.Safe.FreeTempRise);
+            Assert.Equal(30000, double.Parse(back.Telletia.Whole.pressureLeakageRateTime), 3);
+            Assert.Equal(60000, double.Parse(back.Telletia.Whole.vacuumTime), 3);
+            Assert.Equal(20000, back.Prt.VoltIntervalDiff.IntervalTime, 3);
+            Assert.Equal(150, back.Prt.VoltIntervalDiff.DiffVolt, 3);
         }
 
         [Fact]

@@ -724,7 +724,7 @@ namespace Proto
                 // Both times are converted to base time units before being stored.
                 para.RecordTime= SystemUnit.ToBaseValue(pro.VoltIntervalDeviation.RecordTime, Unit.UnitIndex.Time);
                 para.IntervalTime = SystemUnit.ToBaseValue(pro.VoltIntervalDeviation.IntervalTime, Unit.UnitIndex.Time);
-                para.DiffVolt= SystemUnit.ToBaseValue(pro.VoltIntervalDeviation.IntervalTime, Unit.UnitIndex.Volt);
+                para.DiffVolt= SystemUnit.ToBaseValue(pro.VoltIntervalDeviation.DiffVolt, Unit.UnitIndex.Volt);
                 // A new parameter object replaces any earlier one only when the deviation field is
                 // present.
                 prt.VoltIntervalDiff = para;

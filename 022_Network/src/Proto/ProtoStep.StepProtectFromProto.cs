@@ -611,9 +611,9 @@ namespace Proto
             {                                                       // Telletia 132 真空下限
                 stepItem.Telletia.Whole.vacuumValue = SystemUnit.ToBaseValueStr(pro.VacuumValue.Value.ToString(), Unit.UnitIndex.IPRESSURE_KPA);
             }
-            if (pro.HasVacuumLeakRateTime)
+            if (pro.HasVacuumTime)
             {                                                       // Telletia 133 抽真空时间            
-                stepItem.Telletia.Whole.vacuumTime = SystemUnit.ToBaseValueStr(pro.VacuumLeakRateTime.Value.ToString(), Unit.UnitIndex.ISEC);
+                stepItem.Telletia.Whole.vacuumTime = SystemUnit.ToBaseValueStr(pro.VacuumTime.Value.ToString(), Unit.UnitIndex.ISEC);
             }
             if (pro.HasReleaseTime)
             {                                                       // Telletia 134 放气时间

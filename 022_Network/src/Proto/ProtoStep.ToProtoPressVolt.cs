@@ -45,7 +45,7 @@ namespace Proto
             }
             if (!string.IsNullOrWhiteSpace(stepItem.Telletia.Whole.vacuumTime))
             {
-                build.VacuumLeakRateTime = UInt32Value.CreateBuilder().SetValue((uint)SystemUnit.ToDisplayValue(stepItem.Telletia.Whole.vacuumTime, UnitIndex.PrtTime)).Build();
+                build.VacuumTime = FloatValue.CreateBuilder().SetValue((float)SystemUnit.ToDisplayValue(stepItem.Telletia.Whole.vacuumTime, UnitIndex.PrtTime)).Build();
             }
 
 
