@@ -568,7 +568,10 @@ namespace DorveMex.BLL
                         {
                             //工装值
                             if (!_caliFunction.SetToolOutputVolt(toolBox, toolBox.toolTempChlID, dSetValue, 0))
+                            {
+                                strError = Common.Resource.Resource.FailedToSetOutputVoltageOfTooling;
                                 return;
+                            }
                             #region 切换工装电压输出范围
                             //注意，这里和其他情况有所不同，因为设置了输出电压的量程，如果还按照一般的情况去判断，将会影响到输出电压的设置
                             if (!BoxCalc.IsMultRangeTool(toolBox))
