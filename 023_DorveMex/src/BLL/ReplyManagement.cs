@@ -16,14 +16,17 @@ namespace DorveMex.BLL
         /// <param name="cailMessage">返回值参数</param>
         public void UpdateReply(int cmdID, CailEnum.Reply reply, CailMessage cailMessage)
         {
-            if (!_dicReply.ContainsKey(cmdID))
+            lock (_dicReply)
             {
-                // A reply may arrive before GetReply, so the entry is created on first update.
-                _dicReply[cmdID] = new ReplyMessage();
-            }
+                if (!_dicReply.ContainsKey(cmdID))
+                {
+                    // A reply may arrive before GetReply, so the entry is created on first update.
+                    _dicReply[cmdID] = new ReplyMessage();
+                }
 
-            _dicReply[cmdID].reply = reply;
-            _dicReply[cmdID].cailMessage = cailMessage;
+                _dicReply[cmdID].reply = reply;
+                _dicReply[cmdID].cailMessage = cailMessage;
+            }
         }
 
         /// <summary>
@@ -37,29 +40,32 @@ namespace DorveMex.BLL
             var rMsg = new ReplyMessage();
             CailEnum.Reply reply = 0;
             CailMessage cailMessage = null;
-            // On timeout the stored reply is overwritten with Rep_Timeout, even if a reply arrived
-            // just after the wait ended; a stored cailMessage is still returned.
-            if (bTimeout)
+            lock (_dicReply)
             {
-                if (!_dicReply.ContainsKey(cmdID))
+                // On timeout the stored reply is overwritten with Rep_Timeout, even if a reply arrived
+                // just after the wait ended; a stored cailMessage is still returned.
+                if (bTimeout)
                 {
-                    _dicReply[cmdID] = new ReplyMessage();
+                    if (!_dicReply.ContainsKey(cmdID))
+                    {
+                        _dicReply[cmdID] = new ReplyMessage();
+                    }
+                    _dicReply[cmdID].reply = CailEnum.Reply.Rep_Timeout;
                 }
-                _dicReply[cmdID].reply = CailEnum.Reply.Rep_Timeout;
-            }
 
-            // With no timeout and no stored entry, reply stays 0 and cailMessage stays null.
-            if (_dicReply.ContainsKey(cmdID))
-            {
-                reply = _dicReply[cmdID].reply;
-                cailMessage = _dicReply[cmdID].cailMessage;
-            }
+                // With no timeout and no stored entry, reply stays 0 and cailMessage stays null.
+                if (_dicReply.ContainsKey(cmdID))
+                {
+                    reply = _dicReply[cmdID].reply;
+                    cailMessage = _dicReply[cmdID].cailMessage;
+                }
 
-            // The entry is removed after reading, so each id's reply is collected once; a later
-            // UpdateReply for it starts a new entry.
-            if (_dicReply.ContainsKey(cmdID))
-            {
-                _dicReply.Remove(cmdID);
+                // The entry is removed after reading, so each id's reply is collected once; a later
+                // UpdateReply for it starts a new entry.
+                if (_dicReply.ContainsKey(cmdID))
+                {
+                    _dicReply.Remove(cmdID);
+                }
             }
 
             rMsg.reply = reply;
