@@ -181,15 +181,15 @@ namespace Steps
         {
             try
             {
-                // The list is cleared before validation, so when this returns false the step is
-                // left with no SMBus conditions.
-                this._otherValue.ListSmbusCnd.Clear();
+                // The list is cleared only after validation, so when this returns false the step
+                // keeps its SMBus conditions.
                 List<SmbusCnd> listSmbusCnd = new List<SmbusCnd>();
 
                 if (!this.GetSmbusCond(GetRows(this.dataGridViewSmbus.Rows), out listSmbusCnd))
                 {
                     return false;
                 }
+                this._otherValue.ListSmbusCnd.Clear();
                 this._otherValue.ListSmbusCnd.AddRange(listSmbusCnd);
                 return true;
             }

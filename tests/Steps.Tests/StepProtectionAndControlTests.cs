@@ -36,6 +36,42 @@ namespace Steps.Tests
             }
         }
 
+        /// <summary>
+        /// Saving the step's SMBus page with a named row that has no operator is refused with a
+        /// message, and the conditions the step had are kept.
+        /// </summary>
+        [Fact]
+        public void ARefusedSmbusSaveKeepsTheStepsSmbusConditions()
+        {
+            OtherValue value = new OtherValue(new SysConfigParam(), 10);
+            value.ListSmbusCnd.Add(new SmbusCnd { Name = "SOC", Value = 50, JumpLine = ConditionStep.jumpType.Type_Next });
+            using (StepOtherView view = new StepOtherView(value))
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                DataGridView grid = (DataGridView)typeof(StepOtherView).GetField("dataGridViewSmbus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                row.Cells["colName"].Value = "Temp";
+                bool refused = false;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        {
+                            refused = true;
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+
+                Assert.False(view.GetSmbusValue());
+                Assert.True(refused);
+            }
+            Assert.Single(value.ListSmbusCnd);
+            Assert.Equal("SOC", value.ListSmbusCnd[0].Name);
+        }
+
         [Fact]
         public void BmsControlStepKeepsItsJumpAndPackagesInTheStepFile()
         {
