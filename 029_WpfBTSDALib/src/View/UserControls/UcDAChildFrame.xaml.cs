@@ -569,7 +569,11 @@ namespace WpfBTSDALib.View.UserControls
             {
                 if (col.Value != AxisType.None && col.Value != AxisType.LineErrorCol) //不包括“清空选择”项和“行标记”
                 {
-                    if (SysConfig.SysDA.ListStepDisplay.Contains(col.Value))
+                    // Step aux columns are visible unless their hide list holds them, as when
+                    // they are built.
+                    if (col.Value == AxisType.AuxDataCol)
+                        col.Visible = !SystemDA.Contains(SysConfig.SysDA.ListHideStepAuxData, col.DataTypeItem);
+                    else if (SysConfig.SysDA.ListStepDisplay.Contains(col.Value))
                         col.Visible = true;
 
                     else
