@@ -212,9 +212,9 @@ namespace WpfBTSDALib.View
                             }
                         }
                     }
+                }
 
-                    // Messages are only resolved when the file is an NdcFile. Otherwise Message
-                    // stays null.
+                    // Messages are resolved for every file, by each entry's format.
                     foreach (DevLogData logInfo in _listAllLog)
                     {
                         string message = string.Empty;
@@ -275,7 +275,6 @@ namespace WpfBTSDALib.View
                         }
                         logInfo.Message = message;
                     }
-                }
                 RefreshDisplayLog();
             }
             catch (Exception ex)
