@@ -42,8 +42,8 @@ namespace WCFManager
         }
 
         /// <summary>
-        /// Builds the local settings from the service TestSetting. Any exception is logged and
-        /// swallowed, so the fields set before the failure stay set.
+        /// Builds the local settings from the service TestSetting. An exception is logged and
+        /// thrown on, so the caller does not take half-built settings for whole ones.
         /// </summary>
         public btsTestSetting(TestSetting tsValue)
         {
@@ -170,6 +170,7 @@ namespace WCFManager
             catch (Exception ex)
             {
                 Common.LogFile.LogErr(string.Format("btsTestSetting函数异常。异常代码:{0}", ex.ToString()));
+                throw;
             }
         }
     }
