@@ -858,8 +858,7 @@ namespace AutoLine
         {
             string strFixFilesPath = DefaultFormPath + fix.FormationName;
 
-            // The directory is created, but nothing is backed up on this call; backup happens only
-            // on a later start that finds the directory already there.
+            // A missing directory is created, and the files are backed up into it.
             if (!Directory.Exists(strFixFilesPath))
             {
                 if (!Directory.Exists(strFixFilesPath))
@@ -867,7 +866,6 @@ namespace AutoLine
                     Directory.CreateDirectory(strFixFilesPath);
                 }
                 SendTip(fix.FixtureID, Leaver.Auto, string.Format(string.Format("化成目录{0}不存在, 重新创建", strFixFilesPath)));
-                return false;
             }
 
             LogFile.LogHit(strFixFilesPath + "存在, 可以备份工步文件和条码文件");
