@@ -151,6 +151,7 @@ namespace AutoLineProject.CG
                     }
                     // Force finish: stop the running channels, wait 1 s so the stop can take
                     // effect before the reset, then clear their marks so they complete directly.
+                    // The request is answered whether or not a channel was running.
                     if (GetPlcStatus.LookPlcStatus(fix, PlcStatus.type.Type_198,1))
                     {
                         List<Channel> chls = GetRuningChl(fix);
@@ -160,8 +161,8 @@ namespace AutoLineProject.CG
                             System.Threading.Thread.Sleep(1000);
                             ConfigVariable.Instance.Client.SendResetChlStatus(chls, true);
                             ConfigVariable.Instance.logInfo.SendTip(fix.FixtureID, Leaver.Software, $"停止以下通道,并清除标记,使其直接完成:{string.Join(",", chls)}");
-                            PlcState.plcGZgyy_WritePlcState(fix, 704, 0);//向干燥仪写应答信号
                         }
+                        PlcState.plcGZgyy_WritePlcState(fix, 704, 0);//向干燥仪写应答信号
                     }
                     // Placed after the force-finish branch, so channels already stopped there are
                     // not recorded as halfway stopped.
