@@ -1340,10 +1340,9 @@ namespace BTS.ChlView
                     {
                         colorTag = _systemConfig.sysSet.ChlColorInfo.GetBlackColor(_channel);
                     }
-                    // The lower-bound check runs after the upper one and overwrites its colour, so
-                    // with both enabled only the low test decides. A value above VoltMore but not
-                    // below VoltLess ends up with the normal colour.
-                    if (_panelChlView.AutoLineConfig.bVoltLess == true)
+                    // The lower-bound check runs after the upper one, unless the upper one already
+                    // gave the warning colour.
+                    if (_panelChlView.AutoLineConfig.bVoltLess == true && colorTag != _panelChlView.AutoLineConfig.SetBeginColor[0])
                     {
                         if (!string.IsNullOrWhiteSpace(_panelChlView.AutoLineConfig.VoltLess) && _channel.Volt < double.Parse(_panelChlView.AutoLineConfig.VoltLess) * 10)
                         {
