@@ -331,8 +331,8 @@ namespace BTS.HistoryView
             string sql;
             // The summary table is named from the first six characters of the table suffix, its
             // year and month part, so every day of one month joins the same outputstatistics
-            // table.
-            string tableNameRecord = "outputstatistics_" + strTableName.Substring(0, 6);//汇总表的名称
+            // table. A server older than SN在位 has one table, with no suffix, and one summary table.
+            string tableNameRecord = string.IsNullOrEmpty(strTableName) ? "outputstatistics" : "outputstatistics_" + strTableName.Substring(0, 6);//汇总表的名称
             // dev_uid packs type and id: dev_uid / 10000 is the type and dev_uid % 10000 is the
             // id. For example, 270012 gives type 27 and id 12. 'ip' is only a placeholder value
             // for ser_ip.
