@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BTS.MenuBarView.Config;
@@ -98,6 +99,38 @@ namespace BTS.Tests
             {
                 File.Delete(form);
                 File.Delete(cap);
+            }
+        }
+
+        /// <summary>
+        /// The WXR line is one fixture of 72 channels on one floor: ticking its start mode puts
+        /// all 72 channels in that fixture, numbered 0 to 71.
+        /// </summary>
+        [Fact]
+        public void TickingTheWxrCapStartModeSetsUpOneFixtureOfAll72Channels()
+        {
+            string display = Common.BTS.ConfigDir() + @"\WXJTCapPlcDisplay.config";
+            string setup = Common.BTS.ConfigDir() + @"\WXJTCapAutoLineSysConfig.iconf";
+            try
+            {
+                using (ConfigWnd wnd = new ConfigWnd(null, new SysConfigParam()))
+                {
+                    wnd.Show();
+                    Application.DoEvents();
+                    CheckBox box = (CheckBox)Activator.CreateInstance(typeof(ConfigWnd).GetNestedType("CheckBoxStartMode", BindingFlags.NonPublic), SystemSet.StartMode.WXRcapAutoLine);
+                    box.Checked = true;
+                    Modal.Answer(() => typeof(ConfigWnd).GetMethod("checkBoxStartMode_CheckedChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wnd, new object[] { box, EventArgs.Empty }), f => Modal.Reply(f, DialogResult.OK));
+                }
+                AutoLine.AutoLineSysConfig line = AutoLine.AutoLineSysConfig.LoadConfig("WXJTCap");
+                Assert.Equal(72, line.FloorChlCount);
+                Assert.Equal(72, line.ListFixtureConfig.Count);
+                Assert.All(line.ListFixtureConfig, c => Assert.Equal(1, c.FixID));
+                Assert.Equal(Enumerable.Range(0, 72), line.ListFixtureConfig.Select(c => c.Index));
+            }
+            finally
+            {
+                File.Delete(display);
+                File.Delete(setup);
             }
         }
     }

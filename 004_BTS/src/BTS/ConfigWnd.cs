@@ -498,12 +498,11 @@ namespace BTS {
                 autoLineSysConfig.TrayIDAndRetestPath = "D:\\ScanBarcode";
             }
 
-            // The same numbering as the WXV line: 72 entries over two fixture ids, with the index
-            // running 0 to 35 within each fixture.
+            // 72 entries of the one fixture, with the index running 0 to 71.
             int indexNum = 0;
             int fixId = 0;
             for (int unitId = 0; unitId < 4; unitId += 1) {
-                if (unitId % 2 == 0) {
+                if (unitId == 0) {
                     indexNum = 0;
                     fixId++;
                 }
