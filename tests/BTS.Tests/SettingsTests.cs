@@ -103,6 +103,23 @@ namespace BTS.Tests
         }
 
         /// <summary>
+        /// A time typed in the popup protection's time rows is hours:minutes or minutes; a time
+        /// with three parts or a stray prefix is refused, not read as another duration.
+        /// </summary>
+        [Fact]
+        public void ThePopupTimeRowsTakeHoursAndMinutesOrMinutesOnly()
+        {
+            using (ConfigPopup popup = new ConfigPopup())
+            {
+                Assert.True(popup.IsTime("1:30"));
+                Assert.Equal(5400000ul, popup.GetTime("1:30"));
+                Assert.True(popup.IsTime("90"));
+                Assert.False(popup.IsTime("1:2:30"));
+                Assert.False(popup.IsTime("x1:30"));
+            }
+        }
+
+        /// <summary>
         /// The WXR line is one fixture of 72 channels on one floor: ticking its start mode puts
         /// all 72 channels in that fixture, numbered 0 to 71.
         /// </summary>

@@ -318,7 +318,7 @@ namespace BTS.MenuBarView.Config
             Regex reg1 = new Regex(@"^(\d+)$", RegexOptions.IgnorePatternWhitespace);
             if (reg1.IsMatch(str))
                 return true;
-            Regex reg2 = new Regex(@"((\d+):(\d+))$", RegexOptions.IgnorePatternWhitespace);
+            Regex reg2 = new Regex(@"^((\d+):(\d+))$", RegexOptions.IgnorePatternWhitespace);
             if (reg2.IsMatch(str))
                 return true;
             return false;
