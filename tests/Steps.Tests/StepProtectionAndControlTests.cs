@@ -48,7 +48,7 @@ namespace Steps.Tests
             using (StepOtherView view = new StepOtherView(value))
             using (Timer timer = new Timer { Interval = 50 })
             {
-                DataGridView grid = (DataGridView)typeof(StepOtherView).GetField("dataGridViewSmbus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                DataGridView grid = Find<DataGridView>(view, "dataGridViewSmbus");
                 DataGridViewRow row = grid.Rows[grid.Rows.Add()];
                 row.Cells["colName"].Value = "Temp";
                 bool refused = false;
