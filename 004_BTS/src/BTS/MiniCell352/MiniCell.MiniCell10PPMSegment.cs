@@ -773,7 +773,7 @@ namespace BTS.MiniCell352
             {
                 return;
             }
-            e.Value = plc.ListCoolStatus[nCoolFixIndex].ComeFrom;
+            e.Value = Plc10PPM.GetPlcStatus(plc.ListCoolStatus[nCoolFixIndex].Status, Plc10PPM.type.HotOut) ? Resource.finish : Resource.Unfinished;
             var style = _styleNormal;
 
             if (!Is10PPMCoolFixOnLine(plc, nCoolFixIndex))
