@@ -133,20 +133,18 @@ namespace BTS.PopBubble
 
         private void dataGridViewSignalField_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The beep check comes before the column check, so with beep off a content click in
-            // any column shows the message.
-            if (!_isBeep)
-            {
-                MessageBox.Show(Resource.BeepNotOpen);
-                return;
-            }
-
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
             {
                 return;
             }
             if (e.ColumnIndex == this.colplay.Index)
             {
+                // With beep off only the play button tells so; other cells stay quiet.
+                if (!_isBeep)
+                {
+                    MessageBox.Show(Resource.BeepNotOpen);
+                    return;
+                }
                 string soundPath = "";
                 if (!GetPath(e.RowIndex, out soundPath))
                 {
