@@ -193,8 +193,8 @@ namespace BTS.CurrentView
 
         /// <summary>
         /// Writes the row's trimmed barcode into chl, or "" for an empty cell. It then updates the
-        /// records matching the device uid, unit, channel and test id. A failure is logged and the
-        /// caller moves on to the next row.
+        /// records matching the device uid, unit, channel and test id. A failure is logged and
+        /// thrown on, so OK shows it and keeps the window open.
         /// </summary>
         private void UpdateBarcode(DataGridViewRow row, BarcodeDefine chl)
         {
@@ -250,6 +250,7 @@ namespace BTS.CurrentView
             catch (Exception ex)
             {
                 LogFile.LogErr(string.Format("ResetBarcode.UpdateBarcode {0}", ex.ToString()));
+                throw;
             }
         }
 
