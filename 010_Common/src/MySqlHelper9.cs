@@ -751,8 +751,13 @@ namespace Common
                     return 0;
                 }
 
-                // The count column is read by its literal name "Count(*)".
-                return Sql.ParseInt32(dataView, 0, "Count(*)");
+                // The count column is read by its literal name "Count(*)"; each table gives one row.
+                int nTotal = 0;
+                for (int i = 0; i < dataView.Count; i++)
+                {
+                    nTotal += Sql.ParseInt32(dataView, i, "Count(*)");
+                }
+                return nTotal;
             }
             catch (Exception err)
             {

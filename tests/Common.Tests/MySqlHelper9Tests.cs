@@ -39,7 +39,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void TheLastDataSequenceNumberIsTheLargestOverAllTheChannelsDataTables()
+        public void TheLastDataSequenceNumberAndTheDataCountCoverAllTheChannelsDataTables()
         {
             _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_5 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
             _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_5_1 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
@@ -47,6 +47,7 @@ namespace Common.Tests
             _db.Exec("INSERT INTO bts902_data_df_blob_04030201_5_1 VALUES (7, 300), (7, 250)");
 
             Assert.Equal(300, MySqlHelper9.GetChlTestDataSnMax(MariaDb.Host, Mid, 5, 7));
+            Assert.Equal(4, MySqlHelper9.GetChlDfTableDataCount(MariaDb.Host, Mid, 5, 7, 0));
         }
 
         [Fact]
