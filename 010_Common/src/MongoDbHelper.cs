@@ -181,9 +181,9 @@ namespace Common
                 Dictionary<string, object> dicObjData = objDataList.ToDictionary(p => p.Key, p => p.Value);
                 int nKeyCount = listKey.Count;
                 List<FilterDefinition<T>> filterList = new List<FilterDefinition<T>>();
-                // The loop starts at 1, so the first entry of listKey never contributes a
-                // condition. Whatever index the caller puts first is skipped.
-                for (int i = 1; i < nKeyCount; i++)
+                // Every listed index counts, the default "_id_" too: it gives a condition when the
+                // data holds an _id.
+                for (int i = 0; i < nKeyCount; i++)
                 {
                     var keyArrList = listKey[i].ToDictionary();
                     if (keyArrList.ContainsKey("key"))
