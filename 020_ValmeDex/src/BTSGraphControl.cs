@@ -2118,9 +2118,10 @@ namespace ValmeDex
         {
             if (_zoomState != null && _zoomState.IsChanged(_dragPane))
             {
+                ZoomState oldState = _zoomState;
                 ZoomStatePush(_dragPane);
                 if (ZoomEvent != null)
-                    ZoomEvent(this, _zoomState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
+                    ZoomEvent(this, oldState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
                 _zoomState = null;
             }
         }
@@ -2194,9 +2195,10 @@ namespace ValmeDex
         {
             if (_zoomState != null && _zoomState.IsChanged(_dragPane))
             {
+                ZoomState oldState = _zoomState;
                 ZoomStatePush(_dragPane);
                 if (ZoomEvent != null)
-                    ZoomEvent(this, _zoomState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
+                    ZoomEvent(this, oldState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
                 _zoomState = null;
             }
         }
@@ -2273,9 +2275,10 @@ namespace ValmeDex
         {
             if (_zoomState != null && _zoomState.IsChanged(_dragPane))
             {
+                ZoomState oldState = _zoomState;
                 ZoomStatePush(_dragPane);
                 if (ZoomEvent != null)
-                    ZoomEvent(this, _zoomState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
+                    ZoomEvent(this, oldState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
                 _zoomState = null;
             }
         }
@@ -2378,9 +2381,10 @@ namespace ValmeDex
         {
             if (_zoomState != null && _zoomState.IsChanged(_dragPane))
             {
+                ZoomState oldState = _zoomState;
                 ZoomStatePush(_dragPane);
                 if (ZoomEvent != null)
-                    ZoomEvent(this, _zoomState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
+                    ZoomEvent(this, oldState, new ZoomState(_dragPane, ZoomState.StateType.Pan));
                 _zoomState = null;
             }
         }
@@ -2448,6 +2452,7 @@ namespace ValmeDex
                 {
                     // The snapshot is pushed before the scales change, so undo returns to the
                     // pre-zoom view.
+                    ZoomState oldState = _zoomState;
                     ZoomStatePush(_dragPane);
 
                     // Sets _min and _max directly, unlike wheel zoom and pan, which set the
@@ -2478,7 +2483,7 @@ namespace ValmeDex
                         _dragPane.Y2AxisList[i].Scale.MaxAuto = false;
                     }
                     if (ZoomEvent != null)
-                        ZoomEvent(this, _zoomState, new ZoomState(_dragPane, ZoomState.StateType.Zoom));
+                        ZoomEvent(this, oldState, new ZoomState(_dragPane, ZoomState.StateType.Zoom));
                     using (Graphics g = this.CreateGraphics())
                     {
                         _dragPane.AxisChange(g);

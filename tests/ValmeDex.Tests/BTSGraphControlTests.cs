@@ -73,10 +73,11 @@ namespace ValmeDex.Tests
 
         /// <summary>
         /// Stretching the Y axis on its band left of the chart and pressing Escape before the
-        /// release gives the axis back the range it had at the press.
+        /// release gives the axis back the range it had at the press; a stretch released tells
+        /// the zoom's subscriber that range as its old state.
         /// </summary>
         [Fact]
-        public void EscapeDuringAnAxisStretchRestoresTheAxisRange()
+        public void EscapeDuringAnAxisStretchRestoresTheAxisRangeAndAFinishedOneTellsIt()
         {
             using (Driven control = new Driven())
             {
@@ -94,8 +95,10 @@ namespace ValmeDex.Tests
                 }
                 int y = (int)(pane.Chart.Rect.Top + pane.Chart.Rect.Height / 2);
                 bool stretched = false;
+                int band = 0;
                 for (int x = 1; x < pane.Chart.Rect.Left && !stretched; x++)
                 {
+                    band = x;
                     control.Press(new Point(x, y));
                     control.Move(new Point(x, y - 60));
                     control.Move(new Point(x, y - 80));
@@ -113,6 +116,17 @@ namespace ValmeDex.Tests
                     }
                 }
                 Assert.True(stretched, "no stretch band found");
+                Assert.Equal(0, pane.YAxis.Scale.Min, 6);
+                Assert.Equal(10, pane.YAxis.Scale.Max, 6);
+
+                ZedGraph.ZoomState told = null;
+                control.ZoomEvent += (sender, oldState, newState) => told = oldState;
+                control.Press(new Point(band, y));
+                control.Move(new Point(band, y - 60));
+                control.Move(new Point(band, y - 80));
+                control.Release(new Point(band, y - 80));
+                Assert.NotNull(told);
+                told.ApplyState(pane);
                 Assert.Equal(0, pane.YAxis.Scale.Min, 6);
                 Assert.Equal(10, pane.YAxis.Scale.Max, 6);
             }
