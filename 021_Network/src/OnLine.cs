@@ -418,7 +418,11 @@ namespace Network
             {
                 LogNetwork.GetInstance().WriteLine(Common.Log.Leaver.ERROR, string.Format("{0} OnLineIndex:{1} 断开服务器 Socket已经关闭", SvrIP, _onlineIndex));
                 LogHit(string.Format("断开连接,连接类型:{0}", ClientType));
-                Disconnect();
+                // A read of a socket RunThread has already closed and replaced leaves the new one open.
+                if (((SocketPacket)asyn.AsyncState).thisSocket == _clientSocket)
+                {
+                    Disconnect();
+                }
             }
             catch (SocketException se)
             {
@@ -427,12 +431,21 @@ namespace Network
                 if (se.ErrorCode == 10054)  //远程主机强迫关闭了一个现有的连接
                 {
                     LogErr(string.Format("断开连接,连接类型:{0}", ClientType));
-                    Disconnect();
+                    if (((SocketPacket)asyn.AsyncState).thisSocket == _clientSocket)
+                    {
+                        Disconnect();
+                    }
                 }
                 else
                 {
                     LogErr(se.ToString());
                 }
+            }
+            catch (Exception e)
+            {
+                // A fault in the handler of one read is logged, and the connection reads on.
+                LogErr(e.ToString());
+                WaitForData();
             }
 
         }

@@ -8,7 +8,8 @@ namespace AutoLineTests
 {
     /// <summary>
     /// The KB line's fixture link (KbClient, text on TCP 8100) against the fixture stand-in: the
-    /// tray's SN, mode and cells, then the start and the end of its test.
+    /// tray's SN, mode and cells, then the start and the end of its test; a tray text that comes
+    /// cut short is passed over and the link reads on.
     /// </summary>
     public class KbClientTests
     {
@@ -23,6 +24,9 @@ namespace AutoLineTests
                 try
                 {
                     Assert.True(Until(() => fixture.ClientCount == 1));
+
+                    fixture.Send("Inf:SN=TRAY-7");
+                    Assert.True(Until(() => client.GetTcpinfo == "Inf:SN=TRAY-7"));
 
                     fixture.PutTray("TRAY-7", "FORM", new[] { true, false, true, true });
                     Assert.True(Until(() => client.Startsignset == KbClient.Scommand.connect));
