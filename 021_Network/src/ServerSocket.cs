@@ -12,7 +12,8 @@ namespace Network
         public static readonly byte[] hear = { 239, 239, 239, 239, 239, 239, 239, 239 };
         public Action<List<byte>, Socket> DealRevData;
 
-        private byte _CurIndex;
+        // 每个连接最近收到的消息序号, 回复时带回
+        private Dictionary<Socket, byte> _CurIndexDic = new Dictionary<Socket, byte>();
 
         // 每个连接各自的分包拼接缓存及已收到的分包个数
         private Dictionary<Socket, List<byte>> _PassBufDic = new Dictionary<Socket, List<byte>>();
@@ -40,7 +41,7 @@ namespace Network
                 {
                     return;
                 }
-                int nresult = CheckMesFormat(listBuf, out curLen);
+                int nresult = CheckMesFormat(listBuf, so, out curLen);
                 if (nresult == -2)
                 {
                     return;
@@ -98,7 +99,7 @@ namespace Network
         }
 
 
-        private int CheckMesFormat(List<byte> dataBuffer, out ushort len)
+        private int CheckMesFormat(List<byte> dataBuffer, Socket so, out ushort len)
         {
             len = 0;
             if (!CheckMesHeadTag(dataBuffer))
@@ -109,7 +110,10 @@ namespace Network
             {
                 return -1;
             }
-            _CurIndex = dataBuffer[9];
+            lock (_PassBufDic)
+            {
+                _CurIndexDic[so] = dataBuffer[9];
+            }
             len = BitConverter.ToUInt16(dataBuffer.ToArray(), 10);
             if (len < 8)
             {
@@ -147,6 +151,7 @@ namespace Network
                         _PassBufDic.Remove(closed);
                         _PassPcsDic.Remove(closed);
                         _RevBufDic.Remove(closed);
+                        _CurIndexDic.Remove(closed);
                     }
                     passBufList = new List<byte>();
                     _PassBufDic[so] = passBufList;
@@ -206,12 +211,17 @@ namespace Network
             #region 设置最大包个数，只需要修改一处
             int nPackPcs = data.Count / 1400 + 1;
             ushort tempLen = 0;
+            byte curIndex;
+            lock (_PassBufDic)
+            {
+                _CurIndexDic.TryGetValue(so, out curIndex);
+            }
             for (int i = 0; i < nPackPcs; i++)
             {
                 List<byte> temp = new List<byte>();
                 temp.AddRange(hear);
                 temp.Add(0x00);
-                temp.Add(_CurIndex);
+                temp.Add(curIndex);
                 if (i != nPackPcs - 1)
                 {
                     tempLen = 1408;

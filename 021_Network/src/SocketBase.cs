@@ -30,7 +30,6 @@ namespace Network
         private string _IP = string.Empty;
         private Socket _ServerSocket;
         private Thread _ThreadAccept;
-        private byte[] result = new byte[4096]; //设置缓冲区大小  
         private bool _connected;
         private Dictionary<Socket, Thread> _dicSocketThread = new Dictionary<Socket, Thread>();
 
@@ -64,6 +63,8 @@ namespace Network
             try
             {
                 Socket so = (Socket)obj;
+                // Each connection's thread reads into its own buffer.
+                byte[] result = new byte[4096]; //设置缓冲区大小  
 
                 while (true)
                 {
