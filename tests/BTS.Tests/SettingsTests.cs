@@ -104,7 +104,8 @@ namespace BTS.Tests
 
         /// <summary>
         /// A time typed in the popup protection's time rows is hours:minutes or minutes; a time
-        /// with three parts or a stray prefix is refused, not read as another duration.
+        /// with three parts or a stray prefix is refused, not read as another duration, and one
+        /// with a space is read as the number it was accepted as.
         /// </summary>
         [Fact]
         public void ThePopupTimeRowsTakeHoursAndMinutesOrMinutesOnly()
@@ -116,6 +117,8 @@ namespace BTS.Tests
                 Assert.True(popup.IsTime("90"));
                 Assert.False(popup.IsTime("1:2:30"));
                 Assert.False(popup.IsTime("x1:30"));
+                Assert.True(popup.IsTime("1 2"));
+                Assert.Equal(720000ul, popup.GetTime("1 2"));
             }
         }
 

@@ -333,6 +333,8 @@ namespace BTS.MenuBarView.Config
                 return 0;
             if (!IsTime(str))
                 return 0;
+            // Whitespace is removed as IsTime removes it, so "1 2" is read as the 12 it accepted.
+            str = Regex.Replace(str, @"\s", "");
             UInt64 t = 0;
             string[] sl = str.Split(':');
             if (sl.Length == 2)
