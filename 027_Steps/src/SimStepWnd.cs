@@ -812,10 +812,14 @@ namespace Steps
                     // Rows and columns are 1-based here. Time goes to column 1 and value to column
                     // 2, with no header row. The text cells are parsed again, so the export
                     // follows the grid rather than _listData.
+                    // A blank or unreadable cell stays empty in the file.
                     for (int i = 0; i < _listDataStr.Count; i++)
                     {
-                        sheet1[1 + i, 1].ValueNumeric = double.Parse(_listDataStr[i].TimeData);
-                        sheet1[1 + i, 2].ValueNumeric = double.Parse(_listDataStr[i].ValueData);
+                        double dValue;
+                        if (double.TryParse(_listDataStr[i].TimeData, out dValue))
+                            sheet1[1 + i, 1].ValueNumeric = dValue;
+                        if (double.TryParse(_listDataStr[i].ValueData, out dValue))
+                            sheet1[1 + i, 2].ValueNumeric = dValue;
                     }
                     xlsx.Save();
                 }
