@@ -515,6 +515,7 @@ namespace WpfBTSDALib.View
             foreach (var item in TabList)
             {
                 item.BTSDataa.Dispose();
+                item.UnregisterGlobalEvents();
             }
         }
 
@@ -1116,6 +1117,7 @@ namespace WpfBTSDALib.View
 
                     int index = -1;
                     item.BTSDataa.Dispose();
+                    item.UnregisterGlobalEvents();
                     TabList.Remove(item);
                     foreach (var child in MainTabControl.Items)
                     {

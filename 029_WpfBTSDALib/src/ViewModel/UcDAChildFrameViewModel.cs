@@ -457,14 +457,24 @@ namespace WpfBTSDALib.ViewModel
                 RefreshLanguage();
             }
 
-            RuntimeData.LanguageChangedEvent += () =>
+            RuntimeData.LanguageChangedEvent += OnLanguageChanged;
+        }
+
+        private void OnLanguageChanged()
+        {
+            // Only curve-compare pages take a language-dependent title here.
+            if (PageType == DAPageType.CURVECOMPARE)
             {
-                // Only curve-compare pages take a language-dependent title here.
-                if (PageType == DAPageType.CURVECOMPARE)
-                {
-                    Title = Common.Resource.Resource.curveCompare;
-                }
-            };
+                Title = Common.Resource.Resource.curveCompare;
+            }
+        }
+
+        /// <summary>
+        /// Called when the tab is closed, so the static event no longer holds the view model.
+        /// </summary>
+        public void UnregisterGlobalEvents()
+        {
+            RuntimeData.LanguageChangedEvent -= OnLanguageChanged;
         }
 
         protected void RaisePropChanged(string propertyName)

@@ -139,7 +139,9 @@ namespace WpfBTS.View
                 // The auxiliary slot can only be taken when its main channel is already mapped.
                 if (!tag.MainChl.MainIsMaped) return;//父通道未映射
 
-                // A valid drop only flags the parent mapping as edited.
+                // A valid drop places the dragged channel on the slot, as DefaultMap does.
+                tag.RealChl = dragChl.NodeMap.RealChlID;
+                tag.IsMaped = true;
                 vm.ParentVM.Edited = true;
             }
         }

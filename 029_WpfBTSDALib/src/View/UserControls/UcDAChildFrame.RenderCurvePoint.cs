@@ -445,7 +445,8 @@ namespace WpfBTSDALib.View.UserControls
                     {
                         double d1 = dPos - (dTotalWidth - col.ActualWidth);
                         double d2 = dTotalWidth - dPos;
-                        if (Math.Min(d1, d2) < 5)
+                        // A click within 5 pixels of a border is left to the border.
+                        if (Math.Min(d1, d2) >= 5)
                         {
                             col.IsSelected = !col.IsSelected;
                         }

@@ -172,7 +172,7 @@ namespace WpfBTSDALib.View.UserControls
                                 0);
                             col9.SmbusColumn = item4.Item3;
                             col9.ListDataName = item4.Item2.ToList();
-                            if (SystemDA.Contains(RuntimeData.SysConfig.SysDA.ListAllSmbusData, item4.Item2))
+                            if (SystemDA.Contains(RuntimeData.SysConfig.SysDA.ListHideSmbusData, item4.Item2))
                             {
                                 col9.Visible = false;
                             }
