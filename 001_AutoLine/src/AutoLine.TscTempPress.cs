@@ -887,7 +887,8 @@ namespace AutoLine
                 }
                 else
                 {
-                    nCount = listChConfig.Count;
+                    // Channels with no scanned barcode have nothing to compare.
+                    nCount = Math.Min(listChConfig.Count, fix.ListBarcode.Count);
                 }
                 string strMsg = string.Empty;
                 for (int j = 0; j < nCount; j++)

@@ -601,10 +601,11 @@ namespace AutoLine
                         ListDCRData.Add(dcrexportbytime);
                     }
 
-                    // This takes the last sample, so a channel with an empty Onechndcdata throws
-                    // here. The catch below then ends the whole loop, and the channels after it
-                    // get no export entry.
-                    dfddcr.AbsTime = item.Value.Onechndcdata[item.Value.Onechndcdata.Count - 1].AbsTime;
+                    // The time of the last sample; a channel with no samples is exported without one.
+                    if (item.Value.Onechndcdata.Count > 0)
+                    {
+                        dfddcr.AbsTime = item.Value.Onechndcdata[item.Value.Onechndcdata.Count - 1].AbsTime;
+                    }
 
                    // Add throws on a duplicate channel key. That cannot happen while the source is
                    // a dictionary with the same keys.

@@ -615,7 +615,7 @@ namespace AutoLine
                 int iRow = 2;
                 // Rows follow the order of the first channel's step list, and within one step they
                 // follow channel order. Data whose StepID is not in that list is not written. A
-                // null stepinfo throws here and the catch only shows a tip.
+                // null stepinfo throws here, and the catch shows a tip and throws on.
                 for (int k = 0; k < stepinfo.ListStep.Count; k++)
                 {
                     foreach (var item in listData)
@@ -651,13 +651,14 @@ namespace AutoLine
                 sw.Close();
                 csv = new CsvStreamWriter();
                 SendTip(fix.FixtureID, Leaver.Pass, Resource.Priralor8CH0Send10);
-                // Exported is set only after the file is saved. An exception leaves it unchanged
-                // and only shows a tip, because this method has no return value.
+                // Exported is set only after the file is saved. An exception leaves it unchanged,
+                // shows a tip and goes on to the caller, whose step-data export then fails.
                 fix.Exported = true;
             }
             catch (Exception ex)
             {
                 SendTip(fix.FixtureID, Leaver.Error, ex.ToString());
+                throw;
             }
         }
 
