@@ -182,31 +182,39 @@ namespace Network
 
                 while (true)
                 {
-                    _threadRunIndex++;
-                    // Both flags must be false before a reconnect starts. Disconnect first closes
-                    // any half-dead socket and raises OnDisconnet, so ConnectSocket always begins
-                    // from a null socket.
-                    if (!Connected && !Connecting)
+                    // An exception of one pass is logged, and the next pass reconnects and beats as before.
+                    try
                     {
-                        Disconnect();
-                        ConnectSocket();
-                    }
-                    if (Connected)
-                    {
-                        // ResendCmd runs on every pass while connected, once per _threadSleep_ms,
-                        // not only right after a reconnect.
-                        ResendCmd();
-                        // Heartbeat cadence in loop ticks: with the default 1000 ms sleep, 10000 /
-                        // 1000 = 10, so every 10th pass sends one, about every 10 s. A sleep above
-                        // 10000 ms makes the divisor 0 and throws DivideByZeroException, which
-                        // ends the thread through the general catch and stops reconnecting.
-                        if (_threadRunIndex % (10000 / _threadSleep_ms) == 0)
+                        _threadRunIndex++;
+                        // Both flags must be false before a reconnect starts. Disconnect first closes
+                        // any half-dead socket and raises OnDisconnet, so ConnectSocket always begins
+                        // from a null socket.
+                        if (!Connected && !Connecting)
                         {
-                            //10秒发一次心跳
-                            SendCmdHeartBeat();
+                            Disconnect();
+                            ConnectSocket();
                         }
+                        if (Connected)
+                        {
+                            // ResendCmd runs on every pass while connected, once per _threadSleep_ms,
+                            // not only right after a reconnect.
+                            ResendCmd();
+                            // Heartbeat cadence in loop ticks: with the default 1000 ms sleep, 10000 /
+                            // 1000 = 10, so every 10th pass sends one, about every 10 s. A sleep above
+                            // 10000 ms makes the divisor 0 and throws DivideByZeroException on every
+                            // pass, so no heartbeat is sent.
+                            if (_threadRunIndex % (10000 / _threadSleep_ms) == 0)
+                            {
+                                //10秒发一次心跳
+                                SendCmdHeartBeat();
+                            }
+                        }
+                        OnTimer();
                     }
-                    OnTimer();
+                    catch (Exception e) when (!(e is ThreadAbortException))
+                    {
+                        LogNetwork.GetInstance().WriteLine(Common.Log.Leaver.ERROR, string.Format("{0} OnLineIndex:{1} {2}", _IP, _onlineIndex, e.ToString()));
+                    }
                     Thread.Sleep(_threadSleep_ms);
                 }
             }

@@ -74,7 +74,7 @@ namespace Network
 
                         if (length == 0)
                         {
-                            CloseSocket?.Invoke(so);
+                            // CloseSocket is raised once, in the finally block below.
                             RemoveClosedSocket(so);
                             break;
                         }

@@ -108,5 +108,33 @@ namespace Network.Tests
             }
             return null;
         }
+
+        [Fact]
+        public void TheApiSocketTellsOnceOfAConnectionItsPeerClosed()
+        {
+            int port = FreePort();
+            ServerSocket server = new ServerSocket(port.ToString());
+            int closed = 0;
+            server.CloseSocket += so => Interlocked.Increment(ref closed);
+            try
+            {
+                using (TcpClient peer = new TcpClient())
+                {
+                    peer.Connect(IPAddress.Loopback, port);
+                    Thread.Sleep(300);
+                }
+                DateTime until = DateTime.Now.AddSeconds(5);
+                while (closed == 0 && DateTime.Now < until)
+                {
+                    Thread.Sleep(50);
+                }
+                Thread.Sleep(500);
+                Assert.Equal(1, closed);
+            }
+            finally
+            {
+                server.Dispose();
+            }
+        }
     }
 }

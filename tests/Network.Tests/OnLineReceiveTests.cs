@@ -172,5 +172,52 @@ namespace Network.Tests
                 listener.Stop();
             }
         }
+
+        /// <summary>
+        /// A connection whose first resend throws.
+        /// </summary>
+        private class FailingOnceLink : RecordingLink
+        {
+            public readonly ManualResetEventSlim Failed = new ManualResetEventSlim();
+
+            public FailingOnceLink(int port)
+                : base(port)
+            {
+            }
+
+            protected override void ResendCmd()
+            {
+                if (!Failed.IsSet)
+                {
+                    Failed.Set();
+                    throw new InvalidOperationException("the first resend fails");
+                }
+            }
+        }
+
+        [Fact]
+        public void APassOfTheLinkThatThrowsDoesNotEndItsReconnects()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            FailingOnceLink link = new FailingOnceLink(((IPEndPoint)listener.LocalEndpoint).Port);
+            try
+            {
+                link.Start();
+                using (TcpClient server = listener.AcceptTcpClient())
+                {
+                    Assert.True(link.Failed.Wait(5000), "no resend");
+                    server.Client.Shutdown(SocketShutdown.Both);
+                }
+                var again = listener.AcceptTcpClientAsync();
+                Assert.True(again.Wait(5000), "the client did not connect again");
+                again.Result.Close();
+            }
+            finally
+            {
+                link.Dispose();
+                listener.Stop();
+            }
+        }
     }
 }
