@@ -279,8 +279,11 @@ namespace Common
 
             string strSql = "select * from bts902_unit where unit_nuid = " + chl.Zwj.UnitNuid.ToString();
             DataView dataView = Execute(chl.SvrIP, strSql);
-            // The first row is read with no check, so an empty result leaves the ranges at
-            // whatever Sql.ParseDouble returns for a missing row.
+            // With no unit row (or a failed query) the channel keeps its ranges and versions.
+            if (dataView == null || dataView.Count < 1)
+            {
+                return false;
+            }
             chl.VoltRange = (uint)Sql.ParseDouble(dataView, 0, "unit_range_volt0");
             chl.ChgCurrRange = (float)Sql.ParseDouble(dataView, 0, "unit_range_ccurr0");
             chl.DchgCurrRange = (float)Sql.ParseDouble(dataView, 0, "unit_range_dcurr0");
@@ -615,7 +618,12 @@ namespace Common
                     for (int i = 0; i < dataView.Count; i++)
                     {
                         string strTable = Sql.ParseStr(dataView, i, "TABLE_NAME");
-                        tableList.Add(strTable);
+                        // A channel's tables are "<prefix>" and "<prefix>_<n>"; channel 1's prefix also
+                        // matches channel 10's tables, which are left out. A prefix ending in "_" takes all.
+                        if (strPrefix.EndsWith("_") || strTable == strPrefix || strTable.StartsWith(strPrefix + "_"))
+                        {
+                            tableList.Add(strTable);
+                        }
                     }
                 }
             }

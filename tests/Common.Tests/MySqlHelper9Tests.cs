@@ -39,12 +39,15 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void TheLastDataSequenceNumberAndTheDataCountCoverAllTheChannelsDataTables()
+        public void TheLastDataSequenceNumberAndTheDataCountCoverAllTheChannelsDataTablesAndNoOther()
         {
             _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_5 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
             _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_5_1 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
             _db.Exec("INSERT INTO bts902_data_df_blob_04030201_5 VALUES (7, 100), (7, 200), (8, 900)");
             _db.Exec("INSERT INTO bts902_data_df_blob_04030201_5_1 VALUES (7, 300), (7, 250)");
+            // Channel 51's table starts with channel 5's name but is not one of its tables.
+            _db.Exec("CREATE TABLE bts902_data_df_blob_04030201_51 (chltest_uid INT UNSIGNED, test_datasn_max INT)");
+            _db.Exec("INSERT INTO bts902_data_df_blob_04030201_51 VALUES (7, 999)");
 
             Assert.Equal(300, MySqlHelper9.GetChlTestDataSnMax(MariaDb.Host, Mid, 5, 7));
             Assert.Equal(4, MySqlHelper9.GetChlDfTableDataCount(MariaDb.Host, Mid, 5, 7, 0));
