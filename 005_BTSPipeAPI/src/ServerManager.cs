@@ -269,6 +269,7 @@ namespace BTS.PipeAPI
                                                     _dicChlFirstCapValue[p.ToString()] = dicTmp;
                                                 }
                                             }
+                                            ndcFile.CloseFile();
                                         }
 
                                         if (dicTmp != null && dicTmp.Count > 0)
@@ -320,7 +321,7 @@ namespace BTS.PipeAPI
 
                             StructRealTimeData rt = new StructRealTimeData();
 
-                            rt.ChnlIndex = (short)(p.ChlID + (p.UnitID) * 1000);
+                            rt.ChnlIndex = (short)(p.ChlID - 1 + (p.UnitID) * 1000);
                             rt.Status = WorkTypeChange(p.WorkTypee, p.StepType);
 
                             if (_dicChnlStartTime.ContainsKey(p) && !string.IsNullOrWhiteSpace(_dicChnlStartTime[p]))
@@ -1327,7 +1328,7 @@ namespace BTS.PipeAPI
 
                                 StructRealTimeData rt = new StructRealTimeData();
 
-                                rt.ChnlIndex = (short)(p.ChlID + (p.UnitID) * 1000);
+                                rt.ChnlIndex = (short)(p.ChlID - 1 + (p.UnitID) * 1000);
                                 rt.Status = WorkTypeChange(p.WorkTypee, p.StepType);
 
                                 if (_dicChnlStartTime.ContainsKey(p) && !string.IsNullOrWhiteSpace(_dicChnlStartTime[p]))

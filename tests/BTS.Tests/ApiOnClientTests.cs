@@ -369,7 +369,12 @@ namespace BTS.Tests
                         // The channel's status goes by UDP to the program's address while it runs.
                         Assert.True(PumpUntil(() => udp.Available > 0, 15000), "no status datagram");
                         IPEndPoint from = null;
-                        Assert.Equal(ServerSocket.hear, udp.Receive(ref from).Take(8).ToArray());
+                        byte[] datagram = udp.Receive(ref from);
+                        Assert.Equal(ServerSocket.hear, datagram.Take(8).ToArray());
+                        // Its real-time data name the channel by the index the start gave.
+                        NetworkBase.PacketRealtimeData rt = new NetworkBase.PacketRealtimeData();
+                        Assert.True(rt.Decode(datagram.Skip(14).Take(datagram.Length - 16).ToList()) > 0);
+                        Assert.Equal(0, rt.ListRetMes.Single().ChnlIndex);
 
                         NetworkBase.DevPausePacket pause = new NetworkBase.DevPausePacket { Ip = ip };
                         pause.ListChnl.Add(0);

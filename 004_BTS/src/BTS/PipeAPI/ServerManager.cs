@@ -734,7 +734,7 @@ namespace BTS.PipeAPI
                             continue;
                         }
                         StructRealTimeData rtd = new StructRealTimeData();
-                        rtd.ChnlIndex = (Int16)(chl.ChlID + chl.UnitID * 1000);//这个值是Unit,ch的，需要注意下
+                        rtd.ChnlIndex = (Int16)(chl.ChlID - 1 + chl.UnitID * 1000);//这个值是Unit,ch的，需要注意下
                         rtd.Status = WorkTypeChange(chl.WorkTypee, chl.StepType);
                         if (this._dicChnlStartTime.ContainsKey(chl))
                         {
