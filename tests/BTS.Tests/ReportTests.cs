@@ -244,6 +244,8 @@ namespace BTS.Tests
                     List<string> cells = Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()).ToList();
                     Assert.Equal(10, cells.Count(c => c == "CC/C"));
                     Assert.DoesNotContain("CC/D", cells);
+                    // The field headers give the unit's text.
+                    Assert.Contains("Time(hh:mm:ss)", cells);
                 }
             }
             finally

@@ -2898,31 +2898,31 @@ namespace BTS.CurrentView
 			switch (t)
 			{
 				case Common.Nda.Curve.AxisType.ATTime:
-					s = string.Format("Time({0})", GetLgUnitIndex(t));
+					s = string.Format("Time({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
                 case Common.Nda.Curve.AxisType.ATTotalTime:
-					s = string.Format("TotalTime({0})", GetLgUnitIndex(t));
+					s = string.Format("TotalTime({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
                 case Common.Nda.Curve.AxisType.ATVoltage:
-					s = string.Format("Voltage({0})", GetLgUnitIndex(t));
+					s = string.Format("Voltage({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATCurrent:
-					s = string.Format("Current({0})", GetLgUnitIndex(t));
+					s = string.Format("Current({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATCap:
-					s = string.Format("Capacity({0})", GetLgUnitIndex(t));
+					s = string.Format("Capacity({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATTotalCap:
-					s = string.Format("Capacity_Total({0})", GetLgUnitIndex(t));
+					s = string.Format("Capacity_Total({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATEng:
-					s = string.Format("Energy({0})", GetLgUnitIndex(t));
+					s = string.Format("Energy({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATTotalEng:
-					s = string.Format("Energy_Total({0})", GetLgUnitIndex(t));
+					s = string.Format("Energy_Total({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATPower:
-					s = string.Format("Power({0})", GetLgUnitIndex(t));
+					s = string.Format("Power({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATABSTime:
 					s = string.Format("AbsTime");
@@ -2931,16 +2931,16 @@ namespace BTS.CurrentView
 					s = string.Format("AuxTemp");
 					break;
 				case Common.Nda.Curve.AxisType.ATCCap:
-					s = string.Format("Capacity_CHG({0})", GetLgUnitIndex(t));
+					s = string.Format("Capacity_CHG({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATDCap:
-					s = string.Format("Capacity_DCHG({0})", GetLgUnitIndex(t));
+					s = string.Format("Capacity_DCHG({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATCEng:
-					s = string.Format("Energy_CHG({0})", GetLgUnitIndex(t));
+					s = string.Format("Energy_CHG({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATDEng:
-					s = string.Format("Energy_DCHG({0})", GetLgUnitIndex(t));
+					s = string.Format("Energy_DCHG({0})", Unit.GetUnit(GetLgUnitIndex(t)));
 					break;
 				case Common.Nda.Curve.AxisType.ATIndex:
 					s = string.Format("Index");
