@@ -319,7 +319,10 @@ namespace AutoLineLogistics.Process.GetStep
                 if (dou != 0) { StepItem.Limit.limitCap = Common.SystemUnit.ToBaseValueStr(dou.ToString(), UnitIndex.capacity_mAh); }
                 // 时间
                 dou = GetStepCsvValues(csv, i, DalronoCustomizeStepCol.Time,fix.FixtureID, ref Isillegal);
-                if (dou != 0) { StepItem.Limit.limitTime = Common.SystemUnit.ToBaseValueStr(dou.ToString(), UnitIndex.time_s); }
+                // 时间单位: h, min, s, ms or d; any other text counts as seconds.
+                UnitIndex timeUnit = GetIndex(csv[i, (int)DalronoCustomizeStepCol.TimeUnit]);
+                if (GetUnitType(timeUnit) != GetUnitType(UnitIndex.time_s)) { timeUnit = UnitIndex.time_s; }
+                if (dou != 0) { StepItem.Limit.limitTime = Common.SystemUnit.ToBaseValueStr(dou.ToString(), timeUnit); }
 
                 double pressure = GetStepCsvValues(csv,i,DalronoCustomizeStepCol.Pressure, fix.FixtureID, ref Isillegal);
                 // A SetPress step is inserted before a row only when its pressure differs from the
