@@ -318,6 +318,9 @@ namespace DorveMex.BLL
             if (!_toolOperation.ToolChlEndCali(toolBox))
             {
                 _logInfo.SendTip(Common.Log.Leaver.LeaveFT_Error, string.Format(Common.Resource.Resource1.ToolExitAdjusFailEndAdjust, toolBox.ToString()));
+                _chlQccupy.ChlShut(caliChl);
+                _caliFunction.ChlEndCali(caliChl.Box, caliChl.ChlID);
+                _chlQccupy.Release(caliChl);
                 return;
             }
 
@@ -1080,8 +1083,9 @@ namespace DorveMex.BLL
                     if (!_toolOperation.ToolChlEndCali(toolBox))
                     {
                         _logInfo.SendTip(Common.Log.Leaver.LeaveFT_Error, string.Format(Common.Resource.Resource1.ToolExitAdjusFailEndAdjust, toolBox.ToString()));
-                        // A failed tool exit ends the retest right away, skipping the release, the
-                        // final write and the meter stop.
+                        // A failed tool exit ends the retest right away, after the channel's release,
+                        // skipping the final write and the meter stop.
+                        _chlQccupy.Release(caliChl);
                         return;
                     }
                     if (!_chlQccupy.Release(caliChl))
