@@ -335,7 +335,7 @@ namespace WpfBTSDALib.View.UserControls
                 listDfParam9 = this.vm.BTSDataa.File.GetDfParam9s();
                 if (listDfParam9.Count > 0)
                 {
-                    listDfParam9 = SystemDA.GetDfParamDataType(RuntimeData.SysConfig.SysDA.ListAllCustomVarData, listDfParam9);
+                    listDfParam9 = SystemDA.GetDfParamDataType(RuntimeData.SysConfig.SysDA.ListAllDfParam9, listDfParam9);
                 }
 
                 return listDfParam9;
