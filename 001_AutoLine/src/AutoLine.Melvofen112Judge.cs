@@ -385,11 +385,10 @@ namespace AutoLine
                     }
 
 
-                    // The ChargeEndDCur key only gates this check. The comparison itself is driven
-                    // by the VoltCV rule through JudgeEndCap.
+                    // The end-current warning is judged by its own rule (ChargeEndDCur).
                     if (bAllOK && _config.DicJudgResults.ContainsKey(Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG_EndDCur_2014)   //末次电流预警NG
                         && _config.BTSjudg.ContainsKey(Common.BTSJudgOKNG.BTSJudgOKNG.type.ChargeEndDCur)			//末次电流预警
-                        && !JudgeEndCap(Common.BTSJudgOKNG.BTSJudgOKNG.type.VoltCV, dicBarStepData))
+                        && !JudgeEndCap(Common.BTSJudgOKNG.BTSJudgOKNG.type.ChargeEndDCur, dicBarStepData))
                     {
                         bAllOK = false;
                         data.TestResult = _config.DicJudgResults[Common.BTSJudgOKNG.BTSJudgOKNGResult.type.NG_EndDCur_2014];

@@ -468,21 +468,22 @@ namespace AutoLine
                 double tmpAng = GetAddEng(ndc, mStep, ref chgType, ref mLastAng, ref mCurAng, nCurrRange);
                 dbfData.Capacity = (double)AccuracyProcess<double>(tmpAh, _sysConfig.SysUnit.RadioCap, Common.Unit.type.Ah, 0);
                 dbfData.Energy = (double)AccuracyProcess<double>(tmpAng, _sysConfig.SysUnit.RadioEng, Common.Unit.type.Wh, 0);
-                // Each step keeps only its latest elapsed seconds, so a repeated step ID
-                // overwrites its earlier value instead of adding a duplicate key.
-                if (dDTime.ContainsKey(nStepID))
+                // Each step of each cycle keeps its latest elapsed seconds, so a step that
+                // repeats in a later cycle gets its own entry.
+                int nTimeKey = (int)ndc.CycleID() * 256 + (int)ndc.StepID();
+                if (dDTime.ContainsKey(nTimeKey))
                 {
-                    dDTime[nStepID] = ndc.TestTime(Common.Unit.UnitIndex.Seconds);
+                    dDTime[nTimeKey] = ndc.TestTime(Common.Unit.UnitIndex.Seconds);
                 }
                 else
                 {
-                    dDTime.Add(nStepID, ndc.TestTime(Common.Unit.UnitIndex.Seconds));
+                    dDTime.Add(nTimeKey, ndc.TestTime(Common.Unit.UnitIndex.Seconds));
                 }
 
 
-                // Step 1 uses its own elapsed seconds as the running total, because there is no
-                // earlier step to add.
-                if (nStepID == 1)
+                // The test's first step uses its own elapsed seconds as the running total, because
+                // there is no earlier step to add (step 1 may run again in a later cycle).
+                if (dDTime.Count == 1)
                 {
                     dbfData.DTime = ndc.TestTime(Common.Unit.UnitIndex.Seconds);
                 }
