@@ -19,7 +19,8 @@ namespace AutoLineLogisticsTests
         {
             string dir = Path.Combine(Path.GetTempPath(), "csvstep-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            ConfigVariable.Instance.ConfigPlus = new AutoLineConfigPlus();
+            // A new line configuration, loaded as the line's start loads it.
+            ConfigVariable.Instance.ConfigPlus = AutoLineConfigPlus.LoadConfig("csvstep-" + Guid.NewGuid().ToString("N") + ".ini");
             // The step takes the device's advanced protection, as saved in the settings.
             string prtPath = XmlProtect.GetPath(ConfigVariable.Instance.SysConfig.AtlPrtApplyToAll,
                 ValueValidate.MakeDevUid((byte)ConfigVariable.Instance.devType, 1).ToString(), false);
